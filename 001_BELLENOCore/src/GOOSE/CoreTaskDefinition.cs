@@ -1,0 +1,86 @@
+using System;
+using System.Collections.Generic;
+using BELLENO.Core.Data;
+using BELLENO.Core.Logging;
+using Unity.Collections;
+using Unity.Jobs;
+using Unity.Mathematics;
+using UnityEngine;
+
+namespace BELLENO.Core.GOOSE {
+    /// <summary>
+    /// Non-template dependent task
+    /// </summary>
+    [Serializable]
+    public abstract class CoreTaskDefinition {
+        /// <summary>
+        /// SerializeReference stores the event by reference, so it may stay null and may hold a
+        /// subclass.
+        /// </summary>
+        [SerializeReference]
+        public StaticString SuccessEvent;
+        [SerializeReference]
+        public StaticString FailEvent;
+
+#region Validation
+        /// <summary>
+        /// Holds only the latest raised message and level, because each RaiseValidation overwrites
+        /// both.
+        /// </summary>
+        public string ValidationText { get; protected set; } = null;
+        public LogLevel ValidationLevel { get; protected set; } = LogLevel.Log;
+        protected abstract void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog);
+
+        public virtual List<StaticString> GetEvents() => null;
+        public void ValidateData(GraphDefinition context, StateDefinition state, bool withRuntimeLog) => ValidateDataInternal(context, state, withRuntimeLog);
+        
+        public void RaiseValidation(string text, GraphDefinition context, StateDefinition state, bool withRuntimeLog, LogLevel level) {
+            // With a null context the text starts with ": ".
+            ValidationText = $"{context?.editorDebugText}: {text}";
+            ValidationLevel = level;
+            // Exception is logged as an error. Levels not listed here are stored without logging.
+            switch (level) {
+                case LogLevel.Error:
+                    L.error(ValidationText, context);
+                    break;
+                case LogLevel.Exception:
+                    L.error(ValidationText, context);
+                    break;
+                case LogLevel.Warning:
+                    L.warning(ValidationText, context);
+                    break;
+                case LogLevel.Log:
+                    L.log(ValidationText, context);
+                    break;
+            }
+        }
+        
+        public void RaiseValidationIfEmpty<V>(IVar<V> variable, string name, GraphDefinition context, StateDefinition state, bool withRuntimeLog, LogLevel level = LogLevel.Warning) {
+            // Only a null name counts here; the next method also catches empty names through
+            // IsNullOrEmpty.
+            if (variable.GetName() == null) {
+                RaiseValidation($"{GetType().Name} {name} name is not set.", context, state, withRuntimeLog, level);
+            }
+        }
+        
+        public void RaiseValidationIfNullOrEmpty<V>(IVar<V> variable, string name, GraphDefinition context, StateDefinition state, bool withRuntimeLog, LogLevel level = LogLevel.Warning) {
+            if (variable.IsNullOrEmpty()) {
+                RaiseValidation($"{GetType().Name} {name} name is not set.", context, state, withRuntimeLog, level);
+            }
+        }
+#endregion
+        
+        
+        public bool Contains(ITaskNode node) {
+            // Matches by reference, or by UID when this instance is itself an ITaskNode.
+            return this == node || (this is ITaskNode self && node.UID == self.UID);
+        }
+        
+        /// <summary>
+        /// A single task counts only itself.
+        /// </summary>
+        public int CountNodesRecursive() {
+            return 1;
+        }
+    }
+}

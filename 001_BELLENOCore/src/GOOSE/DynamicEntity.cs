@@ -1,0 +1,85 @@
+using System;
+using Unity.Entities;
+using UnityEngine;
+using BELLENO.Core.Entities;
+using BELLENO.Core.Serialisation;
+
+/* Reminder of serialisation comments:
+ * Ref: https://docs.unity3d.com/Manual/script-Serialization-Custom.html
+ *      https://docs.unity3d.com/ScriptReference/SerializeReference.html
+ *      https://docs.unity3d.com/ScriptReference/SerializeField.html
+ *      https://docs.unity3d.com/ScriptReference/Serializable.html
+ *      https://docs.unity3d.com/ScriptReference/SerializeReference.html
+ *
+ * Using [SerializeReference] with an abstract (interface or abstract class) type makes Unity collect a list of derived (implementation) types from the project (if applicable) and present it like a drop-down type selection,
+ *      but this list seems to limited to the UnityEngine.Application Assemblies list.
+ */
+namespace BELLENO.Core.GOOSE
+{
+    #region Base
+    /// <summary>
+    /// Serialisable wrapper whose value comes from an entity-typed graph variable held by
+    /// reference; the value type is Entity and the stored form is EDBEntity.
+    /// </summary>
+    [Serializable]
+    public class DynamicEntity : DynamicVar<Entity, EDBEntity>, IBlittable<EntityBlittable>
+    {
+        /// <summary>
+        /// SerializeReference lets the inspector hold any subtype of GraphEntity, and the field is
+        /// polymorphic rather than copied by value.
+        /// </summary>
+        [SerializeField, SerializeReference] GraphEntity _reference;
+
+        protected override GraphVar<Entity, EDBEntity> ReferenceInternal => _reference;
+
+        /// <summary>
+        /// Each subclass states how likely its referenced entity is to be a graph node; the base
+        /// gives the default Probability.
+        /// </summary>
+        public virtual Probability IsNode => default;
+
+        /// <summary>
+        /// Returns the default EntityBlittable, so no field of this object is carried into the
+        /// blittable form.
+        /// </summary>
+        public EntityBlittable CreateBlittable() { return default; }
+    }
+    #endregion
+
+    #region Definitions
+    /// <summary>
+    /// Locations, items and interactions are marked as almost never being nodes, while characters,
+    /// activities and groups are marked as almost always being nodes.
+    /// </summary>
+    [Serializable]
+    public class DynamicEntity_Location : DynamicEntity
+    {
+        public override Probability IsNode => Probability.AboutImpossible;
+    }
+    [Serializable]
+    public class DynamicEntity_Character : DynamicEntity
+    {
+        public override Probability IsNode => Probability.AboutCertain;
+    }
+    [Serializable]
+    public class DynamicEntity_Item : DynamicEntity
+    {
+        public override Probability IsNode => Probability.AboutImpossible;
+    }
+    [Serializable]
+    public class DynamicEntity_Interaction : DynamicEntity
+    {
+        public override Probability IsNode => Probability.AboutImpossible;
+    }
+    [Serializable]
+    public class DynamicEntity_Activity : DynamicEntity
+    {
+        public override Probability IsNode => Probability.AboutCertain;
+    }
+    [Serializable]
+    public class DynamicEntity_Group : DynamicEntity
+    {
+        public override Probability IsNode => Probability.AboutCertain;
+    }
+    #endregion
+}

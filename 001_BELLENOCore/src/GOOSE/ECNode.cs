@@ -1,0 +1,12 @@
+namespace BELLENO.Core.GOOSE
+{
+using Unity.Entities;
+
+public struct ECNode : IComponentData
+{
+    /// <summary>
+    /// Points back to the graph entity; ECGraph.NodeEntity points the other way.
+    /// </summary>
+    public Entity               GraphEntity;
+}
+}

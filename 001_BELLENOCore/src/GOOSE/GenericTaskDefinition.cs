@@ -1,0 +1,149 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using UnityEngine;
+using BELLENO.Core.Data;
+using BELLENO.Core.Logging;
+using Unity.Collections;
+using Unity.Entities;
+using Unity.Jobs;
+using Unity.Mathematics;
+using Unity.Serialization.Json;
+
+namespace BELLENO.Core.GOOSE {
+    /// <summary>
+    /// T is the ECS component holding the task's packed data. UID is read from it, so replacing
+    /// Blittable can change the registry key.
+    /// </summary>
+    public abstract class GenericTaskDefinition<T> : CoreTaskDefinition, ITaskDefinition, ITaskNode where T : struct, ITaskComponent {
+
+        public T Blittable;
+
+        public int UID => Blittable.UID;
+
+        protected virtual void AppendBlittable(ref T element, Graph graph) {
+
+        }
+
+        /// <summary>
+        /// A single task is a leaf: it adds only itself, ignores depth and always returns true.
+        /// </summary>
+        public bool AppendBreadthFirstList(List<ITaskNode> bfList, int depth) {
+            bfList.Add(this);
+            return true;
+        }
+
+        public void AddTypesToList(List<ComponentType> typeList) {
+            typeList.Add(typeof(T));
+        }
+        
+        /// <summary>
+        /// The control entry takes UID before AppendBlittable runs, so edits the override makes to
+        /// Blittable don't reach it.
+        /// </summary>
+        public void Initialize(Graph graph, ref DynamicBuffer<EDBControlTask> controls) {
+            controls.Add(new EDBControlTask { UID = UID });
+
+            AppendBlittable(ref Blittable, graph);
+        }
+
+        #region Serialization and Restoration
+        /// <summary>
+        /// CoreData carries Blittable as JSON. ProcessedData is null unless SaveInternal is
+        /// overridden.
+        /// </summary>
+        public ITaskSaveData Save(Graph graph, int idxInGraph) {
+            var processedData = new ProcessedTaskSaveData {
+                Index = idxInGraph,
+                Version = DataVersioning.GetCoreVersion(),
+                UID = UID,
+                SerializationType = "Unity",
+                CoreData = JsonSerialization.ToJson(Blittable),
+                ProcessedData = SaveInternal(ref Blittable)
+            };
+            
+            return processedData;
+        }
+
+        protected virtual ITaskSaveData SaveInternal([In] ref T element) { return null; }
+
+        private void RestoreFromSaveInternal(Graph graph, ITaskSaveData data, [In] ref TaskRestoreParameters parameters) {
+            var processedData = (ProcessedTaskSaveData)data;
+
+            Blittable = JsonSerialization.FromJson<T>(processedData.CoreData);
+            RestoreSaveDataInternal(ref Blittable, graph, ref processedData.ProcessedData, ref parameters);
+        }
+
+        /// <summary>
+        /// Throws InvalidCastException unless data is ProcessedTaskSaveData. Blittable is replaced
+        /// from the JSON first, so RestoreSaveDataInternal sees the restored values.
+        /// </summary>
+        public void RestoreFromSave(Graph graph, ITaskSaveData data, [In] ref TaskRestoreParameters parameters) {
+            var processedData = (ProcessedTaskSaveData)data;
+
+            Blittable = JsonSerialization.FromJson<T>(processedData.CoreData);
+            RestoreSaveDataInternal(ref Blittable, graph, ref processedData.ProcessedData, ref parameters);
+        }
+
+        protected virtual void RestoreSaveDataInternal(
+            ref T element, 
+            Graph graph, 
+            [In] ref ITaskSaveData data,
+            [In] ref TaskRestoreParameters parameters
+        ) { }
+        #endregion
+        
+        #region Validation
+        public void BuildVersionHash(ref List<int> hashList) {
+            
+        }
+
+        public virtual void CreateBlittable(ref T element, GraphDefinition graphDefinition) {
+
+        }
+        
+        /// <summary>
+        /// Rebuilds every node of this same T in bfList, then this one. It always returns true.
+        /// </summary>
+        public bool PreprocessBlittable(GraphDefinition graphDefinition, StateDefinition stateDefinition, List<ITaskNode> bfList) {
+            var success = true;
+            
+            foreach (var child in bfList) {
+                if (child is GenericTaskDefinition<T> c) {
+                    c.Blittable = CreateBlittable(graphDefinition, stateDefinition, bfList);
+                }
+            }
+
+            Blittable = CreateBlittable(graphDefinition, stateDefinition, bfList);
+            return success;
+        }
+        
+        /// <summary>
+        /// Returns true only when every same-type node and a freshly built blittable share this
+        /// VersionHash. The first difference returns false.
+        /// </summary>
+        public bool CheckBlittableMismatch(GraphDefinition graphDefinition, StateDefinition stateDefinition, List<ITaskNode> bfList) {
+            foreach (var child in bfList) {
+                if (child is GenericTaskDefinition<T> c && Blittable.VersionHash != c.Blittable.VersionHash) {
+                    return false;
+                }
+            }
+
+            return Blittable.VersionHash == CreateBlittable(graphDefinition, stateDefinition, bfList).VersionHash;
+        }
+
+        private T CreateBlittable(GraphDefinition graphDefinition, StateDefinition state, List<ITaskNode> bfList) {
+            // Starts from a default T, and the virtual overload fills in the fields.
+            var e = new T();
+            CreateBlittable(ref e, graphDefinition);
+            return e;
+        }
+        #endregion
+    }
+
+    /// <summary>
+    /// Task that can be part of Graphs, type of T
+    /// </summary>
+    [Serializable]
+    public abstract class TaskDefinition<T> : GenericTaskDefinition<T> where T : struct, ITaskComponent {}
+}

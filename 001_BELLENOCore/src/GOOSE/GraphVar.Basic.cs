@@ -1,0 +1,157 @@
+using System;
+using Unity.Entities;
+using UnityEngine;
+using System.Linq;
+
+namespace BELLENO.Core.GOOSE
+{
+    /// <summary>
+    /// Compact, copyable form of a float variable for use in the simulation, holding either a fixed
+    /// value or the position of a named value in the per-entity EDBFloat buffer.
+    /// </summary>
+    [Serializable()]
+    public struct FloatBlittable : IVarBlittable<float>
+    {
+        /// <summary>
+        /// False means no variable was linked; the other fields then hold defaults and should not
+        /// be read as a real value.
+        /// </summary>
+        [SerializeField] private bool _isNotNull;
+        [SerializeField] private bool _isDynamic;
+        /// <summary>
+        /// Filled from the linked variable's name hash by DynamicFloat.CreateBlittable, or -1 when
+        /// nothing is linked.
+        /// </summary>
+        [SerializeField] private int  _indexInBuffer;
+        [SerializeField] private float _staticValue;
+
+        public bool IsNotNull   { get => _isNotNull; set => _isNotNull = value; }
+        public bool IsDynamic   { get => _isDynamic; set => _isDynamic = value; }
+        public int IndexInBuffer { get => _indexInBuffer; set => _indexInBuffer = value; }
+        public float StaticValue   { get => _staticValue; set => _staticValue = value; }
+
+        
+        // This gets the value from the blittable representation
+        public float GetIn(Entity graphEntity) => this.GetIn<EDBFloat, FloatBlittable, float>(graphEntity);
+
+
+        // This sets the blittable representation's value to the provided, non-blittable one.
+        public void SetIn(Entity graphEntity, float value) => this.SetIn <EDBFloat, FloatBlittable, float>(graphEntity, value);
+
+        /// <summary>
+        /// Takes an already fetched buffer so callers reading many variables avoid one lookup per
+        /// call.
+        /// </summary>
+        public float GetIn(in DynamicBuffer<EDBFloat> buffer) => this.GetIn<EDBFloat, FloatBlittable, float>(in buffer);
+        public void SetIn (ref DynamicBuffer<EDBFloat> buffer, float value) => this.SetIn<EDBFloat, FloatBlittable, float>(ref buffer, value);
+
+        /// <summary>
+        /// Gives the name hash recorded in the graph entity's buffer for this variable.
+        /// </summary>
+        public int GetNameHashIn(Unity.Entities.Entity graphEntity) => this.GetNameHashIn<EDBFloat, FloatBlittable, float>(graphEntity);
+    }
+
+
+    /// <summary>
+    /// One slot of the per-entity bool buffer; the name hash lets a slot be matched to a named
+    /// variable.
+    /// </summary>
+    [Serializable()]
+    public struct EDBBool : IGraphVarBufferElementData<bool>
+    {
+        public bool _value;
+        public int _indexInBuffer;
+        public int _nameHash;
+
+        public bool Value         { get => _value;          set => _value = value; }
+        public int IndexInBuffer { get => _indexInBuffer;  set => _indexInBuffer = value; }
+        public int NameHash      { get => _nameHash;       set => _nameHash = value; }
+
+    }
+
+
+    /// <summary>
+    /// Bool counterpart of FloatBlittable; an unlinked variable gets index 0, not -1, from
+    /// DynamicBool.CreateBlittable.
+    /// </summary>
+    [Serializable()]
+    public struct BoolBlittable : IVarBlittable<bool>
+    {
+        [SerializeField] private bool _isNotNull;
+        [SerializeField] private bool _isDynamic;
+        [SerializeField] private int _indexInBuffer;
+        [SerializeField] private bool _staticValue;
+
+        public bool IsNotNull     { get => _isNotNull; set => _isNotNull = value; }
+        public bool IsDynamic    { get => _isDynamic; set => _isDynamic = value; }
+        public int IndexInBuffer { get => _indexInBuffer; set => _indexInBuffer = value; }
+        public bool StaticValue   { get => _staticValue; set => _staticValue = value;  }
+
+
+        // This gets the value from the blittable representation
+        public bool GetIn(Entity graphEntity) => this.GetIn<EDBBool, BoolBlittable, bool>(graphEntity);
+        
+
+        // This sets the blittable representation's value to the provided, non-blittable one.
+        public void SetIn(Entity graphEntity, bool value) => this.SetIn <EDBBool, BoolBlittable, bool>(graphEntity, value);
+
+        /// <summary>
+        /// There is no buffer overload of SetIn here, so writes go through the entity overload.
+        /// </summary>
+        public bool GetIn(in DynamicBuffer<EDBBool> buffer) => this.GetIn<EDBBool, BoolBlittable, bool>(in buffer);
+
+        public int GetNameHashIn(Unity.Entities.Entity graphEntity) => this.GetNameHashIn<EDBBool, BoolBlittable, bool>(graphEntity);
+    }
+
+    /// <summary>
+    /// One slot of the per-entity Entity buffer.
+    /// </summary>
+    [Serializable()]
+    public struct EDBEntity : IGraphVarBufferElementData<Entity>
+    {
+        public Entity _value;
+        public int _indexInBuffer;
+        public int _nameHash;
+
+        public Entity Value         { get => _value;          set => _value = value; }
+        public int IndexInBuffer { get => _indexInBuffer;  set => _indexInBuffer = value; }
+        public int NameHash      { get => _nameHash;       set => _nameHash = value; }
+    }
+
+
+    /// <summary>
+    /// Entity variables keep no dynamic flag field; IsDynamic is always false.
+    /// </summary>
+    [Serializable()]
+    public struct EntityBlittable : IVarBlittable<Entity>
+    {
+        [SerializeField] private bool _isNotNull;
+        [SerializeField] private int _indexInBuffer;
+
+        public bool IsNotNull     { get => _isNotNull; set => _isNotNull = value; }
+        /// <summary>
+        /// The setter is absent, so any code assigning IsDynamic through the interface cannot set
+        /// it on this type.
+        /// </summary>
+        public bool IsDynamic    { get => false; }
+        public int IndexInBuffer { get => _indexInBuffer; set => _indexInBuffer = value; }
+        /// <summary>
+        /// An auto property without SerializeField, so this value is not kept by Unity
+        /// serialization, unlike the other fields.
+        /// </summary>
+        public Entity StaticValue { get; set; }
+
+
+        // This gets the value from the blittable representation
+        public Entity GetIn(Entity graphEntity) => this.GetIn<EDBEntity, EntityBlittable, Entity>(graphEntity);
+        
+        // This sets the blittable representation's value to the provided, non-blittable one.
+        public void SetIn(Entity graphEntity, Entity value) => this.SetIn <EDBEntity, EntityBlittable, Entity>(graphEntity, value);
+
+        public Entity GetIn(in DynamicBuffer<EDBEntity> buffer) => this.GetIn<EDBEntity, EntityBlittable, Entity>(in buffer);
+
+        public void SetIn(ref DynamicBuffer<EDBEntity> buffer, Entity value) => this.SetIn<EDBEntity, EntityBlittable, Entity>(ref buffer, value);
+        
+    }
+
+}

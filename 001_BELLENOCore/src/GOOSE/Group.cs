@@ -1,0 +1,81 @@
+using System;
+using System.Linq;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace BELLENO.Core.GOOSE
+{
+    public abstract class Group : Node
+    {
+        /// <summary>
+        /// Readonly and set to null here, so every member that reads GroupDefinition needs it
+        /// assigned by other means first.
+        /// </summary>
+        public readonly GroupDefinition GroupDefinition = null;
+
+        public bool IsRecruiting = false;
+
+        public int NumberOfParticipants => GroupDefinition.Participants.Count;
+
+        /// <summary>
+        /// Full once the participant count reaches Capacity; a Capacity of zero or less means the
+        /// group is never open.
+        /// </summary>
+        public virtual bool HasCapacity => NumberOfParticipants < GroupDefinition.Capacity;
+
+        public override void CreateEntity()
+        {
+            base.CreateEntity();
+        }
+
+        public override void Destroy()
+        {
+            // Already destroyed participants are skipped so OnDestroy is not raised twice; the
+            // list is cleared only after every participant has been told.
+            foreach (var participant in GroupDefinition.Participants)
+            {
+                if (participant.Destroyed) continue;
+                participant.OnDestroy(this);
+            }
+            GroupDefinition.Participants.Clear();
+
+            base.Destroy();
+        }
+
+        public bool IsValid(Actor actor)
+        {
+            return CanAddActor(actor);
+        }
+
+        public virtual bool CanAddActor(Actor actor)
+        {
+            // The only rule here is that no actor is added twice, and capacity is not checked.
+            return !GroupDefinition.Participants.Contains(actor);
+        }
+
+        public override void OnDirty()
+        {
+            base.OnDirty();
+        }
+
+        public virtual bool AddParticipant(Actor actor, bool useGroupGraph = true)
+        {
+            if (CanAddActor(actor) == false)
+                return false;
+
+            // The actor is told it joined before it is put in the list, so during that callback
+            // the group does not yet count it.
+            actor.Sub_OnJoinedGroup(this, useGroupGraph);
+            GroupDefinition.Participants.Add(actor);
+            return true;
+        }
+
+        public virtual bool RemoveParticipant(Actor actor)
+        {
+            // Removing an actor that is not a participant returns false and changes nothing.
+            return
+                GroupDefinition.Participants.Contains(actor) &&
+                GroupDefinition.Participants.Remove(actor);
+        }
+    }
+}

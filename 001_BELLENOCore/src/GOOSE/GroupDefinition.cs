@@ -1,0 +1,23 @@
+using System;
+using UnityEngine;
+
+namespace BELLENO.Core.GOOSE
+{
+    [Serializable]
+    public class GroupDefinition
+    {
+        //Maximum number of nodes allowed in this sub group
+        public int MaxParticipants;
+    
+        //The graph definition for the logic that determines the state of the participants.
+        public GraphDefinition ParticipantsGraph;
+    
+        //The graph logic that is repeatedly run during the Group. 
+        public GraphDefinition Graph;
+    
+        /// <summary>
+        /// Lower participant threshold for running Graph, paired with the MaxParticipants cap.
+        /// </summary>
+        public int MinParticipantsToRunGraph;
+    }
+}

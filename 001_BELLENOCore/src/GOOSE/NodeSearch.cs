@@ -1,0 +1,60 @@
+using System;
+using BELLENO.Core.Entities;
+using BELLENO.Core.Utils;
+using Unity.Entities;
+using UnityEngine;
+
+namespace BELLENO.Core.GOOSE
+{
+    /// <summary>
+    /// Instructs BehaviorGraph how to locate connected nodes.
+    /// </summary>
+    [Serializable]
+    public struct SNodeSearch
+    {
+        /// <summary>
+        /// Which relation to search along, for example parent, root or children, starting from
+        /// ReferenceEntity.
+        /// </summary>
+        public TargetType           FindAmong;
+        public EntityBlittable      ReferenceEntity;
+        /// <summary>
+        /// When set, child searches descend through every matching level instead of stopping at
+        /// direct children.
+        /// </summary>
+        public bool                 Recursive;
+        public TargetFilterOptions  FilterOptions;
+
+        public ITPSEnumerable<Node> SearchIn(Entity graphEntity) { return null; }
+    }
+
+    /// <summary>
+    /// Instructs BehaviorGraph how to locate connected nodes.
+    /// </summary>
+    [Serializable]
+    public struct NodeSearch : IBlittable<SNodeSearch>
+    {
+        public  TargetType          FindAmong;
+
+        /// <summary>
+        /// Keeps data saved under the old field name Target loading into this field.
+        /// </summary>
+        [UnityEngine.Serialization.FormerlySerializedAs("Target")]
+        [UnityEngine.SerializeReference]
+        public DynamicEntity        ReferenceEntity;
+
+
+        public TargetFilterOptions  FilterOptions;
+        public bool                 Recursive;
+
+        public void ValidateData(ITaskDefinition owningTask, GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
+        /// <summary>
+        /// Produces the compact SNodeSearch form; it currently returns an all-default value.
+        /// </summary>
+        public SNodeSearch CreateBlittable()
+        {
+            return default;
+        }
+    }
+}

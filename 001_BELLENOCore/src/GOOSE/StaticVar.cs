@@ -1,0 +1,57 @@
+using UnityEngine;
+using BELLENO.Core.Entities;
+using Unity.Mathematics;
+
+namespace BELLENO.Core.GOOSE
+{
+    #region Base
+    [System.Serializable]
+    public abstract class StaticVar<T> : IVar<T> // T is the "Value Type" (the type this variable stores)
+    {
+        /// <summary>
+        /// Serialised so the fixed value set in the editor is kept with the asset.
+        /// </summary>
+        [SerializeField] protected T _value;
+
+        public virtual T Get() { return _value; }
+
+        /// <summary>
+        /// A value equal to default(T) counts as empty, so 0, false and a zero vector read as
+        /// unset; the context argument is not used here. For a string, null counts as empty.
+        /// </summary>
+        public virtual bool IsEmpty(GraphDefinition context) { return _value == null || _value.Equals(default(T)); }
+    }
+    #endregion
+
+    #region Definitions
+    [System.Serializable]
+    public class StaticVector3 : StaticVar<float3>, IVector3
+    {
+        public virtual Vector3Blittable CreateBlittable() { return default; }
+    }
+
+    [System.Serializable]
+    public class StaticInt : StaticVar<int>, IInt
+    {
+        public virtual IntBlittable CreateBlittable() { return default; }
+    }
+
+    [System.Serializable]
+    public class StaticFloat : StaticVar<float>, IFloat
+    {
+        public virtual FloatBlittable CreateBlittable() { return default; }
+    }
+
+    [System.Serializable]
+    public class StaticBool : StaticVar<bool>, IBool
+    {
+        public virtual BoolBlittable CreateBlittable() { return default; }
+    }
+
+    [System.Serializable]
+    public class StaticString : StaticVar<string> // never make this IVar<int> as well, because we also need "IString"
+    {
+        public int GetAsHashCode() { return default; }
+    }
+    #endregion
+}

@@ -1,0 +1,17 @@
+namespace BELLENO.Core.GOOSE
+{
+    public enum TaskStatus
+    {
+        Pending = 0,
+        Starting,
+        Ticking,
+
+        Fail,
+        Success,
+
+        /// <summary>
+        /// MAX is pinned at 999 rather than following Success, so it is not a member count.
+        /// </summary>
+        MAX = 999
+    }
+}

@@ -1,0 +1,10 @@
+namespace BELLENO.Core
+{
+    public interface IStaticGameSystem
+    {
+        /// <summary>
+        /// The parameter is typed as the base IGameSystem, not a concrete system.
+        /// </summary>
+        void SetInstance(IGameSystem instance);
+    }
+}

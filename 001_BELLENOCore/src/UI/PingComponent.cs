@@ -1,0 +1,56 @@
+using UnityEngine;
+using BELLENO.Core.Audio;
+
+namespace BELLENO.Core.UI
+{
+    /// <summary>
+    /// Flags a screen element for attention, with options for the ping's parent, its draw order,
+    /// registration and an optional sound.
+    /// </summary>
+    public class PingComponent : MonoBehaviour
+    {
+        public string ReferenceName;
+
+        [SerializeField]
+        private GameObject _pingPrefab;
+
+        [SerializeField]
+        private RectTransform _pingParent;
+
+        [SerializeField]
+        private bool _showPingAtBack;
+
+        [SerializeField]
+        private bool _doNotRegister;
+
+        [SerializeField]
+        private bool _playSound = false;
+
+        [SerializeField]
+        private string[] _sfx = { "SFX.UI.Objective.Ping" };
+
+        private GameObject _ping;
+        private AudioEmitter _audio;
+
+        private bool _isPinging;
+
+        /// <summary>
+        /// Exposes _doNotRegister as set in the inspector.
+        /// </summary>
+        public bool DoNoRegister => _doNotRegister;
+
+        private void OnDestroy()
+        {
+            // Stops any running ping when this component is destroyed.
+            StopPing();
+        }
+
+        public void StartPing()
+        {
+        }
+
+        public void StopPing()
+        {
+        }
+    }
+}

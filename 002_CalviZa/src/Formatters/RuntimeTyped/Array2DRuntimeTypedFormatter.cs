@@ -1,0 +1,102 @@
+using System;
+using MessagePack;
+using MessagePack.Formatters;
+
+namespace CalviZa.Formatters.RuntimeTyped
+{
+    /// <summary>
+    /// CalviZa has limited multi-dimensional array support. This class handles 2D arrays.
+    /// </summary>
+    public class Array2DRuntimeTypedFormatter : IRuntimeTypedFormatter
+    {
+        /// <summary>
+        /// Handles arrays with two dimensions.
+        /// </summary>
+        bool IRuntimeTypedFormatter.CanFormat(Type type) => type.IsArray && type.GetArrayRank() == 2;
+
+        /// <summary>
+        /// Multi-dimensional arrays are reference types and take part in serialisation cycle checks.
+        /// </summary>
+        bool IObjectFormatter.RequestCycleSupport(Type type) => true;
+
+        /// <summary>
+        /// True - the array is serialised as an array.
+        /// </summary>
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
+        /// <summary>
+        /// Set all 1D arrays in the 2D array in order i.e. the outermost arrays are dimension 1 in the 2D array
+        /// </summary>
+        void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
+        {
+            // Each slot along dimension 0 is written with the element type of the storage type.
+            var elementType = storageType.GetElementType();
+
+            // Only GetLength(0) is walked; the second dimension is never iterated here.
+            for (var i = 0; i < ((Array)instance).GetLength(0); i++)
+            {
+                serialiser.Serialise(elementType, ((Array)instance).GetValue(i), ref writer);
+            }
+        }
+
+        /// <summary>
+        /// Use the reflection API to read in (will create new instances if not already constructed)
+        /// all of the 1D arrays in the 2D array
+        /// </summary>
+        Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+            var elementType = storageType.GetElementType();
+            // For a non-jagged element type the element is read as a 1D array of it, e.g. int[,]
+            // reads each slot as int[].
+            if (!elementType.IsArray)
+            {
+                // Type[,] etc
+                elementType = elementType.MakeArrayType();
+            }
+
+            var array = (Array) instance;
+            for (var i = 0; i < array.GetLength(0); i++)
+            {
+                var val = array.GetValue(i);
+                var result = serialiser.Deserialise(elementType, ref val, ref reader);
+                if (result.Failed) return result;
+
+                array.SetValue(val, i);
+                // Reassigning instance keeps the caller's reference on the same array after each
+                // slot.
+                instance = array;
+            }
+
+            return Result.Success;
+        }
+
+        /// <summary>
+        /// Create a new multi-dimensional array with the length of each dimension
+        /// being constructed by calls to Serialiser.CreateInstance
+        /// </summary>
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader)
+        {
+            // The array shell, with its lengths, is read first by MessagePack; each slot is then
+            // filled from the reader in order.
+            var array = (Array)MessagePackSerializer.Deserialize(instanceType, ref reader, serialiser.Settings.ToMessagePackSerializerOptions());
+
+            for (var i = 0; i < array.GetLength(0); i++)
+            {
+                var elementType = instanceType.GetElementType();
+                if (!elementType.IsArray)
+                {
+                    // Type[,] etc
+                    elementType = elementType.MakeArrayType();
+                }
+
+                var element = serialiser.CreateInstance(elementType, ref reader);
+                // A single element that cannot be created aborts the whole array with null.
+                if (element == null) return null;
+
+                array.SetValue(element, i);
+            }
+
+            return array;
+        }
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Reflection;
+using CalviZa.Formatters.Primitives;
+using MessagePack;
+
+namespace CalviZa.Formatters.RuntimeTyped
+{
+    public class KeyValuePairRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
+    {
+        private bool CanFormat(Type type)
+        {
+            return type.IsGenericType && type.GetGenericTypeDefinition() == typeof(System.Collections.Generic.KeyValuePair<,>);
+        }
+        private bool RequestCycleSupport(Type type)
+        {
+            return false;
+        }
+        private bool RequiresConstruction(Type type)
+        {
+            return true;
+        }
+        private Result Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+            instance = CreateInstance(storageType, serialiser, ref reader);
+            return serialiser.DeserialiseInternal(Reflector.GetField(storageType, nameof(System.Collections.Generic.KeyValuePair<object, object>.Key)).FieldType, ref instance, typeof(System.Collections.Generic.KeyValuePair<,>).GetGenericArguments()[0], ref reader);
+        }
+        
+        public object CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader)
+        {
+            return null;
+        }
+    }
+}

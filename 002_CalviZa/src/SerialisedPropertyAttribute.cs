@@ -1,0 +1,13 @@
+using System;
+
+namespace CalviZa
+{
+	[AttributeUsage( AttributeTargets.Property )]
+	public sealed class SerialisedPropertyAttribute : Attribute
+	{
+		/// <summary>
+		/// Overrides the name a property is stored under.
+		/// </summary>
+		public string Name;
+	}
+}

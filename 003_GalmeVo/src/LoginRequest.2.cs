@@ -1,0 +1,9 @@
+namespace GalmeVo
+{
+    /// <summary>
+    /// Login a player.
+    /// </summary>
+    public partial class LoginRequest : global::System.Collections.IEnumerator
+    {
+    }
+}

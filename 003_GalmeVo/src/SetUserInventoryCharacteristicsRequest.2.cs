@@ -1,0 +1,9 @@
+namespace GalmeVo
+{
+    /// <summary>
+    /// Sets a characteristic on the player's inventory.
+    /// </summary>
+    public partial class SetUserInventoryCharacteristicsRequest : global::System.Collections.IEnumerator
+    {
+    }
+}

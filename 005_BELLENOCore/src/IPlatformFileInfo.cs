@@ -1,0 +1,30 @@
+using System.IO;
+
+namespace BELLENO.Core
+{
+	/// <summary>
+	/// A single file in platform storage, with text, byte and stream access.
+	/// </summary>
+	public interface IPlatformFileInfo : IPlatformStorageInfo
+	{
+		IPlatformDirectoryInfo GetParent();
+
+		string GetExtension();
+
+		StreamWriter CreateText();
+
+		Stream OpenRead();
+
+		string ReadAllText();
+
+		void WriteAllText(string contents);
+
+		byte[] Load();
+
+		void Delete();
+
+		void Rename(string newName);
+
+		long GetSize();
+	}
+}

@@ -1,0 +1,16 @@
+namespace BELLENO.Core
+{
+	public static class PlatformUtils
+	{
+		/// <summary>
+		/// Always false here, so gamepad-only handling stays switched off.
+		/// </summary>
+		public static bool IsOnGamepadExclusivePlatform
+		{
+			get
+			{
+				return false;
+			}
+		}
+	}
+}

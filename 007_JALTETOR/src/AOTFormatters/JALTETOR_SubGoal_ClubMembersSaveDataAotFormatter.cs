@@ -1,0 +1,141 @@
+using System;
+using System.Collections.Generic;
+using CalviZa;
+using CalviZa.Aot;
+using I2.Loc;
+using MessagePack;
+using JALTETOR;
+using UnityEngine;
+
+namespace JALTETOR.AOTFormatters
+{
+	public class JALTETOR_SubGoal_ClubMembersSaveDataAotFormatter : ITypedFormatter<SubGoal_ClubMembersSaveData>, ITypedFormatter, IObjectFormatter
+	{
+		/// <summary>
+		/// Writes the club members record; the nullable count and the progress string each take a
+		/// slot even when empty.
+		/// </summary>
+		private void __n2c22073dbcc61596ca19b5f8(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
+		{
+			// IState is marked known when the storage type differs, which decides the state slot's
+			// formatter.
+			bool storedAsOtherType = storageType != typeof(IState);
+			if (storedAsOtherType)
+			{
+				serialiser.AotInfo.AddKnownType(typeof(IState));
+			}
+			// Five slots: version, state, last-state count, progress text, total. The header count
+			// must match the writes.
+			writer.WriteArrayHeader(5);
+			double _000 = ((SubGoal_ClubMembersSaveData)instance).VersionNumber;
+			writer.Write(_000);
+			IState _001 = ((SubGoal_ClubMembersSaveData)instance).TotalClubMembersState;
+			bool hasState = _001 != null;
+			if (hasState)
+			{
+				bool knownType = serialiser.AotInfo.KnownType(_001.GetType());
+				bool unknownType = !knownType;
+				// A state type not yet registered is written with its runtime-type formatter.
+				if (unknownType)
+				{
+					object _002 = _001;
+					serialiser.FormatterResolver.GetFormatterWithVerify(_001.GetType()).Serialise(ref _002, _001.GetType(), ref writer, serialiser);
+				}
+				else
+				{
+					IState _003 = _001;
+					serialiser.FormatterResolver.GetFormatterWithVerify<IState>().Serialise(_003, ref writer, serialiser);
+				}
+			}
+			else
+			{
+				writer.WriteNil();
+			}
+			bool hasLastState = ((SubGoal_ClubMembersSaveData)instance).TotalClubMembersLastState.HasValue;
+			// A missing last-state count is written as nil; a present one goes through the
+			// nullable int formatter.
+			if (hasLastState)
+			{
+				int? _004 = ((SubGoal_ClubMembersSaveData)instance).TotalClubMembersLastState;
+				serialiser.FormatterResolver.GetFormatterWithVerify<int?>().Serialise(_004, ref writer, serialiser);
+			}
+			else
+			{
+				writer.WriteNil();
+			}
+			bool hasProgress = ((SubGoal_ClubMembersSaveData)instance).NewClubMemberProgress != null;
+			// A null progress string becomes nil; an empty string is still written as a string.
+			if (hasProgress)
+			{
+				string _005 = ((SubGoal_ClubMembersSaveData)instance).NewClubMemberProgress;
+				serialiser.FormatterResolver.GetFormatterWithVerify<string>().Serialise(_005, ref writer, serialiser);
+			}
+			else
+			{
+				writer.WriteNil();
+			}
+			int _006 = ((SubGoal_ClubMembersSaveData)instance).TotalClubMembers;
+			writer.Write(_006);
+		}
+
+		private CalviZa.Result __n4f8f589a6b3a2285e615a305(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
+		{
+			SubGoal_ClubMembersSaveData _instance_ = new SubGoal_ClubMembersSaveData();
+			instance = _instance_;
+			return this.Deserialise(ref _instance_, ref reader, serialiser);
+		}
+
+		private object __n1393bbb5fbd9fda8c2cdd991(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
+		{
+			int result;
+			// Returns the slot for a stored name, or null when it no longer maps to a field.
+			if (memberDeserialiseLookup.TryGetValue(reader.ReadString(), out result))
+			{
+				return result;
+			}
+			return null;
+		}
+
+		private bool __n427206ea4a8d6a1ea276332b(Type storageType)
+		{
+			return storageType != typeof(MemberwiseCloningFormatter<SubGoal_ClubMembersSaveData>);
+		}
+
+		private bool __n2556b126b398fd417ef383b2(Type type)
+		{
+			return type != typeof(MemberwiseCloningFormatter<SubGoal_ClubMembersSaveData>);
+		}
+
+		private SubGoal_ClubMembersSaveData __n7fa7fd06ed52a1a900e2cb61(ref MessagePackReader reader)
+		{
+			return new SubGoal_ClubMembersSaveData();
+		}
+
+		public void Serialise(SubGoal_ClubMembersSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
+		{
+			this._versionInfo.CheckSerialiseVersion(serialiser, this.__n2c22073dbcc61596ca19b5f8, instance, ref writer);
+		}
+
+		public Result Deserialise(ref SubGoal_ClubMembersSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
+		{
+			SubGoal_ClubMembersSaveData current = instance;
+			return this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+		}
+
+		static JALTETOR_SubGoal_ClubMembersSaveDataAotFormatter()
+		{
+			// Entries 0 to 4 must stay aligned with the five writes above.
+			Dictionary<string, int> dictionary = new Dictionary<string, int>(5);
+			dictionary.Add("VersionNumber", 0);
+			dictionary.Add("TotalClubMembersState", 1);
+			dictionary.Add("TotalClubMembersLastState", 2);
+			dictionary.Add("NewClubMemberProgress", 3);
+			dictionary.Add("TotalClubMembers", 4);
+			JALTETOR_SubGoal_ClubMembersSaveDataAotFormatter.memberDeserialiseLookup = dictionary;
+		}
+
+		private readonly AotVersionInfo _versionInfo;
+
+		private static readonly Dictionary<string, int> memberDeserialiseLookup;
+	}
+}

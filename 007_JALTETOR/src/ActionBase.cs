@@ -1,0 +1,42 @@
+using BELLENO.Core.Serialisation;
+using JALTETOR;
+using Unity.Entities;
+using UnityEngine;
+using UnityEngine.Profiling;
+
+namespace JALTETOR
+{
+	public abstract class ActionBase : ScriptableObjectWithID
+	{
+		/// <summary>
+		/// Off by default, so an action is excluded during summer break unless enabled.
+		/// </summary>
+		[SerializeField]
+		private bool _allowInSummerBreak = false;
+
+		/// <summary>
+		/// Defaults to 1, which leaves the score unchanged.
+		/// </summary>
+		[SerializeField]
+		private float	_scoreMultiplier = 1.0f;
+
+		[SerializeField]
+		private float	UpdateFrequencyInSeconds = 0.0f;
+
+		[SerializeField]
+		private float	_failedCooldownTime = 0.0f;
+
+		public string	Name => null;
+
+		protected abstract ActionType	Type { get; }
+
+		public override string ToString()
+		{
+			return null;
+		}
+
+		public virtual void Create(Entity actionEntity, Entity characterEntity)
+		{
+		}
+	}
+}

@@ -1,0 +1,159 @@
+using System.Collections.Generic;
+using System.Linq;
+using GalmeVo.Metamap;
+using Metamap.Common.Math;
+using JALTETOR.DebugPause;
+using BELLENO.Core;
+using Unity.Common;
+using Unity.Common.Expressive;
+using Unity.Entities;
+using Unity.Mathematics;
+using UnityEngine;
+using UnityEngine.Assertions;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Club action: creates the animation state and saves or restores ECActionClub data with its
+	/// room, activity and priority.
+	/// </summary>
+	public class ActionClub : ActionBase
+	{
+		protected override ActionType Type
+		{
+			get
+			{
+				return ActionType.Club;
+			}
+		}
+
+		public override void Create(Entity actionEntity, Entity characterEntity)
+		{
+			base.Create(actionEntity, characterEntity, 1.8f, 2.5f, ")/action_animations/student_action_states/Clubs/_DNG_Club");
+		}
+
+		public static ActionClub.SaveData Save(Entity actionEntity)
+		{
+			ActionClub.SaveData result = default(ActionClub.SaveData);
+			// If the base save fails, only default values are returned and the club fields stay
+			// zero.
+			if (!ActionBase.Save(actionEntity, ref result.Score))
+			{
+				return result;
+			}
+			ECActionClub ecaction;
+			SystemBase.Game.EntityWorld.EntityManager.TryGetComponent<ECActionClub>(actionEntity, out ecaction);
+			int result2;
+			// Activity IDs that are not integer strings are saved as 0.
+			if (int.TryParse(ecaction.ActivityID.Value, out result2))
+			{
+				result.ActivityID = result2;
+			}
+			result.ActivityOwnerID = ecaction.ActivityOwnerUID.SpawnIndex;
+			result.RoomID = ecaction.RoomUID.RoomNumber;
+			result.ClubID = ecaction.ClubUID;
+			return result;
+		}
+
+		public static void Load(Entity character, in ActionClub.SaveData saveData, CharacterActionLoadContext context, out Entity actionEntity)
+		{
+			actionEntity = default(Entity);
+			EntityManager entityManager = SystemBase.Game.EntityWorld.EntityManager;
+			ECAction component = new ECAction(ActionType.Club, AIManager.GetAIDefinition(ActionClubScore.AI_DEFINITION_PATH), default(BlobAssetOptional<GameClockTime>), 0f, default(BlobAssetOptional<BlendInBake>), false);
+			component.Score = saveData.Score;
+			// The saved activity ID is overwritten below once the room is found; if no room
+			// matches RoomID, no entity is created and actionEntity stays default.
+			ECActionClub component2 = new ECActionClub(default(ECActionState), default(CharacterUID), saveData.ClubID, RoomUID.UNKNOWN, PersistentAIID.UNKNOWN, saveData.ActivityID.ToString(), default(UniqueActionContext), 0U);
+			ClubDefinition clubDefinition = SystemBase.Game.ClubManager.GetClubDefinition(component2.ClubUID);
+			IList<RoomInstance> roomList = SystemBase.Game.Rooms.GetRoomList();
+			CharacterUID characterUID = SystemBase.Game.Characters.GetCharacterInstanceComponentData(character).CharacterUID;
+			int count = roomList.Count;
+			for (int i = 0; i < count; i++)
+			{
+				RoomInstance roomInstance = roomList[i] as RoomInstance;
+				if (roomInstance != null)
+				{
+					int roomNumber = roomInstance.UID.RoomNumber;
+					if (saveData.RoomID == roomNumber)
+					{
+						component2.RoomUID = roomInstance.UID;
+						ActivityInstance activityInstance = roomInstance.ActivityInstance;
+						if (activityInstance != null)
+						{
+							component2.ActivityID = activityInstance.Id;
+						}
+						else
+						{
+							component2.ActivityID = clubDefinition.GetDefaultActivityOfClub(roomInstance, SystemBase.Game.Characters.GetCharacterInstanceObject(characterUID));
+						}
+						component2.ActivityOwnerUID = SystemBase.Game.ActivityOwners.GetUIDForActivityOwner(roomInstance);
+						ActivityDefinition activityDefinition = clubDefinition.GetActivityDefinition(component2.ActivityID);
+						EntityArchetype type = clubDefinition.LogicType ?? ActionClubScore.DEFAULT_LOGIC_ENTITIES_ARCHETYPE;
+						ClubMembership actualClub = SystemBase.Game.ClubManager.GetActualClub(characterUID, component2.ClubUID);
+						// Base priority is 2 plus the rank clamped to 0..500, for example rank 8
+						// gives 10.
+						int num = 2 + Mathf.Clamp(actualClub.Rank, 0, 500);
+						PlayfulSystems.Expressive.Expression expression = clubDefinition.CurveExpression;
+						if (expression == null)
+						{
+							// Default curve falls with rank: rank 4 gives 500/5 = 100.
+							expression = new PlayfulSystems.Expressive.Expression("p=500/(x+1)");
+						}
+						// Rank 0 and club 1000 get a doubled base and a flat curve of 1, so rank 0
+						// yields priority 4.
+						if (actualClub.Rank == 0 || component2.ClubUID == 1000)
+						{
+							num *= 2;
+							expression = new PlayfulSystems.Expressive.Expression("p=1");
+						}
+						else
+						{
+							expression["x"] = (float)actualClub.Rank;
+						}
+						component2.UniqueActionContext = new UniqueActionContext(actualClub.UniqueActionContext);
+						component2.Rank = actualClub.Rank;
+						// Negative curve results are clamped to 0; for example rank 4 gives
+						// round(6 * 100) = 600.
+						num = Mathf.RoundToInt((float)num * Mathf.Max(0f, (float)expression));
+						ClubManager.WritePriority(ref component.Time.Active, component2.UniqueActionContext, SystemBase.Game.DateTimeManager.GameTime, (uint)num, (uint)clubDefinition.HighPriorityMaxWindow, false);
+						actionEntity = entityManager.CreateEntity(type);
+						// Related components are added before the SetComponentData calls, which
+						// require those components to exist on the entity.
+						ECActionClubScore.CreateClubActionRelatedComponents(entityManager, actionEntity);
+						entityManager.SetComponentData<ECAction>(actionEntity, component);
+						entityManager.SetComponentData<ECActionClub>(actionEntity, component2);
+						entityManager.SetComponentData<ECActionClubNoCheckpoint>(actionEntity, default(ECActionClubNoCheckpoint));
+						entityManager.SetComponentData<ECActionClubReference>(actionEntity, new ECActionClubReference(actionEntity, character));
+						break;
+					}
+				}
+			}
+		}
+
+		[SerializeField]
+		private SimpleCurveEvaluator _curveDesireScore;
+
+		[SerializeField]
+		private SimpleCurveEvaluator _curveDistanceScore;
+
+		[SerializeField]
+		private SimpleCurveEvaluator _curveParticipantsScore;
+
+		public struct SaveData
+		{
+			public float Score;
+
+			public int ActivityID;
+
+			public int ActivityOwnerID;
+
+			public int RoomID;
+
+			public int ClubID;
+
+			public bool HasStarted;
+
+			public bool ShouldReceiveEndEffect;
+		}
+	}
+}

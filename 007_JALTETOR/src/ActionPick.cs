@@ -1,0 +1,13 @@
+using JALTETOR.AI;
+using BELLENO.Core.GOOSE;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Records which kind of action was chosen.
+    /// </summary>
+    public struct ActionPick
+    {
+        public ActionType Type;
+    }
+}

@@ -1,0 +1,76 @@
+using System.Collections.Generic;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Scores across all areas, one list per attribute index; Table is never assigned here, so it must
+/// be set before Add is called.
+/// </summary>
+public class ActivityAttributeTable
+{
+	public readonly List<ActivityAttributeScore>[] Table;
+
+	public void Add(ActivityInstance instance)
+	{
+		// A provider adds one zero-scored entry per attribute it declares instead of using a
+		// calculated score.
+		if (instance is IActivityAttributeModifierProvider activityAttributeModifierProvider)
+		{
+			ActivityAttributeDefinition[] attributeDefinitions = activityAttributeModifierProvider.GetAttributeDefinitions();
+			for (int i = 0; i < attributeDefinitions.Length; i++)
+			{
+				ActivityAttributeDefinition activityAttributeDefinition = attributeDefinitions[i];
+				int attributeIndex = activityAttributeDefinition.AttributeIndex;
+				List<ActivityAttributeScore> list = Table[attributeIndex];
+				ActivityAttributeScore activityAttributeScore = default(ActivityAttributeScore);
+				activityAttributeScore.activity = instance;
+				activityAttributeScore.definition = activityAttributeDefinition;
+				activityAttributeScore.score = 0f;
+				list.Add(activityAttributeScore);
+			}
+			return;
+		}
+		// Non-providers must carry an ActivityAttributeModifierCalculation, or the cast throws.
+		ActivityAttributeModifierCalculation activityAttributeModifierCalculation = (ActivityAttributeModifierCalculation)instance.CalculationInstance;
+		ActivityAttributeDefinition calculationDefinition = (ActivityAttributeDefinition)activityAttributeModifierCalculation.DataInstance.SourceDataDefinition;
+		int calculationIndex = calculationDefinition.AttributeIndex;
+		List<ActivityAttributeScore> scores = Table[calculationIndex];
+		ActivityAttributeScore calculatedScore = default(ActivityAttributeScore);
+		calculatedScore.activity = instance;
+		calculatedScore.definition = calculationDefinition;
+		calculatedScore.score = activityAttributeModifierCalculation.Score;
+		scores.Add(calculatedScore);
+	}
+
+	public void Remove(ActivityInstance instance)
+	{
+		if (instance is IActivityAttributeModifierProvider activityAttributeModifierProvider)
+		{
+			ActivityAttributeDefinition[] attributeDefinitions = activityAttributeModifierProvider.GetAttributeDefinitions();
+			for (int i = 0; i < attributeDefinitions.Length; i++)
+			{
+				ActivityAttributeDefinition activityAttributeDefinition = attributeDefinitions[i];
+				int attributeIndex = activityAttributeDefinition.AttributeIndex;
+				// RemoveAll drops every entry for this activity in the slot, so duplicate
+				// definitions of one index are all removed.
+				Table[attributeIndex].RemoveAll((ActivityAttributeScore x) => x.activity == instance);
+			}
+			return;
+		}
+		ActivityAttributeModifierCalculation activityAttributeModifierCalculation = (ActivityAttributeModifierCalculation)instance.CalculationInstance;
+		ActivityAttributeDefinition calculationDefinition = (ActivityAttributeDefinition)activityAttributeModifierCalculation.DataInstance.SourceDataDefinition;
+		Table[calculationDefinition.AttributeIndex].RemoveAll((ActivityAttributeScore x) => x.activity == instance);
+	}
+
+	/// <summary>
+	/// Lists are emptied but the array keeps its length.
+	/// </summary>
+	public void Clear()
+	{
+		int num = Table.Length;
+		for (int i = 0; i < num; i++)
+		{
+			Table[i].Clear();
+		}
+	}
+}

@@ -1,0 +1,13 @@
+namespace JALTETOR;
+
+/// <summary>
+/// Suffix variants of an animation clip.
+/// </summary>
+public enum AnimSuffix
+{
+	Default,
+	Into,
+	Out,
+	Single,
+	Alt
+}

@@ -1,0 +1,11 @@
+namespace JALTETOR;
+
+/// <summary>
+/// Artefact IDs listed for sale, plus the running total sold.
+/// </summary>
+public struct ArtefactManager_SaveData
+{
+	public int[] ForSale;
+
+	public int TotalSold;
+}

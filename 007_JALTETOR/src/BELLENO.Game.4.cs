@@ -1,0 +1,9 @@
+using BELLENO.Core;
+using Unity.Entities;
+
+namespace JALTETOR
+{
+    public partial class ESFlammable : SystemBase, ISystemPauseWithGame
+    {
+    }
+}

@@ -1,0 +1,40 @@
+using BELLENO.Core;
+using BELLENO.Core.Localisation;
+
+namespace BELLENO
+{
+	/// <summary>
+	/// Adds identity, a localised name, a content folder and store settings to the shared asset
+	/// references.
+	/// </summary>
+	public class DLCConfig : AdditionalAssetConfigBase, IDLCConfig
+	{
+		public DLCName DLCName;
+
+		public LocalisedString Name;
+		
+		public string ContainingFolder;
+		public SteamDLCConfig Steam;
+		public XboxDLCConfig Xbox;
+		public PlaystationDLCConfig Playstation;
+		public SwitchDLCConfig Switch;
+
+		public string DisplayName { get; }
+
+		/// <summary>
+		/// Explicit interface members expose the public fields as they stand, so the interface and
+		/// the fields always agree.
+		/// </summary>
+		DLCName IDLCConfig.lqu => DLCName;
+
+		string IDLCConfig.lqv => ContainingFolder;
+
+		SteamDLCConfig IDLCConfig.lqw => Steam;
+
+		XboxDLCConfig IDLCConfig.lqx => Xbox;
+
+		PlaystationDLCConfig IDLCConfig.lqy => Playstation;
+
+		SwitchDLCConfig IDLCConfig.lqz => Switch;
+	}
+}

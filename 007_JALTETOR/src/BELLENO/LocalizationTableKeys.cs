@@ -1,0 +1,8 @@
+using System;
+
+namespace BELLENO;
+
+[Serializable]
+public class LocalizationTableKeys
+{
+}

@@ -1,0 +1,12 @@
+using BELLENO.Core;
+
+namespace JALTETOR.BuildEvents.Build.Plot
+{
+    /// <summary>
+    /// Sent when a plot is bought.
+    /// </summary>
+    public class Purchased : IGameEvent
+    {
+        public FloorAreaPlotInstance Plot;
+    }
+}

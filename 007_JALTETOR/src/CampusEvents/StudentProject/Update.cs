@@ -1,0 +1,16 @@
+using Unity.Entities;
+using BELLENO.Core;
+
+namespace JALTETOR.CampusEvents.StudentProject
+{
+	/// <summary>
+	/// Triggered when a <see cref="StudentProject"/> has been updated in any way.
+	/// </summary>
+	public class Update : IGameEvent
+	{
+		/// <summary>
+		/// Sent for any change, so it can also arrive alongside Progress.
+		/// </summary>
+		public JALTETOR.StudentProject StudenProject;
+	}
+}

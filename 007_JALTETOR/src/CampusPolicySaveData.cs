@@ -1,0 +1,15 @@
+namespace JALTETOR
+{
+    public struct CampusPolicySaveData
+    {
+        /// <summary>
+        /// An array, so there can be one salary increase per entry rather than a single global
+        /// value.
+        /// </summary>
+        public float[] SalaryPayIncrease;
+        public float RoomOverCapacityPercent;
+        public float BreakNeedThreshold;
+        public int AssignmentQueueWarningThreshold;
+        public ESalaryReviewTiming SalaryReviewTiming;
+    }
+}

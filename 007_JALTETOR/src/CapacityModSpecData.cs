@@ -1,0 +1,14 @@
+using JALTETOR.Tutorial;
+
+namespace JALTETOR
+{
+    [System.Serializable]
+    public struct CapacityModSpecData
+    {
+        /// <summary>
+        /// AffectAccommodation decides whether this capacity change also applies to accommodation.
+        /// </summary>
+        public int Capacity;
+        public bool AffectAccommodation;
+    }
+}

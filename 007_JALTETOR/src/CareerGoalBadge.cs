@@ -1,0 +1,26 @@
+using com.ootii.Messages;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+using I2.Loc;
+
+namespace JALTETOR 
+{
+    public enum CareerGoalBadgeStatus
+    {
+        Incomplete,
+        Completed,
+        Claimed
+    }
+    
+    /// <summary>
+    /// None comes first so that a default value means no rank has been earned.
+    /// </summary>
+    public enum CareerGoalRank
+    {
+        None,
+        Bronze,
+        Silver,
+        Gold
+    }
+}

@@ -1,0 +1,22 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Result definition with the popup-reward shape: the objective plus the rewards it granted.
+	/// </summary>
+	[Serializable]
+	public class ChallengeMessagePatientEmergencyResultDefinition : MessagePopupRewardDefinition
+	{
+		public override Message CreateMessage(Objective objective, List<IReward> rewards, [Optional] Func<int, bool> response)
+		{
+			return null;
+		}
+
+		public ChallengeMessagePatientEmergencyResultDefinition()
+		{
+		}
+	}
+}

@@ -1,0 +1,7 @@
+namespace JALTETOR
+{
+	public struct ChallengeScoreEasterSaveData : ISubGoalSaveData
+	{
+            public float Score;
+    }
+}

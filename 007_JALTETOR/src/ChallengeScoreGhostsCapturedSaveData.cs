@@ -1,0 +1,7 @@
+namespace JALTETOR
+{
+	public struct ChallengeScoreGhostsCapturedSaveData : ISubGoalSaveData
+	{
+            public float Score;
+    }
+}

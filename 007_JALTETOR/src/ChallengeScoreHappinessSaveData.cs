@@ -1,0 +1,7 @@
+namespace JALTETOR
+{
+	public struct ChallengeScoreHappinessSaveData : ISubGoalSaveData
+	{
+            public float Score;
+    }
+}

@@ -1,0 +1,7 @@
+namespace JALTETOR
+{
+	public struct ChallengeScoreRelationshipsSaveData : ISubGoalSaveData
+	{
+            public float Score;
+    }
+}

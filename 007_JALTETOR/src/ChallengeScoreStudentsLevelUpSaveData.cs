@@ -1,0 +1,7 @@
+namespace JALTETOR
+{
+	public struct ChallengeScoreStudentsLevelUpSaveData : ISubGoalSaveData
+	{
+            public float Score;
+    }
+}

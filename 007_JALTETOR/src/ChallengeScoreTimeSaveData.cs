@@ -1,0 +1,7 @@
+namespace JALTETOR
+{
+	public struct ChallengeScoreTimeSaveData : ISubGoalSaveData
+	{
+            public float Time;
+    }
+}

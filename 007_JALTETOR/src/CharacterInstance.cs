@@ -1,0 +1,485 @@
+using System;
+using System.Buffers;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using GalmeVo.Network.Instances;
+using GalmeVo.Network.Instances.Relationships;
+using Gameplay.FSMs;
+using I2.Loc;
+using Online.AppStateManagement;
+using Stratus;
+using TPM;
+using BELLENO.Core;
+using BELLENO.Core.Entities;
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.Network;
+using BELLENO.Core.Network.Beacons;
+using BELLENO.Core.Network.Manager;
+using BELLENO.Core.Network.Physics;
+using BELLENO.Core.Offline.Validation;
+using BELLENO.Core.Online;
+using BELLENO.Core.Online.Player.Social;
+using BELLENO.Core.Online.Receivers;
+using BELLENO.Core.Utils;
+using BELLENO.Core.Utils.Analytics.SystemEvents;
+using BELLENO.ECS;
+using BELLENO.Game.Online;
+using BELLENO.Game.Online.ModRPC;
+using BELLENO.Game.Online.Systems.DataStoreSystems;
+using UI.StatusIcons;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+using UnityEngine.SceneManagement;
+using UnityEngine.Serialization;
+using Utils;
+using Utils.Ranks;
+using Utils.Shapes;
+using static JALTETOR.CharacterComponent.CharacterStateController;
+using Unity.Mathematics;
+using Unity.Entities;
+using Object = System.Object;
+using UnityEngine.AddressableAssets.ResourceLocators;
+using System.Collections;
+using System.Linq;
+using UnityEngine.EventSystems;
+using HeadFlags = JALTETOR.CharacterComponent.CharacterStateController.StateHead.HeadFlags;
+using MovementFlags = JALTETOR.CharacterComponent.CharacterStateController.StateBody.MovementFlags;
+using BodyFlags = JALTETOR.CharacterComponent.CharacterStateController.StateBody.BodyFlags;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Base for every simulated person: owns the scene object, nav agent, activities and
+    /// interaction controller, and serves as a status icon emitter. Subclasses supply
+    /// CharacterDefinition and CreateObject().
+    /// </summary>
+    public abstract class CharacterInstance: Actor, IActivityOwner, ISortableItem, IStatusIconEmitter
+    {
+        void CreateRoomPreferences(RoomPreference[] roomPreferences)
+        {
+            // roomPreferenceParam is static and shared by every character. It is only a scratch
+            // holder for the room type the lookup lambdas read.
+            roomPreferenceParam ??= new RoomPreferenceParam();
+            foreach (var roomPreference in roomPreferences) {
+                roomPreferenceParam.RoomType = (int) roomPreference.RoomType;
+                // Looks for a row matching this person's sex first. If none exists, the
+                // sex-neutral (CharacterNone) row is copied, so the later multiply changes only a
+                // per-sex row and never the shared neutral one.
+                var index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(e => e.Sex == Sex && e.RoomPreference == roomPreferenceParam.RoomType);
+                if(index == -1) {
+                    index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(e => e.Sex == ESex.CharacterNone && e.RoomPreference == roomPreferenceParam.RoomType);
+                    // When the table has no neutral row for this room type, the preference is
+                    // skipped without notice.
+                    if (index < 0) continue;
+                    var rowRef = Dependencies.Dependencies.EdbRoomPreference.GetRowRef(index);
+                    // CopyRow returns the index of the new row, and that index receives the
+                    // multiplier below. The Sex write goes through the original rowRef, so which
+                    // row ends up tagged with this sex follows CopyRow's handling of rows.
+                    index = Dependencies.Dependencies.EdbRoomPreference.CopyRow(rowRef);
+                    Dependencies.Dependencies.EdbRoomPreference.GetRow(rowRef).Sex = Sex;
+                }
+                ref var edbPreference      = ref Dependencies.Dependencies.EdbRoomPreference.GetRow(index);
+                // Preferences multiply and are never assigned. With a table value of 2 and a
+                // definition value of 0.5 the result is 1, and a second call with 0.5 gives 0.5.
+                // Calling this again for the same sex keeps compounding the shared row.
+                edbPreference.Preference *= roomPreference.Preference;
+            }
+        }
+
+        protected static CFECanEnterRoom _roomCache;
+        static BELLENO.Core.Entities.ManagedEntity _focusedRoom;
+
+        protected CharacterInstance() : base()
+        {
+
+        }
+
+        public ESex Sex;
+        public CharacterName CharacterName;
+        public CharacterAppearance Appearance;
+
+        public Transform Transform { get; private set; }
+        public GameObject GameObject { get; private set; }
+        public GameObject Model { get; private set; }
+        public CharacterComponent CharacterComponent { get; private set; }
+        public NavMeshAgentWrapper NavAgent { get; private set; }
+        public ActivityContainer Activities { get; private set; }
+        public FloorAreaInstance FloorArea => CharacterComponent.CurrentFloorArea;
+        public TagInteractionTable InteractionTable => CharacterComponent.InteractionTable;
+        public Vector3 Position => Transform.position;
+        public Quaternion Rotation => Transform.rotation;
+        public float RotationY => Transform.rotation.eulerAngles.y;
+        public RoomInstance RoomIn;
+        public CharacterTraits Traits;
+
+        public readonly CharacterModifiers Modifiers;
+        public readonly CharacterAttachments Attachments;
+        public readonly CharacterAttributeStatusEffects AttributeStatusEffects;
+
+        public abstract CharacterDefinition CharacterDefinition { get; }
+        public float NavSpeedMultiplier;
+        public bool EnableStateIcons = false;
+        public InteractionController InteractionController { get; set; }
+        public bool Departed { get; set; } = false;
+        public float TimeCreated { get; private set; }
+
+        public string DisplayName => GetNameText();
+        public RoomInstance QueuingAtRoom { get; set; }
+        public virtual string EmoteID => null;
+
+        public virtual bool ShouldShowGoingToRoomStatusIcon => RoomIn is { IsRoomPart: true };
+        int IStatusIconEmitter.GetStatusIconSortKey() => GetHashCode();
+        string IStatusIconEmitter.GetStatusIconSortName() => GetStatusIconName();
+        Unity.Entities.Entity IStatusIconEmitter.GetStatusIconEntity() => Entity;
+        public bool IsProxy { get; }
+        public bool IsReady { get; private set; }
+
+        protected void CreateObject(CharacterDefinition definition)
+        {
+            Sex = definition.Gender;
+            CharacterName = definition.Name;
+            CreateRoomPreferences(definition.RoomPreferences);
+            var edbChar = Dependencies.CharacterSelect.EnumToEDB(Sex, CharacterName);
+            Appearance = new CharacterAppearance(Dependencies.CharacterSelect.GetEdbCharacterFromApprearanceRef(edbChar), Dependencies.CharacterSelect.GetRangeOfActivity(CharacterName));
+            // The root built here acts as a template. CreateEntity instantiates a copy of it, so
+            // components added to the template carry into each spawned object.
+            var root = new GameObject(string.IsNullOrEmpty(definition.Name)?"Character":definition.Name, typeof(CharacterComponent));
+            CharacterComponent = root.GetComponent<CharacterComponent>();
+            CharacterComponent.parentCharacter = this;
+            // The model node is created only when the component did not already provide one. It
+            // stays parented to the root without keeping world position, so it sits at the root's
+            // local origin.
+            if (CharacterComponent.ModelNode == null) {
+                CharacterComponent.ModelNode = new GameObject("Model Node");
+                CharacterComponent.ModelNode.transform.SetParent(root.transform, false);
+            }
+        }
+
+        public void OnReturnInstance()
+        {
+            CharacterComponent.State = CharacterStateController.EStateController.None;
+        }
+
+        public override void DisplayDebugLink(DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "") {}
+
+        public abstract void CreateObject();
+
+        public virtual void CreateEntity(Vector3 position, Quaternion rotation)
+        {
+            // Must run after CreateObject, because CharacterComponent comes from the template root
+            // built there. From here on, the Transform, GameObject and Model properties refer to
+            // the instantiated copy.
+            GameObject = GameObject.Instantiate(CharacterComponent.gameObject, position, rotation);
+            GameObject.name = ToString();
+            TimeCreated = Time.time;
+            Transform = GameObject.transform;
+            Model = CharacterComponent.ModelNode;
+
+            // State and audio components are added only to non-proxy characters whose world has
+            // the CreateComponents flag.
+            if (!IsProxy && HasWorldInvocationFlag(BehaviourFlags.CreateComponents)) {
+                GameObject.AddComponent<CharacterStateController>();
+                GameObject.AddComponent<CharacterAudio>();
+            }
+
+            InteractionController = new InteractionController(this);
+            CharacterComponent.InteractionController = InteractionController;
+            CharacterComponent.InteractionTable = GameObject.GetComponent<TagInteractionTable>();
+            CharacterComponent.CamOwner = this;
+
+            // Initialise runs after the interaction controller, table and camera owner are
+            // assigned, so it can read them.
+            CharacterComponent.Initialise();
+
+            // The nav agent and activities are created last. Warp, SetEnabled and the teleport
+            // methods depend on both, so they must not be called before CreateEntity.
+            NavAgent = new NavMeshAgentWrapper(this, true);
+            Activities = new ActivityContainer(this);
+        }
+
+        public bool IsVisible()
+        {
+            return CharacterComponent.IsVisible;
+        }
+
+        public void SetModelVisible(bool visible)
+        {
+            if (Model == null) return;
+            SetModel(Transform, visible);
+        }
+
+        public void SetVisible(bool visible)
+        {
+            CharacterComponent.IsVisible = visible;
+        }
+
+        public void Warp(Vector3 position)
+        {
+            // Both the nav agent and the component's transform are moved, so navigation and the
+            // visible position stay in step.
+            NavAgent.Warp(position);
+            CharacterComponent.transform.position = position;
+        }
+
+        /// <summary> Default implementation for registering a character </summary>
+        public virtual void Register()
+        {
+            Entity = World.EntityManager.CreateEntity(typeof(CharacterInstance));
+            // The entity name uses DisplayName, so the name text has to be resolvable by the time
+            // Register runs.
+            World.EntityManager.SetName(Entity, DisplayName);
+            BELLENO.Core.EntityManager.Register(this);
+        }
+
+        /// <summary> Default implementation for deregistering a character </summary>
+        public virtual void Deregister()
+        {
+            BELLENO.Core.EntityManager.Deregister(this);
+        }
+
+        /// <summary> Default implementation for destroying the character </summary>
+        public override void Destroy()
+        {
+            base.Destroy();
+            // The destroyed-events tag is added only while the entity still exists in the world. A
+            // character that was never registered keeps Entity.Null and skips this step.
+            if (Entity != Entity.Null && World.EntityManager.Exists(Entity))
+                World.EntityManager.AddComponent<TagDestroyedEventsSenderEntity>(Entity);
+            HideAllStatusIcons();
+        }
+
+        /// <summary>
+        /// End current action, if any
+        /// </summary>
+        public virtual void EndCurrentAction()
+        {
+
+        }
+
+        public void SetGraph(GraphDefinition graphDefinition)
+        {
+            GameObject.GetComponent<GraphController>().SetGraph(this, graphDefinition);
+        }
+        public override void OnGraphEnded() => EndCurrentAction();
+
+        /// <summary>
+        /// Picks a warp target in priority order: the queue of the room being queued at, then the
+        /// reserved interactable's position (after releasing the reservation), and otherwise the
+        /// exit of the current room. The warp radius is 3 units and the action stops on arrival.
+        /// </summary>
+        public void TeleportOutOfItems()
+        {
+            EWarpDestination tpType = EWarpDestination.Near;
+            Vector3 tpPos = Transform.position;
+            RoomInstance tpRoom = null;
+
+            //ambiguously queue-oriented pos get
+            if (QueuingAtRoom != null)
+            {
+                tpRoom = QueuingAtRoom;
+                tpType = EWarpDestination.Queue;
+            } else if(InteractionController.HasValidReservation)
+            {
+                // The position is read before Release so that the reservation is still valid when
+                // it is read.
+                tpPos = InteractionController.reservation.AssignedInteractable.GetPosition();
+                InteractionController.Release();
+            } else if(QueuingAtRoom==null && InteractionController.HasValidReservation == false)
+            {
+                //exit room? -- assume must be exiting this one
+                tpRoom = RoomIn;
+                tpType = EWarpDestination.Exit;
+            }
+
+            // tpType is computed but never passed to the action. Only tpRoom and tpPos reach it.
+            ActionWarpNearPosition action = new ActionWarpNearPosition(tpRoom,tpPos, 3.0f, true);
+            action.StopActionOnArrival = true;
+            Activities.SetCurrentAction(action);
+        }
+
+        public void TeleportOutOfRoom(RoomInstance room, Vector3 position)
+        {
+            // A null room warps near the given position at once.
+            if (room == null)
+            {
+                ActionWarpNearPosition action = new ActionWarpNearPosition(room, position, 3.0f, true);
+                action.StopActionOnArrival = true;
+                Activities.SetCurrentAction(action);
+
+            } else if (room.State != EState.Unloaded)
+            {
+                // Sit and wait, once the room is unloaded we can then 
+                Thread rtThread = null;
+                rtThread = new Thread(
+                    () =>
+                    {
+                        while (room.State != EState.Unloaded)
+                            rtThread.Sleep(1.0f);
+                        Program.CallBlockOnThread(JobQueueId.LOGIC, "TeleportOutOfRoom", new Trace(),
+                                (param, entities) =>
+                                {
+                                    // The character and position travel in the param array (index
+                                    // 0 and index 1) and are not captured from the enclosing call.
+                                    var instance = (CharacterInstance)param[0];
+                                    var position = (Vector3)param[1];
+                                    var action = new ActionWarpNearPosition(null, position, 3.0f, true);
+                                    action.StopActionOnArrival = true;
+                                    instance.Activities.SetCurrentAction(action);
+                                    return 0;
+                                }, new object[] { this, position });
+                        rtThread.EndThread();
+                    }
+                );
+                rtThread.Start();
+            }
+            else
+            {
+                // An already unloaded room warps at once with no room, the same as the null case.
+                ActionWarpNearPosition action = new ActionWarpNearPosition(null, position, 3.0f, true);
+                action.StopActionOnArrival = true;
+                Activities.SetCurrentAction(action);
+            }
+        }
+
+        public void ResetRendererLayer(LightingEnvironmentConfig config)
+        {
+            // Only the three known lighting configs set a layer. Any other config leaves the
+            // current additional layer as it is.
+            if (config == RoomsManager.BellenoGameplay)
+                CharacterComponent.SetAdditionalLayer((int) MLA.ERendererLayer.RoomStartingPointsCharacters);
+            else if (config == RoomsManager.MainMenu)
+                CharacterComponent.SetAdditionalLayer((int) MLA.ERendererLayer.MainMenuCharacters);
+            else if (config == RoomsManager.CharacterSelection)
+                CharacterComponent.SetAdditionalLayer((int) MLA.ERendererLayer.CharacterSelectionCharacters);
+        }
+
+        /// <summary>
+        /// Follows the same lookup, copy and multiply rule as CreateRoomPreferences. It relies on
+        /// the static roomPreferenceParam already existing, which the static initializer
+        /// guarantees.
+        /// </summary>
+        public void ModifyRoomPreference(RoomType roomType, float preference)
+        {
+            roomPreferenceParam.RoomType = (int)roomType;
+            var index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(
+                new Func<RoomPreferenceParam, EDBRoomPreference, bool>((param, e) => e.Sex == Sex && e.RoomPreference == param.RoomType).Bind(roomPreferenceParam)
+            );
+            if (index == -1) {
+                index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(
+                    new Func<RoomPreferenceParam, EDBRoomPreference, bool>((param, e) => e.Sex == ESex.CharacterNone && e.RoomPreference == param.RoomType).Bind(roomPreferenceParam)
+                );
+                if (index < 0) return;
+                var rowRef = Dependencies.Dependencies.EdbRoomPreference.GetRowRef(index);
+                index = Dependencies.Dependencies.EdbRoomPreference.CopyRow(rowRef);
+                Dependencies.Dependencies.EdbRoomPreference.GetRow(rowRef).Sex = Sex;
+            }
+            ref var edbPreference      = ref Dependencies.Dependencies.EdbRoomPreference.GetRow(index);
+            edbPreference.Preference *= preference;
+        }
+        
+        public float3 GetStatusIconPosition()
+        {
+            // The icon is anchored 2 units above the character's pivot.
+            float3 res = (float3)(Position + Vector3.up * 2);
+            return res;
+        }
+
+        public bool IsStatusIconEmitterVisible()
+        {
+            return IsVisible();
+        }
+
+        public string GetStatusIconName()
+        {
+            return DisplayName;
+        }
+
+        public int GetQueuePosition()
+        {
+            // Uses Unity's object truthiness, so a destroyed room counts as not queuing. Returns
+            // -1 when the character is not in any queue.
+            if (QueuingAtRoom)
+            {
+                return QueuingAtRoom.GetPositionInQueue(this);
+            }
+            else
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Disable or enable all behaviour of a character (to e.g. freeze them but without moving them out of a room)
+        /// </summary>
+        /// <param name="enable"></param>
+        public void SetEnabled(bool enable)
+        {
+            NavAgent.Enabled = enable;
+            CharacterComponent.Enabled = enable;
+            SetActionsEnabled(enable);
+        }
+
+        /// <summary> Kills any and all queue-triggered actions </summary>
+        public void SetActionsEnabled(bool enable)
+        {
+            // Turning actions back on restores nothing. IgnoreQueue stays true, and the destroyed
+            // go-to-room, check-in and wait-for-teleport actions are not recreated.
+            if(!enable)
+            {
+                InteractionController.IgnoreQueue = true;
+                Activities.Destroy<ActionGoToRoom>();
+                Activities.Destroy<ActionCheckInQueue>();
+                Activities.Destroy<ActionWaitForTeleport>();
+            }
+        }
+
+        /// <summary> Returns a sampled position from the nav mesh near the current position </summary>
+        public Vector3 GetNavigablePosition()
+        {
+            Vector3 position = default;
+            float3 f3pos = default;
+            
+            
+            // Blocks the caller until the coordinator job finishes. The result is read from f3pos
+            // after Complete.
+            HybridDatabaseManager.CallBlockOnThread(out var jobHandle, JobQueueId.COORDINATOR, "CharacterInstance.GetNavigablePosition", new Trace(0, Culture.DebugString(false), Position.ToFloat3()),
+                (queryParam) => {
+                    var c = World.GetExistingSystemManaged<EntitiesReferences>();
+                    CoordinatorMainThreadSafe.ScheduleParallelHJ(default, new RF(f3pos) { EntityQueries = c }, ERunInOrder.NoDependency);
+                }
+            );
+            jobHandle.Complete();
+            position = f3pos;
+            return position;
+        }
+
+        protected virtual void ClearStatusInfo()
+        {
+            // Clears the cached status icon and text. A buff time of -1 marks that no
+            // random-chance buff has been recorded.
+            LastStatusIcon = null;
+            LastStatusText = null;
+            LastRandomChanceBuffTime = -1f;
+        }
+
+        public static void ClearLastStatusInfos()
+        {
+            // Resets the cached status info on every registered character, for example so that
+            // icons are rebuilt from scratch.
+            foreach(var instance in BELLENO.Core.EntityManager.GetInstances<CharacterInstance>())
+            {
+                instance.ClearStatusInfo();
+            }
+        }
+
+        public string LastStatusText;
+        public AssetReferenceAtlasedSprite LastStatusIcon;
+        public float LastRandomChanceBuffTime;
+
+        private static RoomPreferenceParam roomPreferenceParam = new RoomPreferenceParam();
+        private class RoomPreferenceParam
+        {
+            public int RoomType;
+        }
+    }
+}

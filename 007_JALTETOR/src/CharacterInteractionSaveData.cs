@@ -1,0 +1,29 @@
+using Unity.Collections;
+using MessagePack;
+using CalviZa;
+using BELLENO.Core.Serialisation;
+using BELLENO.Core.Serialisation.MessagePack;
+using UnityEngine;
+using JALTETOR;
+using BELLENO.Core.Interaction;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Saved state of a character's current interaction, restored when a save is loaded.
+    /// </summary>
+    public struct CharacterInteractionSaveData
+    {
+        public int ItemID;
+        public int InteractionID;
+        public InteractionController.EState State;
+        public InteractionStatus InteractionStatus;
+        public bool BookOnly;
+        public bool ReadyOnly;
+        public int InteractionGraphID;
+        /// <summary>
+        /// Kept alongside InteractionID so the previous interaction survives a save and load.
+        /// </summary>
+        public int LastInteractionID;
+    }
+}

@@ -1,0 +1,18 @@
+using Unity.Collections;
+using MessagePack;
+using CalviZa;
+using BELLENO.Core.Serialisation;
+using BELLENO.Core.Serialisation.MessagePack;
+using UnityEngine;
+using JALTETOR;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Stored only while a character is leaving campus, together with the reason.
+    /// </summary>
+    public struct CharacterLeavingCampusSaveData
+    {
+        public ECLeavingCampus.EReason Reason;
+    }
+}

@@ -1,0 +1,35 @@
+using System;
+using BELLENO.Core.Localisation;
+using BELLENO.Core.Serialisation;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Light look-up record for a status effect: its ID and male and female names.
+	/// </summary>
+	public class CharacterStatusEffectLiteDefinition : ScriptableObjectWithID, IEquatable<CharacterStatusEffectDefinition>, ILiteDefinition
+	{
+		/// <summary>
+		/// ID of the full CharacterStatusEffectDefinition this record stands for.
+		/// </summary>
+		public int DefinitionID;
+		public LocalisedString LocalisedNameMale;
+		public LocalisedString LocalisedNameFemale;
+
+		public bool Equals(CharacterStatusEffectDefinition other)
+		{
+			return default(bool);
+		}
+
+		private int LiteDefinitionID
+		{
+			get
+			{
+				return default(int);
+			}
+			set
+			{
+			}
+		}
+	}
+}

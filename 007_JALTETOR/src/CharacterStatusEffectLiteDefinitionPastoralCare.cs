@@ -1,0 +1,42 @@
+using System;
+using BELLENO.Core.Localisation;
+using BELLENO.Core.Serialisation;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Light look-up record for a pastoral care effect, with names and an optional icon.
+	/// </summary>
+	public class CharacterStatusEffectLiteDefinitionPastoralCare : ScriptableObjectWithID, IEquatable<CharacterStatusEffectDefinitionPastoralCare>, ILiteDefinition
+	{
+		public int DefinitionID;
+		public LocalisedString LocalisedNameMale;
+		public LocalisedString LocalisedNameFemale;
+		/// <summary>
+		/// Direct sprite reference, which loads with this asset.
+		/// </summary>
+		public Sprite Icon;
+		/// <summary>
+		/// Addressables reference, which lets the icon load on demand.
+		/// </summary>
+		public AssetReferenceAtlasedSprite IconReference;
+
+		public bool Equals(CharacterStatusEffectDefinitionPastoralCare other)
+		{
+			return default(bool);
+		}
+
+		private int LiteDefinitionID
+		{
+			get
+			{
+				return default(int);
+			}
+			set
+			{
+			}
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using BELLENO.Core.Player;
+using BELLENO.Core.Serialisation;
+using BELLENO.CSL;
+using UnityEngine.AddressableAssets;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Abstract rule telling whether a status effect may apply to a character.
+	/// </summary>
+	[System.Serializable]
+	public abstract class CharacterStatusEffectVaidator
+	{
+		public abstract bool IsValid(CharacterInstance character);
+	}
+}

@@ -1,0 +1,25 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Links one member entity to a club, along with its XP, satisfaction and join time.
+    /// </summary>
+    public class ClubMembership
+    {
+        public ClubDefinition Club;
+        public Entity Member;
+
+        public XPLevel XP;
+        
+        public float Satisfaction;
+
+        public float TimeJoined;
+
+        public ClubDefinition.ClubLevel GetClubLevel()
+        {
+            // Can return null if the XP level is beyond the club's highest level.
+            return Club.GetLevel(XP.Level);
+        }
+    }
+}

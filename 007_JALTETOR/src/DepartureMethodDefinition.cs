@@ -1,0 +1,17 @@
+using Il2CppDummyDll;
+using System;
+using Unity.Entities;
+using BELLENO.Core.Serialisation;
+
+namespace JALTETOR
+{
+	// Token: 0x0200082B RID: 2091
+	[Token(Token = "0x200082B")]
+	[Serializable]
+	public abstract class DepartureMethodDefinition : ScriptableObjectWithID
+	{
+		// Token: 0x06001CE2 RID: 7394
+		[Token(Token = "0x6001CE2")]
+		public abstract DepartureMethod Create(Entity entity);
+	}
+}

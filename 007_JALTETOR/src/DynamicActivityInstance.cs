@@ -1,0 +1,67 @@
+using BELLENO.Core;
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.Utils;
+
+namespace JALTETOR
+{
+	public partial class DynamicActivityInstance : SocialActivityInstance
+	{
+		public override void CreateEntity()
+		{
+			base.CreateEntity();
+			// The timeout is stored as an absolute world time, because ESUpdateActivityTimeOut
+			// compares it with ElapsedTime.
+			base.Entity.Add(new ECActivityTimeOut
+			{
+				TimeOut = this._definition.TimeOut
+			});
+		}
+
+		public override bool AddParticipant(Actor actor, bool useGroupGraph = true)
+		{
+			// The owner carries a temporary modifier only while the base add runs; it is skipped
+			// when the owner joins itself.
+			DynamicActivityInstance.ParticipantModifier modValue = new DynamicActivityInstance.ParticipantModifier();
+			Actor owner = base.Owner as Actor;
+			bool flag = owner != null && actor != null && owner != actor;
+			bool flag2 = flag;
+			if (flag2)
+			{
+				addModifier(owner, modValue, owner);
+			}
+			// The result is captured first so that the modifier is removed even when the add
+			// returns false.
+			bool result = base.AddParticipant(actor, useGroupGraph);
+			bool flag3 = flag;
+			if (flag3)
+			{
+				removeModifier(owner, modValue, owner);
+			}
+			return result;
+		}
+
+		public override bool RemoveParticipant(Actor actor)
+		{
+			DynamicActivityInstance.ParticipantModifier modValue = new DynamicActivityInstance.ParticipantModifier();
+			Actor owner = base.Owner as Actor;
+			// Unlike in AddParticipant, the owner is not excluded here, so owner and actor may
+			// both get the same modifier.
+			bool flag = owner != null && actor != null;
+			if (flag)
+			{
+				addModifier(owner, modValue, owner);
+				addModifier(actor, modValue, owner);
+			}
+			bool result = base.RemoveParticipant(actor);
+			bool flag2 = flag;
+			if (flag2)
+			{
+				removeModifier(owner, modValue, owner);
+				removeModifier(actor, modValue, owner);
+			}
+			return result;
+		}
+
+		private DynamicActivityDefinition _definition;
+	}
+}

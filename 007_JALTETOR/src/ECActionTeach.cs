@@ -1,0 +1,22 @@
+#if UNITY_IOS
+using Unity.IL2CPP.CompilerServices;
+#endif
+using Unity.Entities;
+
+namespace JALTETOR
+{
+#if UNITY_IOS
+    [Il2CppSetOption(Option.NullChecks, false)]
+    [Il2CppSetOption(Option.ArrayBoundsChecks, false)]
+#endif
+
+    public struct ECActionTeach : IComponentData
+    {
+        public Entity ActivityEntity;
+        public Entity LastRoom;
+
+        public bool   HeadingToNextLesson;
+        public int    GraphID;
+        public float  TimeToLeaveBeforeEnd;
+    }
+}

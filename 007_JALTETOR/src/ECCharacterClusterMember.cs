@@ -1,0 +1,18 @@
+#if UNITY_IOS
+using Unity.IL2CPP.CompilerServices;
+#endif
+using Unity.Entities;
+
+namespace JALTETOR
+{
+#if UNITY_IOS
+    [Il2CppSetOption(Option.NullChecks, false)]
+    [Il2CppSetOption(Option.ArrayBoundsChecks, false)]
+#endif
+
+    /// Used for characters that are a member of another character cluster
+    public struct ECCharacterClusterMember : IComponentData
+    {
+        public Entity Cluster;
+    }
+}

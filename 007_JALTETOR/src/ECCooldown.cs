@@ -1,0 +1,17 @@
+#if UNITY_IOS
+using Unity.IL2CPP.CompilerServices;
+#endif
+using Unity.Entities;
+
+namespace JALTETOR
+{
+#if UNITY_IOS
+    [Il2CppSetOption(Option.NullChecks, false)]
+    [Il2CppSetOption(Option.ArrayBoundsChecks, false)]
+#endif
+
+    public struct ECCooldown : IComponentData
+    {
+        public float CurrentCooldown;
+    }
+}

@@ -1,0 +1,21 @@
+namespace JALTETOR
+{
+    using Unity.Entities;
+    using BELLENO.Core.GDS;
+    
+#if UNITY_IOS
+    using Unity.IL2CPP.CompilerServices;
+#endif
+
+#if UNITY_IOS
+    [Il2CppSetOption(Option.NullChecks, false)]
+    [Il2CppSetOption(Option.ArrayBoundsChecks, false)]
+#endif
+ 
+    public struct ECCourse : IComponentData
+    {
+        public int                         CurrentYear;
+        public int                         NumYears;
+        public CourseAssessmentScoring     CourseAssessmentScoring;
+    }
+}

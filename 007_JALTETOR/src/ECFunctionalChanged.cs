@@ -1,0 +1,12 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// A flag saying the functional state changed, for systems that react to that change.
+	/// </summary>
+	public struct ECFunctionalChanged : IComponentData
+	{
+		public bool Changed;
+	}
+}

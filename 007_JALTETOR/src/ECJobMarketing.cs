@@ -1,0 +1,9 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+	public struct ECJobMarketing : IComponentData
+	{
+		public Entity Room;
+	}
+}

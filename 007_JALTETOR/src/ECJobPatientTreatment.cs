@@ -1,0 +1,11 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+	public struct ECJobPatientTreatment : IComponentData
+	{
+		public Entity Room;
+
+		public Entity Activity;
+	}
+}

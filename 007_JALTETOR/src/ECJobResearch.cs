@@ -1,0 +1,9 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+	public struct ECJobResearch : IComponentData
+	{
+		public Entity Room;
+	}
+}

@@ -1,0 +1,9 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+	public struct ECJobService : IComponentData
+	{
+		public Entity Activity;
+	}
+}

@@ -1,0 +1,11 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+	public struct ECMaintenanceFunctional : IComponentData
+	{
+		public bool Changed;
+
+		public bool Functional;
+	}
+}

@@ -1,0 +1,19 @@
+using BELLENO.Core.Entities;
+using Unity.Entities;
+
+namespace JALTETOR
+{
+	public class ECPNavWaypoint : IComponentProxy
+	{
+		/// <summary>
+		/// Both methods add nothing, so the entity gets no data from this proxy.
+		/// </summary>
+		public void Add(EntityBuilder entityBuilder)
+		{
+		}
+
+		public void AddType(EntityBuilder entityBuilder)
+		{
+		}
+	}
+}

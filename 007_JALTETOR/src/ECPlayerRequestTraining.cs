@@ -1,0 +1,9 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+	public struct ECPlayerRequestTraining : IComponentData
+	{
+		public QualificationDefinitionID Qualification;
+	}
+}

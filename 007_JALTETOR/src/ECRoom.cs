@@ -1,0 +1,28 @@
+using Unity.Entities;
+using CalviZa;
+using Unity.Collections;
+using JALTETOR.Save;
+using JALTETOR.SimPatrons;
+using BELLENO.Core.BinarySerialisation;
+using BELLENO.Core.Entities;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Environment ratings are read per occupant. HasClassInProgress marks whether the room is
+    /// currently teaching.
+    /// </summary>
+    public struct ECRoom : IComponentData, IComponentTimer
+    {
+        public float UpdateTimer { get; set; }
+        public Entity FloorArea;
+        public int Capacity;
+        public float EnvironmentRatingAttractiveness;
+        public float EnvironmentRatingTemperature;
+        public float EnvironmentRatingHygiene;
+        public int PrestigeLevel;
+        public RoomPrestigeLevel PrestigeData;
+        public float XPReduction;
+        public bool HasClassInProgress;
+    }
+}

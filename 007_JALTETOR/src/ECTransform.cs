@@ -1,0 +1,51 @@
+using BELLENO.Core;
+using BELLENO.Core.Entities;
+using BELLENO.Core.StateMachine;
+using UnityEngine;
+using Unity.Entities;
+using Unity.Mathematics;
+using Unity.Properties;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Holds translation, rotation and scale data for an entity.
+	/// </summary>
+	public struct ECTransform : IComponentData
+	{
+		/// <summary>
+		/// CreateProperty exposes these private fields to Unity Properties visitors, even though
+		/// they are not public.
+		/// </summary>
+		[CreateProperty]
+		private float3 _position;
+		[CreateProperty]
+		private quaternion _rotation;
+		[CreateProperty]
+		private float3 _scale;
+		/// <summary>
+		/// Two flags stored with the transform data, kept separate from the position, rotation and
+		/// scale values.
+		/// </summary>
+		public bool SyncFromGameObject;
+		public bool Dirty;
+
+		public float3 Position
+		{
+			get { return default; }
+			set { }
+		}
+
+		public quaternion Rotation
+		{
+			get { return default; }
+			set { }
+		}
+
+		public float3 Scale
+		{
+			get { return default; }
+			set { }
+		}
+	}
+}

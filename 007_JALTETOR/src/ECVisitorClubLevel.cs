@@ -1,0 +1,14 @@
+using Unity.Entities;
+using BELLENO.Core.Data;
+
+namespace JALTETOR;
+
+/// <summary>
+/// A managed class component, unlike the struct components next to it.
+/// </summary>
+public class ECVisitorClubLevel : IComponentData
+{
+	public float Level;
+
+	public int Definition;
+}

@@ -1,0 +1,11 @@
+namespace JALTETOR;
+
+/// <summary>
+/// How a challenge score is measured.
+/// </summary>
+public enum EChallengeScoreType
+{
+	Default,
+	Time,
+	Balance
+}

@@ -1,0 +1,15 @@
+using BELLENO.Core.Data;
+using BELLENO.Core.Save;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Ordered from no trophy up to gold, so higher values rank higher.
+/// </summary>
+public enum EChallengeTrophy
+{
+	None,
+	Bronze,
+	Silver,
+	Gold
+}

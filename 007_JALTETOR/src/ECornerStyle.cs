@@ -1,0 +1,7 @@
+namespace JALTETOR;
+
+public enum ECornerStyle
+{
+	Chamfer,
+	Stretch
+}

@@ -1,0 +1,8 @@
+namespace JALTETOR;
+
+public enum ECourseType
+{
+	Unspecified,
+	MedicalDoctor,
+	MedicalNurse
+}

@@ -1,0 +1,8 @@
+using Unity.Entities;
+
+namespace JALTETOR;
+
+public struct EDBCharacterClusterMember : IBufferElementData
+{
+	public Entity Member;
+}

@@ -1,0 +1,16 @@
+using BELLENO.Core.Data;
+using Unity.Entities;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Characters on their way to a room; only entries with CountTowardCapacity set should count
+/// against room capacity.
+/// </summary>
+[InternalBufferCapacity(128)]
+public struct EDBRoomGoingTo : IBufferElementData
+{
+	public Entity Entity;
+
+	public bool CountTowardCapacity;
+}

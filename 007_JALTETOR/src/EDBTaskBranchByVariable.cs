@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using Unity.Entities;
+using UnityEngine;
+using Unity.Properties;
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.Entities;
+
+namespace JALTETOR
+{
+    [Serializable]
+    public struct EDBTaskBranchByVariable : ITaskComponent, IBufferElementData, IComponentTimer
+    {
+        [field: SerializeField]
+        [CreateProperty]
+        public int DefinitionUID { get; set; }
+
+        public VarType VariableType;
+
+        public IntBlittable CompareToInt;
+
+        public FloatBlittable CompareToFloat;
+
+        public BoolBlittable CompareToBool;
+
+        public TransitionBlittable TransitionFail;
+
+        public BlobAssetReference<TaskBranchByVariableBlob> SharedJobBlob;
+
+        /// <summary>
+        /// Never stays running once complete.
+        /// </summary>
+        public bool KeepRunningIfComplete => false;
+
+        [field: SerializeField]
+        [CreateProperty]
+        public int IdxInGraph { get; set; }
+
+        [CreateProperty]
+        public float UpdateTimer { get; set; }
+    }
+
+    [Serializable]
+    public class TaskBranchByVariableDefinition : TaskDefinition<EDBTaskBranchByVariable>, ITaskDefinitionBlob<TaskBranchByVariableBlob>
+    {
+        public VarType VariableType;
+
+        [SerializeReference]
+        public IInt CompareToInt;
+
+        [SerializeReference]
+        public IFloat CompareToFloat;
+
+        [SerializeReference]
+        public IBool CompareToBool;
+
+        public List<RangeIntDefinition> IntRanges;
+
+        public List<RangeFloatDefinition> FloatRanges;
+
+        public List<RangeBoolDefinition> BoolRanges;
+
+        public override void CreateBlittable(ref EDBTaskBranchByVariable element, GraphDefinition graph)
+        {
+            base.CreateBlittable(ref element, graph);
+            element.VariableType = VariableType;
+            // All three compare sources are turned into blittables whatever VariableType is, so
+            // none of them may be null here.
+            element.CompareToInt = CompareToInt.GetBlittable();
+            element.CompareToBool = CompareToBool.GetBlittable();
+            element.CompareToFloat = CompareToFloat.GetBlittable();
+        }
+
+        protected override void AppendBlittable(ref EDBTaskBranchByVariable element, Graph graph)
+        {
+            base.AppendBlittable(ref element, graph);
+            // Appends in the same int, bool, float order used by CreateBlittable.
+            CompareToInt.AppendComponent(ref element.CompareToInt, graph);
+            CompareToBool.AppendComponent(ref element.CompareToBool, graph);
+            CompareToFloat.AppendComponent(ref element.CompareToFloat, graph);
+        }
+
+        public void SetBlob(ref TaskBranchByVariableBlob blob, BlobBuilder builder, Graph graph)
+        {
+            ref TaskBranchByVariableBlob reference = ref blob;
+            // A null range list gives a null list here and is passed to CreateList as it stands;
+            // empty lists give empty blob lists.
+            List<RangeIntBlob> list = IntRanges?.ConvertAll((RangeIntDefinition x) => x.ToBlittable());
+            // Each range kind gets its own blob list, so a task keeps int, float and bool ranges
+            // side by side whatever VariableType holds.
+            reference.RangesInt = builder.CreateList(list);
+            ref TaskBranchByVariableBlob reference2 = ref blob;
+            List<RangeFloatBlob> list2 = FloatRanges?.ConvertAll((RangeFloatDefinition x) => x.ToBlittable());
+            reference2.RangesFloat = builder.CreateList(list2);
+            ref TaskBranchByVariableBlob reference3 = ref blob;
+            List<RangeBoolBlob> list3 = BoolRanges?.ConvertAll((RangeBoolDefinition x) => x.ToBlittable());
+            reference3.RangesBool = builder.CreateList(list3);
+        }
+
+        public override List<StaticString> GetEvents()
+        {
+            // This task declares no events.
+            return null;
+        }
+
+        protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
+        {
+            base.ValidateDataInternal(context, state, withRuntimeLog);
+        }
+    }
+}

@@ -1,0 +1,34 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.Services;
+using BELLENO.Core.Services.Data;
+using BELLENO.Core.UI;
+using UnityEngine.SceneManagement;
+using BELLENO.Core.Actions;
+using BELLENO.Core.Command.Movement;
+using BELLENO.Core.Command;
+using BELLENO.Core.Command.Animation;
+using BELLENO.Core.FlightDataRecorder;
+using BELLENO.Core.Recon;
+using Unity.Collections;
+using Unity.Entities;
+using Unity.Jobs;
+using Unity.Mathematics;
+using Unity.Profiling;
+using UnityEngine;
+
+namespace JALTETOR
+{
+	public partial class ESExecuteStopUIButtonPing : ESExecuteTask<EDBTaskStopPing>
+	{
+		/// <summary>
+		/// Changes neither the task nor control, so starting this step leaves both as they were.
+		/// The task is passed by reference rather than copied.
+		/// </summary>
+		private static void Start(Entity graphEntity, [In] ref EDBTaskStopPing task, ref EDBControlTask control)
+		{
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using System.Diagnostics.CodeAnalysis;
+using System.Runtime.CompilerServices;
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.Services;
+using BELLENO.Core.Services.Data;
+using BELLENO.Core.UI;
+using UnityEngine.SceneManagement;
+using BELLENO.Core.Actions;
+using BELLENO.Core.Command.Movement;
+using BELLENO.Core.Command;
+using BELLENO.Core.Command.Animation;
+using BELLENO.Core.FlightDataRecorder;
+using BELLENO.Core.Recon;
+using Unity.Collections;
+using Unity.Entities;
+using Unity.Jobs;
+using Unity.Mathematics;
+using Unity.Profiling;
+using UnityEngine;
+
+namespace JALTETOR
+{
+	public partial class ESExecuteStopPlotPing : ESExecuteTask<EDBTaskStopPlotPing>
+	{
+		/// <summary>
+		/// Receives only control, never the plot ping element, so it cannot read DefinitionUID or
+		/// IdxInGraph.
+		/// </summary>
+		private static void Start(ref EDBControlTask control)
+		{
+		}
+	}
+}

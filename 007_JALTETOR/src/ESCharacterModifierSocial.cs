@@ -1,0 +1,15 @@
+using Unity.Entities;
+using BELLENO.Core;
+using UnityEngine;
+using JALTETOR.Systems;
+using TPE;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Runs the shared attribute-modifier system for the social component.
+	/// </summary>
+	public class ESCharacterModifierSocial : ESCharacterModifier_Attribute<ECCharacterModifier_Social>
+	{
+	}
+}

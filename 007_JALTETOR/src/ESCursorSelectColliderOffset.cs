@@ -1,0 +1,86 @@
+using BELLENO.Core.Entities;
+using Unity.Entities;
+using UnityEngine;
+
+#pragma warning disable 0108
+#pragma warning disable 0109
+
+namespace JALTETOR
+{
+    public partial class ESCursorSelectColliderOffset : SystemBase
+    {
+        private const int FrameSpread = 16;
+
+        protected override void OnUpdate()
+        {
+            // The result is always in 0..15. It is not yet used to spread work across frames, so
+            // every entity updates every frame.
+            int updateFrame = UnityEngine.Time.frameCount & 15;
+
+            Entities
+                .ForEach((ref ECCursorSelectable selectable, in ECManagedEntityRef managedEntityRef, in ECTransform transform) =>
+                {
+                    MonoBehaviour monoBehaviour;
+                    // Entities without a live managed object keep their previous selection point.
+                    if (!managedEntityRef.Get(out monoBehaviour))
+                        return;
+
+                    #region ESCursorSelectColliderOffset.PositionOffset
+
+                    // This is the fallback point when there is no capsule: 1.1 units above the
+                    // entity's position.
+                    Vector3 vector = transform.Position + new Vector3(0.0f, 1.1f, 0.0f);
+                    CapsuleCollider component1;
+
+                    if (monoBehaviour.TryGetComponent<CapsuleCollider>(out component1))
+                    {
+                        var direction = component1.direction;
+
+                        Vector3 point1 = new();
+                        Vector3 point0 = new();
+
+                        // If component1.direction equals 0
+                        if (direction == 0)
+                        {
+                            // For an X-axis capsule, point1 and point0 sit on either side along
+                            // the axis. Their midpoint after transforming becomes the selection
+                            // point.
+                            point1 = new Vector3(vector.x + component1.height * 0.5f - component1.center.x -
+                                                 component1.radius, component1.center.y, component1.center.z);
+
+                            point0 = new Vector3(-(vector.x + component1.height * 0.5f - component1.center.x),
+                                component1.center.y, component1.center.z);
+                        }
+                        else if (direction == 1)
+                        {
+                            // For the Y axis, both points stay at zero, so the selection point is
+                            // the transformed local origin.
+                            Log.Unimplemented();
+                        }
+                        else if (direction == 2)
+                        {
+                            point1 = new Vector3(component1.center.x, component1.center.y,
+                                vector.z + component1.height * 0.5f - component1.center.z - component1.radius);
+
+                            point0 = new Vector3(component1.center.x, component1.center.y,
+                                -(vector.z + component1.height * 0.5f - component1.center.z));
+                        }
+
+                        Vector3 point2 = component1.transform.TransformPoint(point1);
+                        Vector3 point3 = component1.transform.TransformPoint(point0);
+
+                        // With the points at 3 and -5 on the axis, the midpoint is -1.
+                        vector = Vector3.Lerp(point3, point2, 0.5f);
+
+                        #endregion
+                    }
+
+                    selectable.worldSpacePosition = vector;
+                })
+                .WithoutBurst()
+                .Run();
+        }
+    }
+}
+#pragma warning restore 0108
+#pragma warning restore 0109

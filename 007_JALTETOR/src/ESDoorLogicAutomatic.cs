@@ -1,0 +1,60 @@
+using Unity.Collections;
+using Unity.Entities;
+using UnityEngine;
+using Pool;
+
+namespace JALTETOR
+{
+    public class ESDoorLogicAutomatic : SystemBase
+    {
+        private ComponentDataFromEntity<ECTransform> _cfeTransform;
+
+        protected override void OnCreate()
+        {
+            this._cfeTransform = GetComponentDataFromEntity<ECTransform>(true);
+        }
+
+        protected override void OnUpdate()
+        {
+            // The character list is copied into a native container so the parallel job can read
+            // it; the job disposes it once it completes.
+            NativeList<Entity> characters = new NativeList<Entity>(ECCharacter.Characters.Length, Allocator.Persistent);
+            for (int i = 0; i < ECCharacter.Characters.Length; i++)
+            {
+                characters.Add(ECCharacter.Characters[i]);
+            }
+            ComponentDataFromEntity<ECTransform> transformComponents = this._cfeTransform;
+            // A door counts as triggered when any one character is inside its area; the first hit
+            // restarts the timer and stops the scan, so with no characters nothing changes.
+            Entities
+                .WithReadOnly(characters)
+                .WithReadOnly(transformComponents)
+                .WithDisposeOnCompletion(characters)
+                .ForEach((ref ECDoorLogicAutomatic doorLogic, in ECTransform doorTransform) =>
+                {
+                    Vector3 area = doorLogic.detectionArea.areaSize;
+                    for (int i = 0; i < characters.Length; i++)
+                    {
+                        ECTransform characterTransform = transformComponents[characters[i]];
+                        // The distance is converted to cells by dividing by CELL_SIZE before the
+                        // area test.
+                        bool flag = (Vector3.Distance(characterTransform.position, doorTransform.position) / CellSystem.CELL_SIZE).IsInArea(doorTransform.rotation, doorTransform.position, area, 1f);
+                        if (flag)
+                        {
+                            doorLogic.TimeInitialize();
+                            break;
+                        }
+                        // Capsule areas also test points offset one cell-unit above and below the
+                        // character, so a character slightly off the door's height can still
+                        // trigger it.
+                        bool flag2 = doorLogic.detectionArea.isCapsule && ((Vector3.Distance(characterTransform.position, doorTransform.position) / CellSystem.CELL_SIZE).IsInCapsuleArea(doorTransform.rotation, doorTransform.position, area, 1f) || (Vector3.Distance(characterTransform.position + Vector3.up * (1f / CellSystem.CELL_SIZE), doorTransform.position) / CellSystem.CELL_SIZE).IsInCapsuleArea(doorTransform.rotation, doorTransform.position, area, 1f) || (Vector3.Distance(characterTransform.position + Vector3.down * (1f / CellSystem.CELL_SIZE), doorTransform.position) / CellSystem.CELL_SIZE).IsInCapsuleArea(doorTransform.rotation, doorTransform.position, area, 1f));
+                        if (flag2)
+                        {
+                            doorLogic.TimeInitialize();
+                            break;
+                        }
+                    }
+                }).ScheduleParallel();
+        }
+    }
+}

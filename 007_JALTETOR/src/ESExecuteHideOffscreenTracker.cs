@@ -1,0 +1,7 @@
+using BELLENO.Core.GOOSE;
+
+namespace JALTETOR;
+
+public partial class ESExecuteHideOffscreenTracker : ESExecuteTask<EDBTaskHideOffscreenTracker>
+{
+}

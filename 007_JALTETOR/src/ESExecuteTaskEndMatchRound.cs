@@ -1,0 +1,16 @@
+using BELLENO.Core;
+using BELLENO.Core.GOOSE;
+using Unity.Entities;
+using Unity.Profiling;
+
+#nullable disable
+namespace JALTETOR;
+
+/// <summary>
+/// Pauses together with the game through ISystemPauseWithGame.
+/// </summary>
+public class ESExecuteTaskEndMatchRound : ESExecuteTask<EDBTaskEndMatchRound>, ISystemPauseWithGame
+{
+  private EntityQuery query;
+  private ProfilerMarker profilerMarker;
+}

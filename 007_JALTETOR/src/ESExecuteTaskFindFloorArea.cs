@@ -1,0 +1,184 @@
+using System;
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Unity.Entities;
+using Unity.Mathematics;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Runs every graph entity's find-floor-area tasks on the main thread, because the selection
+	/// uses static caches, managed collections and UnityEngine.Random.
+	/// </summary>
+	public class ESExecuteTaskFindFloorArea : BELLENO.Core.GOOSE.ESExecuteTask<EDBTaskFindFloorArea>, BELLENO.Core.ISystemPauseWithGame
+	{
+		private ComponentDataFromEntity<ECTransform> _cfeTransform;
+		private CFECanEnterRoom _cfeCanEnter;
+		/// <summary>
+		/// Shared scratch lists for every task, so selection must stay single-threaded and each
+		/// call has to clear them before it refills them.
+		/// </summary>
+		private static readonly List<FloorAreaInstance> _cacheAreas = new List<FloorAreaInstance>(32);
+		private static Dictionary<FloorAreaInstance, float> _weightedCacheDict = new Dictionary<FloorAreaInstance, float>();
+
+		protected override void OnCreate()
+		{
+			base.OnCreate();
+			_cfeTransform = GetComponentDataFromEntity<ECTransform>(true);
+			_cfeCanEnter = new CFECanEnterRoom(this);
+		}
+
+		protected override void UpdateAll()
+		{
+			var transformComponents = _cfeTransform;
+			var roomFromEntity = _cfeCanEnter;
+			Entities.ForEach((Entity graphEntity, ref BELLENO.Core.GOOSE.ECGraph graph, ref DynamicBuffer<BELLENO.Core.GOOSE.EDBControlTask> taskControls, in DynamicBuffer<EDBTaskFindFloorArea> tasks) =>
+			{
+				for (int i = 0; i < tasks.Length; i++)
+				{
+					var task = tasks[i];
+					// Only tasks that the evaluator marks ready this tick are started, and only
+					// those get their control written back.
+					if (BELLENO.Core.GOOSE.Evaluator.ReadyForExecution(ref task, ref taskControls, graph.DeltaTicks, BELLENO.Core.GOOSE.StateResult.Executing, out var control))
+					{
+						// The campus and the start position are both read from the StoreTo entity,
+						// and the chosen area is written back into that same field.
+						var campus = GetComponent<CampusState>(task.StoreTo.entity);
+						var position = transformComponents[task.StoreTo.entity].value.position;
+						Start(graphEntity, ref graph, ref task, ref control, campus, position, roomFromEntity);
+						taskControls[i] = control;
+					}
+				}
+			}).WithoutBurst().Run();
+		}
+
+		private static void Start(Entity graphEntity, [In] ref BELLENO.Core.GOOSE.ECGraph ecGraph, [In] ref EDBTaskFindFloorArea task, ref BELLENO.Core.GOOSE.EDBControlTask control, CampusState campus, float3 position, CFECanEnterRoom cfeEnterRoom)
+		{
+			switch (task.Method)
+			{
+			case SelectMethod.FirstAvailable:
+			{
+				for (int i = 0; i < campus.areas.Count; i++)
+				{
+					FloorAreaInstance areaInstance = campus.areas[i];
+					// An area with no can-enter component counts as enterable, and only an
+					// explicit false from the component excludes it.
+					if (!cfeEnterRoom.HasComponent(areaInstance.Entity) || cfeEnterRoom.GetComponentDataFromEntity<ECCanEnterRoom>()[areaInstance.Entity])
+					{
+						task.StoreTo.entity = areaInstance.Entity;
+						control.Result = BELLENO.Core.GOOSE.StateResult.FinishedWithSuccess;
+						// This break leaves only the loop, so the first match wins and the outer
+						// break ends the case.
+						break;
+					}
+				}
+				break;
+			}
+			case SelectMethod.Closest:
+			case SelectMethod.Random:
+			case SelectMethod.Weighted:
+			case SelectMethod.FurthestFromOccupants:
+			case SelectMethod.MostPopularArea:
+			case SelectMethod.GooseCheck:
+			{
+				_cacheAreas.Clear();
+				for (int i = 0; i < campus.areas.Count; i++)
+				{
+					FloorAreaInstance areaInstance = campus.areas[i];
+					if (!cfeEnterRoom.HasComponent(areaInstance.Entity) || cfeEnterRoom.GetComponentDataFromEntity<ECCanEnterRoom>()[areaInstance.Entity])
+					{
+						_cacheAreas.Add(areaInstance);
+					}
+				}
+				// If no area can be entered, the result is null and control keeps its state
+				// instead of being marked as success.
+				FloorAreaInstance instance = GetInstance(task.Method, position);
+				if (instance != null)
+				{
+					task.StoreTo.entity = instance.Entity;
+					control.Result = BELLENO.Core.GOOSE.StateResult.FinishedWithSuccess;
+				}
+				break;
+			}
+			}
+		}
+
+		private static FloorAreaInstance GetInstance(SelectMethod method, float3 position)
+		{
+			// Guarding against an empty list keeps Random.Range and the weighting away from an
+			// empty set.
+			if (_cacheAreas.Count == 0)
+			{
+				return null;
+			}
+			return method switch
+			{
+				SelectMethod.Weighted => GetWeightedInstance(position), 
+				SelectMethod.FurthestFromOccupants => _cacheAreas[0], 
+				SelectMethod.MostPopularArea => _cacheAreas[0], 
+				SelectMethod.Closest => _cacheAreas[0], 
+				SelectMethod.GooseCheck => _cacheAreas[0], 
+				SelectMethod.Random => _cacheAreas[UnityEngine.Random.Range(0, _cacheAreas.Count)], 
+				_ => null, 
+			};
+		}
+
+		private static FloorAreaInstance GetFastestInstance(float3 position)
+		{
+			return _cacheAreas[0];
+		}
+
+		private static FloorAreaInstance GetWeightedInstance(float3 position)
+		{
+			_weightedCacheDict.Clear();
+			SimpleCurveEvaluator distanceCurve = new SimpleCurveEvaluator(BELLENO.Core.Game.sm.abilityBalance.npcSpawnWeightDistanceCurve);
+			SimpleCurveEvaluator timeCurve = new SimpleCurveEvaluator(BELLENO.Core.Game.sm.abilityBalance.npcSpawnWeightTimeCurve);
+			// Minimum and maximum scores are tracked so the scores can be rescaled to the range
+			// 0..1.
+			float num = float.MaxValue;
+			float num2 = float.MinValue;
+			foreach (FloorAreaInstance cacheArea in _cacheAreas)
+			{
+				float num3 = distanceCurve.Evaluate(math.distance(position, (float3)cacheArea.Position));
+				float num4 = timeCurve.Evaluate((float)(BELLENO.Core.GOOSE.GraphUtility.runningTime - cacheArea.TimeSinceHumanSeen));
+				// The score is the distance factor times the time factor, so a zero from either
+				// curve gives the area no weight.
+				float num5 = num3 * num4;
+				_weightedCacheDict.Add(cacheArea, num5);
+				num = math.min(num, num5);
+				num2 = math.max(num2, num5);
+			}
+			// Equal scores would divide by zero below, so the pick falls back to a uniform random
+			// choice.
+			if (num == num2)
+			{
+				return _cacheAreas[UnityEngine.Random.Range(0, _cacheAreas.Count)];
+			}
+			foreach (FloorAreaInstance cacheArea2 in _cacheAreas)
+			{
+				// After rescaling, the lowest-scoring area gets weight 0 and can never be chosen.
+				// For example, scores 2, 4 and 6 become 0, 0.5 and 1.
+				_weightedCacheDict[cacheArea2] = (_weightedCacheDict[cacheArea2] - num) / (num2 - num);
+			}
+			float num6 = 0f;
+			foreach (KeyValuePair<FloorAreaInstance, float> item in _weightedCacheDict)
+			{
+				num6 += item.Value;
+			}
+			// This is a roulette pick over a total of num6. With weights 0, 0.5 and 1, a roll of
+			// 0.6 selects the third area.
+			float num7 = ((float)UnityEngine.Random.value * num6);
+			foreach (KeyValuePair<FloorAreaInstance, float> item2 in _weightedCacheDict)
+			{
+				num7 -= item2.Value;
+				if (num7 <= 0f)
+				{
+					return item2.Key;
+				}
+			}
+			// This is reached only if rounding leaves num7 above zero after every weight has been
+			// subtracted.
+			return null;
+		}
+	}
+}

@@ -1,0 +1,62 @@
+using CalviZa;
+using JALTETOR.CampusEvents;
+using BELLENO;
+using BELLENO.Core;
+using BELLENO.Core.GOOSE;
+using BELLENO.Foundation;
+using UnityEngine;
+using Unity.Collections;
+using Unity.Entities;
+using Unity.Jobs;
+using Unity.Mathematics;
+using Unity.Profiling;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Runs the class-about-to-start task of each behaviour graph when the game raises the
+    /// ClassAboutToStart event.
+    /// </summary>
+    public class ESExecuteTaskGameEvent_ClassStartAboutToStart : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_ClassStartAboutToStart, TaskGameEvent_ClassStartAboutToStart>
+    {
+        private int _module;
+        private ProfilerMarker _profilerMarker = new ProfilerMarker(nameof(ESExecuteTaskGameEvent_ClassStartAboutToStart));
+
+        protected override void UpdateAll() {
+            using var profileScope = _profilerMarker.Auto();
+            Entities
+                .WithoutBurst()
+                .ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBTaskGameEvent_ClassStartAboutToStart> tasks, ref DynamicBuffer<EDBControlTask> taskControls) =>
+                {
+                    // Buffer elements are copied out, changed through ref, then written back,
+                    // because indexing a DynamicBuffer returns a copy.
+                    EDBControlTask controlTask = taskControls[0];
+                    // Only element 0 of each buffer is handled, so each graph entity is expected
+                    // to hold at least one task and one control entry.
+                    Start(graphEntity, tasks[0], ref controlTask);
+                    taskControls[0] = controlTask;
+                }).Run();
+        }
+
+        void Start(Entity graphEntity, in EDBTaskGameEvent_ClassStartAboutToStart task, ref EDBControlTask control)
+        {
+	        return;
+        }
+
+        protected override void RegisterEvents(GameEvents gameEvents) {
+			gameEvents.ClassAboutToStart.AddListener(OnClassAboutToStart);
+		}
+		
+		protected override void UnregisterEvents(GameEvents gameEvents) {
+			gameEvents.ClassAboutToStart.RemoveListener(OnClassAboutToStart);
+		}
+		
+		void OnClassAboutToStart(ClassAboutToStart e)
+		{
+            // Stored before the pass so the module of the current event is in place while the
+            // graphs run.
+            _module = e.Module;
+            UpdateAll();
+		}
+    }
+}

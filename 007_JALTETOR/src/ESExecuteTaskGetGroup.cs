@@ -1,0 +1,225 @@
+using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using BELLENO.Core;
+using BELLENO.Core.GOOSE;
+using Unity.Entities;
+using UnityEngine;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Resolves each task to an activity sub-group for its receiver, then applies any starting
+	/// position, rotation and scale to that group's owner.
+	/// </summary>
+	public class ESExecuteTaskGetGroup : ESExecuteTask<EDBTaskGetGroup>, ISystemPauseWithGame
+	{
+		private List<ESExecuteTaskGetGroup.DelayedGroupCreate> _creates;
+
+		private List<ESExecuteTaskGetGroup.DelayedJoin> _joins;
+
+		private List<ActivitySubGroup> _created;
+
+		protected override void UpdateAll()
+		{
+			this._creates.Clear();
+			this._joins.Clear();
+			this._created.Clear();
+			Entities.ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskGetGroup> tasks) => {
+				// Creations queued by an earlier entity in this same pass are done here, before
+				// this entity's tasks, so its lookups below can find them.
+				foreach (ESExecuteTaskGetGroup.DelayedGroupCreate delayedGroupCreate in this._creates)
+				{
+					graph.TryGetForPause(delayedGroupCreate.Creator, false, out bool value2);
+					ActivitySubGroup item = new ActivitySubGroup();
+					ActivitySubGroup.Create(ref item, delayedGroupCreate.Definition, delayedGroupCreate.Creator, delayedGroupCreate.AssociatedItem, graph.Lock(value2));
+					// A queued join is recorded so a later task with the same receiver uses the
+					// new group instead of searching again.
+					if (delayedGroupCreate.Join)
+					{
+						this._joins.Add(new ESExecuteTaskGetGroup.DelayedJoin
+						{
+							Actor = delayedGroupCreate.StoreCreated.Value,
+							Group = item.Group
+						});
+					}
+					if (delayedGroupCreate.StoreCreated.IsValid)
+					{
+						delayedGroupCreate.StoreCreated.InitialiseWithGraph(ref graph, item.Group);
+					}
+					if (delayedGroupCreate.Parent == null)
+					{
+						item.Group.AddToWorld(ref graph);
+					}
+					else
+					{
+						item.Group.AddToParent(ref graph, delayedGroupCreate.Parent);
+					}
+					this._created.Add(item);
+				}
+				DynamicBuffer<EDBTaskGetGroup> tasks2 = tasks;
+				for (int t = 0; t < tasks2.Length; t++)
+				{
+					EDBTaskGetGroup task = tasks2[t];
+					graph.TryGetForPause(task.Receiver, true, out bool flag);
+					// A default ActivitySubGroup has a null Group, which marks "not found" for
+					// each fallback step below.
+					ActivitySubGroup activitySubGroup = this._created.Find((ActivitySubGroup x) => x.Group.ID == task.GroupID);
+					if (activitySubGroup.Group == null)
+					{
+						foreach (ESExecuteTaskGetGroup.DelayedJoin delayedJoin in this._joins)
+						{
+							if (delayedJoin.Actor == task.Receiver.Value)
+							{
+								activitySubGroup.Group = delayedJoin.Group;
+								break;
+							}
+						}
+						if (activitySubGroup.Group == null)
+						{
+							if (!task.GroupDefinitionReferrer.IsValid)
+							{
+								if (!task.Parent.IsValid)
+								{
+									Debug.LogError("Parent entity has group " + task.GroupID.ToString());
+									// With no group definition and no parent there is nothing to
+									// create from, so the task is skipped without starting.
+									continue;
+								}
+								if (task.Parent.TryGetComponentReadOnly(graph.World, out EntityBlittable entityBlittable))
+								{
+									if (task.Blitted.Value.FindComponent(out ActivitySubGroupDefinition activitySubGroupDefinition))
+									{
+										this._creates.Add(new ESExecuteTaskGetGroup.DelayedGroupCreate
+										{
+											Definition = activitySubGroupDefinition,
+											Parent = entityBlittable.Value,
+											Creator = task.Receiver.Value,
+											AssociatedItem = task.Item,
+											Join = true,
+											StoreCreated = default(EntityBlittable)
+										});
+										// The group is only queued here; it is created when a
+										// later entity runs this loop. This task still starts now,
+										// with Group still null.
+										continue;
+									}
+									Debug.LogError("Could not find sub-group definition or entity group entity");
+									continue;
+								}
+							}
+							int defID = task.GroupDefinitionReferrer.Blitted.Definition;
+							GameItemInstance item2 = task.Item;
+							if (item2 != null)
+							{
+								IDefinition definition = DLCPackInfo.Resolve<GameItemDefinition>(item2.GetInstanceData().Definition);
+								IDefinition definition2 = definition as ProceduralGameItemDefinition;
+								if (definition2 != null)
+								{
+									// A procedural item's own definition ID replaces the
+									// referrer's, so the search matches that item's group nodes.
+									defID = definition2.ID;
+								}
+								if (task.Claim)
+								{
+									item2.TryClaim(flag, flag);
+								}
+								else
+								{
+									item2.TryUnclaim();
+								}
+							}
+							task.Receiver.Value.LogDebug("searching for entity, def " + defID.ToString());
+							List<Node> list2 = new List<Node>();
+							Node node = task.Receiver.Value;
+							// Walks from the receiver up through each parent, so nearer nodes come
+							// first in the list.
+							while (node != null)
+							{
+								List<Node> children = node.Group.GetAllNodesOfCategory(graph, (Node x) => x.Blitted.Value.Definition == defID, out List<Node> list, new List<Node>());
+								list2.AddRange(children);
+								node = node.Parent;
+							}
+							if (list2.Count <= 0)
+							{
+								Debug.LogError("Could not find sub-group definition");
+								continue;
+							}
+							// The walk ends with node null, so node2 starts null and only an
+							// attachment owner match can set it.
+							Node node2 = node;
+							if (item2 != null)
+							{
+								IDefinition definition3 = DLCPackInfo.Resolve<GameItemDefinition>(item2.GetInstanceData().Definition);
+								if (definition3 != null && definition3.TryCast<GameItemDefinition>().GetComponent(out BuildableAttachmentComponent buildableAttachmentComponent))
+								{
+									node2 = list2.Find((Node x) => item2.OwnerNode == x);
+									// The item's owner becomes the receiver after its previous
+									// owner's node is picked.
+									item2.OwnerNode = task.Receiver.Value;
+								}
+							}
+							if (node2 == null)
+							{
+								// A node whose group was created in this pass is passed over in
+								// favour of one not yet taken.
+								node2 = list2.Find((Node x) => !this._created.Exists((ActivitySubGroup f) => f.Group == x.Group));
+								if (node2 == null)
+								{
+									Debug.LogWarning("Could not find entity group with existing, name " + task.GroupDefinitionReferrer.Blitted.Definition.ToString() + ", but closest entity, def ");
+									// Falls back to the nearest match, which may be a group
+									// already in use.
+									node2 = list2[0];
+								}
+							}
+							activitySubGroup.Group = node2.Group;
+						}
+					}
+					if (task.Init.Position.Valid)
+					{
+						activitySubGroup.Group.Owner.Blitted.Value.MutableTransform(graph).Position = task.Init.Position.Position;
+					}
+					if (task.Init.Rotation.Valid)
+					{
+						activitySubGroup.Group.Owner.Blitted.Value.MutableTransform(graph).Rotation = task.Init.Rotation.Rotation;
+					}
+					if (task.Init.Scale.Valid)
+					{
+						activitySubGroup.Group.Owner.Blitted.Value.MutableTransform(graph).Scale = task.Init.Scale.Scale;
+					}
+					// Runs for every task that reaches here, including those whose group is only
+					// queued.
+					this.Start(graphEntity, ref task, ref taskControls.ElementAt(task.IdxInGraph), ref graph.TransitionTo(task.KeepRunningIfComplete));
+				}
+				graph.FinishSubgraph(true);
+			}).WithoutBurst().Run();
+		}
+
+		private void Start(Entity graphEntity, [In] ref EDBTaskGetGroup task, ref EDBControlTask control, ref TransitionBlittable transition)
+		{
+			// The task counts as completed only when it was cancelled.
+			control.Completed = control.Cancelled;
+		}
+
+		private class DelayedGroupCreate
+		{
+			public ActivitySubGroupDefinition Definition;
+
+			public Node Parent;
+
+			public Node Creator;
+
+			public GameItemInstance AssociatedItem;
+
+			public bool Join;
+
+			public EntityBlittable StoreCreated;
+		}
+
+		private class DelayedJoin
+		{
+			public Node Actor;
+
+			public Group Group;
+		}
+	}
+}

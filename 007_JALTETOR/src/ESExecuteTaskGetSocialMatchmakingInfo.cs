@@ -1,0 +1,37 @@
+using Unity.Collections;
+using Unity.Entities;
+
+using TPD;
+using BELLENO.Core;
+using BELLENO.Core.GOOSE;
+
+namespace JALTETOR
+{
+public partial class ESExecuteTaskGetSocialMatchmakingInfo : ESExecuteTask<EDBTaskGetSocialMatchmakingInfo>, BELLENO.Core.ISystemPauseWithGame
+{
+    private ComponentDataFromEntity<ECSocialMatch> _cfeSocial;
+
+    protected override void OnCreate()
+    {
+        base.OnCreate();
+    }
+
+    protected override void UpdateAll()
+    {
+        var socialMatchComponents = GetComponentDataFromEntity<ECSocialMatch>();
+        // Runs once per graph entity in parallel. socialMatchComponents is marked read-only so
+        // parallel jobs can share the lookup without write conflicts.
+        Entities.ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, ref DynamicBuffer<EDBTaskGetSocialMatchmakingInfo> tasks, ref DynamicBuffer<EDBEntity> variables) =>
+        {
+            // The task and control elements are copied out by value, so the writes at the end are
+            // what store any changes back into the buffers.
+            var task = tasks[graph.TaskIdx];
+            var control = taskControls[graph.TaskIdx];
+            GetSocialMatchmakingInfo(graphEntity, ref graph, ref task, ref control, ref socialMatchComponents, ref variables);
+            tasks[graph.TaskIdx] = task;
+            taskControls[graph.TaskIdx] = control;
+        }).WithReadOnly(socialMatchComponents).ScheduleParallel();
+    }
+}
+
+}

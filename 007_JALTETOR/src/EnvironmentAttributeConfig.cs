@@ -1,0 +1,80 @@
+using System;
+using System.Collections.Generic;
+using BELLENO.Core.Localisation;
+using BELLENO.Core.Serialisation;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+using UnityEngine.Serialization;
+
+namespace JALTETOR;
+
+public class EnvironmentAttributeConfig : ScriptableObjectWithID
+{
+	/// <summary>
+	/// One entry per visualisation mode; Initialise keys the lookup by Mode.
+	/// </summary>
+	[Serializable]
+	public class AttributeVisualisationSettings
+	{
+		public EnvironmentAttributeVisualisation.AttributeVisualisationMode Mode;
+
+		public LocalisedString DisplayName;
+		public AssetReferenceSprite DisplayIcon;
+		
+		public bool SupportsFilteringByCharacterType;
+		public MapAttributeSettings MapSettings;
+
+        public bool ApplyToGameItems;
+		public bool ApplyToCharacters;
+		/// <summary>
+		/// Keeps values saved under the old field name.
+		/// </summary>
+		[FormerlySerializedAs("PrimaryMapGradient")]
+		public AssetReferenceT<Texture2D> Gradient;
+
+		public float GameItemsAttributeMin;
+		public float GameItemsAttributeMax;
+
+		public float CharactersAttributeMin;
+		public float CharactersAttributeMax;
+	}
+
+	public LocalisedString SandboxConfigTitle = new(new()
+	{
+		Term = "sandbox/environment_attribute_config_title",
+		Reference = "3e1d34/e30d37",
+		Description = "Environment Attribute Config",
+		Category = "Labels",
+		IsTerm = false,
+	});
+
+	[SerializeField] private List<AttributeVisualisationSettings> _visualisationSettings;
+	private Dictionary<EnvironmentAttributeVisualisation.AttributeVisualisationMode, AttributeVisualisationSettings> _settingsMap;
+
+
+    public float VisualisationModeFadeSpeed = 2f;
+	public float VisualisationYOffset = 0.054f;
+
+	/// <summary>
+	/// Must run before GetSettings. Dictionary.Add throws if two entries share a Mode, and a null
+	/// list throws here.
+	/// </summary>
+	public void Initialise()
+	{
+		_settingsMap = new(_visualisationSettings.Count);
+		foreach (var setting in _visualisationSettings)
+		{
+			_settingsMap.Add(setting.Mode, setting);
+		}
+	}
+
+	/// <summary>
+	/// Throws KeyNotFoundException if no entry exists for the mode.
+	/// </summary>
+	public AttributeVisualisationSettings GetSettings(EnvironmentAttributeVisualisation.AttributeVisualisationMode mode)
+	{
+		return _settingsMap[mode];
+	}
+
+	public float ShowTemperatureCursorHoverTime = 5f;
+}

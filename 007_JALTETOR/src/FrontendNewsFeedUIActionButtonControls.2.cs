@@ -1,0 +1,12 @@
+using UnityEngine;
+using UnityEngine.InputSystem.UI;
+using UnityEngine.UI;
+
+/// <summary>
+/// RequireComponent makes Unity add an Image and an InputSystemUIInputModule when this component is
+/// added.
+/// </summary>
+[RequireComponent(typeof(Image), typeof(InputSystemUIInputModule))]
+public class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
+{
+}

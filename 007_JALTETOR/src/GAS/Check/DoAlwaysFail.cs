@@ -1,0 +1,18 @@
+using System;
+using BELLENO.Core;
+using BELLENO.Core.GAS;
+using BELLENO.Core.GAS.Check;
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.Special;
+
+namespace JALTETOR.GAS.Check
+{
+	/// <summary>
+	/// Check with no threshold; Description is the only configurable data.
+	/// </summary>
+	[Serializable]
+	public class DoAlwaysFail : BaseCheck
+	{
+		public string Description;
+	}
+}

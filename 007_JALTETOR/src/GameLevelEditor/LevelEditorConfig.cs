@@ -1,0 +1,110 @@
+using BELLENO.Core.Serialisation;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+
+namespace JALTETOR.GameLevelEditor
+{
+	/// <summary>
+	/// Editor tuning asset; addressable references must be loaded before use, while plain Material
+	/// fields are direct references.
+	/// </summary>
+	public class LevelEditorConfig : ScriptableObjectWithID
+	{				
+		public AssetReferenceT<GameObject> LevelEditorUIPrefab;
+
+		public LandscapeBrushDefinition AddRemoveTerrainLandscapeBrush;
+	
+		public FloorAreaPlotDefinition PlotDragAreaDefinition;
+		
+		public AssetReferenceT<Material> PlotVisualMaterialHighlight;
+		
+		public Material PlotVisualTileMaterialInvalid;
+		public Material PlotVisualTileMaterialDefault;
+		public Material PlotVisualTileMaterialUnbuildable;
+		public Material PlotVisualTileMaterialNoNavigation;
+		
+		public Material PlotVisualMaterialItemLayerBase;
+		public Material PlotVisualMaterialItemLayerUnbuilt;
+		public Material PlotVisualMaterialItemLayerBuilt;
+		public Material PlotVisualMaterialItemLayerBuiltUp;
+		
+		public Material PlotVisualMaterialEditBase;
+		public Material PlotVisualMaterialEditAdd;
+		public Material PlotVisualMaterialEditSub;
+
+		public AssetReferenceT<Material> PlotVisualMaterialAudioAmbience;
+
+		public Material PlotVisualMaterialEditInvalid;
+
+		public Material PlotVisualMaterialEditDragOutline;
+
+		/// <summary>
+		/// Overlay alphas per PlotOverlayDisplayMode: Selected, Unselected and Editing.
+		/// </summary>
+		public float    LevelEditorSelectedPlotOverlayAlpha;
+		public float    LevelEditorUnselectedPlotOverlayAlpha;
+		public float    LevelEditorEditingPlotOverlayAlpha;
+
+		public float LevelEditorPlotOutlineLayerAlpha;
+		public float LevelEditorPlotItemLayerAlpha;
+		public float LevelEditorPlotChildAreaLayerAlpha;
+		
+		public float LevelEditorPlotLandscapeLayerAlpha;
+		
+		public float LayerLandscapeIndicatorCellScale;
+
+		public float PlotVisualOutlineBorderSize;
+		
+		public float PlotVisualOutlineOffsetY;
+
+		public float HeightAmendMouseScrollWheelSpeed;
+
+		/// <summary>
+		/// Snap step while amending height, chosen by HeightAmendContext.
+		/// </summary>
+		public float HeightAmendSnapAmountPlot;
+
+		public float HeightAmendSnapAmountItem;
+		
+		/// <summary>
+		/// Plot height range; PlotHeightIncrAmount should divide it evenly to reach both ends.
+		/// </summary>
+		public float PlotMinHeight;
+		
+		public float PlotMaxHeight;
+		
+		public float PlotHeightIncrAmount;
+		
+		/// <summary>
+		/// Item height range, stepped by ItemHeightIncrAmount.
+		/// </summary>
+		public float ItemMinHeight;
+		
+		public float ItemMaxHeight;
+		
+		public float ItemHeightIncrAmount;
+		
+		public float OverlayHeightAdjustAmount;
+		
+		public Material PlotActivationItemHighlight;
+		
+		public Material PlotActivationItemHighlightNonSelected;
+		
+		public float PlotActivationItemHighlightScale;
+		
+		public float PlotActivationItemHighlightOffsetY;
+
+		/// <summary>
+		/// Settings applied to every plot created in the editor.
+		/// </summary>
+		public RoomDefinition DefaultNewPlotRoomDefinition;
+		
+		public LandscapeToolDefinition DefaultNewPlotDefaultLandscapeTool;
+
+		public bool DefaultNewPlotAllowWeeds;
+
+		public bool DefaultNewPlotHasEdgeMesh;
+
+		public float CameraBorderSize;
+	}
+}

@@ -1,0 +1,11 @@
+namespace JALTETOR.GameLevelEditor;
+
+/// <summary>
+/// Overlay state of a plot in the editor, each with its own alpha in LevelEditorConfig.
+/// </summary>
+public enum PlotOverlayDisplayMode
+{
+	Unselected,
+	Selected,
+	Editing
+}

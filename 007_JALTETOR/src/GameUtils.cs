@@ -1,0 +1,77 @@
+using CalviZa;
+using JALTETOR.Building;
+using JALTETOR.Carriables;
+using TELVONEX.Action;
+using BELLENO.Core.Entities;
+using BELLENO.Core.Logging;
+using BELLENO.Core.Platform;
+using I2.Loc;
+using Unity.Entities;
+using Unity.Mathematics;
+using UnityEngine;
+using BELLENO.Core.Platform.Standalone;
+using TELVONEX.Attribute;
+using JALTETOR.Hourglass;
+using JALTETOR.Modifiers;
+using JALTETOR.CampusStates;
+using TELVONEX.Interaction;
+using BELLENO.Core;
+using JALTETOR.Assessments;
+using JALTETOR.Meta;
+using JALTETOR.PlayerPrefs;
+using JALTETOR.TimeState;
+using BELLENO.Core.IO;
+
+namespace JALTETOR
+{
+	public static class GameUtils
+	{
+		/// <summary>
+		/// Every group-selection check returns false, so single selection is the only mode these
+		/// paths allow.
+		/// </summary>
+		public static bool IsGroupSelectionAllowed()
+		{
+			return false;
+		}
+
+		public static bool IsGlobalGroupSelectionAllowed()
+		{
+			return false;
+		}
+		
+		public static bool IsGroupSelectionAllowedEver()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Returns false for any entity, including null, without reading it.
+		/// </summary>
+		public static bool IsEntityGroupSelectionAllowed( ManagedEntity entity )
+		{
+			return false;
+		}
+		
+		public static bool IsGroupSelectModifierOn()
+		{
+			return false;
+		}
+
+		/// <summary>
+		/// Does nothing, so the scale stays at whatever GetGameViewScale reports.
+		/// </summary>
+		public static void InitialiseGameViewScale()
+		{
+			
+		}
+
+		/// <summary>
+		/// Returns zero; dividing by this scale would give infinity or NaN.
+		/// </summary>
+		public static float GetGameViewScale()
+		{
+			return 0f;
+		}
+	}
+}

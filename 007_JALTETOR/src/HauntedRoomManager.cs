@@ -1,0 +1,180 @@
+using System.Collections.Generic;
+using JetBrains.Annotations;
+using JALTETOR.BuildEvents.Build.Room;
+using JALTETOR.Save;
+using BELLENO.Core;
+using Unity.Entities;
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Each room holds at most one haunting, because the dictionary is keyed by room.
+    /// </summary>
+    public class HauntedRoomManager : IGameSystemUpdate
+    {
+        private Dictionary<RoomInstance, HauntedRoom> _hauntedRooms = new Dictionary<RoomInstance, HauntedRoom>();
+        private List<RoomInstance> _cacheRooms = new List<RoomInstance>();
+
+        public void OnUpdate()
+        {
+            foreach (HauntedRoom hauntedRoom in _hauntedRooms.Values)
+            {
+                hauntedRoom.Update();
+            }
+        }
+
+        public void Destroy()
+        {
+            foreach (HauntedRoom hauntedRoom in _hauntedRooms.Values)
+            {
+                hauntedRoom.Destroy();
+            }
+
+            _hauntedRooms.Clear();
+        }
+
+        private void OnRoomClose(Close e)
+        {
+            ReassignRoom(e.Instance);
+        }
+
+        private void OnRoomRemoved(Removed e)
+        {
+            ReassignRoom(e.Instance);
+        }
+
+        /// <summary>
+        /// Runs when a room closes or is removed.
+        /// </summary>
+        private void ReassignRoom(RoomInstance removedRoom)
+        {
+            foreach (RoomInstance room in _hauntedRooms.Keys)
+            {
+                if (room == removedRoom)
+                {
+                    HauntedRoom hauntedRoom = _hauntedRooms[room];
+
+                    _hauntedRooms.Remove(room);
+
+                    _hauntedRooms[room] = hauntedRoom;
+
+                    break;
+                }
+            }
+
+            // The break matters: removing from the list while enumerating it would throw on the
+            // next iteration.
+            foreach (RoomInstance room in _cacheRooms)
+            {
+                if (room == removedRoom)
+                {
+                    _cacheRooms.Remove(room);
+
+                    Debug.Log("Removed room from cache. New cache size: "+_cacheRooms.Count);
+
+                    break;
+                }
+            }    
+        }
+
+        /// <summary>
+        /// Matches definitions by reference, so callers must pass the same definition object the
+        /// haunting was created with.
+        /// </summary>
+        public List<HauntedRoom> GetHauntedRoomsOfType(HauntedRoomDefinition hauntedRoomDefinition)
+        {
+            List<HauntedRoom> hauntedRooms = new List<HauntedRoom>();
+
+            foreach (HauntedRoom hauntedRoom in _hauntedRooms.Values)
+            {
+                if (hauntedRoom.Definition == hauntedRoomDefinition)
+                {
+                    hauntedRooms.Add(hauntedRoom);
+                }
+            }
+
+            return hauntedRooms;
+        }
+
+        /// <summary>
+        /// Returns null when no cached room of the definition's room type is free.
+        /// </summary>
+        [CanBeNull]
+        public HauntedRoom StartHaunting(HauntedRoomDefinition definition)
+        {
+            RoomInstance room = FindRoomToHaunt(definition);
+
+            if (room == null)
+            {
+                return null;
+            }
+
+            HauntedRoom hauntedRoom = new HauntedRoom(room, definition);
+            // The room is registered before StartHaunting runs, so code reached from StartHaunting
+            // already sees the room as haunted.
+            _hauntedRooms.Add(room, hauntedRoom);
+            hauntedRoom.StartHaunting();
+
+            return hauntedRoom;
+        }
+
+        /// <summary>
+        /// Also drops the room from the candidate cache, so it will not be picked for a later
+        /// haunting.
+        /// </summary>
+        public void StopHaunting(HauntedRoom hauntedRoom)
+        {
+            _hauntedRooms.Remove(hauntedRoom.Room);
+            _cacheRooms.Remove(hauntedRoom.Room);
+        }
+
+        public bool TryGetHauntedRoom(RoomInstance room, out HauntedRoom hauntedRoom)
+        {
+            return _hauntedRooms.TryGetValue(room, out hauntedRoom);
+        }
+
+        /// <summary>
+        /// Takes the first matching room in cache order. It skips rooms that are already haunted,
+        /// which keeps the Add in StartHaunting from hitting a duplicate key.
+        /// </summary>
+        private RoomInstance FindRoomToHaunt(HauntedRoomDefinition definition)
+        {
+            return _cacheRooms.Find(CanHaunt);
+
+            bool CanHaunt(RoomInstance instance)
+            {
+                return instance.RoomType == definition.RoomType && !_hauntedRooms.ContainsKey(instance);
+            }
+        }
+
+        public void Save(ref HauntedRoomManagerSaveData saveData)
+        {
+            List<HauntedRoomSaveData> hauntedRooms = new List<HauntedRoomSaveData>();
+
+            foreach (HauntedRoom hauntedRoom in _hauntedRooms.Values)
+            {
+                hauntedRooms.Add(hauntedRoom.Save());
+            }
+
+            saveData.HauntedRooms = hauntedRooms.ToArray();
+        }
+
+        /// <summary>
+        /// Restored hauntings are registered without calling StartHaunting. Dictionary.Add throws
+        /// if a room already has a haunting, so load into an empty manager.
+        /// </summary>
+        public void Load(in HauntedRoomManagerSaveData saveData, DefinitionsDatabase definitionsDatabase, ManagedEntityDictionary managedEntities)
+        {
+            foreach (HauntedRoomSaveData hauntedRoomSaveData in saveData.HauntedRooms)
+            {
+                RoomInstance room = managedEntities.Get<RoomInstance>(hauntedRoomSaveData.Room);
+                HauntedRoomDefinition definition = definitionsDatabase.Find<HauntedRoomDefinition>(hauntedRoomSaveData.DefinitionId);
+
+                HauntedRoom hauntedRoom = new HauntedRoom(room, definition);
+
+                _hauntedRooms.Add(room, hauntedRoom);
+            }
+        }
+    }
+}

@@ -1,0 +1,41 @@
+using I2.Loc;
+using BELLENO.Core.UI;
+using BELLENO.Core.UI.ScrollView;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Base for hub scroll-list rows with favourite add and remove buttons; subclasses define how
+	/// favourite state is shown.
+	/// </summary>
+	public abstract class HubMenuScrollViewItemUI : ScrollViewItem
+	{
+		public override UINavigationFocus NavigationFocus
+		{
+			get
+			{
+				return null;
+			}
+		}
+
+		public abstract void SetFavorite(bool favorite);
+
+		protected static void SetIconVisible(GameObject icon, bool visible)
+		{
+			// Activation is only changed when it differs, so repeated calls do not toggle the
+			// object again; a null icon is ignored.
+			if (icon != null && icon.activeSelf != visible)
+			{
+				icon.SetActive(visible);
+			}
+		}
+
+		public UIButton Button;
+
+		public UIButton ButtonFavouriteAdd;
+
+		public UIButton ButtonFavouriteRemove;
+	}
+}

@@ -1,0 +1,27 @@
+using System.Runtime.InteropServices;
+using BELLENO.Core.Entities;
+using Unity.Entities;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// An ECS component contract for a timed modifier acting on one character attribute.
+    /// </summary>
+    public interface ICharacterModifier_Attribute : IComponentData
+    {
+        float Amount { get; set; }
+
+        float EndTime { get; set; }
+
+        /// <summary>
+        /// Returns a reference into the passed attributes, so writes through it change that struct
+        /// in place.
+        /// </summary>
+        ref AttributeValue GetValue(ref ECCharacterAttributes attributes);
+
+        /// <summary>
+        /// Takes the attributes read-only by reference, which avoids copying the struct per call.
+        /// </summary>
+        float GetMultiplier([In] ref ECCharacterAttributes attributes);
+    }
+}

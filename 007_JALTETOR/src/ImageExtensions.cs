@@ -1,0 +1,144 @@
+using BELLENO.Core.Addressables;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+using UnityEngine.ResourceManagement.AsyncOperations;
+using UnityEngine.UI;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Extension helpers that start an Addressables sprite load and assign the result to a renderer or
+/// image once it succeeds, applying immediately when the load has already finished.
+/// </summary>
+public static class ImageExtensions
+{
+	public static SpriteAsyncOperationHandle LoadSpriteAsync(this SpriteRenderer spriteRenderer, AssetReferenceT<Sprite> sprite)
+	{
+		if (!sprite.RuntimeKeyIsValid())
+		{
+			// An invalid key starts no load, so the caller gets a handle with nothing to release.
+			return SpriteAsyncOperationHandle.DUMMY;
+		}
+		AsyncOperationHandle<Sprite> asyncOperationHandle = sprite.LoadAssetAsync();
+		if (!asyncOperationHandle.IsDone)
+		{
+			// The target may be destroyed before completion; SetSprite re-checks it for null and
+			// for a successful status.
+			asyncOperationHandle.Completed += delegate(AsyncOperationHandle<Sprite> op)
+			{
+				SetSprite(spriteRenderer, op);
+			};
+		}
+		else
+		{
+			SetSprite(spriteRenderer, asyncOperationHandle);
+		}
+		return new SpriteAsyncOperationHandle(asyncOperationHandle);
+	}
+
+	private static void SetSprite(SpriteRenderer spriteRenderer, AsyncOperationHandle<Sprite> operation)
+	{
+		if (!(spriteRenderer == null) && operation.Status == AsyncOperationStatus.Succeeded)
+		{
+			spriteRenderer.sprite = operation.Result;
+		}
+	}
+
+	public static SpriteAsyncOperationHandle LoadSpriteAsync(this Image image, AssetReferenceT<Sprite> sprite)
+	{
+		if (!sprite.RuntimeKeyIsValid())
+		{
+			return new SpriteAsyncOperationHandle();
+		}
+		AsyncOperationHandle<Sprite> asyncOperationHandle = sprite.LoadAssetAsync();
+		if (!asyncOperationHandle.IsDone)
+		{
+			asyncOperationHandle.Completed += delegate(AsyncOperationHandle<Sprite> op)
+			{
+				SetSprite(image, op, 1f);
+			};
+		}
+		else
+		{
+			SetSprite(image, asyncOperationHandle, 1f);
+		}
+		return new SpriteAsyncOperationHandle(asyncOperationHandle);
+	}
+
+	/// <summary>
+	/// Alpha is reapplied here because the overload taking a previous handle hides the image while
+	/// loading.
+	/// </summary>
+	private static void SetSprite(Image image, AsyncOperationHandle<Sprite> operation, float alpha)
+	{
+		if (!(image == null) && operation.Status == AsyncOperationStatus.Succeeded)
+		{
+			image.sprite = operation.Result;
+			Color color = image.color;
+			color.a = alpha;
+			image.color = color;
+		}
+	}
+
+	public static SpriteAsyncOperationHandle LoadSpriteAsync(this Image image, AssetReferenceT<Sprite> iconReference, SpriteAsyncOperationHandle iconOperationHandle)
+	{
+		float num = 1f;
+		if (image != null)
+		{
+			Color color = image.color;
+			num = color.a;
+			image.sprite = null;
+			// Subtracting the current alpha sets it to zero, so the old sprite is never shown
+			// while the new one loads.
+			image.color = color - new Color(0f, 0f, 0f, color.a);
+		}
+		SpriteAsyncOperationHandle spriteAsyncOperationHandle = iconOperationHandle;
+		SpriteAsyncOperationHandle result = new SpriteAsyncOperationHandle();
+		if (iconReference.RuntimeKeyIsValid())
+		{
+			AsyncOperationHandle<Sprite> asyncOperationHandle = iconReference.LoadAssetAsync();
+			if (!asyncOperationHandle.IsDone)
+			{
+				asyncOperationHandle.Completed += delegate(AsyncOperationHandle<Sprite> op)
+				{
+					SetSprite(image, op, num);
+				};
+			}
+			else
+			{
+				SetSprite(image, asyncOperationHandle, num);
+			}
+			result = new SpriteAsyncOperationHandle(asyncOperationHandle);
+		}
+		// The previous handle is released only after the new load has started, so a sprite shared
+		// by both loads stays referenced.
+		spriteAsyncOperationHandle.Dispose();
+		return result;
+	}
+
+	public static SpriteAsyncOperationHandle LoadSpriteAsync(this SpriteRenderer spriteRenderer, AssetReferenceT<Sprite> iconReference, SpriteAsyncOperationHandle iconOperationHandle)
+	{
+		SpriteAsyncOperationHandle spriteAsyncOperationHandle = iconOperationHandle;
+		SpriteAsyncOperationHandle result = new SpriteAsyncOperationHandle();
+		if (iconReference.RuntimeKeyIsValid())
+		{
+			AsyncOperationHandle<Sprite> asyncOperationHandle = iconReference.LoadAssetAsync();
+			if (!asyncOperationHandle.IsDone)
+			{
+				asyncOperationHandle.Completed += delegate(AsyncOperationHandle<Sprite> op)
+				{
+					SetSprite(spriteRenderer, op);
+				};
+			}
+			else
+			{
+				SetSprite(spriteRenderer, asyncOperationHandle);
+			}
+			result = new SpriteAsyncOperationHandle(asyncOperationHandle);
+		}
+		// The previous handle is disposed even when the new key is invalid, leaving the caller
+		// with an empty handle.
+		spriteAsyncOperationHandle.Dispose();
+		return result;
+	}
+}

@@ -1,0 +1,549 @@
+using System;
+using System.Collections.Generic;
+using FMODUnity;
+using TMPro;
+using JALTETOR.UI;
+using BELLENO.Core;
+using BELLENO.Core.Platform;
+using BELLENO.Core.UI;
+using BELLENO.Core.UI.ScrollView;
+using BELLENO.Core.Utils;
+using BELLENO.DLC;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.InputSystem;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Inbox list menu: filter tabs, accent-insensitive search, and one message view per message
+	/// type that opens over the list.
+	/// </summary>
+	public class InboxMenu : AnimatedMenuBase, IScrollViewContentDataProvider, IElementWithShortcut
+	{
+		protected override void Awake()
+		{
+			base.Awake();
+			// Filters are built before the search is cleared, so the first message refresh already
+			// has a current filter.
+			this.SetCurrentState(4);
+			this._inputSearch.onValueChanged.AddListener(new UnityAction<string>(this.OnSearchChanged));
+			this._buttonClearSearch.OnPressed.AddListener(new Action(this.OnClearSearch));
+			for (int j = 0; j < this._messageUIs.Length; j++)
+			{
+				InboxMessageUI messageUI = this._messageUIs[j];
+				// A later entry with the same message type replaces an earlier one, so only one
+				// view per type is ever used.
+				this._messagesByType[messageUI.MessageType] = messageUI;
+			}
+			this.RefreshFilters();
+			this.OnClearSearch();
+			Inbox inboxData = this._inbox.InboxData;
+			List<ItemsList> lists = inboxData.Lists;
+			for (int i = 0; i < lists.Count; i++)
+			{
+				// Every inbox list refreshes this menu when its items change; OnDestroy removes
+				// the same handlers.
+				lists[i].OnItemsChanged.AddListener(new Action(this.RefreshMessages));
+			}
+		}
+
+		protected override void OnDestroy()
+		{
+			base.OnDestroy();
+			Inbox inboxData = this._inbox.InboxData;
+			List<ItemsList> lists = inboxData.Lists;
+			for (int i = 0; i < lists.Count; i++)
+			{
+				lists[i].OnItemsChanged.RemoveListener(new Action(this.RefreshMessages));
+			}
+		}
+
+		public override bool IgnoreCloseRequestFrom(IHUDElement element)
+		{
+			// Close requests raised by anything owned by a MessageInboxMenu are ignored, so
+			// closing a message view does not close the inbox.
+			return ((element != null) ? element.Owner : null) != null && ((element != null) ? element.Owner : null).Menu is MessageInboxMenu;
+		}
+
+		private void OnClearSearch()
+		{
+			this._inputSearch.SetTextWithoutNotify(string.Empty);
+			this.OnSearchChanged(null);
+		}
+
+		private void OnSearchChanged(string value)
+		{
+			// The field's current text is read rather than the argument, so clearing with null
+			// still works; accents are stripped and case lowered before matching.
+			this._search = this._inputSearch.text.RemoveAccents().ToLower();
+			this.RefreshMessages();
+		}
+
+		public override void OpenMenu()
+		{
+			this.OpenMenu(null);
+		}
+
+		public void OpenMenu(MessageInbox message)
+		{
+			// While DLC work is busy, opening is refused and any requested message is dropped.
+			bool flag = SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy;
+			bool flag2 = !flag;
+			if (flag2)
+			{
+				bool isOpen = base.IsOpen;
+				if (isOpen)
+				{
+					// Already open: focus the message now. Otherwise it is stored and the menu is
+					// opened through the UI manager.
+					this._selectedMessage = message;
+					this.OpenMenuInternal();
+				}
+				else
+				{
+					this._openFocusSet = true;
+					this._selectedMessage = message;
+					SingletonMonoBehaviour<UIManager>.Instance.OpenMenu<InboxMenu>(this, "", default(bool?), false, true);
+				}
+			}
+		}
+
+		private void OpenMenuInternal()
+		{
+			bool flag = this._selectedMessage != null;
+			if (flag)
+			{
+				// Marks the message read and rebuilds the list before searching, so the row shows
+				// as read. If the search or filter hides the message, nothing is focused.
+				this._inbox.MarkMessageAsRead(this._selectedMessage);
+				this.RefreshMessages();
+				MessageInbox message = this._selectedMessage;
+				int num = this._messages.FindIndex((InboxMessageItemData data) => data.Message == message);
+				bool flag2 = num >= 0;
+				if (flag2)
+				{
+					ScrollViewItem scrollViewItem = this._scrollViewMessages.View.ItemForIndex(num);
+					bool flag3 = scrollViewItem != null;
+					if (flag3)
+					{
+						this._scrollViewMessages.View.SetFocusedItem(scrollViewItem);
+						this.SelectMessage(this._messages[num]);
+					}
+				}
+			}
+			else
+			{
+				bool flag4 = this._messages.Count > 0;
+				if (flag4)
+				{
+					this._scrollViewMessages.View.FocusIndex(0);
+				}
+			}
+			// Cleared so a later plain open does not reopen this message.
+			this._selectedMessage = null;
+		}
+
+		public void ShortcutPressed()
+		{
+			bool loaded = this._asyncMenuHandle.IsLoaded;
+			if (loaded)
+			{
+				AsyncMenuHandle asyncMenuHandle = this.Menu.AsyncMenuHandle;
+				// A menu that was opened without params closes only itself; otherwise every menu
+				// is closed except the DLC status menu.
+				bool flag2 = asyncMenuHandle != null && ((asyncMenuHandle.Menu != null) ? asyncMenuHandle.Menu.MenuParams : null) == null;
+				if (flag2)
+				{
+					SingletonMonoBehaviour<UIManager>.Instance.CloseMenu(this, false);
+				}
+				else
+				{
+					SingletonMonoBehaviour<UIManager>.Instance.CloseAllMenuPreservingDLCStatusMenu();
+				}
+			}
+			else
+			{
+				bool flag3 = SingletonMonoBehaviour<PlatformManager>.Instance.CurrentUserStorageStatus == UserStorageStatus.ERROR_CONNECT_FAIL;
+				if (flag3)
+				{
+					SingletonMonoBehaviour<UIManager>.Instance.OpenMenu(NoConnectionPopUp.Path, new MenuNoConnectionPopUpParams(), false);
+				}
+				else
+				{
+					bool flag4 = SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy;
+					if (!flag4)
+					{
+						RuntimeManager.PlayOneShot(SingletonMonoBehaviour<UISoundEventContainer>.Instance.selected, default(Vector3));
+						this.OpenMenu(null);
+					}
+				}
+			}
+		}
+
+		public override void CloseMenu(IHUDElement requestFrom = null)
+		{
+			SingletonMonoBehaviour<UIManager>.Instance.CloseMenu(requestFrom, false);
+		}
+
+		private void ScrollRefreshed()
+		{
+			List<InboxMessageItemData> messages = this._messages;
+			for (int i = 0; i < messages.Count; i++)
+			{
+				InboxMessageItemData inboxMessageItemData = messages[i];
+				// This assumes every created row is an InboxMenuMessageItem and already bound to
+				// its data.
+				InboxMenuMessageItem inboxMenuMessageItem = inboxMessageItemData.Item as InboxMenuMessageItem;
+				inboxMenuMessageItem.Refresh(inboxMessageItemData);
+			}
+		}
+
+		protected override void Update()
+		{
+			base.Update();
+			// The to-top tooltip is shown once the list has scrolled past 0.1, and is not hidden
+			// again here.
+			bool flag = this._scrollViewMessages.View.ScrollPosition > 0.1f;
+			bool flag2 = flag;
+			if (flag2)
+			{
+				IconAndTooltipTab icon = this._scrollViewMessages.View.ToTop.Icon;
+				bool flag3 = !icon.TooltipBinding.IsVisible;
+				if (flag3)
+				{
+					icon.TooltipBinding.Show(default(bool?), default(bool?));
+				}
+			}
+			// Close input pressed while the pending message view is open closes the whole inbox,
+			// not just the message.
+			bool flag4 = this._pendingMessageUI != null && this._pendingMessageUI.IsOpen && InputManager.Instance.Player.MenuClose.WasPerformedThisFrame();
+			bool flag5 = flag4;
+			if (flag5)
+			{
+				SingletonMonoBehaviour<UIManager>.Instance.CloseMenu(this, false);
+			}
+		}
+
+		public override void UpdateInput()
+		{
+			base.UpdateInput();
+			IInboxMessageUI showedMessageUI = this._inbox.GetShowedMessageUI();
+			bool flag = showedMessageUI != null;
+			bool flag2 = flag;
+			if (flag2)
+			{
+				UINavigationManager instance = SingletonMonoBehaviour<UINavigationManager>.Instance;
+				UINavigationFocusSet uiFocusSet = (instance != null) ? instance.UiFocusSet : null;
+				bool flag4 = ((uiFocusSet != null) ? uiFocusSet.CurrentFocus : null) != null;
+				// Navigation input 2 closes an open message only when nothing has UI focus, so it
+				// is not taken from a focused control.
+				bool flag5 = InputManager.Instance.Player.UINavigation[2].WasPerformedThisFrame();
+				bool flag6 = flag5 && !flag4;
+				bool flag7 = flag6;
+				if (flag7)
+				{
+					this.CloseOpenMessage();
+				}
+			}
+		}
+
+		private void OnMessagesChanged(MessageInbox newMessage)
+		{
+			this.RefreshMessages();
+		}
+
+		private void RefreshMessages()
+		{
+			this._messages.Clear();
+			Inbox inboxData = this._inbox.InboxData;
+			List<ItemsList> lists = inboxData.Lists;
+			for (int i = 0; i < lists.Count; i++)
+			{
+				ItemsList itemsList = lists[i];
+				List<ItemInstance> items = itemsList.Items;
+				bool flag = items != null;
+				if (flag)
+				{
+					for (int j = 0; j < items.Count; j++)
+					{
+						ItemInstance itemInstance = items[j];
+						MessageInbox messageInbox = itemInstance as MessageInbox;
+						bool flag2 = !this.CanDisplay(messageInbox);
+						if (!flag2)
+						{
+							this._messages.Add(new InboxMessageItemData(messageInbox));
+						}
+					}
+				}
+			}
+			// Sorting happens only when the filter's tag enumeration can move to tag 2.
+			bool flag3 = !this._filter.Tags.MoveNextOnItTo(2);
+			bool flag4 = !flag3;
+			if (flag4)
+			{
+				this._messages.Sort();
+			}
+			bool flag5 = !string.IsNullOrEmpty(this._search);
+			if (flag5)
+			{
+				// Filtering runs after sorting, so the list order is kept. A message stays when
+				// its header or body contains the search text.
+				this._messages.RemoveAll((InboxMessageItemData data) => !data.Header.ContainsInsensitive(this._search) && !data.Body.ContainsInsensitive(this._search));
+			}
+			int num = this._messages.Count;
+			this._scrollViewMessages.View.SetDataProvider(this);
+			this._scrollViewMessages.View.Refresh(false);
+			// Rows are refreshed by hand only when the count did not change; the count is compared
+			// after the view refresh, so a changed count leaves rows to the view.
+			bool flag6 = num == this._messages.Count;
+			if (flag6)
+			{
+				this.ScrollRefreshed();
+			}
+		}
+
+		/// <summary>
+		/// Filter tabs map by index to three filters: general tags, tag 262144, and tag 262144 plus
+		/// 32. There must be at least as many filters as tabs, or a tab press goes out of range.
+		/// </summary>
+		private void RefreshFilters()
+		{
+			ItemsListFilter itemsListFilter = new ItemsListFilter();
+			itemsListFilter.Tags.Add(1);
+			itemsListFilter.Tags.Add(16);
+			itemsListFilter.Tags.Add(256);
+			itemsListFilter.Tags.Add(4096);
+			itemsListFilter.Tags.Add(65536);
+			itemsListFilter.Tags.Add(64);
+			itemsListFilter.Tags.Add(4);
+			itemsListFilter.Tags.Add(8192);
+			itemsListFilter.Tags.Add(1048576);
+			itemsListFilter.Tags.Add(2097152);
+			this._messageFilters.Add(itemsListFilter);
+			ItemsListFilter itemsListFilter2 = new ItemsListFilter();
+			itemsListFilter2.Tags.Add(262144);
+			this._messageFilters.Add(itemsListFilter2);
+			ItemsListFilter itemsListFilter3 = new ItemsListFilter();
+			itemsListFilter3.Tags.Add(262144);
+			itemsListFilter3.Tags.Add(32);
+			this._messageFilters.Add(itemsListFilter3);
+			int num = 0;
+			while (num < this._filterTabs.Length)
+			{
+				IconAndTooltipTab iconAndTooltipTab = this._filterTabs[num];
+				// A copy of the index is taken so each listener keeps its own tab number instead
+				// of the loop variable.
+				int tabIndex = num;
+				iconAndTooltipTab.Clickable.Pressed.AddListener(new Action(delegate
+				{
+					this.OnSelectFilterTab(tabIndex);
+				}));
+				num++;
+			}
+			bool flag = this._messageFilters.Count > 0;
+			if (flag)
+			{
+				this.OnSelectFilterTab(0);
+			}
+		}
+
+		private void OnSelectFilterTab(int filterIndex)
+		{
+			bool flag = this._currentTab != null;
+			if (flag)
+			{
+				this._currentTab.SetSelected(false);
+			}
+			this._currentTab = this._filterTabs[filterIndex];
+			this._currentTab.SetSelected(true);
+			this._filter = this._messageFilters[filterIndex];
+			this._textFilter.SetText(this._currentTab.Tooltip.Key);
+			// The focus reset applies only when something has UI focus, so mouse use does not move
+			// the list.
+			bool flag2 = SingletonMonoBehaviour<UINavigationManager>.Instance.UiFocusSet.CurrentFocus != null;
+			if (flag2)
+			{
+				this._scrollViewMessages.View.FocusIndex(0);
+			}
+			this.RefreshMessages();
+		}
+
+		/// <summary>
+		/// A message is shown only when it and its inner Message exist and the inner Message allows
+		/// display.
+		/// </summary>
+		private bool CanDisplay(MessageInbox message)
+		{
+			bool flag = message == null;
+			bool flag2;
+			if (flag)
+			{
+				flag2 = false;
+			}
+			else
+			{
+				Message message2 = message.Message;
+				bool flag3 = message2 == null;
+				if (flag3)
+				{
+					flag2 = false;
+				}
+				else
+				{
+					flag2 = message2.CanBeDisplayed;
+				}
+			}
+			return flag2;
+		}
+
+		public int GetItemDataCount()
+		{
+			int num = this._messages.Count;
+			// The empty-list text is toggled here because the scroll view asks for the count on
+			// every refresh.
+			this._textNoMessages.gameObject.SetActive(num <= 0);
+			return num;
+		}
+
+		public ScrollViewItem GetItemPrefab()
+		{
+			return this._prefabMessageItem;
+		}
+
+		public ScrollViewItem.IData GetItemData(int index)
+		{
+			return this._messages[index];
+		}
+
+		public void OnItemCreated(ScrollViewItem item)
+		{
+			InboxMenuMessageItem inboxMenuMessageItem = item as InboxMenuMessageItem;
+			inboxMenuMessageItem.Button.OnPressed.AddListener(new Action(delegate
+			{
+				this.OnItemClicked(inboxMenuMessageItem.Data);
+			}));
+		}
+
+		private void OnItemClicked(ScrollViewItem.IData dataIn)
+		{
+			InboxMessageItemData message = dataIn as InboxMessageItemData;
+			this._inbox.MarkMessageAsRead(message.Message);
+			this.SelectMessage(message);
+		}
+
+		private bool GetMessageUI(EInboxMessageType messageType, out InboxMessageUI messageUI)
+		{
+			messageUI = null;
+			bool flag2 = this._messagesByType.TryGetValue(messageType, out messageUI);
+			return flag2;
+		}
+
+		private void SelectMessage(InboxMessageItemData data)
+		{
+			MessageInbox message = data.Message;
+			EInboxMessageType messageType = message.Message.MessageType;
+			InboxMessageUI inboxMessageUI;
+			bool flag = !this.GetMessageUI(messageType, out inboxMessageUI);
+			if (!flag)
+			{
+				// A message type without a view does nothing. Any message already open is closed
+				// before the new one opens, and the list is disabled while it is open.
+				this._pendingMessageUI = inboxMessageUI;
+				this._pendingMessageUI.SetAnim(this._animation);
+				this.CloseOpenMessage();
+				bool flag2 = this._currentMessageUI != inboxMessageUI;
+				if (flag2)
+				{
+					this._currentMessageUI = inboxMessageUI;
+				}
+				this._scrollViewMessages.enabled = false;
+				message.MarkAsSeen();
+				// The handler is added on every open, so a view opened several times fires
+				// OnMessageClosed once for each time it was added.
+				this._pendingMessageUI.OnClose += this.OnMessageClosed;
+				this._inbox.OpenMessage(inboxMessageUI);
+				inboxMessageUI.Open(message);
+			}
+		}
+
+		private void CloseOpenMessage()
+		{
+			bool flag = !this._currentMessageUI;
+			bool flag2 = !flag;
+			if (flag2)
+			{
+				this._currentMessageUI.Close();
+			}
+		}
+
+		private void OnMessageClosed()
+		{
+			// Runs while the menu is being torn down too; the list is re-enabled and re-focused
+			// only when the menu is not being destroyed.
+			this._inbox.OpenMessage(null);
+			this.CloseOpenMessage();
+			bool isBeingDestroyed = base.IsBeingDestroyed;
+			bool flag = isBeingDestroyed;
+			if (!flag)
+			{
+				this._scrollViewMessages.enabled = true;
+				bool IsFocused = base.IsFocused;
+				bool flag2 = IsFocused;
+				if (flag2)
+				{
+					this._scrollViewMessages.View.FocusCurrentChild();
+				}
+			}
+		}
+
+		[SerializeField]
+		private ScrollViewContent _scrollViewMessages;
+
+		[SerializeField]
+		private InboxMenuMessageItem _prefabMessageItem;
+
+		[SerializeField]
+		private InboxMessageUI[] _messageUIs;
+
+		[SerializeField]
+		private TMP_InputField _inputSearch;
+
+		[SerializeField]
+		private UIButton _buttonClearSearch;
+
+		[SerializeField]
+		private TMP_Text _textFilter;
+
+		[SerializeField]
+		private IconAndTooltipTab[] _filterTabs;
+
+		[SerializeField]
+		private TMP_Text _textNoMessages;
+
+		private MessageQueueInbox _inbox;
+
+		private MessageInbox _selectedMessage;
+
+		private InboxMessageUI _currentMessageUI;
+
+		private InboxMessageUI _pendingMessageUI;
+
+		private int _selectedMessageIndex;
+
+		private List<InboxMessageItemData> _messages = new List<InboxMessageItemData>();
+
+		private Dictionary<EInboxMessageType, InboxMessageUI> _messagesByType = new Dictionary<EInboxMessageType, InboxMessageUI>();
+
+		private bool _openFocusSet;
+
+		private string _search;
+
+		private List<ItemsListFilter> _messageFilters = new List<ItemsListFilter>();
+
+		private ItemsListFilter _filter;
+
+		private IconAndTooltipTab _currentTab;
+	}
+}

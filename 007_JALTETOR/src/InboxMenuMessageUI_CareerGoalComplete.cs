@@ -1,0 +1,121 @@
+using System;
+using TMPro;
+using JALTETOR.MetaGame;
+using BELLENO.Core;
+using BELLENO.Core.Addressables;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+	public class InboxMenuMessageUI_CareerGoalComplete : InboxMessageUI
+	{
+		public override void Open(MessageInbox messageIn)
+		{
+			base.Open(messageIn);
+			// This assumes the message is a CareerGoalCompleteMessageInbox; any other type throws
+			// here.
+			this._instance = (this._message as CareerGoalCompleteMessageInbox).goalInstance;
+			bool isStatic = this._instance.IsStatic;
+			bool flag = isStatic;
+			if (flag)
+			{
+				// Static goals are only logged; the view still goes on to show them.
+				Log.GameFlow.Exception("Did not expect to receive a career goal item with the static flag.", null, null, 0);
+			}
+			SingletonMonoBehaviour<NewBadgeManager>.Instance.SeenBadge(this._instance.instanceId);
+			CareerBadgeDefinition badgeDefinition = this._instance.badgeDefinition;
+			bool flag2 = badgeDefinition == null;
+			bool flag3 = !flag2;
+			if (flag3)
+			{
+				this._currentBadgeName.text = badgeDefinition.displayName.ToString();
+				this._currentBadgeDesc.text = badgeDefinition.description.ToString();
+				this._currentBadgeIcon.LoadAssetAsync(badgeDefinition.icon, new AssetLoadedCallback<Sprite>(delegate(Sprite loadedIcon, string _)
+				{
+					this._currentBadgeIcon.sprite = loadedIcon;
+				}));
+			}
+			int num = 0;
+			CareerGoalRewardView[] rewards = this._rewards;
+			for (int i = 0; i < rewards.Length; i++)
+			{
+				rewards[i].gameObject.SetActive(false);
+			}
+			foreach (CareerGoalInstance.CareerGoalInstanceReward item in this._instance.rewards)
+			{
+				foreach (Item item2 in item.items)
+				{
+					// The first vehicle reward destroys the message and stops, leaving rewards and
+					// objectives partly filled.
+					bool flag4 = item2 is VehicleItem;
+					if (flag4)
+					{
+						OnClaimReward();
+						return;
+					}
+					// Rewards beyond the number of view slots are skipped without error.
+					bool flag5 = num >= this._rewards.Length;
+					if (!flag5)
+					{
+						this._rewards[num++].Setup(item2, true, false);
+					}
+				}
+			}
+			foreach (CareerGoalInstance.CareerGoalInstanceObjective careerGoalInstanceObjective in this._instance.objectives)
+			{
+				// Objectives are placed by their own index; an index past the requirement views is
+				// skipped.
+				bool flag6 = careerGoalInstanceObjective.index >= this._requirements.Length;
+				bool flag7 = !flag6;
+				if (flag7)
+				{
+					this._requirements[careerGoalInstanceObjective.index].Setup(null, careerGoalInstanceObjective, false, false);
+				}
+			}
+			GameSettings settings = SingletonMonoBehaviour<PreviewRunner>.Instance.Settings;
+			bool flag8 = settings == null;
+			// With no preview settings, the message is destroyed even though the view stays
+			// filled.
+			if (flag8)
+			{
+				OnClaimReward();
+			}
+
+			// This local function hides the member of the same name, so calls inside Open destroy
+			// the message and never close the menu.
+			void OnClaimReward()
+			{
+				this._message.Destroy();
+			}
+		}
+
+		public override void Close()
+		{
+			this._instance = null;
+			base.Close();
+		}
+
+		private void OnClaimReward()
+		{
+			SingletonMonoBehaviour<UIManager>.Instance.CloseMenu(Owner, false);
+		}
+
+		[SerializeField]
+		private TMP_Text _currentBadgeName;
+
+		[SerializeField]
+		private TMP_Text _currentBadgeDesc;
+
+		[SerializeField]
+		private Image _currentBadgeIcon;
+
+		[SerializeField]
+		private CareerGoalRewardView[] _rewards;
+
+		[SerializeField]
+		private CareerGoalObjectiveRequirementView[] _requirements;
+
+		private CareerGoalInstance _instance;
+	}
+}

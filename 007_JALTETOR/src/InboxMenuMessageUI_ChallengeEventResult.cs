@@ -1,0 +1,105 @@
+using TMPro;
+using JALTETOR.MetaGame;
+using UnityEngine;
+
+namespace JALTETOR
+{
+	public class InboxMenuMessageUI_ChallengeEventResult : InboxMessageUI
+	{
+		public override void Open(MessageInbox messageIn)
+		{
+			base.Open(messageIn);
+			ChallengeEventResultInbox challengeEventResultInbox = this._message as ChallengeEventResultInbox;
+			bool flag = challengeEventResultInbox == null;
+			if (!flag)
+			{
+				ChallengeHistorySummary result = challengeEventResultInbox.Result;
+				// The layout has exactly three rounds; any other count only logs an error and
+				// leaves the view unfilled.
+				bool flag2 = result.roundResults.Length != 3;
+				if (flag2)
+				{
+					Debug.LogError("Invalid number of round results in challenge inbox message.");
+				}
+				else
+				{
+					RoundDefinition currentRoundDefinition = challengeEventResultInbox.CurrentRoundDefinition;
+					// overrideRoundsInResults chooses which of the two round layouts is shown and
+					// filled; both sets of rows are turned on.
+					this._rootRounds.gameObject.SetActive(!currentRoundDefinition.overrideRoundsInResults);
+					this._rootAlternateRounds.gameObject.SetActive(currentRoundDefinition.overrideRoundsInResults);
+					Transform[] rounds = this._rounds;
+					for (int i = 0; i < rounds.Length; i++)
+					{
+						rounds[i].gameObject.SetActive(true);
+					}
+					Transform[] roundsAlternate = this._roundsAlternate;
+					for (int i = 0; i < roundsAlternate.Length; i++)
+					{
+						roundsAlternate[i].gameObject.SetActive(true);
+					}
+					for (int i = 0; i < 3; i++)
+					{
+						// Children are found by fixed path names, so renaming them in the prefab
+						// causes a null reference here.
+						Transform transform = (currentRoundDefinition.overrideRoundsInResults ? this._roundsAlternate[i] : this._rounds[i]);
+						Transform transform2 = transform.Find("ChallengeStatus/CompletionUI/Score/Value");
+						transform2.gameObject.SetActive(result.roundResults[i].isComplete);
+						transform2.GetComponent<TMP_Text>().SetText(result.roundResults[i].Score.ToString());
+						// An unfinished round shows Failed when the whole challenge failed and
+						// NotCompleted when it succeeded.
+						transform.Find("ChallengeStatus/CompletionUI/Failed").gameObject.SetActive(!result.roundResults[i].isComplete && !result.isChallengeCompleted);
+						transform.Find("ChallengeStatus/CompletionUI/Completed").gameObject.SetActive(result.roundResults[i].isComplete);
+						transform.Find("ChallengeStatus/CompletionUI/NotCompleted").gameObject.SetActive(!result.roundResults[i].isComplete && result.isChallengeCompleted);
+						transform.Find("MedalResult/Icons/Gold").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Gold);
+						transform.Find("MedalResult/Icons/Silver").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Silver);
+						transform.Find("MedalResult/Icons/Bronze").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Bronze);
+						transform.Find("MedalResult/Icons/None").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.None);
+						transform.Find("MedalResult/MedalAwarded").gameObject.SetActive(result.roundResults[i].earnedMedal > EChallengeEventMedalType.None);
+						transform.Find("MedalResult/NoMedalAwarded").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.None);
+						// The third round's goal is the score difference between rounds 2 and 1,
+						// e.g. 500 - 320 = 180. Round 1 uses medalMinimumsWinLoose.x and round 2
+						// uses medalMinimumsFD.y.
+						bool flag3 = i > 1;
+						if (flag3)
+						{
+							int num = result.roundResults[i - 1].Score - result.roundResults[i - 2].Score;
+							transform.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(num.ToString());
+						}
+						else
+						{
+							int minScore = ((i == 0) ? currentRoundDefinition.medalMinimumsWinLoose.x : currentRoundDefinition.medalMinimumsFD.y);
+							transform.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(minScore.ToString());
+						}
+						transform.Find("MedalResult/Info/Medals/Gold/Value").GetComponent<TMP_Text>().SetText((i == 0) ? currentRoundDefinition.medalMinimumsWinLoose.x.ToString() : currentRoundDefinition.medalMinimumsFD.y.ToString());
+					}
+				}
+			}
+		}
+
+		public InboxMenuMessageUI_ChallengeEventResult()
+		{
+		}
+
+		[SerializeField]
+		private TMP_Text _textTitle;
+
+		[SerializeField]
+		private TMP_Text _textDescription;
+
+		[SerializeField]
+		private WidgetChallengeReward _rewards;
+
+		[SerializeField]
+		private Transform _rootRounds;
+
+		[SerializeField]
+		private Transform _rootAlternateRounds;
+
+		[SerializeField]
+		private Transform[] _rounds;
+
+		[SerializeField]
+		private Transform[] _roundsAlternate;
+	}
+}

@@ -1,0 +1,746 @@
+using System;
+using GalmeVo.Platform;
+using I2.Loc;
+using TMPro;
+using JALTETOR.UI;
+using BELLENO;
+using BELLENO.Core;
+using BELLENO.Core.Addressables;
+using BELLENO.Core.Collections;
+using BELLENO.Core.Entities;
+using BELLENO.Core.UI;
+using BELLENO.Core.Utils;
+using BELLENO.DB;
+using BELLENO.Environment;
+using BELLENO.EventCoordinator;
+using BELLENO.UI;
+using Unity.Collections;
+using Unity.Entities;
+using UnityEngine;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Staff inspector: toggles for break and training, rename flow, dismissal confirmation, and
+	/// cycling through staff in the same zone.
+	/// </summary>
+	public class InspectorMenuStaff : InspectorMenu
+	{
+		protected override void Awake()
+		{
+			base.Awake();
+			this._iconStaffTypeOperationHandle = default(SpriteAsyncOperationHandle);
+			this._staffPhotoUI.Initialize(this._worldManager.SystemRegistry.StaffCharacterCustomisationSystem);
+		}
+
+		public override void OpenMenu()
+		{
+			base.OpenMenu();
+			// Break and training flags are view state reset on every open; they are not read back
+			// from the timetable here.
+			this._isOnBreak = false;
+			this._isTraining = false;
+			this._threateningToLeave = false;
+			GlobalEventManager.Instance.OpenPopupRecentlyFinished();
+			bool flag = this._isOpen && this._staff != null;
+			if (flag)
+			{
+				this._staffPhotoUI.SetAnimatedParameter();
+				this._rootSatisfactionWarning.gameObject.SetActive(this._leaving);
+				this._buttonRename.SetInteractable(true);
+				this._buttonDismiss.SetInteractable(true);
+				this._buttonZone.SetInteractable(true);
+				this._buttonCustomise.SetInteractable(true);
+				this._buttonPickup.SetInteractable(true);
+				this._buttonTakeBreak.SetInteractable(true);
+				this._buttonTraining.SetInteractable(true);
+				this._buttonTimetable.SetInteractable(true);
+				// Focus goes to the pickup button so controller navigation starts on it.
+				ManagerRegistry.Get<UIManager>().SetSelectedButton(this._buttonPickup);
+			}
+		}
+
+		public override void CloseMenu(IHUDElement requestFrom = null)
+		{
+			base.CloseMenu(requestFrom);
+			this._staffPhotoUI.ClearAnimatedParameter();
+			// Called for its side effect of updating _isTraining; the return value is ignored.
+			this.IsTrainingPinging();
+		}
+
+		protected override InspectorTab GetDefaultTab()
+		{
+			return InspectorTab.Stats;
+		}
+
+		public void SetDefaultTabOverride(InspectorMenuStaff.ETabOverride tabOverride)
+		{
+			this._defaultTabOverride = tabOverride;
+		}
+
+		public override void Inspect(ManagedEntity entity)
+		{
+			this._staff = this.GetCurrentInspected<StaffInstance>(entity);
+			bool flag = !this.UpdateState();
+			if (!flag)
+			{
+				bool isAnyTabOpen = base.isAnyTabOpen;
+				if (isAnyTabOpen)
+				{
+					// Indexed by ETabOverride; only None, Mood and Schedule (0 to 2) have entries,
+					// and any later value falls back to the default tab.
+					InspectorTab[] array = new InspectorTab[]
+					{
+						this.GetDefaultTab(),
+						InspectorTab.Stats,
+						InspectorTab.Stats
+					};
+					int index = (int)this._defaultTabOverride;
+					base.OpenTab((index < array.Length) ? array[index] : this.GetDefaultTab());
+				}
+				// The override applies to a single Inspect call only.
+				this._defaultTabOverride = InspectorMenuStaff.ETabOverride.None;
+				bool flag2 = this._staff != null;
+				if (flag2)
+				{
+					bool? canRename = this._staff.CanRename;
+					bool value = true;
+					// CanRename is nullable; a null value is treated the same as false.
+					bool flag3 = canRename.GetValueOrDefault() == value & canRename != null;
+					if (flag3)
+					{
+						this._inputName.text = this._staff.Name.Value;
+					}
+				}
+				this.RefreshButtons();
+			}
+		}
+
+		protected override void Update()
+		{
+			base.Update();
+			this.UpdateInput();
+		}
+
+		/// <summary>
+		/// Returns false when no tab is open or no staff is inspected, which makes Inspect skip all
+		/// refreshing.
+		/// </summary>
+		private bool UpdateState()
+		{
+			bool flag = base.isAnyTabOpen && this._staff != null;
+			bool result;
+			if (flag)
+			{
+				// Cycling needs a zone to search; cleaning zones are excluded as well.
+				bool flag2 = this._staff.Zone == null || this._staff.Zone.HasSystem<CleaningZoneSystem>();
+				if (flag2)
+				{
+					this._buttonCycleLeft.ButtonInteractable = false;
+					this._buttonCycleRight.ButtonInteractable = false;
+					result = true;
+				}
+				else
+				{
+					bool held = this._staff.Held;
+					if (held)
+					{
+						this._buttonCycleLeft.ButtonInteractable = false;
+						this._buttonCycleRight.ButtonInteractable = false;
+						result = true;
+					}
+					else
+					{
+						this._buttonCycleLeft.ButtonInteractable = true;
+						this._buttonCycleRight.ButtonInteractable = true;
+						result = true;
+					}
+				}
+			}
+			else
+			{
+				result = false;
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// Any satisfaction effect of type Wage on this staff member counts as threatening to
+		/// leave.
+		/// </summary>
+		private bool IsThreateningToLeave()
+		{
+			bool result;
+			// Only effects keyed by this staff entity are walked, so the cost depends on that
+			// entity's effect count.
+			using (NativeMultiHashMap<Entity, SatisfactionEffectComponent>.Enumerator enumerator = this._worldManager.SystemRegistry.SatisfactionEffectSystem.populationSatisfactionEffects.GetValuesForKey(this._staff.entity))
+			{
+				while (enumerator.MoveNext())
+				{
+					bool flag = !(enumerator.Current.type == StaffSatisfactionMajor.Wage);
+					if (!flag)
+					{
+						this._threateningToLeave = true;
+						result = true;
+						return result;
+					}
+				}
+			}
+			result = false;
+			return result;
+		}
+
+		protected override void RefreshButtons()
+		{
+			base.RefreshButtons();
+			bool flag = this._staff == null;
+			if (!flag)
+			{
+				// With medical care disabled, dismissal is blocked outright and the warning is
+				// hidden regardless of satisfaction.
+				bool flag2 = !this._enableMedicalCare;
+				if (flag2)
+				{
+					this._leaving = false;
+					this._buttonDismiss.SetInteractable(false);
+					this._rootSatisfactionWarning.gameObject.SetActive(false);
+				}
+				else
+				{
+					this._leaving = this.IsThreateningToLeave();
+					this._buttonDismiss.SetLabelColor(LabelConfig.Color.DestructiveTertiary);
+					this._buttonDismiss.SetInteractable(true);
+					this._rootSatisfactionWarning.gameObject.SetActive(this._leaving);
+				}
+				// Every action is locked while the staff member is held.
+				this._buttonPickup.ButtonInteractable = !this._held;
+				this._buttonDismiss.ButtonInteractable = !this._held;
+				this._buttonTraining.ButtonInteractable = !this._held;
+				this._buttonCycleLeft.ButtonInteractable = !this._held;
+				this._buttonCycleRight.ButtonInteractable = !this._held;
+				this._buttonTakeBreak.ButtonInteractable = !this._held;
+				this._buttonTimetable.ButtonInteractable = !this._held;
+				this._buttonZone.ButtonInteractable = !this._held;
+				this._buttonRename.ButtonInteractable = !this._held;
+				this._buttonCustomise.ButtonInteractable = !this._held;
+				// Assigned last, so a staff member threatening to leave cannot be dismissed even
+				// when not held, overriding the line above.
+				this._buttonDismiss.ButtonInteractable = !this._leaving;
+				bool isTraining = this._isTraining;
+				if (isTraining)
+				{
+					this._buttonTraining.SetLabel("BUTTON_STAFF_CANCEL_TRAINING");
+				}
+				else
+				{
+					this._buttonTraining.SetLabel("BUTTON_STAFF_TRAINING");
+				}
+				bool isOnBreak = this._isOnBreak;
+				if (isOnBreak)
+				{
+					this._buttonTakeBreak.SetLabel("GENERIC_RETURN_TO_WORK");
+				}
+				else
+				{
+					this._buttonTakeBreak.SetLabel("GENERIC_TAKE_A_BREAK");
+				}
+			}
+		}
+
+		protected override void OnCycleLeft()
+		{
+			this.Cycle(-1);
+		}
+
+		protected override void OnCycleRight()
+		{
+			this.Cycle(1);
+		}
+
+		/// <summary>
+		/// Cycling only works inside storage zones; dir is -1 or +1, and a null result from
+		/// FindNext leaves the selection unchanged.
+		/// </summary>
+		private void Cycle(int dir)
+		{
+			bool flag = this._staff == null || this._staff.Zone == null;
+			if (!flag)
+			{
+				bool flag2 = this._staff.Zone.HasSystem<StorageSystem>();
+				if (flag2)
+				{
+					StaffStorageQuery currentQuery = this._worldManager.SystemRegistry.StaffStorageSystem.GetCurrentQuery(this._staff.Zone.Entity, this._staff.JobType, StaffStorageQuery.Job.None);
+					Entity entity = this._staff.entity;
+					this.SelectStaff(this._staff.Zone.FindNext(currentQuery, entity, dir));
+				}
+			}
+		}
+
+		private bool SelectStaff(StaffInstance staff)
+		{
+			bool flag = staff != null;
+			bool result;
+			if (flag)
+			{
+				ManagerRegistry.Get<InspectorMenuController>().InspectEntity(InspectorTab.Stats, staff.entity);
+				result = true;
+			}
+			else
+			{
+				result = false;
+			}
+			return result;
+		}
+
+		private void OnPickup()
+		{
+			bool flag = this._staff != null;
+			if (flag)
+			{
+				InspectorMenuController inspectorMenuController = ManagerRegistry.Get<InspectorMenuController>();
+				BeckonWidgetConfig config = new BeckonWidgetConfig
+				{
+					BeckonEntity = this._staff.entity
+				};
+				// The photo animation is restarted before the menu closes for the worldspace
+				// widget.
+				this._staffPhotoUI.SetAnimatedParameter();
+				inspectorMenuController.SetWidgetDetails(EInspectorWorldspaceWidget.Beckon, config);
+				this.CloseMenu(null);
+			}
+		}
+
+		/// <summary>
+		/// Has no null check, so it must only be reachable while a staff member is inspected.
+		/// </summary>
+		private void OnZone()
+		{
+			InspectorMenuController inspectorMenuController = ManagerRegistry.Get<InspectorMenuController>();
+			StaffZoneConfig config = new StaffZoneConfig
+			{
+				StaffEntity = this._staff.entity,
+				ZoneEntity = (this._staff.Zone.IsRealEntity() ? this._staff.Zone.Entity : Entity.Null)
+			};
+			this._staffPhotoUI.SetAnimatedParameter();
+			inspectorMenuController.SetWidgetDetails(EInspectorWorldspaceWidget.StaffZoneBulb, config);
+			this.CloseMenu(null);
+		}
+
+		private void OnFired()
+		{
+			bool flag = this._staff == null;
+			if (!flag)
+			{
+				InspectorMenuController inspectorMenuController = ManagerRegistry.Get<InspectorMenuController>();
+				bool leaving = this._leaving;
+				if (leaving)
+				{
+					// The two branches differ only in the description key, which carries the
+					// low-satisfaction wording when _leaving is set.
+					UIDialogModal.Create<UIDialogModal.ConfigOkCancel>(delegate(int response)
+					{
+						bool result;
+						// Response 0 is the confirm button; any other response cancels.
+						if (response == 0)
+						{
+							bool flag2 = this._staff == null;
+							if (flag2)
+							{
+								result = false;
+							}
+							else
+							{
+								// The inspector is pointed at the entity before removal; the log
+								// line reads the entity index after Remove, which relies on _staff
+								// still being set.
+								inspectorMenuController.InspectEntity(this._staff.entity, false);
+								this._staff.Remove();
+								base.ClearInspectTarget();
+								Debug.LogWarning("Dismissing staff " + this._staff.entity.Index.ToString());
+								result = true;
+							}
+						}
+						else
+						{
+							result = false;
+						}
+						return result;
+					}, new UIDialogModal.ConfigOkCancel
+					{
+						DialogTitle = "DIALOG_CONFIRM_DISMISS_TITLE",
+						DialogDescription = "DIALOG_CONFIRM_DISMISS_DESC_LOW",
+						DialogDescriptionArguments = new object[]
+						{
+							this._staff.Name
+						},
+						DialogOk = "UIDIALOGMODAL_BUTTON_CONFIRM",
+						DialogCancel = "GENERIC_UI_CANCEL"
+					}, null);
+				}
+				else
+				{
+					UIDialogModal.Create<UIDialogModal.ConfigOkCancel>(delegate(int response)
+					{
+						bool result;
+						if (response == 0)
+						{
+							bool flag2 = this._staff == null;
+							if (flag2)
+							{
+								result = false;
+							}
+							else
+							{
+								inspectorMenuController.InspectEntity(this._staff.entity, false);
+								this._staff.Remove();
+								base.ClearInspectTarget();
+								Debug.LogWarning("Dismissing staff " + this._staff.entity.Index.ToString());
+								result = true;
+							}
+						}
+						else
+						{
+							result = false;
+						}
+						return result;
+					}, new UIDialogModal.ConfigOkCancel
+					{
+						DialogTitle = "DIALOG_CONFIRM_DISMISS_TITLE",
+						DialogDescription = "DIALOG_CONFIRM_DISMISS_DESC",
+						DialogDescriptionArguments = new object[]
+						{
+							this._staff.Name
+						},
+						DialogOk = "UIDIALOGMODAL_BUTTON_CONFIRM",
+						DialogCancel = "GENERIC_UI_CANCEL"
+					}, null);
+				}
+			}
+		}
+
+		/// <summary>
+		/// Only a staff member currently at WORK is moved to TRAINING, and only TRAINING goes back
+		/// to WORK; the button flag flips in either case.
+		/// </summary>
+		private void OnToggleTraining()
+		{
+			bool flag = this._staff == null;
+			if (!flag)
+			{
+				StaffTimetableSystem staffTimetableSystem = this._worldManager.SystemRegistry.StaffTimetableSystem;
+				bool isTraining = this._isTraining;
+				if (isTraining)
+				{
+					this._isTraining = false;
+					bool flag2 = staffTimetableSystem.GetTimetableActivity(this._staff.entity) != TimetableActivity.TRAINING;
+					if (!flag2)
+					{
+						staffTimetableSystem.SetTimetableActivity(this._staff.entity, TimetableActivity.WORK, true);
+					}
+				}
+				else
+				{
+					this._isTraining = true;
+					bool flag3 = staffTimetableSystem.GetTimetableActivity(this._staff.entity) != TimetableActivity.WORK;
+					if (!flag3)
+					{
+						staffTimetableSystem.SetTimetableActivity(this._staff.entity, TimetableActivity.TRAINING, true);
+					}
+				}
+				this.RefreshButtons();
+			}
+		}
+
+		/// <summary>
+		/// Same pattern as training: only WORK becomes BREAK and only BREAK becomes WORK, while the
+		/// button flag always toggles.
+		/// </summary>
+		private void OnToggleBreak()
+		{
+			bool flag = this._staff == null;
+			if (!flag)
+			{
+				StaffTimetableSystem staffTimetableSystem = this._worldManager.SystemRegistry.StaffTimetableSystem;
+				bool isOnBreak = this._isOnBreak;
+				if (isOnBreak)
+				{
+					this._isOnBreak = false;
+					bool flag2 = staffTimetableSystem.GetTimetableActivity(this._staff.entity) != TimetableActivity.BREAK;
+					if (!flag2)
+					{
+						staffTimetableSystem.SetTimetableActivity(this._staff.entity, TimetableActivity.WORK, true);
+					}
+				}
+				else
+				{
+					this._isOnBreak = true;
+					bool flag3 = staffTimetableSystem.GetTimetableActivity(this._staff.entity) != TimetableActivity.WORK;
+					if (!flag3)
+					{
+						staffTimetableSystem.SetTimetableActivity(this._staff.entity, TimetableActivity.BREAK, true);
+					}
+				}
+				this.RefreshButtons();
+			}
+		}
+
+		private void OnStaffCustomise()
+		{
+			bool flag = this._staff == null;
+			if (!flag)
+			{
+				Transform transform = ManagerRegistry.Get<CameraManager>().transform;
+				bool flag2 = transform == null;
+				if (!flag2)
+				{
+					bool flag3 = !this._uiManager.CanOpenMenu(EInspectorMenu.StaffCustomUI);
+					if (!flag3)
+					{
+						Vector3 position = transform.position;
+						// Direction from camera to staff; the ray length is capped at 15 units.
+						Vector3 vector = this._staff.PositionCurrent - position;
+						Ray ray = new Ray(position, vector);
+						RaycastHit raycastHit;
+						// A hit on layer mask 4096 (layer 12) between the camera and the staff
+						// blocks the customisation menu.
+						bool flag4 = Physics.Raycast(ray, out raycastHit, 15f, 4096);
+						if (!flag4)
+						{
+							this._uiManager.OpenMenu<InspectorMenuStaffCustomization>().SetStaff(this._staff);
+							ManagerRegistry.Get<InspectorMenuController>().CloseMenu();
+						}
+					}
+				}
+			}
+		}
+
+		private void OnRenameClicked()
+		{
+			// The first click opens the name field; a click while the field is active asks for
+			// confirmation of the new name.
+			bool flag = !this._inputName.gameObject.activeInHierarchy && this._staff != null;
+			if (flag)
+			{
+				this._buttonRename.SetLabel("BUTTON_INSPECTOR_RENAME_SAVE");
+				this._inputName.Select();
+				EventSystem current = EventSystem.current;
+				current.SetSelectedGameObject(this._inputName.gameObject);
+				this._inputName.gameObject.SetActive(true);
+				this._cancelInputPrompt.SetActive(true);
+				this._buttonCycleLeft.SetInteractable(false);
+				this._buttonCycleRight.SetInteractable(false);
+				bool flag2 = current.currentInputModule != null;
+				if (flag2)
+				{
+					// The input module is disabled so typing does not also drive UI navigation;
+					// EndRename turns it back on.
+					current.currentInputModule.enabled = false;
+				}
+			}
+			else
+			{
+				UIDialogModal.ConfigOkCancel configOkCancel = new UIDialogModal.ConfigOkCancel();
+				configOkCancel.DialogTitle = "DIALOG_CONFIRM_RENAME_TITLE";
+				configOkCancel.DialogDescription = "DIALOG_CONFIRM_RENAME_DESC";
+				configOkCancel.DialogDescriptionArguments = new object[]
+				{
+					this._inputName.text
+				};
+				configOkCancel.DialogOk = "UIDIALOGMODAL_BUTTON_CONFIRM";
+				configOkCancel.DialogCancel = "GENERIC_UI_CANCEL";
+				UIDialogModal.Create<UIDialogModal.ConfigOkCancel>(delegate(int response)
+				{
+					bool result;
+					if (response == 0)
+					{
+						// The name field is hidden before the name is assigned, but its text is
+						// still read afterwards.
+						this.EndRename();
+						this._staff.Name = this._inputName.text;
+						result = true;
+					}
+					else
+					{
+						result = false;
+					}
+					return result;
+				}, configOkCancel, delegate
+				{
+					this.EndRename();
+				});
+			}
+		}
+
+		private void OnRenameEnded(string value)
+		{
+			UnityEventBase onClick = this._buttonRename.onClick;
+			// Ends the rename only when the button's first persistent listener is off or
+			// runtime-only, so a save click does not also end editing.
+			UnityEventCallState callState = (onClick.GetPersistentEventCount() > 0) ? onClick.GetPersistentListenerState(0) : UnityEventCallState.Off;
+			bool flag = callState == UnityEventCallState.Off || callState == UnityEventCallState.RuntimeOnly;
+			if (flag)
+			{
+				this.EndRename();
+			}
+		}
+
+		/// <summary>
+		/// Sets _isTraining as a side effect: false when any pending change excludes this staff,
+		/// true when a Training effect starts this very minute.
+		/// </summary>
+		private bool IsTrainingPinging()
+		{
+			bool result;
+			using (NativeQueueEx<StaffTrainingSystem.ActivitySatisfactionParameters>.Enumerator enumerator = this._worldManager.SystemRegistry.StaffTrainingSystem.pendingActivitySatisfactionChanges.GetEnumerator())
+			{
+				while (enumerator.MoveNext())
+				{
+					StaffTrainingSystem.ActivitySatisfactionParameters current = enumerator.Current;
+					bool flag = current.entities.Contains(this._staff.entity);
+					if (!flag)
+					{
+						this._isTraining = false;
+						result = false;
+						return result;
+					}
+				}
+			}
+			using (NativeMultiHashMap<Entity, SatisfactionEffectComponent>.Enumerator enumerator2 = this._worldManager.SystemRegistry.SatisfactionEffectSystem.populationSatisfactionEffects.GetValuesForKey(this._staff.entity))
+			{
+				while (enumerator2.MoveNext())
+				{
+					SatisfactionEffectComponent satisfactionEffectComponent = enumerator2.Current;
+					bool flag2 = satisfactionEffectComponent.major != StaffSatisfactionMajor.Training || satisfactionEffectComponent.StartingMins != this._worldManager.Time.CurrentMinutes;
+					if (!flag2)
+					{
+						this._isTraining = true;
+						result = true;
+						return result;
+					}
+				}
+			}
+			result = false;
+			return result;
+		}
+
+		public override void UpdateInput()
+		{
+			base.UpdateInput();
+			bool flag = this._buttonRename.IsSelected && this._inputName.gameObject.activeInHierarchy && Input.GetButtonDown("Cancel");
+			if (flag)
+			{
+				this.EndRename();
+			}
+		}
+
+		private void EndRename()
+		{
+			this._buttonRename.SetLabel("BUTTON_INSPECTOR_RENAME");
+			this._inputName.gameObject.SetActive(false);
+			this._cancelInputPrompt.SetActive(false);
+			// Only the left cycle button is tied to the break state; the right one is always
+			// re-enabled.
+			bool active = this._staff.TimetableActivity.ValueRO.m_Current != TimetableActivity.BREAK;
+			this._buttonCycleLeft.SetInteractable(active);
+			this._buttonCycleRight.SetInteractable(true);
+			EventSystem current = EventSystem.current;
+			bool flag = current != null && current.currentInputModule != null;
+			if (flag)
+			{
+				current.currentInputModule.enabled = true;
+			}
+		}
+
+		private void OnOpenTimetable()
+		{
+			ManagerRegistry.Get<InspectorMenuController>().OpenTimeTable(EProperty.None);
+		}
+
+		[SerializeField]
+		private TMP_Text _textStaffName;
+
+		[SerializeField]
+		private Image _iconStaffBG;
+
+		[SerializeField]
+		private Image _iconStaffType;
+
+		[SerializeField]
+		private StaffPhotoUI _staffPhotoUI;
+
+		[SerializeField]
+		private Transform _rootSatisfactionWarning;
+
+		[SerializeField]
+		private UIButton _buttonRename;
+
+		[SerializeField]
+		private TMP_InputField _inputName;
+
+		[SerializeField]
+		private GameObject _cancelInputPrompt;
+
+		[SerializeField]
+		private UIButton _buttonCycleLeft;
+
+		[SerializeField]
+		private UIButton _buttonCycleRight;
+
+		[SerializeField]
+		private UIButton _buttonPickup;
+
+		[SerializeField]
+		private UIButton _buttonDismiss;
+
+		[SerializeField]
+		private UIButton _buttonZone;
+
+		[SerializeField]
+		private UIButton _buttonCustomise;
+
+		[SerializeField]
+		private UIButton _buttonTraining;
+
+		[SerializeField]
+		private UIButton _buttonTakeBreak;
+
+		[SerializeField]
+		private UIButton _buttonTimetable;
+
+		private StaffInstance _staff;
+
+		private bool _held;
+
+		private bool _leaving;
+
+		private bool _isOnBreak;
+
+		private bool _isTraining;
+
+		private bool _threateningToLeave;
+
+		private bool _assignedZones;
+
+		private bool _hasMedicalCare;
+
+		private bool _enableMedicalCare;
+
+		private InspectorMenuStaff.ETabOverride _defaultTabOverride;
+
+		private SpriteAsyncOperationHandle _iconStaffTypeOperationHandle;
+
+		public enum ETabOverride
+		{
+			None,
+			Mood,
+			Schedule,
+			Skills,
+			JobSatisfaction,
+			Stats,
+			JobAssignment
+		}
+	}
+}

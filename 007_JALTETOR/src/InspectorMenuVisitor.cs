@@ -1,0 +1,188 @@
+using System.Collections;
+using BELLENO.Core;
+using BELLENO.Core.Localisation;
+using BELLENO.Core.Style;
+using BELLENO.Core.UI;
+using BELLENO.Core.Utility;
+using BELLENO.Core.UI.Input;
+using BELLENO.Core.Entities;
+using UnityEngine;
+using TMPro;
+using BELLENO.Core.Data;
+using BELLENO.Core.UI.Navigation;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Shows the visitor's name, title, photo and description, and keeps the description and the
+	/// progress panels up to date every frame.
+	/// </summary>
+	public class InspectorMenuVisitor : InspectorMenu
+    {
+		[SerializeField]
+		private TMP_Text _textName;
+
+		[SerializeField]
+		private TMP_Text _characterTitle;
+
+		[SerializeField]
+		private TMP_Text _description;
+
+		[SerializeField]
+		private StaffPhotoUI _photoUI;
+
+		[SerializeField]
+		private ChallengeInspectionUI_Appraisal[] _appraisals;
+
+		[SerializeField]
+		private WidgetBar _barProgress;
+
+		[SerializeField]
+		private GameObject _evaluationHeaderGameObject;
+
+		[SerializeField]
+		private GameObject _evaluationPanelGameObject1;
+
+		[SerializeField]
+		private GameObject _evaluationPanelGameObject2;
+
+		[SerializeField]
+		private GameObject _progressHeaderGameObject;
+
+		[SerializeField]
+		private GameObject _progressBarGameObject;
+
+		[SerializeField]
+		private GameObject _lvlGameObject;
+
+		[SerializeField]
+		private TMP_Text _lvlText;
+
+		private VisitorInstance _visitor;
+
+		public override void Inspect(ManagedEntity entity)
+		{
+			this._visitor = (entity as VisitorInstance);
+			this.InspectVisitor();
+			this.UpdateVisitor();
+			this.UpdateLevelUI();
+			this.UpdateChallengeData();
+			// These checks run after the updates, so each header's visibility matches the state of
+			// its children this frame.
+			this.HideParentWithNoActiveChildren(this._evaluationHeaderGameObject);
+			this.HideParentWithNoActiveChildren(this._progressHeaderGameObject);
+			this.HideParentWithNoActiveChildren(this._lvlGameObject);
+			base.Inspect(entity);
+		}
+
+		public override void CloseMenu(IHUDElement requestFrom = null)
+		{
+			this._visitor = null;
+			this.RemoveListeners();
+			// Only the progress bar and the level object are hidden here; the other panels keep
+			// their state.
+			this.HideAllPanels();
+			base.CloseMenu(requestFrom);
+		}
+		
+		private void AddListeners()
+		{
+		}
+
+		private void RemoveListeners()
+		{
+		}
+
+		private void HideAllPanels()
+		{
+			this._barProgress.gameObject.SetActive(false);
+			this._lvlGameObject.SetActive(false);
+		}
+
+		private void InspectVisitor()
+		{
+			this._textName.SetText(this._visitor.name);
+			this._textName.gameObject.SetActive(true);
+			this._characterTitle.SetText(this._visitor.GetTitle(false));
+			this._photoUI.Setup(this._visitor.characterClass);
+		}
+
+		public override BELLENO.Core.UI.UINavigationFocus GetInitialFocus()
+		{
+			return null;
+		}
+
+		protected override void Update()
+		{
+			this.UpdateVisitor();
+			this.UpdateLevelUI();
+			this.UpdateChallengeData();
+			base.Update();
+		}
+
+		
+		private void UpdateVisitor()
+		{
+			this._description.SetText(DynamicStringManager.Format(this._visitor.AI.Description, this._visitor));
+		}
+
+		private RoomInstance GetActivityRoom()
+		{
+			if (this._visitor != null)
+			{
+				VisitorActivity behaviorOrFallback = this._visitor.GetBehaviorOrFallback<VisitorActivity>();
+				if (behaviorOrFallback != null)
+				{
+					ClassRoomActivityData activityOrNull = behaviorOrFallback.GetActivityOrNull<ClassRoomActivityData>();
+					if (activityOrNull != null)
+					{
+						return activityOrNull.room;
+					}
+				}
+            }
+            return null;
+		}
+
+		private void UpdateLevelUI()
+		{
+			if (this._visitor == null || this._visitor.activity == null)
+			{
+				this._lvlGameObject.SetActive(false);
+				return;
+			}			
+		}
+
+		private void UpdateChallengeData()
+		{
+			// Update still runs after the menu is closed, so a null visitor throws here;
+			// UpdateLevelUI checks for null but this method does not.
+			if (this._visitor.activity == null)
+			{
+				this._progressHeaderGameObject.SetActive(false);
+				this._progressBarGameObject.SetActive(false);
+				return;
+			}
+			this._progressHeaderGameObject.SetActive(true);
+			this._progressBarGameObject.SetActive(true);
+		}
+		
+		private void HideParentWithNoActiveChildren(GameObject parent)
+		{
+			// The parent is switched off first, so if a child is active in the hierarchy only
+			// because of this parent, it still counts as active only after the parent is turned
+			// back on.
+			parent.SetActive(false);
+			IEnumerator enumerator = parent.transform.GetEnumerator();
+			while (enumerator.MoveNext())
+			{
+				// activeInHierarchy is false for every child while the parent is inactive, so this
+				// test can only pass if the parent is active at the moment it is checked.
+				if (((Transform)enumerator.Current).gameObject.activeInHierarchy)
+				{
+					parent.SetActive(true);
+					return;
+				}
+			}
+		}
+	}
+}

@@ -1,0 +1,23 @@
+#nullable enable
+
+using MessagePack;
+using NUnit.Framework;
+using JALTETOR;
+using UnityEngine;
+using CalviZa;
+using BELLENO.Core.Serialisation.CalviZa;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Track data for Interactions persisting between saves
+    /// </summary>
+    public struct InteractionSaveData
+    {
+        /// <summary>
+        /// BookedByRelationship is saved alongside the interaction ID it applies to.
+        /// </summary>
+        public int ID;
+        public bool BookedByRelationship;
+    }
+}

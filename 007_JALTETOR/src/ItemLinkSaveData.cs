@@ -1,0 +1,19 @@
+#nullable enable
+
+using MessagePack;
+using BELLENO.Core.Serialisation.CalviZa;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Track item link data between saves
+    /// </summary>
+    public struct ItemLinkSaveData
+    {
+        /// <summary>
+        /// Links are saved by ID; one master with its minion IDs.
+        /// </summary>
+        public int MasterID;
+        public int[] MinionIDs;
+    }
+}

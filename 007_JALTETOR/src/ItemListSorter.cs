@@ -1,0 +1,31 @@
+#nullable enable
+using System;
+using Assets.Scripts.Book;
+using Assets.Scripts.Inventory;
+using TMPro;
+using JALTETOR;
+using BELLENO.Core;
+using BELLENO.Core.Localisation;
+using BELLENO.Core.UI;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Serializable sort option for an item list, with its label, icon and header button.
+    /// </summary>
+    [Serializable]
+    public abstract class ItemListSorter
+    {
+        public LocalisedString DisplayName;
+        public Sprite Icon;
+
+        public UIButton HeaderButton;
+
+        /// <summary>
+        /// Returns below zero, zero or above zero, as for a comparer, for ordering two items.
+        /// </summary>
+        public abstract int Compare(ISortableItem item1, ISortableItem item2);
+    }
+}

@@ -1,0 +1,17 @@
+using System;
+using Cysharp.Text;
+using BELLENO.Core.UI.ScrollView;
+
+namespace JALTETOR;
+
+[Serializable]
+public class ItemListSorter_AssessmentScore : ItemListSorter
+{
+	/// <summary>
+	/// Returns 0 for every pair, so all entries compare as equal.
+	/// </summary>
+	public override int Compare(ISortableItem item1, ISortableItem item2)
+	{
+		return 0;
+	}
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace JALTETOR;
+
+[Serializable]
+public class TaskGameEvent_ResearchProjectComplete : TaskGameEvent_Base<EDBTaskGameEvent_ResearchProjectComplete>
+{
+	/// <summary>
+	/// Which research project must finish for this step to fire.
+	/// </summary>
+	public int Definition;
+}

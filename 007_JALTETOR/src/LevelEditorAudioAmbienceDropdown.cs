@@ -1,0 +1,21 @@
+using GameData.LevelContext;
+using MenuFramework;
+using MenuFramework.Components;
+using BELLENO.Core.Audio;
+using BELLENO.Core.Environment;
+using BELLENO.Core.Localisation;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+using UnityEngine.UI;
+
+namespace JALTETOR;
+
+/// <summary>
+/// The serialized image is assigned in the inspector; Update runs every frame but does nothing.
+/// </summary>
+public class LevelEditorAudioAmbienceDropdown : MonoBehaviour
+{
+    [SerializeField] private Image _image;
+    
+    private void Update() {}
+}

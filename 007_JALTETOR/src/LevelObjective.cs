@@ -1,0 +1,48 @@
+using Unity.Entities;
+using Unity.Transforms;
+using Unity.Mathematics;
+using UnityEngine;
+using UnityEngine.Profiling;
+using BELLENO.Core;
+using BELLENO.Core.Binding;
+using BELLENO.Core.Controls;
+using BELLENO.Core.Entities;
+using BELLENO.Core.Placement;
+using BELLENO.Core.Save;
+using BELLENO.Core.UI;
+using BELLENO.Core.Utils;
+using BELLENO.Core.UI.GameUI;
+using JALTETOR.ObjectiveEvents;
+using BELLENO.Core.Settings;
+using Debug = UnityEngine.Debug;
+using JALTETOR;
+using JALTETOR.ExplosionEvent.Level.Control;
+using JALTETOR.ExplosionEvent.Level.Control.Options;
+using JALTETOR.ExplosionEvent.Utilities;
+using JALTETOR.SpecialFormations.LevelControl;
+using UnityEngine.PlayerLoop;
+using UnityEngine.Video;
+
+namespace JALTETOR
+{
+  public class LevelObjective : Objective
+  {
+    /// <summary>
+    /// Readonly, so the owner that receives progress and completion reports is fixed for the
+    /// objective's lifetime.
+    /// </summary>
+    private readonly ILevelObjectiveOwner _owner;
+    private ObjectiveEvents.Progressed _progressedEvent;
+
+    /// <summary>
+    /// False by default; subclasses override it to true when finishing the objective should also
+    /// raise its removal.
+    /// </summary>
+    protected virtual bool RaiseDestroyOnComplete => false;
+    public override void DestroyEntity() { }
+    public void RaiseDestroy() { }
+    protected override void Complete(ObjectiveCompletion completionType) { }
+    public override void OnProgress() { }
+    public override void DisplayDebugLink(DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "") { }
+  }
+}

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Runtime.Serialization.Json;
+using BELLENO.Core;
+using UnityEngine;
+
+namespace JALTETOR
+{
+	public partial class LocalPreferences
+	{
+		public class GalmeVoPreferences
+		{
+			public GalmeVoPreferences()
+			{
+				_loginInfo = LoginInfo.Default;
+			}
+
+			[SerialisedProperty]
+			private string _data;
+
+			private LoginInfo loginInfo
+			{
+				get
+				{
+					if (_loginInfo != null)
+					{
+						return _loginInfo;
+					}
+
+					ReadInLoginInfo();
+					return _loginInfo;
+				}
+			}
+
+			public string loginToken
+			{
+				get
+				{
+					return loginInfo.loginToken;
+				}
+				set
+				{
+					loginInfo.loginToken = value;
+				}
+			}
+
+			public List<UnlockableName> cachedUnlocks => loginInfo.cachedUnlocks;
+
+			public void WriteBackLoginInfo()
+			{
+				if (_loginInfo == null)
+				{
+					_data = null;
+					return;
+				}
+
+				var jsonSerializer = new DataContractJsonSerializer(typeof(LoginInfo));
+				var ms = new MemoryStream();
+				using (GZipStream zipStream = new GZipStream(ms, CompressionMode.Compress, true))
+				{
+					jsonSerializer.WriteObject(zipStream, _loginInfo);
+				}
+
+				var bytes = ms.ToArray();
+				ObfuscationHelper.Transform(bytes);
+
+				_data = Convert.ToBase64String(bytes);
+			}
+
+			private void ReadInLoginInfo()
+			{
+				// Create default if we don't have any data to load in.
+				if (string.IsNullOrWhiteSpace(_data))
+				{
+					_loginInfo = LoginInfo.Default;
+					return;
+				}
+
+				var jsonSerializer = new DataContractJsonSerializer(typeof(LoginInfo));
+				var readbackMemoryStream = new MemoryStream();
+				try
+				{
+					var bytes = Convert.FromBase64String(_data);
+					ObfuscationHelper.Transform(bytes);
+
+					var ms = new MemoryStream(bytes);
+					using (GZipStream zipStream = new GZipStream(ms, CompressionMode.Decompress, true))
+					{
+						zipStream.CopyTo(readbackMemoryStream);
+					}
+
+					readbackMemoryStream.Seek(0, SeekOrigin.Begin);
+
+					_loginInfo = (LoginInfo)jsonSerializer.ReadObject(readbackMemoryStream);
+				}
+				catch (Exception e)
+				{
+					Debug.LogException(e);
+					Debug.LogWarning("Failed to read prefs, resetting prefs");
+					_loginInfo = LoginInfo.Default;
+				}
+			}
+
+			[Serializable]
+			private class LoginInfo
+			{
+				public static LoginInfo Default => new LoginInfo()
+				{
+				};
+				public string loginToken;
+				public List<UnlockableName> cachedUnlocks = new List<UnlockableName>();
+			}
+
+			private static readonly int Seed = CreateHashSeed("GalmeVoPreferences");
+			private static readonly ObfuscationHelper ObfuscationHelper = new ObfuscationHelper(Seed);
+
+			private LoginInfo _loginInfo;
+		}
+	}
+}

@@ -1,0 +1,77 @@
+using System.Linq;
+using Unity.Entities;
+using include;
+using JALTETOR.UI;
+using UnityEngine;
+
+namespace JALTETOR
+{
+    public enum EInboxMessageType
+    {
+        UNKNOWN,
+        PROVIDERS,
+        SOCIAL_FRIEND,
+        REWARD_POPUP,
+    }
+
+    /// <summary>
+    /// Messages displayed in notifications etc. Sent to @PlayerMessageManager
+    /// </summary>
+    public abstract class MessageInbox : MessagePopup
+    {
+        public abstract EInboxMessageType MessageType
+        {
+            get;
+        }
+
+        public MessageInboxDefinition Definition => (MessageInboxDefinition)base.defn;
+
+        private float Time => UnityEngine.Time.time;
+        /// <summary>
+        /// An unread message with TimeoutInSeconds 0 counts as timed out at once; with 30 it times
+        /// out once more than 30 seconds have passed since creation.
+        /// </summary>
+        public bool HasTimedOut => !HasBeenRead && (Definition.TimeoutInSeconds == 0 || Time - _timeCreated > Definition.TimeoutInSeconds);
+        /// <summary>
+        /// Only read messages with a positive timeout are archived, so a read message with
+        /// TimeoutInSeconds 0 is never archived here.
+        /// </summary>
+        public bool ShouldArchive => HasBeenRead && (Definition.TimeoutInSeconds > 0 && Time - _timeCreated > Definition.TimeoutInSeconds);
+
+        public virtual string Title => "Message";
+        public override void Send()
+        {
+            PlayerMessageManager.Send(this);
+        }
+        /// <summary>
+        /// Picking any choice sends the message on to the inbox manager instead of passing it to
+        /// the base response handling.
+        /// </summary>
+        public override bool OnChoice(int choice)
+        {
+            Send();
+            return true;
+        }
+        public virtual bool RelatesTo(Entity entity) => false;
+
+        /// <summary>
+        /// Captured when the instance is constructed, so age is measured from creation rather than
+        /// from when the message is sent or shown.
+        /// </summary>
+        private readonly float _timeCreated = UnityEngine.Time.time;
+        public bool HasBeenRead;
+    }
+
+    /// <summary>
+    /// Messages displayed in the player's inbox. 
+    /// Sent with a Timeout property so that they disappear from this list after that time.
+    /// Sent to @PlayerMessageManager
+    /// </summary>
+    [System.Serializable]
+    public abstract class MessageInboxDefinition : MessagePopupDefinition
+    {
+        public int TimeoutInSeconds = 0;
+        public bool UseScaledTime = default;
+        public GameObject PrefabBackground = null;
+    }
+}

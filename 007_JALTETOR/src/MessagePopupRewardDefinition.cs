@@ -1,0 +1,32 @@
+using System;
+using System.Collections.Generic;
+using JALTETOR;
+using JALTETOR.UI;
+using BELLENO.Core.Localisation;
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Adds no fields of its own, so reward popups get the inbox timeout and archive settings from
+    /// MessageInboxDefinition.
+    /// </summary>
+    [Serializable]
+    public class MessagePopupRewardDefinition : MessageInboxDefinition
+    {
+    }
+
+    /// <summary>
+    /// Displays a popup containing what you've received as rewards for completing an objective
+    /// </summary>
+    public class MessagePopupReward : MessageInbox
+    {
+        public Objective Objective;
+        public List<IReward> Rewards;
+
+        /// <summary>
+        /// Fixed type, used to tell reward notices apart from other inbox messages.
+        /// </summary>
+        public override EInboxMessageType MessageType => EInboxMessageType.REWARD_POPUP;
+    }
+}

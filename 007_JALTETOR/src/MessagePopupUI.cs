@@ -1,0 +1,80 @@
+using System.Runtime.InteropServices;
+using UnityEngine;
+using UnityEngine.Scripting;
+using TMPro;
+using UnityEngine.UI;
+using BELLENO.Audio;
+using I2.Loc;
+using BELLENO.Core.UI;
+using BELLENO.Core.Addressables;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Base for every message pop-up. Subclasses override Setup to fill their own widgets and CloseMenu
+/// to handle their own sprite loads.
+/// </summary>
+public class MessagePopupUI : AnimatedMenuBase
+{
+    [SerializeField]
+    protected UIButton _continueButton;
+
+    [SerializeField]
+    protected TMP_Text _title;
+
+    [SerializeField]
+    protected TMP_Text _text;
+
+    [SerializeField]
+    protected Image _iconTitle;
+
+    protected MessagePopup _messagePopup;
+
+    /// <summary>
+    /// Holds the async load for the title icon, one handle per image, so each load can be tracked
+    /// apart from the others.
+    /// </summary>
+    private SpriteAsyncOperationHandle _iconTitleOperationHandle;
+
+    /// <summary>
+    /// Always false, so opening a message pop-up leaves the other open menus as they are.
+    /// </summary>
+    public override bool ShouldCloseOtherMenus
+    {
+        get
+        {
+            return default(bool);
+        }
+    }
+
+    /// <summary>
+    /// Virtual so each pop-up type reads the same MessagePopup into its own fields.
+    /// </summary>
+    public virtual void Setup(MessagePopup message)
+    {
+    }
+
+    protected override void Update()
+    {
+    }
+
+    public override void OpenMenu()
+    {
+    }
+
+    /// <summary>
+    /// The requestFrom argument is optional, so callers may close the pop-up without naming an
+    /// element.
+    /// </summary>
+    public override void CloseMenu([Optional] IHUDElement requestFrom)
+    {
+    }
+
+    public override void UpdateInput()
+    {
+    }
+
+    public MessagePopupUI()
+    {
+    }
+}

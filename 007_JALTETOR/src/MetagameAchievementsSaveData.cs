@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Running totals kept across the campaign, not per level.
+    /// </summary>
+    public struct MetagameAchievementsSaveData
+    {
+        public int TotalNumStudentsGraduated;
+        public int TotalNumStudentsDroppedOut;
+    }
+}

@@ -1,0 +1,27 @@
+using JALTETOR.Meta;
+using BELLENO.Core;
+using BELLENO.DLC;
+using Debug = BELLENO.Core.Utils.Debug;
+
+namespace JALTETOR
+{
+	public class MetagameStateBase : MetagameState
+	{
+		/// <summary>
+		/// Starts false as a field default.
+		/// </summary>
+		private bool _checkedForCutscenes;
+		
+		public override void Enter()
+		{
+		}
+
+		public override void Update()
+		{
+		}
+
+		public override void Exit()
+		{
+		}
+	}
+}

@@ -1,0 +1,24 @@
+using System.Collections.Generic;
+using UnityEngine;
+using BELLENO.Core.AddressableTools;
+using BELLENO.Core.Audio;
+using BELLENO.Core.CursorSystem;
+using BELLENO.Core.Serialisation;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Filters deciding which items and room visuals mods can offer, plus rooms left out of room
+    /// visuals.
+    /// </summary>
+    public class ModsManagerConfig : ScriptableObjectWithID
+    {
+        public List<ItemsListFilter> ModItemFilters;
+
+        public ItemsListFilterBase RoomVisualFloorFilter;
+        public ItemsListFilterBase RoomVisualWallFilter;
+        public int[] ExcludedRoomVisualRooms;
+
+        public Texture2DArray FloorFalloffTextureArray;
+    }
+}

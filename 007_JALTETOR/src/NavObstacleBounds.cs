@@ -1,0 +1,15 @@
+using UnityEngine;
+using BELLENO.Core.Navigation;
+using BELLENO.Core.Utils.Jobs;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Obstacle bounds in item space together with their navigation bounds.
+    /// </summary>
+    public struct NavObstacleBounds
+    {
+        public GameItemBounds.ItemBounds ItemBounds; // stored by reference in this one
+        public NavBounds NavBounds;
+    }
+}

@@ -1,0 +1,197 @@
+using System;
+using System.Collections.Generic;
+using BELLENO.Core;
+using BELLENO.Core.Localisation;
+using BELLENO.Core.Logging;
+using BELLENO.Core.Serialisation;
+using BELLENO.Core.Utils;
+using BELLENO.Game.Cinematics;
+using BELLENO.Game.Onboarding;
+using UnityEngine;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Designer-authored objective asset: localised texts, sub-goals, completion rules and the
+	/// reward containers paid out on abandon, fail or completion.
+	/// </summary>
+	public class ObjectiveDefinition : ScriptableObjectWithID, IValidateData
+	{
+		public LocalisedString Name;
+
+		public LocalisedString Description;
+
+		public bool DisplayOnHUD;
+
+		public bool CanBeDismissed;
+
+		public bool AlwaysShowUnpin;
+
+		public ObjectiveType ObjectiveTypeOverride;
+
+		public ObjectiveView PrefabObjectiveView;
+
+		/// <summary>
+		/// SerializeReference keeps the concrete container subtype when serialised; a plain field
+		/// would lose it.
+		/// </summary>
+		[SerializeReference]
+		public RewardContainer AbandonRewards;
+
+		[SerializeReference]
+		public RewardContainer FailRewards;
+
+		[SerializeReference]
+		public RewardContainer CompletionRewards;
+
+		public int Graph;
+
+		public bool EndGraphWhenObjectiveFinishes;
+
+		/// <summary>
+		/// Serialised by reference so a mix of sub-goal subtypes survives; GetSubGoals hands out
+		/// this same list, not a copy.
+		/// </summary>
+		[SerializeReference]
+		private List<SubGoalDefinition> SubGoals;
+
+		[SerializeField]
+		public WeightedRandomSubGoal WeightedRandomSubGoal;
+
+		public bool StartSubGoalsAutomatically;
+
+		public bool CompleteOnAllSubGoalsSuccess;
+
+		public bool CompleteOnOneSubGoalsSuccess;
+
+		public bool CompleteWhenObjectiveUIVisible;
+
+		public bool FailOnOneSubGoalFail;
+
+		public bool ShowRewardsInTooltip;
+
+		/// <summary>
+		/// Localised name. A set, translated term returns its text directly; a null or empty term
+		/// falls back to a key derived from the asset name, and a bad or untranslated term reuses
+		/// its own key, both wrapped in a missing-data tag.
+		/// </summary>
+		public string DisplayName
+		{
+			get
+			{
+				string originalContent;
+				string text;
+				string text2;
+				string text3;
+				string text4;
+				string key;
+				object[] array;
+				switch (LocalisationUtils.TryGetText(Name, out originalContent, out text, out text2, out text3, out text4))
+				{
+				case LocalisationUtils.StringSourceCategory.Null:
+				case LocalisationUtils.StringSourceCategory.EmptyContent:
+					// Derived key comes from the asset's name, so renaming the asset changes which
+					// term is looked up.
+					key = LocalisationUtils.GetFullTermKey(base.name, TermCategories.OBJECTIVES_NAMES);
+					array = new object[2] { text2, text };
+					break;
+				case LocalisationUtils.StringSourceCategory.ErrorSource:
+				case LocalisationUtils.StringSourceCategory.ErrorTermNotFound:
+				case LocalisationUtils.StringSourceCategory.ErrorTermNotTranslated:
+					key = text3;
+					array = new object[2] { text2, text };
+					break;
+				default:
+					return text4;
+				}
+				// Formatting with parameters off passes the two values as format arguments only,
+				// and the result is tagged with the asset name and key so gaps stand out in text.
+				return LocalisationUtils.WrapInMissingDataTag(I2.Loc.ScriptLocalization.Format(key, array, parameters: false), base.name, key, text2, text);
+			}
+		}
+
+		protected virtual bool UseDefaultRewards => true;
+
+		public override string ToString()
+		{
+			return DisplayName;
+		}
+
+		public List<SubGoalDefinition> GetSubGoals()
+		{
+			return SubGoals;
+		}
+
+		/// <summary>
+		/// Builds one reward line. Returns null, not an empty string, for a null or empty array, so
+		/// callers can hide the section.
+		/// </summary>
+		public string GetRewardsString(IReward[] rewards)
+		{
+			if (rewards == null || rewards.Length == 0)
+			{
+				return null;
+			}
+			string text = "";
+			for (int i = 0; i < rewards.Length; i++)
+			{
+				// Only item rewards are joined with the onwards separator; other reward kinds are
+				// appended straight on after the previous entry.
+				if (rewards[i] is RewardItem)
+				{
+					RewardItem rewardItem = rewards[i] as RewardItem;
+					// Quantity 1 shows the bare item name; larger quantities show the name plus
+					// N-1, so 3 items read as name +2.
+					string text2 = ((rewardItem.ItemQuantity == 1) ? rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetText() : (I2.Loc.ScriptLocalization.Format("Objective/RewardsStart2", rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetText()) + I2.Loc.ScriptLocalization.Format("Terms/PlusN", rewardItem.ItemQuantity - 1) + I2.Loc.ScriptLocalization.Get("Objective/RewardsEnd2")));
+					// The first entry gets no leading separator, so a list never starts with one.
+					text = ((i != 0) ? (text + I2.Loc.ScriptLocalization.Format("Objective/RewardsItemOnwards", text2)) : (text + text2));
+				}
+				else
+				{
+					text = text + I2.Loc.ScriptLocalization.Format("Objective/RewardsStart2", rewards[i].DisplayText) + I2.Loc.ScriptLocalization.Get("Objective/RewardsEnd2");
+				}
+			}
+			return text;
+		}
+
+		/// <summary>
+		/// Same fallback chain as DisplayName but over Description and the descriptions category;
+		/// the objective and rewards arguments are left to overrides.
+		/// </summary>
+		public virtual string GetDescriptionString(Objective objective, IReward[] rewards)
+		{
+			string originalContent;
+			string text;
+			string text2;
+			string text3;
+			string text4;
+			string key;
+			object[] array;
+			switch (LocalisationUtils.TryGetText(Description, out originalContent, out text, out text2, out text3, out text4))
+			{
+			case LocalisationUtils.StringSourceCategory.Null:
+			case LocalisationUtils.StringSourceCategory.EmptyContent:
+				key = LocalisationUtils.GetFullTermKey(base.name, TermCategories.OBJECTIVES_DESCRIPTIONS);
+				array = new object[2] { text2, text };
+				break;
+			case LocalisationUtils.StringSourceCategory.ErrorSource:
+			case LocalisationUtils.StringSourceCategory.ErrorTermNotFound:
+			case LocalisationUtils.StringSourceCategory.ErrorTermNotTranslated:
+				key = text3;
+				array = new object[2] { text2, text };
+				break;
+			default:
+				return text4;
+			}
+			return LocalisationUtils.WrapInMissingDataTag(I2.Loc.ScriptLocalization.Format(key, array, parameters: false), base.name, key, text2, text);
+		}
+
+		public string ValidationText { get; set; }
+
+		public LogLevel ValidationLevel { get; set; }
+
+		public virtual void ValidateDataInternal(bool withRuntimeLog, UnityEngine.Object asset)
+		{
+		}
+	}
+}

@@ -1,0 +1,61 @@
+using BeauPools;
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.GOOSE.ValueTypes;
+using BELLENO.Core.Serialisation;
+using BELLENO.Core.Utility;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Declared in progression order; code comparing statuses by value relies on this order, so
+    /// insert nothing in the middle.
+    /// </summary>
+    public enum ObjectiveStatus
+    {
+        Undiscovered,
+        Unstarted,
+        Active,
+        Completed,
+    }
+
+    /// <summary>
+    /// Kept separate from status so an objective can be Completed with any of these outcomes;
+    /// Incomplete is the default value.
+    /// </summary>
+    public enum ObjectiveCompletion
+    {
+        Incomplete,
+        Abandoned,
+        Failed,
+        Successful,
+        Invalid,
+    }
+
+    /// <summary>
+    /// Holds definition and instance IDs rather than asset references so it can be written to a
+    /// save.
+    /// </summary>
+    public struct ObjectiveSaveData
+    {
+        public int ID;
+        public int DefinitionID;
+        public ObjectiveStatus Status;
+        public ObjectiveCompletion Completion;
+        public bool IsVisible;
+        public SubGoalBaseSaveData[] SubGoalsBase;
+        /// <summary>
+        /// Interface-typed entries need a serializer that records the concrete type of each item.
+        /// </summary>
+        public ISubGoalSaveData[] SubGoals;
+        public ChallengeSaveData ChallengeData;
+    }
+
+    public class ObjectiveType : ScriptableObjectWithID
+    {
+        public string DebugName;
+        public Sprite Icon;
+        public AssetReferenceAtlasedSprite IconReference;
+    }
+}

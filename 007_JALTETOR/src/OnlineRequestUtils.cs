@@ -1,0 +1,124 @@
+using UnityEngine;
+using BELLENO.Core.Platform;
+
+namespace JALTETOR;
+
+public static class OnlineRequestUtils
+{
+    public static void Update(this IOnlineRequestThrottle throttle, float dTime)
+    {
+        // Once the wait reaches Throttle, CurrentTime wraps back to 0; otherwise it climbs and is
+        // clamped at Throttle.
+        if (throttle.CurrentTime >= throttle.Throttle)
+        {
+            throttle.CurrentTime = 0.0f;
+        }
+        else
+        {
+            throttle.CurrentTime = Mathf.Min(throttle.CurrentTime + dTime, throttle.Throttle);
+        }
+    }
+
+    public static void Request(this IOnlineRequestThrottle throttle)
+    {
+        throttle.CurrentTime = 0.0f;
+    }
+
+    public static void Reset(this IOnlineRequestThrottle throttle)
+    {
+        // Setting CurrentTime to Throttle makes the next request allowed at once.
+        throttle.CurrentTime = throttle.Throttle;
+    }
+
+    /// <summary>
+    /// Sign-in steps go WelcomeBack, then CheckConnectivity, then GetAllInitialData, then Complete,
+    /// moving at most one step per call.
+    /// </summary>
+    public static void Update(this IOnlineRequestAutomation automation, float dTime)
+    {
+        // None means no sign-in is running, so only the throttle timer moves.
+        if (automation.Info.Note == ELoginAttemptNote.None)
+        {
+            automation.Throttle.Update(dTime);
+            return;
+        }
+
+        switch (automation.Info.Note)
+        {
+            case ELoginAttemptNote.WelcomeBack:
+                {
+                    if (!BELLENOPlatform.IsReady)
+                    {
+                        break;
+                    }
+
+                    if (BELLENOPlatform.PlatformID == PlatformID.Standalone)
+                    {
+                        // On Steam the step waits while new-player setup is still updating.
+                        if ((BELLENOPlatform.Instance as BELLENO.Core.Platform.Standalone.Steamworks.Platform).IsNewPlayerUpdating)
+                        {
+                            break;
+                        }
+                    }
+
+                    automation.Info.Note = ELoginAttemptNote.CheckConnectivity;
+                    break;
+                }
+            case ELoginAttemptNote.CheckConnectivity:
+                {
+                    if (BELLENOPlatform.IsReady)
+                    {
+                        automation.Info.Note = ELoginAttemptNote.GetAllInitialData;
+                    }
+
+                    break;
+                }
+            case ELoginAttemptNote.GetAllInitialData:
+                {
+                    bool ready = true;
+
+                    // always defined
+                    ready = ready && OnlineMetadataHandler.InitialDownloadCompleted;
+                    ready = ready && Inventory.SaveData.FileLoaded;
+                    ready = ready && UASPlayerStats.FileLoaded;
+                    ready = ready && EventManager.HasLogonInitalized;
+
+                    ready = ready && BELLENOPlatform.IsReady;
+
+
+                    // may be defined differently between platforms
+                    if (BELLENOPlatform.CloudSavesReady != null)
+                    {
+                        ready = ready && (bool)BELLENOPlatform.CloudSavesReady;
+                    }
+
+                    if (BELLENOPlatform.MicrotransactionsReady != null)
+                    {
+                        ready = ready && (bool)BELLENOPlatform.MicrotransactionsReady;
+                    }
+
+                    if (ready)
+                    {
+                        automation.Info.Note = ELoginAttemptNote.Complete;
+                    }
+
+                    break;
+                }
+
+
+            //explictly handled so that the switch statement
+            //has a default
+            case ELoginAttemptNote.Complete:
+            case ELoginAttemptNote.MaybeConnectionError:
+            case ELoginAttemptNote.LoginBanned:
+            default:
+                break;
+        }
+    }
+
+    public static void Reset(this IOnlineRequestAutomation automation)
+    {
+        // Restarts the sign-in sequence from its first step.
+        automation.Info.Note = ELoginAttemptNote.WelcomeBack;
+    }
+}

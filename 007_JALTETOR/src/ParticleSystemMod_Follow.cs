@@ -1,0 +1,12 @@
+using System;
+using BELLENO.Core.Animation;
+using BELLENO.Core.Utils;
+using UnityEngine;
+
+namespace JALTETOR
+{
+    [Serializable]
+    public partial class ParticleSystemMod_Follow : IParticleSystemMod
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using BELLENO.Core.Animation;
+using UnityEngine;
+
+namespace JALTETOR
+{
+    [Serializable]
+    public partial class ParticleSystemMod_Speed : IParticleSystemMod
+    {
+        /// <summary>
+        /// Curve that gives a speed multiplier from a distance.
+        /// </summary>
+        public SimpleCurveEvaluator MultiplierOverDistance;
+    }
+}

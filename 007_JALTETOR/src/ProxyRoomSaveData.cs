@@ -1,0 +1,12 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// Lightweight room record holding only its id, definition and capacity.
+	/// </summary>
+	public struct ProxyRoomSaveData
+	{
+    public int ID;
+    public int DefinitionID;
+    public int Capacity;
+	}
+}

@@ -1,0 +1,350 @@
+using System;
+using System.Runtime.InteropServices;
+using System.Collections.Generic;
+using JALTETOR;
+using BELLENO.Core;
+using BELLENO.Core.Logging;
+using BELLENO.Core.Localisation;
+using BELLENO.Core.Serialisation;
+using BELLENO.Core.Utils;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Asset defining one qualification. It also acts as a character-modifier container, owns a
+    /// lighter linked definition and takes part in data validation.
+    /// </summary>
+    public class QualificationDefinition : ScriptableObjectWithID, ICharacterModifierContainer, IHasLiteDefinition, IValidateData
+    {
+        // Fields
+        [SerializeField]
+        private QualificationLiteDefinition _liteDefinition;
+        public LocalisedString FlavorText;
+
+        /// <summary>
+        /// Kept private and serialized. Outside code reads it through ShortDescriptionDisplay.
+        /// </summary>
+        [SerializeField]
+        private LocalisedString ShortDescription;
+        public bool DisplaySkillLevel;
+        public bool DisplaySkillAsAdditive;
+        public LocalisedString SkillText;
+        public Sprite IconFlat;
+        public AssetReferenceAtlasedSprite IconFlatReference;
+        public Sprite ScreenshotImage;
+        public AssetReferenceAtlasedSprite ScreenshotImageReference;
+        public StaffDefinition[] StaffTypes;
+        public bool IsCourseQualification;
+        public int MaxXPLevel;
+        public float PerLevelXP;
+        public float BaseLevelXP;
+        public float BaseRate;
+        public float RateIncreasePerLevel;
+        public float MinHappinessMultiplier;
+        public float MaxHappinessMultiplier;
+        public int BaseSalaryIncrease;
+        public int SalaryIncreasePerLevel;
+        public int TrainingCostBase;
+        public int TrainingCostPerLevel;
+        public StaffTrainingDefinition[] StaffTraining;
+        /// <summary>
+        /// SerializeReference lets Unity store subclasses of CharacterModifier in this array and
+        /// keep each element's concrete type, which a plain serialized field would not.
+        /// </summary>
+        [SerializeReference]
+        public CharacterModifier[] Modifiers;
+        [SerializeField]
+        private SimpleCurveEvaluator _maxTrainingLevel;
+
+        // Properties
+        public LocalisedString Name { get; }
+        public AssetReferenceAtlasedSprite Icon { get; }
+        public string DisplayName { get; }
+        public string ShortDescriptionDisplay { get; }
+
+        // Methods
+
+        public int GetNextUniversityLevel(int universityLevel)
+        {
+            var result = default(int);
+            return result;
+        }
+
+        public int GetLevelForTraining(int staffLevel)
+        {
+            var result = default(int);
+            return result;
+        }
+
+        public int GetMaxTrainingLevel(int universityLevel)
+        {
+            var result = default(int);
+            return result;
+        }
+
+        public int TrainingCost(StaffInstance staff)
+        {
+            var result = default(int);
+            return result;
+        }
+
+        public StaffTrainingDefinition GetTrainingDefinition(StaffInstance staff)
+        {
+            return default(StaffTrainingDefinition);
+        }
+
+        public int GetID()
+        {
+            var result = default(int);
+            return result;
+        }
+
+        public CharacterModifier[] GetCharacterModifiers()
+        {
+            return default(CharacterModifier[]);
+        }
+
+        public string GetCharacterModifierContainerDisplayName()
+        {
+            return default(string);
+        }
+
+        /// <summary>
+        /// Set during validation. ValidationLevel records how serious the issue described in
+        /// ValidationText is.
+        /// </summary>
+        public string ValidationText { get; set; }
+        public LogLevel ValidationLevel { get; set; }
+
+        public void ValidateDataInternal(bool withRuntimeLog, UnityEngine.Object asset)
+        {
+        }
+
+        public bool IsValidStaffType(StaffDefinition definition)
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        public bool IsValidStaffType(StaffType staffType)
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        public bool StaffTypesMatch(QualificationDefinition qualification)
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        public string GetSkillLevelText(int level)
+        {
+            return default(string);
+        }
+
+        public string GetSkillRateText(float skillRate)
+        {
+            return default(string);
+        }
+
+        private string GetShortDescriptionText()
+        {
+            return default(string);
+        }
+    }
+    /// <summary>
+    /// IEquatable is declared against QualificationDefinition, not against this type. Comparing two
+    /// lite definitions with each other still uses the inherited Equals.
+    /// </summary>
+    public class QualificationLiteDefinition : ScriptableObjectWithID, IEquatable<QualificationDefinition>, ILiteDefinition
+    {
+        // Fields
+        public int DefinitionID;
+        public LocalisedString Name;
+        public Sprite Icon;
+        public AssetReferenceAtlasedSprite IconReference;
+
+        // Properties
+        public string DisplayName { get; }
+
+        // Methods
+
+        public bool Equals(QualificationDefinition other)
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        private int LiteDefinitionID
+        {
+            get => default(int);
+
+            set
+            {
+                return;
+            }
+        }
+    }
+    public class Qualification
+    {
+        // Fields
+        public XPLevel XP;
+        public QualificationDefinition Definition;
+        public bool LevelledUpThisYear;
+
+        // Methods
+
+        public string GetSkillText([Optional] int? nextLevel)
+        {
+            return default(string);
+        }
+
+        private float GetRate(int level)
+        {
+            var result = default(float);
+            return result;
+        }
+    }
+    /// <summary>
+    /// Holds a staff member's qualifications. Max caps the set at three.
+    /// </summary>
+    public class Qualifications
+    {
+        // Fields
+        public const int Max = 3;
+        private List<Qualification> _qualifications;
+
+        // Properties
+        public int NumSlots { get; }
+        /// <summary>
+        /// Read-only indexer. Slots are changed only through AddSlot and RemoveLast.
+        /// </summary>
+        public Qualification this[int index] { get => default(Qualification); }
+
+        // Methods
+
+        public Qualification AddSlot(QualificationDefinition qualification)
+        {
+            return default(Qualification);
+        }
+
+        /// <summary>
+        /// Overloads by numeric id and by definition asset. Callers may use either key for the same
+        /// lookups.
+        /// </summary>
+        public bool TryGet(int id, out Qualification result)
+        {
+            var ret = default(bool);
+            result = default(Qualification);
+            return ret;
+        }
+
+        public bool TryGet(QualificationDefinition definition, out Qualification result)
+        {
+            var result2 = default(bool);
+            result = default(Qualification);
+            return result2;
+        }
+
+        public float GetRate(QualificationDefinition definition)
+        {
+            var result = default(float);
+            return result;
+        }
+
+        public void Increase(StaffInstance staff, int id, float amount)
+        {
+        }
+
+        public XPLevel GetXP(int id)
+        {
+            return default(XPLevel);
+        }
+
+        public XPLevel GetXP(QualificationDefinition definition)
+        {
+            return default(XPLevel);
+        }
+
+        public bool HasQualification(int id)
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        public bool HasQualification(QualificationDefinition definition)
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        public bool IsQualifiedIn(int id)
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        public bool IsQualifiedIn(QualificationDefinition definition)
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        public int TotalLevel
+        {
+            get
+            {
+                var result = default(int);
+                return result;
+            }
+        }
+
+        /// <summary>
+        /// Returning the List struct enumerator lets foreach over a Qualifications object bind to
+        /// it by pattern, so the loop needs no IEnumerable boxing or extra allocation.
+        /// </summary>
+        public List<Qualification>.Enumerator GetEnumerator()
+        {
+            return default(List<Qualification>.Enumerator);
+        }
+
+        public bool HasFreeSlot()
+        {
+            var result = default(bool);
+            return result;
+        }
+
+        public void RemoveLast()
+        {
+        }
+
+        /// <summary>
+        /// The constraint restricts T to QualificationModifier types. The out value is set on every
+        /// return path.
+        /// </summary>
+        public Qualification FindWithModifier<T>(out T modifierResult)
+            where T : QualificationModifier
+        {
+            modifierResult = default(T);
+            return default(Qualification);
+        }
+
+        /// <summary>
+        /// saveData is passed by ref, so the method can replace the caller's DynamicArray instance
+        /// as well as fill the existing one.
+        /// </summary>
+        public void Save(ref DynamicArray<QualificationSaveData> saveData)
+        {
+        }
+
+        public bool TryGetCourseQualification(out Qualification result)
+        {
+            var result2 = default(bool);
+            result = default(Qualification);
+            return result2;
+        }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+using BELLENO.Core.GOOSE;
+
+namespace JALTETOR
+{
+  /// <summary>
+  /// The upper bound is exclusive: Min 0 and MaxExclusive 1 cover [0,1).
+  /// </summary>
+  [Serializable]
+	public class RangeFloatDefinition
+	{
+    [SerializeReference]
+    public IFloat Min = null;
+    [SerializeReference]
+    public IFloat MaxExclusive = null;
+    [SerializeReference]
+    public StaticString Event = null;
+	}
+}

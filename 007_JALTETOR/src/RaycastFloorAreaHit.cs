@@ -1,0 +1,17 @@
+using BELLENO.Core.Grid;
+using UnityEngine;
+
+namespace JALTETOR;
+/// <summary>
+/// Result of a ray hit on a floor area, giving the point both in world space and in the area's own
+/// space and grid.
+/// </summary>
+public struct RaycastFloorAreaHit
+{
+	// Fields
+	public FloorAreaInstance Area; // 0x0
+	public Vector3 WorldPosition; // 0x8
+	public Vector3 LocalPosition; // 0x14
+	public GridCoord GridCoord; // 0x20
+	public GridCoord WorldGridCoord; // 0x28
+}

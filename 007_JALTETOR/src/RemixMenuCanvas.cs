@@ -1,0 +1,36 @@
+using System;
+using BELLENO.Core.UI;
+using UnityEngine;
+
+namespace JALTETOR {
+public partial class RemixMenuCanvas : MonoBehaviour
+{
+    [SerializeField] private Canvas _canvas;
+
+    private void OnEnable()
+    {
+        // Exceptions from Singletons.Get are swallowed, so enabling this canvas before the
+        // RemixController exists just skips the subscription.
+        try
+        {           
+            Singletons.Get<RemixController>().RemixStateChanged += OnRemixStateChanged;
+        }
+        catch (Exception)
+        {
+        }
+    }
+    
+    private void OnDisable()
+    {
+        // Swallowed the same way, so disabling during teardown never throws.
+        try
+        {
+            Singletons.Get<RemixController>().RemixStateChanged -= OnRemixStateChanged;
+            
+        }
+        catch (Exception)
+        {
+        }
+    }
+}
+}

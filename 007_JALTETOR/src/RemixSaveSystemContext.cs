@@ -1,0 +1,23 @@
+using BELLENO;
+using BELLENO.Core;
+using UnityEngine;
+
+namespace JALTETOR
+{
+    public class RemixSaveSystemContext : SaveSystemContext
+    {
+        /// <summary>
+        /// Save slots for remixes go under a subdirectory named with this prefix, which keeps them
+        /// apart from other save contexts.
+        /// </summary>
+        protected override string SaveSlotSubdirectoryPrefix
+        {
+            get
+            {
+                return "Remixes";
+            }
+        }
+
+        public override int NumSlots { get; }
+    }
+}

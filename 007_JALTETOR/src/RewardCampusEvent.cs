@@ -1,0 +1,120 @@
+using System;
+using JALTETOR.ActivityEvents;
+using JALTETOR.Buildings;
+using JALTETOR.DLC.CampusLife;
+using JALTETOR.Graph;
+using BELLENO.Core;
+using BELLENO.Core.Audio;
+using Unity.Entities;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Unlocks a campus event. Unapply locks it again, so both must resolve the same event type.
+	/// </summary>
+	public class RewardCampusEvent : IRewardUnlockItem, IReward
+	{
+		[SerializeField]
+		private bool _displayInHUD = false;
+
+		[SerializeField]
+		private bool _displayNotification = true;
+
+		[SerializeField]
+		private UnlockableName _isUnlockedUnlockableName;
+
+		[SerializeField]
+		private CampusEventLiteDefinition _campusEvent;
+
+		public bool DisplayInHUD => _displayInHUD;
+
+		public CampusEventLiteDefinition CampusEventLiteDef => _campusEvent;
+
+		/// <summary>
+		/// Icon and text read _campusEvent without a null check, so the event must be assigned.
+		/// </summary>
+		public AssetReferenceAtlasedSprite Icon => _campusEvent.Icon;
+
+		public string DisplayText => _campusEvent.Title.GetText();
+
+		public string TypeText => "Campus Event";
+
+		public bool DisplayNotification => _displayNotification;
+
+		public bool Apply(Entity giver, Metagame metagame, bool showUnlockNotification)
+		{
+			metagame.CampusUnlockableSystem.UnlockCampusEventLite(CampusEventLiteDef.EventLiteType);
+			// The unlock itself always happens; the flag only controls whether the popup is shown.
+			if (showUnlockNotification)
+			{
+				AssetReferenceAtlasedSprite icon = Icon;
+				// Empty unlock description falls back to the event title so the popup body is
+				// never blank.
+				string text = (_campusEvent.UnlockDescription.IsEmpty ? _campusEvent.Title.GetText() : _campusEvent.UnlockDescription.GetText());
+				string unlockedTitle = GetUnlockedTitle();
+				UnlockableType type = UnlockableType.CampusEvent;
+				// The popup action opens the tablet on the calendar tab, where the new event
+				// appears.
+				Action action2 = () => OnUnlockedAction();
+				metagame.RewardSystem.DisplayRewardUnlockPopup(null, icon, unlockedTitle, text, type, null, action2);
+			}
+			return true;
+		}
+
+		public void Unapply(Entity taker, Metagame metagame)
+		{
+			metagame.CampusUnlockableSystem.LockCampusEventLite(CampusEventLiteDef.EventLiteType);
+		}
+
+		/// <summary>
+		/// Override text wins only when it resolves to non-whitespace; otherwise the generic
+		/// new-campus-event title is used.
+		/// </summary>
+		public string GetUnlockedTitle()
+		{
+			if (_isUnlockedUnlockableName != null && !string.IsNullOrWhiteSpace(_isUnlockedUnlockableName.IsUnlockedText.GetText()))
+			{
+				return _isUnlockedUnlockableName.IsUnlockedText.GetText();
+			}
+			return Localisation.NEW_CAMPUS_EVENT.GetText();
+		}
+
+		public AssetReferenceAtlasedSprite GetUnlockedIcon()
+		{
+			return _campusEvent.Icon;
+		}
+
+		/// <summary>
+		/// Fallback order: override description, then the event's unlock description, then its
+		/// title.
+		/// </summary>
+		public string GetUnlockedDescription()
+		{
+			if (_isUnlockedUnlockableName != null && !string.IsNullOrWhiteSpace(_isUnlockedUnlockableName.Description.GetText()))
+			{
+				return _isUnlockedUnlockableName.Description.GetText();
+			}
+			if (!_campusEvent.UnlockDescription.IsEmpty)
+			{
+				return _campusEvent.UnlockDescription.GetText();
+			}
+			return _campusEvent.Title.GetText();
+		}
+
+		public string GetUnlockedAction()
+		{
+			if (_isUnlockedUnlockableName != null && !string.IsNullOrWhiteSpace(_isUnlockedUnlockableName.UnlockItemTopicName))
+			{
+				return _isUnlockedUnlockableName.UnlockItemTopicName;
+			}
+			return Localisation.TABLET_SUITE_FUNCTIONS_CAMPUS_CALENDAR.GetText();
+		}
+
+		public void OnUnlockedAction()
+		{
+			TabletManager.EnableTab(TabletSceneUI.TabType.Calendar, fade: false);
+		}
+	}
+}

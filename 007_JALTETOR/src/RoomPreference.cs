@@ -1,0 +1,14 @@
+using System;
+
+namespace JALTETOR;
+
+/// <summary>
+/// How strongly something is drawn to one type of room.
+/// </summary>
+[Serializable]
+public struct RoomPreference
+{
+	// Fields
+	public RoomType Type; // 0x0
+	public float Preference; // 0x8
+}

@@ -1,0 +1,198 @@
+using System.Collections.Generic;
+using I2.Loc;
+using TMPro;
+using JALTETOR.Demographics;
+using JALTETOR.PeopleManagement;
+using JALTETOR.Save;
+using BELLENO.Core.PushNotifications;
+using BELLENO.Core.UI;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Read-only panel showing a loaded sandbox save's details. It neither closes other menus nor
+    /// takes focus when it opens.
+    /// </summary>
+    public class SandboxSaveInspector : AnimatedMenuBase
+    {
+        [SerializeField]
+        private UIButton _buttonSaveStart;
+
+        [SerializeField]
+        private UIButton _buttonSaveEdit;
+
+        [SerializeField]
+        private TMP_Text _saveNameText;
+
+        [SerializeField]
+        private TMP_Text _levelNameText;
+
+        [SerializeField]
+        private TMP_Text _saveDataDateText;
+
+        [SerializeField]
+        private TMP_Text _saveDataTimeText;
+
+        [SerializeField]
+        private TMP_Text _campusLevelText;
+
+        [SerializeField]
+        private ProgressBar _campusLevelProgressBar;
+
+        [SerializeField]
+        private WidgetBar _averageHappinessProgressBar;
+		
+        [SerializeField]
+        private TMP_Text _campusFundsText;
+
+        [SerializeField]
+        private TMP_Text _campusKudoshText;
+
+        [SerializeField]
+        private TMP_Text _campusYearText;
+
+        [SerializeField]
+        private TMP_Text _campusMonthText;
+
+        [SerializeField]
+        private TMP_Text _campusStaffNumberText;
+
+        [SerializeField]
+        private TMP_Text _campusStudentNumberText;
+
+        [SerializeField]
+        private Image _imageLevelSaveScreenshot;
+
+        [SerializeField]
+		private List<MetagameLevelCourseIcon> _courseIcons;
+
+        private SandboxSelectionMenu _parentMenu;
+
+        private GameModeSandbox _gameMode;
+
+        private SaveSystem _saveSystem;
+
+        private Texture2D _screenshotTexture;
+
+        public override bool ShouldCloseOtherMenus => false;
+
+        public override bool ShouldFocusOnOpen => false;
+
+        protected override void Awake()
+        {
+            base.Awake();
+            // Start and edit buttons navigate right and left to each other.
+            _buttonSaveStart.SetNavigation(onRight: _buttonSaveEdit);
+            _buttonSaveEdit.SetNavigation(onLeft: _buttonSaveStart);
+        }
+
+        public void Setup(SandboxSelectionMenu parentMenu)
+        {
+            _parentMenu = parentMenu;
+            _buttonSaveStart.CancelSelectCallback = () => { _parentMenu.SelectionMenu.NavigateFocus(_buttonSaveStart);};
+            // Both buttons submit to the same selection handler.
+            _buttonSaveStart.SubmitCallback = _parentMenu.OnSandboxSelected;
+            _buttonSaveEdit.CancelSelectCallback = () => { _parentMenu.SelectionMenu.NavigateFocus(_buttonSaveEdit);};
+            _buttonSaveEdit.SubmitCallback = _parentMenu.OnSandboxSelected;
+            _parentMenu.SelectionMenu.AddInspector(this);
+
+            _gameMode = _parentMenu.GameMode;
+            _saveSystem = GameManager.Instance.SaveSystem;
+            // Subscribes to every save-data initialisation; nothing in this class removes the
+            // handler.
+            _saveSystem.OnSaveDataInitialised += InitialiseForSave;
+
+            GetComponent<Canvas>().worldCamera = _parentMenu.SelectionMenu.UICamera;
+        }
+
+        public void InitialiseForSave(SandboxSaveDataAndHeader saveData, SaveFileHeader saveHeader)
+        {
+            // A null header means there is no save to show, so the fields keep their previous
+            // values.
+            if (saveHeader == null)
+            {
+                return;
+            }
+
+            _saveNameText.text = _gameMode.SaveName;
+            _levelNameText.text = saveData.LevelName;
+            _campusFundsText.text = "$" + DS.Serializer.Helpers.Compression.FormatFunds(saveData.Funds);
+            _campusKudoshText.text = saveData.Karma.ToString();
+            _campusYearText.text = ScriptLocalization.Campus.Year;
+            _campusMonthText.text = ((DS.Core.StringManagement.Common.EMonth)saveData.DateTime.Month).LocalisedString();
+            _campusStaffNumberText.text = DemographicSystem.GetStaffCount(saveData).ToString();
+            _campusStudentNumberText.text = DemographicSystem.GetStudentCount(saveData).ToString();
+            // Day and month are zero-padded, so 5 March shows as 05/03.
+            _saveDataDateText.text = string.Format("{0}/{1}", saveData.DateTime.Day.ToString("00"), saveData.DateTime.Month.ToString("00"));
+            // Hour and minute are padded by hand; 9:07 becomes "09:07".
+            _saveDataTimeText.text = string.Format("{0}:{1}", ((saveData.DateTime.Hour < 10) ? "0" : "") + saveData.DateTime.Hour.ToString(), ((saveData.DateTime.Minute < 10) ? "0" : "") + saveData.DateTime.Minute.ToString());
+
+            int campusLevel = saveData.CampusRank;
+            int campusCap = GameManager.Instance.SaveSystem.CampusProgression.GetLevelCap(campusLevel);
+            int campusFloor = GameManager.Instance.SaveSystem.CampusProgression.GetLevelFloor(campusLevel);
+            // Progress within the current rank runs from floor to cap. For example, with floor
+            // 100, cap 300 and XP 250, progress is 0.75. When cap equals floor, progress is 0 to
+            // avoid dividing by zero.
+            float progressRaw = campusCap - campusFloor != 0 ? (float)(saveData.CampusRankXP - campusFloor) / (campusCap - campusFloor) : 0;
+            _campusLevelText.text = campusLevel.ToString();
+            _campusLevelProgressBar.SetProgress(progressRaw, true);
+            // Happiness always shows a fixed half-full bar, not a value from the save.
+            _averageHappinessProgressBar.SetProgress(0.5f, true);
+
+            for(int i = 0; i < _courseIcons.Count; i++)
+            {
+                // Icons beyond the number of selected courses are cleared with null data.
+                if(i < _gameMode.NumberOfSelectedCourses) _courseIcons[i].SetData(_gameMode.SelectedCourses[i]);
+                else _courseIcons[i].SetData(null);
+            }
+
+            // The preview comes from the loaded level config's screenshot, not from the save data.
+            _screenshotTexture = (Texture2D)GameManager.Instance.SaveSystem.LoadedLevelConfig.Screenshot.texture;
+            _imageLevelSaveScreenshot.sprite = !_screenshotTexture ? 
+                null : 
+                Sprite.Create(_screenshotTexture, new Rect(0, 0, _screenshotTexture.width, _screenshotTexture.height), new Vector2(0.5f, 0.5f));
+        }
+
+		public override void OpenMenu()
+		{
+            base.OpenMenu();
+            OnInputMethodChanged();
+            // OnInputMethodChanged is called once directly so the panel matches the current
+            // device, then subscribed for later changes. CloseMenu removes the subscription again.
+            InputDeviceSingleton<PointerDeviceDetector>.Instance.OnInputMethodChanged += OnInputMethodChanged;
+
+            // The override is added on open and removed on close, so these calls must stay paired.
+            PushNotificationSystem.AddDisplayableOverride();
+        }
+
+		public override void CloseMenu(IHUDElement requestFrom = null)
+		{
+            base.CloseMenu(requestFrom);
+            InputDeviceSingleton<PointerDeviceDetector>.Instance.OnInputMethodChanged -= OnInputMethodChanged;
+            
+            PushNotificationSystem.RemoveDisplayableOverride();
+        }
+
+        public void OnSettingsOpened()
+        {
+            MenuStack.Instance.SaveMenu.Hide(instantly: true);
+        }
+
+        public void OnSettingsClosed()
+        {
+            MenuStack.Instance.SaveMenu.Show();
+        }
+
+		public override void UpdateInput()
+		{
+            
+        }
+
+        public void OnInputMethodChanged()
+        {
+            UpdateInput();
+		}
+	}
+}

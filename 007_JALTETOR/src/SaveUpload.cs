@@ -1,0 +1,43 @@
+using System;
+using BELLENO.Core.VersionNumbering;
+
+namespace JALTETOR;
+
+public class SaveUpload
+{
+	public class SaveTransferInfo
+	{
+		public VersionNumber newestCareer;
+
+		public VersionNumber newestSandox;
+
+		public VersionNumber newestTemplate;
+
+		public int PCOnlySettings;
+	}
+
+	/// <summary>
+	/// Marked serializable and holds only strings, unlike SaveTransferInfo's VersionNumber and int
+	/// fields.
+	/// </summary>
+	[Serializable]
+	public struct SaveMetadata
+	{
+		public string GameVersion;
+
+		public string NewestCareerVersion;
+
+		public string NewestSandboxVersion;
+
+		public string NewestTemplateVersion;
+
+		public string PCOnlySettings;
+	}
+
+	private GalmeVoManager _manager;
+
+	/// <summary>
+	/// Reusable byte storage, held for the lifetime of each SaveUpload instance.
+	/// </summary>
+	private byte[] _buffer;
+}

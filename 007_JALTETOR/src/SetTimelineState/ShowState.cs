@@ -1,0 +1,18 @@
+using System;
+using BELLENO.Core.UI.View;
+using BELLENO.Core.UI.ViewModel;
+using UnityEngine;
+
+namespace JALTETOR.SetTimelineState
+{
+    /// <summary>
+    /// Timeline state that shows the timeline when chosen by the task.
+    /// </summary>
+    [Serializable]
+    public class ShowState : IState
+    {
+        public void Execute()
+        {
+        }
+    }
+}

@@ -1,0 +1,14 @@
+namespace JALTETOR
+{
+	public class SocialActivityDefinition : ActivityDefinition
+	{
+		public override ActivityInstance Create(IActivityOwner owner)
+		{
+			// Same pattern as the dynamic definition: the hook is called after the instance
+			// exists.
+			SocialActivityInstance result = new SocialActivityInstance(owner, this);
+			this.OnInstanceCreated();
+			return result;
+		}
+	}
+}

@@ -1,0 +1,45 @@
+using System;
+using BELLENO.Core.Serialisation;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Designer-tuned break settings; Categories gives per-StaffType slider defaults and limits.
+/// </summary>
+public class StaffBreaksManagerConfig : ScriptableObjectWithID
+{
+	[Serializable]
+	public class StaffCategory
+	{
+		public StaffType StaffType;
+
+		/// <summary>
+		/// Starting slider position for this staff type, expected to lie between MinPercent and
+		/// MaxPercent.
+		/// </summary>
+		public float InitialSliderValue;
+
+		public float MinPercent;
+
+		public float MaxPercent;
+	}
+
+	/// <summary>
+	/// StaffBreakNeedLow and StaffBreakNeedHigh form a range, so Low should not exceed High.
+	/// </summary>
+	public float StaffBreakNeedLow;
+
+	public float StaffBreakNeedHigh;
+
+	public float StaffEnergyRecovery;
+
+	public float MinimumBreakTime;
+
+	public float MaximumBreakTime;
+
+	public float BreakCooldownTime;
+
+	public float RequestTimeoutInSeconds;
+
+	public StaffCategory[] Categories;
+}

@@ -1,0 +1,879 @@
+using System;
+using System.Runtime.InteropServices;
+using FixMath.NET;
+using Game.DLCContent;
+using JALTETOR.Entities;
+using JALTETOR.Entities.Staff;
+using JALTETOR.Entities.Staff.Events;
+using JALTETOR.Entities.Staff.Qualifications;
+using JALTETOR.Rooms;
+using JALTETOR.Save;
+using JALTETOR.UI;
+using BELLENO.Core;
+using BELLENO.Core.Localisation;
+using Unity.Collections;
+using Unity.Entities;
+using Unity.Mathematics;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Base for one piece of staff work owned by an entity. Scores candidate staff and tracks who
+	/// is assigned, who is dropping off and when it last failed.
+	/// </summary>
+	public abstract class StaffJobInstance
+	{
+		public Entity Owner;
+
+		public bool Registered;
+
+		public StaffInstance Staff;
+
+		public StaffInstance StaffDrop;
+
+		public StaffJobDefinition Definition;
+
+		private bool _complete;
+
+		private float _lastFailTime;
+
+		public int ID { get; }
+
+		public StaffInstance StaffAssigned
+		{
+			get
+			{
+				// For a sub job with no staff of its own, this falls through to whoever holds the
+				// parent job.
+				return this.GetStaffAssignedSubJob();
+			}
+		}
+
+		public virtual RoomInstance RoomIn { get; }
+
+		public virtual float3 Position { get; }
+
+		public bool IsAvailable
+		{
+			get
+			{
+				return this.IsValid && !this._complete;
+			}
+		}
+
+		public bool IsValid
+		{
+			get
+			{
+				return this.Definition != null;
+			}
+		}
+
+		public bool IsRoomJob
+		{
+			get
+			{
+				return this.RoomIn != null;
+			}
+		}
+
+		public Entity LastStaff { get; set; }
+
+		public virtual string DisplayName
+		{
+			get
+			{
+				return string.Empty;
+			}
+		}
+
+		public virtual QualificationDefinition Qualification
+		{
+			get
+			{
+				StaffJobDefinition definition = this.Definition;
+				if (definition == null)
+				{
+					return null;
+				}
+				return definition.Qualification;
+			}
+		}
+
+		private StaffInstance GetStaffAssignedSubJob()
+		{
+			StaffInstance result = null;
+			if (this.Staff != null)
+			{
+				result = this.Staff;
+			}
+			else if (this is StaffJobInstanceSubJob && (this as StaffJobInstanceSubJob).ParentJob.StaffAssigned != null)
+			{
+				result = (this as StaffJobInstanceSubJob).ParentJob.StaffAssigned;
+			}
+			return result;
+		}
+
+		private string OwnerDebugString
+		{
+			get
+			{
+				if (this.Owner.Equals(Entity.Null))
+				{
+					return "<NO OWNER>";
+				}
+				if (!this.Owner.IsValid())
+				{
+					return "<INVALID STAFF>";
+				}
+				if (!World.DefaultGameObjectInjectionWorld.EntityManager.HasComponent<StaffTypeComponent>(this.Owner))
+				{
+					return "<MISSING TYPE>";
+				}
+				if (!World.DefaultGameObjectInjectionWorld.EntityManager.HasComponent<IdentityComponent>(this.Owner))
+				{
+					return "<MISSING IDENTITY>";
+				}
+				return this.Owner.ToNameString();
+			}
+		}
+
+		public override string ToString()
+		{
+			return string.Concat(new string[]
+			{
+				"[",
+				base.GetType().ToString(),
+				" (ID: ",
+				this.ID.ToString(),
+				") (Owner: ",
+				this.OwnerDebugString,
+				")]"
+			});
+		}
+
+		/// <summary>
+		/// Sums weighted terms into one score, and CanAssignStaff only accepts a result above zero.
+		/// When a breakdown is given, each step records a labelled entry, including zero entries
+		/// for branches not taken.
+		/// </summary>
+		public virtual float CalculateScore(StaffInstance staff, bool isSummerBreak, [Optional] JobScoreBreakdown breakdown, bool ignoreDrop = false, bool ignoreZoning = false, bool ignoreAssignment = false)
+		{
+			float num = 0f;
+			bool flag = ignoreZoning || this.CanWorkInZone(staff);
+			bool flag2 = false;
+			bool flag3 = false;
+			// The room penalty flag is only worked out when a breakdown is given, so the "Room
+			// penalty" term never applies in plain scoring calls.
+			if (breakdown != null)
+			{
+				if (!(this is StaffJobInstanceSubJob))
+				{
+					if (staff.AssignedJobEntity != Entity.Null && staff.AssignedJobEntity != this.Owner)
+					{
+						flag2 = staff.AssignedJobEntity.Has<RoomJobComponent>(World.DefaultGameObjectInjectionWorld.EntityManager);
+						flag3 = !flag2;
+					}
+				}
+				else
+				{
+					Entity assignedJobEntity = staff.AssignedJobEntity;
+					flag3 = (assignedJobEntity == Entity.Null || !assignedJobEntity.Has<RoomJobComponent>(World.DefaultGameObjectInjectionWorld.EntityManager));
+				}
+			}
+			// The base, qualification, star and anger terms only apply when the staff may work in
+			// this zone. The later terms are added either way.
+			if (flag)
+			{
+				float num2 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.BaseJobScore.Value);
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num2, "ChainOfCommand");
+				}
+				num += num2;
+				QualificationDefinition qualification = this.Qualification;
+				QualificationInstance qualificationInstance = staff.Qualifications.GetQualificationInstance(qualification);
+				float num3 = qualificationInstance.Qualified ? ((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.QualifiedScorePenalty.Value)) : ((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.UnqualifiedScorePenalty.Value));
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num3, "Qualified");
+				}
+				num += num3;
+				float num4 = 0f;
+				EStaffRank currentRank = staff.Qualifications.CurrentRank;
+				// Each rank above Trainee multiplies the running total by the multiplier once
+				// more. For example, a multiplier of 0.9 at two stars gives 0.81 times the total.
+				if (currentRank > EStaffRank.Trainee)
+				{
+					int stars = (int)(currentRank - EStaffRank.Trainee);
+					num4 = Mathf.Pow((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.StarPenaltyMultiplier.Value), (float)stars);
+					if (breakdown != null)
+					{
+						breakdown.AddScore(num4, "Stars");
+					}
+					// This scales only the base and qualification terms, because nothing else has
+					// been added yet.
+					num *= num4;
+				}
+				float num5 = 1f;
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num5, "Angry");
+				}
+				num *= num5;
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "Zone");
+			}
+			float num6 = 0f;
+			if (!(this.Qualification is ArachnidPackQualification))
+			{
+				float num7;
+				num6 = staff.GetStaffWillingnessToDoJob(this.Qualification, false, out num7);
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num6, "Willingness");
+				}
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "Willingness");
+			}
+			num += num6;
+			// Students get +100 during summer break and -100 outside it. Other staff types are
+			// unaffected.
+			if (isSummerBreak)
+			{
+				if (staff.StaffType == EStaffType.Student)
+				{
+					float num8 = 100f;
+					if (breakdown != null)
+					{
+						breakdown.AddScore(num8, "Summer");
+					}
+					num += num8;
+				}
+				else if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Summer");
+				}
+			}
+			else if (staff.StaffType == EStaffType.Student)
+			{
+				float num9 = -100f;
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num9, "Summer");
+				}
+				num += num9;
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "Summer");
+			}
+			if (staff.CurrentAvailability != EStaffAvailability.SickLeave)
+			{
+				if (staff.StaffType != EStaffType.LectureAssistant)
+				{
+					bool isTraitComplementary = StaffManager.GetTraitStaffMatch().IsTraitComplementary(staff.Context.TraitSet, this.Qualification.Trait);
+					if (isTraitComplementary)
+					{
+						float num10 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TraitComplementary.Value);
+						if (breakdown != null)
+						{
+							breakdown.AddScore(num10, "Complementary");
+						}
+						num += num10;
+					}
+					else if (breakdown != null)
+					{
+						breakdown.AddScore(0f, "Complementary");
+					}
+					bool isTraitConflicting = StaffManager.GetTraitStaffMatch().IsTraitConflicting(staff.Context.TraitSet, this.Qualification.Trait);
+					if (isTraitConflicting)
+					{
+						float num11 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TraitConflict.Value);
+						if (breakdown != null)
+						{
+							breakdown.AddScore(num11, "Conflicting");
+						}
+						num += num11;
+					}
+					else if (breakdown != null)
+					{
+						breakdown.AddScore(0f, "Conflicting");
+					}
+				}
+				else if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Trait");
+				}
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "Trait");
+			}
+			// This flat 100000 bonus outweighs the other terms, so students on AllStaff jobs
+			// during class time or after hours win the job. Arachnid-pack jobs get the same bonus.
+			bool flag4 = staff.StaffType == EStaffType.Student && this.Definition.Tags.Contains(JobTag.AllStaff) && (Base.Instance.IsStaffClassTime || staff.IsAfterHours);
+			if (flag4)
+			{
+				float num12 = 100000f;
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num12, "Student");
+				}
+				num += num12;
+			}
+			else
+			{
+				bool flag5 = this.Qualification is ArachnidPackQualification;
+				if (flag5)
+				{
+					float num13 = 100000f;
+					if (breakdown != null)
+					{
+						breakdown.AddScore(num13, "Arachnid");
+					}
+					num += num13;
+				}
+				else if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Student");
+				}
+			}
+			if (this is StaffJobInstanceSubJob)
+			{
+				if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Distance");
+					breakdown.AddScore(0f, "Owner zone");
+				}
+			}
+			else
+			{
+				// The owner zone comes from the first entity in the room's group, so this needs a
+				// non-null RoomIn with at least one grouped entity.
+				ZoneComponent data = this.RoomIn.Group.GetEntityInGroup(0).GetData<ZoneComponent>(World.DefaultGameObjectInjectionWorld.EntityManager);
+				float3 position;
+				// For staff already in transit, this uses the midpoint between the path's first
+				// and last points instead of the staff's current position.
+				if (staff.InTransitionTo == null)
+				{
+					position = staff.Physics.Position;
+				}
+				else
+				{
+					Path path = Pathfinding.Instance.GetPath(staff.InTransitionTo, this, staff.StaffType);
+					if (!path.IsValid())
+					{
+						position = staff.Physics.Position;
+					}
+					else
+					{
+						position = (path.Points[path.Points.Length - 1].Position + path.Points[0].Position) / 2f;
+					}
+				}
+				ZoneComponent nearestZoneComponent = ZoneRegisterSystem.Instance.GetNearestZoneComponent(World.DefaultGameObjectInjectionWorld.EntityManager, position);
+				float num14 = 0f;
+				if (nearestZoneComponent.Entity != Entity.Null)
+				{
+					// The penalty is the negative squared distance, so it grows quickly. Moving 10
+					// units away costs 100. The position is lowered by 1 on y before measuring.
+					num14 = -math.distancesq(new float3(position.x, position.y - 1f, position.z), nearestZoneComponent.Position);
+				}
+				if (flag && breakdown != null)
+				{
+					breakdown.AddScore(num14, "Distance");
+				}
+				num += num14;
+				if (!this.RoomIn.Zoning.Zone.Equals(data.Entity))
+				{
+					float num15 = -(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.OtherZonePenalty.Value);
+					if (flag && breakdown != null)
+					{
+						breakdown.AddScore(num15, "Owner zone");
+					}
+					num += num15;
+				}
+				else if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Owner zone");
+				}
+			}
+			float num16 = 0f;
+			bool flag6 = Base.Instance.State.State == GameState.Tutorial;
+			if (flag6)
+			{
+				if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Previous corpse job");
+					breakdown.AddScore(0f, "Previous room job");
+					breakdown.AddScore(0f, "Previous job");
+				}
+			}
+			else
+			{
+				if (staff.PreviousJob != null)
+				{
+					StaffJobInstance staffJobInstance = (staff.PreviousJob as StaffJobInstanceSubJob) ?? staff.PreviousJob;
+					// The room is not compared when the previous job was a shared resource or
+					// storage container job, so no room match is possible for those.
+					Entity entity = (staffJobInstance is StaffJobInstanceSharedResource || staffJobInstance is StaffJobInstanceStorageContainer) ? Entity.Null : this.RoomIn.Rooming.Room;
+					Entity entity2 = (this.Owner == Entity.Null) ? Entity.Null : World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<StaffJobReferenceComponent>(this.Owner).Reference;
+					// A sub job gets no previous-job bonus unless the staff is assigned to its
+					// parent job.
+					bool flag8 = this is StaffJobInstanceSubJob && !staff.AssignedJobEntity.Equals((this as StaffJobInstanceSubJob).ParentJob.Owner);
+					if (flag8)
+					{
+						if (breakdown != null)
+						{
+							breakdown.AddScore(0f, "Previous corpse job");
+							breakdown.AddScore(0f, "Previous room job");
+							breakdown.AddScore(0f, "Previous job");
+						}
+					}
+					else
+					{
+						// Only one of the previous, corpse and room job bonuses can apply. They
+						// are checked in this order, and the first match wins.
+						bool flag9 = staff.PreviousJobEntity.Equals(this.Owner) && staffJobInstance.ID == this.ID;
+						if (flag9)
+						{
+							num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousJob.Value);
+							if (breakdown != null)
+							{
+								breakdown.AddScore(num16, "Previous job");
+								breakdown.AddScore(0f, "Previous corpse job");
+								breakdown.AddScore(0f, "Previous room job");
+							}
+							num += num16;
+						}
+						else
+						{
+							bool flag10 = staffJobInstance is StaffJobInstanceCorpse && this is StaffJobInstanceCorpse && (staffJobInstance as StaffJobInstanceCorpse).StudentJobEntity.Equals((this as StaffJobInstanceCorpse).StudentJobEntity) && (staffJobInstance as StaffJobInstanceCorpse).ID == this.ID;
+							if (flag10)
+							{
+								num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousCorpseJob.Value);
+								if (breakdown != null)
+								{
+									breakdown.AddScore(num16, "Previous corpse job");
+									breakdown.AddScore(0f, "Previous room job");
+									breakdown.AddScore(0f, "Previous job");
+								}
+								num += num16;
+							}
+							else
+							{
+								bool flag11 = entity.Equals(RoomManager.GetRoomFromJobEntity(staff.PreviousJobEntity) ?? Entity.Null) && staff.PreviousJobEntity.Equals(entity2);
+								if (flag11)
+								{
+									num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousRoomJob.Value);
+									if (breakdown != null)
+									{
+										breakdown.AddScore(num16, "Previous room job");
+										breakdown.AddScore(0f, "Previous corpse job");
+										breakdown.AddScore(0f, "Previous job");
+									}
+									num += num16;
+								}
+								else
+								{
+									if (breakdown != null)
+									{
+										breakdown.AddScore(0f, "Previous corpse job");
+										breakdown.AddScore(0f, "Previous room job");
+										breakdown.AddScore(0f, "Previous job");
+									}
+								}
+							}
+						}
+					}
+				}
+			}
+			bool flag12 = staff.CurrentPerformingJob is StaffJobInstanceServiceIdle;
+			if (flag12)
+			{
+				float num17 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.IdleJob.Value);
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num17, "Idle job");
+				}
+				num += num17;
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "Idle job");
+			}
+			// The setting defaults to 1 (on) when it is unset. The penalty only hits students and
+			// lecture assistants who have none of the listed ranks.
+			bool flag13 = (staff.StaffType == EStaffType.Student || staff.StaffType == EStaffType.LectureAssistant) && BaseLocalStorage.GetSetting(BaseLocalStorageSettings.TideAway, 1) == 1;
+			if (flag13)
+			{
+				flag13 = !staff.StaffRank.IsRank(EStaffRank.Apprentice);
+				flag13 = flag13 && !staff.StaffRank.IsRank(EStaffRank.Expert);
+				flag13 = flag13 && !staff.StaffRank.IsRank(EStaffRank.Master);
+			}
+			bool flag14 = flag13 && !(this is StaffJobInstanceTutorial);
+			if (flag14)
+			{
+				float num18 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.NotApprenticeGrade.Value);
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num18, "Not Apprentice Grade Job");
+				}
+				num += num18;
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "Not Apprentice Grade Job");
+			}
+			// With ignoreDrop set, both the definition's scorers and the drop prevention term are
+			// skipped.
+			if (ignoreDrop)
+			{
+				if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Drop");
+				}
+				if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Drop prevention");
+				}
+			}
+			else
+			{
+				float num19 = 0f;
+				IStaffJobScorer[] jobScorers = this.Definition.JobScorers;
+				for (int i = 0; i < jobScorers.Length; i++)
+				{
+					float num20 = jobScorers[i].CalculateScore(this, staff);
+					num19 += num20;
+				}
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num19, "Drop");
+				}
+				num += num19;
+				// Only the staff currently assigned get this term, which is scaled by the
+				// definition's DropPrevention value.
+				bool flag16 = this.StaffAssigned != null && staff == this.StaffAssigned && this.Definition.DropPrevention != 0f;
+				if (flag16)
+				{
+					float num21 = (float)(-(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.DropPenaltyMultiplier.Value)) * this.Definition.DropPrevention;
+					if (breakdown != null)
+					{
+						breakdown.AddScore(num21, "Drop prevention");
+					}
+					num += num21;
+				}
+				else if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Drop prevention");
+				}
+			}
+			// The unassigned penalty only applies when the job ID is 1, there was no positive
+			// previous-job bonus, and assignment is not being ignored.
+			bool flag17 = num16 > 0f || this.ID != 1 || ignoreAssignment;
+			if (flag17)
+			{
+				if (breakdown != null)
+				{
+					breakdown.AddScore(0f, "Unassigned");
+				}
+			}
+			else
+			{
+				float num22 = (float)(-(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.UnassignedPenalty.Value));
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num22, "Unassigned");
+				}
+				num += num22;
+			}
+			bool flag19 = this.Definition is TileDecayJobDefinition && staff.StaffType == EStaffType.Student;
+			if (flag19)
+			{
+				float num24 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TileJobScore.Value);
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num24, "Tile Job Score");
+				}
+				num += num24;
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "Tile Job Score");
+			}
+			bool flag20 = this.Definition is MapPopulateJobDefinition;
+			if (flag20)
+			{
+				float num25 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.MapPopulateJobScore.Value);
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num25, "MapPopulateJob Job Score");
+				}
+				num += num25;
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "MapPopulateJob Job Score");
+			}
+			bool flag21 = flag3;
+			if (flag21)
+			{
+				float num26 = (float)(-(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.RoomTypeEnforcement.Value));
+				if (breakdown != null)
+				{
+					breakdown.AddScore(num26, "Room penalty");
+				}
+				num += num26;
+			}
+			else if (breakdown != null)
+			{
+				breakdown.AddScore(0f, "Room penalty");
+			}
+			return num;
+		}
+
+		/// <summary>
+		/// Returns false when staff outside the main zone would need to cross into a different
+		/// zone. Jobs with a fixed zone sample the midpoint between the room's first segment and
+		/// the staff.
+		/// </summary>
+		private bool CanWorkInZone(StaffInstance staff)
+		{
+			bool result = true;
+			ZoneRegisterSystem instance = ZoneRegisterSystem.Instance;
+			ZoneComponent zoneComponent;
+			// Dividing by (2, 1, 2) averages only x and z, so y keeps the sum of both heights.
+			instance.GetNearestZoneComponent(World.DefaultGameObjectInjectionWorld.EntityManager, (this.Definition.HasFixedZone && this.RoomIn.Zoning.Zone != Entity.Null) ? (this.RoomIn.BWEntitySegments[0].Position + staff.Physics.Position) / new float3(2f, 1f, 2f) : staff.Physics.Position, out zoneComponent);
+			bool flag = !staff.IsCampusModStaff && !zoneComponent.Entity.IsNull() && !this.Definition.HasFixedZone && !zoneComponent.Entity.GetComponentData<ZoneStateComponent>(World.DefaultGameObjectInjectionWorld.EntityManager).ZoneState.HasState(EZoneState.IsMain);
+			if (flag)
+			{
+				bool flag2 = zoneComponent.Entity == this.RoomIn.Zoning.Zone;
+				if (!flag2)
+				{
+					result = false;
+				}
+			}
+			else
+			{
+				bool flag3 = Campuses.Instance.IsStaffWithoutCampusModTutorialStaff;
+				if (flag3)
+				{
+					ZoneRegisterSystem instance2 = ZoneRegisterSystem.Instance;
+					instance2.GetNearestZoneComponent(World.DefaultGameObjectInjectionWorld.EntityManager, staff.Physics.Position, out zoneComponent);
+					bool flag4 = zoneComponent.Entity == this.RoomIn.Zoning.Zone;
+					if (!flag4)
+					{
+						// For tutorial staff without the campus mod, a different zone is allowed
+						// only if the staff is on the main zone.
+						result = Campuses.Instance.IsStaffOnMainZone(staff.Entity);
+					}
+				}
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// A job with no room counts as in range with a distance of 0. Otherwise the distance is
+		/// measured to the room's last segment and is returned squared.
+		/// </summary>
+		public virtual bool IsWithinRadius(float3 position, float radiusSq, out float distance)
+		{
+			distance = float3.zero.x;
+			bool result;
+			if (this.RoomIn == null)
+			{
+				result = true;
+			}
+			else
+			{
+				BWEntitySegment bwentitySegment = this.RoomIn.BWEntitySegments[this.RoomIn.BWEntitySegments.Count - 1];
+				distance = math.distancesq(bwentitySegment.Position, position);
+				result = (distance <= radiusSq);
+			}
+			return result;
+		}
+
+		public virtual bool IsSuitable(StaffInstance staff)
+		{
+			return true;
+		}
+
+		public void AssignStaff(StaffInstance staff)
+		{
+			// An unavailable job, or any job during the tutorial, clears pending player requests
+			// before assigning.
+			bool flag = !this.IsAvailable || Base.Instance.State.State == GameState.Tutorial;
+			if (flag)
+			{
+				this.CancelPlayerRequest();
+				JobTracker.Instance.EndPlayerRequestingStaff(staff, null, true, false);
+			}
+			// If someone already holds the job, including a parent's holder, the new staff can
+			// only become the dropping staff.
+			bool flag2 = this.StaffAssigned == null;
+			if (flag2)
+			{
+				this.Staff = staff;
+				staff.AssignJobToSelf(this);
+				bool flag3 = this.RoomIn != null;
+				if (flag3)
+				{
+					this.LastStaff = this.RoomIn.Rooming.Room;
+				}
+				staff.IgnoreRotation = false;
+			}
+			else
+			{
+				this.AssignToParentJob(staff);
+			}
+		}
+
+		private void AssignToParentJob(StaffInstance staff)
+		{
+			// The drop slot is only filled when no direct staff is set and the slot is empty, so
+			// the first candidate to drop off keeps it.
+			bool flag = this.Staff == null;
+			if (flag)
+			{
+				bool flag2 = this.StaffDrop == null;
+				if (flag2)
+				{
+					this.StaffDrop = staff;
+				}
+			}
+		}
+
+		public void UnassignStaff(StaffInstance staff)
+		{
+			bool flag = this.StaffAssigned == null;
+			if (flag)
+			{
+				bool flag2 = this.StaffDrop != null && staff == this.StaffDrop;
+				if (flag2)
+				{
+					this.StaffDrop = null;
+				}
+				else
+				{
+					bool flag3 = this is StaffJobInstanceSubJob;
+					if (flag3)
+					{
+						this.UnassignFromSubJob(staff);
+					}
+				}
+			}
+			else
+			{
+				staff.UnassignJobFromSelf();
+				this.Staff = null;
+				Entity owner = this.Owner;
+				// The job entry is repopulated only if the job is registered and its owner entity
+				// still exists.
+				bool flag4 = this.Registered && owner.Exists(World.DefaultGameObjectInjectionWorld.EntityManager);
+				if (flag4)
+				{
+					staff.StaffJobEntryPopulateJob(owner);
+				}
+			}
+		}
+
+		private void UnassignFromSubJob(StaffInstance staff)
+		{
+		}
+
+		protected virtual void OnJobStarted()
+		{
+		}
+
+		protected virtual void OnJobEnded(StaffInstance staff)
+		{
+		}
+
+		protected void CancelPlayerRequest()
+		{
+			// For jobs that need staff to deal with a corpse, the request check skips comparing
+			// jobs for equality.
+			bool doNotCheckJobEquality = StaffManager.IsStaffRequiredForCorpseJob(this.Definition);
+			bool flag = StaffManager.IsJobStaffRequested(this, doNotCheckJobEquality);
+			if (flag)
+			{
+				this.ClearRequest();
+			}
+			JobConfirmationPanel.Active.HideJobTooltipIfLastJobToComplete(this);
+		}
+
+		public virtual bool IsComplete(Entity staffEntity)
+		{
+			return true;
+		}
+
+		private void OnJobComplete(StaffInstance staff)
+		{
+			// Rank-up checks and ending the player request are skipped during the tutorial.
+			bool flag = Base.Instance.State.State == GameState.Tutorial;
+			if (!flag)
+			{
+				staff.Qualifications.CheckForRankUp();
+				JobTracker.Instance.EndPlayerRequestingStaff(staff, null, true, false);
+			}
+		}
+
+		public void OnFailed()
+		{
+			this._lastFailTime = Time.time;
+		}
+
+		public virtual bool IsMissingStaff()
+		{
+			return false;
+		}
+
+		public bool CanAssignStaff(StaffInstance staff)
+		{
+			float num;
+			// These checks run before CalculateScore, so scoring only happens for staff who are
+			// available, in range, suitable and have not refused the job.
+			bool flag = !staff.IsAvailableForAnyJob || !this.IsWithinRadius(staff.Physics.Position, this.Definition.MaxRadiusSq, out num) || !this.IsSuitable(staff) || JobManager.RefusedJobsContains(staff, this);
+			bool result;
+			if (flag)
+			{
+				result = false;
+			}
+			else
+			{
+				AlwaysRefusesTask questRestrictedComponentData = staff.Entity.GetQuestRestrictedComponentData<AlwaysRefusesTask>(World.DefaultGameObjectInjectionWorld.EntityManager);
+				// A staff member who refuses everything is rejected only while idle (no current
+				// job).
+				bool flag2 = questRestrictedComponentData.RefusesAll && staff.CurrentPerformingJob == null;
+				result = (!flag2 && !questRestrictedComponentData.ContainsJob(this) && !staff.SpecialistOnlyJobsContains(this) && this.CalculateScore(staff, Base.Instance.Campus.Time.SummerBreakActive, null, false, false, false) > 0f);
+			}
+			return result;
+		}
+
+		public virtual StaffJobSaveData CreateSaveData()
+		{
+			// The job type is stored as the runtime type name, so renaming a subclass changes what
+			// gets saved.
+			return new StaffJobSaveData
+			{
+				JobType = base.GetType().ToString(),
+				ID = this.ID
+			};
+		}
+
+		public virtual void Save(StaffJobSaveData saveData)
+		{
+		}
+
+		public virtual void Load(StaffJobSaveData saveDataIn, CampusState campusState, DefinitionsDatabase database, ManagedEntityDictionary managedEntities, PermissiveMode permissiveMode)
+		{
+		}
+	}
+}

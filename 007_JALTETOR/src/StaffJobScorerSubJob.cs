@@ -1,0 +1,14 @@
+using System;
+
+namespace JALTETOR
+{
+	[Serializable]
+	public class StaffJobScorerSubJob : IStaffJobScorer
+	{
+		public float CalculateScore(StaffJobInstance job, StaffInstance staff)
+		{
+			// A fixed 100 is added for every staff member, whatever the job.
+			return 100f;
+		}
+	}
+}

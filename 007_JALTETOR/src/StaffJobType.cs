@@ -1,0 +1,32 @@
+using System;
+using TMPro;
+using BELLENO.Core;
+using BELLENO.Core.Localisation;
+using BELLENO.Core.Serialisation;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// A job category asset that ties a staff type and special case to a localised name and icon.
+	/// </summary>
+	[Serializable]
+	public class StaffJobType : ScriptableObjectWithID
+	{
+		public string ToDisplayString()
+		{
+			return LocalisationHelper.ToDisplayString(this.Name);
+		}
+
+		public EStaffType StaffType;
+
+		public EStaffJobTypeSpecialCase SpecialCaseType;
+
+		public LocalisedString Name;
+
+		public Sprite Icon;
+
+		public AssetReferenceAtlasedSprite IconReference;
+	}
+}

@@ -1,0 +1,6 @@
+namespace JALTETOR;
+
+public struct StaffStatsManagerSaveData
+{
+    public SaveDataStaffStats[] StaffStats;
+}

@@ -1,0 +1,61 @@
+using I2.Loc;
+using TMPro;
+using JALTETOR;
+using TPU.Core.Localisation;
+using UnityEngine;
+
+namespace JALTETOR
+{
+	public class StatusIconRelationship : StatusIcon
+	{
+		[SerializeField]
+		private Animator _animator;
+
+		[SerializeField]
+		private string[] _platonicLevels;
+
+		[SerializeField]
+		private string _romanticLevel;
+
+		private Relationship _relationship;
+
+		/// <summary>
+		/// Romance uses its single trigger. Otherwise the platonic level's enum value indexes
+		/// _platonicLevels, so the array needs one entry per level, in enum order.
+		/// </summary>
+		public void Set(Relationship relationship)
+		{
+			this._relationship = relationship;
+			string text;
+			if (this._relationship._level == RelationshipLevel.Romance)
+			{
+				text = this._romanticLevel;
+			}
+			else
+			{
+				text = this._platonicLevels[(int)this._relationship._platonicLevel];
+			}
+			this._animator.SetTrigger(text);
+		}
+
+		public override void Destroy()
+		{
+			base.Destroy();
+			// Cleared after the base teardown.
+			this._relationship = null;
+		}
+
+		/// <summary>
+		/// No sprite; the Animator supplies the visuals.
+		/// </summary>
+		public override Sprite GetIcon()
+		{
+			return null;
+		}
+
+		public override string GetDescription(ESex sex)
+		{
+			return LocalisationHelper.Find("BM_GoalIcon_Description");
+		}
+	}
+}

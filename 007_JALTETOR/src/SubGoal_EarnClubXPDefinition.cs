@@ -1,0 +1,32 @@
+using System;
+using BELLENO.Core.Localisation;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Setting for earning club XP; RequiredXP is a float, so the target may be fractional.
+	/// </summary>
+	[Serializable]
+	public class SubGoal_EarnClubXPDefinition : SubGoalDefinition
+	{
+		public override bool KeepRunningIfComplete
+		{
+			get
+			{
+				// Always false: the goal does not keep running after completion.
+				return false;
+			}
+		}
+
+		public override ISubGoal CreateSubGoal()
+		{
+			return new SubGoal_EarnClubXP(this);
+		}
+
+		public LocalisedString Description;
+
+		public float RequiredXP;
+
+		public ClubLiteDefinition Club;
+	}
+}

@@ -1,0 +1,55 @@
+using JALTETOR.I2Localisation;
+
+namespace JALTETOR;
+
+/// <summary>
+/// A single-step goal: the amount is 0 until the ceremony completes, then 1.
+/// </summary>
+public class SubGoal_EndOfYearCeremony : SubGoal<SubGoal_EndOfYearCeremonyDefinition, SubGoal_EndOfYearCeremonySaveData>
+{
+    public override bool ShowProgressBar => false;
+    protected override string MessageImpl => Goal_EndOfYearCeremonyDefinition.SubGoalDescription_EndOfYearCeremony.GetTranslatedString();
+    protected override string ProgressMessageImpl => Goal_EndOfYearCeremonyDefinition.SubGoalDescription_EndOfYearCeremony.GetTranslatedString();
+
+    /// <summary>
+    /// Returned unscaled, so progress is 0 or 1 rather than a share of Target.
+    /// </summary>
+    public override float CurrentProgress => CurrentAmount.Value; // 1 = done.
+    protected override ISubGoalSaveData SaveInternal() => new SubGoal_EndOfYearCeremonySaveData
+    {
+        CurrentAmount = CurrentAmount.Value
+    };
+
+    protected override void RestoreFromSaveInternal(SubGoal_EndOfYearCeremonySaveData data)
+    {
+        CurrentAmount.Value = data.CurrentAmount;
+    }
+
+    protected override void OnActivate()
+    {
+        
+    }
+
+    protected override void OnOwnerAttached()
+    {
+        
+    }
+
+    protected override void OnOwnerDetached()
+    {
+        
+    }
+
+    protected override void OnUpdate()
+    {
+        
+    }
+
+    private void OnNewYearEnd(CampusEvents.EndOfYearCeremonyCompleted e)
+    {
+        // Only a ceremony that opens a new year completes the goal; setting 1 again has no further
+        // effect.
+        if (e.IsNewYear)
+            CurrentAmount.Value = 1;
+    }
+}

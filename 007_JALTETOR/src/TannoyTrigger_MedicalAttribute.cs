@@ -1,0 +1,13 @@
+using UnityEngine;
+
+namespace JALTETOR;
+
+public class TannoyTrigger_MedicalAttribute : TannoyTriggerDefinition
+{
+	/// <summary>
+	/// Caps how many times this rule counts the attribute.
+	/// </summary>
+	public int MaxCount;
+
+	public override TannoyTrigger Create(TannoyTriggerCollection collection) => null;
+}

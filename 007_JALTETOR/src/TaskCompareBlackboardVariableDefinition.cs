@@ -1,0 +1,113 @@
+using Runtime.Core.Abilities.Effects;
+using Runtime.GOOSE;
+using Runtime.Utilities;
+using BELLENO.Core.GOOSE;
+using System;
+using System.Collections.Generic;
+using UnityEngine.Scripting;
+
+#nullable disable
+namespace JALTETOR;
+
+[Serializable]
+[Preserve]
+public class TaskCompareBlackboardVariableDefinition : TaskDefinition<EDBTaskCompareBlackboardVariable>
+{
+  public TargetType FindAmong;
+  [UnityEngine.SerializeReference]
+  public DynamicEntity ReferenceNode;
+  [UnityEngine.SerializeReference]
+  public StaticString VariableName;
+  public VarType VariableType;
+  public ComparingOperation VariableOperation;
+  [UnityEngine.SerializeReference]
+  public IInt CompareToInt;
+  [UnityEngine.SerializeReference]
+  public IFloat CompareToFloat;
+  [UnityEngine.SerializeReference]
+  public IBool CompareToBool;
+
+  public override void CreateBlittable(
+    ref EDBTaskCompareBlackboardVariable element,
+    GraphDefinition graph)
+  {
+  }
+
+  /// <summary>
+  /// Subscribes to no events, so the task is driven only by its update timer.
+  /// </summary>
+  public override List<StaticString> GetEvents() => null;
+
+  protected override void ValidateDataInternal(
+    GraphDefinition context,
+    StateDefinition state,
+    bool withRuntimeLog)
+  {
+    // Caster-kernel selectors only resolve secondary actors inside ability behaviours, so any
+    // other context is flagged.
+    bool flag = this.ReferenceNode.KernelType == NodeSelectorKernelType.CasterKernel;
+    if (flag)
+    {
+      string runtimeLogInsertion = CTXT.ToRuntimeLogInsertion(context.Context);
+      this.Log("!!!!Secondary actors only found in Ability Behaviors, not " + runtimeLogInsertion + "!!!!");
+    }
+    if (!this.ReferenceNode.CheckCorrectTargetType(this.FindAmong))
+    {
+      string runtimeLogInsertion = CTXT.ToRuntimeLogInsertion(context.Context);
+      this.Log("Referenced node to compare to is of type " + this.ReferenceNode.TargetType.ToString() + " in " + runtimeLogInsertion + context.Context.LogQString());
+    }
+    // The three operands are joined into one string purely as a label for the spawn-type check
+    // log.
+    bool flag1 = !this.ReferenceNode.CheckAllowedSpawnTypes(context, state, withRuntimeLog, this.Name, this.TaskType, "" + this.CompareToInt + " " + this.CompareToFloat + " " + this.CompareToBool);
+    if (flag1)
+      this.Log("Reference node of type " + this.ReferenceNode.SpawnSelectorType + " not allowed in " + context.Context.LogQString());
+    // Outside the Global context the reference must resolve on the same actor the graph runs on; a
+    // null IsOnActor skips the check.
+    bool flag2 = CTXT.Global != context.Context && context.IsOnActor != null && !context.IsOnActor.IsSameAs(this.ReferenceNode.OnActor);
+    if (flag2)
+    {
+      string runtimeLogInsertion = CTXT.ToRuntimeLogInsertion(context.Context);
+      this.Log("Reference target must be defined as the caster unless the ability is Global. Reference selector: " + this.ReferenceNode.CompileToCompactDisplayString() + ", in " + runtimeLogInsertion);
+    }
+    // Targeting-position selectors need the grid event to notice position changes; without it the
+    // compared value can go stale.
+    bool flag3 = !context.Context.Has(NodeSelectorWithEvents.TargetingGrid) && this.ReferenceNode.UsesTargetingPosition();
+    if (flag3)
+    {
+      string runtimeLogInsertion = CTXT.ToRuntimeLogInsertion(context.Context);
+      this.Log("This task is using " + this.ReferenceNode.CompileToCompactDisplayString() + " used in " + runtimeLogInsertion + ", but the context does not have events about when the TargetingPosition chanages!  Add the EventTargetingGrid event to the context!");
+    }
+    if (this.VariableType == VarType.Int)
+    {
+      bool flag8 = this.CompareToInt is NilInt;
+      if (flag8)
+      {
+        this.Log("Please select an int to compare against in " + context.Context.LogQString());
+      }
+      else
+      {
+        // Integer division truncates, so equality against a quotient is rejected; ordering
+        // comparisons are still allowed.
+        bool flag9 = (this.VariableOperation == ComparingOperation.Equals || this.VariableOperation == ComparingOperation.NotEqual) && this.CompareToInt is Division;
+        if (flag9)
+          this.Log("Logical operation not supported! Please do not used Equality on int division results for " + context.Context.LogQString());
+      }
+    }
+    else if (this.VariableType == VarType.Bool)
+    {
+      // Bools have no ordering, so only Equals and NotEqual are accepted.
+      bool flag6 = this.VariableOperation != ComparingOperation.Equals && this.VariableOperation != ComparingOperation.NotEqual;
+      if (flag6)
+        this.Log("Logical operation not supported! Please change '" + this.VariableOperation.ToReadableString() + "' to Equals or Not Equals, in " + context.Context.LogQString());
+      bool flag7 = this.CompareToBool is NilBool;
+      if (flag7)
+        this.Log("Please select a bool to compare against in " + context.Context.LogQString());
+    }
+    else
+    {
+      // Float and any other types are reported as unsupported here even though the element has a
+      // float operand field.
+      this.Log("Variable " + this.VariableName.CompileToCompactDisplayString() + " in " + context.Context.LogQString() + " not handled by this task!");
+    }
+  }
+}

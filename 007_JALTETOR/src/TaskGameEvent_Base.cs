@@ -1,0 +1,50 @@
+using System;
+using System.Collections.Generic;
+using BELLENO.Core.GOOSE;
+
+namespace JALTETOR
+{
+    [Serializable]
+    public abstract class TaskGameEvent_Base<T> : TaskDefinition<T> where T : struct, IEDBTaskGameEvent_Base
+    {
+        public override void CreateBlittable(ref T element, GraphDefinition graph)
+        {
+        }
+
+        /// <summary>
+        /// The save data must be a TaskGameEventSaveData, or the cast throws InvalidCastException.
+        /// </summary>
+        protected override void RestoreSaveDataInternal(ref T element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
+        {
+            var d = (TaskGameEventSaveData)data;
+            element.IdxInGraph = d._idxInGraph;
+            element.Triggered = d.Triggered;
+            // Only the index and Triggered flag are restored; the timer is set to -2 on every
+            // load.
+            element.UpdateTimer = -2;
+        }
+
+        protected override ITaskSaveData SaveInternal(in T element)
+        {
+            return new TaskGameEventSaveData() { _idxInGraph = element.IdxInGraph, Triggered = element.Triggered };
+        }
+
+        public override List<StaticString> GetEvents()
+        {
+            // Returns null instead of a list, so callers must handle a null result.
+            return null;
+        }
+    }
+
+    public struct TaskGameEventSaveData : ITaskSaveData
+    {
+        public int _idxInGraph;
+        public bool Triggered;
+
+        public int IdxInGraph
+        {
+            get => _idxInGraph;
+            set => _idxInGraph = value;
+        }
+    }
+}

@@ -1,0 +1,35 @@
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.Utilities.Localisation;
+using UnityEngine;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Will create a new variable in the graph scope and assign a random bool value
+	/// </summary>
+    [System.Serializable]
+    public class TaskGetRandomBoolDefinition : TaskDefinition<EDBTaskGetRandomBool>
+    {
+        // Custom declaration
+        
+        [SerializeReference] public DynamicBool StoreTo;
+
+        // override declaration
+        public override void CreateBlittable(ref EDBTaskGetRandomBool element, GraphDefinition graph)
+        {
+        	base.CreateBlittable(ref element, graph);
+				// Base data is filled first, then the bool result is bound to the graph's custom
+				// bool bindings.
+				element.StoreToBool.CreateVariableBinding(StoreTo, graph.m_DynamicbindData.CustomDynamicBool);
+        }
+
+        protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state,
+            bool withRuntimeLog)
+        {
+	        // A missing target is logged as an error rather than thrown, so validation continues
+	        // over the other tasks.
+	        if (null == StoreTo)
+		        RegisterError($"Store To Bool Invalid.", context, this);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using BELLENO.Core.GOOSE;
+
+namespace JALTETOR;
+
+[System.Serializable]
+public partial class TaskIsInSummerBreak : TaskDefinition<EDBTaskIsInSummerBreak>
+{
+}

@@ -1,0 +1,10 @@
+using System;
+using BELLENO.Core.GOOSE;
+
+namespace JALTETOR
+{
+    [Serializable]
+    public class TaskSetJobFailed : TaskDefinition<EDBTaskSetJobFailed>
+    {
+    }
+}

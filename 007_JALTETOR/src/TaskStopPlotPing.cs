@@ -1,0 +1,36 @@
+using System;
+using System.Runtime.CompilerServices;
+using BELLENO.Core.Recon;
+using BELLENO.Core.Actions;
+using BELLENO.Core.Command.Animation;
+using BELLENO.Core.Command.Movement;
+using BELLENO.Core.Entities;
+using BELLENO.Core.FlightDataRecorder;
+using BELLENO.Core.GOOSE;
+using BELLENO.Core.Navigation.Animation;
+using BELLENO.Core.Characters;
+using Unity.Entities;
+using UnityEngine;
+using UnityEngine.Events;
+using System.Diagnostics.CodeAnalysis;
+namespace JALTETOR
+{
+	[System.Serializable]
+	public class TaskStopPlotPing : TaskDefinition<EDBTaskStopPlotPing>
+	{
+		/// <summary>
+		/// Writes nothing into element, so DefinitionUID and IdxInGraph keep whatever values it
+		/// already held.
+		/// </summary>
+		public override void CreateBlittable(ref EDBTaskStopPlotPing element, GraphDefinition graph)
+		{
+		}
+	
+		/// <summary>
+		/// Raises no validation messages for this definition, whatever the graph or state holds.
+		/// </summary>
+		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
+		{
+		}
+	}
+}

@@ -1,0 +1,13 @@
+using System;
+using BELLENO.Core.GOOSE;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Editor-side definition; it adds nothing beyond the base for this record.
+	/// </summary>
+	[Serializable]
+	public class TaskTriggerClubXPDefinition : TaskDefinition<EDBTaskTriggerClubXP>
+	{
+	}
+}

@@ -1,0 +1,59 @@
+using BELLENO.Core.UI.LayoutGroup;
+using UnityEngine;
+using TMPro;
+using BELLENO.Core.Localisation;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Base tooltip with up to two text fields; an empty string hides a field rather than showing blank
+/// space.
+/// </summary>
+public class Tooltip : MonoBehaviour
+{
+    [SerializeField] private TMP_Text _text;
+    [SerializeField] private TMP_Text _text2;
+    [SerializeField] private bool _raycastTarget;
+    [SerializeField] private PelteNiaLayoutGroup _layoutGroup;
+
+    public virtual string Text { get => GetText(_text); set => SetText(_text, value); }
+    public virtual string Text2 { get => GetText(_text2); set => SetText(_text2, value); }
+
+    private string GetText(TMP_Text textUI)
+    {
+        return textUI.text;
+    }
+
+    private void SetText(TMP_Text textUI, string value)
+    {
+        // Null or empty hides the text object, and the old text is left in place.
+        bool active = !string.IsNullOrEmpty(value);
+        textUI.gameObject.SetActive(active);
+
+        if (active)
+        {
+            textUI.text = value;
+            textUI.raycastTarget = _raycastTarget;
+        }
+
+        // Hiding or showing a field changes the tooltip's size, so the layout is reflowed on every
+        // set.
+        if (_layoutGroup != null)
+        {
+            _layoutGroup.MarkDirty();
+        }
+    }
+
+    public virtual void Close()
+    {
+    }
+
+    public virtual RectTransform GetRectTransform()
+    {
+        return transform as RectTransform;
+    }
+
+    public virtual void AdjustPosition(Vector3 delta)
+    {
+    }
+}

@@ -1,0 +1,24 @@
+using BELLENO.Core.UI.ScrollView;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// One row of the qualification list; IsLocked, IsLearned and the missing fields drive the
+    /// row's markers.
+    /// </summary>
+    public class TrainingData : ScrollViewItem.IData
+    {
+        /// <summary>
+        /// Insertion position when built, not necessarily the row's place after sorting.
+        /// </summary>
+        public int Index { get; set; }
+
+        public QualificationDefinition Qualification;
+        public GameItemDefinition MissingItem;
+        public RoomType MissingRoom;
+        public bool IsSelected;
+        public bool IsLocked;
+        public bool IsLearned;
+        public int TrainingCost;
+    }
+}

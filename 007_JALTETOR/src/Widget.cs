@@ -1,0 +1,37 @@
+using System;
+using BELLENO.Core.UI;
+using UnityEngine.EventSystems;
+
+namespace JALTETOR {
+	/// <summary>
+	/// Base for navigable elements that also take pointer down/up events. Subclasses must supply
+	/// Destroy.
+	/// </summary>
+	public abstract class Widget : UINavigationFocus, IPointerDownHandler, IEventSystemHandler, IPointerUpHandler {
+		/// <summary>
+		/// This is a public field, not an event, so any holder can overwrite or clear every
+		/// subscriber.
+		/// </summary>
+		public Action OnLayoutChanged;
+
+		public virtual UINavigationFocus MainFocus {
+			get {
+				return null;
+			}
+		}
+
+		protected override void OnDestroy() {
+		}
+
+		public abstract void Destroy();
+
+		public virtual void Init() {
+		}
+
+		public virtual void OnPointerUp(PointerEventData eventData) {
+		}
+
+		public virtual void OnPointerDown(PointerEventData eventData) {
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using BELLENO.Core.Localisation;
+using BELLENO.Core.UI.LayoutGroup;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Pairs a name text with a description text in one entry.
+	/// </summary>
+	public class WidgetBulletPoint : Widget
+	{
+		[SerializeField] private TMPro.TMP_Text _textName;
+		[SerializeField] private TMPro.TMP_Text _textDescription;
+		[SerializeField] private PelteNiaLayoutGroup _layoutGroup;
+
+		/// <summary>
+		/// Both texts are replaced on every call.
+		/// </summary>
+		public void Set(string nameText, string descriptionText)
+		{
+			_textName.text = nameText;
+			_textDescription.text = descriptionText;
+		}
+
+		public override void Destroy()
+		{
+			base.Destroy();
+		}
+	}
+}

@@ -1,0 +1,25 @@
+namespace JALTETOR;
+
+/// <summary>
+/// Hands out panels from a cache of lists keyed by type and takes them back for reuse.
+/// </summary>
+public class WidgetManager : BELLENO.Core.Utils.MustCallDestroy, BELLENO.Core.IGameSystem
+{
+    private UnityEngine.GameObject _root;
+
+    private System.Collections.Generic.Dictionary<
+        System.Type,
+        System.Collections.Generic.List<Widget>
+    > _cache;
+
+    public override void Destroy() { }
+
+    /// <summary>
+    /// Gets a panel of the prefab type under the given parent.
+    /// </summary>
+    public T Get<T>(T prefab, UnityEngine.Transform parent) 
+        where T : Widget { return null; }
+
+    public void Return<T>(T widget) 
+        where T : Widget { }
+}

@@ -1,0 +1,12 @@
+using JALTETOR.Unity;
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Same behaviour as WidgetPermissions.
+    /// </summary>
+    public class WidgetPermissionsWithTitle : WidgetPermissions
+    {
+    }
+}

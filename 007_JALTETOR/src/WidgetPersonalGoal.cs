@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+using UnityEngine.UI;
+using BELLENO.Core.Addressables;
+using TMPro;
+
+namespace JALTETOR {
+    /// <summary>
+    /// Shows one personal goal with an optional progress root and a missing-item root; as a
+    /// WidgetUpdate it is redrawn through Refresh.
+    /// </summary>
+    public class WidgetPersonalGoal : WidgetUpdate {
+        [SerializeField]
+        private TMP_Text _textDescription;
+
+        [SerializeField]
+        private Transform _rootProgress;
+        [SerializeField]
+        private Image _imageProgress;
+
+        [SerializeField]
+        private Transform _rootMissingItem;
+        [SerializeField]
+        private TMP_Text _textMissingItem;
+        [SerializeField]
+        private Image _iconMissingItem;
+        
+        protected Action<WidgetPersonalGoal> _func;
+        /// <summary>
+        /// Kept so the missing-item icon load can be released in Destroy.
+        /// </summary>
+        private SpriteAsyncOperationHandle _iconMissingItemOperationHandle;
+        
+        public void Set(PersonalGoal goal, bool showProgress) {
+        }
+
+        public void Get(Action<WidgetPersonalGoal> func) {
+        }
+
+        public override void Refresh() {
+        }
+
+        public override void Destroy() {
+        }
+    }
+}

@@ -1,0 +1,102 @@
+using System;
+using GalmeVo.Utils;
+using TMPro;
+using BELLENO.Core.Addressables;
+using BELLENO.Core.UI;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// One row in the room staff list, showing a type label, a name and an optional warning state.
+	/// </summary>
+	public class WidgetStaffInRoomEntry : Widget
+	{
+		public UINavigationFocus Button
+		{
+			get
+			{
+				return default;
+			}
+		}
+
+		public UINavigationFocus ButtonDismiss
+		{
+			get
+			{
+				return default;
+			}
+		}
+
+		/// <summary>
+		/// Click and dismiss behaviour are passed in as callbacks, so the row holds no game logic
+		/// of its own.
+		/// </summary>
+		public void Set(bool selectable, string textType, string textName, StaffType staffType, bool warning, Action onClicked, Action onDismiss)
+		{
+		}
+
+		private void OnDismiss()
+		{
+		}
+
+		private void OnClick()
+		{
+		}
+
+		public override void Destroy()
+		{
+		}
+
+		[SerializeField]
+		private Image _bg;
+
+		[SerializeField]
+		private Image _iconType;
+
+		[SerializeField]
+		private TMP_Text _textType;
+
+		[SerializeField]
+		private TMP_Text _textName;
+
+		[SerializeField]
+		private TMP_Text _textSingleLine;
+
+		[SerializeField]
+		private Transform _rootWarning;
+
+		/// <summary>
+		/// Separate colours exist for default, locked and warning text, chosen through the
+		/// inspector.
+		/// </summary>
+		[SerializeField]
+		private Color _colorWarning;
+
+		[SerializeField]
+		private UIButton _button;
+
+		[SerializeField]
+		private UIButton _buttonDismiss;
+
+		[SerializeField]
+		private Color _colorTextDefault;
+
+		[SerializeField]
+		private Color _colorTextLocked;
+
+		[SerializeField]
+		private Color _colorTextWarning;
+
+		private Action _onClicked;
+
+		private Action _onDismiss;
+
+		/// <summary>
+		/// Handle for the asynchronously loaded type icon, kept so the load can be tracked past
+		/// Set.
+		/// </summary>
+		private SpriteAsyncOperationHandle _iconTypeOperationHandle;
+	}
+}

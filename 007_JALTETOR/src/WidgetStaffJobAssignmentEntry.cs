@@ -1,0 +1,91 @@
+using System;
+using GalmeVo.Utils;
+using TMPro;
+using BELLENO.Core.Addressables;
+using BELLENO.Core.UI;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace JALTETOR
+{
+	/// <summary>
+	/// Row pairing one staff member with one job type, with a toggle for the assignment.
+	/// </summary>
+	public class WidgetStaffJobAssignmentEntry : WidgetUpdate
+	{
+		public UINavigationFocus NavigationFocus
+		{
+			get
+			{
+				return default;
+			}
+		}
+
+		protected override void Awake()
+		{
+		}
+
+		private void OnClicked()
+		{
+		}
+
+		private void OnToggleChanged(bool on)
+		{
+		}
+
+		/// <summary>
+		/// The callback receives the toggle's new on or off state.
+		/// </summary>
+		public void Set(StaffInstance staff, StaffJobType jobType, Action<bool> onChanged)
+		{
+		}
+
+		/// <summary>
+		/// Stores a callback that takes this entry as its argument.
+		/// </summary>
+		public void Get(Action<WidgetStaffJobAssignmentEntry> func)
+		{
+		}
+
+		public override void Refresh()
+		{
+		}
+
+		public override void Destroy()
+		{
+		}
+
+		[SerializeField]
+		private UIButton _button;
+
+		[SerializeField]
+		private Image _icon;
+
+		[SerializeField]
+		private TMP_Text _text;
+
+		[SerializeField]
+		private TMP_Text _textNotQualified;
+
+		[SerializeField]
+		private TMP_Text _textCounts;
+
+		[SerializeField]
+		private Toggle _toggle;
+
+		[SerializeField]
+		private Transform _rootExpand;
+
+		[SerializeField]
+		private UIButton _buttonExpand;
+
+		private Action<WidgetStaffJobAssignmentEntry> _func;
+
+		private Action<bool> _onChanged;
+
+		/// <summary>
+		/// Handle for the asynchronously loaded icon sprite.
+		/// </summary>
+		private SpriteAsyncOperationHandle _iconOperationHandle;
+	}
+}

@@ -1,0 +1,399 @@
+using System;
+using System.Collections.Generic;
+using BELLENO.App;
+using BELLENO.Core.UI;
+using UnityEngine;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Shows the teacher of the room's first activity, only when that activity is a lesson, and opens a
+/// list for picking a replacement.
+/// </summary>
+public class WidgetTeacherInRoom : WidgetUpdate
+{
+	[SerializeField]
+	private GameObject[] _rootDontDestroy;
+
+	[SerializeField]
+	private WidgetStaffInRoomEntry _prefabEntry;
+
+	private RoomInstance _room;
+
+	private AcademicActivityInstance _activity;
+
+	private WidgetStaffInRoomEntry _staffEntry;
+
+	public override UINavigationFocus MainFocus
+	{
+		get
+		{
+			if (_staffEntry != null)
+			{
+				return _staffEntry.MainFocus;
+			}
+			return null;
+		}
+	}
+
+	protected override void Awake()
+	{
+		base.Awake();
+		_prefabEntry.gameObject.SetActive(value: false);
+	}
+
+	public void Set(RoomInstance room)
+	{
+		// A null room hides the roots, and Refresh then does nothing because it requires a room.
+		if (room == null && _rootDontDestroy != null)
+		{
+			GameObject[] rootDontDestroy = _rootDontDestroy;
+			foreach (GameObject gameObject in rootDontDestroy)
+			{
+				if (gameObject != null)
+				{
+					gameObject.SetActive(value: false);
+				}
+			}
+		}
+		_room = room;
+		Refresh();
+	}
+
+	public override void Refresh()
+	{
+		if (_room != null)
+		{
+			if (_rootDontDestroy != null)
+			{
+				GameObject[] rootDontDestroy = _rootDontDestroy;
+				foreach (GameObject gameObject in rootDontDestroy)
+				{
+					if (gameObject != null)
+					{
+						gameObject.SetActive(value: true);
+					}
+				}
+			}
+			RefreshTeacherList();
+			base.Refresh();
+		}
+	}
+
+	private void RefreshTeacherList()
+	{
+		if (_staffEntry != null)
+		{
+			// The single entry is hidden and dropped, but GetInstance then creates a new one,
+			// because it only reuses a non-null field.
+			_staffEntry.gameObject.SetActive(value: false);
+			_staffEntry = null;
+		}
+		if (_room == null || _room.Data.Activities.Count <= 0 || _room.Data.Activities[0].academicActivityType != AcademicActivityType.Lesson)
+		{
+			return;
+		}
+		LessonInstance lessonInstance = (LessonInstance)_room.Data.Activities[0];
+		if (!(lessonInstance != null))
+		{
+			return;
+		}
+		_staffEntry = GetInstance(0);
+		_staffEntry.Set(lessonInstance.teacher, OpenTeacherSelectMenu, playAnimOnStart: false);
+		_staffEntry.ActivateInput();
+		if (lessonInstance.TeacherTags != null && lessonInstance.TeacherTags.Length != 0 && lessonInstance.TeacherTags[0] != "")
+		{
+			// Example: the tag "MathsSubject" is shown as "Maths".
+			_staffEntry.SetText(lessonInstance.TeacherTags[0].Replace("Subject", ""));
+		}
+		else
+		{
+			// This assumes the lesson has at least one assigned class whenever it has no usable
+			// teacher tag.
+			_staffEntry.SetText(lessonInstance.AssignedClasses[0].yearGroup.ToString());
+		}
+		// When the lesson that was being edited is rebuilt, its select menu opens again so the
+		// player stays in the list after an assignment.
+		if (_activity != null && _activity == lessonInstance)
+		{
+			OpenTeacherSelectMenu(lessonInstance);
+		}
+		GDSR_HUD_STAFF_IN_ROOM_ASSIGN_SUCCESS.Done(_room);
+	}
+
+	private WidgetStaffInRoomEntry GetInstance(int index)
+	{
+		if (_staffEntry == null)
+		{
+			_staffEntry = UnityEngine.Object.Instantiate(_prefabEntry, _prefabEntry.transform.position, _prefabEntry.transform.rotation, _prefabEntry.transform.parent);
+		}
+		return _staffEntry;
+	}
+
+	private void OpenTeacherSelectMenu(AcademicActivityInstance activity)
+	{
+		ApplicationManager.instance.HUD.GetCustomContext(HUDManager.CustomContextType.StaffInRoom).Close();
+		ApplicationManager.instance.HUD.GetCustomContext(HUDManager.CustomContextType.StaffInRoomSelect).Close();
+		_activity = activity;
+		List<StaffInstance> list = new List<StaffInstance>();
+		List<StaffInstance> list2 = new List<StaffInstance>();
+		// Teachers are sorted into three groups: no current room, a different room, and this room.
+		// The third group is never listed.
+		List<StaffInstance> list3 = new List<StaffInstance>();
+		for (int i = 0; i < ApplicationManager.instance.Staff.StaffList.m_List.Count; i++)
+		{
+			if (ApplicationManager.instance.Staff.StaffList.m_List[i].IsTeacher())
+			{
+				if (ApplicationManager.instance.Staff.StaffList.m_List[i].GetCurrentRoom() == null)
+				{
+					list.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
+				}
+				else if (ApplicationManager.instance.Staff.StaffList.m_List[i].GetCurrentRoom() != _room)
+				{
+					list2.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
+				}
+				else
+				{
+					list3.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
+				}
+			}
+		}
+		List<StaffInstance> list4 = new List<StaffInstance>();
+		// The entries fill slots from zero with the "none" entry directly after them, so with
+		// capacity 3 the array holds 4 slots and only three teachers fit before it.
+		HUDEntryData[] array = new HUDEntryData[_room.Data.Capacity() + 1];
+		int num = 0;
+		for (int j = 0; j < list.Count; j++)
+		{
+			string availableSubstitutionReason = list[j].GetAvailableSubstitutionReason((LessonInstance)_activity);
+			// The range asks for one block beyond the day, while the loops below read only the
+			// first NumTimetableBlocks entries.
+			IList<LessonInstance> currentTimeTableRange = list[j].GetCurrentTimeTableRange(ApplicationManager.instance.Date.Day(), ApplicationManager.instance.Date.NumTimetableBlocks + 1);
+			// A non-empty substitution reason means the teacher is available; the reason itself is
+			// shown as the subtext.
+			if (!string.IsNullOrEmpty(availableSubstitutionReason))
+			{
+				array[num].text = list[j].GetNameAsString();
+				array[num].status = 1;
+				array[num].subText = availableSubstitutionReason;
+				array[num].subText2 = "";
+				for (int k = 0; k < ApplicationManager.instance.Date.NumTimetableBlocks; k++)
+				{
+					if (currentTimeTableRange[k] != null && currentTimeTableRange[k].room != null)
+					{
+						array[num].subText2 += currentTimeTableRange[k].room.RoomName;
+					}
+					else
+					{
+						array[num].subText2 += " - - - -";
+					}
+					if (k < ApplicationManager.instance.Date.NumTimetableBlocks - 1)
+					{
+						array[num].subText2 += " / ";
+					}
+				}
+				list4.Add(list[j]);
+				num++;
+			}
+		}
+		int num2 = 0;
+		for (int l = 0; l < list2.Count; l++)
+		{
+			string availableSubstitutionReason2 = list2[l].GetAvailableSubstitutionReason((LessonInstance)_activity);
+			IList<LessonInstance> currentTimeTableRange2 = list2[l].GetCurrentTimeTableRange(ApplicationManager.instance.Date.Day(), ApplicationManager.instance.Date.NumTimetableBlocks + 1);
+			if (string.IsNullOrEmpty(availableSubstitutionReason2))
+			{
+				continue;
+			}
+			for (int m = 0; m < ApplicationManager.instance.Date.NumTimetableBlocks; m++)
+			{
+				// A teacher busy elsewhere is listed once for every block whose lesson sits in
+				// their current room, so the same teacher can appear more than once.
+				if (currentTimeTableRange2[m] != null && currentTimeTableRange2[m].room == list2[l].GetCurrentRoom())
+				{
+					array[num + num2].text = list2[l].GetNameAsString();
+					array[num + num2].status = 2;
+					array[num + num2].subText = availableSubstitutionReason2;
+					array[num + num2].subText2 = "";
+					for (int n = 0; n < ApplicationManager.instance.Date.NumTimetableBlocks; n++)
+					{
+						string text = "";
+						string text2 = "";
+						if (currentTimeTableRange2[n] != null && currentTimeTableRange2[n].room != null)
+						{
+							// The teacher's own room is marked SWAP, except in the block being
+							// swapped out.
+							if (currentTimeTableRange2[n].room != list2[l].GetCurrentRoom() || n == m)
+							{
+								text2 = currentTimeTableRange2[n].room.RoomName;
+							}
+							else
+							{
+								text = currentTimeTableRange2[n].room.RoomName;
+								text2 = "SWAP";
+							}
+						}
+						else
+						{
+							text2 = "FREE";
+						}
+						array[num + num2].subText2 += text2;
+						if (!string.IsNullOrEmpty(text))
+						{
+							// This replaces the whole accumulated string with the room name
+							// instead of appending it.
+							array[num + num2].subText2 = text;
+						}
+						if (n < ApplicationManager.instance.Date.NumTimetableBlocks - 1)
+						{
+							array[num + num2].subText2 += " / ";
+						}
+					}
+					list4.Add(list2[l]);
+					num2++;
+				}
+			}
+		}
+		HUDEntryData hUDEntryData = default(HUDEntryData);
+		// The "none" entry only refreshes the staff panel and closes the menus; it assigns
+		// nothing.
+		hUDEntryData.onConfirm = delegate
+		{
+			WidgetStaffInRoom widgetStaffInRoom = GetInstance(0).gameObject.transform.parent.GetComponent<WidgetStaffInRoom>();
+			if (widgetStaffInRoom == null)
+			{
+				widgetStaffInRoom = GetInstance(0).gameObject.transform.GetComponentInParent<WidgetStaffInRoom>();
+			}
+			widgetStaffInRoom.Refresh();
+			CloseTeacherSelectMenu();
+		};
+		hUDEntryData.text = "$HUD_TEACHER_NONE";
+		hUDEntryData.status = 0;
+		hUDEntryData.subText = "";
+		hUDEntryData.subText2 = "";
+		array[num + num2] = hUDEntryData;
+		HUDListData initialData = default(HUDListData);
+		initialData.onClose = delegate
+		{
+			ApplicationManager.instance.HUD.CloseCustomContext(HUDManager.CustomContextType.StaffInRoomSelect);
+		};
+		initialData.onConfirm = delegate(int index)
+		{
+			// The last index is the "none" entry, and list4 follows the same order as the array,
+			// so each index points at the teacher shown in that row.
+			if (index >= 0 && index < array.Length - 1)
+			{
+				AssignTeacherToActivity(list4[index]);
+			}
+		};
+		initialData.entryData = array;
+		initialData.background = HUDBackground.SelectBackground;
+		initialData.bottomBarText = "$HUD_SELECT_STAFF";
+		initialData.title = "$HUD_STAFF";
+		initialData.currentIndex = 0;
+		HUDContext hudContext = ApplicationManager.instance.HUD.GetList();
+		hudContext.SetWindowed(useRoomLighting: false);
+		hudContext.SetBackdropMode(HUDContext.BackdropMode.Transparent, enableNavigation: false);
+		hudContext.SetData(initialData, HUDContext.Layer.Layer1, forceSetData: true);
+		hudContext.SetActive(HUDContext.Layer.Layer1, true, HUDManager.CustomContextType.StaffInRoomSelect);
+		// Focus is reset so controller navigation lands on the new list; the block rect leaves the
+		// bottom strip free.
+		HUD.SetCurrentFocus(UINavigationFocus.Type.Default);
+		ApplicationManager.instance.HUD.BlockRect = new Rect(0f, 0f, 1f, 0.99f);
+	}
+
+	private static void CloseTeacherSelectMenu()
+	{
+		ApplicationManager.instance.HUD.GetCustomContext(HUDManager.CustomContextType.StaffInRoomSelect).Close(HUDContext.Layer.Layer1, closeInstantly: true);
+		if (ApplicationManager.instance.SceneType == GameState.SceneType.Adventure)
+		{
+			ApplicationManager.instance.HUD.GetCustomContext(HUDManager.CustomContextType.StaffInRoom).SetActive(HUDContext.Layer.Layer1, false);
+		}
+		else
+		{
+			ApplicationManager.instance.HUD.GetCustomContext(HUDManager.CustomContextType.StaffInRoom).Close(HUDContext.Layer.Layer1, closeInstantly: true);
+		}
+	}
+
+	private void AssignTeacherToActivity(StaffInstance staff)
+	{
+		if (_activity == null || _activity.academicActivityType != AcademicActivityType.Lesson)
+		{
+			return;
+		}
+		LessonInstance lessonInstance = (LessonInstance)_activity;
+		if (!(lessonInstance != null) || staff == null || !staff.IsTeacher())
+		{
+			return;
+		}
+		StaffInstance staff2 = lessonInstance.teacher;
+		if (staff2 != null)
+		{
+			// The previous teacher's covering link is cleared before any reassignment.
+			staff2.SetIsCovering(null, BaseInstance.COVERING_GROUP.ACTIVITY);
+			if (staff.SubstitutedActivities != null && staff.SubstitutedActivities.Count > 0)
+			{
+				staff.SubstitutedActivities.Clear();
+			}
+			LessonInstance originalLessonToSwapWith = staff.GetOriginalLessonToSwapWith(lessonInstance);
+			IList<LessonInstance> currentTimeTableRange = staff.GetCurrentTimeTableRange(ApplicationManager.instance.Date.Day(), ApplicationManager.instance.Date.NumTimetableBlocks + 1);
+			if (originalLessonToSwapWith != null && originalLessonToSwapWith.room != null)
+			{
+				// A full swap happens only when the old teacher can teach the subject of the new
+				// teacher's lesson; otherwise the new teacher is moved and the old lesson stays
+				// with them.
+				if (staff2.IsTeachingSubjectArea(originalLessonToSwapWith.Subject))
+				{
+					ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
+					ApplicationManager.instance.Staff.ReAssignAcademicActivity(originalLessonToSwapWith, staff2, ignoreErrors: false, ignoreRoomErrors: true);
+					// Outside real time in planning, the old teacher is recorded as substituting
+					// only when the swapped lesson is in the current time block.
+					if (ApplicationManager.instance.SceneType == GameState.SceneType.Planning && !ApplicationManager.instance.Date.InRealTime && currentTimeTableRange[ApplicationManager.instance.Date.Time()] == originalLessonToSwapWith)
+					{
+						GDSR_HUD_STAFF_IN_ROOM_ASSIGN_SUCCESS.Done(lessonInstance.room);
+						staff2.SubstitutedActivities.Add(lessonInstance);
+						staff2.SubstitutedAtLocation = originalLessonToSwapWith.room;
+					}
+					Refresh();
+					return;
+				}
+				ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
+			}
+			if (ApplicationManager.instance.SceneType == GameState.SceneType.Planning)
+			{
+				staff2.SubstitutedActivities.Add(lessonInstance);
+				staff2.SubstitutedAtLocation = _room;
+			}
+			Refresh();
+		}
+		else
+		{
+			if (staff.SubstitutedActivities.Count > 0)
+			{
+				staff.SubstitutedActivities.Clear();
+			}
+			LessonInstance originalLessonToSwapWith2 = staff.GetOriginalLessonToSwapWith(lessonInstance);
+			if (originalLessonToSwapWith2 != null && originalLessonToSwapWith2.room != null)
+			{
+				ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
+				// With no previous teacher, the new teacher's original lesson is left without a
+				// teacher.
+				ApplicationManager.instance.Staff.ReAssignAcademicActivity(originalLessonToSwapWith2, null, ignoreErrors: false, ignoreRoomErrors: true);
+				Refresh();
+				return;
+			}
+			if (ApplicationManager.instance.SceneType == GameState.SceneType.Planning)
+			{
+				staff.SubstitutedActivities.Add(lessonInstance);
+				staff.SubstitutedAtLocation = _room;
+			}
+			ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
+			Refresh();
+		}
+	}
+
+	public override void Destroy()
+	{
+		base.Destroy();
+	}
+}

@@ -1,0 +1,74 @@
+using System;
+using BELLENO.Config.Theme;
+using BELLENO.Core.UI;
+using TMPro;
+using UnityEngine;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Shows a label and a price; a price of zero shows the localised free text instead of a currency
+/// value.
+/// </summary>
+public class WidgetTextAndMoney : WidgetText
+{
+	[SerializeField]
+	private TMP_Text _textMoney;
+
+	[SerializeField]
+	private Transform _rootCannotAfford;
+
+	private Action<WidgetTextAndMoney> _func;
+
+	private FormatCurrencyHelper _moneyTextHelper = new FormatCurrencyHelper();
+
+	public void Set(string text, int amount, bool canAfford = true)
+	{
+		Set(text);
+		if (_textMoney != null)
+		{
+			// The helper is recreated if serialisation left it null.
+			if (_moneyTextHelper == null)
+			{
+				_moneyTextHelper = new FormatCurrencyHelper();
+			}
+			if (amount == 0)
+			{
+				_textMoney.text = LocalisationManager.instance.GetLocalisedString("$HUD_FREE");
+			}
+			else
+			{
+				_textMoney.text = _moneyTextHelper.ToString(amount);
+			}
+			// When the price cannot be afforded it turns red and the cannot-afford root is shown.
+			_textMoney.color = (canAfford ? new Color(0.42f, 0.23f, 0.11f) : Color.red);
+			if (_rootCannotAfford != null)
+			{
+				_rootCannotAfford.gameObject.SetActive(!canAfford);
+			}
+		}
+	}
+
+	public void Get(Action<WidgetTextAndMoney> func)
+	{
+		_func = func;
+	}
+
+	/// <summary>
+	/// WidgetText's getter callback runs first, then this class's own getter callback.
+	/// </summary>
+	public override void Refresh()
+	{
+		base.Refresh();
+		if (_func != null)
+		{
+			_func(this);
+		}
+	}
+
+	public override void Destroy()
+	{
+		Get(null);
+		base.Destroy();
+	}
+}

@@ -1,0 +1,63 @@
+using System;
+using BELLENO.Config.Theme;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
+namespace JALTETOR;
+
+public class WidgetTextAndStat : WidgetText
+{
+	[SerializeField]
+	private TMP_Text _textStat;
+
+	private Action<WidgetTextAndStat> _func;
+
+	public void Set(string text, string stat)
+	{
+		Set(text);
+		// The stat also gets "$" localisation, so a stat beginning with "$" is looked up as a key.
+		SetText(stat);
+	}
+
+	public void SetText(string text)
+	{
+		if (!string.IsNullOrEmpty(text) && text.StartsWith("$"))
+		{
+			text = LocalisationManager.instance.GetLocalisedString(text);
+		}
+		_textStat.text = text;
+	}
+
+	public void SetStat(string stat)
+	{
+		SetText(stat);
+	}
+
+	public void Set(string text, int stat)
+	{
+		// Concat turns the int into its decimal text, for example 42 becomes "42".
+		string text2 = string.Concat(stat);
+		Set(text, text2);
+	}
+
+	public void Get(Action<WidgetTextAndStat> func)
+	{
+		_func = func;
+	}
+
+	public override void Refresh()
+	{
+		base.Refresh();
+		if (_func != null)
+		{
+			_func(this);
+		}
+	}
+
+	public override void Destroy()
+	{
+		Get(null);
+		base.Destroy();
+	}
+}

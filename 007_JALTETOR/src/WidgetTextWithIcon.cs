@@ -1,0 +1,53 @@
+using TMPro;
+using BELLENO.Core.Addressables;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+using UnityEngine.Events;
+using UnityEngine.EventSystems;
+using UnityEngine.UI;
+using Timer = CodeControl.Timer;
+
+namespace JALTETOR {
+	public class WidgetTextWithIcon : Widget {
+
+		[SerializeField]
+		private TMP_Text _text;
+		[SerializeField]
+		private Image _icon;
+		[SerializeField]
+		private Image _icongBG;
+		private SpriteAsyncOperationHandle _iconOperationHandle;
+
+		/// <summary>
+		/// Releases the previous icon handle before loading the new one, so repeated calls keep at
+		/// most one sprite load alive per widget.
+		/// </summary>
+		public void Set(string text, AssetReferenceAtlasedSprite icon, bool showBackground = true) {
+			_text.text = text;
+			_icongBG.enabled = showBackground;
+			Addressables.ReleaseInstance(_iconOperationHandle);
+			_iconOperationHandle = icon.LoadAsset<Sprite>(_icon);
+		}
+
+		public void SetText(string text) {
+			_text.text = text;
+		}
+
+		public void Set(string text, AssetReferenceSprite icon, bool showBackground = true) {
+			_text.text = text;
+			_icongBG.enabled = showBackground;
+			Addressables.ReleaseInstance(_iconOperationHandle);
+			_iconOperationHandle = icon.LoadAsset(_icon);
+		}
+
+		/// <summary>
+		/// Releases the last icon load before the base teardown; a widget that was never Set still
+		/// releases its default handle here.
+		/// </summary>
+		public override void Destroy() {
+			Addressables.ReleaseInstance(_iconOperationHandle);
+			base.Destroy();
+		}
+
+	}
+}
