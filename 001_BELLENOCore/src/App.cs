@@ -5,10 +5,8 @@ using System.Linq;
 using BELLENO.Core.Analytics;
 using BELLENO.Core.Input;
 using BELLENO.Core.Logging;
-using BELLENO.Core.Platform;
 using BELLENO.Core.Rendering;
 using BELLENO.Core.Rendering.Camera;
-using BELLENO.Core.Storage;
 using UnityConsole;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
@@ -17,8 +15,6 @@ using UnityEngine.Rendering;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using Unity.Profiling;
 using SharpConfig;
-using BELLENO.Core.Platform.Standalone.Steamworks;
-using BELLENO.Core.Online.Network;
 
 namespace BELLENO.Core {
 	// Common functionality amongst all apps
@@ -96,7 +92,7 @@ namespace BELLENO.Core {
 		public bool IsLoading { get; protected set; }
 		public bool IsQuitting { get; private set; }
 		public virtual bool IsGameEditorActive => false;
-		protected float FadeSpeed => _appConfig != null ? _appConfig.FadeSpeed : 1.0f;
+		protected float FadeSpeed => _appConfig != null ? _appConfig.ScreenFadeSpeed : 1.0f;
 
 		public bool IsFadingInOrOutOfLevel;
 		public bool IsHibernatingSystems { get; private set; }
@@ -260,7 +256,7 @@ namespace BELLENO.Core {
 		}
 
 		protected virtual IEnumerator LoadLoadingScreen() {
-			var instance = Addressables.LoadAssetAsync<GameObject>(_loadingScreenRef);
+			var instance = global::UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<GameObject>(_loadingScreenRef);
 			_loadingScreeenHandle = instance;
 
 			instance.Completed += ( resultHandle => _bootstapLoadingScreen = resultHandle.Result );
@@ -269,7 +265,7 @@ namespace BELLENO.Core {
 		}
 
 		protected void ReleaseLoadingScreen() {
-			Addressables.Release(_loadingScreeenHandle);
+			global::UnityEngine.AddressableAssets.Addressables.Release(_loadingScreeenHandle);
 		}
 
 		void OnUserChanged() {
@@ -324,7 +320,7 @@ namespace BELLENO.Core {
 				GameMode = Instantiate(cachedGameMode);
 				
 				if (gmConfig != null && gmConfig.LoadingScreenAssetRef.RuntimeKeyIsValid()) {
-					var task = Addressables.LoadAssetAsync<GameObject>(gmConfig.LoadingScreenAssetRef);
+					var task = global::UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<GameObject>(gmConfig.LoadingScreenAssetRef);
 
 					while (!task.IsDone)
 						yield return null;
@@ -334,7 +330,7 @@ namespace BELLENO.Core {
 						PassLoadingScreen(ref gmConfig.CachedLoadingScreenHandle, gmConfig.CachedLoadingScreenPrefab);
 					}
 
-					Addressables.Release(task);
+					global::UnityEngine.AddressableAssets.Addressables.Release(task);
 				}
 				GameMode.Init(gameModeConfig, this == null);
 				yield return StartCoroutine(GameMode.Load());

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Core.DLC;
 using BELLENO.Core.Utils;
 using Unity.Assertions;
 using Unity.Profiling;
@@ -86,10 +85,10 @@ namespace BELLENO.Core
 
             // PostLoad should only ever be called once for each game system.
             // If a game system is added after a level is loaded we must call PostLoad for it.
-            if (system is IGameSystemPostLoad && LFCore.Active?.LevelIsLoaded == true && !_postUpdateCalledOn.Contains((IGameSystemPostLoad)system))
+            if (system is IGameSystemPostLoad && World.Active?.LevelIsLoaded == true && !_postUpdateCalledOn.Contains((IGameSystemPostLoad)system))
             {
                 _postUpdateCalledOn.Add((IGameSystemPostLoad)system);
-                ((IGameSystemPostLoad)system).OnPostLoadUpdate();
+                ((IGameSystemPostLoad)system).OnPostLoad();
             }
 
             return system;
@@ -139,7 +138,7 @@ namespace BELLENO.Core
                 if (system is IGameSystemPostLoad && !_postUpdateCalledOn.Contains((IGameSystemPostLoad)system))
                 {
                     _postUpdateCalledOn.Add((IGameSystemPostLoad)system);
-                    ((IGameSystemPostLoad)system).OnPostLoadUpdate();
+                    ((IGameSystemPostLoad)system).OnPostLoad();
                 }
             }
         }

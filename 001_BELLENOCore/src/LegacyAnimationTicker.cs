@@ -5,12 +5,12 @@ namespace BELLENO.Core {
 	/// Drives legacy animation time by hand each frame instead of letting the clips play on their
 	/// own.
 	/// </summary>
-	[RequireComponent(typeof(Animation))]
+	[RequireComponent(typeof(global::UnityEngine.Animation))]
 	public class LegacyAnimationTicker : MonoBehaviour {
-		private Animation _animation;
+		private global::UnityEngine.Animation _animation;
 
 		private void Start() {
-			_animation = base.GetComponent<Animation>();
+			_animation = base.GetComponent<global::UnityEngine.Animation>();
 			foreach (AnimationState animationState in _animation) {
 				// Every state starts at time 0 and 15 times normal speed.
 				animationState.speed = 15f;

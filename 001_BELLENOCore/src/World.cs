@@ -8,6 +8,7 @@ using System.Text;
 using Unity.Profiling;
 using BELLENO.Core.Utils;
 using BELLENO.Core.ECS;
+using BELLENO.Core.Audio;
 
 namespace BELLENO.Core
 {
@@ -29,6 +30,11 @@ namespace BELLENO.Core
         /// the field.
         /// </summary>
         public readonly GameSystems GameSystems;
+
+        /// <summary>
+        /// Whether a level is loaded; game systems added after that get OnPostLoad at once.
+        /// </summary>
+        public bool LevelIsLoaded { get; set; }
 
         public World()
         {

@@ -2,7 +2,7 @@ using System;
 
 namespace CalviZa
 {
-    public class CachedTypeInfo
+    public partial class CachedTypeInfo
     {
         public string Name;
         public string FullName;

@@ -17,7 +17,7 @@ public static class FormatterHelpers
         {
             // The nil is consumed before returning, so the reader already sits past it and callers
             // must not read this value again.
-            reader.Advance();
+            reader.ReadNil();
             return Result.Error();
         }
 

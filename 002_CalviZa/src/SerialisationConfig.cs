@@ -3,7 +3,7 @@ using System;
 namespace CalviZa
 {
 	[Serializable]
-	public class SerialisationConfig
+	public partial class SerialisationConfig
 	{
 		public Type FormatterResolverType;
 		/// <summary>

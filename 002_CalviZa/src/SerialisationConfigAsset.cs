@@ -33,6 +33,7 @@ public class SerialisationConfigAsset : ScriptableObject, ISerializationCallback
     {
         // Set up type attributes.
         UpdateTypesFromNames();
+        if (!string.IsNullOrEmpty(FormatterResolverTypeName)) Config.FormatterResolverType = Type.GetType(FormatterResolverTypeName);
         LogErrorMessages();
     }
 
@@ -41,28 +42,28 @@ public class SerialisationConfigAsset : ScriptableObject, ISerializationCallback
         // An unresolved name stays in the result as a null entry, so each type array keeps the
         // length and order of its name array. Type.GetType needs an assembly-qualified name for
         // types outside this assembly and the core library.
-        Config.SerialiseAttributeTypes = SerialiseAttributes!.Select(s =>
+        Config.SerialiseAttributes = SerialiseAttributes!.Select(s =>
         {
             Type type = Type.GetType(s);
             if (type == null)
                 Debug.LogWarning($"Could not find type for serialisable attribute '{s}.'");
             return type;
         }).ToArray();
-        Config.LoadButDontSaveAttributeTypes = LoadButDontSaveAttributes!.Select(s =>
+        Config.LoadButDontSaveAttributes = LoadButDontSaveAttributes!.Select(s =>
         {
             Type type = Type.GetType(s);
             if (type == null)
                 Debug.LogWarning($"Could not find type for serialisable attribute '{s}.'");
             return type;
         }).ToArray();
-        Config.IgnoreSerialiseAttributeTypes = IgnoreSerialiseAttributes!.Select(s =>
+        Config.IgnoreSerialiseAttributes = IgnoreSerialiseAttributes!.Select(s =>
         {
             Type type = Type.GetType(s);
             if (type == null)
                 Debug.LogWarning($"Could not find type for serialisable attribute '{s}.'");
             return type;
         }).ToArray();
-        Config.IgnoreSerialiseTypeAttributeTypes = IgnoreSerialiseTypeAttributes!.Select(s =>
+        Config.IgnoreSerialiseTypeAttributes = IgnoreSerialiseTypeAttributes!.Select(s =>
         {
             Type type = Type.GetType(s);
             if (type == null)

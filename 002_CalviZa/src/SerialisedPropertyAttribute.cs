@@ -2,7 +2,7 @@ using System;
 
 namespace CalviZa
 {
-	[AttributeUsage( AttributeTargets.Property )]
+	[AttributeUsage( AttributeTargets.Property | AttributeTargets.Field )]
 	public sealed class SerialisedPropertyAttribute : Attribute
 	{
 		/// <summary>

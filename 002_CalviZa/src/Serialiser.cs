@@ -22,7 +22,7 @@ public partial class Serialiser
     /// </summary>
     public void WarmUp(int expectedNumInstances)
     {
-        _references.SetReferenceCapacities(expectedNumInstances, expectedNumInstances);
+        _references.WarmUp(expectedNumInstances);
     }
     
     public void WarmUpForType<T>(byte[] scratchBytes) => WarmUpForType(typeof(T), scratchBytes);
@@ -50,8 +50,7 @@ public partial class Serialiser
     
     public void SetIDObjectMapping(Dictionary<int, object> idObjectMapping, Dictionary<object, int> objectIdMapping)
     {
-        _references.IDObjectMapping = idObjectMapping;
-        _references.ObjectIDMapping = objectIdMapping;
+        _references.SetIDObjectMapping(idObjectMapping, objectIdMapping);
     }
     /// <summary>
     /// This requires that scratchBytes has a length of at least five as it writes directly bypassing MessagePack.
@@ -66,7 +65,17 @@ public partial class Serialiser
 
         var writer = new MessagePackWriter(_arrayBufferWriter);
 
-        Serialise(instance, ref writer);
+        // One pass: ids handed out here are forgotten when it ends.
+        _references.Enter();
+        try
+        {
+            Serialise(instance, ref writer);
+            writer.Flush();
+        }
+        finally
+        {
+            _references.Exit();
+        }
 
         // If the writer had to grow, bytes now refers to the larger array, so callers must keep
         // the returned reference.
@@ -109,7 +118,7 @@ public partial class Serialiser
         // Else if the types match, we can just serialise away without having to store the ID or type.
         else
         {
-            typedFormatter.Serialise(ref writer, instance, this);
+            typedFormatter.Serialise(instance, ref writer, this);
         }
     }
 

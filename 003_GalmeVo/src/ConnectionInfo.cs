@@ -12,6 +12,14 @@ namespace GalmeVo
         public string ClientID { get; }
         public string APIKey { get; }
         public string EndPoint { get; }
+        /// <summary>
+        /// The client's public key, under the name the login flow reads: the ClientID.
+        /// </summary>
+        public string publicKey => ClientID;
+        /// <summary>
+        /// Seconds a web request may take; 0 (the default) waits without limit.
+        /// </summary>
+        public int timeout { get; init; }
 
         /// <summary>
         /// Values are stored as given; nothing here checks for null or empty strings.

@@ -10,7 +10,7 @@ namespace GalmeVo
     /// only reached by reflection.
     /// </summary>
     [UnityEngine.Scripting.Preserve]
-    public class DeleteSaveRequest : IEnumerator
+    public partial class DeleteSaveRequest : IEnumerator
     {
         /// <summary>
         /// Bit flags, so a combined value can be tested against AnyError with a single AND.
@@ -53,12 +53,17 @@ namespace GalmeVo
         /// </summary>
         private System.Collections.IEnumerator _coroutine;
 
-        public object Current => null;
-        public bool IsSuccessful => false;
+        public object Current => _coroutine?.Current;
+        public bool IsSuccessful => (_status & Status.Success) != Status.None;
 
         public bool MoveNext()
         {
-            return default;
+            bool flag = _coroutine != null;
+            if (flag)
+                return _coroutine.MoveNext();
+
+            _coroutine = RequestCoroutine();
+            return true;
         }
 
         public void Reset()
@@ -67,7 +72,19 @@ namespace GalmeVo
 
         private IEnumerator RequestCoroutine()
         {
-            return null;
+            string subdomain = "api2";
+            string path = $"save/deletesave?user_id={_userId}&save_id={System.Uri.EscapeDataString(_saveId)}&token={System.Uri.EscapeDataString(_token ?? "")}";
+
+            _status = Status.Pending;
+
+            UnityWebRequest request = RestAPI.CreateDeleteWebRequest(
+                _connectionInfo,
+                subdomain,
+                path,
+                _userToken);
+
+            yield return request.SendWebRequest();
+            HandleWebResponse(request);
         }
     }
 }

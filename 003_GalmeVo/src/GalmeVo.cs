@@ -38,7 +38,7 @@ namespace GalmeVo
         private readonly byte[] _data;
         private IEnumerator _coroutine;
 
-        public object Current => null;
+        public object Current => _coroutine?.Current;
         /// <summary>
         /// Compares for exact equality, so this is true only when Success is the sole flag set.
         /// </summary>
@@ -96,7 +96,7 @@ namespace GalmeVo
             [Optional] string overrideApiKey)
         {
             // Build the full URL
-            string endpoint = overrideEndPoint ?? connectionInfo.bifrostHttpApiEndPoint;
+            string endpoint = overrideEndPoint ?? connectionInfo.EndPoint;
             string url = $"{endpoint}/{subdomain}/{path}";
             UnityWebRequest request = UnityWebRequest.Get(url);
             ApplyDefaultHeaders(request, userToken, overrideApiKey);
@@ -113,7 +113,7 @@ namespace GalmeVo
             [Optional] string setEndPoint,
             [Optional] string overrideApiKey)
         {
-            string endpoint = setEndPoint ?? connectionInfo.bifrostHttpApiEndPoint;
+            string endpoint = setEndPoint ?? connectionInfo.EndPoint;
             string url = $"{endpoint}/{subdomain}/{path}";
             byte[] bodyRaw;
             // jsonPayload takes precedence over postData. It gets a trailing CRLF, while postData
@@ -146,7 +146,7 @@ namespace GalmeVo
             [Optional] string overrideEndPoint,
             [Optional] string overrideApiKey)
         {
-            string endpoint = overrideEndPoint ?? connectionInfo.bifrostHttpApiEndPoint;
+            string endpoint = overrideEndPoint ?? connectionInfo.EndPoint;
             string url = $"{endpoint}/{subdomain}/{path}";
             // UnityWebRequest.Delete attaches no download handler, so no response body is
             // buffered.
@@ -170,6 +170,33 @@ namespace GalmeVo
             if (!string.IsNullOrEmpty(header) && !string.IsNullOrEmpty(headerValue))
                 request.SetRequestHeader(header, headerValue);
             return request;
+        }
+
+        /// <summary>
+        /// Reads a JSON response body into value; false when the body is not JSON of that shape.
+        /// </summary>
+        internal static bool TryParseJson<T>(string json, out T value) where T : class
+        {
+            try
+            {
+                value = json == null ? null : Newtonsoft.Json.JsonConvert.DeserializeObject<T>(json);
+            }
+            catch (Newtonsoft.Json.JsonException)
+            {
+                value = null;
+            }
+            return value != null;
+        }
+
+        /// <summary>
+        /// Sends the user's token as a bearer Authorization header and, when given, the API key.
+        /// </summary>
+        private static void ApplyDefaultHeaders(UnityWebRequest request, string userToken, string apiKey)
+        {
+            if (!string.IsNullOrEmpty(userToken))
+                request.SetRequestHeader("Authorization", "Bearer " + userToken);
+            if (!string.IsNullOrEmpty(apiKey))
+                request.SetRequestHeader("x-api-key", apiKey);
         }
     }
 
@@ -197,7 +224,7 @@ namespace GalmeVo
         private SuccessResponse _successResponse;
         private IEnumerator _coroutine;
 
-        public object Current => null;
+        public object Current => _coroutine?.Current;
         /// <summary>
         /// Tests the error bits only. A status that is Pending or Success alone gives false.
         /// </summary>
@@ -289,6 +316,8 @@ namespace GalmeVo
             public string AvatarUrl;
             public string BannerUrl;
             public string Tag;
+            public User.Role role;
+            public bool internal_tester;
         }
     }
 
@@ -316,7 +345,7 @@ namespace GalmeVo
         private InventoryResponse _successResponse;
         private IEnumerator _coroutine;
 
-        public object Current => null;
+        public object Current => _coroutine?.Current;
         /// <summary>
         /// Bit test, so Success counts even if other flags are set alongside it.
         /// </summary>

@@ -9,7 +9,7 @@ namespace GalmeVo
     /// Preserve keeps this type from being removed by IL2CPP stripping.
     /// </summary>
     [UnityEngine.Scripting.Preserve]
-    public class GetDownloadSaveFromS3Request : IEnumerator
+    public partial class GetDownloadSaveFromS3Request : IEnumerator
     {
 
         /// <summary>
@@ -49,13 +49,18 @@ namespace GalmeVo
 
         private System.Collections.IEnumerator _coroutine;
 
-        public object Current => null;
-        public bool IsSuccessful => false;
-        public byte[] Result => default;
+        public object Current => _coroutine?.Current;
+        public bool IsSuccessful => (_status & Status.Success) != Status.None;
+        public byte[] Result => _buffer;
 
         public bool MoveNext()
         {
-            return default;
+            bool flag = _coroutine != null;
+            if (flag)
+                return _coroutine.MoveNext();
+
+            _coroutine = RequestCoroutine();
+            return true;
         }
 
         public void Reset()
@@ -64,7 +69,13 @@ namespace GalmeVo
 
         private IEnumerator RequestCoroutine()
         {
-            return null;
+            _status = Status.Pending;
+
+            // Like the upload, the download goes to the complete link, with no API headers.
+            UnityWebRequest request = UnityWebRequest.Get(_url);
+
+            yield return request.SendWebRequest();
+            HandleWebResponse(request);
         }
 
     }

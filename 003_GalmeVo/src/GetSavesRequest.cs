@@ -10,7 +10,7 @@ namespace GalmeVo
     /// Preserve keeps this type from being removed by IL2CPP stripping.
     /// </summary>
     [UnityEngine.Scripting.Preserve]
-    public class GetSavesRequest : IEnumerator
+    public partial class GetSavesRequest : IEnumerator
     {
         /// <summary>
         /// Field names match the JSON keys of one save entry, in snake_case.
@@ -48,7 +48,15 @@ namespace GalmeVo
             public bool MostRecentSave(out SaveInfo saveInfo)
             {
                 saveInfo = default;
-                return default;
+                if (saves == null || saves.Length == 0)
+                    return false;
+                saveInfo = saves[0];
+                foreach (SaveInfo save in saves)
+                {
+                    if (save.created_at > saveInfo.created_at)
+                        saveInfo = save;
+                }
+                return true;
             }
         }
 
@@ -88,13 +96,18 @@ namespace GalmeVo
 
         private System.Collections.IEnumerator _coroutine;
 
-        public object Current => null;
-        public bool IsSuccessful => false;
-        public SuccessResponse Result => default;
+        public object Current => _coroutine?.Current;
+        public bool IsSuccessful => (_status & Status.Success) != Status.None;
+        public SuccessResponse Result => _successResponse;
 
         public bool MoveNext()
         {
-            return default;
+            bool flag = _coroutine != null;
+            if (flag)
+                return _coroutine.MoveNext();
+
+            _coroutine = RequestCoroutine();
+            return true;
         }
 
         public void Reset()
@@ -103,7 +116,19 @@ namespace GalmeVo
 
         private IEnumerator RequestCoroutine()
         {
-            return null;
+            string subdomain = "api2";
+            string path = $"save/getsaves?user_id={_userId}";
+
+            _status = Status.Pending;
+
+            UnityWebRequest request = RestAPI.CreateGetWebRequest(
+                _connectionInfo,
+                subdomain,
+                path,
+                _userToken);
+
+            yield return request.SendWebRequest();
+            HandleWebResponse(request);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace GalmeVo;
   /// This class describes a process that logs in an User.
   /// </summary>
 [Il2CppDummyDll.TokenAttribute(Token = "0x200002B")]
-public class LoginRequest : System.Collections.IEnumerator {
+public partial class LoginRequest : System.Collections.IEnumerator {
 
 	/// <summary>
 	/// Holds status bits that can be combined, so a request can carry several error flags at once;
@@ -53,7 +53,7 @@ public class LoginRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x600007C")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B5E60", Offset = "0x47B4860", VA = "0x1847B5E60", Slot = "5")]
 		get {
-			return null;
+			return _coroutine?.Current;
 		}
 	}
 
@@ -65,7 +65,7 @@ public class LoginRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x600007D")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B5EB0", Offset = "0x47B48B0", VA = "0x1847B5EB0")]
 		get {
-			return default(bool);
+			return HasStatus(Status.AnyError);
 		}
 	}
 
@@ -74,14 +74,18 @@ public class LoginRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x600007E")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x7B7110", Offset = "0x7B5B10", VA = "0x1807B7110")]
 		get {
-			return null;
+			return _createdUserToken;
 		}
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x6000080")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B60D0", Offset = "0x47B4AD0", VA = "0x1847B60D0", Slot = "4")]
 	public bool MoveNext() {
-		return default(bool);
+		if (_coroutine != null)
+			return _coroutine.MoveNext();
+
+		_coroutine = RequestCoroutine();
+		return true;
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x6000081")]
@@ -96,13 +100,25 @@ public class LoginRequest : System.Collections.IEnumerator {
 	[Il2CppDummyDll.TokenAttribute(Token = "0x6000082")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B5AE0", Offset = "0x47B44E0", VA = "0x1847B5AE0")]
 	public bool HasStatus(Status status) {
-		return default(bool);
+		return (_status & status) != Status.None;
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x6000083")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B6120", Offset = "0x47B4B20", VA = "0x1847B6120")]
 	private System.Collections.IEnumerator RequestCoroutine() {
-		return null;
+		// Both empty fields are reported at once, and nothing is sent.
+		if (string.IsNullOrEmpty(_usernameOrEmail))
+			_status |= Status.Error_UserUsernameEmpty;
+		if (string.IsNullOrEmpty(_password))
+			_status |= Status.Error_UserPasswordEmpty;
+		if (HasAnyError)
+			yield break;
+
+		_status = Status.Pending;
+		string body = Newtonsoft.Json.JsonConvert.SerializeObject(new { UsernameOrEmail = _usernameOrEmail, Password = _password });
+		UnityWebRequest request = RestAPI.CreatePostWebRequest(_connectionInfo, "api2", "user/login", null, body);
+		yield return request.SendWebRequest();
+		HandleWebResponse(request);
 	}
 
 

@@ -10,7 +10,7 @@ namespace GalmeVo
     /// Preserve keeps this type from being removed by IL2CPP stripping.
     /// </summary>
     [UnityEngine.Scripting.Preserve]
-    public class PostAddSaveRequest : IEnumerator
+    public partial class PostAddSaveRequest : IEnumerator
     {
         /// <summary>
         /// Reply to registering a save: url_presigned is the upload link and save_id names the new
@@ -72,13 +72,18 @@ namespace GalmeVo
 
         private System.Collections.IEnumerator _coroutine;
 
-        public object Current => null;
-        public bool IsSuccessful => false;
-        public SuccessResponse Result => default;
+        public object Current => _coroutine?.Current;
+        public bool IsSuccessful => (_status & Status.Success) != Status.None;
+        public SuccessResponse Result => _successResponse;
 
         public bool MoveNext()
         {
-            return default;
+            bool flag = _coroutine != null;
+            if (flag)
+                return _coroutine.MoveNext();
+
+            _coroutine = RequestCoroutine();
+            return true;
         }
 
         public void Reset()
@@ -87,7 +92,20 @@ namespace GalmeVo
 
         private IEnumerator RequestCoroutine()
         {
-            return null;
+            string subdomain = "api2";
+            string path = "save/addsave";
+
+            _status = Status.Pending;
+
+            UnityWebRequest request = RestAPI.CreatePostWebRequest(
+                _connectionInfo,
+                subdomain,
+                path,
+                _userToken,
+                GetJSONBody(_userId, _token, _metadata));
+
+            yield return request.SendWebRequest();
+            HandleWebResponse(request);
         }
 
         /// <summary>
@@ -95,7 +113,8 @@ namespace GalmeVo
         /// </summary>
         private string GetJSONBody(int userid, string token, string metadata)
         {
-            return null;
+            var contract = new PostRegisterSaveContract { user_id = userid, token = token, metadata = metadata };
+            return Newtonsoft.Json.JsonConvert.SerializeObject(contract);
         }
     }
 }

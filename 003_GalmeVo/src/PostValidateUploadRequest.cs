@@ -9,7 +9,7 @@ namespace GalmeVo
     /// Preserve keeps this type from being removed by IL2CPP stripping.
     /// </summary>
     [UnityEngine.Scripting.Preserve]
-    public class PostValidateUploadRequest : IEnumerator
+    public partial class PostValidateUploadRequest : IEnumerator
     {
         /// <summary>
         /// Same flag layout as the other request types.
@@ -50,12 +50,17 @@ namespace GalmeVo
 
         private System.Collections.IEnumerator _coroutine;
 
-        public object Current => null;
-        public bool IsSuccessful => false;
+        public object Current => _coroutine?.Current;
+        public bool IsSuccessful => (_status & Status.Success) != Status.None;
 
         public bool MoveNext()
         {
-            return default;
+            bool flag = _coroutine != null;
+            if (flag)
+                return _coroutine.MoveNext();
+
+            _coroutine = RequestCoroutine();
+            return true;
         }
 
         public void Reset()
@@ -64,7 +69,20 @@ namespace GalmeVo
 
         private IEnumerator RequestCoroutine()
         {
-            return null;
+            string subdomain = "api2";
+            string path = "save/validateupload";
+
+            _status = Status.Pending;
+
+            UnityWebRequest request = RestAPI.CreatePostWebRequest(
+                _connectionInfo,
+                subdomain,
+                path,
+                _userToken,
+                Newtonsoft.Json.JsonConvert.SerializeObject(new { user_id = _userId, save_id = _saveId }));
+
+            yield return request.SendWebRequest();
+            HandleWebResponse(request);
         }
     }
 }

@@ -8,7 +8,7 @@ namespace GalmeVo;
   /// This class describes a process that refreshes an Access Token.
   /// </summary>
 [Il2CppDummyDll.TokenAttribute(Token = "0x2000031")]
-public class RefreshTokenRequest : System.Collections.IEnumerator {
+public partial class RefreshTokenRequest : System.Collections.IEnumerator {
 
 	/// <summary>
 	/// Replaced by the token the service returns on success; AccessToken exposes it.
@@ -49,7 +49,7 @@ public class RefreshTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x600008D")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B6CB0", Offset = "0x47B56B0", VA = "0x1847B6CB0", Slot = "5")]
 		get {
-			return null;
+			return _coroutine?.Current;
 		}
 	}
 
@@ -58,7 +58,7 @@ public class RefreshTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x600008E")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B6D00", Offset = "0x47B5700", VA = "0x1847B6D00")]
 		get {
-			return default(bool);
+			return HasStatus(Status.AnyError);
 		}
 	}
 
@@ -70,7 +70,7 @@ public class RefreshTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x600008F")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x34A5150", Offset = "0x34A3B50", VA = "0x1834A5150")]
 		get {
-			return default(bool);
+			return HasStatus(Status.RefreshTokenSuccess);
 		}
 	}
 
@@ -79,7 +79,7 @@ public class RefreshTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x6000090")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x7E3090", Offset = "0x7E1A90", VA = "0x1807E3090")]
 		get {
-			return default(int);
+			return _userId;
 		}
 	}
 
@@ -88,14 +88,18 @@ public class RefreshTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x6000091")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x7DEE00", Offset = "0x7DD800", VA = "0x1807DEE00")]
 		get {
-			return null;
+			return _accessToken;
 		}
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x6000093")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B7080", Offset = "0x47B5A80", VA = "0x1847B7080", Slot = "4")]
 	public bool MoveNext() {
-		return default(bool);
+		if (_coroutine != null)
+			return _coroutine.MoveNext();
+
+		_coroutine = RequestCoroutine();
+		return true;
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x6000094")]
@@ -109,13 +113,17 @@ public class RefreshTokenRequest : System.Collections.IEnumerator {
 	[Il2CppDummyDll.TokenAttribute(Token = "0x6000095")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B70D0", Offset = "0x47B5AD0", VA = "0x1847B70D0")]
 	public bool HasStatus(Status status) {
-		return default(bool);
+		return (_status & status) != Status.None;
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x6000096")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B70E0", Offset = "0x47B5AE0", VA = "0x1847B70E0")]
 	private System.Collections.IEnumerator RequestCoroutine() {
-		return null;
+		_status = Status.Pending;
+		string body = Newtonsoft.Json.JsonConvert.SerializeObject(new { RefreshToken = _refreshToken });
+		UnityWebRequest request = RestAPI.CreatePostWebRequest(_connectionInfo, "api2", "user/refreshtoken", _userToken, body);
+		yield return request.SendWebRequest();
+		HandleWebResponse(request);
 	}
 
 

@@ -10,7 +10,7 @@ namespace GalmeVo
   /// </summary>
 {
 	[Il2CppDummyDll.TokenAttribute(Token = "0x2000037")]
-	public class SetUserInventoryCharacteristicsRequest : System.Collections.IEnumerator {
+	public partial class SetUserInventoryCharacteristicsRequest : System.Collections.IEnumerator {
 
 		/// <summary>
 		/// Combined bit flags; see Status.
@@ -51,7 +51,7 @@ namespace GalmeVo
 			[Il2CppDummyDll.TokenAttribute(Token = "0x60000A0")]
 			[Il2CppDummyDll.AddressAttribute(RVA = "0x47B7C30", Offset = "0x47B6630", VA = "0x1847B7C30", Slot = "5")]
 			get {
-				return null;
+				return _coroutine?.Current;
 			}
 		}
 
@@ -63,7 +63,7 @@ namespace GalmeVo
 			[Il2CppDummyDll.TokenAttribute(Token = "0x60000A1")]
 			[Il2CppDummyDll.AddressAttribute(RVA = "0x47B4F30", Offset = "0x47B3930", VA = "0x1847B4F30")]
 			get {
-				return default(bool);
+				return (_status & Status.Success) != Status.None;
 			}
 		}
 
@@ -72,14 +72,18 @@ namespace GalmeVo
 			[Il2CppDummyDll.TokenAttribute(Token = "0x60000A2")]
 			[Il2CppDummyDll.AddressAttribute(RVA = "0x7DF770", Offset = "0x7DE170", VA = "0x1807DF770")]
 			get {
-				return default(Status);
+				return _status;
 			}
 		}
 
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000A4")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B7E90", Offset = "0x47B6890", VA = "0x1847B7E90", Slot = "4")]
 		public bool MoveNext() {
-			return default(bool);
+			if (_coroutine != null)
+				return _coroutine.MoveNext();
+
+			_coroutine = RequestCoroutine();
+			return true;
 		}
 
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000A5")]
@@ -90,7 +94,15 @@ namespace GalmeVo
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000A6")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B7EE0", Offset = "0x47B68E0", VA = "0x1847B7EE0")]
 		private System.Collections.IEnumerator RequestCoroutine() {
-			return null;
+			string subdomain = "api2";
+			string path = $"user/setinventorycharacteristics?item_id={_itemId}";
+			string body = Newtonsoft.Json.JsonConvert.SerializeObject(new CharacteristicsData { characteristics = _characteristics });
+
+			_status = Status.Pending;
+
+			UnityWebRequest request = RestAPI.CreatePostWebRequest(_connectionInfo, subdomain, path, _userToken, body);
+			yield return request.SendWebRequest();
+			HandleWebResponse(request);
 		}
 
 
@@ -151,7 +163,7 @@ namespace GalmeVo
 			[Il2CppDummyDll.TokenAttribute(Token = "0x60000A8")]
 			[Il2CppDummyDll.AddressAttribute(RVA = "0x47BBEA0", Offset = "0x47BA8A0", VA = "0x1847BBEA0")]
 			public static SetUserInventoryCharacteristicsRequest.CharacteristicData ForBool(string name, bool value) {
-				return null;
+				return new CharacteristicData { name = name, value = value ? "true" : "false", attribute_type = "bool" };
 			}
 
 			/// <summary>
@@ -160,7 +172,7 @@ namespace GalmeVo
 			[Il2CppDummyDll.TokenAttribute(Token = "0x60000A9")]
 			[Il2CppDummyDll.AddressAttribute(RVA = "0x47BC050", Offset = "0x47BAA50", VA = "0x1847BC050")]
 			public static SetUserInventoryCharacteristicsRequest.CharacteristicData ForString(string name, string value) {
-				return null;
+				return new CharacteristicData { name = name, value = value, attribute_type = "string" };
 			}
 		}
 	}

@@ -8,7 +8,7 @@ namespace GalmeVo;
   /// This class describes a process that verifies an User Token.
   /// </summary>
 [Il2CppDummyDll.TokenAttribute(Token = "0x200003C")]
-public class VerifyTokenRequest : System.Collections.IEnumerator {
+public partial class VerifyTokenRequest : System.Collections.IEnumerator {
 
 	/// <summary>
 	/// Replaced by the token from a successful response; AccessToken exposes it.
@@ -52,7 +52,7 @@ public class VerifyTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000B1")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B7F70", Offset = "0x47B6970", VA = "0x1847B7F70", Slot = "5")]
 		get {
-			return null;
+			return _coroutine?.Current;
 		}
 	}
 
@@ -61,7 +61,7 @@ public class VerifyTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000B2")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B7FC0", Offset = "0x47B69C0", VA = "0x1847B7FC0")]
 		get {
-			return default(bool);
+			return HasStatus(Status.AnyError);
 		}
 	}
 
@@ -70,7 +70,7 @@ public class VerifyTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000B3")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B7FD0", Offset = "0x47B69D0", VA = "0x1847B7FD0")]
 		get {
-			return default(bool);
+			return HasStatus(Status.VerifyTokenSuccess);
 		}
 	}
 
@@ -83,7 +83,7 @@ public class VerifyTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000B4")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x47B7FE0", Offset = "0x47B69E0", VA = "0x1847B7FE0")]
 		get {
-			return default(bool);
+			return HasStatus(Status.VerifyTokenExpired);
 		}
 	}
 
@@ -92,7 +92,7 @@ public class VerifyTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000B5")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x7E3090", Offset = "0x7E1A90", VA = "0x1807E3090")]
 		get {
-			return default(int);
+			return _userId;
 		}
 	}
 
@@ -101,7 +101,7 @@ public class VerifyTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000B6")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x7DEE00", Offset = "0x7DD800", VA = "0x1807DEE00")]
 		get {
-			return null;
+			return _accessToken;
 		}
 	}
 
@@ -110,14 +110,18 @@ public class VerifyTokenRequest : System.Collections.IEnumerator {
 		[Il2CppDummyDll.TokenAttribute(Token = "0x60000B7")]
 		[Il2CppDummyDll.AddressAttribute(RVA = "0x7DF7E0", Offset = "0x7DE1E0", VA = "0x1807DF7E0")]
 		get {
-			return null;
+			return _refreshToken;
 		}
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x60000B9")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B8340", Offset = "0x47B6D40", VA = "0x1847B8340", Slot = "4")]
 	public bool MoveNext() {
-		return default(bool);
+		if (_coroutine != null)
+			return _coroutine.MoveNext();
+
+		_coroutine = RequestCoroutine();
+		return true;
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x60000BA")]
@@ -131,13 +135,16 @@ public class VerifyTokenRequest : System.Collections.IEnumerator {
 	[Il2CppDummyDll.TokenAttribute(Token = "0x60000BB")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B8390", Offset = "0x47B6D90", VA = "0x1847B8390")]
 	public bool HasStatus(Status status) {
-		return default(bool);
+		return (_status & status) != Status.None;
 	}
 
 	[Il2CppDummyDll.TokenAttribute(Token = "0x60000BC")]
 	[Il2CppDummyDll.AddressAttribute(RVA = "0x47B83A0", Offset = "0x47B6DA0", VA = "0x1847B83A0")]
 	private System.Collections.IEnumerator RequestCoroutine() {
-		return null;
+		_status = Status.Pending;
+		UnityWebRequest request = RestAPI.CreateGetWebRequest(_connectionInfo, "api2", "user/verifytoken", _userToken);
+		yield return request.SendWebRequest();
+		HandleWebResponse(request);
 	}
 
 

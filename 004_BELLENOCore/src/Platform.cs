@@ -8,11 +8,23 @@ namespace BELLENO.Core
 {
     /// <summary>
     /// Steam-backed implementation of the platform layer: starts and stops the Steam API, relays
-    /// overlay and auth-ticket callbacks as notifications, and reports every DLC and store feature
-    /// as unsupported.
+    /// overlay and auth-ticket callbacks as notifications, asks Steam whether each DLC is installed,
+    /// and reports every other DLC and store feature as unsupported.
     /// </summary>
     public class Platform : PlatformBase<Platform>
     {
+        /// <summary>
+        /// The store families the game tells apart, such as for the name of the store to show.
+        /// </summary>
+        public enum PlatformType
+        {
+            Main,
+            Steam,
+            Nintendo,
+            Sony,
+            Microsoft
+        }
+
         private PlatformConfig _platformConfig;
 
         private SteamworksPlatformAccount _account;
@@ -58,6 +70,7 @@ namespace BELLENO.Core
         public override bool SupportsRequestingDLCInstallation => false;
         public override bool SupportsQueryingDLCPurchased => false;
         public override bool SupportsPreferencesPriorToLogin => false;
+        public override bool UsingSteam => true;
 
         public override void Update()
         {
@@ -73,6 +86,12 @@ namespace BELLENO.Core
                 
             _authSessionTicketResponseCallback = Callback<GetAuthSessionTicketResponse_t>.Create(OnAuthTicketResponse);
             _validAuthTicketResponseCallback = Callback<ValidateAuthTicketResponse_t>.Create(OnValidAuthTicketResponse);
+
+            _account = new SteamworksPlatformAccount();
+            _achievements = new SteamworksAchievements();
+            _storage = new SteamworksStorage();
+            _richPresence = new SteamworksRichPresence();
+            _richPresence.Initialise();
 
             // Called with no test delegate, so the OSK component keeps its default behaviour.
             AttachOSK();
@@ -149,7 +168,7 @@ namespace BELLENO.Core
         
         protected override bool IsDLCInstalledInternal(IDLCConfig dlcConfig)
         {
-            return false;
+            return SteamApps.BIsDlcInstalled(new AppId_t(dlcConfig.Steam.AppId));
         }
 
         protected override bool IsDLCAvailableInternal(IDLCConfig dlcConfig)

@@ -6,13 +6,16 @@ namespace BELLENO.Core
     public class SteamworksRichPresence : IPlatformRichPresence
     {
         /// <summary>
-        /// Never filled in this class; SetRichPresence throws KeyNotFoundException for any
-        /// identifier that has no entry.
+        /// Filled by Initialise with each identifier's name; SetRichPresence throws
+        /// KeyNotFoundException for any identifier that has no entry.
         /// </summary>
         private static Dictionary<RichPresenceIdentifier, string> _gameToPlatformRichPresenceMap;
 
         public void Initialise()
         {
+            _gameToPlatformRichPresenceMap = new Dictionary<RichPresenceIdentifier, string>();
+            foreach (RichPresenceIdentifier presenceID in System.Enum.GetValues(typeof(RichPresenceIdentifier)))
+                _gameToPlatformRichPresenceMap[presenceID] = presenceID.ToString();
         }
         
         public void SetRichPresence(RichPresenceIdentifier presenceID)

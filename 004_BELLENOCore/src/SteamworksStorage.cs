@@ -1,4 +1,5 @@
 using Steamworks;
+using UnityEngine;
 
 namespace BELLENO.Core
 {
@@ -7,6 +8,17 @@ namespace BELLENO.Core
         private IPlatformFileManager _tempStorage;
         private IPlatformFileManager _persistentStorage;
         private IPlatformFileManager _saveStorage;
+
+        /// <summary>
+        /// Saves go to the user's Steam Cloud; local and debug files to the app's persistent data
+        /// folder, cache files to its temporary cache folder.
+        /// </summary>
+        public SteamworksStorage()
+        {
+            _saveStorage = new SteamworksFileManager();
+            _persistentStorage = new DiskFileManager(Application.persistentDataPath);
+            _tempStorage = new DiskFileManager(Application.temporaryCachePath);
+        }
 
         public IPlatformFileManager GetCacheStorage() { return _tempStorage; }
         public IPlatformFileManager GetSaveStorage() { return _saveStorage; }

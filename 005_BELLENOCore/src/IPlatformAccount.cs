@@ -1,4 +1,3 @@
-using Core.DLC;
 using System;
 using System.Collections;
 using System.Collections.Generic;

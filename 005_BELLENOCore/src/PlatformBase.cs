@@ -1,8 +1,7 @@
-using Core;
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using BELLENO.Core.Interfaces;
+using System.Linq;
 using UnityEngine;
 
 namespace BELLENO.Core
@@ -74,15 +73,31 @@ namespace BELLENO.Core
 		{
 			get
 			{
-				return null;
+				return _instance;
 			}
 		}
 
+		/// <summary>
+		/// Makes the one platform of type T and starts it; a second call keeps the first platform.
+		/// </summary>
 		public static void Create()
 		{
+			if (_instance != null) return;
+			_instance = new T();
+			_instance.InitialiseInternal();
 		}
 
-		public virtual string TitleID { get { return null; } }
+		public virtual string TitleID { get { return _titleID; } }
+
+		public bool DebugBuild { get { return Debug.isDebugBuild; } }
+
+		/// <summary>
+		/// A release build that is not a public one, so App treats a build as public only when it is
+		/// neither this nor a debug build.
+		/// </summary>
+		public bool RetailDebugBuild { get { return !DebugBuild && IsPublicBuild() == PublicBuildType.No; } }
+
+		public virtual bool UsingSteam { get { return false; } }
 
 		public virtual void ProfanityFilterString(string input, Action<bool, string> result)
 		{
@@ -115,7 +130,7 @@ namespace BELLENO.Core
 
 		public IDLCConfig FindDLCConfigForName(DLCName name)
 		{
-			return null;
+			return DLCConfigs?.FirstOrDefault(c => c.DLCName == name);
 		}
 
 		/// <summary>
@@ -128,7 +143,7 @@ namespace BELLENO.Core
 		{
 			get
 			{
-				return null;
+				return (DLCConfigs ?? new IDLCConfig[0]).Where(IsDLCInstalled);
 			}
 		}
 
@@ -136,18 +151,26 @@ namespace BELLENO.Core
 		{
 			get
 			{
-				return null;
+				return (DLCConfigs ?? new IDLCConfig[0]).Where(IsDLCAvailable);
 			}
 		}
 
+		/// <summary>
+		/// Takes the game's DLC configs; whether each is installed is asked of the platform whenever
+		/// it is wanted.
+		/// </summary>
 		public void Initialise(IDLCConfig[] dlcs)
 		{
-
+			DLCConfigs = dlcs ?? new IDLCConfig[0];
+			_isDLCInstalled = new Dictionary<DLCName, bool>();
+			_isDLCPurchased = new Dictionary<DLCName, bool>();
+			_isDLCAvailable = new Dictionary<DLCName, bool>();
+			_dlcVersionInfo = new Dictionary<DLCName, DLCVersion>();
 		}
 
 		public void SetupAchievements(AchievementData[] achievements)
 		{
-
+			Achievements.Setup(achievements);
 		}
 
 		protected virtual void InitialiseInternal()
@@ -167,7 +190,9 @@ namespace BELLENO.Core
 
 		public static void Terminate()
 		{
-
+			if (_instance == null) return;
+			_instance.TerminateInternal();
+			_instance = null;
 		}
 
 		/// <summary>
@@ -176,7 +201,12 @@ namespace BELLENO.Core
 		/// </summary>
 		public bool IsDLCInstalled(DLCName dlc)
 		{
-			return false;
+			return IsDLCInstalled(FindDLCConfigForName(dlc));
+		}
+
+		public bool HasDLCInstalled(DLCName dlc)
+		{
+			return IsDLCInstalled(dlc);
 		}
 
 		public virtual bool IsAvailable(PlatformFlag flag)
@@ -195,7 +225,7 @@ namespace BELLENO.Core
 		/// </summary>
 		public bool IsDLCInstalled(IDLCConfig dlcConfig)
 		{
-			return false;
+			return dlcConfig != null && IsDLCInstalledInternal(dlcConfig);
 		}
 
 		protected virtual bool IsDLCInstalledInternal(IDLCConfig dlcConfig)
@@ -205,7 +235,7 @@ namespace BELLENO.Core
 
 		public bool IsDLCAvailable(IDLCConfig dlcConfig)
 		{
-			return false;
+			return dlcConfig != null && IsDLCAvailableInternal(dlcConfig);
 		}
 
 		protected virtual bool IsDLCAvailableInternal(IDLCConfig dlcConfig)
@@ -289,7 +319,7 @@ namespace BELLENO.Core
 
 		public SystemLanguage GetSystemLanguage()
 		{
-			return default(SystemLanguage);
+			return GetSystemLanguage_Internal();
 		}
 
 		public virtual SystemLanguage GetSystemLanguage_Internal()
@@ -299,7 +329,7 @@ namespace BELLENO.Core
 
 		public SystemLanguage GetRecommendedLanguage()
 		{
-			return default(SystemLanguage);
+			return GetRecommendedLanguage_Internal();
 		}
 
 		public virtual SystemLanguage GetRecommendedLanguage_Internal()
@@ -328,7 +358,7 @@ namespace BELLENO.Core
 
 		public bool IsDLCPurchased(IDLCConfig dlcConfig)
 		{
-			return false;
+			return dlcConfig != null && _isDLCPurchased != null && _isDLCPurchased.TryGetValue(dlcConfig.DLCName, out bool purchased) && purchased;
 		}
 
 		protected virtual IEnumerator QueryPurchasedDLCs()
@@ -365,7 +395,11 @@ namespace BELLENO.Core
 			 // missing is always assigned. It is an empty list, never null, when nothing is
 			 // reported.
 			 missing = new List<DLCName>(); 
-			return false;
+			foreach (IDLCConfig dlc in AvailableDLCs)
+			{
+				if (!IsDLCInstalled(dlc)) missing.Add(dlc.DLCName);
+			}
+			return missing.Count > 0;
 		}
 
 		public virtual bool CanOpenURL
@@ -395,6 +429,16 @@ namespace BELLENO.Core
 		public DLCVersion GetDLCVersion(IDLCConfig dlcConfig)
 		{
 			return default(DLCVersion);
+		}
+
+		public enum PublicBuildType
+		{
+			No,
+			Yes
+		}
+
+		public enum InstallErrors
+		{
 		}
 	}
 }

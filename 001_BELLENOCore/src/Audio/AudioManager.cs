@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core.CalviZa;
-using BELLENO.Core.Audio.Utils;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
-using BELLENO.Core.World;
 using Unity.Profiling;
 using UnityEngine;
 using UnityEngine.Audio;
@@ -19,7 +16,7 @@ namespace BELLENO.Core.Audio
 /// <summary>
 /// This class implements a custom 3D audio solution for <project> using the Unity audio system.
 /// </summary>
-public class AudioManager : MustCallDestroy
+public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemLateUpdate
 {
     /// <summary>
     /// Member order must match AudioLanguage, because languages are converted by casting the

@@ -25,13 +25,13 @@ namespace BELLENO.Core.Entities
 
         private static ArrayPool<ComponentType> _componentTypeArrayPool;
 
-        public static World World => World.DefaultGameObjectInjectionWorld;
+        public static global::Unity.Entities.World World => global::Unity.Entities.World.DefaultGameObjectInjectionWorld;
 
         /// <summary>
         /// Read fresh on each access, so calls never hold a manager from a world that has since
         /// been replaced.
         /// </summary>
-        public static Unity.Entities.EntityManager Active => World.DefaultGameObjectInjectionWorld.EntityManager;
+        public static Unity.Entities.EntityManager Active => global::Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
 
         public static Entity CreateEntity(string prefix, [Optional] int? id)
         {

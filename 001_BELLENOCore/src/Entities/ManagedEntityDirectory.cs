@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
-using BELLENO.Core.Collections;
 using BELLENO.Core.Logging;
 using BELLENO.Core.Utils;
 using Unity.Entities;

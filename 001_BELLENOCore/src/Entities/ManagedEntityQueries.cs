@@ -1,4 +1,3 @@
-using BELLENO.Core.Collections;
 using BELLENO.Core.Logging;
 using UnityEngine;
 

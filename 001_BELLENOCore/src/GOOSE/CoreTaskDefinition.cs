@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELLENO.Core.Data;
 using BELLENO.Core.Logging;
 using Unity.Collections;
 using Unity.Jobs;

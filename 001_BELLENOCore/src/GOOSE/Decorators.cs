@@ -330,7 +330,7 @@ namespace BELLENO.Core.GOOSE
         /// Sequence is only a type tag; the stepping behaviour lives in whatever system reads
         /// TaskNodeType.
         /// </summary>
-        protected override TaskNodeType Type => TaskNodeType.SEQUENCE;
+        protected override TaskNodeType Type => TaskNodeType.Decorator_Sequence;
     }
     
     /// <summary>
@@ -345,7 +345,7 @@ namespace BELLENO.Core.GOOSE
     [Serializable]
     public class DecoratorParallel : Decorator
     {
-        protected override TaskNodeType Type => TaskNodeType.PARALLEL;
+        protected override TaskNodeType Type => TaskNodeType.Decorator_Parallel;
     }
     
     /// <summary>
@@ -360,6 +360,6 @@ namespace BELLENO.Core.GOOSE
     [Serializable]
     public class DecoratorLoop : Decorator
     {
-        protected override TaskNodeType Type => TaskNodeType.LOOP;
+        protected override TaskNodeType Type => TaskNodeType.Decorator_Loop;
     }
 }

@@ -3,7 +3,7 @@ using BELLENO.Core.Entities;
 
 namespace BELLENO.Core.GOOSE
 {
-    [UpdateInGroup(typeof(ECGooseGroup))]
+    [UpdateInGroup(typeof(GooseSystemGroup))]
     public partial class ESCleanDirtyAIEntity : SystemBase
     {
         protected override void OnUpdate()

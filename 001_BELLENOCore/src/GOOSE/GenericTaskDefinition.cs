@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
-using BELLENO.Core.Data;
 using BELLENO.Core.Logging;
 using Unity.Collections;
 using Unity.Entities;

@@ -35,5 +35,16 @@ namespace BELLENO.Core.GOOSE
         /// AppendBreadthFirstList.
         /// </summary>
         public bool              CheckBlittableMismatch(GraphDefinition graphDefinition, StateDefinition stateDefinition, List<ITaskNode> bfList);
+
+        /// <summary>
+        /// The kind of node: a task, unless a decorator says otherwise.
+        /// </summary>
+        TaskNodeType Type => TaskNodeType.Task;
+
+        /// <summary>
+        /// Restores the node's runtime state from its save data; a task's state lives in its
+        /// buffer element, which the graph restores.
+        /// </summary>
+        void RestoreFromSave(Graph graph, ITaskSaveData data, in TaskRestoreParameters parameters) { }
     }
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BELLENO.Core.Data;
 using BELLENO.Core.Logging;
 using Unity.Collections;
 using Unity.Entities;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Entities.Scripts.InputManagement;
 using MessagePack;
 using BELLENO.Core;
 using BELLENO.Core.UI;

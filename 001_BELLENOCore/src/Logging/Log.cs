@@ -214,6 +214,32 @@ namespace BELLENO.Core.Logging
                 Unity.Debug.Log(message.ToString(), obj, channel);
         }
 
+        /// <summary>
+        /// The console output the methods above write to, through the logger with the message's
+        /// channel and level.
+        /// </summary>
+        private static class Unity
+        {
+            internal static class Debug
+            {
+                private static void Write(LogLevel level, string message, Object context, LogChannel channel)
+                {
+                    var logger = global::BELLENO.Core.Logging.Log.Logger ?? global::BELLENO.Core.Logging.Logger.DefaultInstance;
+                    logger.Write(level, channel, context != null ? $"{message} ({context.name})" : message);
+                }
+
+                public static void Log(string message) => Write(LogLevel.Information, message, null, null);
+                public static void Log(string message, LogChannel channel) => Write(LogLevel.Information, message, null, channel);
+                public static void Log(string message, Object context, LogChannel channel) => Write(LogLevel.Information, message, context, channel);
+                public static void LogWarning(string message) => Write(LogLevel.Warning, message, null, null);
+                public static void LogWarning(string message, LogChannel channel) => Write(LogLevel.Warning, message, null, channel);
+                public static void LogWarning(string message, Object context, LogChannel channel) => Write(LogLevel.Warning, message, context, channel);
+                public static void LogError(string message) => Write(LogLevel.Error, message, null, null);
+                public static void LogError(string message, Object context) => Write(LogLevel.Error, message, context, null);
+                public static void LogError(string message, LogChannel channel) => Write(LogLevel.Error, message, null, channel);
+                public static void LogError(string message, Object context, LogChannel channel) => Write(LogLevel.Error, message, context, channel);
+            }
+        }
     }
 
     [Serializable]
@@ -229,6 +255,17 @@ namespace BELLENO.Core.Logging
         public override int GetHashCode()
         {
             return Name != null ? Name.GetHashCode() : 0;
+        }
+
+        /// <summary>
+        /// Formats the message, adds the amendment after it, and writes it through the logger.
+        /// </summary>
+        public void SendFormattedLogMessage(Logger logger, LogLevel level, FormattableString message, string amendment)
+        {
+            string text = message?.ToString();
+            if (!string.IsNullOrEmpty(amendment))
+                text = $"{text} {amendment}";
+            logger.Write(level, this, text);
         }
     }
 

@@ -3,7 +3,6 @@
 using System;
 using BELLENO.Core.Maths;
 using BELLENO.Core.Utils;
-using BELLENO.Core.World;
 using Unity.Profiling;
 using UnityEngine;
 using UnityEngine.AI;

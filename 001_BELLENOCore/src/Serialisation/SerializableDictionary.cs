@@ -72,6 +72,13 @@ namespace BELLENO.Core.Serialisation
                 return false;
             }
         }
+        bool IDictionary.IsFixedSize
+        {
+            get
+            {
+                return false;
+            }
+        }
         public TValue this[TKey key]
         {
             // Unlike the setter, the getter never creates the dictionary. A missing key throws

@@ -1,6 +1,5 @@
 using UnityEngine;
 using BELLENO.Core.Audio;
-using BELLENO.Core.Platform;
 
 namespace BELLENO.Core.UI
 {

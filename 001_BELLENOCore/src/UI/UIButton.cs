@@ -1,6 +1,5 @@
 using System;
 using BELLENO.Core.Serialisation;
-using BELLENO.Script;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
@@ -100,13 +99,13 @@ namespace BELLENO.Core.UI
 
         void Update()
         {
-            _mouseDownLeft = Input.GetMouseButton(0);
-            _mouseDownRight = Input.GetMouseButton(1);
+            _mouseDownLeft = global::UnityEngine.Input.GetMouseButton(0);
+            _mouseDownRight = global::UnityEngine.Input.GetMouseButton(1);
 
             // Mouse position divided by screen size, so the screen spans 0 to 1. At (960, 540) on
             // 1920x1080 this gives (0.5, 0.5), which is inside.
             _MouseInBounds = new Rect(0, 0, 1, 1).Contains(
-                new Vector2(Input.mousePosition.x / Screen.width, Input.mousePosition.y / Screen.height));
+                new Vector2(global::UnityEngine.Input.mousePosition.x / Screen.width, global::UnityEngine.Input.mousePosition.y / Screen.height));
 
             // Hovered or highlighted, or a mouse button held while the button is highlighted.
             bool bActive = _active || ((_mouseDownLeft || _mouseDownRight) && IsHighlighted);

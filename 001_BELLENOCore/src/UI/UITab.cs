@@ -28,7 +28,7 @@ namespace BELLENO.Core.UI
 		protected struct AnimationTransition
 		{
 			private bool _init;
-			public Animation Animation;
+			public global::UnityEngine.Animation Animation;
 			[SerializeField]
 			private AnimationClip _rolloverClip;
 			[SerializeField]
@@ -143,14 +143,14 @@ namespace BELLENO.Core.UI
 		{
 		}
 
-		private void PlayAnimation(AnimationClip clip, TransistionState state, Animation anim)
+		private void PlayAnimation(AnimationClip clip, TransistionState state, global::UnityEngine.Animation anim)
 		{
 		}
 
 		/// <summary>
 		/// An iterator, so it has to be run as a coroutine to take effect.
 		/// </summary>
-		protected IEnumerator QueueAnimations(AnimationClip clip, TransistionState state, Animation anim)
+		protected IEnumerator QueueAnimations(AnimationClip clip, TransistionState state, global::UnityEngine.Animation anim)
 		{
 			return null;
 		}

@@ -130,7 +130,7 @@ namespace BELLENO.Core.Utils
                 if (OperationHandle.IsValid() == false)
                     return;
 
-                Addressables.Release(OperationHandle);
+                global::UnityEngine.AddressableAssets.Addressables.Release(OperationHandle);
             }
         }
     }

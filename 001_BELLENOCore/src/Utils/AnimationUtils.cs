@@ -71,12 +71,12 @@ namespace BELLENO.Core.Utils
 
     public struct LegacyAnimationSaveData : IAnimUnitySaveData
     {
-        public LegacyAnimationSaveData(Animation anim)
+        public LegacyAnimationSaveData(global::UnityEngine.Animation anim)
         {
 
         }
 
-        public void Restore(Animation anim)
+        public void Restore(global::UnityEngine.Animation anim)
         {
 
         }

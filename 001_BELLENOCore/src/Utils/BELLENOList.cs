@@ -167,6 +167,7 @@ namespace BELLENO.Core.Utils
         }
     }
 
+#if false // A repeat of BELLENOEnumerator<T> in BELLENOEnumerator.cs, which is the copy built.
     /// <summary>
     /// A struct, so that each copy has its own position; keep it as a local when enumerating by
     /// hand.
@@ -213,4 +214,5 @@ namespace BELLENO.Core.Utils
 
         }
     }
+#endif
 }

@@ -4,10 +4,10 @@ namespace BELLENO.Core.Utils
 	using UnityEngine;
 	using ManagedEntity = BELLENO.Core.Entities.ManagedEntity;
 
-	public interface IDisplayDebugInfo
+	public partial interface IDisplayDebugInfo
     {
-		void DisplayDebugInfo( DebugWindowManager.DebugWindow debugWindow );
-		void DisplayDebugEntity( DebugWindowManager.DebugWindow debugWindow );
+		void DisplayDebugInfo( DebugWindowManager.DebugWindow debugWindow ) { }
+		void DisplayDebugEntity( DebugWindowManager.DebugWindow debugWindow ) { }
 	}
 
 	public static class DisplayDebugUtils
@@ -32,7 +32,7 @@ namespace BELLENO.Core.Utils
 		public static void TryDisplayDebugLink<T>( Entity entity, DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "" ) where T : ManagedEntity, IDisplayDebugInfo
 		{
 			// Reads through the default world's EntityManager, which must exist when this runs.
-			if ( World.DefaultGameObjectInjectionWorld.EntityManager.TryGetComponentData(entity, out TransformSystemComponent transform) )
+			if ( global::Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.TryGetComponentData(entity, out TransformSystemComponent transform) )
             { 
                 T entityComponent = GameplayUtils.FindCSEntityComponent<T>(entity);
 

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace BELLENO.Core.Utils
 {
-    public interface IDisplayDebugInfo
+    public partial interface IDisplayDebugInfo
     {
         /// <summary>
         /// Prefix and suffix default to empty strings, so callers can omit them.

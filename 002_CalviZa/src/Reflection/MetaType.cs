@@ -28,6 +28,31 @@ namespace CalviZa.Reflection
         private bool HasPublicDefaultConstructor { get; set; }
 
         /// <summary>
+        /// Collects the members of the type and of its base types, the type's own first, and
+        /// indexes the readable ones also under each name they were formerly serialised as.
+        /// </summary>
+        public MetaType(SerialisationConfig config, Type reflectedType)
+        {
+            ReflectedType = reflectedType;
+            CacheConstructorInfo();
+            SerialiseProperties = new List<MetaProperty>();
+            DeserialiseProperties = new List<MetaProperty>();
+            for (var t = reflectedType; t != null && t != typeof(object); t = t.BaseType)
+            {
+                CollectProperties(config, SerialiseProperties, t, SerialisationOrDeserialisation.Serialisation);
+                CollectProperties(config, DeserialiseProperties, t, SerialisationOrDeserialisation.Deserialisation);
+            }
+            SerialisePropertiesBySerialisedName = SerialiseProperties.ToDictionary(p => p.SerialisedName);
+            DeserialisePropertiesBySerialisedName = new Dictionary<string, MetaProperty>();
+            foreach (var property in DeserialiseProperties)
+            {
+                DeserialisePropertiesBySerialisedName[property.SerialisedName] = property;
+                foreach (var formerName in property.FormerSerialisedNames)
+                    DeserialisePropertiesBySerialisedName.TryAdd(formerName, property);
+            }
+        }
+
+        /// <summary>
         /// Appends the fields and auto properties of reflectedType that pass the filters below. A
         /// member whose name is already in the list is skipped, so the first one added with that
         /// name wins.
@@ -126,7 +151,8 @@ namespace CalviZa.Reflection
         {
             // Static fields need the config's explicit consent. The public-only rule applies to
             // static and instance fields alike.
-            return (!field.IsStatic || config.SerialiseStaticProperty(field, serialisationOrDeserialisation))
+            return config.SerialiseOverride(field, serialisationOrDeserialisation)
+                && (!field.IsStatic || config.SerialiseStaticProperty(field, serialisationOrDeserialisation))
                 && (!config.OnlyPublicInstanceProperties || field.IsPublic);
         }
 
@@ -158,7 +184,7 @@ namespace CalviZa.Reflection
         /// <summary>
         /// Tells the config overrides which direction a member is being checked for.
         /// </summary>
-        private enum SerialisationOrDeserialisation
+        internal enum SerialisationOrDeserialisation
         {
             Serialisation,
             Deserialisation

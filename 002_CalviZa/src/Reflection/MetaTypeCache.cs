@@ -31,7 +31,7 @@ namespace CalviZa.Reflection
             MetaType value;
             if (!metaTypes.TryGetValue(type, out value))
             {
-                value = new MetaType();
+                value = new MetaType(config, type);
                 metaTypes[type] = value;
             }
             return value;

@@ -36,11 +36,11 @@ public sealed class RuntimeTypedResolver : IFormatterResolver
 
     private static IRuntimeTypedFormatter GetRuntimeTypedFormatterInner(Type type)
     {
-        // The first registered formatter whose IsType accepts the type wins, so list order sets
+        // The first registered formatter whose CanFormat accepts the type wins, so list order sets
         // priority.
         foreach (var formatter in AvailableRuntimeTypedFormatters)
         {
-            if (!formatter.IsType(type)) continue;
+            if (!formatter.CanFormat(type)) continue;
 
             // The second generic argument of IRuntimeTypedFormatter`2 supplies the implementing
             // type. A formatter without that interface is skipped and the search continues.

@@ -1,6 +1,5 @@
 using System;
 using BELLENO.Core.Entities;
-using BELLENO.Core.GAS.Executor;
 using BELLENO.Core.Logging;
 using BELLENO.Core.Serialisation;
 using UnityEngine.Profiling;

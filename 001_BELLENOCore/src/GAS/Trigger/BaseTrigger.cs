@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using BELLENO.Core.Attributes;
 using BELLENO.Core.GAS.Check;
 using BELLENO.Core.Logging;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using Il2CppDummyDll;
 using System;
 using System.Runtime.CompilerServices;
-using BELLENO.Core.Platform.Interface;
 using BELLENO.Core.UI.ScrollView;
 using UnityEngine;
 using UnityEngine.UI;

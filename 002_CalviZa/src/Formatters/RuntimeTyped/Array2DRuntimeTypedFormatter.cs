@@ -78,7 +78,7 @@ namespace CalviZa.Formatters.RuntimeTyped
         {
             // The array shell, with its lengths, is read first by MessagePack; each slot is then
             // filled from the reader in order.
-            var array = (Array)MessagePackSerializer.Deserialize(instanceType, ref reader, serialiser.Settings.ToMessagePackSerializerOptions());
+            var array = (Array)MessagePackSerializer.Deserialize(instanceType, ref reader, serialiser.Config.ToMessagePackSerializerOptions());
 
             for (var i = 0; i < array.GetLength(0); i++)
             {

@@ -33,6 +33,7 @@ namespace CalviZa.Formatters.RuntimeTyped
             // type.
             var elementType = storageType.GetElementType();
 
+            writer.WriteArrayHeader(((Array) instance).Length);
             for (var i = 0; i < ((Array) instance).Length; i++)
             {
                 serialiser.Serialise(elementType, ((Array) instance).GetValue(i), ref writer);
@@ -52,7 +53,8 @@ namespace CalviZa.Formatters.RuntimeTyped
 
             var array = (Array) instance;
             // The loop runs over the existing length, so the array must already be sized to the
-            // stored element count.
+            // stored element count that the header gives.
+            reader.ReadArrayHeader();
             for (var i = 0; i < array.Length; i++)
             {
                 // The current slot value is passed in so an existing element can be filled in
@@ -69,28 +71,12 @@ namespace CalviZa.Formatters.RuntimeTyped
         }
 
         /// <summary>
-        /// Create instance of the array type given by
-        /// calling Serialiser.CreateInstance
-        /// with the <see cref="Array"/>'s element type to construct each element
+        /// Create an empty instance of the array type, sized by the stored array header; the
+        /// elements are then read by DeserialiseObject.
         /// </summary>
         object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader)
         {
-            // MessagePack reads the sized array first; elements then follow in index order.
-            var array = (Array)MessagePackSerializer.Deserialize(instanceType, ref reader, serialiser.Settings.ToMessagePackSerializerOptions());
-
-            for (var i = 0; i < array.Length; i++)
-            {
-                var elementType = instanceType.GetElementType();
-
-                var element = serialiser.CreateInstance(elementType, ref reader);
-                // Null from any element means the array cannot be built, so null is returned for
-                // the whole.
-                if (element == null) return null;
-
-                array.SetValue(element, i);
-            }
-
-            return array;
+            return Array.CreateInstance(instanceType.GetElementType(), reader.ReadArrayHeader());
         }
     }
 }

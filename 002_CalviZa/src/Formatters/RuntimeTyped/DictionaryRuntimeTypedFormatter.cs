@@ -42,9 +42,9 @@ namespace CalviZa.Formatters.RuntimeTyped
 
             var dictionary = (IDictionary) instance_;
 
-            // The header counts pairs, yet each pair writes two values, so a count of 3 is
-            // followed by 6 items; Deserialise reads by the same rule.
-            writer.WriteArrayHeader(dictionary.Count);
+            // The header counts items, two for each pair, so 3 pairs are 6 items; Deserialise
+            // reads by the same rule.
+            writer.WriteArrayHeader(dictionary.Count * 2);
 
             // Keys are visited in the dictionary's own enumeration order, with each value looked
             // up by key.
@@ -63,8 +63,8 @@ namespace CalviZa.Formatters.RuntimeTyped
         /// </summary>
         Result IObjectFormatter.DeserialiseObject(ref object instance_, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            // The header gives the number of key/value pairs to read, not the number of items.
-            var length = reader.ReadArrayHeader();
+            // The header gives the number of items, so half of it is the number of pairs.
+            var length = reader.ReadArrayHeader() / 2;
 
             GetKeyValueTypes(storageType, out var keyType, out var valueType);
             
@@ -121,33 +121,12 @@ namespace CalviZa.Formatters.RuntimeTyped
         }
 
         /// <summary>
-        /// Create an instance of <paramref name="storageType"/> by calling
-        /// Serialiser.CreateInstance with the KV pair's types.
+        /// Create an empty instance of <paramref name="storageType"/>; DeserialiseObject adds the
+        /// stored pairs to it.
         /// </summary>
         object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
         {
-            // MessagePack builds the dictionary first, and its Count sets how many pairs are then
-            // created from the reader.
-            var instance = (IDictionary)MessagePackSerializer.Deserialize(storageType, ref reader, serialiser.Settings.ToMessagePackSerializerOptions());
-            GetKeyValueTypes(storageType, out var keyType, out var valueType);
-
-            var count = instance.Count;
-
-            for (var i = 0; i < count; i++)
-            {
-                var key = serialiser.CreateInstance(keyType, ref reader);
-                // A key or value that cannot be created makes the whole dictionary null.
-                if (key == null) return null;
-
-                var value = serialiser.CreateInstance(valueType, ref reader);
-                if (value == null) return null;
-
-                // The indexer overwrites an existing key instead of throwing, unlike Add in
-                // DeserialiseObject.
-                instance[key] = value;
-            }
-
-            return instance;
+            return Activator.CreateInstance(storageType);
         }
     }
 }

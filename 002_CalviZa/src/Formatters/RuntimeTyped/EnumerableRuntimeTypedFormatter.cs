@@ -7,7 +7,7 @@ using MessagePack;
 
 namespace CalviZa.Formatters.RuntimeTyped
 {
-    public class EnumerableRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
+    public partial class EnumerableRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
     {
         private bool CanFormat(Type type)
         {

@@ -5,7 +5,7 @@ using MessagePack;
 
 namespace CalviZa.Formatters.RuntimeTyped
 {
-    public class KeyValuePairRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
+    public partial class KeyValuePairRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
     {
         private bool CanFormat(Type type)
         {

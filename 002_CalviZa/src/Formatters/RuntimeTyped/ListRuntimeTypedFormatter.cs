@@ -6,7 +6,7 @@ using MessagePack;
 
 namespace CalviZa.Formatters.RuntimeTyped
 {
-    public class ListRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
+    public partial class ListRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
     {
         private bool CanFormat(Type type)
         {

@@ -4,7 +4,7 @@ using MessagePack;
 
 namespace CalviZa.Formatters.RuntimeTyped
 {
-    public class NullableRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
+    public partial class NullableRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
     {
         private bool RequestCycleSupport(Type type)
         {

@@ -36,7 +36,7 @@ namespace CalviZa.Formatters.RuntimeTyped
             else
             {
                 PrimitiveRuntimeTypedFormatter.BooleanFormatter.Instance.Serialise(false, ref writer);
-                serialiser.Cache.VersionInfo.Versions[type].Formatter.Serialise(ref instance, ref writer);
+                serialiser.Serialise(type, instance, ref writer);
             }
         }
         private Result Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
@@ -51,7 +51,7 @@ namespace CalviZa.Formatters.RuntimeTyped
             if (!isNormal)
             {
                 object instance_ = null;
-                var result = serialiser.Cache.VersionInfo.Versions[type].Formatter.Deserialise(ref instance_, ref reader);
+                var result = serialiser.Deserialise(type, ref instance_, ref reader);
                 instance = instance_;
                 serialiser.EndCyclicReference();
                 return result;

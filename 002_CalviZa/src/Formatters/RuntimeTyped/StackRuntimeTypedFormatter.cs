@@ -5,7 +5,7 @@ using MessagePack;
 
 namespace CalviZa.Formatters.RuntimeTyped
 {
-    public class StackRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
+    public partial class StackRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
     {
         private bool CanFormat(Type type)
         {

@@ -5,7 +5,7 @@ using MessagePack;
 
 namespace CalviZa.Formatters.RuntimeTyped
 {
-    public class TypeRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
+    public partial class TypeRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
     {
         private bool CanFormat(Type type)
         {

@@ -5,7 +5,7 @@ using MessagePack;
 
 namespace CalviZa.Formatters.RuntimeTyped
 {
-    public class WeakReferenceRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
+    public partial class WeakReferenceRuntimeTypedFormatter : IRuntimeTypedFormatter, IObjectFormatter
     {
         private bool CanFormat(Type type)
         {

@@ -36,17 +36,17 @@ namespace CalviZa.Formatters.Unity
         {
             // Each call looks up MessagePack's Unity resolver for T and hands the writer to that
             // stock formatter, so the layout is whatever that formatter writes.
-            var resolver = MessagePack.Unity.UnityResolver.Instance as IFormatterResolver;
+            var resolver = MessagePack.Unity.UnityResolver.Instance as MessagePack.IFormatterResolver;
             var formatter = resolver.GetFormatter<T>();
-            formatter.Serialize(ref writer, instance, serialiser.Settings.ToMessagePackSerializerOptions());
+            formatter.Serialize(ref writer, instance, serialiser.Config.ToMessagePackSerializerOptions());
         }
 
         public Result Deserialise(ref T instance, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var resolver = MessagePack.Unity.UnityResolver.Instance as IFormatterResolver;
+            var resolver = MessagePack.Unity.UnityResolver.Instance as MessagePack.IFormatterResolver;
             var formatter = resolver.GetFormatter<T>();
             // The incoming instance is ignored and replaced by the freshly read value.
-            instance = formatter.Deserialize(ref reader, serialiser.Settings.ToMessagePackSerializerOptions());
+            instance = formatter.Deserialize(ref reader, serialiser.Config.ToMessagePackSerializerOptions());
 
             return Result.Success;
         }

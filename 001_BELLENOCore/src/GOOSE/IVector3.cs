@@ -1,0 +1,21 @@
+using BELLENO.Core.Entities;
+using Unity.Mathematics;
+
+namespace BELLENO.Core.GOOSE
+{
+    /// <summary>
+    /// A float3 graph variable, fixed (StaticVector3) or read from the graph (DynamicVector3).
+    /// </summary>
+    public interface IVector3 : IVar<float3>
+    {
+        /// <summary>
+        /// The blittable form of this variable, for baking into task buffer elements.
+        /// </summary>
+        public Vector3Blittable GetBlittable() => this is IBlittable<Vector3Blittable> dynamicVar ? dynamicVar.CreateBlittable() : ((StaticVector3)this).CreateBlittable();
+
+        /// <summary>
+        /// Writes this variable's blittable form into the element's field of the graph being baked.
+        /// </summary>
+        public void AppendComponent(ref Vector3Blittable blittable, Graph graph) => blittable = GetBlittable();
+    }
+}

@@ -1,0 +1,72 @@
+using System;
+using System.Collections.Generic;
+
+namespace BELLENO.Core
+{
+    /// <summary>
+    /// The game's event hub: listeners subscribe by event type, and a triggered event reaches every
+    /// listener of its exact type, in the order they were added.
+    /// </summary>
+    public class GameEvents
+    {
+        private static GameEvents _instance;
+
+        public static GameEvents Instance => _instance ??= new GameEvents();
+
+        public static GameEvents instance => Instance;
+
+        public static GameEvents Get(object context) => Instance;
+
+        private readonly Dictionary<Type, Delegate> _listeners = new Dictionary<Type, Delegate>();
+
+        public void AddListener<T>(Action<T> listener) where T : IGameEvent
+        {
+            _listeners.TryGetValue(typeof(T), out var existing);
+            _listeners[typeof(T)] = Delegate.Combine(existing, listener);
+        }
+
+        public void RemoveListener<T>(Action<T> listener) where T : IGameEvent
+        {
+            if (!_listeners.TryGetValue(typeof(T), out var existing))
+                return;
+            var remaining = Delegate.Remove(existing, listener);
+            if (remaining == null)
+                _listeners.Remove(typeof(T));
+            else
+                _listeners[typeof(T)] = remaining;
+        }
+
+        public void Add<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
+        public void Remove<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
+        public void Register<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
+        public void Unregister<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
+        public void RegisterListener<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
+        public void UnregisterListener<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
+        public void RegisterEvent<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
+        public void UnregisterEvent<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
+        public void AddObserver<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
+        public void RemoveObserver<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
+
+        /// <summary>
+        /// Calls the listeners of the event's runtime type; returns whether any listened.
+        /// </summary>
+        public bool TriggerEvent(IGameEvent gameEvent)
+        {
+            if (gameEvent == null || !_listeners.TryGetValue(gameEvent.GetType(), out var listeners))
+                return false;
+            listeners.DynamicInvoke(gameEvent);
+            return true;
+        }
+
+        public bool TriggerEvent<T>(T gameEvent) where T : IGameEvent
+        {
+            if (!_listeners.TryGetValue(gameEvent.GetType(), out var listeners))
+                return false;
+            if (listeners is Action<T> typed)
+                typed(gameEvent);
+            else
+                listeners.DynamicInvoke(gameEvent);
+            return true;
+        }
+    }
+}

@@ -1,0 +1,48 @@
+using UnityEngine;
+using UnityEngine.ResourceManagement.AsyncOperations;
+
+namespace BELLENO.Core
+{
+    /// <summary>
+    /// The settings of one game mode, and what App needs to create and load it.
+    /// </summary>
+    public class GameModeConfig : ScriptableObject
+    {
+        /// <summary>
+        /// DLC the mode needs; the mode loads only when each of them is installed.
+        /// </summary>
+        public DLCName[] UsesDLCContent;
+
+        public GameMode CachedGameMode;
+        public AsyncOperationHandle<GameMode> Cache_GameModeComponent_Handle;
+        public GameObject CachedFrontEndLoadingScreen;
+        public AsyncOperationHandle<GameObject> Cache_FrontEndLoadingScreen_Handle;
+
+        [SerializeField] private bool _requiresAppResources = true;
+
+        public virtual GameMode Create(OnlinePlayerID currentUser)
+        {
+            return CachedGameMode;
+        }
+
+        public virtual void Unload()
+        {
+        }
+
+        /// <summary>
+        /// Whether the app's loading screen is shown while this mode loads.
+        /// </summary>
+        public virtual bool RequiresAppResources(GameModeConfig config)
+        {
+            return config != null && config._requiresAppResources;
+        }
+
+        /// <summary>
+        /// Whether the mode's game object has to be loaded before the mode can start.
+        /// </summary>
+        public virtual bool RequiresGameObjectResources(GameModeConfig config)
+        {
+            return config != null && config.CachedGameMode != null;
+        }
+    }
+}

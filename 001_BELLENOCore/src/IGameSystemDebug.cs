@@ -1,0 +1,9 @@
+namespace BELLENO.Core
+{
+    /// <summary>
+    /// Marks a game system that shows in the debug tools.
+    /// </summary>
+    public interface IGameSystemDebug
+    {
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace BELLENO.Core.Localisation
+{
+    /// <summary>
+    /// A localisation term (Key) that resolves to the current language's text through the
+    /// localisation tables. Parameters replace their {[NAME]} tokens in the resolved text.
+    /// </summary>
+    [Serializable]
+    public class LocalisedString
+    {
+        [SerializeField] private string _key;
+        [SerializeField] private string _owner;
+        private Dictionary<string, string> _parameters;
+
+        public LocalisedString()
+        {
+        }
+
+        public LocalisedString(string key)
+        {
+            _key = key;
+        }
+
+        public LocalisedString(string key, string owner)
+        {
+            _key = key;
+            _owner = owner;
+        }
+
+        public LocalisedString(string key, Dictionary<string, string> parameters)
+        {
+            _key = key;
+            _parameters = parameters;
+        }
+
+        public string Key { get => _key; set => _key = value; }
+
+        public string Term => _key;
+
+        /// <summary>
+        /// The resource that owns the term.
+        /// </summary>
+        public string Owner { get => _owner; set => _owner = value; }
+
+        public bool IsEmpty => string.IsNullOrEmpty(_key);
+
+        /// <summary>
+        /// The text of the term in the current language; the key itself when the term has no
+        /// translation, and an empty string when there is no key.
+        /// </summary>
+        public string GetLocalisedString()
+        {
+            if (string.IsNullOrEmpty(_key))
+                return string.Empty;
+
+            string text = I2.Loc.LocalizationManager.GetTranslation(_key);
+            if (string.IsNullOrEmpty(text))
+                text = _key;
+
+            if (_parameters != null)
+                foreach (var parameter in _parameters)
+                    text = text.Replace("{[" + parameter.Key + "]}", parameter.Value);
+
+            return text;
+        }
+
+        public string Get() => GetLocalisedString();
+
+        public string GetText() => GetLocalisedString();
+
+        public string Text() => GetLocalisedString();
+
+        public string GetTranslation() => GetLocalisedString();
+
+        public override string ToString() => GetLocalisedString();
+
+        public static implicit operator string(LocalisedString localisedString) => localisedString?.GetLocalisedString();
+    }
+}

@@ -1,0 +1,58 @@
+using System;
+
+namespace BELLENO.Core.Logging
+{
+    /// <summary>
+    /// Writes log messages of a level at or above its minimum level to the Unity console.
+    /// </summary>
+    public class Logger
+    {
+        private static Logger _defaultInstance;
+
+        /// <summary>
+        /// The logger messages go to when no other is given; it logs every level until configured.
+        /// </summary>
+        public static Logger DefaultInstance
+        {
+            get => _defaultInstance ??= new Logger(LogLevel.Verbose);
+            set => _defaultInstance = value;
+        }
+
+        public LogLevel MinimumLevel { get; set; }
+
+        public Logger(LogLevel minimumLevel)
+        {
+            MinimumLevel = minimumLevel;
+        }
+
+        public Logger(LoggerConfig config) : this(config != null ? config.MinimumLevel : LogLevel.Verbose)
+        {
+        }
+
+        /// <summary>
+        /// Whether messages of this level are filtered out by the default logger.
+        /// </summary>
+        public static bool GetIsDisabled(LogLevel level) => DefaultInstance.IsDisabled(level);
+
+        public bool IsDisabled(LogLevel level) => level < MinimumLevel && level != LogLevel.AlwaysLog;
+
+        public void Write(LogLevel level, LogChannel channel, string message)
+        {
+            if (IsDisabled(level))
+                return;
+            string text = channel != null ? $"[{channel.Name}] {message}" : message;
+            switch (level)
+            {
+                case LogLevel.Error:
+                    UnityEngine.Debug.LogError(text);
+                    break;
+                case LogLevel.Warning:
+                    UnityEngine.Debug.LogWarning(text);
+                    break;
+                default:
+                    UnityEngine.Debug.Log(text);
+                    break;
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace BELLENO.Core
+{
+	/// <summary>
+	/// A platform feature that the game asks the platform about through IsAvailable.
+	/// </summary>
+	public enum PlatformFlag
+	{
+	}
+}

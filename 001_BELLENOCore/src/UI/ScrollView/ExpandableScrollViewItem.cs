@@ -1,0 +1,86 @@
+using System;
+using UnityEngine;
+
+namespace BELLENO.Core.UI.ScrollView
+{
+    /// <summary>
+    /// A pooled scroll view item that expands to show its content; its header and content are
+    /// separate navigation targets.
+    /// </summary>
+    public class ExpandableScrollViewItem : ScrollViewItem
+    {
+        /// <summary>
+        /// A navigation target of an item, tied to the data the item shows.
+        /// </summary>
+        public class Navigation : UINavigationFocus
+        {
+            public FocusType Type;
+            public ScrollViewItem.IData Data;
+        }
+
+        [SerializeField] private UINavigationDescriptor _descriptor;
+        [SerializeField] private Navigation[] _focus;
+
+        private ScrollViewItem _navigationUp;
+        private ScrollViewItem _navigationDown;
+
+        public bool Initialised { get; private set; }
+
+        public UINavigationDescriptor Descriptor => _descriptor;
+
+        public override UINavigationFocus NavigationFocus => (_focus != null && _focus.Length > 0) ? _focus[0] : null;
+
+        public ScrollViewItem NavigationUp => _navigationUp;
+        public ScrollViewItem NavigationDown => _navigationDown;
+
+        public void Initialise()
+        {
+            Initialised = true;
+        }
+
+        public void SetActive(bool active)
+        {
+            gameObject.SetActive(active);
+        }
+
+        public void SetAsLastSibling()
+        {
+            transform.SetAsLastSibling();
+        }
+
+        public UINavigationFocus[] GetFocus()
+        {
+            return _focus;
+        }
+
+        public void SetNavigationUp(ScrollViewItem item)
+        {
+            _navigationUp = item;
+            OnNavigationSet(_navigationUp, _navigationDown, null, null);
+        }
+
+        public void SetNavigationDown(ScrollViewItem item)
+        {
+            _navigationDown = item;
+            OnNavigationSet(_navigationUp, _navigationDown, null, null);
+        }
+
+        public void ResetNavigation()
+        {
+            _navigationUp = null;
+            _navigationDown = null;
+        }
+
+        /// <summary>
+        /// Forgets which navigation target was left last, so focus enters the item at its header.
+        /// </summary>
+        public void ResetLastOnDeselect()
+        {
+            if (_focus == null)
+                return;
+            foreach (var focus in _focus)
+                if (focus != null)
+                    focus.Data = Data;
+        }
+    }
+}

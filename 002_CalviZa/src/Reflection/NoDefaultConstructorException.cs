@@ -1,0 +1,11 @@
+using System;
+
+namespace CalviZa.Reflection
+{
+    public class NoDefaultConstructorException : Exception
+    {
+        public NoDefaultConstructorException(string message) : base(message)
+        {
+        }
+    }
+}

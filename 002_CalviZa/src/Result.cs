@@ -1,0 +1,42 @@
+using System;
+
+namespace CalviZa
+{
+	/// <summary>
+	/// The outcome of a read: success, a value of another type than expected (not checked), or a
+	/// failure with its reason.
+	/// </summary>
+	public readonly struct Result : IEquatable<Result>
+	{
+		private enum Code : byte { Success, NotChecked, Error, ArraySizeMismatch, Mismatch }
+
+		private readonly Code _code;
+		public readonly Exception Exception;
+
+		private Result( Code code, Exception exception = null )
+		{
+			_code = code;
+			Exception = exception;
+		}
+
+		public static Result Success => new( Code.Success );
+		public static Result NotChecked => new( Code.NotChecked );
+		public static Result ArraySizeMismatch => new( Code.ArraySizeMismatch );
+		public static Result Mismatch => new( Code.Mismatch );
+
+		public static Result Error( string message = null ) => new( Code.Error, message == null ? null : new Exception( message ) );
+		public static Result Failure( Exception exception ) => new( Code.Error, exception );
+
+		/// <summary>
+		/// NotChecked is no failure: the value is there, only of another type than the one asked.
+		/// </summary>
+		public bool Failed => _code != Code.Success && _code != Code.NotChecked;
+
+		public bool Equals( Result other ) => _code == other._code;
+		public override bool Equals( object obj ) => obj is Result other && Equals( other );
+		public override int GetHashCode() => (int) _code;
+		public static bool operator ==( Result a, Result b ) => a.Equals( b );
+		public static bool operator !=( Result a, Result b ) => !a.Equals( b );
+		public override string ToString() => Exception == null ? _code.ToString() : $"{_code}: {Exception.Message}";
+	}
+}

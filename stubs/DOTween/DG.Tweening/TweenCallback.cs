@@ -1,0 +1,5 @@
+// Stand-in for DOTween's TweenCallback, not the real one: only the members this project calls.
+namespace DG.Tweening
+{
+	public delegate void TweenCallback();
+}

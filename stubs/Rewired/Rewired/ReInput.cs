@@ -1,0 +1,28 @@
+// Stand-in for Rewired's ReInput, not the real one: only the members this project calls.
+using System;
+using System.Collections.Generic;
+
+namespace Rewired
+{
+	/// <summary>Rewired's entry point; here only its map of actions.</summary>
+	public static class ReInput
+	{
+		public static MappingHelper mapping { get; } = new MappingHelper();
+
+		/// <summary>The actions of the input map. An action that is not in the map is null, as with an unknown name.</summary>
+		public sealed class MappingHelper
+		{
+			private readonly List<InputAction> _actions = new List<InputAction>();
+
+			public IList<InputAction> Actions => _actions;
+
+			public InputAction GetAction(string actionName)
+			{
+				foreach (InputAction action in _actions)
+					if (string.Equals(action.name, actionName, StringComparison.Ordinal))
+						return action;
+				return null;
+			}
+		}
+	}
+}

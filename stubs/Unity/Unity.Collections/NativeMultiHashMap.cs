@@ -1,0 +1,79 @@
+// Stand-in for Unity.Collections' NativeMultiHashMap (over a Dictionary of lists), not the real one: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using Unity.Jobs;
+
+namespace Unity.Collections
+{
+    /// <summary>A map from a key to several values; copies of it share the same entries.</summary>
+    public struct NativeMultiHashMap<TKey, TValue> : IDisposable
+        where TKey : struct, IEquatable<TKey>
+        where TValue : struct
+    {
+        Dictionary<TKey, List<TValue>> m_Map;
+
+        public NativeMultiHashMap(int capacity, Allocator allocator)
+        {
+            m_Map = new Dictionary<TKey, List<TValue>>(capacity);
+        }
+
+        Dictionary<TKey, List<TValue>> Map => m_Map ?? throw new ObjectDisposedException("The NativeMultiHashMap has been deallocated, it is not allowed to access it");
+
+        public bool IsCreated => m_Map != null;
+
+        public int Count()
+        {
+            int count = 0;
+            foreach (var values in Map.Values)
+                count += values.Count;
+            return count;
+        }
+
+        public void Add(TKey key, TValue item)
+        {
+            if (!Map.TryGetValue(key, out var values))
+                Map.Add(key, values = new List<TValue>());
+            values.Add(item);
+        }
+
+        public int Remove(TKey key)
+        {
+            if (!Map.Remove(key, out var values))
+                return 0;
+            return values.Count;
+        }
+
+        public bool ContainsKey(TKey key) => Map.ContainsKey(key);
+
+        public int CountValuesForKey(TKey key) => Map.TryGetValue(key, out var values) ? values.Count : 0;
+
+        public bool TryGetFirstValue(TKey key, out TValue item, out NativeMultiHashMapIterator<TKey> it)
+        {
+            it = new NativeMultiHashMapIterator<TKey> { key = key, NextEntryIndex = 0 };
+            return TryGetNextValue(out item, ref it);
+        }
+
+        public bool TryGetNextValue(out TValue item, ref NativeMultiHashMapIterator<TKey> it)
+        {
+            if (Map.TryGetValue(it.key, out var values) && it.NextEntryIndex < values.Count)
+            {
+                item = values[it.NextEntryIndex++];
+                return true;
+            }
+            item = default;
+            return false;
+        }
+
+        public IEnumerable<TValue> GetValuesForKey(TKey key) => Map.TryGetValue(key, out var values) ? values.ToArray() : Array.Empty<TValue>();
+
+        public void Clear() => Map.Clear();
+
+        public void Dispose() => m_Map = null;
+
+        public JobHandle Dispose(JobHandle inputDeps)
+        {
+            m_Map = null;
+            return inputDeps;
+        }
+    }
+}

@@ -1,0 +1,5 @@
+// Stand-in for Unity.Entities' universal delegate VVRR, not the real one: only the members this project calls.
+namespace Unity.Entities.UniversalDelegates
+{
+    public delegate void VVRR<T0, T1, T2, T3>(T0 t0, T1 t1, ref T2 t2, ref T3 t3);
+}

@@ -1,0 +1,52 @@
+// Stand-in for Unity.Entities' ComponentDataFromEntity, not the real one: only the members this project calls.
+using System;
+
+namespace Unity.Entities
+{
+    /// <summary>Reads and writes one component type of any entity of a world.</summary>
+    public struct ComponentDataFromEntity<T> where T : struct, IComponentData
+    {
+        readonly EntityStore m_Store;
+        readonly bool m_IsReadOnly;
+
+        internal ComponentDataFromEntity(EntityStore store, bool isReadOnly)
+        {
+            m_Store = store;
+            m_IsReadOnly = isReadOnly;
+        }
+
+        public bool HasComponent(Entity entity) => m_Store.Has(entity, typeof(T));
+
+        public bool Exists(Entity entity) => HasComponent(entity);
+
+        public bool TryGetComponent(Entity entity, out T componentData)
+        {
+            bool has = HasComponent(entity);
+            componentData = has ? m_Store.GetData<T>(entity) : default;
+            return has;
+        }
+
+        public T GetOrDefault(Entity entity) => HasComponent(entity) ? m_Store.GetData<T>(entity) : default;
+
+        public bool DidChange(Entity entity, uint version) => true;
+
+        public T this[Entity entity]
+        {
+            get => m_Store.GetData<T>(entity);
+            set
+            {
+                if (m_IsReadOnly)
+                    throw new InvalidOperationException($"ComponentDataFromEntity<{typeof(T).Name}> was created read-only.");
+                m_Store.SetData(entity, value);
+            }
+        }
+
+        public bool IsComponentEnabled(Entity entity) => m_Store.IsEnabled(entity, typeof(T));
+
+        public void SetComponentEnabled(Entity entity, bool value) => m_Store.SetEnabled(entity, typeof(T), value);
+
+        public void Update(SystemBase system)
+        {
+        }
+    }
+}

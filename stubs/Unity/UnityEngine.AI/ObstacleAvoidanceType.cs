@@ -1,0 +1,12 @@
+// Stand-in for the Unity engine's UnityEngine.AI.ObstacleAvoidanceType, not the real one: only the members this project calls.
+namespace UnityEngine.AI
+{
+    public enum ObstacleAvoidanceType
+    {
+        NoObstacleAvoidance = 0,
+        LowQualityObstacleAvoidance = 1,
+        MedQualityObstacleAvoidance = 2,
+        GoodQualityObstacleAvoidance = 3,
+        HighQualityObstacleAvoidance = 4
+    }
+}

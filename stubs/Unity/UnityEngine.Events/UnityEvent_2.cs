@@ -1,0 +1,17 @@
+// Stand-in for the Unity engine's UnityEngine.Events.UnityEvent<T0, T1>, not the real one: only the members this project calls.
+using System;
+
+namespace UnityEngine.Events
+{
+    [Serializable]
+    public class UnityEvent<T0, T1> : UnityEventBase
+    {
+        public void AddListener(UnityAction<T0, T1> call) => Add(call);
+        public void RemoveListener(UnityAction<T0, T1> call) => Remove(call);
+
+        public void Invoke(T0 arg0, T1 arg1)
+        {
+            foreach (Delegate call in Snapshot()) ((UnityAction<T0, T1>)call)(arg0, arg1);
+        }
+    }
+}

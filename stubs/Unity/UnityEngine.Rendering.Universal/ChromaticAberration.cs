@@ -1,0 +1,8 @@
+// Stand-in for UnityEngine.Rendering.Universal.ChromaticAberration, not the real one: only the members this project calls.
+namespace UnityEngine.Rendering.Universal
+{
+    /// <summary>A post-processing effect of a volume profile; only its active flag is held.</summary>
+    public sealed class ChromaticAberration : VolumeComponent
+    {
+    }
+}

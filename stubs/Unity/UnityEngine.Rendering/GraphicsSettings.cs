@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine's UnityEngine.Rendering.GraphicsSettings, not the real one: only the members this project calls.
+namespace UnityEngine.Rendering
+{
+    public static class GraphicsSettings
+    {
+        public static RenderPipelineAsset renderPipelineAsset { get; set; }
+        public static RenderPipelineAsset defaultRenderPipeline { get => renderPipelineAsset; set => renderPipelineAsset = value; }
+        public static RenderPipelineAsset currentRenderPipeline => QualitySettings.renderPipeline ?? renderPipelineAsset;
+    }
+}

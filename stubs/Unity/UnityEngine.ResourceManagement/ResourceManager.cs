@@ -1,0 +1,55 @@
+// Stand-in for UnityEngine.ResourceManagement.ResourceManager, not the real one: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using UnityEngine.ResourceManagement.AsyncOperations;
+
+namespace UnityEngine.ResourceManagement
+{
+    /// <summary>Makes operations; every operation here completes at once.</summary>
+    public class ResourceManager
+    {
+        public AsyncOperationHandle<TObject> CreateCompletedOperation<TObject>(TObject result, string errorMsg)
+        {
+            CompletedOperation<TObject> operation = new CompletedOperation<TObject>(null);
+            operation.Complete(result, string.IsNullOrEmpty(errorMsg), errorMsg);
+            return operation.Handle;
+        }
+
+        /// <summary>
+        /// One operation over several: it succeeds when all of them did. It holds a reference to each
+        /// and lets them go when it is released; with releaseDependenciesOnFailure, a failed group
+        /// lets them go at once.
+        /// </summary>
+        public AsyncOperationHandle<IList<AsyncOperationHandle>> CreateGenericGroupOperation(List<AsyncOperationHandle> operations, bool releaseDependenciesOnFailure = false)
+        {
+            CompletedOperation<IList<AsyncOperationHandle>> group = new CompletedOperation<IList<AsyncOperationHandle>>("GroupOperation");
+            List<AsyncOperationHandle> held = new List<AsyncOperationHandle>();
+            string error = null;
+            foreach (AsyncOperationHandle handle in operations)
+            {
+                if (!handle.IsValid() || handle.Status != AsyncOperationStatus.Succeeded)
+                {
+                    error ??= handle.IsValid() && handle.OperationException != null ? handle.OperationException.Message : "A dependency of the group operation failed";
+                    continue;
+                }
+                handle.Acquire();
+                held.Add(handle);
+            }
+            group.OnDestroy = () =>
+            {
+                foreach (AsyncOperationHandle handle in held)
+                    if (handle.IsValid())
+                        handle.Release();
+            };
+            group.Complete(operations, error == null, error);
+            if (error != null && releaseDependenciesOnFailure)
+            {
+                foreach (AsyncOperationHandle handle in held)
+                    if (handle.IsValid())
+                        handle.Release();
+                held.Clear();
+            }
+            return group.Handle;
+        }
+    }
+}

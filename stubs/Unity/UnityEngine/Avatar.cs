@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine's UnityEngine.Avatar, not the real one: only the members this project calls.
+namespace UnityEngine
+{
+    public class Avatar : Object
+    {
+        public bool isValid => true;
+        public bool isHuman { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the Unity engine's UnityEngine.FontStyle, not the real one: only the members this project calls.
+namespace UnityEngine
+{
+    public enum FontStyle
+    {
+        Normal = 0,
+        Bold = 1,
+        Italic = 2,
+        BoldAndItalic = 3
+    }
+}

@@ -1,0 +1,68 @@
+// Stand-in for the Unity engine's UnityEngine.Graphics, not the real one: only the members this project calls.
+using System;
+
+namespace UnityEngine
+{
+    /// <summary>Drawing calls: nothing is drawn; texture copies copy the pixels held in memory.</summary>
+    public static class Graphics
+    {
+        public static void CopyTexture(Texture src, Texture dst)
+        {
+            if (src is Texture2D s && dst is Texture2D d) d.SetPixels(s.GetPixels());
+        }
+
+        public static void CopyTexture(Texture src, int srcElement, int srcMip, Texture dst, int dstElement, int dstMip)
+        {
+            if (src is Texture2D s && dst is Texture2D d) d.SetPixels(s.GetPixels());
+            else if (src is Texture2D s2 && dst is Texture2DArray array) array.SetPixels(s2.GetPixels(), dstElement);
+        }
+
+        public static void CopyTexture(Texture src, int srcElement, Texture dst, int dstElement) => CopyTexture(src, srcElement, 0, dst, dstElement, 0);
+
+        public static bool ConvertTexture(Texture src, Texture dst)
+        {
+            CopyTexture(src, dst);
+            return true;
+        }
+
+        public static bool ConvertTexture(Texture src, int srcElement, Texture dst, int dstElement)
+        {
+            CopyTexture(src, srcElement, dst, dstElement);
+            return true;
+        }
+
+        public static void ExecuteCommandBuffer(UnityEngine.Rendering.CommandBuffer buffer) => buffer.Execute();
+
+    public static void Blit(Texture source, RenderTexture dest)
+        {
+        }
+
+        public static void Blit(Texture source, RenderTexture dest, Material mat)
+        {
+        }
+
+        public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer)
+        {
+        }
+
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices)
+        {
+        }
+
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices, int count)
+        {
+        }
+
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices, int count, MaterialPropertyBlock properties)
+        {
+        }
+
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, System.Collections.Generic.List<Matrix4x4> matrices)
+        {
+        }
+
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, System.Collections.Generic.List<Matrix4x4> matrices, MaterialPropertyBlock properties)
+        {
+        }
+    }
+}

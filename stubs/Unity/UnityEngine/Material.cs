@@ -1,0 +1,105 @@
+// Stand-in for the Unity engine's UnityEngine.Material, not the real one: only the members this project calls.
+using System;
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    /// <summary>A shader and the values set on it, held by property id.</summary>
+    public class Material : Object
+    {
+        private readonly Dictionary<int, object> m_Values = new Dictionary<int, object>();
+        private readonly HashSet<string> m_Keywords = new HashSet<string>();
+        private int m_RenderQueue = -1;
+
+        public Material(Shader shader)
+        {
+            this.shader = shader;
+            name = shader != null ? shader.name : string.Empty;
+        }
+
+        public Material(Material source)
+        {
+            shader = source.shader;
+            name = source.name;
+            foreach (KeyValuePair<int, object> pair in source.m_Values) m_Values[pair.Key] = pair.Value;
+            foreach (string keyword in source.m_Keywords) m_Keywords.Add(keyword);
+            m_RenderQueue = source.m_RenderQueue;
+            enableInstancing = source.enableInstancing;
+        }
+
+        public Shader shader { get; set; }
+        public bool enableInstancing { get; set; }
+        public int renderQueue { get => m_RenderQueue >= 0 ? m_RenderQueue : (shader != null ? shader.renderQueue : 2000); set => m_RenderQueue = value; }
+        public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
+        public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
+        public Vector2 mainTextureOffset { get => GetTextureOffset("_MainTex"); set => SetTextureOffset("_MainTex", value); }
+        public Vector2 mainTextureScale { get => GetTextureScale("_MainTex"); set => SetTextureScale("_MainTex", value); }
+        public int passCount => 1;
+
+        public string[] shaderKeywords
+        {
+            get => new List<string>(m_Keywords).ToArray();
+            set
+            {
+                m_Keywords.Clear();
+                foreach (string keyword in value) m_Keywords.Add(keyword);
+            }
+        }
+
+        public void EnableKeyword(string keyword) => m_Keywords.Add(keyword);
+        public void DisableKeyword(string keyword) => m_Keywords.Remove(keyword);
+        public bool IsKeywordEnabled(string keyword) => m_Keywords.Contains(keyword);
+
+        public bool HasProperty(string name) => m_Values.ContainsKey(Shader.PropertyToID(name));
+        public bool HasProperty(int nameID) => m_Values.ContainsKey(nameID);
+
+        private T Get<T>(int id, T fallback) => m_Values.TryGetValue(id, out object v) && v is T t ? t : fallback;
+
+        public void SetFloat(string name, float value) => m_Values[Shader.PropertyToID(name)] = value;
+        public void SetFloat(int nameID, float value) => m_Values[nameID] = value;
+        public float GetFloat(string name) => Get(Shader.PropertyToID(name), 0f);
+        public float GetFloat(int nameID) => Get(nameID, 0f);
+        public void SetInt(string name, int value) => m_Values[Shader.PropertyToID(name)] = (float)value;
+        public void SetInt(int nameID, int value) => m_Values[nameID] = (float)value;
+        public int GetInt(string name) => (int)Get(Shader.PropertyToID(name), 0f);
+        public int GetInt(int nameID) => (int)Get(nameID, 0f);
+        public void SetInteger(string name, int value) => SetInt(name, value);
+        public void SetInteger(int nameID, int value) => SetInt(nameID, value);
+        public int GetInteger(string name) => GetInt(name);
+        public int GetInteger(int nameID) => GetInt(nameID);
+        public void SetColor(string name, Color value) => m_Values[Shader.PropertyToID(name)] = value;
+        public void SetColor(int nameID, Color value) => m_Values[nameID] = value;
+        public Color GetColor(string name) => Get(Shader.PropertyToID(name), Color.clear);
+        public Color GetColor(int nameID) => Get(nameID, Color.clear);
+        public void SetVector(string name, Vector4 value) => m_Values[Shader.PropertyToID(name)] = value;
+        public void SetVector(int nameID, Vector4 value) => m_Values[nameID] = value;
+        public Vector4 GetVector(string name) => Get(Shader.PropertyToID(name), Vector4.zero);
+        public Vector4 GetVector(int nameID) => Get(nameID, Vector4.zero);
+        public void SetTexture(string name, Texture value) => m_Values[Shader.PropertyToID(name)] = value;
+        public void SetTexture(int nameID, Texture value) => m_Values[nameID] = value;
+        public Texture GetTexture(string name) => Get<Texture>(Shader.PropertyToID(name), null);
+        public Texture GetTexture(int nameID) => Get<Texture>(nameID, null);
+        public void SetMatrix(string name, Matrix4x4 value) => m_Values[Shader.PropertyToID(name)] = value;
+        public void SetMatrix(int nameID, Matrix4x4 value) => m_Values[nameID] = value;
+        public Matrix4x4 GetMatrix(string name) => Get(Shader.PropertyToID(name), Matrix4x4.identity);
+        public Matrix4x4 GetMatrix(int nameID) => Get(nameID, Matrix4x4.identity);
+        public void SetFloatArray(string name, float[] values) => m_Values[Shader.PropertyToID(name)] = values;
+        public void SetFloatArray(int nameID, float[] values) => m_Values[nameID] = values;
+        public void SetVectorArray(string name, Vector4[] values) => m_Values[Shader.PropertyToID(name)] = values;
+        public void SetVectorArray(int nameID, Vector4[] values) => m_Values[nameID] = values;
+        public void SetTextureOffset(string name, Vector2 value) => m_Values[Shader.PropertyToID(name + "_ST_Offset")] = value;
+        public Vector2 GetTextureOffset(string name) => Get(Shader.PropertyToID(name + "_ST_Offset"), Vector2.zero);
+        public void SetTextureScale(string name, Vector2 value) => m_Values[Shader.PropertyToID(name + "_ST_Scale")] = value;
+        public Vector2 GetTextureScale(string name) => Get(Shader.PropertyToID(name + "_ST_Scale"), Vector2.one);
+        public void SetOverrideTag(string tag, string val) => m_Values[Shader.PropertyToID("tag:" + tag)] = val;
+        public string GetTag(string tag, bool searchFallbacks) => Get<string>(Shader.PropertyToID("tag:" + tag), string.Empty);
+        public void SetPass(int pass)
+        {
+        }
+
+        public void CopyPropertiesFromMaterial(Material mat)
+        {
+            foreach (KeyValuePair<int, object> pair in mat.m_Values) m_Values[pair.Key] = pair.Value;
+        }
+    }
+}

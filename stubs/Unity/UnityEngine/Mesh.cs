@@ -1,0 +1,226 @@
+// Stand-in for the Unity engine's UnityEngine.Mesh, not the real one: only the members this project calls.
+using System;
+using System.Collections.Generic;
+using UnityEngine.Rendering;
+
+namespace UnityEngine
+{
+    /// <summary>Mesh data held in arrays; bounds and normals are worked out from the vertices.</summary>
+    public sealed class Mesh : Object
+    {
+        private Vector3[] m_Vertices = new Vector3[0];
+        private Vector3[] m_Normals = new Vector3[0];
+        private Vector4[] m_Tangents = new Vector4[0];
+        private Color[] m_Colors = new Color[0];
+        private Vector2[] m_UV = new Vector2[0];
+        private Vector2[] m_UV2 = new Vector2[0];
+        private readonly List<int[]> m_SubMeshes = new List<int[]> { new int[0] };
+
+        public Mesh()
+        {
+        }
+
+        public IndexFormat indexFormat { get; set; }
+        public Bounds bounds { get; set; }
+        public bool isReadable => true;
+        public int vertexCount => m_Vertices.Length;
+
+        public int subMeshCount
+        {
+            get => m_SubMeshes.Count;
+            set
+            {
+                while (m_SubMeshes.Count < value) m_SubMeshes.Add(new int[0]);
+                while (m_SubMeshes.Count > value && m_SubMeshes.Count > 1) m_SubMeshes.RemoveAt(m_SubMeshes.Count - 1);
+            }
+        }
+
+        public Vector3[] vertices { get => (Vector3[])m_Vertices.Clone(); set => m_Vertices = (Vector3[])value.Clone(); }
+        public Vector3[] normals { get => (Vector3[])m_Normals.Clone(); set => m_Normals = (Vector3[])value.Clone(); }
+        public Vector4[] tangents { get => (Vector4[])m_Tangents.Clone(); set => m_Tangents = (Vector4[])value.Clone(); }
+        public Color[] colors { get => (Color[])m_Colors.Clone(); set => m_Colors = (Color[])value.Clone(); }
+        public Vector2[] uv { get => (Vector2[])m_UV.Clone(); set => m_UV = (Vector2[])value.Clone(); }
+        public Vector2[] uv2 { get => (Vector2[])m_UV2.Clone(); set => m_UV2 = (Vector2[])value.Clone(); }
+
+        public int[] triangles
+        {
+            get
+            {
+                List<int> all = new List<int>();
+                foreach (int[] sub in m_SubMeshes) all.AddRange(sub);
+                return all.ToArray();
+            }
+            set
+            {
+                m_SubMeshes.Clear();
+                m_SubMeshes.Add((int[])value.Clone());
+                RecalculateBounds();
+            }
+        }
+
+        public void Clear() => Clear(true);
+
+        public void Clear(bool keepVertexLayout)
+        {
+            m_Vertices = new Vector3[0];
+            m_Normals = new Vector3[0];
+            m_Tangents = new Vector4[0];
+            m_Colors = new Color[0];
+            m_UV = new Vector2[0];
+            m_UV2 = new Vector2[0];
+            m_SubMeshes.Clear();
+            m_SubMeshes.Add(new int[0]);
+            bounds = new Bounds();
+        }
+
+        public void SetVertices(List<Vector3> inVertices) => m_Vertices = inVertices.ToArray();
+        public void SetVertices(Vector3[] inVertices) => m_Vertices = (Vector3[])inVertices.Clone();
+        public void GetVertices(List<Vector3> vertices) { vertices.Clear(); vertices.AddRange(m_Vertices); }
+        public void SetNormals(List<Vector3> inNormals) => m_Normals = inNormals.ToArray();
+        public void SetNormals(Vector3[] inNormals) => m_Normals = (Vector3[])inNormals.Clone();
+        public void GetNormals(List<Vector3> normals) { normals.Clear(); normals.AddRange(m_Normals); }
+        public void SetTangents(List<Vector4> inTangents) => m_Tangents = inTangents.ToArray();
+        public void SetColors(List<Color> inColors) => m_Colors = inColors.ToArray();
+        public void SetColors(Color[] inColors) => m_Colors = (Color[])inColors.Clone();
+        public void SetColors(List<Color32> inColors) => m_Colors = inColors.ConvertAll(c => (Color)c).ToArray();
+        public void SetUVs(int channel, List<Vector2> uvs)
+        {
+            if (channel == 0) m_UV = uvs.ToArray();
+            else if (channel == 1) m_UV2 = uvs.ToArray();
+        }
+        public void SetUVs(int channel, Vector2[] uvs)
+        {
+            if (channel == 0) m_UV = (Vector2[])uvs.Clone();
+            else if (channel == 1) m_UV2 = (Vector2[])uvs.Clone();
+        }
+        public void GetUVs(int channel, List<Vector2> uvs)
+        {
+            uvs.Clear();
+            uvs.AddRange(channel == 0 ? m_UV : channel == 1 ? m_UV2 : new Vector2[0]);
+        }
+
+        public void SetTriangles(int[] triangles, int submesh) => SetTriangles(triangles, submesh, true);
+
+        public void SetTriangles(int[] triangles, int submesh, bool calculateBounds)
+        {
+            subMeshCount = Math.Max(subMeshCount, submesh + 1);
+            m_SubMeshes[submesh] = (int[])triangles.Clone();
+            if (calculateBounds) RecalculateBounds();
+        }
+
+        public void SetTriangles(List<int> triangles, int submesh) => SetTriangles(triangles.ToArray(), submesh, true);
+        public void SetTriangles(List<int> triangles, int submesh, bool calculateBounds) => SetTriangles(triangles.ToArray(), submesh, calculateBounds);
+        public void SetIndices(int[] indices, MeshTopology topology, int submesh) => SetTriangles(indices, submesh, true);
+        public void SetIndices(List<int> indices, MeshTopology topology, int submesh) => SetTriangles(indices.ToArray(), submesh, true);
+        public int[] GetTriangles(int submesh) => (int[])m_SubMeshes[submesh].Clone();
+        public int[] GetIndices(int submesh) => GetTriangles(submesh);
+
+        public void GetTriangles(List<int> triangles, int submesh)
+        {
+            triangles.Clear();
+            triangles.AddRange(m_SubMeshes[submesh]);
+        }
+
+        public void RecalculateBounds()
+        {
+            if (m_Vertices.Length == 0)
+            {
+                bounds = new Bounds();
+                return;
+            }
+            Vector3 min = m_Vertices[0], max = m_Vertices[0];
+            foreach (Vector3 v in m_Vertices)
+            {
+                min = Vector3.Min(min, v);
+                max = Vector3.Max(max, v);
+            }
+            Bounds b = new Bounds();
+            b.SetMinMax(min, max);
+            bounds = b;
+        }
+
+        public void RecalculateNormals()
+        {
+            Vector3[] normals = new Vector3[m_Vertices.Length];
+            foreach (int[] sub in m_SubMeshes)
+            {
+                for (int i = 0; i + 2 < sub.Length; i += 3)
+                {
+                    Vector3 a = m_Vertices[sub[i]], b = m_Vertices[sub[i + 1]], c = m_Vertices[sub[i + 2]];
+                    Vector3 n = Vector3.Cross(b - a, c - a);
+                    normals[sub[i]] += n;
+                    normals[sub[i + 1]] += n;
+                    normals[sub[i + 2]] += n;
+                }
+            }
+            for (int i = 0; i < normals.Length; i++) normals[i] = normals[i].normalized;
+            m_Normals = normals;
+        }
+
+        public void RecalculateTangents()
+        {
+        }
+
+        public void UploadMeshData(bool markNoLongerReadable)
+        {
+        }
+
+        public void MarkDynamic()
+        {
+        }
+
+        internal void CopyFrom(Mesh other)
+        {
+            m_Vertices = (Vector3[])other.m_Vertices.Clone();
+            m_Normals = (Vector3[])other.m_Normals.Clone();
+            m_Tangents = (Vector4[])other.m_Tangents.Clone();
+            m_Colors = (Color[])other.m_Colors.Clone();
+            m_UV = (Vector2[])other.m_UV.Clone();
+            m_UV2 = (Vector2[])other.m_UV2.Clone();
+            m_SubMeshes.Clear();
+            foreach (int[] sub in other.m_SubMeshes) m_SubMeshes.Add((int[])sub.Clone());
+            bounds = other.bounds;
+        }
+
+        /// <summary>Merges the meshes, each moved by its transform, into this one.</summary>
+        public void CombineMeshes(CombineInstance[] combine) => CombineMeshes(combine, true, true);
+
+        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes) => CombineMeshes(combine, mergeSubMeshes, true);
+
+        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
+        {
+            List<Vector3> vertices = new List<Vector3>();
+            List<Vector3> normals = new List<Vector3>();
+            List<Vector2> uvs = new List<Vector2>();
+            List<Color> colors = new List<Color>();
+            List<int[]> subMeshes = new List<int[]>();
+            List<int> merged = new List<int>();
+            foreach (CombineInstance instance in combine)
+            {
+                Mesh mesh = instance.mesh;
+                if (mesh == null) continue;
+                int offset = vertices.Count;
+                Matrix4x4 m = useMatrices ? instance.transform : Matrix4x4.identity;
+                foreach (Vector3 v in mesh.m_Vertices) vertices.Add(m.MultiplyPoint3x4(v));
+                foreach (Vector3 n in mesh.m_Normals) normals.Add(m.MultiplyVector(n).normalized);
+                uvs.AddRange(mesh.m_UV);
+                colors.AddRange(mesh.m_Colors);
+                int[] source = mesh.m_SubMeshes[Math.Min(instance.subMeshIndex, mesh.m_SubMeshes.Count - 1)];
+                int[] shifted = new int[source.Length];
+                for (int i = 0; i < source.Length; i++) shifted[i] = source[i] + offset;
+                if (mergeSubMeshes) merged.AddRange(shifted);
+                else subMeshes.Add(shifted);
+            }
+            Clear();
+            m_Vertices = vertices.ToArray();
+            m_Normals = normals.Count == vertices.Count ? normals.ToArray() : new Vector3[0];
+            m_UV = uvs.Count == vertices.Count ? uvs.ToArray() : new Vector2[0];
+            m_Colors = colors.Count == vertices.Count ? colors.ToArray() : new Color[0];
+            m_SubMeshes.Clear();
+            if (mergeSubMeshes) m_SubMeshes.Add(merged.ToArray());
+            else m_SubMeshes.AddRange(subMeshes);
+            if (m_SubMeshes.Count == 0) m_SubMeshes.Add(new int[0]);
+            RecalculateBounds();
+        }
+    }
+}

@@ -1,0 +1,37 @@
+// Stand-in for the Unity engine's UnityEngine.Resources, not the real one: only the members this project calls.
+using System;
+
+namespace UnityEngine
+{
+    /// <summary>Assets built into the player; this program ships none, so loads find nothing.</summary>
+    public static class Resources
+    {
+        public static Object Load(string path) => null;
+        public static Object Load(string path, Type systemTypeInstance) => null;
+        public static T Load<T>(string path) where T : Object => null;
+        public static Object[] LoadAll(string path) => new Object[0];
+        public static T[] LoadAll<T>(string path) where T : Object => new T[0];
+
+        public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
+
+        public static ResourceRequest LoadAsync(string path, Type type)
+        {
+            ResourceRequest request = new ResourceRequest();
+            request.Finish();
+            return request;
+        }
+
+        public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
+
+        public static AsyncOperation UnloadUnusedAssets()
+        {
+            ResourceRequest request = new ResourceRequest();
+            request.Finish();
+            return request;
+        }
+
+        public static void UnloadAsset(Object assetToUnload)
+        {
+        }
+    }
+}

@@ -1,0 +1,11 @@
+// Stand-in for the Unity engine's UnityEngine.SkinQuality, not the real one: only the members this project calls.
+namespace UnityEngine
+{
+    public enum SkinQuality
+    {
+        Auto = 0,
+        Bone1 = 1,
+        Bone2 = 2,
+        Bone4 = 4
+    }
+}

@@ -1,0 +1,12 @@
+// Stand-in for the Unity engine's UnityEngine.SkinWeights, not the real one: only the members this project calls.
+namespace UnityEngine
+{
+    public enum SkinWeights
+    {
+        None = 0,
+        OneBone = 1,
+        TwoBones = 2,
+        FourBones = 4,
+        Unlimited = 255
+    }
+}

@@ -1,0 +1,9 @@
+// Stand-in for the Unity engine's UnityEngine.SpriteMeshType, not the real one: only the members this project calls.
+namespace UnityEngine
+{
+    public enum SpriteMeshType
+    {
+        FullRect = 0,
+        Tight = 1
+    }
+}

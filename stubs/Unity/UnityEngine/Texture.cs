@@ -1,0 +1,19 @@
+// Stand-in for the Unity engine's UnityEngine.Texture, not the real one: only the members this project calls.
+using UnityEngine.Experimental.Rendering;
+
+namespace UnityEngine
+{
+    /// <summary>A texture's size and settings; the player draws nothing.</summary>
+    public class Texture : Object
+    {
+        public virtual int width { get; set; }
+        public virtual int height { get; set; }
+        public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
+        public TextureWrapMode wrapMode { get; set; }
+        public int anisoLevel { get; set; } = 1;
+        public float mipMapBias { get; set; }
+        public virtual int mipmapCount => 1;
+        public GraphicsFormat graphicsFormat { get; protected set; } = GraphicsFormat.R8G8B8A8_SRGB;
+    public Vector2 texelSize => new Vector2(width == 0 ? 0f : 1f / width, height == 0 ? 0f : 1f / height);
+    }
+}

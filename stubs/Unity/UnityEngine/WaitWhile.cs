@@ -1,0 +1,12 @@
+// Stand-in for the Unity engine's UnityEngine.WaitWhile, not the real one: only the members this project calls.
+using System;
+
+namespace UnityEngine
+{
+    public sealed class WaitWhile : CustomYieldInstruction
+    {
+        private readonly Func<bool> m_Predicate;
+        public WaitWhile(Func<bool> predicate) { m_Predicate = predicate; }
+        public override bool keepWaiting => m_Predicate();
+    }
+}
