@@ -9,5 +9,20 @@ namespace CalviZa
 	public class FormerlySerialisedAsAttribute : Attribute
 	{
 		public string Name;
+		/// <summary>
+		/// An earlier serialised form, by its tag, and the type that converts data of that form.
+		/// </summary>
+		public int Tag = -1;
+		public Type Converter;
+
+		public FormerlySerialisedAsAttribute()
+		{
+		}
+
+		public FormerlySerialisedAsAttribute( int tag, Type converter )
+		{
+			Tag = tag;
+			Converter = converter;
+		}
 	}
 }

@@ -30,13 +30,13 @@ namespace CalviZa
 		}
 
 		/// <summary>
-		/// Ignore attributes win; members with a serialise attribute are taken; members with a
+		/// [Ignore] and the ignore attributes win; members with a serialise attribute are taken; members with a
 		/// load-but-don't-save attribute are only read. Other members follow the class's member
 		/// serialisation, or this config's default: opt-out takes them, opt-in doesn't.
 		/// </summary>
 		internal bool SerialiseOverride( MemberInfo member, MetaType.SerialisationOrDeserialisation direction )
 		{
-			if( HasAny( member, IgnoreSerialiseAttributes ) ) return false;
+			if( member.IsDefined( typeof(IgnoreAttribute), true ) || HasAny( member, IgnoreSerialiseAttributes ) ) return false;
 			if( HasAny( member, SerialiseAttributes ) ) return true;
 			if( HasAny( member, LoadButDontSaveAttributes ) ) return direction == MetaType.SerialisationOrDeserialisation.Deserialisation;
 			if( member is FieldInfo field && IgnoreSerialiseTypeAttributes != null && IgnoreSerialiseTypeAttributes.Any( a => a != null && field.FieldType.IsDefined( a, true ) ) ) return false;

@@ -1,4 +1,3 @@
-using BELLENO.Core.GDS;
 
 #if UNITY_IOS
 using Unity.IL2CPP.CompilerServices;

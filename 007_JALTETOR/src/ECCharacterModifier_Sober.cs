@@ -1,6 +1,5 @@
 using System;
 using Unity.Entities;
-using TPE;
 
 namespace JALTETOR
 {

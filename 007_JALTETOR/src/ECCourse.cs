@@ -1,7 +1,6 @@
 namespace JALTETOR
 {
     using Unity.Entities;
-    using BELLENO.Core.GDS;
     
 #if UNITY_IOS
     using Unity.IL2CPP.CompilerServices;

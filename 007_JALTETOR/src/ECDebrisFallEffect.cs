@@ -1,6 +1,5 @@
 namespace JALTETOR
 {
-    using JALTETOR.Game.Map;
     using Unity.Entities;
     using Unity.Mathematics;
     using UnityEngine;

@@ -4,7 +4,6 @@ using Unity.Entities;
 using Unity.Collections;
 using UnityEngine.AI;
 using BELLENO.Core.Maths;
-using BELLENO.Game.Components;
 
 namespace JALTETOR
 {

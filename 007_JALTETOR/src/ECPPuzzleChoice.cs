@@ -1,5 +1,4 @@
 using BELLENO.Game;
-using BELLENO.Game.Components;
 using BELLENO.Core.Entities;
 
 namespace JALTETOR

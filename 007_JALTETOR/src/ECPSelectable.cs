@@ -1,5 +1,4 @@
 using BELLENO.Core.Entities;
-using BELLENO.Game.Components;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,6 +1,4 @@
 using BELLENO.Game;
-using BELLENO.Game.Actions;
-using BELLENO.Game.Roguelike;
 using BELLENO.Core.Entities;
 using UnityEngine.AddressableAssets;
 

@@ -1,5 +1,4 @@
 using BELLENO.Core.Entities;
-using BELLENO.Game.Actions;
 using UnityEngine;
 
 namespace JALTETOR

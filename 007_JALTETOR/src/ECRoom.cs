@@ -2,8 +2,6 @@ using Unity.Entities;
 using CalviZa;
 using Unity.Collections;
 using JALTETOR.Save;
-using JALTETOR.SimPatrons;
-using BELLENO.Core.BinarySerialisation;
 using BELLENO.Core.Entities;
 
 namespace JALTETOR

@@ -1,5 +1,4 @@
 using System;
-using BELLENO.Core.Data;
 using Unity.Entities;
 
 namespace JALTETOR;

@@ -1,6 +1,4 @@
 using Unity.Entities;
-using BELLENO.Core.Data;
-using BELLENO.Core.Online;
 using UnityEngine;
 
 namespace JALTETOR;

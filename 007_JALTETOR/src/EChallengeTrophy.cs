@@ -1,5 +1,3 @@
-using BELLENO.Core.Data;
-using BELLENO.Core.Save;
 
 namespace JALTETOR;
 

@@ -1,5 +1,4 @@
 using Unity.Entities;
-using BELLENO.Core.Data;
 
 namespace JALTETOR;
 

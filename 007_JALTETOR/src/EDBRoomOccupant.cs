@@ -1,4 +1,3 @@
-using BELLENO.Core.Data;
 using Unity.Entities;
 
 namespace JALTETOR;

@@ -1,5 +1,4 @@
 using System;
-using BELLENO.Core.Dynamics;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using BELLENO.Game;

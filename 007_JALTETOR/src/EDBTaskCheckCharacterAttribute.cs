@@ -3,10 +3,7 @@ using BELLENO.Core.GOOSE;
 using Unity.Entities;
 using Unity.Properties;
 using UnityEngine;
-using BELLENO.Core.Character.Model;
 using TaskUtils = BELLENO.Core.GOOSE.TaskUtils;
-using BELLENO.Core.Platform;
-using BELLENO.Core.Character.View;
 
 namespace JALTETOR
 {

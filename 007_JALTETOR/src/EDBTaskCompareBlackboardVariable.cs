@@ -1,5 +1,3 @@
-using Runtime.Actors;
-using Runtime.GOOSE;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using System;

@@ -2,16 +2,7 @@ using System;
 using System.Collections.Generic;
 using I2.Loc;
 using BELLENO.Core;
-using BELLENO.Core.AI;
-using BELLENO.Core.Character;
-using BELLENO.Core.Collectables;
-using BELLENO.Core.Events;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Mission;
-using BELLENO.Core.Player;
-using BELLENO.Core.Tutorial;
-using BELLENO.Core.Online;
-using BELLENO.Core.Physics.Collisions.ShapeCasts;
 using Unity.Burst;
 using Unity.Burst.Intrinsics;
 using Unity.Collections;
@@ -19,7 +10,6 @@ using Unity.Collections.LowLevel.Unsafe;
 using Unity.Entities;
 using Unity.Jobs;
 using Unity.Profiling;
-using UnityEngine.Windows;
 
 namespace JALTETOR
 {

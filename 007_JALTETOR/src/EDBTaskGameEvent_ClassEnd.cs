@@ -1,8 +1,6 @@
 using System;
 using CalviZa;
-using BELLENO.Core.Foundation;
 using BELLENO.Core.GOOSE;
-using BELLENO.Foundation;
 using Unity.Collections.LowLevel.Unsafe;
 using Unity.Entities;
 using Unity.Properties;

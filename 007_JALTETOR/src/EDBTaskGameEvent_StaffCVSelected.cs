@@ -1,8 +1,6 @@
 using System;
-using Core.Audio;
 using JALTETOR.CharacterEvents.Staff;
 using BELLENO.Core;
-using BELLENO.Core.Data;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using Unity.Collections;

@@ -1,8 +1,5 @@
 using System;
-using Core.Audio;
-using JALTETOR.CharacterEvents.StudentProject;
 using BELLENO.Core;
-using BELLENO.Core.Data;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using Unity.Collections;

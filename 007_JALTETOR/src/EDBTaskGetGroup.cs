@@ -1,5 +1,4 @@
 using System;
-using FixedMath;
 using Unity.Entities;
 using Unity.Properties;
 using BELLENO.Core.Entities;

@@ -1,14 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
 using Unity.Entities;
 using Unity.Properties;
-using BELLENO.Core.Characters;
-using BELLENO.Core.Recon;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Command.Animation;
-using BELLENO.Core.Command.Movement;
-using BELLENO.Core.Navigation.Animation;
-using BELLENO.Core.Actions;
-using BELLENO.Core.FlightDataRecorder;
 using Unity.Profiling;
 using UnityEngine;
 namespace JALTETOR

@@ -1,16 +1,8 @@
 using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Services;
-using BELLENO.Core.Services.Data;
 using BELLENO.Core.UI;
 using UnityEngine.SceneManagement;
-using BELLENO.Core.Actions;
-using BELLENO.Core.Command.Movement;
-using BELLENO.Core.Command;
-using BELLENO.Core.Command.Animation;
-using BELLENO.Core.FlightDataRecorder;
-using BELLENO.Core.Recon;
 using Unity.Collections;
 using Unity.Entities;
 using Unity.Jobs;

@@ -1,6 +1,5 @@
 using BELLENO;
 using BELLENO.Core;
-using BELLENO.Core.Debug;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using Unity.Entities;

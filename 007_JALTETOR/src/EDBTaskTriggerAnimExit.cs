@@ -4,7 +4,6 @@ using System.Linq;
 using BELLENO;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Interface.Graphs;
 using Unity.Entities;
 using Unity.Properties;
 using UnityEngine;

@@ -2,7 +2,6 @@ using System;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Strings;
 using BELLENO.Core.Utils;
 using Unity.Burst;
 using Unity.Burst.Intrinsics;
@@ -13,7 +12,6 @@ using Unity.Jobs.LowLevel.Unsafe;
 using Unity.Mathematics;
 using Unity.Properties;
 using UnityEngine;
-using UnityEngine.TextCore;
 
 namespace JALTETOR;
 

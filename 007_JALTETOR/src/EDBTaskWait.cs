@@ -1,15 +1,10 @@
 using System;
 using I2.Loc;
-using JALTETOR.Analytics;
-using JALTETOR.Projectiles;
 using BELLENO;
 using BELLENO.Core;
-using BELLENO.Core.CCC;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Core;
 using BELLENO.Core.Utils;
-using BELLENO.Utils;
 using Unity.Entities;
 using Unity.Properties;
 using UnityEngine;

@@ -4,8 +4,6 @@ using BELLENO.Core.Entities;
 using System;
 using Unity.Entities;
 using UnityEngine;
-using BELLENO.Core.GOOSE.Queries;
-using BELLENO.Core.Save;
 using Unity.Burst;
 using Unity.Burst.Intrinsics;
 using Unity.Collections;

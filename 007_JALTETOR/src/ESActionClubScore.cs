@@ -1,10 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using GalmeVo.Metamap;
-using Metamap.Common.Math;
-using JALTETOR.DebugPause;
-using JALTETOR.PathFinding;
 using BELLENO.Core;
 using Unity.Collections;
 using Unity.Entities;

@@ -1,4 +1,3 @@
-using GameAlgorithmsBurst;
 using BELLENO.Core;
 using Unity.Collections;
 using Unity.Entities;

@@ -6,7 +6,6 @@ using UnityEngine;
 using Unity.Collections;
 using Unity.Properties;
 using UnityEngine.Scripting;
-using UnityEngine.Scripting.APIUpdating;
 using BELLENO.Core;
 using Unity.Jobs;
 using Unity.Jobs.LowLevel.Unsafe;
@@ -14,7 +13,6 @@ using UnityEngine.Rendering;
 using UnityEngine.Video;
 using UnityEngine.Serialization;
 using UnityEngine.UI;
-using UnityEngine.Animations;
 
 namespace JALTETOR
 {

@@ -7,7 +7,6 @@ using UnityEngine;
 using Unity.Collections;
 using Unity.Properties;
 using UnityEngine.Scripting;
-using UnityEngine.Scripting.APIUpdating;
 using BELLENO.Core;
 using BELLENO.Core.Utils;
 using Unity.Jobs;
@@ -16,7 +15,6 @@ using UnityEngine.Rendering;
 using UnityEngine.Video;
 using UnityEngine.Serialization;
 using UnityEngine.UI;
-using UnityEngine.Animations;
 
 namespace JALTETOR
 {

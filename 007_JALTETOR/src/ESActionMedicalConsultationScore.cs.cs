@@ -1,7 +1,6 @@
 using UnityEngine;
 using Unity.Entities;
 using Unity.Collections;
-using JALTETOR.AI.Animation;
 using Unity.Jobs;
 using Unity.Transforms;
 

@@ -1,4 +1,3 @@
-using GameAlgorithmsBurst;
 using BELLENO.Core;
 using Unity.Entities;
 using Unity.Profiling;

@@ -1,6 +1,5 @@
 using Unity.Burst;
 using Unity.Entities;
-using TAC.World;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.Entities;

@@ -1,5 +1,4 @@
 using JALTETOR;
-using JALTETOR.Bridge;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using Unity.Entities;

@@ -1,4 +1,3 @@
-using Entities;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using Unity.Entities;

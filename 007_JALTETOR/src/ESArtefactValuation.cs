@@ -1,4 +1,3 @@
-using BELLENO.Benchmarking;
 using BELLENO.Core;
 using Unity.Entities;
 using Unity.Profiling;

@@ -1,8 +1,6 @@
 using Unity.Entities;
 using BELLENO.Core;
 using UnityEngine;
-using JALTETOR.Systems;
-using TPE;
 
 namespace JALTETOR
 {

@@ -1,6 +1,5 @@
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Modifiers;
 using Unity.Entities;
 using Unity.Profiling;
 

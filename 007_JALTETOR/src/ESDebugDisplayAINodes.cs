@@ -1,5 +1,4 @@
 using Unity.Entities;
-using JALTETOR.Components;
 
 namespace JALTETOR
 {

@@ -1,7 +1,6 @@
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Online;
 using Unity.Entities;
 
 namespace JALTETOR;

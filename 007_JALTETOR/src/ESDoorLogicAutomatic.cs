@@ -1,7 +1,6 @@
 using Unity.Collections;
 using Unity.Entities;
 using UnityEngine;
-using Pool;
 
 namespace JALTETOR
 {

@@ -1,4 +1,3 @@
-using Runtime.GOOSE;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using System.Runtime.CompilerServices;

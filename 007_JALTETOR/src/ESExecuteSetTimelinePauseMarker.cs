@@ -1,9 +1,6 @@
-using BELLENO.AtomosSystem;
 using BELLENO.Core;
-using BELLENO.Core.Dynamics;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Inspectors;
 using BELLENO.Game;
 using UnityEngine;
 using Unity.Entities;

@@ -1,17 +1,7 @@
-using BELLENO.AtomosSystem.DebugSystems;
-using BELLENO.AtomosSystem.Inspectors;
-using BELLENO.CHARACTERCONTROLLER;
 using BELLENO.Core;
-using BELLENO.Core.Characters;
-using BELLENO.Core.Dynamics;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Inspectors;
 using BELLENO.Game;
-using BELLENO.Game.Breakdown;
-using BELLENO.HUD;
-using BELLENO.Input;
-using BELLENO.Utilities;
 using UnityEngine;
 using Unity.Entities;
 using Unity.Mathematics;

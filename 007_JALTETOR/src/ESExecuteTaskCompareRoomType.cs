@@ -1,8 +1,6 @@
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Simulation;
-using BELLENO.Core.Tags;
 using BELLENO.Game;
 using Unity.Entities;
 using Unity.Profiling;

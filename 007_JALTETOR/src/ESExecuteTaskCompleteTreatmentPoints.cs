@@ -1,11 +1,6 @@
-using JALTETOR.Sanitation;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Unity;
-using BELLENO.Core.Simulation;
-using BELLENO.Core.Tags;
-using BELLENO.Game.Character;
 using Unity.Entities;
 using Entity = Unity.Entities.Entity;
 

@@ -1,7 +1,6 @@
 using Unity.Entities;
 using Unity.Profiling;
 using BELLENO.Core;
-using BELLENO.Core.Extensions;
 using BELLENO.Core.GOOSE;
 
 namespace JALTETOR

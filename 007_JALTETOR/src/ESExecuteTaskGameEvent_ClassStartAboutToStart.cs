@@ -3,7 +3,6 @@ using JALTETOR.CampusEvents;
 using BELLENO;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
-using BELLENO.Foundation;
 using UnityEngine;
 using Unity.Collections;
 using Unity.Entities;

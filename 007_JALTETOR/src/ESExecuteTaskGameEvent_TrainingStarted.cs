@@ -1,6 +1,5 @@
 using JALTETOR.CharacterEvents.Staff;
 using BELLENO.Core;
-using BELLENO.Core.Events;
 
 namespace JALTETOR {
     public class ESExecuteTaskGameEvent_TrainingStarted : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_TrainingStarted, TaskGameEvent_TrainingStarted> {

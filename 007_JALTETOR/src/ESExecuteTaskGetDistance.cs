@@ -1,4 +1,3 @@
-using GameAlgorithmsBurst;
 using Unity.Entities;
 using BELLENO.Core.GOOSE;
 namespace JALTETOR

@@ -1,4 +1,3 @@
-using BELLENO.Core.Diagnostics;
 using Unity.Entities;
 using Unity.Profiling;
 using Unity.Burst;

@@ -1,7 +1,6 @@
 using Unity.Collections;
 using Unity.Entities;
 
-using TPD;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
 

@@ -1,11 +1,5 @@
-using JALTETOR.Core.Graph.Exec;
-using JALTETOR.Graph;
-using JALTETOR.Shared;
 using BELLENO.Core;
-using BELLENO.Core.Activities;
-using BELLENO.Core.Debugging;
 using BELLENO.Core.GOOSE;
-using BELLENO.Game.Activities;
 using Unity.Entities;
 
 namespace JALTETOR;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BELLENO.Core;
-using BELLENO.Core.Animals;
 using BELLENO.Core.GOOSE;
 
 namespace JALTETOR;

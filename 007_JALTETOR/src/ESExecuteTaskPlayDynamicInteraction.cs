@@ -6,7 +6,6 @@ using Unity.Mathematics;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Platform;
 using UnityEngine;
 
 namespace JALTETOR

@@ -10,7 +10,6 @@ using System.Text;
 using JALTETOR;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOoseGOAPAndDS;
 using BELLENO.Core.Utils;
 using System.Runtime.InteropServices;
 using BELLENO.Core.Entities;

@@ -1,6 +1,5 @@
 using JALTETOR;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOoseGOAPAndDS;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using BELLENO.Core.Utils;

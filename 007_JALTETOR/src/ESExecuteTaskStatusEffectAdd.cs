@@ -1,5 +1,4 @@
 using Unity.Entities;
-using BELLENO.Core.Events;
 using BELLENO.Core.GOOSE;
 using System.Runtime.InteropServices;
 using UnityEngine;

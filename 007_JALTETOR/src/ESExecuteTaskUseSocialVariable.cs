@@ -6,16 +6,10 @@ using Unity.Entities;
 using Unity.Jobs;
 using Unity.Profiling;
 using UnityEngine;
-using BELLENO.Utils;
-using JALTETOR.AI;
-using JALTETOR.Analytics;
 using BELLENO;
-using BELLENO.CCC;
 using BELLENO.Core;
-using BELLENO.Core.CCC;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Core;
 using BELLENO.Core.Utils;
 
 namespace JALTETOR

@@ -1,5 +1,4 @@
 using Unity.Entities;
-using Pool;
 using BELLENO.Core;
 
 namespace JALTETOR

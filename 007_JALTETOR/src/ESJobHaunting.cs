@@ -3,7 +3,6 @@ using Unity.Entities;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using BELLENO.Core.TPE;
 using static OSPublicAPI;
 
 namespace JALTETOR

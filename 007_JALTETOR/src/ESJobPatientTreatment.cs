@@ -1,6 +1,5 @@
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using BELLENO.Extensions;
 using Unity.Collections;
 using Unity.Entities;
 using Unity.Profiling;

@@ -1,7 +1,5 @@
 using BELLENO.Core;
 using BELLENO.Game;
-using BELLENO.Game.Components;
-using BELLENO.Game.Systems;
 using Unity.Collections;
 using Unity.Entities;
 

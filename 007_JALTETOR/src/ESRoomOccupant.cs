@@ -1,7 +1,6 @@
 using JALTETOR;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Platform;
 using Unity.Collections;
 using Unity.Entities;
 

@@ -1,8 +1,5 @@
 using JetBrains.Annotations;
-using JALTETOR.Entities;
-using JALTETOR.ScheduleEvents;
 using BELLENO.Core.Entities;
-using BELLENO.Core.ScheduleEvents;
 using Unity.Burst;
 using Unity.Collections;
 using Unity.Entities;

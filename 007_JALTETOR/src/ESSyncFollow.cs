@@ -1,9 +1,7 @@
-using BELLENO.Core.Platform;
 using Unity.Entities;
 using Unity.Mathematics;
 using Unity.Profiling;
 using UnityEngine;
-using BELLENO.Core.Online;
 
 namespace JALTETOR
 {

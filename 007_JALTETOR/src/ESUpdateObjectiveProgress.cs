@@ -1,4 +1,3 @@
-using JALTETOR.Game;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;

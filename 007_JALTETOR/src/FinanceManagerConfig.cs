@@ -1,4 +1,3 @@
-using Common;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 

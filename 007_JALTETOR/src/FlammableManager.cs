@@ -13,20 +13,15 @@ using BELLENO.Core.Entities.EntityQueryBuilder;
 using BELLENO.Core.Utils;
 using BELLENO.Core.Online.GameState;
 using BELLENO.Data;
-using JALTETOR.CachedReference;
 using JALTETOR.StaffJobEvents;
-using JALTETOR.Data;
 using BELLENO.Data.Items;
 using BELLENO.Data.Items.GameData;
 using BELLENO.Core.Input;
-using JALTETOR.World.Level;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using BELLENO.Online.Leaderboards;
-using JALTETOR.Store;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.Rendering;
-using JALTETOR.Overlays;
 
 namespace JALTETOR
 {

@@ -1,7 +1,4 @@
 using System.Collections.Generic;
-using GameData.LevelContext;
-using GameData.Placement;
-using JALTETOR.Building;
 using BELLENO.Core.Environment;
 using BELLENO.Core.Graphics;
 using BELLENO.Core.Utils;

@@ -5,7 +5,7 @@ using BELLENO.Core.Input;
 using BELLENO.Game;
 using BELLENO.Game.Input;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 namespace JALTETOR
 {
 	/// <summary>

@@ -3,7 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using TMPro;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Game;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -7,6 +7,6 @@ using UnityEngine.UI;
 /// added.
 /// </summary>
 [RequireComponent(typeof(Image), typeof(InputSystemUIInputModule))]
-public class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
+public partial class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
 {
 }

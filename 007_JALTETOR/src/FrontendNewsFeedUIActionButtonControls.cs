@@ -1,6 +1,6 @@
 using BELLENO.Core;
 using UnityEngine;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine.SceneManagement;
@@ -11,7 +11,6 @@ using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.AddressableAssets;
 using System;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.Platform.Standalone.Steamworks;
 using BELLENO.Core.UI;
 using UnityEngine.UI;
 
@@ -20,7 +19,7 @@ using UnityEngine.UI;
 /// Logic to control the news feed action button default onClick actions
 ///  </summary>
 [RequireComponent(typeof(BELLENO.Core.UI.UIButton))]
-public class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
+public partial class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
 {
     [SerializeField]
     private TMP_Text _actionTextUI;

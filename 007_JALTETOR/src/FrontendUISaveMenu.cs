@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Core.DLC;
 using I2.Loc;
-using Platforms;
 using BELLENO.Core.Online;
 using BELLENO.Core.UI;
 using Unity.Mathematics;

@@ -5,7 +5,6 @@ using BELLENO.Core.UI;
 using Unity.Mathematics;
 using UnityEngine;
 using UnityEngine.UI;
-using Platforms;
 using DLCManager = BELLENO.Core.DLC.DLCManager;
 using UnityEngine.Rendering.Universal;
 using UnityEngine.ResourceManagement.AsyncOperations;

@@ -1,8 +1,5 @@
 using System.Collections;
 using GalmeVo.Core;
-using JALTETOR.Event;
-using JALTETOR.Event.Shell;
-using JALTETOR.GameFlow;
 using JALTETOR.Save;
 using BELLENO.Core;
 using BELLENO.Core.Online;

@@ -3,25 +3,15 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using CalviZa;
-using Core.DLC;
 using I2.Loc;
-using Localisation;
 using MessagePack;
-using StaticConfig;
 using JALTETOR;
-using JALTETOR.Characters;
 using JALTETOR.GameLevelEditor;
-using JALTETOR.GameStateManagement;
-using JALTETOR.GameState;
-using JALTETOR.GameState.StateData;
 using JALTETOR.Save;
 using JALTETOR.UI;
-using JALTETOR.UI.Pause;
 using BELLENO;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
-using BELLENO.Core.Platform.Internal;
-using BELLENO.Core.Platform.Standalone.Steamworks.Internal;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.Rendering;
 using BELLENO.Core.Utils;
 using BELLENO.Game;
@@ -39,7 +29,6 @@ using UnityConsole;
 using UnityEngine.SceneManagement;
 using Random = UnityEngine.Random;
 using System.Linq;
-using JALTETOR.Save.State;
 
 namespace JALTETOR
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using MetaHelpers;
 using BELLENO.AI;
 using BELLENO.Core;
 using BELLENO.Core.Animation;

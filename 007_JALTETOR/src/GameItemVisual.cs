@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Game;
 using I2.Loc;
 using BELLENO.Core.Extensions;
 using BELLENO.Core.GUI;

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JALTETOR.BenocsInterface;
 
 namespace JALTETOR
 {

@@ -1,25 +1,12 @@
 using CalviZa;
-using JALTETOR.Building;
-using JALTETOR.Carriables;
-using TELVONEX.Action;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Logging;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using I2.Loc;
 using Unity.Entities;
 using Unity.Mathematics;
 using UnityEngine;
-using BELLENO.Core.Platform.Standalone;
-using TELVONEX.Attribute;
-using JALTETOR.Hourglass;
-using JALTETOR.Modifiers;
-using JALTETOR.CampusStates;
-using TELVONEX.Interaction;
 using BELLENO.Core;
-using JALTETOR.Assessments;
-using JALTETOR.Meta;
-using JALTETOR.PlayerPrefs;
-using JALTETOR.TimeState;
 using BELLENO.Core.IO;
 
 namespace JALTETOR

@@ -1,11 +1,9 @@
 using System.Collections.Generic;
 using JALTETOR;
 using JALTETOR.BuildEvents.Build.GameItem;
-using JALTETOR.BuildEvents.Build.GameItem.RegisteredData;
 using JALTETOR.CampusEvents;
 using JALTETOR.CharacterEvents.Character;
 using JALTETOR.CharacterEvents.Invader;
-using JALTETOR.Ghost;
 using JALTETOR.ObjectiveEvents;
 using JALTETOR.Save;
 using BELLENO.Core;

@@ -1,6 +1,4 @@
 using Il2CppDummyDll;
-using MetamapWater.Systems;
-using JALTETOR.Audio;
 using BELLENO.Core;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,11 +1,6 @@
 using System;
 using Unity.Entities;
 using UnityEngine;
-using JALTETOR.BenocsInterface;
-using JALTETOR.Input;
-using JALTETOR.Modding.Behaviours.Mods.Core;
-using JALTETOR.Modding.Behaviours.Mods.DevTools;
-using JALTETOR.Options;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Input;

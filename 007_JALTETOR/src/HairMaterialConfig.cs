@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using GalmeVo.Common.Serialisation;
-using BELLENO.Core.Platform.Platforms.Standalone;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -2,8 +2,6 @@ using System;
 using System.Runtime.CompilerServices;
 using Cysharp.Text;
 using Il2CppDummyDll;
-using JALTETOR.Audio;
-using JALTETOR.Instances;
 using BELLENO.Core;
 using BELLENO.Core.Input;
 using BELLENO.Core.Serialisation;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.UI;
-using DraveLia;
 using TMPro;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;

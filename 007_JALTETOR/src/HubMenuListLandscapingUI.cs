@@ -1,6 +1,6 @@
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Managers;
 using BELLENO.Systems;

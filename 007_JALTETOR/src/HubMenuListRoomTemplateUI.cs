@@ -4,7 +4,6 @@ using JALTETOR;
 using GalmeVo.Tiles;
 using I2;
 using I2.Loc;
-using JALTETOR.Monsters;
 using BELLENO;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;

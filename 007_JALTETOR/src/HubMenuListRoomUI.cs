@@ -2,7 +2,6 @@ using GalmeVo.Tiles;
 using I2;
 using I2.Loc;
 using JALTETOR;
-using JALTETOR.Monsters;
 using BELLENO;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;

@@ -1,14 +1,13 @@
 using MessagePack;
-using BELLENO.Core.DLC;
+using static BELLENO.Core.DLC;
 using BELLENO.Core.Online;
 using BELLENO.Core.UI.ScrollView;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.Addressables;
 using UnityEngine.AddressableAssets;
-using BELLENO.Core.Platform.Standalone.Steamworks;
 
 namespace JALTETOR
 {

@@ -1,5 +1,5 @@
 using MessagePack;
-using BELLENO.Core.DLC;
+using static BELLENO.Core.DLC;
 using BELLENO.Core.Online;
 using BELLENO.Core.UI.ScrollView;
 using TMPro;

@@ -3,11 +3,10 @@ using UnityEngine;
 using BELLENO.Core.UI.ScrollView;
 using JALTETOR.BuildEvents.CursorMode;
 using BELLENO.Core.UI;
-using BELLENO.Core.World;
+using static BELLENO.Core.World;
 using BELLENO.Core;
 using JALTETOR.BuildEvents.Build.Room;
 using BELLENO.Core.Online;
-using JALTETOR.BuildEvents.Stats;
 using BELLENO.Core.World.Landscape;
 
 namespace JALTETOR

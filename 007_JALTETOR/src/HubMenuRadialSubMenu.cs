@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using I2.Loc;
-using JALTETOR.Serialisation;
-using JALTETOR.Terrain;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;

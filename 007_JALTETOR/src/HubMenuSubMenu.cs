@@ -1,11 +1,7 @@
 using System;
-using Core.Closet.UI;
 using System.Collections.Generic;
-using JALTETOR.Assets;
-using JALTETOR.Strings;
-using JALTETOR.TL;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.Easers;
 using BELLENO.Core.UI.ScrollView;

@@ -15,34 +15,22 @@ using BELLENO.Utils;
 using BELLENO.Core;
 using BELLENO.Core.UI;
 using BELLENO.Core.Entities;
-using BELLENO.Core.PlatformUtils;
-using BELLENO.Core.Platform.Friends;
+using static BELLENO.Core.PlatformUtils;
 using BELLENO.Data.StatisticsData;
 using BELLENO.Core.Cameras.CameraControllers;
 
 using JALTETOR.UI;
-using JALTETOR.Utils;
-using JALTETOR.Entities;
-using JALTETOR.Localization;
-using JALTETOR.GameTime;
 
 using JALTETOR.BuildEvents.CursorMode;
 
-using JALTETOR.CampusPopulation.Students;
-using JALTETOR.CampusPopulation.Students.Managers;
 
 using JALTETOR.CharacterEvents.Staff;
-using JALTETOR.CharacterEvents.Interaction;
 
 using JALTETOR.GameLevelEditor.LevelEditorEvents;
 
-using JALTETOR.TraitSystem.DLC.Universal.GameData;
 
 using UnityEngine.Assertions;
 using CalviZa.Binary;
-using JALTETOR.Managers;
-using JALTETOR.UI.Menu.Feature;
-using JALTETOR.UI.Menu.Feature.DLCCompanion;
 
 namespace JALTETOR
 {

@@ -659,3 +659,13 @@ namespace JALTETOR
         public int CurrentCount;
     }
 }
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Marks the save data struct of a sub goal.
+    /// </summary>
+    public interface ISubGoalSaveData
+    {
+    }
+}

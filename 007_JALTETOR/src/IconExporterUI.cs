@@ -9,7 +9,6 @@ using TMPro;
 using UnityEngine.InputSystem;
 using Unity.Entities;
 using System.IO;
-using MetamapWater;
 using UnityEngine.Rendering;
 using UnityEngine.Rendering.Universal;
 using UnityEngine.Networking;

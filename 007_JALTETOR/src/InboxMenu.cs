@@ -4,7 +4,7 @@ using FMODUnity;
 using TMPro;
 using JALTETOR.UI;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Core.Utils;

@@ -1,8 +1,7 @@
 using FMODUnity;
-using JALTETOR.MetaGame;
 using JALTETOR.UI;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.Utils;
 using BELLENO.DLC;
 using UnityEngine;

@@ -1,6 +1,5 @@
 using System;
 using TMPro;
-using JALTETOR.MetaGame;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using TMPro;
-using JALTETOR.MetaGame;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,4 +1,4 @@
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.InputSystem;

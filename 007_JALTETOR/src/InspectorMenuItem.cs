@@ -9,7 +9,6 @@ using BELLENO.Core.UI.Behaviours;
 using BELLENO.Core.Addressables;
 using JALTETOR.BuildEvents.Build.GameItem;
 using UnityEngine.AddressableAssets;
-using Core.UI;
 using TMPro;
 
 namespace JALTETOR

@@ -1,4 +1,3 @@
-using ScriptableObjects.Entities;
 using JALTETOR.CampusEvents;
 using BELLENO.Core.Entities;
 using BELLENO.Core.UI;

@@ -1,4 +1,3 @@
-using ScriptableObjects.Entities;
 using BELLENO.Core.Entities;
 using BELLENO.Core.UI;
 using UnityEngine;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Events;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.UI;

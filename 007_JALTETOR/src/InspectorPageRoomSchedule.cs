@@ -1,7 +1,7 @@
 using BELLENO.Core.Entities;
 using BELLENO.Core.Events;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using Unity.Entities;
 using UnityEngine;
 

@@ -5,7 +5,7 @@ using BELLENO.Core.Events;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Modio;
 using BELLENO.Core.Onboarding;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.UI.LayoutGroup;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -2,7 +2,7 @@ using BELLENO.Core;
 using BELLENO.Core.Audio;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.Utils.LinkedListDictionary;
 
 namespace JALTETOR;

@@ -1,14 +1,7 @@
 using System;
 using System.Linq;
-using JALTETOR.Backgrounds;
 using JALTETOR.CharacterEvents.Student;
-using JALTETOR.CharacterEvents.Teachers;
-using JALTETOR.DLC;
-using JALTETOR.DLC.Data;
-using JALTETOR.DLC.Interactables;
-using JALTETOR.TrackingData;
 using JALTETOR.UI;
-using JALTETOR.WorkBreakFridge;
 using BELLENO.Core;
 using BELLENO.Core.Characters;
 using BELLENO.Core.Entities;

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using JALTETOR.UI;
-using JALTETOR.DLC.Interactables;
 using BELLENO.Core;
 using BELLENO.Core.UI;
 using BELLENO.Core.Characters;

@@ -1,6 +1,3 @@
-using JALTETOR.DLC;
-using JALTETOR.DLC.Data;
-using JALTETOR.DLC.Interactables;
 using JALTETOR.UI;
 using BELLENO.Core;
 using BELLENO.Core.Characters;

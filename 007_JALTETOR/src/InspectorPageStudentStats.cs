@@ -1,13 +1,9 @@
 using System;
-using JALTETOR.DLC;
-using JALTETOR.DLC.Data;
-using JALTETOR.DLC.TrackingData;
-using JALTETOR.TrackingData;
 using JALTETOR.UI;
 using BELLENO.Core;
 using BELLENO.Core.Characters;
 using BELLENO.Core.Data;
-using BELLENO.Core.DLC;
+using static BELLENO.Core.DLC;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Style;

@@ -1,7 +1,5 @@
 #nullable enable
 using System;
-using Assets.Scripts.Book;
-using Assets.Scripts.Inventory;
 using TMPro;
 using JALTETOR;
 using BELLENO.Core;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using JALTETOR.Save;
-using JALTETOR.SerializableScriptableObject;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.Analytics;

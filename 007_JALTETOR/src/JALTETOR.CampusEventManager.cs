@@ -1,14 +1,6 @@
 using System.Collections.Generic;
-using JALTETOR.Analytics;
 using JALTETOR.BuildEvents.Build.Room;
-using JALTETOR.Calendar;
-using JALTETOR.Characters;
-using JALTETOR.GameInstance;
 using JALTETOR.Save;
-using JALTETOR.Scene_Router;
-using JALTETOR.Serialisation;
-using JALTETOR.ServerSendPackets;
-using JALTETOR.Story;
 using BELLENO.Core;
 using BELLENO.Core.Economy;
 using BELLENO.Core.GOOSE;

@@ -1,6 +1,6 @@
 using Il2CppDummyDll;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using Unity.Collections;
 using Unity.Entities;
 using UnityEngine;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Il2CppDummyDll;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using Unity.Collections;
 using Unity.Entities;
 using UnityEngine;

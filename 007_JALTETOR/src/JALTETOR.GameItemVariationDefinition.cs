@@ -1,5 +1,4 @@
 using System;
-using GWC.Enumerations;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
 using UnityEngine;

@@ -1,15 +1,12 @@
 using System;
 using System.CodeDom.Compiler;
 using System.Runtime.CompilerServices;
-using Core.DLC.Runtime;
 using JALTETOR;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Platform;
-using BELLENO.Core.Platform.Standalone.Steamworks;
+using static BELLENO.Core.Platform;
 using I2.Loc;
-using modio.UI;
 using MessagePack;
 using TMPro;
 using Unity.Collections;

@@ -7,14 +7,9 @@ using JALTETOR.BuildEvents.Build.GameItem;
 using JALTETOR.BuildEvents.Build.Room;
 using JALTETOR.BuildEvents.Cursor;
 using JALTETOR.CampusEvents;
-using JALTETOR.DirectoryMapping;
-using JALTETOR.I2;
-using JALTETOR.Reachability;
-using JALTETOR.TextStructures;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Navigation;
-using BELLENO.Core.Platform.InputSystem;
 using UnityEngine;
 
 namespace JALTETOR

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using I2.Loc;
-using JALTETOR.GameSystem.Rendering;
-using JALTETOR.Popups;
 using BELLENO.Core;
 using BELLENO.Core.Utils;
 using UnityEngine;

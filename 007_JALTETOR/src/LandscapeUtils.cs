@@ -10,8 +10,7 @@ using Unity.Burst;
 using BELLENO.Core.Grid;
 using BELLENO.Core.Rendering;
 using BELLENO.Core.Streaming;
-using AppleStrategy.Constants;
-using BELLENO.Core.DLC;
+using static BELLENO.Core.DLC;
 
 namespace JALTETOR
 {

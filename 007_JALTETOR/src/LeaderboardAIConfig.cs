@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Registry;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.PlatformUtils;
+using static BELLENO.Core.PlatformUtils;
 using BELLENO.Core.UI;
 using UnityEngine;
 

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.PlatformUtils;
+using static BELLENO.Core.PlatformUtils;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;
 using BELLENO.Core.UI.ScrollView;

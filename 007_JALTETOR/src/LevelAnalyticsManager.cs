@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using JALTETOR.CampusEvents;
-using JALTETOR.Utility;
 using BELLENO.Core.Analytics;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.Quirks;
 using BELLENO.Core.Utils;
 using BELLENO.Game.Platform;
-using TE;
-using JALTETOR.Characters;
-using JALTETOR.ChallengeMode;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,6 +1,3 @@
-using GameData.LevelContext;
-using MenuFramework;
-using MenuFramework.Components;
 using BELLENO.Core.Audio;
 using BELLENO.Core.Environment;
 using BELLENO.Core.Localisation;

@@ -7,7 +7,7 @@ using BELLENO.Core.Debugging;
 using BELLENO.Core.General;
 using BELLENO.Core.General.Scenes;
 using BELLENO.Core.General.UGC;
-using BELLENO.Core.Platform;
+using static BELLENO.Core.Platform;
 using BELLENO.Core.Timeline;
 using BELLENO.Core.VersionNumbering;
 using BELLENO.Last.SDK.Core.Sharecode;
@@ -17,8 +17,6 @@ using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.ResourceManagement.ResourceProviders;
 using UnityEngine.SceneManagement;
 using UnityEngine.InputSystem;
-using JALTETOR.Meta.Shared.Level;
-using JALTETOR.Meta.Shared.Timeline;
 
 namespace JALTETOR
 {

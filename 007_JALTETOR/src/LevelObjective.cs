@@ -16,10 +16,6 @@ using JALTETOR.ObjectiveEvents;
 using BELLENO.Core.Settings;
 using Debug = UnityEngine.Debug;
 using JALTETOR;
-using JALTETOR.ExplosionEvent.Level.Control;
-using JALTETOR.ExplosionEvent.Level.Control.Options;
-using JALTETOR.ExplosionEvent.Utilities;
-using JALTETOR.SpecialFormations.LevelControl;
 using UnityEngine.PlayerLoop;
 using UnityEngine.Video;
 

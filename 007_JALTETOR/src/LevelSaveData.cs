@@ -1,16 +1,8 @@
 using System;
 using System.Collections.Generic;
 using CalviZa;
-using MetamapWater;
-using PlayFab;
 using JALTETOR.DigSites;
-using JALTETOR.ID;
-using JALTETOR.Importer;
-using JALTETOR.JobApplication;
-using JALTETOR.RoomVisuals;
 using JALTETOR.Save;
-using JALTETOR.Save.Converters;
-using JALTETOR.Weather;
 using BELLENO.Core.Administration;
 using BELLENO.Core.GOOSE;
 using BELLENO.Time;

@@ -10,8 +10,6 @@ using UnityEngine.Rendering.Universal;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.Serialization;
 using UnityEngine.Rendering;
-using JALTETOR.Pipeline.RenderInjection;
-using JALTETOR.Pipeline.UniversalPipeline.PostProcessing.LightingFunction;
 using BELLENO.Core.Utils;
 
 namespace JALTETOR

@@ -149,7 +149,7 @@ namespace BELLENO.Core.GOOSE
                     Debug.LogError(
                         $"[GOOSE:{context.DebugName}][state:{state.GetType().Name}] has at least one " +
                         $"invalid task of Decorator type {GetType()}. Create a decorator named {GetType()} in the task search paths. This " +
-                        $"node will be rendered invalid and will not execute properly, instead it will aways return the status {TaskStatus.INACTIVE}.");
+                        $"node will be rendered invalid and will not execute properly, instead it will aways return the status {TaskStatus.Pending}.");
                     // Validation continues past a null child so that every bad entry under this
                     // decorator is reported in one pass.
                     continue;

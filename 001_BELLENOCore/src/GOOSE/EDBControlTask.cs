@@ -64,7 +64,7 @@ namespace BELLENO.Core.GOOSE
         public void Reset(DynamicBuffer<EDBControlTask> controls)
         {
             // Update control variables
-            Status               = TaskStatus.INACTIVE;
+            Status               = TaskStatus.Pending;
             // Setting FirstFrame lets the next update treat the task as freshly started; the
             // controls buffer is not touched here, so the caller must write this copy back into
             // its slot.

@@ -273,7 +273,7 @@ namespace BELLENO.Core.GOOSE
                          && parent.IdxInGraph != task.IdxInGraph)
                             continue;
                         // Each entry is a struct copy, so it must be written back to take effect.
-                        task.Status     = TaskStatus.INACTIVE;
+                        task.Status     = TaskStatus.Pending;
                         controls[nodeIndex] = task;
                     }
 
@@ -361,7 +361,7 @@ namespace BELLENO.Core.GOOSE
         public bool IsRunning()
         {
             // This reads the definition's root status, not the per-entity control buffer.
-            return Definition.RootBreadthFirst.Status == TaskStatus.RUNNING;
+            return Definition.RootBreadthFirst.Status == TaskStatus.Ticking;
         }
 
         /// <summary>

@@ -110,7 +110,7 @@ namespace BELLENO.Core.Rendering
 		{
 			var newMaterial = new Material(Shader.Find(BELLENOLitMaterialHelper.ShaderName));
 
-			float? alphaCutoff = modMaterialStruct.AlphaCutoff;
+			float? alphaCutoff = modMaterialStruct.AlphaCutout;
 
 			// When the data gives no cut-off, the keyword and cut-off value keep whatever the
 			// shader defaults to.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using CalviZa.Formatters;
+using CalviZa.Formatters.RuntimeTyped;
 using CalviZa.Internal;
 
 namespace CalviZa.Resolvers;
@@ -13,6 +14,10 @@ public sealed class RuntimeTypedResolver : IFormatterResolver
     private static readonly List<IRuntimeTypedFormatter> AvailableRuntimeTypedFormatters = new()
     {
         // This is where we register the available runtime-typed formatters.
+        new EnumRuntimeTypedFormatter(), new ArrayRuntimeTypedFormatter(), new Array2DRuntimeTypedFormatter(),
+        new NullableRuntimeTypedFormatter(), new KeyValuePairRuntimeTypedFormatter(), new ListRuntimeTypedFormatter(),
+        new StackRuntimeTypedFormatter(), new DictionaryRuntimeTypedFormatter(), new TypeRuntimeTypedFormatter(),
+        new WeakReferenceRuntimeTypedFormatter(), new ReflectedRuntimeTypedFormatter(), new EnumerableRuntimeTypedFormatter(),
     };
 
     private readonly Dictionary<Type, IObjectFormatter> _objectFormatterCache = new();

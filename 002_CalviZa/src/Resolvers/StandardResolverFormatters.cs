@@ -6,9 +6,9 @@ using CalviZa.Formatters.RuntimeTyped;
 namespace CalviZa.Resolvers;
 
 /// <summary>
-/// The standard table: primitives and strings, the builtin Unity value types, generic collections,
-/// then the runtime-typed formatters in order, and last the reflected formatter for any other type.
-/// Runtime-typed formatters are handed out wrapped for the type, so they serve the typed api too.
+/// The standard table: primitives and strings, the builtin Unity value types, then the runtime-typed
+/// formatters, and last the reflected formatter for any other type. Runtime-typed formatters are
+/// handed out wrapped for the type, so they serve the typed api too.
 /// </summary>
 public static class StandardResolverFormatters
 {
@@ -24,25 +24,14 @@ public static class StandardResolverFormatters
         { typeof(string), StringFormatter.Instance },
     };
 
-    private static readonly IRuntimeTypedFormatter[] RuntimeTypedFormatters =
-    {
-        new EnumRuntimeTypedFormatter(), new ArrayRuntimeTypedFormatter(), new Array2DRuntimeTypedFormatter(),
-        new TypeRuntimeTypedFormatter(), new WeakReferenceRuntimeTypedFormatter(), new DictionaryRuntimeTypedFormatter(),
-        new EnumerableRuntimeTypedFormatter(),
-    };
-
     private static readonly IRuntimeTypedFormatter Reflected = new ReflectedRuntimeTypedFormatter();
 
     public static IObjectFormatter GetObjectFormatter(Type type)
     {
         if (Primitives.TryGetValue(type, out var formatter)) return formatter;
-        formatter = BuiltinResolverFormatters.GetObjectFormatter(type) ?? DynamicGenericResolverFormatters.GetObjectFormatter(type);
-        if (formatter != null) return formatter;
-        foreach (var runtimeTypedFormatter in RuntimeTypedFormatters)
-        {
-            if (runtimeTypedFormatter.CanFormat(type)) return ForType(type, runtimeTypedFormatter);
-        }
-        return ForType(type, Reflected);
+        return BuiltinResolverFormatters.GetObjectFormatter(type)
+            ?? RuntimeTypedResolver.Instance.GetObjectFormatter(type)
+            ?? ForType(type, Reflected);
     }
 
     /// <summary>

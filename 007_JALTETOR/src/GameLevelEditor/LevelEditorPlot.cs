@@ -1,25 +1,6 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using MetaMap;
-using MetaMap.World;
-using MetaMap.Game;
-using MetaMap.Contest;
-using HorizonClient.Game;
-using PFRUMC.Graphics;
-using PFRUMC.Game;
-using PFRUMC.Game.Pool;
-using PFRUMC.DataModel;
-using PFRUMC.DataFlow;
-using PFRUMC.Data;
-using HorizonClient.Config;
-using HorizonClient.Vehicles;
-using HorizonClient.UI.Popup;
-using HorizonClient.Main;
-using HorizonClient.Loading;
-using HorizonClient.Avatars;
-using HorizonClient;
-using ProtoIL2CPP;
 
 namespace JALTETOR.GameLevelEditor
 {

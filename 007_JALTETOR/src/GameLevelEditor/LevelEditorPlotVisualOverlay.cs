@@ -1,4 +1,3 @@
-using Core.Logging;
 using UnityEngine;
 using UnityEngine.Rendering;
 

@@ -1,5 +1,3 @@
-using Core.Logging;
-using Core.Platform;
 using UnityEngine;
 
 namespace JALTETOR.GameLevelEditor

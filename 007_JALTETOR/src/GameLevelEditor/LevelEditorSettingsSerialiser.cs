@@ -6,7 +6,6 @@ using BELLENO.UI;
 using BELLENO.UI.Menus;
 using System.Linq;
 using BELLENO.Game.Design;
-using JALTETOR.GameCreation.Units;
 using BELLENO.Core.GameLevelEditor.BrushTypes;
 
 using System;

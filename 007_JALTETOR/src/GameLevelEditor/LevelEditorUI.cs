@@ -9,8 +9,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 using I2.Loc;
-using Assets.Scripts.Core;
-using JALTETOR.GameAudio;
 
 namespace JALTETOR.GameLevelEditor
 {

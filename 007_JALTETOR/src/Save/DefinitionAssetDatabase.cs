@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BELLENO.Core;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Save;
 using UnityEngine;
 using System.Runtime.InteropServices;
 using BELLENO.Core.Utils;

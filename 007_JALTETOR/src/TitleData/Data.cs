@@ -1,4 +1,4 @@
-using SeasonalContentManager;
+using static JALTETOR.SeasonalContentManager;
 
 namespace JALTETOR.TitleData;
 

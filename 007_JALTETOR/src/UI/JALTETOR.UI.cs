@@ -1,10 +1,8 @@
 using System.Runtime.CompilerServices;
 using GalmeVo;
 using Il2CppDummyDll;
-using JALTETOR.Team;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Platform.SaveData;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 

@@ -64,7 +64,34 @@ namespace Unity.Collections
             return false;
         }
 
-        public IEnumerable<TValue> GetValuesForKey(TKey key) => Map.TryGetValue(key, out var values) ? values.ToArray() : Array.Empty<TValue>();
+        public Enumerator GetValuesForKey(TKey key) => new Enumerator(Map.TryGetValue(key, out var values) ? values.ToArray() : Array.Empty<TValue>());
+
+        /// <summary>The values of one key, as they were when GetValuesForKey was called.</summary>
+        public struct Enumerator : IEnumerator<TValue>
+        {
+            readonly TValue[] m_Values;
+            int m_Index;
+
+            internal Enumerator(TValue[] values)
+            {
+                m_Values = values;
+                m_Index = -1;
+            }
+
+            public TValue Current => m_Values[m_Index];
+
+            object System.Collections.IEnumerator.Current => Current;
+
+            public bool MoveNext() => ++m_Index < m_Values.Length;
+
+            public void Reset() => m_Index = -1;
+
+            public void Dispose()
+            {
+            }
+
+            public Enumerator GetEnumerator() => this;
+        }
 
         public void Clear() => Map.Clear();
 

@@ -121,9 +121,9 @@ namespace Unity.Entities
             return query;
         }
 
-        protected internal EntityQuery GetEntityQuery(params ComponentType[] componentTypes) => Register(EntityManager.CreateEntityQuery(componentTypes));
+        public EntityQuery GetEntityQuery(params ComponentType[] componentTypes) => Register(EntityManager.CreateEntityQuery(componentTypes));
 
-        protected internal EntityQuery GetEntityQuery(params EntityQueryDesc[] queryDesc) => Register(EntityManager.CreateEntityQuery(queryDesc));
+        public EntityQuery GetEntityQuery(params EntityQueryDesc[] queryDesc) => Register(EntityManager.CreateEntityQuery(queryDesc));
 
         /// <summary>Keeps a query that Entities.ForEach builds anew on each update, once per distinct set of types.</summary>
         internal void RegisterQuery(EntityQuery query)

@@ -7,7 +7,7 @@ using System.Reflection;
 namespace Unity.Entities
 {
     /// <summary>A system that updates the systems put in it, in sorted order.</summary>
-    public class ComponentSystemGroup : SystemBase
+    public abstract class ComponentSystemGroup : SystemBase
     {
         readonly List<ComponentSystemBase> m_Systems = new List<ComponentSystemBase>();
 

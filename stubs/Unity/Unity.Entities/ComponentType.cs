@@ -23,6 +23,7 @@ namespace Unity.Entities
 
         public static ComponentType ReadWrite<T>() => new ComponentType(typeof(T));
         public static ComponentType ReadWrite(Type type) => new ComponentType(type);
+        public static ComponentType CreateReadWrite<T>() => ReadWrite<T>();
         public static ComponentType ReadOnly<T>() => new ComponentType(typeof(T), AccessMode.ReadOnly);
         public static ComponentType ReadOnly(Type type) => new ComponentType(type, AccessMode.ReadOnly);
         public static ComponentType Exclude<T>() => new ComponentType(typeof(T), AccessMode.Exclude);

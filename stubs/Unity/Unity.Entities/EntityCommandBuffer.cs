@@ -125,6 +125,8 @@ namespace Unity.Entities
 
         public void RemoveComponent(Entity e, ComponentType componentType) => Record((em, created) => em.RemoveComponent(Resolve(e, created), componentType));
 
+        public void RemoveComponent(Entity e, ComponentTypes types) => Record((em, created) => em.RemoveComponent(Resolve(e, created), types));
+
         public void RemoveComponentForEntityQuery<T>(EntityQuery query) => Record((em, created) => em.RemoveComponent<T>(query));
 
         public void AddSharedComponent<T>(Entity e, T component) where T : struct, ISharedComponentData => Record((em, created) => em.AddSharedComponentData(Resolve(e, created), component));

@@ -146,6 +146,12 @@ namespace Unity.Entities
 
         public bool RemoveComponent(Entity entity, ComponentType componentType) => Store.Remove(entity, componentType.GetManagedType());
 
+        public void RemoveComponent(Entity entity, ComponentTypes types)
+        {
+            for (int i = 0; i < types.Length; i++)
+                Store.Remove(entity, types.GetComponentType(i).GetManagedType());
+        }
+
         public void RemoveComponent<T>(EntityQuery entityQuery)
         {
             foreach (var entity in entityQuery.Entities())
@@ -167,6 +173,29 @@ namespace Unity.Entities
         public T GetComponentData<T>(Entity entity) => Store.GetData<T>(entity);
 
         public void SetComponentData<T>(Entity entity, T componentData) => Store.SetData(entity, componentData);
+
+        public bool TryGetComponentData<T>(Entity entity, out T componentData)
+        {
+            bool has = Exists(entity) && Store.Has(entity, typeof(T));
+            componentData = has ? Store.GetData<T>(entity) : default;
+            return has;
+        }
+
+        /// <summary>The managed objects attached to entities (AddComponentObject).</summary>
+        public ManagedObjectAccess ManagedTransformAccessStore => new ManagedObjectAccess(Store);
+
+        public readonly struct ManagedObjectAccess
+        {
+            readonly EntityStore m_Store;
+
+            internal ManagedObjectAccess(EntityStore store)
+            {
+                m_Store = store;
+            }
+
+            /// <summary>The entity's object of type T, or null when the entity has none.</summary>
+            public T Get<T>(Entity entity) where T : class => m_Store.Has(entity, typeof(T)) ? m_Store.GetData<T>(entity) : null;
+        }
 
         public T GetComponentObject<T>(Entity entity) => Store.GetData<T>(entity);
 

@@ -17,6 +17,11 @@ namespace Unity.Entities
         internal EntityQueryOptions Options;
         readonly Dictionary<Type, object> m_SharedFilters = new Dictionary<Type, object>();
 
+        /// <summary>A query over no world, as a default query is.</summary>
+        public EntityQuery()
+        {
+        }
+
         internal EntityQuery(EntityStore store)
         {
             Store = store;
@@ -136,7 +141,7 @@ namespace Unity.Entities
             foreach (var entity in Entities())
             {
                 var slot = Store.Get(entity);
-                string key = string.Join(",", slot.Components.Keys.Select(TypeManager.GetTypeIndex).OrderBy(i => i));
+                string key = string.Join(",", slot.Components.Keys.Select(t => TypeManager.GetTypeIndex(t).Value).OrderBy(i => i));
                 if (!byKey.TryGetValue(key, out var list))
                 {
                     byKey.Add(key, list = new List<Entity>());

@@ -10,9 +10,9 @@ namespace Unity.Entities
         static readonly List<Type> s_Types = new List<Type> { null };
         static readonly Dictionary<Type, int> s_Indices = new Dictionary<Type, int>();
 
-        public static int GetTypeIndex<T>() => GetTypeIndex(typeof(T));
+        public static TypeIndex GetTypeIndex<T>() => GetTypeIndex(typeof(T));
 
-        public static int GetTypeIndex(Type type)
+        public static TypeIndex GetTypeIndex(Type type)
         {
             lock (s_Types)
             {
@@ -48,6 +48,9 @@ namespace Unity.Entities
             public Type Type { get; }
             public bool IsZeroSized => Type != null && Type.IsValueType && Type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Length == 0;
             public string DebugTypeName => Type?.FullName;
+
+            /// <summary>The size in bytes of a value of the type (0 for a reference type).</summary>
+            public int TypeSize => Type == null || !Type.IsValueType ? 0 : (int)typeof(System.Runtime.CompilerServices.Unsafe).GetMethod(nameof(System.Runtime.CompilerServices.Unsafe.SizeOf)).MakeGenericMethod(Type).Invoke(null, null);
         }
     }
 }

@@ -57,12 +57,8 @@ namespace Unity.Entities
 
         public ComponentSystemBase GetExistingSystem(Type type)
         {
-            if (m_SystemLookup.TryGetValue(type, out var system))
-                return system;
-            foreach (var candidate in m_Systems)
-                if (type.IsInstanceOfType(candidate))
-                    return candidate;
-            return null;
+            m_SystemLookup.TryGetValue(type, out var system);
+            return system;
         }
 
         public T GetExistingSystemManaged<T>() where T : ComponentSystemBase => GetExistingSystem<T>();

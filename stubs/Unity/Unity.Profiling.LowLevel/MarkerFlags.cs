@@ -7,6 +7,7 @@ namespace Unity.Profiling.LowLevel
     public enum MarkerFlags : ushort
     {
         Default = 0,
+        None = 0,
         Script = 2,
         ScriptInvoke = 32,
         ScriptDeepProfiler = 64,

@@ -18,6 +18,14 @@ namespace UnityEngine.EventSystems
 
         protected virtual void OnRectTransformDimensionsChange() { }
 
+        protected virtual void OnTransformParentChanged() { }
+
+        protected virtual void OnCanvasGroupChanged() { }
+
+        protected virtual void OnCanvasHierarchyChanged() { }
+
+        protected virtual void OnDidApplyAnimationProperties() { }
+
         public virtual bool IsActive() => isActiveAndEnabled;
     }
 }

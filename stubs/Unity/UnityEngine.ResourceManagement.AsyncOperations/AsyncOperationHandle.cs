@@ -90,8 +90,14 @@ namespace UnityEngine.ResourceManagement.AsyncOperations
         public override int GetHashCode() => _operation == null ? 0 : _operation.GetHashCode() * 17 + _version;
     }
 
+    /// <summary>Lets a boxed typed handle be read as the untyped handle of the same operation.</summary>
+    internal interface ITypedHandle
+    {
+        AsyncOperationHandle Untyped { get; }
+    }
+
     /// <summary>A typed handle to a load; see AsyncOperationHandle.</summary>
-    public struct AsyncOperationHandle<TObject> : IEquatable<AsyncOperationHandle<TObject>>
+    public struct AsyncOperationHandle<TObject> : IEquatable<AsyncOperationHandle<TObject>>, ITypedHandle
     {
         private readonly AsyncOperationBase<TObject> _operation;
         private readonly int _version;
@@ -154,6 +160,8 @@ namespace UnityEngine.ResourceManagement.AsyncOperations
 
         /// <summary>Names the operation in logs and errors.</summary>
         public void SetDebugName(string name) => Operation.DebugNameOverride = name;
+
+        AsyncOperationHandle ITypedHandle.Untyped => this;
 
         public static implicit operator AsyncOperationHandle(AsyncOperationHandle<TObject> handle) => new AsyncOperationHandle(handle._operation, handle._version);
 

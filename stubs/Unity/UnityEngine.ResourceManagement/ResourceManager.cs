@@ -1,6 +1,7 @@
 // Stand-in for UnityEngine.ResourceManagement.ResourceManager, not the real one: only the members this project calls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.ResourceManagement.AsyncOperations;
 
 namespace UnityEngine.ResourceManagement
@@ -16,13 +17,26 @@ namespace UnityEngine.ResourceManagement
         }
 
         /// <summary>
+        /// One operation over loads that the project passes boxed (typed handles or not); its result
+        /// is the loaded assets, in order.
+        /// </summary>
+        public AsyncOperationHandle<IList<Object>> CreateGenericGroupOperation(IEnumerable<object> operations, bool releaseDependenciesOnFailure)
+        {
+            List<AsyncOperationHandle> handles = operations.Select(o => o is ITypedHandle typed ? typed.Untyped : (AsyncOperationHandle)o).ToList();
+            return Group<IList<Object>>(handles, releaseDependenciesOnFailure, () => handles.Select(h => h.IsValid() ? h.Result as Object : null).ToList());
+        }
+
+        public AsyncOperationHandle<IList<AsyncOperationHandle>> CreateGenericGroupOperation(List<AsyncOperationHandle> operations, bool releaseDependenciesOnFailure = false) =>
+            Group<IList<AsyncOperationHandle>>(operations, releaseDependenciesOnFailure, () => operations);
+
+        /// <summary>
         /// One operation over several: it succeeds when all of them did. It holds a reference to each
         /// and lets them go when it is released; with releaseDependenciesOnFailure, a failed group
         /// lets them go at once.
         /// </summary>
-        public AsyncOperationHandle<IList<AsyncOperationHandle>> CreateGenericGroupOperation(List<AsyncOperationHandle> operations, bool releaseDependenciesOnFailure = false)
+        private static AsyncOperationHandle<TResult> Group<TResult>(List<AsyncOperationHandle> operations, bool releaseDependenciesOnFailure, Func<TResult> result)
         {
-            CompletedOperation<IList<AsyncOperationHandle>> group = new CompletedOperation<IList<AsyncOperationHandle>>("GroupOperation");
+            CompletedOperation<TResult> group = new CompletedOperation<TResult>("GroupOperation");
             List<AsyncOperationHandle> held = new List<AsyncOperationHandle>();
             string error = null;
             foreach (AsyncOperationHandle handle in operations)
@@ -41,7 +55,7 @@ namespace UnityEngine.ResourceManagement
                     if (handle.IsValid())
                         handle.Release();
             };
-            group.Complete(operations, error == null, error);
+            group.Complete(result(), error == null, error);
             if (error != null && releaseDependenciesOnFailure)
             {
                 foreach (AsyncOperationHandle handle in held)

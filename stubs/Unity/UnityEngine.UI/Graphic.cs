@@ -10,6 +10,9 @@ namespace UnityEngine.UI
 
         public virtual Material material { get; set; }
 
+        /// <summary>The material the graphic would be drawn with.</summary>
+        public virtual Material materialForRendering => material;
+
         public bool raycastTarget { get; set; } = true;
 
         public RectTransform rectTransform => transform as RectTransform;

@@ -20,5 +20,6 @@ namespace UnityEngine
         public bool useColorTemperature { get; set; }
         public int renderingLayerMask { get; set; } = 1;
         public Texture cookie { get; set; }
+    public LightmapBakeType lightmapBakeType { get; set; } = LightmapBakeType.Realtime;
     }
 }

@@ -46,11 +46,24 @@ namespace UnityEngine
             }
         }
 
-        public void EnableKeyword(string keyword) => m_Keywords.Add(keyword);
+        public MaterialGlobalIlluminationFlags globalIlluminationFlags { get; set; } = MaterialGlobalIlluminationFlags.EmissiveIsBlack;
+
+    public void SetKeyword(in UnityEngine.Rendering.LocalKeyword keyword, bool value)
+    {
+        if (value) m_Keywords.Add(keyword.name);
+        else m_Keywords.Remove(keyword.name);
+    }
+
+    public bool IsKeywordEnabled(in UnityEngine.Rendering.LocalKeyword keyword) => m_Keywords.Contains(keyword.name);
+
+    public void EnableKeyword(string keyword) => m_Keywords.Add(keyword);
         public void DisableKeyword(string keyword) => m_Keywords.Remove(keyword);
         public bool IsKeywordEnabled(string keyword) => m_Keywords.Contains(keyword);
 
-        public bool HasProperty(string name) => m_Values.ContainsKey(Shader.PropertyToID(name));
+        public bool HasFloat(string name) => m_Values.TryGetValue(Shader.PropertyToID(name), out object v) && v is float;
+    public bool HasFloat(int nameID) => m_Values.TryGetValue(nameID, out object v) && v is float;
+
+    public bool HasProperty(string name) => m_Values.ContainsKey(Shader.PropertyToID(name));
         public bool HasProperty(int nameID) => m_Values.ContainsKey(nameID);
 
         private T Get<T>(int id, T fallback) => m_Values.TryGetValue(id, out object v) && v is T t ? t : fallback;

@@ -1,6 +1,8 @@
 // Stand-in for the Unity engine's UnityEngine.Mesh, not the real one: only the members this project calls.
 using System;
 using System.Collections.Generic;
+using System.Runtime.InteropServices;
+using Unity.Collections;
 using UnityEngine.Rendering;
 
 namespace UnityEngine
@@ -222,5 +224,220 @@ namespace UnityEngine
             if (m_SubMeshes.Count == 0) m_SubMeshes.Add(new int[0]);
             RecalculateBounds();
         }
+
+        /// <summary>Writable mesh data for jobs: vertex streams and indices kept as arrays until applied to a Mesh.</summary>
+        public struct MeshDataArray : IDisposable
+        {
+            private readonly MeshData[] m_Data;
+    
+            internal MeshDataArray(int count)
+            {
+                m_Data = new MeshData[count];
+                for (int i = 0; i < count; i++) m_Data[i] = new MeshData(new MeshDataStore());
+            }
+    
+            public int Length => m_Data.Length;
+            public MeshData this[int index] => m_Data[index];
+    
+            public void Dispose()
+            {
+            }
+        }
+    
+        internal sealed class MeshDataStore
+        {
+            public int VertexCount;
+            public VertexAttributeDescriptor[] Attributes = new VertexAttributeDescriptor[0];
+            public readonly Dictionary<int, Func<byte[]>> Streams = new Dictionary<int, Func<byte[]>>();
+            public readonly Dictionary<int, object> StreamArrays = new Dictionary<int, object>();
+            public int IndexCount;
+            public IndexFormat IndexFormat;
+            public Func<int[]> Indices;
+            public object IndexArray;
+            public readonly List<SubMeshDescriptor> SubMeshes = new List<SubMeshDescriptor>();
+        }
+    
+        public struct MeshData
+        {
+            private readonly MeshDataStore m_Store;
+    
+            internal MeshData(MeshDataStore store)
+            {
+                m_Store = store;
+            }
+    
+            internal MeshDataStore Store => m_Store;
+    
+            public int vertexCount => m_Store.VertexCount;
+    
+            public int subMeshCount
+            {
+                get => m_Store.SubMeshes.Count;
+                set
+                {
+                    while (m_Store.SubMeshes.Count < value) m_Store.SubMeshes.Add(new SubMeshDescriptor());
+                    while (m_Store.SubMeshes.Count > value) m_Store.SubMeshes.RemoveAt(m_Store.SubMeshes.Count - 1);
+                }
+            }
+    
+            public void SetVertexBufferParams(int vertexCount, params VertexAttributeDescriptor[] attributes)
+            {
+                m_Store.VertexCount = vertexCount;
+                m_Store.Attributes = (VertexAttributeDescriptor[])attributes.Clone();
+                m_Store.Streams.Clear();
+                m_Store.StreamArrays.Clear();
+            }
+    
+            public void SetIndexBufferParams(int indexCount, IndexFormat format)
+            {
+                m_Store.IndexCount = indexCount;
+                m_Store.IndexFormat = format;
+                m_Store.Indices = null;
+                m_Store.IndexArray = null;
+            }
+    
+            public NativeArray<T> GetVertexData<T>(int stream = 0) where T : struct
+            {
+                if (m_Store.StreamArrays.TryGetValue(stream, out object existing) && existing is NativeArray<T> same) return same;
+                int streamSize = 0;
+                foreach (VertexAttributeDescriptor a in m_Store.Attributes)
+                {
+                    if (a.stream == stream) streamSize += FormatSize(a.format) * a.dimension;
+                }
+                int elementSize = Marshal.SizeOf<T>();
+                int length = elementSize == 0 ? 0 : m_Store.VertexCount * streamSize / elementSize;
+                NativeArray<T> data = new NativeArray<T>(length, Allocator.Persistent);
+                m_Store.StreamArrays[stream] = data;
+                m_Store.Streams[stream] = () => MemoryMarshal.AsBytes(data.ToArray().AsSpan()).ToArray();
+                return data;
+            }
+    
+            public NativeArray<T> GetIndexData<T>() where T : struct
+            {
+                if (m_Store.IndexArray is NativeArray<T> same) return same;
+                int elementSize = Marshal.SizeOf<T>();
+                int indexSize = m_Store.IndexFormat == IndexFormat.UInt16 ? 2 : 4;
+                NativeArray<T> data = new NativeArray<T>(m_Store.IndexCount * indexSize / elementSize, Allocator.Persistent);
+                m_Store.IndexArray = data;
+                bool shortIndices = m_Store.IndexFormat == IndexFormat.UInt16;
+                m_Store.Indices = () =>
+                {
+                    byte[] bytes = MemoryMarshal.AsBytes(data.ToArray().AsSpan()).ToArray();
+                    int[] result = new int[bytes.Length / (shortIndices ? 2 : 4)];
+                    for (int i = 0; i < result.Length; i++) result[i] = shortIndices ? BitConverter.ToUInt16(bytes, i * 2) : BitConverter.ToInt32(bytes, i * 4);
+                    return result;
+                };
+                return data;
+            }
+    
+            public void SetSubMesh(int index, SubMeshDescriptor desc, MeshUpdateFlags flags = MeshUpdateFlags.Default)
+            {
+                if (index >= m_Store.SubMeshes.Count) subMeshCount = index + 1;
+                m_Store.SubMeshes[index] = desc;
+            }
+    
+            public SubMeshDescriptor GetSubMesh(int index) => m_Store.SubMeshes[index];
+    
+            internal static int FormatSize(VertexAttributeFormat format)
+            {
+                switch (format)
+                {
+                    case VertexAttributeFormat.Float32:
+                    case VertexAttributeFormat.UInt32:
+                    case VertexAttributeFormat.SInt32:
+                        return 4;
+                    case VertexAttributeFormat.Float16:
+                    case VertexAttributeFormat.UNorm16:
+                    case VertexAttributeFormat.SNorm16:
+                    case VertexAttributeFormat.UInt16:
+                    case VertexAttributeFormat.SInt16:
+                        return 2;
+                    default:
+                        return 1;
+                }
+            }
+        }
+    
+        public static MeshDataArray AllocateWritableMeshData(int meshCount) => new MeshDataArray(meshCount);
+    
+        public static void ApplyAndDisposeWritableMeshData(MeshDataArray data, Mesh mesh, MeshUpdateFlags flags = MeshUpdateFlags.Default)
+        {
+            mesh.ApplyStreams(data[0].Store);
+            data.Dispose();
+        }
+    
+        public static void ApplyAndDisposeWritableMeshData(MeshDataArray data, Mesh[] meshes, MeshUpdateFlags flags = MeshUpdateFlags.Default)
+        {
+            for (int i = 0; i < meshes.Length; i++) meshes[i].ApplyStreams(data[i].Store);
+            data.Dispose();
+        }
+    
+        /// <summary>Reads positions, normals, colours and first UVs out of the written streams.</summary>
+        internal void ApplyStreams(MeshDataStore store)
+        {
+            int n = store.VertexCount;
+            Vector3[] positions = new Vector3[n];
+            Vector3[] normals = null;
+            Color[] colors = null;
+            Vector2[] uvs = null;
+            Dictionary<int, byte[]> bytes = new Dictionary<int, byte[]>();
+            Dictionary<int, int> strides = new Dictionary<int, int>();
+            foreach (VertexAttributeDescriptor a in store.Attributes)
+            {
+                strides.TryGetValue(a.stream, out int stride);
+                strides[a.stream] = stride + MeshData.FormatSize(a.format) * a.dimension;
+            }
+            Dictionary<int, int> offsets = new Dictionary<int, int>();
+            foreach (VertexAttributeDescriptor a in store.Attributes)
+            {
+                offsets.TryGetValue(a.stream, out int offset);
+                offsets[a.stream] = offset + MeshData.FormatSize(a.format) * a.dimension;
+                if (!store.Streams.TryGetValue(a.stream, out Func<byte[]> read)) continue;
+                if (!bytes.TryGetValue(a.stream, out byte[] data)) bytes[a.stream] = data = read();
+                int stride = strides[a.stream];
+                for (int v = 0; v < n && (v + 1) * stride <= data.Length; v++)
+                {
+                    int at = v * stride + offset;
+                    float Component(int i) => a.format == VertexAttributeFormat.Float32 ? BitConverter.ToSingle(data, at + i * 4)
+                        : a.format == VertexAttributeFormat.UNorm8 ? data[at + i] / 255f : 0f;
+                    switch (a.attribute)
+                    {
+                        case VertexAttribute.Position:
+                            positions[v] = new Vector3(Component(0), a.dimension > 1 ? Component(1) : 0f, a.dimension > 2 ? Component(2) : 0f);
+                            break;
+                        case VertexAttribute.Normal:
+                            (normals ??= new Vector3[n])[v] = new Vector3(Component(0), Component(1), Component(2));
+                            break;
+                        case VertexAttribute.Color:
+                            (colors ??= new Color[n])[v] = new Color(Component(0), Component(1), Component(2), a.dimension > 3 ? Component(3) : 1f);
+                            break;
+                        case VertexAttribute.TexCoord0:
+                            (uvs ??= new Vector2[n])[v] = new Vector2(Component(0), a.dimension > 1 ? Component(1) : 0f);
+                            break;
+                    }
+                }
+            }
+            m_Vertices = positions;
+            m_Normals = normals ?? new Vector3[0];
+            m_Colors = colors ?? new Color[0];
+            m_UV = uvs ?? new Vector2[0];
+            int[] indices = store.Indices != null ? store.Indices() : new int[0];
+            m_SubMeshes.Clear();
+            Bounds total = new Bounds();
+            bool first = true;
+            foreach (SubMeshDescriptor sub in store.SubMeshes)
+            {
+                int count = Math.Max(0, Math.Min(sub.indexCount, indices.Length - sub.indexStart));
+                int[] part = new int[count];
+                for (int i = 0; i < count; i++) part[i] = indices[sub.indexStart + i] + sub.baseVertex;
+                m_SubMeshes.Add(part);
+                if (first) total = sub.bounds;
+                else total.Encapsulate(sub.bounds);
+                first = false;
+            }
+            if (m_SubMeshes.Count == 0) m_SubMeshes.Add(indices);
+            bounds = total;
+        }
+
     }
 }

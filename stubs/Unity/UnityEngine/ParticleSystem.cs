@@ -4,7 +4,61 @@ namespace UnityEngine
     /// <summary>A particle system's play state, held; emits nothing.</summary>
     public sealed class ParticleSystem : Component
     {
-        private bool m_Playing;
+        /// <summary>A value that is constant, or picked between two constants.</summary>
+    public struct MinMaxCurve
+    {
+        public MinMaxCurve(float constant)
+        {
+            mode = ParticleSystemCurveMode.Constant;
+            constantMin = constant;
+            constantMax = constant;
+        }
+
+        public MinMaxCurve(float min, float max)
+        {
+            mode = ParticleSystemCurveMode.TwoConstants;
+            constantMin = min;
+            constantMax = max;
+        }
+
+        public ParticleSystemCurveMode mode { get; set; }
+        public float constantMin { get; set; }
+        public float constantMax { get; set; }
+        public float constant { get => constantMax; set { constantMin = value; constantMax = value; } }
+
+        public static implicit operator MinMaxCurve(float constant) => new MinMaxCurve(constant);
+    }
+
+    /// <summary>The main settings; a view onto its particle system, as in the engine.</summary>
+    public struct MainModule
+    {
+        private readonly ParticleSystem m_System;
+
+        internal MainModule(ParticleSystem system)
+        {
+            m_System = system;
+        }
+
+        public MinMaxCurve startSize { get => m_System.m_StartSize; set => m_System.m_StartSize = value; }
+        public MinMaxCurve startSpeed { get => m_System.m_StartSpeed; set => m_System.m_StartSpeed = value; }
+        public MinMaxCurve startLifetime { get => m_System.m_StartLifetime; set => m_System.m_StartLifetime = value; }
+        public float simulationSpeed { get => m_System.m_SimulationSpeed; set => m_System.m_SimulationSpeed = value; }
+        public float duration { get => m_System.m_Duration; set => m_System.m_Duration = value; }
+        public bool loop { get => m_System.m_Loop; set => m_System.m_Loop = value; }
+    }
+
+    internal MinMaxCurve m_StartSize = 1f;
+    internal MinMaxCurve m_StartSpeed = 5f;
+    internal MinMaxCurve m_StartLifetime = 5f;
+    internal float m_SimulationSpeed = 1f;
+    internal float m_Duration = 5f;
+    internal bool m_Loop = true;
+
+    public MainModule main => new MainModule(this);
+
+    public float playbackSpeed { get => m_SimulationSpeed; set => m_SimulationSpeed = value; }
+
+    private bool m_Playing;
         private bool m_Paused;
 
         public bool isPlaying => m_Playing && !m_Paused;

@@ -22,6 +22,8 @@ namespace UnityEngine
         public int rendererPriority { get; set; }
         public bool allowOcclusionWhenDynamic { get; set; } = true;
         public bool forceRenderingOff { get; set; }
+    public LightProbeUsage lightProbeUsage { get; set; } = LightProbeUsage.BlendProbes;
+    public int lightmapIndex { get; set; } = -1;
         public Bounds localBounds { get; set; }
         public virtual Bounds bounds { get => new Bounds(transform != null ? transform.position : Vector3.zero, Vector3.zero); set { } }
 

@@ -9,7 +9,12 @@ namespace UnityEngine
         public static Object Load(string path) => null;
         public static Object Load(string path, Type systemTypeInstance) => null;
         public static T Load<T>(string path) where T : Object => null;
-        public static Object[] LoadAll(string path) => new Object[0];
+        /// <summary>Every live object of the type, active or not.</summary>
+    public static T[] FindObjectsOfTypeAll<T>() where T : Object => Object.FindObjectsOfType<T>(true);
+
+    public static Object[] FindObjectsOfTypeAll(Type type) => Object.FindObjectsOfType(type, true);
+
+    public static Object[] LoadAll(string path) => new Object[0];
         public static T[] LoadAll<T>(string path) where T : Object => new T[0];
 
         public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));

@@ -40,7 +40,17 @@ namespace UnityEngine
             }
         }
 
-        public static void EnableKeyword(string keyword) => s_GlobalKeywords.Add(keyword);
+        public static UnityEngine.Rendering.GlobalKeyword[] globalKeywords
+    {
+        get
+        {
+            List<UnityEngine.Rendering.GlobalKeyword> all = new List<UnityEngine.Rendering.GlobalKeyword>();
+            foreach (string keyword in s_GlobalKeywords) all.Add(new UnityEngine.Rendering.GlobalKeyword(keyword));
+            return all.ToArray();
+        }
+    }
+
+    public static void EnableKeyword(string keyword) => s_GlobalKeywords.Add(keyword);
         public static void DisableKeyword(string keyword) => s_GlobalKeywords.Remove(keyword);
         public static bool IsKeywordEnabled(string keyword) => s_GlobalKeywords.Contains(keyword);
 

@@ -9,7 +9,10 @@ namespace UnityEngine
         public virtual int width { get; set; }
         public virtual int height { get; set; }
         public FilterMode filterMode { get; set; } = FilterMode.Bilinear;
-        public TextureWrapMode wrapMode { get; set; }
+        public TextureWrapMode wrapMode { get => wrapModeU; set { wrapModeU = value; wrapModeV = value; wrapModeW = value; } }
+    public TextureWrapMode wrapModeU { get; set; }
+    public TextureWrapMode wrapModeV { get; set; }
+    public TextureWrapMode wrapModeW { get; set; }
         public int anisoLevel { get; set; } = 1;
         public float mipMapBias { get; set; }
         public virtual int mipmapCount => 1;

@@ -10,6 +10,8 @@ namespace UnityEngine
         private Color[] m_Pixels;
 
         public TextureFormat format { get; private set; }
+    public int requestedMipmapLevel { get; set; } = -1;
+    public bool streamingMipmaps { get; set; }
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
         {

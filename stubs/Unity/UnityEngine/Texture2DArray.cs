@@ -37,7 +37,15 @@ namespace UnityEngine
 
         public void SetPixels(Color[] colors, int arrayElement) => Array.Copy(colors, m_Layers[arrayElement], Math.Min(colors.Length, m_Layers[arrayElement].Length));
 
-        public void Apply()
+        public void SetPixel(int x, int y, Color color, int arrayElement)
+    {
+        if (x < 0 || y < 0 || x >= width || y >= height) return;
+        m_Layers[arrayElement][y * width + x] = color;
+    }
+
+    public Color GetPixel(int x, int y, int arrayElement) => m_Layers[arrayElement][Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)];
+
+    public void Apply()
         {
         }
 

@@ -7,7 +7,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// <summary>
     /// CalviZa has limited multi-dimensional array support. This class handles 2D arrays.
     /// </summary>
-    public class Array2DRuntimeTypedFormatter : IRuntimeTypedFormatter
+    public class Array2DRuntimeTypedFormatter : IRuntimeTypedFormatter<Array, Array2DRuntimeTypedFormatter>
     {
         /// <summary>
         /// Handles arrays with two dimensions.

@@ -7,7 +7,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// <summary>
     /// Formatter for single-dimensional arrays of unknown "common base" type
     /// </summary>
-    public class ArrayRuntimeTypedFormatter : IRuntimeTypedFormatter
+    public class ArrayRuntimeTypedFormatter : IRuntimeTypedFormatter<Array, ArrayRuntimeTypedFormatter>
     {
         /// <summary>
         /// Handles single-dimensional arrays.

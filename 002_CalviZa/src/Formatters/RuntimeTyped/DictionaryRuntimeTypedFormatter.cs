@@ -8,7 +8,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// Formatter for <see cref="IDictionary"/> implementers that are not known
     /// to implement <see cref="IDictionary{TKey,TValue}"/>
     /// </summary>
-    public class DictionaryRuntimeTypedFormatter : IRuntimeTypedFormatter
+    public class DictionaryRuntimeTypedFormatter : IRuntimeTypedFormatter<IDictionary, DictionaryRuntimeTypedFormatter>
     {
         /// <summary>
         /// Handles types implementing <see cref="IDictionary"/>.

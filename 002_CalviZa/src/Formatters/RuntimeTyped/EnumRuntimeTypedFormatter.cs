@@ -7,7 +7,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// <summary>
     /// Formatter for types that implement <see cref="Enum"/>.
     /// </summary>
-    public class EnumRuntimeTypedFormatter : IRuntimeTypedFormatter
+    public class EnumRuntimeTypedFormatter : IRuntimeTypedFormatter<Enum, EnumRuntimeTypedFormatter>
     {
         /// <summary>
         /// "Jump codes" according to the <see cref="Type.GetTypeCode(System.Type)"/>

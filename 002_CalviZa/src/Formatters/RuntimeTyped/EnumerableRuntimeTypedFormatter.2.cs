@@ -8,7 +8,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// Any other enumerable is written as an array of its elements, and read back into an array of
     /// the stored size or through the collection's Add.
     /// </summary>
-    public partial class EnumerableRuntimeTypedFormatter
+    public partial class EnumerableRuntimeTypedFormatter : IRuntimeTypedFormatter<IEnumerable, EnumerableRuntimeTypedFormatter>
     {
         bool IRuntimeTypedFormatter.CanFormat(Type type) => CanFormat(type);
         bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;

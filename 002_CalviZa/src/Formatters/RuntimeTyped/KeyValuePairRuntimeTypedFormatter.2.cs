@@ -6,7 +6,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// <summary>
     /// A pair is written as a two-element array: key, then value.
     /// </summary>
-    public partial class KeyValuePairRuntimeTypedFormatter
+    public partial class KeyValuePairRuntimeTypedFormatter : IRuntimeTypedFormatter<object, KeyValuePairRuntimeTypedFormatter>
     {
         bool IRuntimeTypedFormatter.CanFormat(Type type) => CanFormat(type);
         bool IObjectFormatter.RequestCycleSupport(Type type) => RequestCycleSupport(type);

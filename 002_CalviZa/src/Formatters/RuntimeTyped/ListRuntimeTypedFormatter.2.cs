@@ -7,7 +7,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// <summary>
     /// A list is written as an array of its elements, each as a value of the element type.
     /// </summary>
-    public partial class ListRuntimeTypedFormatter
+    public partial class ListRuntimeTypedFormatter : IRuntimeTypedFormatter<IList, ListRuntimeTypedFormatter>
     {
         bool IRuntimeTypedFormatter.CanFormat(Type type) => CanFormat(type);
         bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;

@@ -6,7 +6,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// <summary>
     /// A nullable is written as nil or as its underlying value.
     /// </summary>
-    public partial class NullableRuntimeTypedFormatter
+    public partial class NullableRuntimeTypedFormatter : IRuntimeTypedFormatter<object, NullableRuntimeTypedFormatter>
     {
         bool IRuntimeTypedFormatter.CanFormat(Type type) => CanFormat(type);
         bool IObjectFormatter.RequestCycleSupport(Type type) => RequestCycleSupport(type);

@@ -7,7 +7,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// Formats any object by its members: the members that the type's MetaType serialises, as a map
     /// from serialised name to value (Serialiser.SerialiseMaster).
     /// </summary>
-    public partial class ReflectedRuntimeTypedFormatter
+    public partial class ReflectedRuntimeTypedFormatter : IRuntimeTypedFormatter<object, ReflectedRuntimeTypedFormatter>
     {
         bool IRuntimeTypedFormatter.CanFormat(Type type) => CanFormat(type) || type.IsDefined(typeof(SerialisedObjectAttribute), true);
         bool IObjectFormatter.RequestCycleSupport(Type type) => RequestCycleSupport(type) || CycleSupportDefaults.Sets[type];

@@ -8,7 +8,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// A stack is written from top to bottom, and read back by pushing its elements from the
     /// bottom up, so the order is kept.
     /// </summary>
-    public partial class StackRuntimeTypedFormatter
+    public partial class StackRuntimeTypedFormatter : IRuntimeTypedFormatter<IEnumerable, StackRuntimeTypedFormatter>
     {
         bool IRuntimeTypedFormatter.CanFormat(Type type) => CanFormat(type);
         bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;

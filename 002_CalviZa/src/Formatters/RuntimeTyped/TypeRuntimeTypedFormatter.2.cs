@@ -7,7 +7,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// <summary>
     /// A type is written as its assembly-qualified name.
     /// </summary>
-    public partial class TypeRuntimeTypedFormatter
+    public partial class TypeRuntimeTypedFormatter : IRuntimeTypedFormatter<Type, TypeRuntimeTypedFormatter>
     {
         bool IRuntimeTypedFormatter.CanFormat(Type type) => CanFormat(type);
         bool IObjectFormatter.RequestCycleSupport(Type type) => RequestCycleSupport(type);

@@ -6,7 +6,7 @@ namespace CalviZa.Formatters.RuntimeTyped
     /// <summary>
     /// A weak reference is written as its target, stored as object.
     /// </summary>
-    public partial class WeakReferenceRuntimeTypedFormatter
+    public partial class WeakReferenceRuntimeTypedFormatter : IRuntimeTypedFormatter<WeakReference, WeakReferenceRuntimeTypedFormatter>
     {
         bool IRuntimeTypedFormatter.CanFormat(Type type) => CanFormat(type);
         bool IObjectFormatter.RequestCycleSupport(Type type) => RequestCycleSupport(type);

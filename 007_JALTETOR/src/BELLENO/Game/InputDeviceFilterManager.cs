@@ -7,7 +7,7 @@ using UnityEngine.InputSystem.Users;
 using UnityEngine.InputSystem.Controls;
 using UnityEngine.UI;
 using UnityEngine.InputSystem.Layouts;
-using BELLENO.Core.PlatformUtils;
+using static BELLENO.Core.PlatformUtils;
 
 namespace BELLENO.Game
 {

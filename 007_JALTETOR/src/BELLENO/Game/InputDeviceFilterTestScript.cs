@@ -1,4 +1,4 @@
-using BELLENO.Core.PlatformUtils;
+using static BELLENO.Core.PlatformUtils;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.InputSystem.Users;

@@ -3,7 +3,6 @@ using BELLENO.Core;
 using BELLENO.Core.GAS;
 using BELLENO.Core.GAS.Check;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Special;
 
 namespace JALTETOR.GAS.Check
 {

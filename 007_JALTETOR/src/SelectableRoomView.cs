@@ -1,0 +1,9 @@
+using BELLENO.Core.UI;
+using BELLENO.Core.UI.ScrollView;
+
+namespace JALTETOR
+{
+	public class SelectableRoomView : ScrollViewItem
+	{
+	}
+}

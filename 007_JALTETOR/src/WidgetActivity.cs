@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetActivity : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetActivityRelationship : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

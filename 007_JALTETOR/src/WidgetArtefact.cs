@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetArtefact : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

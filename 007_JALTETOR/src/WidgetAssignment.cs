@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetAssignment : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

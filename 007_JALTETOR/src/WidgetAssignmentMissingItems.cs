@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetAssignmentMissingItems : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetAttributes : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetCampusEvent : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetChallengeReward : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

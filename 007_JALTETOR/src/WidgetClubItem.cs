@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetClubItem : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetClubMember : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetCourseProgress : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetQualificationWithDescriptionUI : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetQualifications : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetQueueManagement : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetRankStars : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

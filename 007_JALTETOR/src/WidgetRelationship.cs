@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetRelationship : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

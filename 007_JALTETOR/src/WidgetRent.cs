@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetRent : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

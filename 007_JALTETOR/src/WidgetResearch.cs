@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetResearch : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetResearchRequirement : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetResident : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetReview : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

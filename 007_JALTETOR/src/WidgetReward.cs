@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetReward : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetRoomAttributes : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

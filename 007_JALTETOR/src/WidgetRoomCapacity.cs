@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetRoomCapacity : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetRoomCapacityWarning : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

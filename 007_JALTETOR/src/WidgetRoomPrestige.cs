@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetRoomPrestige : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

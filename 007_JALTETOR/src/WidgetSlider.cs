@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetSlider : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

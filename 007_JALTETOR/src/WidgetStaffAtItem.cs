@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetStaffAtItem : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class WidgetStaffHappinessSalary : Widget
+	{
+		public override void Destroy()
+		{
+		}
+	}
+}

@@ -1,0 +1,15 @@
+// Stand-in for the Unity engine's UnityEngine.Rendering.MeshUpdateFlags, not the real one: only the members this project calls.
+using System;
+
+namespace UnityEngine.Rendering
+{
+    [Flags]
+    public enum MeshUpdateFlags
+    {
+        Default = 0,
+        DontValidateIndices = 1,
+        DontResetBoneBounds = 2,
+        DontNotifyMeshUsers = 4,
+        DontRecalculateBounds = 8
+    }
+}

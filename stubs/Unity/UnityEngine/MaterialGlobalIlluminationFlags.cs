@@ -1,0 +1,15 @@
+// Stand-in for the Unity engine's UnityEngine.MaterialGlobalIlluminationFlags, not the real one: only the members this project calls.
+using System;
+
+namespace UnityEngine
+{
+    [Flags]
+    public enum MaterialGlobalIlluminationFlags
+    {
+        None = 0,
+        RealtimeEmissive = 1,
+        BakedEmissive = 2,
+        EmissiveIsBlack = 4,
+        AnyEmissive = 3
+    }
+}
