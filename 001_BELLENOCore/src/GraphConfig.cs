@@ -10,7 +10,6 @@ using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
-using UnityEngine.Experimental.GlobalIllumination;
 using Object = UnityEngine.Object;
 
 namespace BELLENO.Core

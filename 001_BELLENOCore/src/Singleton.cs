@@ -28,6 +28,16 @@ namespace BELLENO.Core
 
         public static bool Has<T>() where T : class => _instances.ContainsKey(typeof(T));
 
+        public static void LogWarning(Logging.LogChannel channel, FormattableString message)
+        {
+            Logging.Logger.DefaultInstance.Write(Logging.LogLevel.Warning, channel, message?.ToString());
+        }
+
+        public static void LogError(Logging.LogChannel channel, FormattableString message)
+        {
+            Logging.Logger.DefaultInstance.Write(Logging.LogLevel.Error, channel, message?.ToString());
+        }
+
         public static void Throw<TException>(string message) where TException : Exception
         {
             throw (TException)Activator.CreateInstance(typeof(TException), message);

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using UnityEngine;
 using CalviZa;
 using JALTETOR;
-using JALTETOR.XPSystem;
 namespace JALTETOR
 {
     public class AcademicMatchSetting : MatchSetting

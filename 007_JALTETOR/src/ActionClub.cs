@@ -1,11 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using GalmeVo.Metamap;
-using Metamap.Common.Math;
-using JALTETOR.DebugPause;
 using BELLENO.Core;
-using Unity.Common;
-using Unity.Common.Expressive;
 using Unity.Entities;
 using Unity.Mathematics;
 using UnityEngine;

@@ -8,7 +8,6 @@ using UnityEngine;
 using Unity.Collections;
 using Unity.Properties;
 using UnityEngine.Scripting;
-using UnityEngine.Scripting.APIUpdating;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
 using Unity.Jobs;
@@ -17,7 +16,6 @@ using UnityEngine.Rendering;
 using UnityEngine.Video;
 using UnityEngine.Serialization;
 using UnityEngine.UI;
-using UnityEngine.Animations;
 
 namespace JALTETOR
 {

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.Serialization;
-using JALTETOR.Chunks.RoomLayout;
 using Unity.Entities;
 
 namespace JALTETOR

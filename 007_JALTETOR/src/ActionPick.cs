@@ -1,4 +1,3 @@
-using JALTETOR.AI;
 using BELLENO.Core.GOOSE;
 
 namespace JALTETOR

@@ -1,9 +1,7 @@
 using System;
 using System.Runtime.InteropServices;
-using JALTETOR.AI.AcademicActivity;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using BELLENO.Core.ExpressionParser;
 using BELLENO.Core.GOOSE;
 using Unity.Entities;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using JALTETOR;
-using JALTETOR.Bridge;
 using BELLENO.Core.GOOSE;
 using Unity.Collections;
 using Unity.Entities;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BELLENO.Core;
-using BELLENO.Core.DebugScreens;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Utils;
 using UnityEngine;

@@ -4,7 +4,6 @@ using BELLENO.Core;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
 using BELLENO.Core.Logging;
-using BELLENO.Game.Systems.Student;
 
 namespace JALTETOR
 {

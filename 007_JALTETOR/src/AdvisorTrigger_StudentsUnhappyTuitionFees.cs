@@ -1,7 +1,6 @@
 using System;
 using BELLENO.Core.Analytics;
 using BELLENO.Core.Utils;
-using JALTETOR.Characters;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -1,10 +1,8 @@
 using System;
-using JALTETOR.PuzzleEditor;
 using BELLENO.Core.Analytics;
 using BELLENO.Core.Utils;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using BELLENO.Core.AssetProcess;
 
 namespace JALTETOR
 {

@@ -1,8 +1,6 @@
 using System;
 using JALTETOR.CampusEvents;
-using JALTETOR.Financial;
 using BELLENO.Core.Analytics;
-using BELLENO.Core.Platform;
 using UnityEngine;
 
 namespace JALTETOR

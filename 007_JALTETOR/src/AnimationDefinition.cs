@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELLENO.ButtonPrompts;
 using BELLENO.Core;
 using BELLENO.Core.Animation;
 using BELLENO.Core.Logging;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BELLENO.Core;
-using BELLENO.Core.Gizmos;
 using BELLENO.Core.Logging;
 using BELLENO.Core.Utils;
 using UnityEngine;

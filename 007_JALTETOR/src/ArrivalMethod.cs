@@ -64,7 +64,7 @@ namespace JALTETOR
             
         }
     
-        private void OnStudentDestroyed(Student.Destroyed e)
+        private void OnStudentDestroyed(CharacterEvents.Student.Destroyed e)
         {
             
         }

@@ -3,14 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using JALTETOR.BuildEvents.Build.GameItem;
 using JALTETOR.BuildEvents.Build.RoomDigSite;
-using JALTETOR.Scripting;
-using JALTETOR.Serialisation;
 using BELLENO;
-using BELLENO.Audio;
 using BELLENO.Core;
 using BELLENO.Core.Serialisation;
-using BELLENO.Gameplay.Timeline;
-using BELLENO.Utils;
 using Unity.Entities;
 
 namespace JALTETOR

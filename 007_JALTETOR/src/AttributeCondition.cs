@@ -1,5 +1,4 @@
 using System;
-using BELLENO.Core.Localisation.StringConditions;
 using UnityEngine;
 
 namespace JALTETOR;

@@ -1,7 +1,6 @@
 using JALTETOR;
 using BELLENO.Core;
 using BELLENO.Core.Grid;
-using BELLENO.Core.Level;
 using Unity.Collections;
 using Unity.Mathematics;
 using Unity.Profiling;

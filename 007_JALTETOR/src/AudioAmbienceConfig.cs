@@ -1,4 +1,3 @@
-using BELLENO.Core.Database;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using UnityEngine.Serialization;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;
-using BELLENO.Utils;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using Object = UnityEngine.Object;

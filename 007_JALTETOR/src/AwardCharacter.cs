@@ -1,8 +1,6 @@
 using System;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;
-using BELLENO.Customisation;
-using BELLENO.Utils;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using Object = UnityEngine.Object;

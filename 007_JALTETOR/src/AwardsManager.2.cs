@@ -1,8 +1,5 @@
 using System.Collections.Generic;
-using JALTETOR.Mail;
-using BELLENO.Common.Localisation;
 using BELLENO.Core;
-using BELLENO.Core.Database;
 using BELLENO.Core.Serialisation;
 using BELLENO.Game;
 using UnityEngine;

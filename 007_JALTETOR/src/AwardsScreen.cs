@@ -1,16 +1,12 @@
 using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
-using GalmeVo.CalviZa;
 using I2.Loc;
 
 using BELLENO.Core;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.UI;
-using BELLENO.Core.Localization;
 using UnityEngine.AddressableAssets;
-using BELLENO.Core.Platform;
-using BELLENO.Core.TimeAndDate;
 using BELLENO.Core.Audio;
 
 namespace JALTETOR

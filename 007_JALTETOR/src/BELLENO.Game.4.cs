@@ -5,5 +5,8 @@ namespace JALTETOR
 {
     public partial class ESFlammable : SystemBase, ISystemPauseWithGame
     {
+        protected override void OnUpdate()
+        {
+        }
     }
 }

@@ -1,5 +1,4 @@
 using BELLENO.Core;
-using BELLENO.Core.Database;
 using BELLENO.Core.Serialisation;
 using BELLENO.Game;
 using UnityEngine;

@@ -1,12 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
-using JALTETOR.CampusEvents.Bookworm;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Entities.Visual;
 using BELLENO.Core.Logging;
-using BELLENO.Logging;
-using BELLENO.Core.Utils.Helpers;
 
 namespace JALTETOR
 {

@@ -17,6 +17,14 @@ namespace JALTETOR
         float                 _timeUntilNextSpawn;
         List<Bookworm>        _bookworms;
 
-        AssetReferencPrefabPool _levelPrefabPool;
+        LevelPrefabPool _levelPrefabPool;
+
+        public void OnUpdate()
+        {
+        }
+
+        public void Destroy()
+        {
+        }
     }
 }

@@ -1,11 +1,9 @@
 using System.Collections;
 using BELLENO;
 using BELLENO.Core;
-using BELLENO.Startup;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.ResourceManagement.AsyncOperations;
-using UnityTemplateProjects;
 
 namespace JALTETOR;
 

@@ -1,10 +1,5 @@
-using JALTETOR.DialogueSystem;
-using JALTETOR.Mail;
-using JALTETOR.Scripts.AssetKeys;
 using BELLENO.Core;
-using BELLENO.Core.Database;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Platform;
 using BELLENO.Core.Serialisation;
 using BELLENO.Game;
 using UnityEngine;

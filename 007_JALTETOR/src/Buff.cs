@@ -1,4 +1,3 @@
-using Core.LocTable;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,9 +1,6 @@
-using BELLENO.Common.Services;
 using BELLENO.Core;
-using BELLENO.Core.Database;
 using BELLENO.Core.Serialisation;
 using BELLENO.Game;
-using BELLENO.Game.History;
 
 namespace JALTETOR;
 

@@ -15,5 +15,13 @@ namespace JALTETOR
         /// A separate list from _buffs, holding buffs due for removal.
         /// </summary>
         List<Buff>         _buffsToRemove;
+
+        public void OnUpdate()
+        {
+        }
+
+        public void Destroy()
+        {
+        }
     }
 }

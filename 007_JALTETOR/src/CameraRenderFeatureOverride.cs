@@ -1,4 +1,3 @@
-using BELLENO.Core.Rendering.TranslucentImages;
 using UnityEngine;
 using UnityEngine.Rendering;
 

@@ -1,5 +1,3 @@
-using JALTETOR.Analytics;
-using JALTETOR.Campus.LevelUpgrade;
 using BELLENO.Core;
 using BELLENO.Core.Audio;
 using BELLENO.Core.Serialisation;

@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using JALTETOR;
-using JALTETOR.CharacterCreator;
 namespace JALTETOR
 {
     [Serializable]

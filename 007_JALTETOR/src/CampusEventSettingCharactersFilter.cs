@@ -4,7 +4,6 @@ using UnityEngine;
 using CalviZa;
 using BELLENO.Core;
 using JALTETOR;
-using JALTETOR.CharacterCreator;
 namespace JALTETOR
 {
     [Serializable]

@@ -9,6 +9,12 @@ namespace JALTETOR
     public abstract partial class CampusEventSettingOptions : CampusEventSetting
     {
         /// <summary>
+        /// One choice a player can select from the setting's list.
+        /// </summary>
+        public interface IOption
+        {
+        }
+        /// <summary>
         /// D is the options definition type and T is the option type; T must be a class so that an
         /// unselected option can be null.
         /// </summary>

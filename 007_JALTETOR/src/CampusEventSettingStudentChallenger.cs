@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BELLENO.Core;
-using BELLENO.Core.GMS;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,7 +1,6 @@
 using System;
 using JALTETOR.CampusEvents;
 using BELLENO.Core;
-using BELLENO.Core.GMS;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,5 +1,4 @@
 using System.Runtime.InteropServices;
-using LazyCube.Core.Collections;
 using Unity.Mathematics;
 using UnityEngine;
 using UnityEngine.Rendering;

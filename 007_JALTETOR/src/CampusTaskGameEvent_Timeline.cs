@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Parameters;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.Entities;

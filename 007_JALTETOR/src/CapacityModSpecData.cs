@@ -1,4 +1,3 @@
-using JALTETOR.Tutorial;
 
 namespace JALTETOR
 {

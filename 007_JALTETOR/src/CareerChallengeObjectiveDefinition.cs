@@ -27,7 +27,7 @@ namespace JALTETOR
 
 		// Token: 0x04004B0A RID: 19210
 		[Token(Token = "0x4004B0A")]
-		[FieldOffset(Offset = "0xA0")]
+		[Il2CppDummyDll.FieldOffset(Offset = "0xA0")]
 		public LocalisedString Title;
 	}
 }

@@ -1,4 +1,3 @@
-using com.ootii.Messages;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;

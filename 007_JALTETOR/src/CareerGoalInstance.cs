@@ -2,7 +2,6 @@ using System.Linq;
 using System.Collections.Generic;
 using BELLENO;
 using BELLENO.Core;
-using BELLENO.Core.Services;
 using UnityEngine;
 using UnityEngine.Assertions;
 using JALTETOR.Save;

@@ -1,5 +1,3 @@
-using BELLENO.Achievements;
-using BELLENO.Core.Services;
 using BELLENO.Core.Utils;
 using UnityEngine.Assertions;
 using static JALTETOR.Save.CareerGoalsSaveData;

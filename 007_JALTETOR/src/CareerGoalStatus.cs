@@ -1,4 +1,3 @@
-using com.ootii.Messages;
 using UnityEngine;
 using UnityEngine.UI;
 

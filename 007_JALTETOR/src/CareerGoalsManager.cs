@@ -3,7 +3,6 @@ using System.Linq;
 using System.Collections.Generic;
 using JALTETOR.Save;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Services;
 
 namespace JALTETOR;
 

@@ -5,7 +5,6 @@ using BELLENO.Core.VersionNumbering;
 
 namespace JALTETOR;
 
-using DLC;
 using UnityEngine.Assertions;
 
 /// <summary>

@@ -16,6 +16,16 @@ namespace JALTETOR
 
 		public abstract void Deactivate();
 
+		public void Show()
+		{
+			gameObject.SetActive(true);
+		}
+
+		public void Hide()
+		{
+			gameObject.SetActive(false);
+		}
+
 		/// <summary>
 		/// Default does nothing; subclasses may move the focus through the ref argument.
 		/// </summary>

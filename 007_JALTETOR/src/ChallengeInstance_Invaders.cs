@@ -1,19 +1,10 @@
 #region Using Directives
 
 using System.Collections.Generic;
-using HDR;
 using I2.Loc;
-using Jukebox;
-using MetamapData;
 using JALTETOR.CharacterEvents.Character;
 using JALTETOR.CharacterEvents.Invader;
-using JALTETOR.Characters;
-using JALTETOR.Navigation;
-using JALTETOR.Widgets;
 using BELLENO.Core;
-using BELLENO.Core.Module;
-using BELLENO.Core.World;
-using BELLENO.Game.Options;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 
@@ -135,7 +126,7 @@ public class ChallengeInstance_Invaders : Challenge
 	{
 	}
 
-	private void OnArrived(Arrived e)
+	private void OnArrived(JALTETOR.CharacterEvents.Invader.Arrived e)
 	{
 	}
 

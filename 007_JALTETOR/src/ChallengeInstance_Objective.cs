@@ -1,40 +1,11 @@
 #region Using Directives
 
-using HDR;
-using Jukebox;
-using JALTETOR.Battles.Outpost;
 using JALTETOR.CharacterEvents.Character;
-using JALTETOR.Characters;
-using JALTETOR.Environment;
-using JALTETOR.Environment.Facility;
-using JALTETOR.Environment.FacilityModules;
-using JALTETOR.UI.Modals;
 using BELLENO.Core;
-using BELLENO.Core.ExtensionMethods;
-using BELLENO.Core.Game;
 using BELLENO.Core.Localisation;
-using JALTETOR.Header;
-using JALTETOR.Interactions;
-using JALTETOR.TPO;
-using JALTETOR.TPO.States;
-using JALTETOR.TPO.VBC;
 using JALTETOR.UI;
-using JALTETOR.UI.ConfirmationScreens;
-using JALTETOR.UI.Data;
-using JALTETOR.UI.Feedback;
-using JALTETOR.UI.HUD;
-using JALTETOR.UI.Objectives;
-using JALTETOR.UI.PopUps;
-using JALTETOR.Widgets;
-using JALTETOR.Widgets.Universals;
-using JALTETOR.World;
 using BELLENO.Core.Audio;
-using BELLENO.Game.Options;
 using UnityEngine;
-using JALTETOR.UI.Data.Base;
-using JALTETOR.UI.Data.Objective;
-using BELLENO.Core.ScriptableObjectDependency;
-using BELLENO.Core.World;
 using UnityEngine.AddressableAssets;
 
 #endregion

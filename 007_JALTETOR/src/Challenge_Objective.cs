@@ -1,22 +1,9 @@
 #region Using Directives
 
 using System;
-using HDR;
-using JALTETOR.Environment;
-using JALTETOR.ScriptableObjectDependency;
-using JALTETOR.UI.Modals;
 using BELLENO.Core;
-using BELLENO.Core.Debug;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.World;
-using BELLENO.Game.Options;
 using UnityEngine;
-using JALTETOR.Header;
-using JALTETOR.Interactions;
-using JALTETOR.TPO;
-using JALTETOR.UI.ConfirmationScreens;
-using JALTETOR.World;
-using BELLENO.Core.ExtensionMethods;
 using UnityEngine.AddressableAssets;
 
 #endregion

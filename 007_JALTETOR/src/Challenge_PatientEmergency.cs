@@ -1,18 +1,8 @@
 #region Using Directives
 
 using System;
-using HDR;
-using JALTETOR.Facility;
-using JALTETOR.Facility.TelemetryData;
-using JALTETOR.Interactions;
-using JALTETOR.ScriptableObjectDependency;
-using JALTETOR.UI.ConfirmationScreens;
-using JALTETOR.UI.ConfirmationScreens.SpecificConfirmations;
-using JALTETOR.UI.Data.Objective;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.ScriptableObjectDependency;
-using BELLENO.Game.Options;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 

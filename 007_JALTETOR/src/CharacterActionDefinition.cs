@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BELLENO.Core;
 using BELLENO.Core.Logging;
 using BELLENO.Core.Serialisation;
-using BELLENO.Utils;
 using UnityEngine;
 
 namespace JALTETOR;

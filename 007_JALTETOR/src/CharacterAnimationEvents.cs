@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Content;
 using UnityEngine;
 using JALTETOR.Save;
-using BELLENO.Core.Metamap;
 using BELLENO.Core.Utils;
 using Random = UnityEngine.Random;
 

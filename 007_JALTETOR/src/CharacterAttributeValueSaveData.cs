@@ -6,6 +6,7 @@ namespace JALTETOR
             /// Disabled lets an attribute be switched off without losing its stored value.
             /// </summary>
             public bool  Disabled;
+            public float ChangeOverTime;
             public float Value;
             /// <summary>
             /// The previous value is saved so changes between updates can still be worked out after

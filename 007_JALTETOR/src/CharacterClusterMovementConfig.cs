@@ -1,10 +1,7 @@
-using BELLENO.PlayerActions;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Character;
 using BELLENO.Core.GOOSE;
 using Unity.Entities;
 using UnityEngine;
-using BELLENO.Core.Serialisation.Blittable;
 using BELLENO.Core;
 
 namespace JALTETOR

@@ -2,38 +2,15 @@ using System;
 using System.Buffers;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
-using GalmeVo.Network.Instances;
-using GalmeVo.Network.Instances.Relationships;
-using Gameplay.FSMs;
 using I2.Loc;
-using Online.AppStateManagement;
-using Stratus;
-using TPM;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Network;
-using BELLENO.Core.Network.Beacons;
-using BELLENO.Core.Network.Manager;
-using BELLENO.Core.Network.Physics;
-using BELLENO.Core.Offline.Validation;
-using BELLENO.Core.Online;
-using BELLENO.Core.Online.Player.Social;
-using BELLENO.Core.Online.Receivers;
 using BELLENO.Core.Utils;
-using BELLENO.Core.Utils.Analytics.SystemEvents;
-using BELLENO.ECS;
-using BELLENO.Game.Online;
-using BELLENO.Game.Online.ModRPC;
-using BELLENO.Game.Online.Systems.DataStoreSystems;
-using UI.StatusIcons;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.SceneManagement;
 using UnityEngine.Serialization;
-using Utils;
-using Utils.Ranks;
-using Utils.Shapes;
 using static JALTETOR.CharacterComponent.CharacterStateController;
 using Unity.Mathematics;
 using Unity.Entities;
@@ -128,9 +105,9 @@ namespace JALTETOR
         public virtual string EmoteID => null;
 
         public virtual bool ShouldShowGoingToRoomStatusIcon => RoomIn is { IsRoomPart: true };
-        int IStatusIconEmitter.GetStatusIconSortKey() => GetHashCode();
-        string IStatusIconEmitter.GetStatusIconSortName() => GetStatusIconName();
-        Unity.Entities.Entity IStatusIconEmitter.GetStatusIconEntity() => Entity;
+        public int GetStatusIconSortKey() => GetHashCode();
+        public string GetStatusIconSortName() => GetStatusIconName();
+        public Unity.Entities.Entity GetStatusIconEntity() => Entity;
         public bool IsProxy { get; }
         public bool IsReady { get; private set; }
 

@@ -2,10 +2,8 @@ using Unity.Collections;
 using MessagePack;
 using CalviZa;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Serialisation.MessagePack;
 using UnityEngine;
 using JALTETOR;
-using BELLENO.Core.Interaction;
 
 namespace JALTETOR
 {

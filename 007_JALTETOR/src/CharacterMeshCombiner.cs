@@ -189,6 +189,10 @@ public class CharacterMeshCombiner : MustCallDestroy
 
 			public int W;
 		}
+
+		public void Execute(int index)
+		{
+		}
 	}
 
 	/// <summary>

@@ -5,10 +5,6 @@ using I2.Loc;
 using BELLENO.Core;
 using UnityEngine.AddressableAssets;
 using JALTETOR;
-using JALTETOR.Systems;
-using TPE;
-using TPG.Components;
-using TPG.Systems;
 
 namespace JALTETOR
 {

@@ -5,8 +5,6 @@ using I2.Loc;
 using BELLENO.Core;
 using UnityEngine.AddressableAssets;
 using JALTETOR;
-using JALTETOR.Systems;
-using TPE;
 
 namespace JALTETOR
 {

@@ -5,9 +5,6 @@ using I2.Loc;
 using BELLENO.Core;
 using UnityEngine.AddressableAssets;
 using JALTETOR;
-using JALTETOR.Systems;
-using TPE;
-using TPG.Components;
 
 namespace JALTETOR
 {

@@ -1,7 +1,6 @@
 using System;
 using Unity.Entities;
 using UnityEngine.AddressableAssets;
-using TPE;
 
 namespace JALTETOR
 {

@@ -4,8 +4,6 @@ using I2.Loc;
 using BELLENO.Core;
 using UnityEngine.AddressableAssets;
 using JALTETOR;
-using JALTETOR.Systems;
-using TPE;
 
 namespace JALTETOR
 {

@@ -1,6 +1,5 @@
 using CalviZa;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Serialisation.Blittable;
 using UnityEngine;
 
 namespace JALTETOR

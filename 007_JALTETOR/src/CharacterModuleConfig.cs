@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using MetamapWater;
 using BELLENO.Core;
+using BELLENO.Core.Serialisation;
 using BELLENO.Core.Rendering.MegaMaterials;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,15 +1,12 @@
 using System;
 using System.Collections.Generic;
 using BELLENO.Game;
-using JSL;
-using BELLENO.Core.DLC;
-using BELLENO.Game.MessageBus.Region.Accusation;
 using Unity.Profiling;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Assertions;
 using Random = UnityEngine.Random;
-using DLC = BELLENO.Core.DLC.DLC;
+using DLC = BELLENO.Core.DLC;
 
 namespace JALTETOR
 {

@@ -1,12 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using Core.CSharp.Campus;
-using JALTETOR.CSharp.Characters.StreamingInstances;
-using JALTETOR.CSharp.Customers;
-using JALTETOR.CSharp.Interactables.Characters;
-using JALTETOR.CSharp.Tutorial;
-using JALTETOR.Gameplay;
 using BELLENO.Core;
 using BELLENO.Core.Utils;
 using Unity.Burst;

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using MessagePack;
-using BELLENO.Core.Environment;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Platform.Online;
 using BELLENO.Core.Utils;
-using BELLENO.Core.Utils.Serialise;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.ResourceManagement.AsyncOperations;

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MessagePack;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Serialisation.MessagePack;
 using BELLENO.Core.Utils;
 using UnityEngine;
 using CalviZa;

@@ -28,7 +28,7 @@ namespace JALTETOR
 			return default(bool);
 		}
 
-		private int LiteDefinitionID
+		int ILiteDefinition.DefinitionID
 		{
 			get
 			{

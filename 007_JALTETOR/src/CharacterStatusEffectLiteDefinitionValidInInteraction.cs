@@ -2,7 +2,6 @@ using System;
 using JALTETOR.UI;
 using Il2CppDummyDll;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.ScriptableObjects;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
@@ -41,7 +40,7 @@ public class CharacterStatusEffectLiteDefinitionValidInInteraction : ScriptableO
 	/// DefinitionID.
 	/// </summary>
 	[Token(Token = "0x17000C3F")]
-	private int LiteID
+	int ILiteDefinition.DefinitionID
 	{
 		[Token(Token = "0x6005498")]
 		[Address(RVA = "0x7E29B0", Offset = "0x7E13B0", VA = "0x1807E29B0", Slot = "7")]

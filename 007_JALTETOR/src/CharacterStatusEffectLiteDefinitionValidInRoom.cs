@@ -1,7 +1,6 @@
 using System;
 using Il2CppDummyDll;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.ScriptableObjects;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 
@@ -36,7 +35,7 @@ public class CharacterStatusEffectLiteDefinitionValidInRoom : ScriptableObjectWi
 	/// DefinitionID.
 	/// </summary>
 	[Token(Token = "0x17000C40")]
-	private int LiteID
+	int ILiteDefinition.DefinitionID
 	{
 		[Token(Token = "0x600549C")]
 		[Address(RVA = "0x7E29B0", Offset = "0x7E13B0", VA = "0x1807E29B0", Slot = "7")]

@@ -1,7 +1,5 @@
 using System;
-using BELLENO.Core.Player;
 using BELLENO.Core.Serialisation;
-using BELLENO.CSL;
 using UnityEngine.AddressableAssets;
 
 namespace JALTETOR

@@ -1,7 +1,5 @@
 using System;
 using Il2CppDummyDll;
-using BELLENO.Core.Diagnostics;
-using BELLENO.Core.ScriptableObjects;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 

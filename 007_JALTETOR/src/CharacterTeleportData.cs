@@ -2,7 +2,6 @@ using Unity.Collections;
 using MessagePack;
 using CalviZa;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Serialisation.MessagePack;
 using UnityEngine;
 using Unity.Mathematics;
 

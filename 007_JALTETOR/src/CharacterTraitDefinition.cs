@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Il2CppDummyDll;
 using JALTETOR.UI;
-using BELLENO.Core.Diagnostics;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.ScriptableObjects;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

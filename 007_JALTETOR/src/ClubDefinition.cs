@@ -1,6 +1,4 @@
 using System;
-using JALTETOR.Logic.StudentLogic.Components.Tags;
-using JALTETOR.Part;
 using JALTETOR.UI;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Logging;

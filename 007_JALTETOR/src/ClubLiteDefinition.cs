@@ -15,7 +15,7 @@ namespace JALTETOR
     public class ClubLiteDefinition : ScriptableObjectWithID, IEquatable<ClubDefinition>, ILiteDefinition
     {
         public int DefinitionID;
-        private int LiteID
+        int ILiteDefinition.DefinitionID
         {
             get { return DefinitionID; }
             set { DefinitionID = value; }
@@ -35,8 +35,8 @@ namespace JALTETOR
 
         public bool Equals(ClubDefinition other)
         {
-            // Two club assets match when the full definition's UniqueID equals this DefinitionID.
-            return other != null && other.UniqueID == (long)LiteID;
+            // Two club assets match when the full definition's ID equals this DefinitionID.
+            return other != null && other.ID == DefinitionID;
         }
     }
 }

@@ -1,6 +1,5 @@
 using BELLENO.Core;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Serialisation.MessagePack;
 using UnityEngine;
 
 namespace JALTETOR

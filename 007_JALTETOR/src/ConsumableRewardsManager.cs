@@ -5,11 +5,7 @@ using System.Diagnostics.CodeAnalysis;
 using System.Runtime.CompilerServices;
 using JALTETOR.Save;
 using BELLENO.Core;
-using BELLENO.Core.Player;
 using BELLENO.Core.Utils;
-using BELLENO.TheParticlesSystem.GameModes;
-using BELLENO.TheParticlesSystem.GameModes.Microgames.Common.Networking;
-using BELLENO.TheParticlesSystem.GameModes.Microgames.Common.UseCases;
 using UnityEngine;
 using UnityEngine.Assertions;
 

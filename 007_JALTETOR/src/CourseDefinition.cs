@@ -89,6 +89,31 @@ namespace JALTETOR
 		public LogLevel ValidationLevel { get; set; }
 
 		/// <summary>
+		/// The name and icon are kept on the lite definition, which the UI loads without the full course.
+		/// </summary>
+		public override LocalisedString LocalisedName => _liteDefinition?.LocalisedName;
+
+		public CourseLiteDefinition LiteDefinition => _liteDefinition;
+
+		public override AssetReferenceAtlasedSprite Icon => _liteDefinition?.IconReference;
+
+		public LocalisedString NameToFilter => LocalisedName;
+
+		public List<ItemsListFilterBase> GetFilters()
+		{
+			return _listFilters;
+		}
+
+		public ItemLevelFilter[] GetLevelFilters()
+		{
+			return LevelFilters;
+		}
+
+		public void ValidateDataInternal(bool withRuntimeLog, UnityEngine.Object asset)
+		{
+		}
+
+		/// <summary>
 		/// Unity stores these values as integers, so renumbering or reordering them would change
 		/// the difficulty of courses already saved.
 		/// </summary>

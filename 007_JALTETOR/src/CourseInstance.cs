@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JALTETOR.Utility;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
 using Unity.Entities;

@@ -1,7 +1,6 @@
 using System;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;
-using BELLENO.Game.Utility;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Serialization;
@@ -37,7 +36,7 @@ namespace JALTETOR
         public bool Equals(CourseDefinition definition) =>
             definition is not null && definition.LiteDefinition == this;
 
-        private int LiteDefinitionID
+        int ILiteDefinition.DefinitionID
         {
             get { return 0; }
             set { }

@@ -1,10 +1,5 @@
 using System.Collections.Generic;
-using CalviZa.TypeSerialiser.SpecialisedTypes;
-using GalmeVo.Overworld.Data;
-using GalmeVo.Utilities;
 using I2.Loc;
-using I2.Loc.SimpleJSON;
-using InputPrompts;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;

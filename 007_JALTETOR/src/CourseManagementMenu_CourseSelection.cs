@@ -7,7 +7,6 @@ using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.UI;
 using TMPro;
-using BELLENO.Core.Online;
 using I2.Loc;
 
 namespace JALTETOR

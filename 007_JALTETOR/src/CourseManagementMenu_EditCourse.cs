@@ -2,9 +2,6 @@ using I2.Loc;
 using Il2CppDummyDll;
 using BELLENO.Core;
 using BELLENO.Core.Input;
-using BELLENO.Core.Input.Prompts;
-using BELLENO.Core.Scripts.Entities;
-using BELLENO.Core.Scripts.Saving;
 using BELLENO.Core.UI;
 using UnityEngine;
 namespace JALTETOR

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
-using GalmeVo.Common;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using TMPro;
 using BELLENO.Core.UI;
-using BELLENO.Game.Modifiers;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,4 +1,3 @@
-using BELLENO.UI.TourUI.Credits;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 

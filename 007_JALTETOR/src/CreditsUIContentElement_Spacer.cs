@@ -1,4 +1,3 @@
-using BELLENO.UI.TourUI.Credits;
 
 namespace JALTETOR
 {

@@ -1,5 +1,3 @@
-using BELLENO.UI;
-using BELLENO.UI.TourUI.Credits;
 using UnityEngine;
 using I2.Loc;
 using UnityEngine.Scripting;

@@ -1,6 +1,5 @@
 using Il2CppDummyDll;
 using System;
-using BELLENO.Scriptable;
 
 namespace JALTETOR
 {

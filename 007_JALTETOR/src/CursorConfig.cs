@@ -1,5 +1,4 @@
 using System;
-using DLC;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;

@@ -1,4 +1,3 @@
-using BELLENO.Core.Pooling;
 using UnityEngine;
 using UnityEngine.Rendering;
 

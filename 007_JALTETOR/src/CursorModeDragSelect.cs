@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using BELLENO.Core.Pooling;
 using UnityEngine;
 using UnityEngine.Rendering;
 

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Bart;
-using Bart.Variables;
-using Bart.Variables.Properties;
 using TMPro;
 using JALTETOR.BuildEvents;
 using JALTETOR.BuildEvents.Build.FloorArea;
@@ -13,18 +10,11 @@ using JALTETOR.BuildEvents.Cursor.GrabPoints;
 using JALTETOR.BuildEvents.CursorMode;
 using JALTETOR.GameLevelEditor.LevelEditorEvents;
 using BELLENO.Core.Audio;
-using BELLENO.Core.Coroutines;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Events;
-using BELLENO.Core.GameStates;
-using BELLENO.Core.Global;
 using BELLENO.Core.Grid;
 using BELLENO.Core.Input;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Maths;
-using BELLENO.Core.Platform.Achievement;
-using BELLENO.Core.Profiling;
-using BELLENO.Core.UserSettings;
 using UnityEngine;
 using UnityEngine.InputSystem;
 
@@ -831,7 +821,7 @@ namespace JALTETOR
 
         #region Event Handlers
 
-        private void OnGameItemCreate(Create e)
+        private void OnGameItemCreate(JALTETOR.BuildEvents.Build.GameItem.Create e)
         {
         }
 
@@ -856,7 +846,7 @@ namespace JALTETOR
         {
         }
 
-        private void OnItemRemoved(Removed e)
+        private void OnItemRemoved(JALTETOR.BuildEvents.Build.GameItem.Removed e)
         {
         }
 
@@ -868,7 +858,7 @@ namespace JALTETOR
         {
         }
 
-        private void OnItemSell(Sell e)
+        private void OnItemSell(JALTETOR.BuildEvents.Build.GameItem.Sell e)
         {
         }
 
@@ -876,7 +866,7 @@ namespace JALTETOR
         {
         }
 
-        private void OnItemDestroyed(Destroyed e)
+        private void OnItemDestroyed(JALTETOR.BuildEvents.Build.GameItem.Destroyed e)
         {
         }
 
@@ -884,7 +874,7 @@ namespace JALTETOR
         {
         }
 
-        private void OnRoomCancel(Cancel e)
+        private void OnRoomCancel(JALTETOR.BuildEvents.Build.CancelBuild e)
         {
         }
 

@@ -1,6 +1,5 @@
 using System;
 using JALTETOR;
-using JALTETOR.Bridge.Creator;
 using UnityEngine;
 using UnityEngine.Scripting;
 

@@ -1,4 +1,3 @@
-using Platforms;
 using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

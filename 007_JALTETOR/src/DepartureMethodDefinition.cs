@@ -1,6 +1,7 @@
 using Il2CppDummyDll;
 using System;
 using Unity.Entities;
+using UnityEngine;
 using BELLENO.Core.Serialisation;
 
 namespace JALTETOR
@@ -10,6 +11,18 @@ namespace JALTETOR
 	[Serializable]
 	public abstract class DepartureMethodDefinition : ScriptableObjectWithID
 	{
+		/// <summary>
+		/// Where characters leaving by this method head to.
+		/// </summary>
+		public Vector3 Destination;
+
+		public int ItemID;
+
+		public int DefinitionID;
+
+		public bool SaveToWeb;
+
+
 		// Token: 0x06001CE2 RID: 7394
 		[Token(Token = "0x6001CE2")]
 		public abstract DepartureMethod Create(Entity entity);

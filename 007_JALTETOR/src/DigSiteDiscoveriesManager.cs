@@ -113,13 +113,13 @@ public class DigSiteDiscoveriesManager : MustCallDestroy, IGameSystemUpdate
     private void AddListeners()
     {
         EventManager.Listen<AcademicYearStart>(OnAcademicYearStart);
-        EventManager.Listen<Room.Destroyed>(OnRoomDestroyed);
+        EventManager.Listen<BuildEvents.Build.Room.Destroyed>(OnRoomDestroyed);
     }
 
     private void RemoveListeners()
     {
         EventManager.Unlisten<AcademicYearStart>(OnAcademicYearStart);
-        EventManager.Unlisten<Room.Destroyed>(OnRoomDestroyed);
+        EventManager.Unlisten<BuildEvents.Build.Room.Destroyed>(OnRoomDestroyed);
 
         // Room managers unhook their own listeners here, so this must run before DestroyItems
         // clears the dictionary; Destroy calls the two in the other order.
@@ -180,10 +180,10 @@ public class DigSiteDiscoveriesManager : MustCallDestroy, IGameSystemUpdate
         
     }
 
-    private void OnRoomDestroyed(Room.Destroyed e)
+    private void OnRoomDestroyed(BuildEvents.Build.Room.Destroyed e)
     {
         // The room id must still resolve in the room map when this event arrives.
-        DestroyItems(World.RoomMap[e.roomId]);
+        DestroyItems(e.Room);
     }
 
     public void DebugGUI()

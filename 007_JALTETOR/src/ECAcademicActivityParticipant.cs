@@ -6,6 +6,8 @@ namespace JALTETOR
     [Token(Token = "0x2000D74")]
     public struct ECAcademicActivityParticipant : IComponentData
 	{
+        public Entity targetAreaEntity;
+
 		[Token(Token = "0x4003A95")]
 		[FieldOffset(Offset = "0x0")]
 		public Entity Activity;

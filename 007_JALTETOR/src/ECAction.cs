@@ -60,6 +60,24 @@ namespace JALTETOR
 		[Il2CppDummyDll.FieldOffset(Offset = "0x2C")]
 		public float FailedCooldownTime;
 
+		/// <summary>
+		/// The entity the action is aimed at.
+		/// </summary>
+		public Entity Target;
+
+		/// <summary>
+		/// The score and desire of the last evaluation; a negative score means not scored yet.
+		/// </summary>
+		public float LastScore;
+
+		public float LastScoreDesire;
+
+		public float LastConsideredTotalTime;
+
+		public bool HasNeverBeenConsidered;
+
+		public int MasterPlanIntention;
+
 		[Il2CppDummyDll.Token(Token = "0x600409C")]
 		[Il2CppDummyDll.Address(RVA = "0xE35330", Offset = "0xE33D30", VA = "0x180E35330")]
 		public void Failed()

@@ -11,6 +11,8 @@ namespace JALTETOR
     [Il2CppDummyDll.Token(Token = "0x2000D7E")]
     public struct ECActionEvaluator : IComponentData
 	{
+        public Entity evaluatedEntity;
+
 		[Il2CppDummyDll.Token(Token = "0x4003AE4")]
 		[Il2CppDummyDll.FieldOffset(Offset = "0x0")]
 		public Entity CurrentAction;

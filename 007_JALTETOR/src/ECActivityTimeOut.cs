@@ -12,6 +12,6 @@ namespace JALTETOR
 
     public struct ECActivityTimeOut : IComponentData
     {
-        public float RemainingTime;
+        public float TimeOut;
     }
 }

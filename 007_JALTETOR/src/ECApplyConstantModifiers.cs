@@ -12,6 +12,8 @@ namespace JALTETOR
 #endif
     public struct ECApplyConstantModifiers : IComponentData
     {
+        public bool ShouldApply;
+
         public Entity Interaction;
     }
 }

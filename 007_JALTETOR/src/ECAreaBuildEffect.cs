@@ -13,6 +13,10 @@ namespace JALTETOR
     
     public struct ECAreaBuildEffect : IComponentData
     {
+        public int buildEffectTypeID;
+        public float lifetimeElapsed;
+        public float lifetimeExpected;
+
         public float                Time;
         public float                Duration;
         public float                DurationFloorTileEffect;

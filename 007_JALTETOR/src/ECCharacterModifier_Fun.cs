@@ -6,6 +6,8 @@ namespace JALTETOR;
 [Preserve]
 public struct ECCharacterModifier_Fun : ICharacterModifier_Attribute, IComponentData
 {
+	public ref AttributeValue GetValue(ref ECCharacterAttributes attributes) => ref attributes.Fun;
+
 	public float Amount { get; set; }
 
 	public float EndTime { get; set; }

@@ -11,6 +11,8 @@ namespace JALTETOR;
 [Token(Token = "0x2001236")]
 public struct ECCharacterModifier_Litter : ICharacterModifier_Attribute, IComponentData
 {
+	public ref AttributeValue GetValue(ref ECCharacterAttributes attributes) => ref attributes.Litter;
+
 	/// <summary>
 	/// The backing fields are at offsets 0 and 4. Together they make an 8-byte component of two
 	/// floats.
@@ -70,7 +72,7 @@ public struct ECCharacterModifier_Litter : ICharacterModifier_Attribute, ICompon
 	/// </summary>
 	[Token(Token = "0x6005344")]
 	[Address(RVA = "0x7D5060", Offset = "0x7D3A60", VA = "0x1807D5060")]
-	public float GetMultiplier([System.Runtime.InteropServices.In] ref ECCharacterAttributes attributes)
+	public float GetMultiplier(in ECCharacterAttributes attributes)
 	{
 		return default(float);
 	}

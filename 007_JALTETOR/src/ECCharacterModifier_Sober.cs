@@ -9,6 +9,8 @@ namespace JALTETOR
 	[Serializable]
 	public struct ECCharacterModifier_Sober : ICharacterModifier_Attribute, IComponentData
 	{
+		public ref AttributeValue GetValue(ref ECCharacterAttributes attributes) => ref attributes.Sober;
+
 		public float Amount { get; set; }
 
 		/// <summary>

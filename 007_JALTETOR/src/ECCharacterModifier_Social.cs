@@ -9,6 +9,8 @@ namespace JALTETOR
 	[Serializable]
 	public struct ECCharacterModifier_Social : ICharacterModifier_Attribute, IComponentData
 	{
+		public ref AttributeValue GetValue(ref ECCharacterAttributes attributes) => ref attributes.Social;
+
 		public float Amount { get; set; }
 
 		public float EndTime { get; set; }

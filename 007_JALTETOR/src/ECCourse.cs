@@ -13,6 +13,11 @@ namespace JALTETOR
  
     public struct ECCourse : IComponentData
     {
+        public float StartOfYearForAssessmentInSeconds;
+        public float XPBonusPercentage;
+        public float XPMultiplier;
+        public float XPMultiplierLerp;
+
         public int                         CurrentYear;
         public int                         NumYears;
         public CourseAssessmentScoring     CourseAssessmentScoring;

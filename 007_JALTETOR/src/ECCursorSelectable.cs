@@ -2,6 +2,7 @@
 using Unity.IL2CPP.CompilerServices;
 #endif
 using Unity.Entities;
+using UnityEngine;
 
 namespace JALTETOR
 {
@@ -12,6 +13,8 @@ namespace JALTETOR
 
     public struct ECCursorSelectable : IComponentData
     {
+        public Vector3 worldSpacePosition;
+
         public CursorSelectableHitType   HitType;
         public bool                      IsSelectable;
         public bool                      IsHoldSelectable;

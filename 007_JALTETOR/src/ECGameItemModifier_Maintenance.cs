@@ -7,6 +7,8 @@ namespace JALTETOR
 	/// </summary>
 	public struct ECGameItemModifier_Maintenance : IComponentData
 	{
+		public float time;
+
 		public float Amount;
 
 		public float EndTime;

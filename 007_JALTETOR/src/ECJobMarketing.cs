@@ -4,6 +4,8 @@ namespace JALTETOR
 {
 	public struct ECJobMarketing : IComponentData
 	{
+		public int targetRoom;
+
 		public Entity Room;
 	}
 }

@@ -4,6 +4,8 @@ namespace JALTETOR
 {
 	public struct ECJobPatientTreatment : IComponentData
 	{
+		public Entity roomEntity;
+
 		public Entity Room;
 
 		public Entity Activity;

@@ -7,6 +7,9 @@ namespace JALTETOR
 	/// </summary>
 	public struct ECMaintenance : IComponentData
 	{
+		public uint timeStamp;
+		public int Destroy;
+
 		public AttributeValue Level;
 
 		public float PreviousValue;

@@ -7,6 +7,8 @@ namespace JALTETOR
 	/// </summary>
 	public struct ECMedicalCareInfo : IComponentData
 	{
+		public float effectedSuccessValueMin;
+
 		public Entity Activity;
 
 		public bool Waiting;

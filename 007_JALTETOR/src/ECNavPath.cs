@@ -9,6 +9,11 @@ namespace JALTETOR
 {
     public partial struct ECNavPath : IComponentData
     {
+        public float3 Target;
+        public Entity EntityTarget;
+        public float MaxSpeed;
+        public NativeList<float3> Path;
+
         /// <summary>
         /// The current position in world space
         /// </summary>

@@ -75,7 +75,7 @@ namespace JALTETOR
     /// Runs last in the behaviour-tree group, so the entity reference is written after the other
     /// systems in that group have updated.
     /// </summary>
-    [UpdateInGroup(typeof(EntitySystemGroup_BehaviourTree), OrderLast = true)]
+    [UpdateInGroup(typeof(GooseSystemGroup), OrderLast = true)]
     public class ESExecuteTaskSetBlackboardEntity : ESExecuteTask<EDBTaskSetBlackboardEntity>, ISystemPauseWithGame
     {
         // --------------------------------------------------------------------------

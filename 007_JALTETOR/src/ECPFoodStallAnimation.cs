@@ -6,6 +6,7 @@ namespace JALTETOR
 {
     public partial class ECPFoodStallAnimation : IComponentProxy
     {
+        public void Add(EntityBuilder entityBuilder) { }
         [SerializeField] private float _rotationSpeed;
 
         public void AddType(EntityBuilder entityBuilder)
@@ -50,6 +51,7 @@ namespace JALTETOR
 
     public partial class ECPIllnessLightHeaded : IComponentProxy
     {
+        public void Add(EntityBuilder entityBuilder) { }
         public void AddType(EntityBuilder builder)
         {
         }
@@ -57,6 +59,7 @@ namespace JALTETOR
 
     public partial class ECPItemMatchWallMaterial : IComponentProxy
     {
+        public void Add(EntityBuilder entityBuilder) { }
         public void AddType(EntityBuilder entityBuilder)
         {
         }

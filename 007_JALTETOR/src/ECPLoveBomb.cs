@@ -36,6 +36,7 @@ namespace JALTETOR
 
     public partial class ECPLoveBomb : IComponentProxy
     {
+        public void Add(EntityBuilder entityBuilder) { }
         public AssetReferenceT<GameObject> PrefabActivated;
 
         [SerializeField]

@@ -25,12 +25,12 @@ namespace JALTETOR
 		{
 			entityBuilder.AddComponentData(new ECPatient
 			{
-				initialHappiness = this._initialHappiness,
-				happinessDecrementPerSec = this._happinessDecrementPerSec,
-				initialHealth = this._initialHealth,
-				healthDecrementPerSec = this._healthDecrementPerSec,
-				probabilityOfFailedPatientDeath = this._probabilityOfFailedPatientDeath,
-				moneyOnTreatmentComplete = this._moneyOnTreatmentComplete
+				HappinessInitial = this._initialHappiness,
+				HappinessDecrementPerSec = this._happinessDecrementPerSec,
+				HealthInitial = this._initialHealth,
+				HealthDecrementPerSec = this._healthDecrementPerSec,
+				ProbabilityOfFailedPatientDeath = this._probabilityOfFailedPatientDeath,
+				MoneyOnTreatmentComplete = this._moneyOnTreatmentComplete
 			});
 		}
 
@@ -38,12 +38,12 @@ namespace JALTETOR
 		{
 			builder.AddComponentData(new ECPatient
 			{
-				initialHappiness = this._initialHappiness,
-				happinessDecrementPerSec = this._happinessDecrementPerSec,
-				initialHealth = this._initialHealth,
-				healthDecrementPerSec = this._healthDecrementPerSec,
-				probabilityOfFailedPatientDeath = this._probabilityOfFailedPatientDeath,
-				moneyOnTreatmentComplete = this._moneyOnTreatmentComplete
+				HappinessInitial = this._initialHappiness,
+				HappinessDecrementPerSec = this._happinessDecrementPerSec,
+				HealthInitial = this._initialHealth,
+				HealthDecrementPerSec = this._healthDecrementPerSec,
+				ProbabilityOfFailedPatientDeath = this._probabilityOfFailedPatientDeath,
+				MoneyOnTreatmentComplete = this._moneyOnTreatmentComplete
 			});
 		}
 

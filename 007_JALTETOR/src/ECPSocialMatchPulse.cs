@@ -20,8 +20,8 @@ namespace JALTETOR
 			{
 				PulseTime = this.PulseTime,
 				MinNeed = this.MinNeed,
-				Definition = this.Definition,
-				HackDefinition = this.HackDefinition
+				DefinitionID = this.Definition.ID,
+				HackID = this.HackDefinition.ID
 			});
 		}
 
@@ -31,8 +31,8 @@ namespace JALTETOR
 			{
 				PulseTime = this.PulseTime,
 				MinNeed = this.MinNeed,
-				Definition = this.Definition,
-				HackDefinition = this.HackDefinition
+				DefinitionID = this.Definition.ID,
+				HackID = this.HackDefinition.ID
 			});
 		}
 

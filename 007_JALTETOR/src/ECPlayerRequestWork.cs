@@ -7,6 +7,10 @@ namespace JALTETOR
 	/// </summary>
 	public struct ECPlayerRequestWork : IComponentData
 	{
+		public Entity entityActionEvaluator;
+		public Entity lastOwner;
+		public Entity targetEntity;
+
 		public float TimeRequested;
 	}
 }

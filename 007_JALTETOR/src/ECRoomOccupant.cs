@@ -5,6 +5,11 @@ namespace JALTETOR
 {
     public struct ECRoomOccupant : IComponentData
     {
+        public Entity CharacterEntity;
+        public Entity RoomEntity;
+        public int NodeIdx;
+        public int currentRoomId;
+
         public bool ForceRefresh;
         public float EnvironmentRatingRefresh;
         public Entity Room;

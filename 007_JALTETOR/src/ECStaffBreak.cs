@@ -8,6 +8,12 @@ namespace JALTETOR;
 /// </summary>
 public struct ECStaffBreak : IComponentData
 {
+	public float breakLengthCached;
+	public float energyRecoverCached;
+	public float lowNeedEnergyCached;
+	public float breakRequestFirstTimestamp;
+	public Entity staffBreakOnBreak;
+
 	public bool OnBreak;
 
 	public bool Request;

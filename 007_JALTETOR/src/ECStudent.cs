@@ -12,6 +12,11 @@ namespace JALTETOR
 	/// </summary>
 	public struct ECStudent : IComponentData, IComponentTimer
 	{
+		public float TimeOnCourse;
+		public float TimeOnCourseSince;
+		public bool TimeOnCourseComponent;
+		public float timeBeforeActionRoutine;
+
 		/// <summary>
 		/// Two separate entity references, so the home the student is assigned to and the one they
 		/// have moved into are not assumed to be the same.

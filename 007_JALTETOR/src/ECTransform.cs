@@ -13,6 +13,12 @@ namespace JALTETOR
 	/// </summary>
 	public struct ECTransform : IComponentData
 	{
+		public float RotationY;
+		public float OffsetY;
+		public float3 Forward;
+		public float3 Right;
+		public float3 Up;
+
 		/// <summary>
 		/// CreateProperty exposes these private fields to Unity Properties visitors, even though
 		/// they are not public.

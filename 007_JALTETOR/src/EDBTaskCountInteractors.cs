@@ -16,6 +16,8 @@ namespace JALTETOR
 	[Serializable]
 	public struct EDBTaskCountInteractors : ITaskComponent, IBufferElementData, IComponentTimer
 	{
+		public int InteractsUID;
+
 		public EntityBlittable		Item;
 		public TransitionBlittable	TransitionIfMany;
 		public TransitionBlittable	TransitionIfNotEnough;

@@ -16,7 +16,7 @@ namespace JALTETOR
    [global::System.SerializableAttribute]
    public struct EDBTaskEndCampusEvent : global::BELLENO.Core.GOOSE.ITaskComponent, global::Unity.Entities.IBufferElementData, global::BELLENO.Core.Entities.IComponentTimer
    {
-      [field: global::UnityEngine.SerializeFieldAttribute]
+      [field: global::UnityEngine.SerializeField]
       [global::Unity.Properties.CreatePropertyAttribute]
       public int DefinitionUID { get; set; } 
       /// <summary>
@@ -25,7 +25,7 @@ namespace JALTETOR
       public bool KeepRunningIfComplete { 
       get {return false;} }
       
-      [field: global::UnityEngine.SerializeFieldAttribute]
+      [field: global::UnityEngine.SerializeField]
       [global::Unity.Properties.CreatePropertyAttribute]
       public int IdxInGraph { get; set; }
       

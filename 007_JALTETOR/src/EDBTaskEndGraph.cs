@@ -17,7 +17,7 @@ namespace JALTETOR
    [global::System.SerializableAttribute]
    public struct EDBTaskEndGraph : global::BELLENO.Core.GOOSE.ITaskComponent, global::Unity.Entities.IBufferElementData, global::BELLENO.Core.Entities.IComponentTimer
    {
-      [field: global::UnityEngine.SerializeFieldAttribute]
+      [field: global::UnityEngine.SerializeField]
       [global::Unity.Properties.CreatePropertyAttribute]
       public int DefinitionUID { get; set; } 
       /// <summary>
@@ -26,7 +26,7 @@ namespace JALTETOR
       public bool KeepRunningIfComplete { 
       get {return false;} }
       
-      [field: global::UnityEngine.SerializeFieldAttribute]
+      [field: global::UnityEngine.SerializeField]
       [global::Unity.Properties.CreatePropertyAttribute]
       public int IdxInGraph { get; set; }
       
@@ -37,6 +37,7 @@ namespace JALTETOR
 	[System.Serializable]
 	public class TaskEndGraph : TaskDefinition<EDBTaskEndGraph>
 	{
+		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 	}
 
 	public class ESExecuteTaskEndGraph : ESExecuteTask<EDBTaskEndGraph>

@@ -11,6 +11,8 @@ namespace JALTETOR
     [Serializable]
     public struct EDBTaskGetRandomBool : BELLENO.Core.GOOSE.ITaskComponent, IBufferElementData, BELLENO.Core.Entities.IComponentTimer
     {
+        public float TrueProbability;
+
         #region ITaskComponent
 
         /// <summary>

@@ -42,6 +42,7 @@ public struct EDBTaskGetRelationshipInfo : ITaskComponent, IBufferElementData, I
 
 public class ESExecuteTaskGetRelationshipInfo : ESExecuteTask<EDBTaskGetRelationshipInfo>, ISystemPauseWithGame
 {
+	protected override void UpdateAll() { }
 	private EntityQuery query;
 
 	private ProfilerMarker updateMarker;

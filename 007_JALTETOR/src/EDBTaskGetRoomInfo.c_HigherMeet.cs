@@ -39,6 +39,7 @@ public struct EDBTaskGetRoomInfo : ITaskComponent, IBufferElementData, IComponen
 [Serializable]
 public class TaskGetRoomInfoDefinition : TaskDefinition<EDBTaskGetRoomInfo>
 {
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 	/// <summary>
 	/// SerializeReference keeps the concrete subtype when serialized, so a polymorphic value is not
 	/// reduced to its base type.
@@ -55,6 +56,7 @@ public class TaskGetRoomInfoDefinition : TaskDefinition<EDBTaskGetRoomInfo>
 /// </summary>
 public class ESExecuteTaskGetRoomInfo : ESExecuteTask<EDBTaskGetRoomInfo>, ISystemPauseWithGame
 {
+	protected override void UpdateAll() { }
 	private EntityQuery query;
 
 	private ProfilerMarker updateMarker;

@@ -9,6 +9,7 @@ namespace JALTETOR;
 [System.Serializable]
 public partial struct EDBTaskIsInSummerBreak : ITaskComponent, IBufferElementData, IComponentTimer
 {
+	public bool KeepRunningIfComplete => false;
 	/// <summary>
 	/// Transitions taken when the academic year is or is not in its summer break.
 	/// </summary>

@@ -10,6 +10,7 @@ namespace JALTETOR;
 [Serializable]
 public struct EDBTaskLeaveGroup : ITaskComponent, IBufferElementData, IComponentTimer
 {
+	public bool KeepRunningIfComplete => false;
 	public bool AlsoLeaveActivity;
 
 	[CreateProperty]
@@ -30,6 +31,7 @@ public struct EDBTaskLeaveGroup : ITaskComponent, IBufferElementData, IComponent
 [Serializable]
 public class TaskLeaveGroupDefinition : TaskDefinition<EDBTaskLeaveGroup>
 {
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 	[SerializeReference]
 	public StaticBool AlsoLeaveActivity;
 }

@@ -52,6 +52,7 @@ public struct EDBTaskObjective_Complete : ITaskComponent, IBufferElementData, IC
 [System.Serializable]
 public class TaskObjective_CompleteDefinition : TaskDefinition<EDBTaskObjective_Complete>
 {
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 	public ObjectiveCompletion Type;
 
 	public bool DisableOwner;
@@ -66,6 +67,7 @@ public class TaskObjective_CompleteDefinition : TaskDefinition<EDBTaskObjective_
 }
 public class ESExecuteTaskObjective_Complete : ESExecuteTask<EDBTaskObjective_Complete>
 {
+	protected override void UpdateAll() { }
 	private EntityQuery graphQuery;
 
 	private ProfilerMarker profilerMarker;

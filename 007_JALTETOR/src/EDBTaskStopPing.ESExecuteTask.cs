@@ -15,6 +15,7 @@ namespace JALTETOR
 {
 	public partial class ESExecuteStopUIButtonPing : ESExecuteTask<EDBTaskStopPing>
 	{
+		protected override void UpdateAll() { }
 		/// <summary>
 		/// Changes neither the task nor control, so starting this step leaves both as they were.
 		/// The task is passed by reference rather than copied.

@@ -14,6 +14,7 @@ namespace JALTETOR
 {
 	public partial class ESExecuteStopPlotPing : ESExecuteTask<EDBTaskStopPlotPing>
 	{
+		protected override void UpdateAll() { }
 		/// <summary>
 		/// Receives only control, never the plot ping element, so it cannot read DefinitionUID or
 		/// IdxInGraph.

@@ -9,7 +9,7 @@ namespace JALTETOR
 	/// Runs last in the AI group, so the actions it weighs already carry this frame's scores and
 	/// timings.
 	/// </summary>
-	[UpdateInGroup(typeof(ECAISystemGroup), OrderLast = true)]
+	[UpdateInGroup(typeof(ActionEvaluateSystemGroup), OrderLast = true)]
 	public class ESActionEvaluator : SystemBase, ISystemPostLoad
 	{
 		private EntityQuery _removeEntityQuery;

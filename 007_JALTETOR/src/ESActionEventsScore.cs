@@ -1,3 +1,4 @@
+using static JALTETOR.GameAlgorithmsBurst;
 using BELLENO.Core;
 using Unity.Collections;
 using Unity.Entities;
@@ -118,7 +119,7 @@ public class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPauseWithGam
 				{
 					return;
 				}
-				CharacterInstance t = cfeHasFreeTime[action.Character];
+				CharacterInstance t = cfeHasFreeTime[action.CharacterEntity];
 				// Starting from zero means an event must score above zero to be picked; if none
 				// does, CachedEventID keeps its earlier value.
 				actionData.CachedScore = 0f;

@@ -18,7 +18,7 @@ public class ESActionExtraTuitionStart : ESActionStartSystem, ISystemDebugPauseW
 			.WithoutBurst()
 			.ForEach((Entity actionEntity, ref ECAction action, ref ECActionExtraTuition actionData) =>
 			{
-				CharacterExtraTuitionStartAction characterExtraTuitionStartAction = CharacterExtraTuitionStartAction.Create(graphDatabase, action.Character, actionEntity);
+				CharacterExtraTuitionStartAction characterExtraTuitionStartAction = CharacterExtraTuitionStartAction.Create(graphDatabase, action.CharacterEntity, actionEntity);
 				if (characterExtraTuitionStartAction == null)
 				{
 					// When no start action can be built, the action entity is flagged for deletion

@@ -30,11 +30,11 @@ namespace JALTETOR
                 .WithName("ESActionMedicalCareStart")
                 .ForEach((Entity actionEntity, ref ECActionMedicalCare actionData, ref ECAction action) =>
                 {
-                    if (graphDatabase.GetGraphFromActionType(action.type, out ECGraphComponent graphComponent))
+                    if (graphDatabase.GetGraphFromActionType(action.Type, out ECGraphComponent graphComponent))
                     {
                         Entity actionCharacter = graphDatabase.GetCharacter();
 
-                        GraphUtils.LogNode(graphComponent.blackboard, action.type.ToString(), graphComponent.actionEntity, this.EntityManager);
+                        GraphUtils.LogNode(graphComponent.blackboard, action.Type.ToString(), graphComponent.actionEntity, this.EntityManager);
 
                         // Removal goes through the command buffer, so the components stay until it
                         // plays back and the update system can still match this entity in the same

@@ -51,7 +51,7 @@ namespace JALTETOR
                 // complete may get it again next frame until playback removes it from the query.
                 if (HasResultChanged(characterEntity, actionData, ref medicalCareInfos))
                 {
-                    Debug.Log($"ACTION : Complete Action {action.type} Because Success Value {actionData.successValueMin} Changed ");
+                    Debug.Log($"ACTION : Complete Action {action.Type} Because Success Value {actionData.successValueMin} Changed ");
                     ecb.AddComponent(actionEntity, new ECActionComplete());
                 }
             }).WithoutBurst().Run();

@@ -39,7 +39,7 @@ namespace JALTETOR
 
             // The relationship is keyed by the action's owning character, so scoring an action
             // creates the student's record for that character if none exists yet.
-            var instance = student.GetOrCreateRelationship(action.OwningCharacter);
+            var instance = student.GetOrCreateRelationship(action.CharacterEntity);
 
             // Only the relationship score is reported back to the caller; the returned float is
             // the action score, not this value.

@@ -1,3 +1,4 @@
+using static JALTETOR.GameAlgorithmsBurst;
 using BELLENO.Core;
 using Unity.Entities;
 using Unity.Profiling;

@@ -178,7 +178,7 @@ namespace JALTETOR
         {
         }
 
-        protected internal override void OnCreateForCompiler()
+        protected override void OnCreateForCompiler()
         {
         }
 
@@ -205,7 +205,7 @@ namespace JALTETOR
         {
         }
 
-        protected internal override void OnCreateForCompiler()
+        protected override void OnCreateForCompiler()
         {
         }
 

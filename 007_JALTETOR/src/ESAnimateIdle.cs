@@ -4,7 +4,7 @@ using Unity.Entities;
 
 namespace JALTETOR
 {
-  [UpdateAfter(typeof(ECSysBeginSimulation))]
+  [UpdateAfter(typeof(BeginSimulationEntityCommandBufferSystem))]
   public class ESAnimateIdle :
     SystemBase,
     ISystemPauseWithGame,

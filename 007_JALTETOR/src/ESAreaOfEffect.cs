@@ -7,9 +7,11 @@ namespace JALTETOR
 {
 	public class ESAreaOfEffect : SystemBase, ISystemPauseWithGame
 	{
+		protected override void OnUpdate() { }
 	}
 	public class ECPArrivalMethod : IComponentProxy
 	{
+		public void Add(EntityBuilder entityBuilder) { }
 		/// <summary>
 		/// SerializeReference lets the array hold different ArrivalMethodDefinition subclasses,
 		/// keeping each element's concrete type when the editor saves it.
@@ -23,6 +25,8 @@ namespace JALTETOR
 	}
 	public class ECPArtefact : IComponentProxy
 	{
+		public void Add(EntityBuilder entityBuilder) { }
+		public void AddType(EntityBuilder entityBuilder) { }
 		[SerializeField]
 		private int _minPrice;
 
@@ -46,6 +50,8 @@ namespace JALTETOR
 	}
 	public class ECPBossCharacter : IComponentProxy
 	{
+		public void Add(EntityBuilder entityBuilder) { }
+		public void AddType(EntityBuilder entityBuilder) { }
 		[SerializeField]
 		private float _hitPoints;
 	}

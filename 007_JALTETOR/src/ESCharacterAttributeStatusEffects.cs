@@ -6,6 +6,7 @@ using Unity.Entities;
 namespace JALTETOR {
 	[TokenAttribute(Token = "0x200125C")]
 	public partial class ESCharacterAttributeStatusEffects : SystemBase, ISystemPauseWithGame {
+		protected override void OnUpdate() { }
 		/// <summary>
 		/// Work is spread across this many frames, so each character's status effects are refreshed
 		/// about once every 16 frames rather than every frame.

@@ -16,7 +16,7 @@ public class ESCharacterModifierLitter : ESCharacterModifier_Attribute<ECCharact
 	/// </summary>
 	[Token(Token = "0x6005347")]
 	[Address(RVA = "0xEE1FB0", Offset = "0xEE09B0", VA = "0x180EE1FB0", Slot = "4")]
-	protected internal override void OnCreateForCompiler()
+	protected override void OnCreateForCompiler()
 	{
 	}
 }

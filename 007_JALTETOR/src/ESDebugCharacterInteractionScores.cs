@@ -76,7 +76,7 @@ namespace JALTETOR
 		/// Builds the same query as OnCreate and reads both table lookups, so the system declares
 		/// the same dependencies on either path.
 		/// </summary>
-		protected internal override void OnCreateForCompiler()
+		protected override void OnCreateForCompiler()
 		{
 			base.OnCreateForCompiler();
 			_query = CreateQuery(this);
@@ -212,8 +212,8 @@ namespace JALTETOR
 			private struct LambdaParameterValueProviders
 			{
 				[ReadOnly]
-				private CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_nodeEntity;
-				public void ScheduleTimeInitialize(ESDebugCharacterInteractionScores componentSystem) => forParameter_nodeEntity = new CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity(componentSystem, "nodeEntity", typeof(ECFloorArea), false);
+				private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_nodeEntity;
+				public void ScheduleTimeInitialize(ESDebugCharacterInteractionScores componentSystem) => forParameter_nodeEntity = new Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity(componentSystem, "nodeEntity", typeof(ECFloorArea), false);
 				public LambdaParameterValueProviders.Runtimes PrepareToExecuteOnEntitiesInMethod(ref ArchetypeChunk p0, int p1, int p2)
 				{
 					return new LambdaParameterValueProviders.Runtimes 
@@ -223,7 +223,7 @@ namespace JALTETOR
 				}
 				public struct Runtimes
 				{
-					public CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_nodeEntity;
+					public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_nodeEntity;
 				}
 			}
 		}

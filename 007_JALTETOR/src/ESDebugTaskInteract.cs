@@ -11,6 +11,7 @@ namespace JALTETOR;
 
 public partial class ESDebugTaskInteract : SystemBase
 {
+	protected override void OnUpdate() { }
 	private CFESearchInteraction _cfeSearchInteraction;
 
 	/// <summary>

@@ -4,4 +4,5 @@ namespace JALTETOR;
 
 public partial class ESDisableHiddenEntities : SystemBase
 {
+    protected override void OnUpdate() { }
 }

@@ -17,7 +17,7 @@ namespace JALTETOR;
 /// systems.
 /// </summary>
 [WorldSystemHash(4874214925726770973 /*0x4399C68B83C2ED9D*/)]
-[UpdateInGroup(typeof (ESExecuteGraphGroup))]
+[UpdateInGroup(typeof (GooseSystemGroup))]
 public class ESExecuteClearTimelinePauseMarker : ESExecuteTask<EDBTaskClearTimelinePauseMarker>
 {
   /// <summary>
@@ -37,7 +37,7 @@ public class ESExecuteClearTimelinePauseMarker : ESExecuteTask<EDBTaskClearTimel
   {
   }
 
-  protected internal override void OnCreateForCompiler()
+  protected override void OnCreateForCompiler()
   {
   }
 
@@ -102,15 +102,15 @@ public class ESExecuteClearTimelinePauseMarker : ESExecuteTask<EDBTaskClearTimel
       /// Entity handles are only read, never written.
       /// </summary>
       [ReadOnly]
-      private CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
-      private CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph> forParameter_graph;
-      private CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask> forParameter_taskControls;
+      private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
+      private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph> forParameter_graph;
+      private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask> forParameter_taskControls;
       /// <summary>
       /// Task data is read-only here; only the control buffer is mutated, which lets the scheduler
       /// run this alongside other readers of the task buffer.
       /// </summary>
       [ReadOnly]
-      private CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskClearTimelinePauseMarker> forParameter_tasks;
+      private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskClearTimelinePauseMarker> forParameter_tasks;
 
       public void ScheduleTimeInitialize(ESExecuteClearTimelinePauseMarker componentSystem)
       {
@@ -128,10 +128,10 @@ public class ESExecuteClearTimelinePauseMarker : ESExecuteTask<EDBTaskClearTimel
 
       public struct Runtimes
       {
-        public CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
-        public CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph;
-        public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls;
-        public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskClearTimelinePauseMarker>.Runtime runtime_tasks;
+        public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
+        public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph;
+        public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls;
+        public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskClearTimelinePauseMarker>.Runtime runtime_tasks;
       }
     }
   }

@@ -4,4 +4,5 @@ namespace JALTETOR;
 
 public partial class ESExecuteHideOffscreenTracker : ESExecuteTask<EDBTaskHideOffscreenTracker>
 {
+    protected override void UpdateAll() { }
 }

@@ -7,5 +7,6 @@ namespace JALTETOR
     /// </summary>
     public class ESExecuteSetHUDElementVisibility : ESExecuteTask<EDBTaskSetHUDElementVisibility>
     {
+        protected override void UpdateAll() { }
     }
 }

@@ -11,6 +11,7 @@ namespace JALTETOR;
 /// </summary>
 public class ESExecuteSetTimelinePauseMarker : ESExecuteTask<EDBTaskSetTimelinePauseMarker>
 {
+	protected override void UpdateAll() { }
 	private static void Start(Entity graphEntity, in EDBTaskSetTimelinePauseMarker task, ref EDBControlTask control)
 	{
 		control.TaskControlFlags |= EDB_GlobalTaskFlags.Running;

@@ -12,6 +12,7 @@ namespace JALTETOR;
 /// </summary>
 public class ESExecuteShowOffscreenTracker : ESExecuteTask<EDBShowTaskOffscreenTracker>
 {
+	protected override void UpdateAll() { }
 	/// <summary>
 	/// Only sets the running flag; unlike the pause marker task, preload completion is never set
 	/// here.

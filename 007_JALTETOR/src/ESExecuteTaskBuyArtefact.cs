@@ -8,6 +8,7 @@ namespace JALTETOR
 {
     public class ESExecuteTaskBuyArtefact : ESExecuteTask<EDBTaskBuyArtefact>, ISystemPauseWithGame
     {
+        protected override void UpdateAll() { }
         /// <summary>
         /// Task is passed read-only; control is the only ref this step may change.
         /// </summary>

@@ -63,7 +63,7 @@ namespace JALTETOR
                                 (!valueMatch && task.TransitionFail.Task != -1);
         }
         
-        protected internal override void OnCreateForCompiler()
+        protected override void OnCreateForCompiler()
         {
             base.OnCreateForCompiler();
             // The query is cached so that scheduling can reuse it on every update.
@@ -175,8 +175,8 @@ namespace JALTETOR
 
                 // Chaining onto the previous handle keeps this job ordered after earlier jobs that
                 // use the same handle.
-                componentSystem.UpdateJobHandle = this.ScheduleParallel(componentSystem._messageQuery,
-                    componentSystem.UpdateJobHandle);
+                componentSystem.Dependency = this.ScheduleParallel(componentSystem._messageQuery,
+                    componentSystem.Dependency);
             }
 
             struct LambdaParameterValueProviders

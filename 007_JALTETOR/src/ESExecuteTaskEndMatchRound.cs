@@ -11,6 +11,7 @@ namespace JALTETOR;
 /// </summary>
 public class ESExecuteTaskEndMatchRound : ESExecuteTask<EDBTaskEndMatchRound>, ISystemPauseWithGame
 {
+    protected override void UpdateAll() { }
   private EntityQuery query;
   private ProfilerMarker profilerMarker;
 }

@@ -51,7 +51,7 @@ namespace JALTETOR {
         static ESExecuteTaskFindWardBed() {
         }
 
-        protected internal override void OnCreateForCompiler() {
+        protected override void OnCreateForCompiler() {
         }
 
         public static EntityQuery CreateQuery(ComponentSystemBase componentSystem) {

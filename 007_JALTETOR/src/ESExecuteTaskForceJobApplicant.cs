@@ -21,7 +21,7 @@ namespace JALTETOR {
         private static void Start(Entity graphEntity, in EDBTaskForceJobApplicant task, JobApplicantManager jobApplicantManager, ref EDBControlTask control) {
         }
 
-        protected internal override void OnCreateForCompiler() {
+        protected override void OnCreateForCompiler() {
         }
 
         public static EntityQuery CreateQuery(ComponentSystemBase componentSystem) {

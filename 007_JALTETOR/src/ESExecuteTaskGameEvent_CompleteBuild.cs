@@ -88,7 +88,7 @@ namespace JALTETOR
 			}
 		}
 
-		protected internal override void OnCreateForCompiler()
+		protected override void OnCreateForCompiler()
 		{
 			base.OnCreateForCompiler();
 			// The second description selects graphs lacking this task buffer, so the query also

@@ -62,7 +62,7 @@ namespace JALTETOR
 			}
 		}
 
-		protected internal override void OnCreateForCompiler()
+		protected override void OnCreateForCompiler()
 		{
 			base.OnCreateForCompiler();
 			// Matches graphs that hold this task and also graphs without it, via the None filter.

@@ -36,7 +36,7 @@ namespace JALTETOR
             gameEvents.Build_Plot_Built -= this.OnPlotBuilt;
         }
 
-        private void OnPlotBuilt(Plot.Built e)
+        private void OnPlotBuilt(Built e)
         {
         }
     }

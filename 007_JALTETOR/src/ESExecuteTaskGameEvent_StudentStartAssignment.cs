@@ -66,10 +66,10 @@ public class ESExecuteTaskGameEvent_StudentStartAssignment : ESExecuteTaskGameEv
             /// The entity handle is only read, so it is marked ReadOnly. The component and buffers
             /// stay writable because the body takes them by ref.
             /// </summary>
-            [ReadOnly] private CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
-            private CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph> forParameter_graph;
-            private CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartAssignment> forParameter_tasks;
-            private CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask> forParameter_taskControls;
+            [ReadOnly] private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
+            private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph> forParameter_graph;
+            private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartAssignment> forParameter_tasks;
+            private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask> forParameter_taskControls;
             /// <summary>
             /// Called when the job is scheduled, so each provider gets its type handles from the
             /// owning system before any chunk is processed.
@@ -84,10 +84,10 @@ public class ESExecuteTaskGameEvent_StudentStartAssignment : ESExecuteTaskGameEv
 
             public Runtimes PrepareToExecuteOnEntitiesInMethod(ref ArchetypeChunk chunk, int chunkIndex, int firstEntityIndex)
             {
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity = forParameter_graphEntity.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph = forParameter_graph.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartAssignment>.Runtime runtime_tasks = forParameter_tasks.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls = forParameter_taskControls.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity = forParameter_graphEntity.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph = forParameter_graph.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartAssignment>.Runtime runtime_tasks = forParameter_tasks.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls = forParameter_taskControls.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
                 return new Runtimes
                 {
                     runtime_graphEntity = runtime_graphEntity,
@@ -99,10 +99,10 @@ public class ESExecuteTaskGameEvent_StudentStartAssignment : ESExecuteTaskGameEv
 
             public struct Runtimes
             {
-                public CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
-                public CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph;
-                public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartAssignment>.Runtime runtime_tasks;
-                public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls;
+                public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
+                public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph;
+                public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartAssignment>.Runtime runtime_tasks;
+                public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls;
             }
         }
     }
@@ -130,7 +130,7 @@ public class ESExecuteTaskGameEvent_StudentStartAssignment : ESExecuteTaskGameEv
     private void OnSelfStudyStarted(SelfStudyStarted e)
     {
     }
-    protected internal override void OnCreateForCompiler()
+    protected override void OnCreateForCompiler()
     {
         base.OnCreateForCompiler();
         // The marker name labels this system's update in the profiler. Keep it in step with the

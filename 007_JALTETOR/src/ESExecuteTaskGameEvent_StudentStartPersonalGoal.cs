@@ -67,10 +67,10 @@ public class ESExecuteTaskGameEvent_StudentStartPersonalGoal : ESExecuteTaskGame
             /// The entity is read-only here. The graph component and both buffers are writable
             /// because the body takes them by ref.
             /// </summary>
-            [ReadOnly] private CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
-            private CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph> forParameter_graph;
-            private CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartPersonalGoal> forParameter_tasks;
-            private CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask> forParameter_taskControls;
+            [ReadOnly] private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
+            private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph> forParameter_graph;
+            private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartPersonalGoal> forParameter_tasks;
+            private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask> forParameter_taskControls;
             /// <summary>
             /// Runs at schedule time to bind each provider to the owning system's type handles.
             /// </summary>
@@ -88,10 +88,10 @@ public class ESExecuteTaskGameEvent_StudentStartPersonalGoal : ESExecuteTaskGame
             /// </summary>
             public Runtimes PrepareToExecuteOnEntitiesInMethod(ref ArchetypeChunk chunk, int chunkIndex, int firstEntityIndex)
             {
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity = forParameter_graphEntity.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph = forParameter_graph.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartPersonalGoal>.Runtime runtime_tasks = forParameter_tasks.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls = forParameter_taskControls.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity = forParameter_graphEntity.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph = forParameter_graph.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartPersonalGoal>.Runtime runtime_tasks = forParameter_tasks.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls = forParameter_taskControls.PrepareToExecuteOnEntitiesInMethod(ref chunk, chunkIndex, firstEntityIndex);
                 return new Runtimes
                 {
                     runtime_graphEntity = runtime_graphEntity,
@@ -103,10 +103,10 @@ public class ESExecuteTaskGameEvent_StudentStartPersonalGoal : ESExecuteTaskGame
 
             public struct Runtimes
             {
-                public CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
-                public CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph;
-                public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartPersonalGoal>.Runtime runtime_tasks;
-                public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls;
+                public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
+                public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph;
+                public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskGameEvent_StudentStartPersonalGoal>.Runtime runtime_tasks;
+                public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls;
             }
         }
     }
@@ -133,7 +133,7 @@ public class ESExecuteTaskGameEvent_StudentStartPersonalGoal : ESExecuteTaskGame
     private void OnPersonalGoalStarted(PersonalGoalStarted e)
     {
     }
-    protected internal override void OnCreateForCompiler()
+    protected override void OnCreateForCompiler()
     {
         base.OnCreateForCompiler();
         // Profiler label for this system's update. It must be updated if the class name changes.

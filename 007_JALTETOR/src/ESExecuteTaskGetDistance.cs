@@ -1,3 +1,4 @@
+using static JALTETOR.GameAlgorithmsBurst;
 using Unity.Entities;
 using BELLENO.Core.GOOSE;
 namespace JALTETOR

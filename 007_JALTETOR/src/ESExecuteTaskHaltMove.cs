@@ -10,7 +10,7 @@ using UpdateAfterAttribute = Unity.Entities.UpdateAfterAttribute;
 
 namespace JALTETOR
 {
-	[UpdateAfter(typeof(ESExecuteTaskMoveTo))]
+	[UpdateAfter(typeof(ESExecuteTaskMove))]
 	public class ESExecuteTaskHaltMove : ESExecuteTask<EDBTaskHaltMove>, BELLENO.Core.ISystemPauseWithGame
 	{
 		private EntityQuery _graphQuery;
@@ -148,6 +148,7 @@ namespace JALTETOR
         }
     }
 
+#if false // A repeat of EDBTaskHasCompletedResearchProject and TaskHasCompletedResearchProject; TaskDefinition_HasCompletedResearchProject.cs holds the fuller ones.
     [System.Serializable]
     public struct EDBTaskHasCompletedResearchProject : ITaskComponent, IBufferElementData, IComponentTimer
     {
@@ -209,4 +210,5 @@ namespace JALTETOR
 
         }
     }
+#endif
 }

@@ -6,11 +6,12 @@ using Unity.Profiling;
 namespace JALTETOR;
 
 /// <summary>
-/// Runs after ESControlTask within each update.
+/// Runs after ESExecuteTransition within each update.
 /// </summary>
-[UpdateAfter(typeof(ESControlTask))]
+[UpdateAfter(typeof(ESExecuteTransition))]
 public class ESExecuteTaskHasTrait : ESExecuteTask<EDBTaskHasTrait>, ISystemPauseWithGame
 {
+	protected override void UpdateAll() { }
 	private EntityQuery _query;
 
 	private ProfilerMarker _profilerMarker;

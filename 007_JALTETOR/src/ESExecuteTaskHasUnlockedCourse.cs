@@ -6,10 +6,10 @@ using BELLENO.Core.GOOSE;
 namespace JALTETOR;
 
 /// <summary>
-/// Runs after GOOSEStartGraphsSystem so graphs started this frame are in place before this task
+/// Runs after ESPrepareState so graphs started this frame are in place before this task
 /// type is handled.
 /// </summary>
-[UpdateAfter(typeof(GOOSEStartGraphsSystem))]
+[UpdateAfter(typeof(ESPrepareState))]
 public class ESExecuteTaskHasUnlockedCourse : ESExecuteTask<EDBTaskHasUnlockedCourse>, ISystemPauseWithGame
 {
     private EntityQuery query;

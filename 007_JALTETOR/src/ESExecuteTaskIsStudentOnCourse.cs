@@ -5,10 +5,10 @@ using Unity.Entities;
 namespace JALTETOR
 {
 	/// <summary>
-	/// Ordered after ESBeforeGraphsRun so the graph state it prepares is in place before these
+	/// Ordered after ESPrepareState so the graph state it prepares is in place before these
 	/// tasks read it.
 	/// </summary>
-	[UpdateAfter(typeof(ESBeforeGraphsRun))]
+	[UpdateAfter(typeof(ESPrepareState))]
 	public class ESExecuteTaskIsStudentOnCourse : ESExecuteTask<EDBTaskIsStudentOnCourse>, ISystemPauseWithGame
 	{
 		protected override void UpdateAll()

@@ -6,6 +6,7 @@ namespace JALTETOR;
 
 public class ESExecuteTaskLeaveCampus : ESExecuteTask<EDBTaskLeaveCampus>, ISystemPauseWithGame
 {
+	protected override void UpdateAll() { }
 	private DeparturesManager _departuresManager;
 
 	private List<Pending> _pending;

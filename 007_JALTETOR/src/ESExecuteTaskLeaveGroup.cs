@@ -6,6 +6,7 @@ namespace JALTETOR;
 
 public class ESExecuteTaskLeaveGroup : ESExecuteTask<EDBTaskLeaveGroup>, ISystemPauseWithGame
 {
+	protected override void UpdateAll() { }
 	private List<DelayedLeave> _leaves;
 
 	/// <summary>

@@ -51,7 +51,7 @@ namespace JALTETOR
         {
         }
 
-        protected internal override void OnCreateForCompiler()
+        protected override void OnCreateForCompiler()
         {
             // Nothing to do
         }
@@ -111,22 +111,22 @@ namespace JALTETOR
                 /// Marked read-only because the entity itself is only read by the job.
                 /// </summary>
                 [ReadOnly]
-                private CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
+                private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
                 /// <summary>
                 /// Left writable because the lambda takes the graph by ref and may change it.
                 /// </summary>
-                private CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph> forParameter_graph;
+                private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph> forParameter_graph;
                 /// <summary>
                 /// Left writable because the lambda takes task controls by ref, so per-task control
                 /// state can be updated.
                 /// </summary>
-                private CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask> forParameter_taskControls;
+                private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask> forParameter_taskControls;
                 /// <summary>
                 /// Read-only, matching the [In] task buffer parameter, so the job never writes task
                 /// data.
                 /// </summary>
                 [ReadOnly]
-                private CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskLevel_StartObjective> forParameter_tasks;
+                private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskLevel_StartObjective> forParameter_tasks;
 
                 public void ScheduleTimeInitialize(ESExecuteTaskLevel_StartObjective componentSystem)
                 {
@@ -147,10 +147,10 @@ namespace JALTETOR
                 /// </summary>
                 public struct Runtimes
                 {
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph;
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls;
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskLevel_StartObjective>.Runtime runtime_tasks;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECGraph>.Runtime runtime_graph;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBControlTask>.Runtime runtime_taskControls;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskLevel_StartObjective>.Runtime runtime_tasks;
                 }
             }
         }

@@ -14,7 +14,7 @@ namespace JALTETOR
     /// Runs after the generic task executor, so control indices set there this frame are already
     /// visible.
     /// </summary>
-    [UpdateAfter(typeof(ESExecuteTask))]
+    [UpdateAfter(typeof(ESExecuteTask<>))]
     public class ESExecuteTaskMove : ESExecuteTask<EDBTaskMove>, ISystemPauseWithGame
     {
         private EntityQuery _graphQuery;

@@ -5,4 +5,5 @@ namespace JALTETOR;
 /// </summary>
 public class ESExecuteTaskOpenMenu : BELLENO.Core.GOOSE.ESExecuteTask<EDBTaskOpenMenu>
 {
+    protected override void UpdateAll() { }
 }

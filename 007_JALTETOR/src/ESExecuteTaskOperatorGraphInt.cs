@@ -42,7 +42,7 @@ namespace JALTETOR{
         {
         }
 
-        protected internal override void OnCreateForCompiler()
+        protected override void OnCreateForCompiler()
         {
             base.OnCreateForCompiler();
             // Keeps the query on the system. ScheduleTimeInitialize rebuilds it before each
@@ -114,17 +114,17 @@ namespace JALTETOR{
                 _lambdaParameterValueProviders.ScheduleTimeInitialize(componentSystem);
                 // Chaining on LastDependency makes this job wait for earlier work on the system.
                 // Later jobs on the system must then wait for this one.
-                __this.LastDependency = JobChunkExtensions.Schedule(this, __this.m_TaskQuery, __this.LastDependency);
+                __this.Dependency = JobChunkExtensions.Schedule(this, __this.m_TaskQuery, __this.Dependency);
             }
             struct LambdaParameterValueProviders
             {
                 [Unity.Collections.ReadOnlyAttribute]
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<BELLENO.Core.GOOSE.ECGraph> forParameter_graph;
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<BELLENO.Core.GOOSE.EDBControlTask> forParameter_taskControls;
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<BELLENO.Core.GOOSE.EDBInt> forParameter_variables;
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_graphEntity;
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<BELLENO.Core.GOOSE.ECGraph> forParameter_graph;
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<BELLENO.Core.GOOSE.EDBControlTask> forParameter_taskControls;
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<BELLENO.Core.GOOSE.EDBInt> forParameter_variables;
                 [Unity.Collections.ReadOnlyAttribute]
-                CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskOperatorGraphInt> forParameter_tasks;
+                Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskOperatorGraphInt> forParameter_tasks;
                 public void ScheduleTimeInitialize(ESExecuteTaskOperatorGraphInt componentSystem)
                 {
                     var __this = componentSystem;
@@ -164,11 +164,11 @@ namespace JALTETOR{
                     return pp;
                 }
                 public struct Runtimes { 
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<BELLENO.Core.GOOSE.ECGraph>.Runtime runtime_graph;
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<BELLENO.Core.GOOSE.EDBControlTask>.Runtime runtime_taskControls;
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<BELLENO.Core.GOOSE.EDBInt>.Runtime runtime_variables;
-                    public CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskOperatorGraphInt>.Runtime runtime_tasks;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_graphEntity;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<BELLENO.Core.GOOSE.ECGraph>.Runtime runtime_graph;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<BELLENO.Core.GOOSE.EDBControlTask>.Runtime runtime_taskControls;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<BELLENO.Core.GOOSE.EDBInt>.Runtime runtime_variables;
+                    public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_DynamicBuffer<EDBTaskOperatorGraphInt>.Runtime runtime_tasks;
                 
                 }
             }

@@ -8,6 +8,7 @@ namespace JALTETOR
 {
     public class ESExecuteTaskRandomEvent : ESExecuteTask<EDBTaskRandomEvent>, ISystemPauseWithGame, ITaskBlobIndex<TaskRandomEventBlob>
     {
+        protected override void UpdateAll() { }
         public Dictionary<int, BlobAssetReference<TaskRandomEventBlob>> SharedBlobs { get; set; }
 
         private static void Start(Entity graphEntity, in EDBTaskRandomEvent task, ref EDBControlTask control, ref TransitionBlittable transition, ref Random random)

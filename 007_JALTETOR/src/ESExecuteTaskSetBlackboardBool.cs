@@ -11,7 +11,7 @@ namespace JALTETOR
     /// Runs last in the behaviour-tree group, so a value written here comes after the other
     /// behaviour-tree systems in that group have updated in the frame.
     /// </summary>
-    [UpdateInGroup(typeof(EntitySystemGroup_BehaviourTree), OrderLast = true)]
+    [UpdateInGroup(typeof(GooseSystemGroup), OrderLast = true)]
     public class ESExecuteTaskSetBlackboardBool : ESExecuteTask<EDBTaskSetBlackboardBool>, ISystemPauseWithGame
     {
         // --------------------------------------------------------------------------

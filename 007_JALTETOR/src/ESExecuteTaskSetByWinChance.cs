@@ -6,6 +6,7 @@ namespace JALTETOR
 {
     public partial class ESExecuteTaskSetByWinChance : ESExecuteTask<EDBTaskSetByWinChance>
     {
+        protected override void UpdateAll() { }
         /// <summary>
         /// Graph entity and task come in as read-only refs; control and transition are the refs
         /// this step may write.

@@ -8,5 +8,6 @@ namespace JALTETOR
     /// </summary>
     public class ESExecuteTaskSetGraphVariable : ESExecuteTask<EDBTaskSetGraphVariable>
     {
+        protected override void UpdateAll() { }
     }
 }

@@ -60,7 +60,7 @@ namespace JALTETOR
                 {
                     // The current value is written back unchanged, so every interaction item is
                     // recorded in the cache even when nothing differs.
-                    SetItemFunctional(in entity, ref functional, functional.Value, ref changeItemsCache);
+                    SetItemFunctional(in entity, ref functional, functional.IsItemFunctional, ref changeItemsCache);
                 }).Schedule(jobHandle3);
 
             // The three containers are released in a chain after the last job, so none is freed
@@ -77,7 +77,7 @@ namespace JALTETOR
         {
             // The cache is written before the component, keyed by entity.
             changedItemsCache[itemEntity] = value;
-            itemFunctional.Value = value;
+            itemFunctional.IsItemFunctional = value;
         }
     }
 }

@@ -103,7 +103,7 @@ namespace JALTETOR
 
                 // Drain scales with modifier, per-character upkeep and frame time, e.g. rate 2,
                 // modifier 0.5, upkeep 1, deltaTime 0.1 removes 0.1 energy; energy is not clamped.
-                attributes.energy -= MarketingManager.I.energyPasiveDrainRate * modifier * attributes.energyUpkeepECS * deltaTime;
+                attributes.Energy -= MarketingManager.I.energyPasiveDrainRate * modifier * attributes.energyUpkeepECS * deltaTime;
                 float mindfulness = attributes.mindfulness + MarketingManager.I.mindfullnessPassiveRate * modifier * attributes.mindfulnessRate * deltaTime;
                 attributes.mindfulness = mindfulness;
 

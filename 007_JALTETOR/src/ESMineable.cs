@@ -5,7 +5,7 @@ using Unity.Entities;
 
 namespace JALTETOR
 {
-	[UpdateBefore(typeof(BeginSimSystemGroup))]
+	[UpdateBefore(typeof(BeginSimulationEntityCommandBufferSystem))]
 	public class ESMineable : SystemBase, ISystemPauseWithGame
 	{
 		protected override void OnUpdate()

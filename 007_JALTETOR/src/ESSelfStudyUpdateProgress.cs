@@ -55,11 +55,11 @@ public class ESSelfStudyUpdateProgress : SystemBase, ISystemPauseWithGame
 
 			public struct Runtimes
 			{
-				public CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_entity;
+				public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity.Runtime runtime_entity;
 
-				public CodeGeneratedJobForEach.LambdaParameterValueProvider_ManagedComponentData<ECSelfStudyAssignmentManaged>.Runtime runtime_assignmentManaged;
+				public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_ManagedComponentData<ECSelfStudyAssignmentManaged>.Runtime runtime_assignmentManaged;
 
-				public CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECSelfStudyAssignment>.Runtime runtime_assignment;
+				public Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECSelfStudyAssignment>.Runtime runtime_assignment;
 			}
 
 			/// <summary>
@@ -67,11 +67,11 @@ public class ESSelfStudyUpdateProgress : SystemBase, ISystemPauseWithGame
 			/// flag it as a write conflict.
 			/// </summary>
 			[ReadOnly]
-			private CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_entity;
+			private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_entity;
 
-			private CodeGeneratedJobForEach.LambdaParameterValueProvider_ManagedComponentData<ECSelfStudyAssignmentManaged> forParameter_assignmentManaged;
+			private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_ManagedComponentData<ECSelfStudyAssignmentManaged> forParameter_assignmentManaged;
 
-			private CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECSelfStudyAssignment> forParameter_assignment;
+			private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_IComponentData<ECSelfStudyAssignment> forParameter_assignment;
 		}
 
 		public unsafe static void RunWithoutJobSystem(ArchetypeChunkIterator* archetypeChunkIterator, void* jobData)
@@ -134,7 +134,7 @@ public class ESSelfStudyUpdateProgress : SystemBase, ISystemPauseWithGame
 	{
 	}
 
-	protected internal override void OnCreateForCompiler()
+	protected override void OnCreateForCompiler()
 	{
 	}
 

@@ -3,7 +3,6 @@ using BELLENO.Core.Entities;
 using Unity.Burst;
 using Unity.Collections;
 using Unity.Entities;
-using static BELLENO.Core.Simulation.BELLENO;
 
 namespace JALTETOR
 {
@@ -143,7 +142,7 @@ namespace JALTETOR
                     {
                         if (actionComponents.TryGetComponent(actionEvaluator.evaluatedEntity, out ECAction action) == true)
                         {
-                            commandBuffer.AddComponent(action.targetEntity, new ECNotificationAvailableComponent
+                            commandBuffer.AddComponent(action.Target, new ECNotificationAvailableComponent
                             {
                                 resolverEntity = entity,
                             });

@@ -10,7 +10,7 @@ namespace JALTETOR
 	{
 		public static float OutcomeScore = 0f;
 
-		private ComponentDataFromEntity<global::ECCourse> _cfeCourse;
+		private ComponentDataFromEntity<ECCourse> _cfeCourse;
 
 		protected override void OnCreate()
 		{

@@ -5,7 +5,7 @@ using UnityEngine;
 
 namespace JALTETOR
 {
-	[UpdateInGroup(typeof(ECSPresentationSystemGroup))]
+	[UpdateInGroup(typeof(PresentationSystemGroup))]
 	[UpdateBefore(typeof(ESSyncFollow))]
 	public partial class ESSyncFollow : SystemBase
 	{

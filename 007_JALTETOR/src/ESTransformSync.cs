@@ -5,7 +5,7 @@ using BELLENO.Core;
 #nullable disable
 namespace JALTETOR
 {
-  [UpdateInGroup(typeof (ECSLateSimulationSystemGroup))]
+  [UpdateInGroup(typeof (LateSimulationSystemGroup))]
   public partial class ESTransformSync : SystemBase
   {
     protected override void OnUpdate()

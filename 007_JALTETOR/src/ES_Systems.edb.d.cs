@@ -10,6 +10,7 @@ using BELLENO.Core.GOOSE;
 /// </summary>
 public class ESExecuteTaskLeaveActivity : ESExecuteTask<EDBTaskLeaveActivity>, ISystemPauseWithGame
 {
+	protected override void UpdateAll() { }
 	private List<DelayedLeave> _leaves;
 
 	private class DelayedLeave

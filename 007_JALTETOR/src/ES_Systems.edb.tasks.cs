@@ -40,6 +40,7 @@ public struct EDBTaskLeaveActivity :
 [Serializable]
 public class TaskLeaveActivityDefinition : TaskDefinition<EDBTaskLeaveActivity>
 {
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 }
 
 [Serializable]
@@ -65,6 +66,7 @@ public struct EDBTaskLeaveCampus :
 [Serializable]
 public class TaskLeaveCampus : TaskDefinition<EDBTaskLeaveCampus>
 {
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 	/// <summary>
 	/// SerializeReference lets this field hold a subclass of DepartureMethodDefinition, or null.
 	/// </summary>

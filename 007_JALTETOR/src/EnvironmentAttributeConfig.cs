@@ -10,12 +10,46 @@ namespace JALTETOR;
 
 public class EnvironmentAttributeConfig : ScriptableObjectWithID
 {
+	public AssetReferenceT<Texture2D> CharacterGradientTexture;
+	public Vector3 MapOffset;
+	public Vector2 MapSize;
+	public float FadeDuration = 1f;
+	public bool ResetObjectAttributesEarly;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode EnvironmentHygieneMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode EnvironmentTemperatureMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode EnvironmentAttractivenessMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode ObjectUpgradesMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode ObjectRelevantRoomPrestigeMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode ObjectRelevantMaintenanceMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode CharacterAttractivenessMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode CharacterHappinessMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode CharacterEnergyMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode CharacterFoodMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode CharacterDrinkMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode CharacterToiletComfortMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode CharacterSocialMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode CharacterHealthMode;
+	public EnvironmentAttributeVisualisation.AttributeVisualisationMode AcademicStudentScoresMode;
+
 	/// <summary>
 	/// One entry per visualisation mode; Initialise keys the lookup by Mode.
 	/// </summary>
 	[Serializable]
 	public class AttributeVisualisationSettings
 	{
+		public AssetReferenceT<Texture2D> ObjectGradientTexture;
+		public Color CharacterBaseColour;
+		public Vector4 RealWorldValueRange;
+		public EnvironmentAttributeMap.Attribute EnvironmentAttribute;
+		public bool IrrelevantObjects;
+		public bool IrrelevantCharacters;
+		public EAttribute? AssessmentScoreAttribute;
+		public EAttribute? StaffHygieneAttribute;
+		public EAttribute? StudentHygieneAttribute;
+		public EAttribute? StaffTemperatureAttribute;
+		public EAttribute? StudentTemperatureAttribute;
+		public EAttribute? StaffMaintenanceAttribute;
+
 		public EnvironmentAttributeVisualisation.AttributeVisualisationMode Mode;
 
 		public LocalisedString DisplayName;

@@ -650,7 +650,7 @@ namespace JALTETOR
             }
         }
 
-        private void ProcessGameItem_Modifier<T>(GameItemInstance gameItem, EnvironmentAttributeConfig.AttributeVisualisationSettings settings, EnvironmentAttributeMap.Attribute attribute) where T : CharacterModifier_Attribute
+        private void ProcessGameItem_Modifier<T>(GameItemInstance gameItem, EnvironmentAttributeConfig.AttributeVisualisationSettings settings, EnvironmentAttributeMap.Attribute attribute) where T : CharacterModifier
         {
             // An item is relevant if it carries at least one modifier of type T. Relevant items
             // draw nothing here.

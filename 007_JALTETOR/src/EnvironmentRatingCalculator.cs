@@ -58,6 +58,22 @@ public class EnvironmentRatingCalculator : MustCallDestroy
         }
     }
 
+    /// <summary>
+    /// Queues each of the given rooms for recalculation.
+    /// </summary>
+    public void RecalculateAllCalculatorsForAllRooms(IEnumerable<RoomInstance> roomInstances)
+    {
+        foreach (RoomInstance roomInstance in roomInstances)
+        {
+            RecalculateRoom(roomInstance);
+        }
+    }
+
+    /// <summary>
+    /// The summed rating of all campus rooms.
+    /// </summary>
+    public int GetRatingForAllRooms() => Sum;
+
     public void OnLateUpdate()
     {
         // Advances the calculation by one step; each step processes the rooms dirtied since the
@@ -65,12 +81,12 @@ public class EnvironmentRatingCalculator : MustCallDestroy
         _coroutine.MoveNext();
     }
 
-    private void OnRoomBuilt(Build.Room.Built e)
+    private void OnRoomBuilt(BuildEvents.Build.Room.Built e)
     {
-        RecalculateRoom(e.RoomInstance);
+        RecalculateRoom(e.Room);
     }
 
-    private void OnRoomRemoved(Build.Room.Removed e)
+    private void OnRoomRemoved(BuildEvents.Build.Room.Removed e)
     {
         // Only flags the removal; Sum is rebuilt from the remaining rooms on the next step,
         // because the removed room's rating can no longer be subtracted incrementally.

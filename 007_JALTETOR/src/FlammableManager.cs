@@ -9,17 +9,11 @@ using I2.Loc;
 using BELLENO.Core;
 using BELLENO.Core.Audio;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Entities.EntityQueryBuilder;
 using BELLENO.Core.Utils;
-using BELLENO.Core.Online.GameState;
-using BELLENO.Data;
 using JALTETOR.StaffJobEvents;
-using BELLENO.Data.Items;
-using BELLENO.Data.Items.GameData;
 using BELLENO.Core.Input;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
-using BELLENO.Online.Leaderboards;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.Rendering;
 

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using BELLENO.Core.Environment;
-using BELLENO.Core.Graphics;
 using BELLENO.Core.Utils;
 using UnityEngine;
 using UnityEngine.Experimental.Rendering;

@@ -3,7 +3,6 @@ using UnityEngine;
 using BELLENO.Core.UI;
 using BELLENO.Core.Input;
 using BELLENO.Game;
-using BELLENO.Game.Input;
 using BELLENO.Core.Localisation;
 using static BELLENO.Core.Platform;
 namespace JALTETOR

@@ -4,7 +4,6 @@ using static BELLENO.Core.Platform;
 using System.Collections;
 using System.Collections.Generic;
 using UnityEngine.SceneManagement;
-using GalmeVo.Core;
 using TMPro;
 using System.Runtime.CompilerServices;
 using UnityEngine.ResourceManagement.AsyncOperations;

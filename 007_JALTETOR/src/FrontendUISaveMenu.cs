@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using I2.Loc;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI;
 using Unity.Mathematics;
 using UnityEngine;

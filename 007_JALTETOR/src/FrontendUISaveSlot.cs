@@ -8,7 +8,6 @@ using UnityEngine.UI;
 using DLCManager = BELLENO.Core.DLC.DLCManager;
 using UnityEngine.Rendering.Universal;
 using UnityEngine.ResourceManagement.AsyncOperations;
-using BELLENO.Core.Online;
 using Random = UnityEngine.Random;
 using UnityEngine.InputSystem;
 using UnityEngine.ResourceManagement;

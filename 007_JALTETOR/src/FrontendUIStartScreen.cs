@@ -1,11 +1,8 @@
 using System.Collections;
-using GalmeVo.Core;
 using JALTETOR.Save;
 using BELLENO.Core;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI;
 using BELLENO.Game;
-using BELLENO.Game.Options;
 using UnityEngine;
 using UnityEngine.InputSystem;
 

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Strings;
 using BELLENO.Core.Utils;
 using Unity.Burst;
 using Unity.Burst.Intrinsics;
@@ -19,7 +18,6 @@ using Unity.Profiling;
 using Unity.Profiling.LowLevel;
 using Unity.Properties;
 using UnityEngine;
-using UnityEngine.TextCore;
 using Random = Unity.Mathematics.Random;
 
 namespace JALTETOR;
@@ -311,7 +309,7 @@ public partial class ESExecuteTaskTriggerInteractAnim : ESExecuteTask<EDBTaskTri
 
     #endregion Tick
 
-    protected internal override void OnCreateForCompiler()
+    protected override void OnCreateForCompiler()
     {
         base.OnCreateForCompiler();
         var itemList = new[]

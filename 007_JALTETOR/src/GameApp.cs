@@ -15,9 +15,6 @@ using static BELLENO.Core.Platform;
 using BELLENO.Core.Rendering;
 using BELLENO.Core.Utils;
 using BELLENO.Game;
-using BELLENO.Game.LevelMap;
-using BELLENO.UI.Core;
-using BELLENO.Utils;
 using Unity.Profiling;
 using UnityEngine;
 using UnityEngine.Assertions;
@@ -32,7 +29,7 @@ using System.Linq;
 
 namespace JALTETOR
 {
-    public class GameApp : App
+    public partial class GameApp : App
     {
         private static ProfilerMarker _MessageQueue_Update_Marker;
         private static ProfilerMarker _Platform_Update_Marker;

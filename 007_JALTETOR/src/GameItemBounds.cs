@@ -2,15 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using BELLENO.AI;
 using BELLENO.Core;
 using BELLENO.Core.Animation;
-using BELLENO.Core.Data;
-using BELLENO.Core.FloorMap;
 using BELLENO.Core.Grid;
 using BELLENO.Core.Maths;
 using BELLENO.Core.Navigation;
-using BELLENO.Services;
 using UnityEngine;
 using UnityEngine.Rendering;
 

@@ -6,8 +6,6 @@ using JALTETOR.BuildEvents.Build.GameItem;
 using JALTETOR.StaffJobEvents.Item;
 using BELLENO.Core;
 using BELLENO.Core.Audio;
-using BELLENO.Core.BurstMath;
-using BELLENO.Core.DataServices.LevelData;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Grid;
 using BELLENO.Core.GOOSE;

@@ -42,6 +42,9 @@ namespace JALTETOR
 
         public int DefinitionID;
 
+
+        int ILiteDefinition.DefinitionID { get => DefinitionID; set => DefinitionID = value; }
+
         public LocalisedString LocalisedName;
 
         public LocalisedString LocalisedDescription;

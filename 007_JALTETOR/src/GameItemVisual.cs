@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using I2.Loc;
-using BELLENO.Core.Extensions;
-using BELLENO.Core.GUI;
 using BELLENO.Core.Logging;
 using BELLENO.Core.Rendering;
 using BELLENO.Core.Utils;

@@ -1,9 +1,7 @@
 using System.Collections;
 using System.Collections.Generic;
 using BELLENO;
-using BELLENO.Core.Logic;
 using BELLENO.Core.Utils;
-using BELLENO.Physics;
 using UnityEngine;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using BELLENO.Core;

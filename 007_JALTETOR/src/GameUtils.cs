@@ -7,7 +7,6 @@ using Unity.Entities;
 using Unity.Mathematics;
 using UnityEngine;
 using BELLENO.Core;
-using BELLENO.Core.IO;
 
 namespace JALTETOR
 {

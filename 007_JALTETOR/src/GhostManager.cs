@@ -8,7 +8,6 @@ using JALTETOR.ObjectiveEvents;
 using JALTETOR.Save;
 using BELLENO.Core;
 using BELLENO.Core.Logging;
-using BELLENO.Core.Pooling;
 using BELLENO.Core.Utils;
 using UnityEngine;
 

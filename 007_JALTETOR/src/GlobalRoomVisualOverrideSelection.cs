@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using JALTETOR.Save;
 using BELLENO.Core;
-using BELLENO.Core.Distribution;
 using BELLENO.Core.Utils;
 
 namespace JALTETOR;

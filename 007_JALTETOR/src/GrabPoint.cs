@@ -4,9 +4,6 @@ using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Input;
-using BELLENO.Game.Data;
-using BELLENO.Game.ECS.Component;
-using BELLENO.Game.ReferenceAssets;
 using Object = UnityEngine.Object;
 
 namespace JALTETOR

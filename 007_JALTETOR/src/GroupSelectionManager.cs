@@ -1,10 +1,7 @@
 using System;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Events;
 using BELLENO.Core.Input;
-using CalviZa.Enum;
-using BELLENO.Core.Room;
 using UnityEngine;
 using System.Collections.Generic;
 using BELLENO.Core.UI;
@@ -234,7 +231,7 @@ namespace JALTETOR
             }
         }
 
-        private void OnLevelEditorActivation(LevelEditorEvents.EditorActivation e)
+        private void OnLevelEditorActivation(GameLevelEditor.LevelEditorEvents.EditorActivation e)
         {
             _bGroupLeaderMoving = false;
             _bSelectionMoving = false;

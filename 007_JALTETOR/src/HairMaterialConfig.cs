@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GalmeVo.Common.Serialisation;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

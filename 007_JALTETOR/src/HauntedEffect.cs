@@ -16,9 +16,17 @@ namespace JALTETOR
             protected RoomInstance _room;
             private HauntedEffect _definition;
 
+            protected Instance(HauntedEffect definition, RoomInstance room, SaveData saveData)
+            {
+                _definition = definition;
+                _room = room;
+            }
+
             public abstract void Update();
 
-            public abstract void Destroy();
+            public virtual void Destroy()
+            {
+            }
 
             public abstract SaveData Save();
 

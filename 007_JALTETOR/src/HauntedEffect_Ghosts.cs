@@ -16,6 +16,15 @@ namespace JALTETOR
         
         private class InstanceGhosts : Instance
         {
+        
+            public InstanceGhosts(HauntedEffect definition, RoomInstance room, SaveData saveData)
+        
+                : base(definition, room, saveData)
+        
+            {
+        
+            }
+
             public override void Update()
             {
             }

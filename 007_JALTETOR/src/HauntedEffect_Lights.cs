@@ -17,6 +17,15 @@ namespace JALTETOR
         
         private class InstanceLights : Instance
         {
+        
+            public InstanceLights(HauntedEffect definition, RoomInstance room, SaveData saveData)
+        
+                : base(definition, room, saveData)
+        
+            {
+        
+            }
+
             /// <summary>
             /// Timers for the current on and off phases of the flicker.
             /// </summary>

@@ -14,6 +14,15 @@ namespace JALTETOR
         
         private class InstanceRoomModifiers : Instance
         {
+        
+            public InstanceRoomModifiers(HauntedEffect definition, RoomInstance room, SaveData saveData)
+        
+                : base(definition, room, saveData)
+        
+            {
+        
+            }
+
             private HauntedEffect_RoomModifiers _definition;
             
             public override void Update()

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.InputSystem;
 
 namespace JALTETOR
 {
@@ -13,23 +14,50 @@ namespace JALTETOR
         public enum EButtonType
         {
             Confirm,
-            Cancel,
-            Secondary,
-            Tertiary
+            Cancel
         }
 
+        /// <summary>
+        /// One prompt of the row: the input action it shows and its text, and whether it is shown
+        /// and highlighted.
+        /// </summary>
         [Serializable]
         public class PromptData
         {
-            public EButtonType ButtonType;
+            public InputAction InputAction;
 
-            public string LocalisationKey;
+            public string Text;
+
+            public bool IsShown = true;
+
+            public bool IsHighlighted;
+
+            public void SetText(string text)
+            {
+                Text = text;
+            }
+
+            public void ShowAndSetText(string text = null)
+            {
+                IsShown = true;
+                if (text != null)
+                    Text = text;
+            }
+
+            public void Hide()
+            {
+                IsShown = false;
+            }
+
+            public void UpdateHighlighted(bool highlighted)
+            {
+                IsHighlighted = highlighted;
+            }
         }
 
         [Serializable]
         public class PromptDataTwoBindings : PromptData
         {
-            public EButtonType SecondButtonType;
         }
 
         [SerializeField]

@@ -3,7 +3,6 @@ using BELLENO.Core.UI.ScrollView;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using BELLENO.SaveDataLib;
 using UnityEngine.AddressableAssets;
 using UnityEngine.ResourceManagement.AsyncOperations;
 

@@ -1,17 +1,14 @@
 using System;
 using System.Linq;
 using JALTETOR;
-using GalmeVo.Tiles;
 using I2;
 using I2.Loc;
 using BELLENO;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Game;
-using BELLENO.Game.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;

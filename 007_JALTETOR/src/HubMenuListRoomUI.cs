@@ -1,4 +1,3 @@
-using GalmeVo.Tiles;
 using I2;
 using I2.Loc;
 using JALTETOR;
@@ -8,7 +7,6 @@ using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Game;
-using BELLENO.Game.UI;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;

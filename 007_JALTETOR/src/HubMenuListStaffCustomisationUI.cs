@@ -1,6 +1,5 @@
 using MessagePack;
 using static BELLENO.Core.DLC;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI.ScrollView;
 using TMPro;
 using UnityEngine;

@@ -1,11 +1,9 @@
 using MessagePack;
 using static BELLENO.Core.DLC;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI.ScrollView;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.Playables;
 
 namespace JALTETOR
 {

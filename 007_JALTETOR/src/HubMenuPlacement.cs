@@ -6,8 +6,6 @@ using BELLENO.Core.UI;
 using static BELLENO.Core.World;
 using BELLENO.Core;
 using JALTETOR.BuildEvents.Build.Room;
-using BELLENO.Core.Online;
-using BELLENO.Core.World.Landscape;
 
 namespace JALTETOR
 {

@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using BELLENO.Core.Entities;
 using static BELLENO.Core.Platform;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Easers;
 using BELLENO.Core.UI.ScrollView;
-using BELLENO.Core.UtilifeFramework;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using static BELLENO.Core.UI.Easers.AnimFloat;
-using BELLENO.Core.Online;
 
 namespace JALTETOR
 {

@@ -4,7 +4,6 @@ using BELLENO;
 using BELLENO.Core;
 using BELLENO.Core.Input;
 using BELLENO.Core.UI;
-using BELLENO.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;

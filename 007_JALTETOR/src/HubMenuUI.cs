@@ -9,15 +9,10 @@ using UnityEngine.UI;
 using UnityEngine.EventSystems;
 
 using BELLENO;
-using BELLENO.UI;
-using BELLENO.Data;
-using BELLENO.Utils;
 using BELLENO.Core;
 using BELLENO.Core.UI;
 using BELLENO.Core.Entities;
 using static BELLENO.Core.PlatformUtils;
-using BELLENO.Data.StatisticsData;
-using BELLENO.Core.Cameras.CameraControllers;
 
 using JALTETOR.UI;
 
@@ -30,7 +25,6 @@ using JALTETOR.GameLevelEditor.LevelEditorEvents;
 
 
 using UnityEngine.Assertions;
-using CalviZa.Binary;
 
 namespace JALTETOR
 {

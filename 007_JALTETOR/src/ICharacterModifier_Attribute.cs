@@ -22,6 +22,6 @@ namespace JALTETOR
         /// <summary>
         /// Takes the attributes read-only by reference, which avoids copying the struct per call.
         /// </summary>
-        float GetMultiplier([In] ref ECCharacterAttributes attributes);
+        float GetMultiplier(in ECCharacterAttributes attributes);
     }
 }

@@ -1,6 +1,5 @@
 using TMPro;
 using BELLENO.Core.Addressables;
-using BELLENO.Utils;
 using UnityEngine;
 using UnityEngine.UI;
 

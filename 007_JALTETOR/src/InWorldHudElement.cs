@@ -1,5 +1,4 @@
 using BELLENO;
-using BELLENO.Utils;
 using Unity.Mathematics;
 using UnityEngine;
 

@@ -1,8 +1,6 @@
 using JALTETOR;
 using BELLENO.Core;
-using BELLENO.Core.Camera;
 using BELLENO.Core.Entities;
-using BELLENO.Core.GameObjects;
 using UnityEngine;
 using UnityEngine.Serialization;
 

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
-using BELLENO.Assets;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.Utils;
-using BELLENO.Gameplay;
-using BELLENO.Utils;
 using UnityEngine;
 
 namespace JALTETOR;

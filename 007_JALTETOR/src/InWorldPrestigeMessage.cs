@@ -1,6 +1,5 @@
 using TMPro;
 using BELLENO;
-using BELLENO.Assets;
 using UnityEngine;
 
 namespace JALTETOR;

@@ -8,7 +8,6 @@ using static BELLENO.Core.Platform;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Core.Utils;
-using BELLENO.DLC;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.InputSystem;

@@ -3,7 +3,6 @@ using JALTETOR.UI;
 using BELLENO.Core;
 using static BELLENO.Core.Platform;
 using BELLENO.Core.Utils;
-using BELLENO.DLC;
 using UnityEngine;
 
 namespace JALTETOR

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using JALTETOR;
 using BELLENO.Core.UI.LayoutGroup;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Interfaces;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -113,6 +113,16 @@ namespace JALTETOR
             public InputAction Thar => _map.FindAction("Thar", true);
         }
 
+        /// <summary>
+        /// The HUD's actions (confirm and close), as the HUD menus read them.
+        /// </summary>
+        public class HUDActions
+        {
+            public InputAction Confirm { get; } = new InputAction("Confirm", InputActionType.Button);
+
+            public InputAction close { get; } = new InputAction("Close", InputActionType.Button);
+        }
+
         private readonly List<IGlobalCombatActions> _globalCombatCallbacks = new List<IGlobalCombatActions>();
 
         private readonly List<IGlobalUITogglesActions> _globalUITogglesCallbacks = new List<IGlobalUITogglesActions>();

@@ -7,7 +7,6 @@ using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using BELLENO.Core.Entities;
 using BELLENO.Game;
-using BELLENO.Game.Settings;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;

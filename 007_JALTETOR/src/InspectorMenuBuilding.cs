@@ -139,7 +139,7 @@ namespace JALTETOR
         {
         }
 
-        private void OnRoomDestroyed(Destroyed e)
+        private void OnRoomDestroyed(JALTETOR.BuildEvents.Build.Room.Destroyed e)
         {
         }
 

@@ -4,7 +4,6 @@ using JALTETOR.BuildEvents.Build.GameItem;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Extensions;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;
 using TMPro;

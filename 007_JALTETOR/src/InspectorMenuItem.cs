@@ -5,7 +5,6 @@ using UnityEngine.UI;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Entities;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Behaviours;
 using BELLENO.Core.Addressables;
 using JALTETOR.BuildEvents.Build.GameItem;
 using UnityEngine.AddressableAssets;

@@ -1,15 +1,10 @@
 using System.Collections;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Style;
 using BELLENO.Core.UI;
-using BELLENO.Core.Utility;
-using BELLENO.Core.UI.Input;
 using BELLENO.Core.Entities;
 using UnityEngine;
 using TMPro;
-using BELLENO.Core.Data;
-using BELLENO.Core.UI.Navigation;
 
 namespace JALTETOR
 {

@@ -2,7 +2,6 @@ using BELLENO.Core.UI.LayoutGroup;
 using UnityEngine;
 using UnityEngine.UI;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.SaveSlots;
 using BELLENO.Core.UI;
 using BELLENO.Core.Entities;
 using System;

@@ -5,8 +5,6 @@ using JALTETOR.UI;
 using BELLENO;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Localisation.Extensions;
-using BELLENO.DB;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Events;
 using BELLENO.Core.Localisation;
 using static BELLENO.Core.Platform;
 using Unity.Entities;

@@ -1,6 +1,4 @@
 using BELLENO.Core.Entities;
-using BELLENO.Core.Events;
-using BELLENO.Core.Rooms;
 using UnityEngine;
 using UnityEngine.UI;
 

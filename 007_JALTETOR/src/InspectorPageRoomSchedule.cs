@@ -1,5 +1,4 @@
 using BELLENO.Core.Entities;
-using BELLENO.Core.Events;
 using BELLENO.Core.Localisation;
 using static BELLENO.Core.Platform;
 using Unity.Entities;

@@ -1,13 +1,8 @@
 using System.Collections.Generic;
-using GalmeVo.Gameplay;
 using I2.Loc;
 using JALTETOR;
-using BELLENO.AI;
-using BELLENO.AI.Buffs;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Game.UI;
-using BELLENO.Game.UI.Panel;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,12 +1,8 @@
 using I2.Loc;
 using JALTETOR;
 using BELLENO;
-using BELLENO.AI;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Game.Configuration.MyRoom;
-using BELLENO.Game.UI;
-using BELLENO.Game.UI.Panel;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.UI;

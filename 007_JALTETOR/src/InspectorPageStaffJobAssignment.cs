@@ -3,10 +3,7 @@ using System.Runtime.CompilerServices;
 using JALTETOR.UI;
 using BELLENO;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Localisation.Extensions;
 using BELLENO.Core.Utils;
-using BELLENO.DB;
-using BELLENO.UI;
 
 namespace JALTETOR
 {

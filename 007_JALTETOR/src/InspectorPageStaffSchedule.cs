@@ -1,10 +1,7 @@
 using BELLENO.Core;
 using BELLENO.Core.Audio;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Events;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Modio;
-using BELLENO.Core.Onboarding;
 using static BELLENO.Core.Platform;
 using BELLENO.Core.UI.LayoutGroup;
 using UnityEngine;

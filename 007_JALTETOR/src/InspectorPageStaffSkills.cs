@@ -3,7 +3,6 @@ using BELLENO.Core.Audio;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
 using static BELLENO.Core.Platform;
-using BELLENO.Core.Utils.LinkedListDictionary;
 
 namespace JALTETOR;
 

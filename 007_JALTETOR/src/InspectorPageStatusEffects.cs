@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using JALTETOR.UI;
 using BELLENO;
-using BELLENO.Core.Collections;
-using BELLENO.Core.Localisation.Extensions;
 using BELLENO.Core.Utils;
-using BELLENO.DB;
 using Unity.Entities;
 using UnityEngine;
 

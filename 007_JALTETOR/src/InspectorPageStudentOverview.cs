@@ -3,11 +3,8 @@ using System.Linq;
 using JALTETOR.CharacterEvents.Student;
 using JALTETOR.UI;
 using BELLENO.Core;
-using BELLENO.Core.Characters;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Style;
-using BELLENO.Core.UI.Layout;
 
 namespace JALTETOR
 {

@@ -4,13 +4,8 @@ using TMPro;
 using JALTETOR.UI;
 using BELLENO.Core;
 using BELLENO.Core.UI;
-using BELLENO.Core.Characters;
-using BELLENO.Core.Data;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Style;
-using BELLENO.Core.Utility;
-using BELLENO.Core.UI.Layout;
 
 namespace JALTETOR
 {

@@ -1,9 +1,7 @@
 using JALTETOR.UI;
 using BELLENO.Core;
-using BELLENO.Core.Characters;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Style;
 using BELLENO.Core.UI;
 
 namespace JALTETOR

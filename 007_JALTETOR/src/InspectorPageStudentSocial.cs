@@ -5,7 +5,6 @@ using JALTETOR.UI;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Style;
 
 namespace JALTETOR
 {

@@ -1,12 +1,9 @@
 using System;
 using JALTETOR.UI;
 using BELLENO.Core;
-using BELLENO.Core.Characters;
-using BELLENO.Core.Data;
 using static BELLENO.Core.DLC;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Style;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.UI;

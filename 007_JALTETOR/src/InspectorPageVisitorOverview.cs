@@ -1,7 +1,5 @@
 using BELLENO.Core;
-using BELLENO.Core.Data;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Style;
 
 namespace JALTETOR
 {

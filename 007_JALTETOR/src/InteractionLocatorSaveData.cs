@@ -1,11 +1,9 @@
 #nullable enable
 
 using MessagePack;
-using NUnit.Framework;
 using JALTETOR;
 using UnityEngine;
 using CalviZa;
-using BELLENO.Core.Serialisation.CalviZa;
 
 namespace JALTETOR
 {

@@ -91,27 +91,27 @@ public class ItemAttributeMap : MustCallDestroy, IAttributeMap
         return 0;
     }
 	
-    private void OnRoomBuilt(Build.Room.Built e)
+    private void OnRoomBuilt(BuildEvents.Build.Room.Built e)
     {
     }
     
-    private void OnRoomRemoved(Build.Room.Removed e)
+    private void OnRoomRemoved(BuildEvents.Build.Room.Removed e)
         {
         }
     
-    private void OnRoomRenovated(Build.Room.Renovated e)
+    private void OnRoomRenovated(BuildEvents.Build.Room.Renovated e)
     {
     }
     
-    private void OnRenovationTilesRemoved(Build.FloorArea.RenovationTilesRemoved e)
+    private void OnRenovationTilesRemoved(BuildEvents.Build.FloorArea.RenovationTilesRemoved e)
         {
         }
     
-    private void OnPlotBuilt(Build.Plot.Built e)
+    private void OnPlotBuilt(BuildEvents.Build.Plot.Built e)
     {
     }
     
-    private void OnGameItemDestroy(Build.GameItem.Destroy e)
+    private void OnGameItemDestroy(BuildEvents.Build.GameItem.Destroy e)
         {
         }
     

@@ -1,7 +1,5 @@
 using MessagePack;
 using CalviZa;
-using NUnit.Framework;
-using BELLENO.Core.Serialisation.CalviZa;
 using UnityEngine;
 
 #nullable enable

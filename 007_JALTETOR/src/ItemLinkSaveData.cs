@@ -1,7 +1,6 @@
 #nullable enable
 
 using MessagePack;
-using BELLENO.Core.Serialisation.CalviZa;
 
 namespace JALTETOR
 {

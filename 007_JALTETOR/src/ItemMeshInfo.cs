@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using MessagePack;
 using CalviZa;
-using NUnit.Framework;
-using BELLENO.Core.Serialisation.CalviZa;
 
 #nullable enable
 

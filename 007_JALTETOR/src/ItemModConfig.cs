@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using CalviZa;
 using MessagePack;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Serialisation.CalviZa;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 

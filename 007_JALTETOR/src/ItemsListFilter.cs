@@ -1,7 +1,6 @@
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;
-using BELLENO.UI;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Serialization;

@@ -1,6 +1,5 @@
 using Cysharp.Text;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Networking;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.EventSystems;

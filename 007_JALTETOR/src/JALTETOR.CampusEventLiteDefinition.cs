@@ -9,6 +9,8 @@ namespace JALTETOR {
 public class CampusEventLiteDefinition : ScriptableObjectWithID, IEquatable<CampusEventDefinition>, ILiteDefinition {
   public int DefinitionID;
 
+  int ILiteDefinition.DefinitionID { get => DefinitionID; set => DefinitionID = value; }
+
   public LocalisedString LocalisedName;
 
   public Sprite Icon;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using JALTETOR.BuildEvents.Build.Room;
 using JALTETOR.Save;
 using BELLENO.Core;
-using BELLENO.Core.Economy;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Logging;

@@ -13,55 +13,55 @@ namespace JALTETOR;
 public class Challenge_StaffOnTour : ChallengeDefinition
 {
 	[Token(Token = "0x400369B")]
-	[FieldOffset(Offset = "0x100")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x100")]
 	public LocalisedString LocSummary;
 
 	[Token(Token = "0x400369C")]
-	[FieldOffset(Offset = "0x110")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x110")]
 	public Sprite IconSummary;
 
 	[Token(Token = "0x400369D")]
-	[FieldOffset(Offset = "0x118")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x118")]
 	public AssetReferenceAtlasedSprite IconSummaryReference;
 
 	/// <summary>
 	/// Tour length is set in whole days.
 	/// </summary>
 	[Token(Token = "0x400369E")]
-	[FieldOffset(Offset = "0x120")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x120")]
 	public int DurationOnTourInDays;
 
 	/// <summary>
 	/// Curve used to evaluate the staff member's qualification level.
 	/// </summary>
 	[Token(Token = "0x400369F")]
-	[FieldOffset(Offset = "0x124")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x124")]
 	public SimpleCurveEvaluator QualificationLevelCurve;
 
 	/// <summary>
 	/// Curve used to evaluate the chance of a critical failure.
 	/// </summary>
 	[Token(Token = "0x40036A0")]
-	[FieldOffset(Offset = "0x13C")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x13C")]
 	public SimpleCurveEvaluator ChanceOfCriticalFailureCurve;
 
 	/// <summary>
 	/// Reason given when the staff member leaves the campus.
 	/// </summary>
 	[Token(Token = "0x40036A1")]
-	[FieldOffset(Offset = "0x154")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x154")]
 	public ECLeavingCampus.EReason Reason;
 
 	[Token(Token = "0x40036A2")]
-	[FieldOffset(Offset = "0x158")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x158")]
 	public StaffType StaffType;
 
 	[Token(Token = "0x40036A3")]
-	[FieldOffset(Offset = "0x160")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x160")]
 	public int Qualification;
 
 	[Token(Token = "0x40036A4")]
-	[FieldOffset(Offset = "0x164")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x164")]
 	public int ArrivalMethod;
 
 	/// <summary>

@@ -13,36 +13,36 @@ namespace JALTETOR;
 public class Challenge_StudentCraze : ChallengeDefinition
 {
 	[Token(Token = "0x40036A9")]
-	[FieldOffset(Offset = "0x100")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x100")]
 	public LocalisedString LocSummary;
 
 	[Token(Token = "0x40036AA")]
-	[FieldOffset(Offset = "0x110")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x110")]
 	public Sprite IconSummary;
 
 	[Token(Token = "0x40036AB")]
-	[FieldOffset(Offset = "0x118")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x118")]
 	public AssetReferenceAtlasedSprite IconSummaryReference;
 
 	/// <summary>
 	/// Proportion of students the craze is applied to.
 	/// </summary>
 	[Token(Token = "0x40036AC")]
-	[FieldOffset(Offset = "0x120")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x120")]
 	public float PercentToApply;
 
 	/// <summary>
 	/// Archetypes eligible for the craze.
 	/// </summary>
 	[Token(Token = "0x40036AD")]
-	[FieldOffset(Offset = "0x128")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x128")]
 	public int[] Archetypes;
 
 	/// <summary>
 	/// The personal goal given to students who take up the craze.
 	/// </summary>
 	[Token(Token = "0x40036AE")]
-	[FieldOffset(Offset = "0x130")]
+	[Il2CppDummyDll.FieldOffset(Offset = "0x130")]
 	public int PersonalGoalDefinition;
 
 	/// <summary>

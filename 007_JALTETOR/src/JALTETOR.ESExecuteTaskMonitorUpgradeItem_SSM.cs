@@ -22,6 +22,10 @@ public class ESExecuteTaskMonitorUpgradeItem : ESExecuteTask<EDBTaskMonitorUpgra
 		_cfeItemUpgrade = GetComponentDataFromEntity<ECItemUpgrade>();
 	}
 
+	protected override void UpdateAll()
+	{
+	}
+
 	private static void Tick(Entity graphEntity, ref EDBTaskMonitorUpgradeItem task, ref TransitionBlittable transition, ref EDBControlTask control, DynamicBuffer<EDBEntity> entityVars, in ComponentDataFromEntity<ECItemUpgrade> cfeItemUpgrade)
 	{
 	}

@@ -9,4 +9,8 @@ public class TaskGameEvent_ResearchProjectComplete : TaskGameEvent_Base<EDBTaskG
 	/// Which research project must finish for this step to fire.
 	/// </summary>
 	public int Definition;
+
+	protected override void ValidateDataInternal(BELLENO.Core.GOOSE.GraphDefinition context, BELLENO.Core.GOOSE.StateDefinition state, bool withRuntimeLog)
+	{
+	}
 }

@@ -1,4 +1,3 @@
-using BELLENO.Core.Jobs;
 using BELLENO.Core.Utils;
 using Unity.Collections;
 using Unity.Entities;
@@ -7,7 +6,6 @@ using Unity.Profiling;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Debug;
 
 namespace JALTETOR
 {

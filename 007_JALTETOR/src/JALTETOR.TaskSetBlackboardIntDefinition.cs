@@ -1,11 +1,9 @@
-using BELLENO.Core.Jobs;
 using BELLENO.Core.Utils;
 using Unity.Collections;
 using Unity.Entities;
 using Unity.Mathematics;
 using UnityEngine;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Debug;
 
 namespace JALTETOR
 {

@@ -70,6 +70,10 @@ public class TaskFindPatientDefinition : TaskDefinition<EDBTaskFindPatient>
 
 	[SerializeReference]
 	public DynamicEntity StoreTo;
+
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
+	{
+	}
 }
 public class ESExecuteTaskFindPatient : ESExecuteTask<EDBTaskFindPatient>, ISystemPauseWithGame
 {
@@ -79,6 +83,10 @@ public class ESExecuteTaskFindPatient : ESExecuteTask<EDBTaskFindPatient>, ISyst
 	/// Candidate list held by the system, reused across runs rather than allocated per search.
 	/// </summary>
 	private BELLENOList<Node> _candidatesCache;
+
+	protected override void UpdateAll()
+	{
+	}
 }
 [Serializable]
 public struct EDBTaskFindTrainingItem : ITaskComponent, IBufferElementData, IComponentTimer

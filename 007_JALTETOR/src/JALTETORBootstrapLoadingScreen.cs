@@ -1,7 +1,4 @@
-using BELLENO.Camera;
 using BELLENO.Core;
-using BELLENO.Global;
-using BELLENO.Utility;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.ResourceManagement.AsyncOperations;

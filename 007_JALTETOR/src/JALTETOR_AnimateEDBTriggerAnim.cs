@@ -11,15 +11,11 @@ namespace JALTETOR
   using UnityEngine;
   using UnityEngine.Assertions;
   using UnityEngine.Serialization;
-  using UnityEngine.UIElements;
   using Unity.Collections.LowLevel.Unsafe;
   using Unity.Profiling;
   using BELLENO.Core;
   using BELLENO.Core.Entities;
   using BELLENO.Core.GOOSE;
-  using BELLENO.Core.Inspector;
-  using BELLENO.Core.GOOSE.Inspector;
-  using BELLENO.Core.Inspector.Customizer;
   using SNode = BELLENO.Core.GOOSE.SNode;
   using SNodeSearch = BELLENO.Core.GOOSE.SNodeSearch;
   using Random = Unity.Mathematics.Random;
@@ -227,6 +223,10 @@ namespace JALTETOR
     {
       // A fixed seed makes the unsynchronised draws repeat in the same order on every run.
       this._random = new Random(666U);
+    }
+
+    protected override void UpdateAll()
+    {
     }
 
     private static void Start(

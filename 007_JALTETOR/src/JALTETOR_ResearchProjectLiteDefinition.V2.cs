@@ -16,6 +16,8 @@ public class ResearchProjectLiteDefinition : ScriptableObjectWithID, IEquatable<
     /// Definition ID of this project; LiteID below is kept separately and is private.
     /// </summary>
     public int DefinitionID;
+
+    int ILiteDefinition.DefinitionID { get => DefinitionID; set => DefinitionID = value; }
     public LocalisedString LocalisedName;
     public Sprite Icon;
     public AssetReferenceAtlasedSprite IconReference;
@@ -25,5 +27,10 @@ public class ResearchProjectLiteDefinition : ScriptableObjectWithID, IEquatable<
     public string DisplayName => LocalisedName.ToString();
 
 	private int LiteID { get; set; }
+
+    /// <summary>
+    /// A lite definition stands for the full definition with the same definition ID.
+    /// </summary>
+    public bool Equals(ResearchProjectDefinition other) => other != null && other.ID == DefinitionID;
 
 }

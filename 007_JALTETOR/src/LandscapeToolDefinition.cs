@@ -1,3 +1,4 @@
+using BELLENO.Core.Localisation;
 using System;
 using System.Collections.Generic;
 using BELLENO.Core.Serialisation;
@@ -50,5 +51,14 @@ namespace JALTETOR
 		/// </summary>
 		[NonSerialized]
 		public LandscapeCellAttributeMap.Attributes Attributes;
+
+		/// <summary>
+		/// The tool's Name is its localisation key.
+		/// </summary>
+		public LocalisedString NameToFilter => new LocalisedString(Name);
+
+		public List<ItemsListFilterBase> GetFilters() => ListFilters;
+
+		public ItemLevelFilter[] GetLevelFilters() => LevelFilters;
 	}
 }

@@ -9,7 +9,6 @@ using Unity.Mathematics;
 using Unity.Burst;
 using BELLENO.Core.Grid;
 using BELLENO.Core.Rendering;
-using BELLENO.Core.Streaming;
 using static BELLENO.Core.DLC;
 
 namespace JALTETOR

@@ -1,7 +1,6 @@
 using System;
 using TMPro;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.Game.Audio;
 using BELLENO.Core.UI;
 using Unity.Entities;
 using UnityEngine;

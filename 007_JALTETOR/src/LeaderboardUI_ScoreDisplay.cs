@@ -1,7 +1,4 @@
 using BELLENO.Core;
-using BELLENO.Core.Reporting.Runtime.Values;
-using BELLENO.Core.Web;
-using BELLENO.Diagnostics;
 using UnityEngine;
 using TMPro;
 

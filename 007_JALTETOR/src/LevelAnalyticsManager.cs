@@ -4,9 +4,7 @@ using System.Linq;
 using JALTETOR.CampusEvents;
 using BELLENO.Core.Analytics;
 using static BELLENO.Core.Platform;
-using BELLENO.Core.Quirks;
 using BELLENO.Core.Utils;
-using BELLENO.Game.Platform;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,5 +1,4 @@
 using BELLENO.Core.Audio;
-using BELLENO.Core.Environment;
 using BELLENO.Core.Localisation;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -20,7 +20,7 @@ namespace JALTETOR
         /// Explicit interface implementation, so callers through ILevelFailState see this while
         /// subclasses implement the typed SaveInternal.
         /// </summary>
-        ILevelFailStateSaveData ILevelFailState.SaveInternal() { return null; }
+        ILevelFailStateSaveData ILevelFailState.Save() { return null; }
         protected abstract S SaveInternal();
         protected abstract void LoadInternal(S saveData);
     }

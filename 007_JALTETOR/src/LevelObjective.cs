@@ -4,19 +4,12 @@ using Unity.Mathematics;
 using UnityEngine;
 using UnityEngine.Profiling;
 using BELLENO.Core;
-using BELLENO.Core.Binding;
-using BELLENO.Core.Controls;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Placement;
-using BELLENO.Core.Save;
 using BELLENO.Core.UI;
 using BELLENO.Core.Utils;
-using BELLENO.Core.UI.GameUI;
 using JALTETOR.ObjectiveEvents;
-using BELLENO.Core.Settings;
 using Debug = UnityEngine.Debug;
 using JALTETOR;
-using UnityEngine.PlayerLoop;
 using UnityEngine.Video;
 
 namespace JALTETOR

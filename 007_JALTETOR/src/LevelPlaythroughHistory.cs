@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using BELLENO.Core;
 using BELLENO.Core.VersionNumbering;
-using BELLENO.Game.Common.General.GameHUB;
 
 namespace JALTETOR
 {

@@ -3,10 +3,7 @@ using System.Collections.Generic;
 using CalviZa;
 using JALTETOR.DigSites;
 using JALTETOR.Save;
-using BELLENO.Core.Administration;
 using BELLENO.Core.GOOSE;
-using BELLENO.Time;
-using BELLENO.UI;
 using UnityEngine;
 
 namespace JALTETOR;

@@ -5,12 +5,8 @@ using System;
 using System.Collections.Generic;
 using BELLENO.Core.Grid;
 using UnityEngine.AI;
-using BELLENO.Name;
-using BELLENO.Core.Requirement;
-using BELLENO.Core.Debugging;
 using JALTETOR.Save;
 using BELLENO.Core.Localisation;
-using static JALTETOR.GameLevelEditor.Handle;
 using BELLENO.Core.Serialisation;
 using System.Collections;
 

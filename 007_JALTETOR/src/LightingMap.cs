@@ -61,7 +61,7 @@ namespace JALTETOR
 			this.RefreshFromCampusState();
 		}
 
-		private void OnRoomRemoved(Removed e)
+		private void OnRoomRemoved(JALTETOR.BuildEvents.Build.Room.Removed e)
 		{
 			this.RefreshFromCampusState();
 		}

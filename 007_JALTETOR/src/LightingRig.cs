@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using BELLENO.Campus;
 using BELLENO.Core;
-using BELLENO.Core.PlatformSystems;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Profiling;

@@ -1,10 +1,8 @@
 using System.Collections.Generic;
 using UnityEngine;
 using BELLENO.Core;
-using BELLENO.Core.Events;
 using JALTETOR;
 using BELLENO.Core.Utils;
-using BELLENO.Core.ScriptableObjects;
 
 namespace JALTETOR
 {

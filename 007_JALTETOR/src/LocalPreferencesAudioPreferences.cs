@@ -1,4 +1,5 @@
 using System;
+using CalviZa;
 using BELLENO.Core;
 using UnityEngine;
 

@@ -1,4 +1,5 @@
 using System;
+using CalviZa;
 using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;

@@ -1,8 +1,3 @@
-using BELLENO.Core.Database;
-using BELLENO.Core.Services;
-using BELLENO.Game.Cosmetics;
-using BELLENO.Game.UI;
-using BELLENO.Game.Utils;
 using UnityEngine;
 
 namespace JALTETOR

@@ -23,6 +23,13 @@ public abstract partial class MarketingDefinition : ScriptableObjectWithID, IUnl
 
     public partial interface IReport
     {
+        /// <summary>
+        /// The saved state of a report; each report type has its own.
+        /// </summary>
+        public interface ISaveData
+        {
+        }
+
         void Reset();
 
         ISaveData Save();

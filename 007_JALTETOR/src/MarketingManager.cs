@@ -1,19 +1,11 @@
-using BitStream;
-using Objectives;
-using Registry;
 using Steamworks;
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using JALTETOR.BuildEvents.Build.Room;
-using JALTETOR.Registry;
-using JALTETOR.ResearchSystem.UI;
 using JALTETOR.Save;
 using BELLENO.Core;
-using BELLENO.Core.Dlc;
-using BELLENO.Core.Events;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Store;
 using BELLENO.Core.Utils;
 using UnityEngine;
 

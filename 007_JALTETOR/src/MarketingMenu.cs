@@ -1,8 +1,8 @@
+using static BELLENO.Core.PlatformUtils;
 using I2.Loc;
 using System;
 using System.Collections.Generic;
 using BELLENO.Core;
-using BELLENO.Core.PlatformUtils;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Core.Utils;

@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using DLCs;
-using Registry;
 using Steamworks;
-using JALTETOR.ResearchSystem.UI;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Utils;
-using BELLENO.Core.Utils.EditorExtensions;
-using BELLENO.DLC.UI;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,19 +1,10 @@
 using System.Linq;
 using Unity.Entities;
-using include;
 using JALTETOR.UI;
 using UnityEngine;
 
 namespace JALTETOR
 {
-    public enum EInboxMessageType
-    {
-        UNKNOWN,
-        PROVIDERS,
-        SOCIAL_FRIEND,
-        REWARD_POPUP,
-    }
-
     /// <summary>
     /// Messages displayed in notifications etc. Sent to @PlayerMessageManager
     /// </summary>

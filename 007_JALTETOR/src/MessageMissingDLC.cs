@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Steamworks.Data;
 using JALTETOR;
 using JALTETOR.UI;
 using BELLENO.Core;

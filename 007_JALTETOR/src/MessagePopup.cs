@@ -1,7 +1,6 @@
 using UnityEngine;
 using JALTETOR.UI;
 using System;
-using include;
 using BELLENO.Core;
 using Unity.Entities;
 

@@ -5,8 +5,6 @@ using BELLENO.Core.Localisation;
 using BELLENO.Core.Utils;
 using JALTETOR;
 using UnityEngine;
-using JALTETOR.Administration;
-using JALTETOR.Gifting;
 
 
 namespace JALTETOR

@@ -3,7 +3,6 @@ using UnityEngine;
 using UnityEngine.Scripting;
 using TMPro;
 using UnityEngine.UI;
-using BELLENO.Audio;
 using I2.Loc;
 using BELLENO.Core.UI;
 using BELLENO.Core.Addressables;

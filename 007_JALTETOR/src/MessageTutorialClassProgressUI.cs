@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.Scripting;
 using TMPro;
-using BELLENO.Audio;
 using BELLENO.Core.UI;
 using BELLENO.Core.Addressables;
 

@@ -1,7 +1,6 @@
 using UnityEngine;
 using TMPro;
 using BELLENO.Core.UI;
-using BELLENO.Core.Online;
 
 namespace JALTETOR
 {

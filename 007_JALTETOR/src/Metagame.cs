@@ -1,12 +1,9 @@
 using JALTETOR.Save;
 using System;
 using System.Collections.Generic;
-using JALTETOR.PlatformServices;
 using UnityEngine;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
 using BELLENO.Core.Utils;
-using BELLENO.Core.Online;
 using BELLENO.Core.Audio;
 
 namespace JALTETOR
@@ -22,7 +19,7 @@ namespace JALTETOR
 		[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x20")]
 		public readonly JALTETOR.MetagameConfig Config;
 		[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x28")]
-		public BELLENO.Core.Online.OnlineMetadataMetagame Metadata;
+		public OnlineMetadataMetagame Metadata;
 		[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x48")]
 		public readonly System.Collections.Generic.List<int> AvailableRooms;
 		[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x50")]

@@ -1,7 +1,5 @@
 using System;
 using JetBrains.Annotations;
-using BELLENO.Core.Online;
-using BELLENO.Core.Platform;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,5 +1,4 @@
 using JetBrains.Annotations;
-using BELLENO.Core.Online;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using I2.Loc;
 using JALTETOR.Save;
 using TMPro;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.InputSystem;
@@ -17,7 +16,6 @@ using System.Collections;
 using System.Linq;
 using System.Runtime.InteropServices;
 using BELLENO.Core;
-using BELLENO.Core.Actions;
 using UnityEngine.AI;
 
 namespace JALTETOR

@@ -1,16 +1,10 @@
 using System.Collections.Generic;
-using BenLewis.Serialisation;
 using I2.Loc;
 using JetBrains.Annotations;
 using TMPro;
-using BELLENO.Core.Controller;
-using BELLENO.Core.Message;
-using BELLENO.Core.Player;
 using BELLENO.Core.Rendering;
 using BELLENO.Core.Rendering.Camera;
-using BELLENO.Core.Rendering.Video;
 using BELLENO.Core.StateMachine;
-using BELLENO.Runtime.Audio;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.Rendering;

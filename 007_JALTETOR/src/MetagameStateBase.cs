@@ -1,6 +1,4 @@
-using JALTETOR.Meta;
 using BELLENO.Core;
-using BELLENO.DLC;
 using Debug = BELLENO.Core.Utils.Debug;
 
 namespace JALTETOR

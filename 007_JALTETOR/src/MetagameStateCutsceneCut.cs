@@ -1,7 +1,6 @@
 using System;
-using GalmeVo.Config;
-using JALTETOR.Advisor;
-using JALTETOR.Message;
+using static JALTETOR.Advisor;
+using static JALTETOR.Message;
 using BELLENO.Core;
 using UnityEngine;
 using Debug = BELLENO.Core.Utils.Debug;

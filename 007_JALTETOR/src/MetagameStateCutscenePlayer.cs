@@ -1,9 +1,6 @@
 using System.Collections.Generic;
-using Core.SaveState;
 using GalmeVo;
-using JALTETOR.Advisor;
-using JALTETOR.Levels;
-using JALTETOR.Metagame.Pin;
+using static JALTETOR.Advisor;
 using BELLENO.Core;
 using UnityEngine;
 using Debug = BELLENO.Core.Utils.Debug;

@@ -2,7 +2,6 @@ using System;
 using UnityEngine;
 using TMPro;
 using BELLENO.Core.UI;
-using BELLENO.Core.Online;
 
 namespace JALTETOR
 {

@@ -1,6 +1,4 @@
 using System;
-using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Unity.Entities;
 using Unity.Collections;
 using Unity.Mathematics;
@@ -11,20 +9,11 @@ using UnityEngine.EventSystems;
 using UnityEngine;
 using UnityEngine.UI;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Definitions;
-using BELLENO.Game.GOOSE;
-using BELLENO.Game.GOOSE.Definitions.Cards;
-using BELLENO.Game.Profile;
-using BELLENO.Game.Actor;
-using BELLENO.Game.Objective;
-using BELLENO.Game.Stronghold.Upgrades;
 using BELLENO.Game;
 using BELLENO.Core;
 using BELLENO.Core.Modding;
-using HarmonyLib;
 using CalviZa;
 using BELLENO.Core.Entities;
-using BELLENO.Core.GOOSE.Definitions.Misc;
 
 namespace JALTETOR
 {

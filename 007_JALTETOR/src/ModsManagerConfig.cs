@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
-using BELLENO.Core.AddressableTools;
 using BELLENO.Core.Audio;
-using BELLENO.Core.CursorSystem;
 using BELLENO.Core.Serialisation;
 
 namespace JALTETOR

@@ -3,7 +3,6 @@ using BELLENO.Core.Serialisation;
 using System.Collections.Generic;
 using System;
 using BELLENO.Core.Utils;
-using GalmeVo.Common.Serialisation;
 
 namespace JALTETOR
 {

@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
-using GalmeVo.Common.Serialisation;
-using BELLENO.Core.Addressable;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Serialisation.DataStructures;
 using BELLENO.Core.Utils;
 using UnityEngine;
 

@@ -1,6 +1,5 @@
 using UnityEngine;
 using BELLENO.Core.Navigation;
-using BELLENO.Core.Utils.Jobs;
 
 namespace JALTETOR
 {

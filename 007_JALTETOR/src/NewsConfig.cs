@@ -1,5 +1,4 @@
 using System;
-using JALTETOR.Localisation;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,5 +1,4 @@
 using JALTETOR.CharacterEvents.Character;
-using BELLENO.Core.Coroutine;
 using UnityEngine.Scripting;
 using Node = BELLENO.Core.GOOSE.Node;
 

@@ -5,8 +5,6 @@ using BELLENO.Core.Localisation;
 using BELLENO.Core.Logging;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
-using BELLENO.Game.Cinematics;
-using BELLENO.Game.Onboarding;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,8 +1,5 @@
-using BeauPools;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.ValueTypes;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Utility;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 

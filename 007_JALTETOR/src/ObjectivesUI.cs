@@ -9,17 +9,12 @@ using UnityEngine.ResourceManagement.AsyncOperations;
 using JALTETOR.ObjectiveEvents;
 using UnityEngine.ResourceManagement.ResourceProviders;
 using TMPro;
-using JALTETOR.CareerHub.UI;
 using BELLENO.Core;
 using BELLENO.Core.Analytics;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Input;
 using BELLENO.Core.UI.LayoutGroup;
 using BELLENO.Core.Utils;
-using BELLENO.Game.ProductMarketing.CareerHub;
 using UnityEngine.InputSystem;
-using BELLENO.Score.Objectives;
 using static JALTETOR.UI.TooltipHelper;
 
 namespace JALTETOR;

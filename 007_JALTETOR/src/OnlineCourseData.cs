@@ -1,4 +1,3 @@
-using JALTETOR.GameState;
 using BELLENO.Core.Animation;
 
 namespace JALTETOR

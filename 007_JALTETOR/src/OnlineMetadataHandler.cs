@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
 using BELLENO.Core.Utils;
 using JALTETOR.LevelEvents;
 using JALTETOR.CampusEvents;

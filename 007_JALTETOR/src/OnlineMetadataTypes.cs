@@ -1,10 +1,5 @@
-using BeauUtil;
 using System;
-using JALTETOR.GameState;
-using JALTETOR.NewsService;
-using BELLENO.Core.Platform.Services;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Utility;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

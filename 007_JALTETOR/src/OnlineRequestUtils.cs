@@ -1,5 +1,4 @@
 using UnityEngine;
-using BELLENO.Core.Platform;
 
 namespace JALTETOR;
 
@@ -7,27 +6,27 @@ public static class OnlineRequestUtils
 {
     public static void Update(this IOnlineRequestThrottle throttle, float dTime)
     {
-        // Once the wait reaches Throttle, CurrentTime wraps back to 0; otherwise it climbs and is
-        // clamped at Throttle.
-        if (throttle.CurrentTime >= throttle.Throttle)
+        // Once the wait reaches ThresholdTime, Time wraps back to 0; otherwise it climbs and is
+        // clamped at ThresholdTime.
+        if (throttle.Time >= throttle.ThresholdTime)
         {
-            throttle.CurrentTime = 0.0f;
+            throttle.Time = 0.0f;
         }
         else
         {
-            throttle.CurrentTime = Mathf.Min(throttle.CurrentTime + dTime, throttle.Throttle);
+            throttle.Time = Mathf.Min(throttle.Time + dTime, throttle.ThresholdTime);
         }
     }
 
     public static void Request(this IOnlineRequestThrottle throttle)
     {
-        throttle.CurrentTime = 0.0f;
+        throttle.Time = 0.0f;
     }
 
     public static void Reset(this IOnlineRequestThrottle throttle)
     {
-        // Setting CurrentTime to Throttle makes the next request allowed at once.
-        throttle.CurrentTime = throttle.Throttle;
+        // Setting Time to ThresholdTime makes the next request allowed at once.
+        throttle.Time = throttle.ThresholdTime;
     }
 
     /// <summary>

@@ -1,14 +1,6 @@
 using FMODUnity;
-using JALTETOR.CameraSystem;
-using JALTETOR.Localisation;
-using JALTETOR.Utility;
-using TPP;
 using BELLENO.Core;
-using BELLENO.Core.Camera;
-using BELLENO.Core.Platform;
-using BELLENO.Core.Platform.Services;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Utility;
 using BELLENO.Game;
 using UnityEngine;
 using UnityEngine.AI;

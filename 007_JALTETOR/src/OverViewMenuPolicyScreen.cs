@@ -1,5 +1,3 @@
-using JALTETOR.UI.EventBodies;
-using BELLENO.Core.Loading;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using UnityEngine;

@@ -1,7 +1,4 @@
-using JALTETOR.Clubs;
-using JALTETOR.Dialog;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.Loading;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.UI;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.Loading;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;

@@ -1,7 +1,5 @@
-using JALTETOR.AssetContent;
 using System.Collections.Generic;
 using UnityEngine;
-using JALTETOR.Networking;
 
 namespace JALTETOR;
 

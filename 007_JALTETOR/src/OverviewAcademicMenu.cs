@@ -3,7 +3,6 @@ using CalviZa;
 using I2.Loc;
 using TMPro;
 using BELLENO.Core;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using UnityEngine;

@@ -1,6 +1,4 @@
 using System.Collections;
-using JALTETOR.UIAnimation;
-using BELLENO.UIAnimation;
 using I2.Loc;
 using UnityEngine;
 using UnityEngine.UI;

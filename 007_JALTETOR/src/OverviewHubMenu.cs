@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JALTETOR.MainMenu;
 using JALTETOR.UI;
 using BELLENO.Core;
 using BELLENO.Core.UI;

@@ -1,7 +1,4 @@
 using System;
-using JALTETOR.Objectives;
-using JALTETOR.ProjectUpdate;
-using JALTETOR.UI.EventBodies;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;

@@ -34,6 +34,8 @@ namespace JALTETOR
 		private Data _currentData;
 		private SpriteAsyncOperationHandle _staffTypeIconOperationHandle;
 
+		public override UINavigationFocus NavigationFocus => _navigationFocus;
+
 		/// <summary>
 		/// Row payload from the scroll view. Index comes from ScrollViewItem.IData and gives the
 		/// row's position in the list.

@@ -1,13 +1,7 @@
 using System;
-using InControl;
 using TMPro;
-using JALTETOR.FrontEnd;
-using BELLENO.Core.Handlers.Instances;
 using BELLENO.Core.Input;
-using BELLENO.Core.Localisation.LocalisationKeys;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Inputs;
-using BELLENO.Core.Utilities;
 using UnityEngine;
 using UnityEngine.Events;
 using UnityEngine.UI;

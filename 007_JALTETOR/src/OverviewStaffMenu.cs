@@ -6,7 +6,6 @@ using UnityEngine;
 using UnityEngine.Serialization;
 using I2.Loc;
 using BELLENO.Game;
-using BELLENO.Localization;
 
 namespace JALTETOR
 {

@@ -2,7 +2,6 @@ using System.Collections;
 using System.Collections.Generic;
 using BELLENO.Core.UI;
 using BELLENO.Core.Utils;
-using DraveLia;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,11 +1,5 @@
-using JALTETOR.Data;
-using JALTETOR.EntityComponents.Patient;
-using JALTETOR.HealthSystem;
-using JALTETOR.Utility;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Platform;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Utility;
 using Unity.Entities;
 using UnityEngine;
 using static BELLENO.Core.MapLoadManager;

@@ -1,11 +1,6 @@
-using BeauUtil;
-using BeauUtil.Debugger;
 using System;
 using System.Diagnostics;
 using BELLENO.Core.Animation;
-using BeauUtil.Variants;
-using JALTETOR.Localisation;
-using BELLENO.Core.Utility;
 using UnityEngine;
 using UnityEngine.AI;
 using Debug = UnityEngine.Debug;

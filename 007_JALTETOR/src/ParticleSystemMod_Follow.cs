@@ -8,5 +8,8 @@ namespace JALTETOR
     [Serializable]
     public partial class ParticleSystemMod_Follow : IParticleSystemMod
     {
+        public void LateUpdate(ParticleSystemModCollection owner)
+        {
+        }
     }
 }

@@ -11,5 +11,9 @@ namespace JALTETOR
         /// Curve that gives a speed multiplier from a distance.
         /// </summary>
         public SimpleCurveEvaluator MultiplierOverDistance;
+
+        public void LateUpdate(ParticleSystemModCollection owner)
+        {
+        }
     }
 }

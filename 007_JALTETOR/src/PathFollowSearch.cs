@@ -1,4 +1,3 @@
-using Core.DLC;
 
 namespace JALTETOR
 {

@@ -1,6 +1,3 @@
-using JALTETOR.Data;
-using JALTETOR.Utility;
-using BELLENO.Core.Platform;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 

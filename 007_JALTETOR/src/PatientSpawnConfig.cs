@@ -1,10 +1,5 @@
-using JALTETOR.EntityComponents.Patient;
-using JALTETOR.Utility;
-using TPP;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Platform;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Utility;
 using Unity.Entities;
 using UnityEngine;
 

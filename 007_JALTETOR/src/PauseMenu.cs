@@ -1,12 +1,9 @@
 using System;
-using CoreUI.Menu;
 using TMPro;
-using BELLENO.Bootstrap;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
-using UnityEngine.LocalizationSystem;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.UI;
 
@@ -17,6 +14,12 @@ namespace JALTETOR {
     /// never pile up across repeated opens.
     /// </summary>
     public class PauseMenu : AnimatedMenuBase {
+
+        /// <summary>
+        /// Sent when the player asks, from the pause menu, to leave the level for the metagame map.
+        /// </summary>
+        public class RequestOpenMetagameMapEvent : BELLENO.Core.IGameEvent {
+        }
 
         [Serializable]
         public class PauseMenuButton {

@@ -1,7 +1,6 @@
 using TMPro;
 using JALTETOR;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.UI.Interfaces;
 using UnityEngine;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.UI;

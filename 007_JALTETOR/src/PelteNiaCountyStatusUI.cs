@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using TMPro;
 using JALTETOR.Save;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
 using BELLENO.Core.UI;
 using UnityConsole;
 using UnityEngine;

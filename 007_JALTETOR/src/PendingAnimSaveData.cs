@@ -1,4 +1,3 @@
-using JALTETOR.Utility;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Serialisation;
 

@@ -1,5 +1,3 @@
-using JALTETOR.GameState;
-using JALTETOR.EntityComponents.Patient;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Serialisation;
 using UnityEngine;

@@ -2,17 +2,7 @@ using BELLENO.Core.GOOSE;
 using Unity.Entities;
 using Unity.Mathematics;
 using UnityEngine;
-using BELLENO.Core.Components;
-using JALTETOR.Data;
-using JALTETOR.EntityComponents.Patient;
-using JALTETOR.EntityComponents.StaffMember;
-using JALTETOR.Interactions;
-using JALTETOR.Interactions.Utility;
-using JALTETOR.PathingSystem;
-using JALTETOR.TheLifeOf;
-using JALTETOR.Utility;
 using UnityEngine.UI;
-using JALTETOR.Localisation;
 
 namespace JALTETOR
 {

@@ -1,17 +1,10 @@
-using BeauPools;
 using FMODUnity;
 using I2.Loc;
 using TMPro;
-using JALTETOR.Data;
 using BELLENO.Core;
 using BELLENO.Core.Audio;
-using BELLENO.Core.Camera;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Platform;
-using BELLENO.Core.Platform.Services;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.UserInterface;
-using BELLENO.Core.Utility;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.Events;

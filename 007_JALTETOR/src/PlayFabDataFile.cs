@@ -1,15 +1,12 @@
 using System;
 using CalviZa;
 using MessagePack;
-using PlayFab;
-using PlayFab.ClientModels;
 using Unity.Collections;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.Utils;
 using JALTETOR.CampusEvents;
 using JALTETOR.LevelEvents;
-using BELLENO.Core.Platform;
 
 namespace JALTETOR;
 

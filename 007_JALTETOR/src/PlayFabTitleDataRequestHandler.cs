@@ -26,4 +26,20 @@ public partial class PlayFabTitleDataRequestHandler : MustCallDestroy, IOnlineRe
 	/// Only this class can set this flag.
 	/// </summary>
 	public bool Initialized { get; private set; }
+
+	public bool Requested { get; set; }
+
+	/// <summary>
+	/// Time since the last title-data request; the throttle lets the next one through once it
+	/// reaches ThresholdTime.
+	/// </summary>
+	public float Time { get; set; }
+
+	public float ThresholdTime => _config != null ? _config.TitleDataThrottleTime : 0f;
+
+	public void Proceed()
+	{
+		Requested = true;
+		Time = 0f;
+	}
 }

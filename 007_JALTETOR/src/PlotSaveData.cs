@@ -5,7 +5,6 @@ using BELLENO.Core.Grid;
 using UnityEngine;
 using Debug = UnityEngine.Debug;
 using BELLENO.Core;
-using BELLENO.Core.Platform;
 
 namespace JALTETOR
 {

@@ -1,11 +1,7 @@
 using System;
 using UnityEngine;
-using BELLENO.Core.Entity;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;
-using BELLENO.Core.Online;
-using JALTETOR.ECS.Components;
-using BELLENO.Core.Platform;
 
 namespace JALTETOR
 {

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using BELLENO.Core;
 using BELLENO.Core.Logging;
 using CalviZa;
-using CCL.Scripting.Attributes;
 using Newtonsoft.Json.Linq;
 using Object = System.Object;
 using Type = System.Type;

@@ -1,4 +1,3 @@
-using Core.DLC;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Audio;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JALTETOREnvironment;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;

@@ -163,6 +163,7 @@ namespace JALTETOR
     {
         // Fields
         public int DefinitionID;
+        int ILiteDefinition.DefinitionID { get => DefinitionID; set => DefinitionID = value; }
         public LocalisedString Name;
         public Sprite Icon;
         public AssetReferenceAtlasedSprite IconReference;

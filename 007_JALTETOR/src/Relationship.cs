@@ -1,7 +1,6 @@
 #nullable disable
 using System;
 using System.Runtime.CompilerServices;
-using JALTETOR.Items.Behaviours;
 using Unity.Entities;
 using UnityEngine;
 

@@ -2,17 +2,13 @@
 using UnityEngine;
 using BELLENO.Core.Localisation;
 using UnityEngine.AddressableAssets;
-using JALTETOR.Items.Behaviours;
 using System;
 using UnityEngine.Rendering;
 using UnityEngine.Video;
-using Catboy;
-using UI;
 using UnityEngine.UI;
 using BELLENO.Core;
 using BELLENO.Core.Input;
 using UnityEngine.Rendering.Universal;
-using JALTETOR.MetaProgression;
 
 namespace JALTETOR;
 

@@ -1,7 +1,6 @@
 #nullable disable
 using MessagePack;
 using System.Collections.Generic;
-using JALTETOR.Items.Behaviours;
 
 namespace JALTETOR;
 public class Relationships

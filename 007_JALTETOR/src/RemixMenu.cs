@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using TMPro;
-using BELLENO.Core.Web;
 using UnityEngine;
 
 

@@ -1,12 +1,9 @@
 using Il2CppDummyDll;
 using TMPro;
-using JALTETOR.Challenge;
+using static JALTETOR.Challenge;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.Challenge;
-using BELLENO.Core.Challenge.GameMode;
 using BELLENO.Core.Input;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Space.UI;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using UnityEngine;

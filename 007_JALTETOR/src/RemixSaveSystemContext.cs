@@ -19,5 +19,23 @@ namespace JALTETOR
         }
 
         public override int NumSlots { get; }
+
+        public override IPlatformDirectoryInfo SaveLocation
+        {
+            get
+            {
+                return default;
+            }
+        }
+
+        public override IPlatformDirectoryInfo SaveLocationForSlot(int slot)
+        {
+            return default;
+        }
+
+        public override IPlatformFileInfo MetagameSavePathForSlot(int slot)
+        {
+            return default;
+        }
     }
 }

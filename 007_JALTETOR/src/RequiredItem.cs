@@ -1,5 +1,4 @@
 using System;
-using BELLENO.Core.Mediator.Subsystems;
 using UnityEngine;
 
 namespace JALTETOR;

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using UnityEngine;
-using BELLENO.Core.Entity;
 using BELLENO.Core.UI;
 using BELLENO.Core.Logging;
-using JALTETOR.ECS.Components;
-using JALTETOR.ECS.Systems;
 
 namespace JALTETOR
 {

@@ -2,11 +2,9 @@ using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
 using I2.Loc;
-using BELLENO.Core.Entity;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;
 using BELLENO.Core.Logging;
-using JALTETOR.Characters;
 
 namespace JALTETOR
 {

@@ -1,12 +1,7 @@
 using System;
-using Localization.Data;
-using Localization.Lookup;
 using SmartFormat;
-using BELLENO.Core.Actions;
-using BELLENO.Core.Actions.Types;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
-using BELLENO.VisualBuilder;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 

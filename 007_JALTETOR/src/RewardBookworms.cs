@@ -1,5 +1,3 @@
-using JALTETOR.Accolades;
-using JALTETOR.Marvin;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,12 +1,4 @@
-using JALTETOR.Accolades;
-using JALTETOR.Graph;
-using JALTETOR.Marvin;
-using JALTETOR.StateModifiers;
-using JALTETOR.StateModifiers.BackhouseSlice;
-using BELLENO.Core.HeatMap;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Platform;
-using BELLENO.Core.Platform.API;
 using BELLENO.Core.Utils;
 using BELLENO.Game;
 using Unity.Entities;

@@ -1,8 +1,4 @@
 using System;
-using JALTETOR.ActivityEvents;
-using JALTETOR.Buildings;
-using JALTETOR.DLC.CampusLife;
-using JALTETOR.Graph;
 using BELLENO.Core;
 using BELLENO.Core.Audio;
 using Unity.Entities;

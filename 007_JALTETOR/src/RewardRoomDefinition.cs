@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Core.DLC.RewardCrate;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.GalmeVo;
-using BELLENO.GalmeVo.Rewards;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,7 +1,5 @@
-using Core.DLC.RewardCrate;
 using BELLENO.Core;
-using BELLENO.GalmeVo;
-using BELLENO.GalmeVo.Rewards;
+using Localisation = BELLENO.Core.Localisation;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,7 +1,5 @@
-using Core.DLC.RewardCrate;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.GalmeVo.Rewards;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -1,9 +1,6 @@
 using System;
-using Core.DLC.RewardCrate;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.GalmeVo;
-using BELLENO.GalmeVo.Rewards;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

@@ -2,12 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using Localization.Data;
-using Localization.Lookup;
-using Pathfinding;
 using SmartFormat;
 using Steamworks;
-using JALTETOR.Achievements;
 using BELLENO.Core.Grid;
 using Unity.Burst;
 using Unity.Collections;
@@ -16,7 +12,6 @@ using Unity.Jobs;
 using Unity.Mathematics;
 using Unity.Transforms;
 using UnityEngine;
-using UnityEngine.Playables;
 
 
 
@@ -113,7 +108,7 @@ public static class RoomAlgorithms
 		if (num >= 0 && roomInstance.RoomLoaded == RoomInstance.RoomLoadedState.Loaded)
 		{
 			EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
-			RoomItemHandler component = entityManager.GetComponent<RoomItemHandler>(roomInstance.RoomEntity);
+			RoomItemHandler component = entityManager.GetComponent<RoomItemHandler>(roomInstance.Entity);
 			foreach (Entity placedItemEntity in component.PlacedItemEntities)
 			{
 				if (entityManager.HasComponent<ECPlacedItem>(placedItemEntity))
@@ -161,7 +156,7 @@ public static class RoomAlgorithms
 		if (room.RoomLoaded == RoomInstance.RoomLoadedState.Loaded)
 		{
 			EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
-			RoomItemHandler component = entityManager.GetComponent<RoomItemHandler>(room.RoomEntity);
+			RoomItemHandler component = entityManager.GetComponent<RoomItemHandler>(room.Entity);
 			foreach (Entity placedItemEntity in component.PlacedItemEntities)
 			{
 				if (entityManager.HasComponent<ECPlacedItem>(placedItemEntity))
@@ -581,7 +576,7 @@ public static class RoomAlgorithms
 	{
 		EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
 		room.OperationalState = RoomInstance.RoomOperationalState.Closed;
-		RoomItemHandler component = entityManager.GetComponent<RoomItemHandler>(room.RoomEntity);
+		RoomItemHandler component = entityManager.GetComponent<RoomItemHandler>(room.Entity);
 		foreach (Entity placedItemEntity in component.PlacedItemEntities)
 		{
 			if (entityManager.HasComponent<ECPlacedItem>(placedItemEntity))

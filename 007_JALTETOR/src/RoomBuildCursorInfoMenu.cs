@@ -1,8 +1,4 @@
-using GS2.Core.Serialisation.PersistentData;
 using BELLENO.Core;
-using BELLENO.Core.DataStructure;
-using BELLENO.Core.Events;
-using BELLENO.Core.GameObjects;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;

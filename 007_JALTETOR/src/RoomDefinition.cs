@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
 using I2.Loc;
-using JALTETOR.World;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Logging;
-using BELLENO.Core.Mediator.Subsystems;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Services;
 using BELLENO.Core.Utils;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

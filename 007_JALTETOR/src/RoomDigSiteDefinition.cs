@@ -1,4 +1,3 @@
-using BELLENO.Core.Mediator.Subsystems;
 using UnityEngine;
 
 namespace JALTETOR;

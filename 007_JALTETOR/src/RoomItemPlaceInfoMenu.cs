@@ -1,14 +1,9 @@
-using GS2.Core.Serialisation.PersistentData;
 using BELLENO.Core;
-using BELLENO.Core.DataStructure;
-using BELLENO.Core.Events;
-using BELLENO.Core.GameObjects;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Serialization;
 using UnityEngine.UI;
-using BELLENO.Core.GameItems;
 
 
 namespace JALTETOR

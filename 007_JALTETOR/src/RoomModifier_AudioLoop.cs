@@ -1,7 +1,4 @@
 using System;
-using JALTETOR.Commands;
-using BELLENO.Core.Click.Audio;
-using BELLENO.Core.Unity;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

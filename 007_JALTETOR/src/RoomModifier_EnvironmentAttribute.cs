@@ -1,5 +1,4 @@
 using System;
-using JALTETOR.Commands;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
 using System.Runtime.InteropServices;

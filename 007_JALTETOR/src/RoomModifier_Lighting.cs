@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JALTETOR.Commands;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

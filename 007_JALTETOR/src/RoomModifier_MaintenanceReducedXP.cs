@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using JALTETOR.Commands;
-using BELLENO.Core.Click.Skills;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

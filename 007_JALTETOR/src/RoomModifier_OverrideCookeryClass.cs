@@ -1,5 +1,4 @@
 using UnityEngine;
-using BELLENO.Core.Click.Cookery;
 using Unity.Entities;
 using UnityEngine.AddressableAssets;
 

@@ -1,6 +1,4 @@
 using CalviZa;
-using JALTETOR.Buildings;
-using JALTETOR.Scripting;
 using BELLENO.Core.Grid;
 using Unity.Entities;
 using UnityEngine;

@@ -13,5 +13,7 @@ namespace JALTETOR
         /// Icon is an atlased sprite reference resolved through Addressables.
         /// </summary>
         public AssetReferenceAtlasedSprite Icon { get; set; }
+
+        public string DisplayName => Course?.DisplayName;
     }
 }

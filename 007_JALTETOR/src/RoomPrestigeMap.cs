@@ -1,4 +1,5 @@
 using JALTETOR.BuildEvents;
+using Build = JALTETOR.BuildEvents.Build;
 using BELLENO.Core;
 using BELLENO.Core.Grid;
 using BELLENO.Core.Utils;

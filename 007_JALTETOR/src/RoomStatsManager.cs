@@ -1,5 +1,3 @@
-using Core.DLC;
-using BELLENO.Core.Platform;
 using Unity.Collections.LowLevel.Unsafe;
 using UnityEngine;
 
@@ -26,4 +24,11 @@ public struct RoomStatSaveData
 {
     public ERoomStat Stat;
     public int Count;
+}
+
+/// <summary>
+/// Keeps the per-room stat counts (classes run, projects done, ...) that are saved with the level.
+/// </summary>
+public class RoomStatsManager
+{
 }

@@ -1,6 +1,5 @@
 namespace JALTETOR {
 	using BELLENO.Core;
-	using BELLENO.Core.Platform;
 	using BELLENO.Core.Serialisation;
 	using BELLENO.Core.Utils;
 	using I2.Loc;

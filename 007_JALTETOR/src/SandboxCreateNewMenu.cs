@@ -2,13 +2,10 @@ using System;
 using System.Collections.Generic;
 using JALTETOR;
 using BELLENO;
-using BELLENO.Cameras;
 using BELLENO.Core;
-using BELLENO.Core.MapProgressSync;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Game;
-using BELLENO.UI;
 using UnityEngine;
 using UnityEngine.UI;
 

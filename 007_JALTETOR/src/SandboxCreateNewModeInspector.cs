@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using BELLENO.Cameras;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
-using BELLENO.UI;
 using UnityEngine;
 using UnityEngine.UI;
 

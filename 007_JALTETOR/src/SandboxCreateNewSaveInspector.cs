@@ -1,4 +1,3 @@
-using DS.Core.Sandbox;
 using I2.Loc;
 using TMPro;
 using JALTETOR.Save;

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using I2.Loc;
 using TMPro;
-using JALTETOR.Demographics;
-using JALTETOR.PeopleManagement;
 using JALTETOR.Save;
-using BELLENO.Core.PushNotifications;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,7 +2,6 @@ using System;
 using JALTETOR.Save;
 using BELLENO;
 using BELLENO.Core.UI;
-using BELLENO.ReverseDLC;
 using UnityEngine;
 using UnityEngine.Assertions;
 using UnityEngine.ResourceManagement.AsyncOperations;

@@ -1,10 +1,8 @@
 using System;
 using I2.Loc;
 using TMPro;
-using BELLENO.Core.Game.Core.Input;
 using BELLENO.Core.UI;
 using BELLENO.Game;
-using BELLENO.Helpers;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;

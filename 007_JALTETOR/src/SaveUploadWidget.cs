@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using I2.Loc;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Online;
 
 namespace JALTETOR
 {

@@ -5,5 +5,6 @@ namespace JALTETOR
 {
 	public class SelectableRoomView : ScrollViewItem
 	{
+		public override UINavigationFocus NavigationFocus => null;
 	}
 }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GalmeVo.Base;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Serialisation;
 using UnityEngine;

@@ -3,7 +3,6 @@ using I2.Loc;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Singleton;
 
 namespace JALTETOR;
 

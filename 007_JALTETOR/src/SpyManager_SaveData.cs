@@ -1,14 +1,11 @@
 using I2.Loc;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Singleton;
 using UnityEngine.Profiling;
 using UnityEngine;
-using BELLENO.Core.Platform;
 using Unity.Entities;
 using UnityEngine.Rendering;
 using Unity.Collections;
-using GalmeVo.Base;
 using Object = UnityEngine.Object;
 
 namespace JALTETOR;

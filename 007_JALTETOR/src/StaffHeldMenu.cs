@@ -1,7 +1,4 @@
 using BELLENO.Core;
-using BELLENO.Core.Camera;
-using BELLENO.Core.DataStructure;
-using BELLENO.Core.GameObjects;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,21 +1,7 @@
 using System.Collections.Generic;
-using Bin;
-using Player;
-using BELLENO.Achievements;
 using BELLENO.Core.Audio;
-using BELLENO.Core.Platform;
-using BELLENO.Core.UI.ObjectSelector;
-using BELLENO.Core.UI.Popup;
-using BELLENO.Home;
-using BELLENO.ItemSelector;
-using BELLENO.Korad;
-using BELLENO.Localisation;
-using BELLENO.Popup;
-using BELLENO.UEForms;
-using UI.Widgets;
 using UnityEngine;
 using UnityEngine.Events;
-using VersionNumbering;
 
 namespace JALTETOR
 {

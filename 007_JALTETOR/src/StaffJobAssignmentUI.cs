@@ -4,14 +4,13 @@ using System.Runtime.InteropServices;
 using I2.Loc;
 using JALTETOR.BuildEvents.CursorMode;
 using JALTETOR.CharacterEvents.Staff;
-using JALTETOR.CharacterManagement;
-using BELLENO.Core.PlatformUtils;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Game;
 using TMPro;
 using UnityEngine;
 using UnityEngine.UI;
+using static BELLENO.Core.PlatformUtils;
 
 namespace JALTETOR;
 

@@ -1,12 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using FixMath.NET;
-using Game.DLCContent;
-using JALTETOR.Entities;
-using JALTETOR.Entities.Staff;
-using JALTETOR.Entities.Staff.Events;
-using JALTETOR.Entities.Staff.Qualifications;
-using JALTETOR.Rooms;
 using JALTETOR.Save;
 using JALTETOR.UI;
 using BELLENO.Core;

@@ -24,7 +24,7 @@ namespace JALTETOR
 		/// This private property mirrors the public DefinitionID field, and both read and write the
 		/// same value.
 		/// </summary>
-		private int LiteDefinitionID
+		int ILiteDefinition.DefinitionID
 		{
 			get
 			{

@@ -1,6 +1,4 @@
 using System;
-using JALTETOR.Entities.Build;
-using JALTETOR.Entities.Staff;
 using Unity.Entities;
 using UnityEngine;
 

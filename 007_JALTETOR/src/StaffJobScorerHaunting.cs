@@ -1,6 +1,4 @@
 using System;
-using FixMath.NET;
-using JALTETOR.Entities.Staff;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,5 +1,4 @@
 using System;
-using JALTETOR.Entities.Staff;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,6 +1,4 @@
 using System;
-using JALTETOR.Campuses.Inventions;
-using JALTETOR.Entities.Staff;
 using UnityEngine;
 
 namespace JALTETOR

@@ -41,7 +41,7 @@ public class StaffStatsManager : IGameSystem
 	{
 	}
 
-	private void OnPatientTreatmentComplete(PatientTreatmentComplete e)
+	private void OnPatientTreatmentComplete(JALTETOR.CharacterEvents.Staff.PatientTreatmentComplete e)
 	{
 	}
 
@@ -65,11 +65,11 @@ public class StaffStatsManager : IGameSystem
 	{
 	}
 
-	private void OnResearchComplete(Complete e)
+	private void OnResearchComplete(JALTETOR.CampusEvents.Research.Complete e)
 	{
 	}
 
-	private void OnClassEnd(ClassEnd e)
+	private void OnClassEnd(JALTETOR.CampusEvents.ClassEnd e)
 	{
 	}
 
@@ -98,7 +98,7 @@ public class StaffStatsManager : IGameSystem
 	{
 	}
 
-	private void OnStaffDestroyed(Destroyed e)
+	private void OnStaffDestroyed(JALTETOR.CharacterEvents.Staff.Destroyed e)
 	{
 	}
 

@@ -2,15 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
 using UnityEngine;
-using BELLENO.UI;
-using JALTETOR.Activities;
 using Unity.Entities;
 using I2.Loc;
 using JALTETOR.UI;
 using UnityEngine.AddressableAssets;
 using UnityEngine.SceneManagement;
 using Unity.Profiling;
-using BELLENO.Core.Scene;
 
 namespace JALTETOR
 {

@@ -7,33 +7,8 @@ using UnityEngine;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Entities;
 using BELLENO.Core;
-using BELLENO.Core.Platform.Animation;
-using BELLENO.Core.Editor;
-using BELLENO.Core.Entities.SourceGenerated;
-using BELLENO.Core.Reflection;
-using BELLENO.Core.Serialization;
 using JALTETOR;
 using JALTETOR.BuildEvents.Build.Landscaping;
-using JALTETOR.BuildEvents.Build.Scanning;
-using JALTETOR.Entities;
-using JALTETOR.Entities.Systems;
-using JALTETOR.GOOSE;
-using JALTETOR.StateMachine;
-using JALTETOR.StateMachine.Actions.Conditions;
-using JALTETOR.Utilities;
-using BELLENO.Game.Abollo.Lane;
-using BELLENO.Game.Core;
-using BELLENO.Game.Core.Display.StaffPanel;
-using BELLENO.Game.Core.Economy.Mutations;
-using BELLENO.Game.Drama;
-using BELLENO.Game.Drama.CutsceneEvents;
-using BELLENO.Game.Metamap;
-using BELLENO.Game.Metamap.Park.Wall;
-using BELLENO.Game.Park;
-using BELLENO.Game.Park.Map;
-using BELLENO.Game.Park.Map.Water;
-using BELLENO.Game.Park.Wall;
-using JALTETOR.StateMachine.Actions;
 
 namespace JALTETOR
 {

@@ -2,36 +2,13 @@ using System;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
-using JALTETOR.GOOSE;
 using BELLENO.Core.Entities;
 using Unity.Entities;
 using Unity.Properties;
-using BELLENO.Core.Platform;
 using Unity.Entities.CodeGeneratedJobForEach;
 using Unity.Entities.Serialization;
 using Unity.Properties.Adapters.Contravariant;
-using JALTETOR.Entities;
-using BELLENO.Core.Editor;
-using BELLENO.Core.Entities.SourceGenerated;
-using BELLENO.Core.Reflection;
 using JALTETOR.BuildEvents.Build.Landscaping;
-using JALTETOR.BuildEvents.Build.Scanning;
-using JALTETOR.Entities.Systems;
-using JALTETOR.StateMachine;
-using JALTETOR.StateMachine.Actions.Conditions;
-using JALTETOR.Utilities;
-using BELLENO.Game.Abollo.Lane;
-using BELLENO.Game.Core;
-using BELLENO.Game.Core.Display.StaffPanel;
-using BELLENO.Game.Core.Economy.Mutations;
-using BELLENO.Game.Drama;
-using BELLENO.Game.Drama.CutsceneEvents;
-using BELLENO.Game.Metamap;
-using BELLENO.Game.Metamap.Park.Wall;
-using BELLENO.Game.Park;
-using BELLENO.Game.Park.Map;
-using BELLENO.Game.Park.Map.Water;
-using BELLENO.Game.Park.Wall;
 
 namespace JALTETOR
 {

@@ -1,17 +1,11 @@
 using System.Collections.Generic;
-using Game.SimInterface;
-using JALTETOR.FrontEnd;
 using I2.Loc;
 using TMPro;
-using BELLENO.Core.ConfigLoader;
 using BELLENO.Core.Input;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;
 using BELLENO.Core.Utils;
-using BELLENO.Game.CourseManagement;
-using BELLENO.Game.SimInterface;
-using BELLENO.Game.SimInterface.RCT2.Types.Progressions;
 using UnityEngine;
 using UnityEngine.UI;
 

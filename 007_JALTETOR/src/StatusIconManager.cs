@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace JALTETOR
 {
-	public class StatusIconManager : MonoBehaviour
-	{
-	}
+    public class StatusIconManager : MonoBehaviour
+    {
+    }
 }

@@ -1,10 +1,4 @@
 using JALTETOR;
-using TPF;
-using TPF.AssetManagement;
-using TPF.Extensions;
-using TPM;
-using TPU;
-using TPU.Items;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.ResourceManagement.AsyncOperations;

@@ -1,6 +1,4 @@
 using JALTETOR;
-using TPU.Core;
-using TPU.Core.Interactions;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using JALTETOR;
-using TPU.Core.Interactions;
 
 namespace JALTETOR
 {

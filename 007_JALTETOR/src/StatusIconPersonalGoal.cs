@@ -1,9 +1,5 @@
 using TMPro;
 using JALTETOR;
-using TPU;
-using TPU.Animation;
-using TPU.Core;
-using TPU.Core.Interactions;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,7 +1,6 @@
 using I2.Loc;
 using TMPro;
 using JALTETOR;
-using TPU.Core.Localisation;
 using UnityEngine;
 
 namespace JALTETOR

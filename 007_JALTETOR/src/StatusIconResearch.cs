@@ -1,7 +1,4 @@
 using JALTETOR;
-using TPF;
-using TPF.AssetManagement;
-using TPM;
 using UnityEngine;
 using UnityEngine.UI;
 using UnityEngine.ResourceManagement.AsyncOperations;

@@ -1,8 +1,5 @@
 using TMPro;
 using JALTETOR;
-using TPU;
-using TPU.Core;
-using TPU.Core.Interactions;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,5 +1,4 @@
 using UnityEngine;
-using JALTETOR.Roomfirst;
 using TMPro;
 using UnityEngine.Rendering.Universal;
 using UnityEngine.UI;

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using JALTETOR.Academics;
 using BELLENO.Core.Addressables;
 using UnityEngine.AddressableAssets;
 using UnityEngine.UI;

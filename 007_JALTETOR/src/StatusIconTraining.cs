@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using UnityEngine;
-using JALTETOR.Training;
 using BELLENO.Core.Addressables;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Rendering.Universal;

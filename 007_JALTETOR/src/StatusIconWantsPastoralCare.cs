@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using I2.Loc.SimpleJSON;
 using BELLENO.Core.Addressables;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Rendering.Universal;

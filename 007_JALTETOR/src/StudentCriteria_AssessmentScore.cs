@@ -32,7 +32,7 @@ public class StudentCriteria_AssessmentScore : StudentCriteria
 	/// <summary>
 	/// The student instance is passed by reference rather than as a copy.
 	/// </summary>
-	public override bool IsValid([In] ref StudentInstance studentInstance)
+	public override bool IsValid(in StudentInstance studentInstance)
 	{
 		return default(bool);
 	}

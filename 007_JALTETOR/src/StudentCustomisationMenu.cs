@@ -4,14 +4,10 @@ using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Events;
 using BELLENO.Core;
-using BELLENO.Core.Events;
 using BELLENO.Core.Input;
-using BELLENO.Core.Inventory;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.ItemIcon;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Game;
-using BELLENO.Core.News;
 using UnityEngine.SocialPlatforms;
 
 namespace JALTETOR

@@ -1,25 +1,6 @@
 using System.Collections.Generic;
-using Cinematics;
-using Course;
 using I2.Loc;
-using PreRelease.Course;
-using JALTETOR.Character;
-using JALTETOR.K9;
-using JALTETOR.Timer;
 using BELLENO.Core.Audio;
-using BELLENO.Core.UI.ObjectSelector;
-using BELLENO.Core.UI.Popup;
-using BELLENO.HighscoreScore;
-using BELLENO.ItemSelector;
-using BELLENO.Korad;
-using BELLENO.Localisation;
-using BELLENO.Popup;
-using BELLENO.Tutorial;
-using UI;
-using UI.RoomEditor;
-using UI.RoomEditor.Approval;
-using UI.RoomEditor.ZoneSpecification;
-using UI.Widgets;
 using Unity.Collections;
 using Unity.Collections.LowLevel.Unsafe;
 using Unity.Entities;
@@ -27,7 +8,6 @@ using UnityEngine;
 using UnityEngine.AI;
 using JALTETOR;
 using UnityEngine.Events;
-using LevelScenarioV2;
 
 namespace JALTETOR
 {

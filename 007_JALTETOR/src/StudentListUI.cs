@@ -4,22 +4,12 @@ using TMPro;
 using JALTETOR.CharacterEvents.Student;
 using BELLENO.Core;
 using BELLENO.Core.Animation;
-using BELLENO.Core.CharacterManagement;
-using BELLENO.Core.Events.EventBus;
-using BELLENO.Core.Extensions;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.OptionsMenu;
-using BELLENO.Core.PlatformUtils;
-using BELLENO.Core.Store;
-using BELLENO.Core.Store.DLC;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.HUD;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Game;
-using BELLENO.Game.HUD.TutorMode.StudentList;
-using BELLENO.Game.HUD.TutorMode.StudentProfile;
-using BELLENO.Game.Store.Progression;
 using UnityEngine;
+using static BELLENO.Core.PlatformUtils;
 
 namespace JALTETOR
 {

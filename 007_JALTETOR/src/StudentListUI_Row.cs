@@ -3,11 +3,8 @@ using I2.Loc;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.Online;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Extensions;
 using BELLENO.Core.UI.ScrollView;
-using BELLENO.Creatures;
 using UnityEngine;
 using UnityEngine.UI;
 

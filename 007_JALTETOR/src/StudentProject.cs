@@ -1,18 +1,11 @@
 using System;
 using JALTETOR.BuildEvents.Build;
 using JALTETOR.UI;
-using JALTETOR.UI.StudentProjects;
 using BELLENO.Core;
-using BELLENO.Core.DSLV;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Utils;
-using BELLENO.Core.Voice;
-using BELLENO.Game.UI;
 using UnityEngine;
 using UnityEngine.AI;
-using BELLENO.Core.CoreInput;
-using BELLENO.Core.Messages;
-using BELLENO.UI.Messages;
 using UnityEngine.Serialization;
 
 namespace JALTETOR

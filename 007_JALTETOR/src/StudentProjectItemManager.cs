@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using JALTETOR.BuildEvents.Build;
 using BELLENO.Core;
-using BELLENO.Core.DSLV;
-using BELLENO.Core.Messages;
 using BELLENO.Core.Utils;
 using UnityEngine;
 

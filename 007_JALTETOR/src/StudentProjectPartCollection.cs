@@ -1,5 +1,4 @@
 using BELLENO.Core.Animation;
-using BELLENO.Core.Core;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using System;

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using I2.Loc;
-using Services;
-using BELLENO.Assets;
 using BELLENO.Core;
 using BELLENO.Core.Animation;
-using BELLENO.Core.Extensions;
 using UnityEngine;
 
 namespace JALTETOR

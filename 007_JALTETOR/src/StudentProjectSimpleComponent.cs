@@ -1,9 +1,6 @@
 using I2.Loc;
-using Services;
-using BELLENO.Assets;
 using BELLENO.Core;
 using BELLENO.Core.Animation;
-using BELLENO.Core.Extensions;
 using Unity.Entities;
 using UnityEngine;
 

@@ -1,8 +1,5 @@
-using NewAssets;
-using BELLENO.Assets;
 using BELLENO.Core;
 using BELLENO.Core.Animation;
-using BELLENO.Core.Extensions;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,10 +1,5 @@
 using System.Runtime.InteropServices;
 using I2.Loc;
-using JALTETOR.Logic;
-using JALTETOR.Logic.StudentLogic;
-using JALTETOR.Logic.StudentLogic.Components;
-using JALTETOR.Logic.StudentLogic.Components.Tags;
-using JALTETOR.Logic.StudentLogic.Systems;
 using JALTETOR.UI;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Utils;

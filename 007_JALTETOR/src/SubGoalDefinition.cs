@@ -1,5 +1,4 @@
 using System;
-using Core.DLC.RewardCrate;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Logging;
@@ -24,7 +23,7 @@ public abstract class SubGoalDefinition
     ///     objective
     ///     tooltip
     /// </summary>
-    public Localisation.LocalisedString TooltipMessage;
+    public LocalisedString TooltipMessage;
 
     /// <summary> Logging level for this objective </summary>
     public LogLevel LoggingLevel { get; } = LogLevel.None;

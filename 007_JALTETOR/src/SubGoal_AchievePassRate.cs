@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using JALTETOR.CampusEvents;
-using BELLENO.Core.Coroutine;
 using UnityEngine;
 
 // ReSharper disable once CheckNamespace
@@ -10,6 +9,10 @@ namespace JALTETOR;
 
 public class SubGoal_AchievePassRate : SubGoal<SubGoal_AchievePassRateDefinition, SubGoal_AchievePassRateSaveData>
 {
+    public SubGoal_AchievePassRate(SubGoal_AchievePassRateDefinition definition) : base(definition)
+    {
+    }
+
     protected override string ProgressMessageImpl => null;
 
     protected override ISubGoalSaveData SaveInternal()

@@ -1,5 +1,4 @@
 using JALTETOR.CharacterEvents.Character;
-using JALTETOR.GlobalEvents;
 using UnityEngine;
 using Unity.Entities;
 
@@ -10,6 +9,10 @@ namespace JALTETOR;
 public class SubGoal_CharacterDoAction
     : SubGoal<SubGoal_CharacterDoActionDefinition, EmptySubGoalSaveData>
 {
+    public SubGoal_CharacterDoAction(SubGoal_CharacterDoActionDefinition definition) : base(definition)
+    {
+    }
+
     protected override string ProgressMessageImpl => null;
 
     protected override ISubGoalSaveData SaveInternal()

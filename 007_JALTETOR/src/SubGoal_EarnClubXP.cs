@@ -1,4 +1,3 @@
-using JALTETOR.I2Localisation;
 using UnityEngine;
 
 namespace JALTETOR;
@@ -8,15 +7,19 @@ namespace JALTETOR;
 /// </summary>
 public class SubGoal_EarnClubXP : SubGoal<SubGoal_EarnClubXPDefinition, SubGoal_EarnClubXPSaveData>
 {
+    public SubGoal_EarnClubXP(SubGoal_EarnClubXPDefinition definition) : base(definition)
+    {
+    }
+
     protected override string ProgressMessageImpl => Goal_EarnClubXpDefinition.SubGoalDescription_EarnClubXP.GetTranslatedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EarnClubXPSaveData
     {
-        CurrentAmount = CurrentAmount.Value
+        CurrentXP = CurrentAmount.Value
     };
 
     protected override void RestoreFromSaveInternal(SubGoal_EarnClubXPSaveData data)
     {
-        CurrentAmount.Value = data.CurrentAmount;
+        CurrentAmount.Value = (int)data.CurrentXP;
     }
 
     /// <summary>

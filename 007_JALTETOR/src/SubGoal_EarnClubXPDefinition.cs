@@ -9,6 +9,9 @@ namespace JALTETOR
 	[Serializable]
 	public class SubGoal_EarnClubXPDefinition : SubGoalDefinition
 	{
+		/// <summary> The club whose XP counts toward the goal. </summary>
+		public int TargetClubId;
+
 		public override bool KeepRunningIfComplete
 		{
 			get

@@ -1,4 +1,3 @@
-using JALTETOR.I2Localisation;
 
 namespace JALTETOR;
 
@@ -7,15 +6,19 @@ namespace JALTETOR;
 /// </summary>
 public class SubGoal_EarnKudosh : SubGoal<SubGoal_EarnKudoshDefinition, SubGoal_EarnKudoshSaveData>
 {
+    public SubGoal_EarnKudosh(SubGoal_EarnKudoshDefinition definition) : base(definition)
+    {
+    }
+
     protected override string ProgressMessageImpl => Goal_EarnKudoshDefinition.SubGoalDescription_EarnKudosh.GetTranslatedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EarnKudoshSaveData()
     {
-        CurrentAmount = CurrentAmount.Value
+        AmountEarned = CurrentAmount.Value
     };
 
     protected override void RestoreFromSaveInternal(SubGoal_EarnKudoshSaveData data)
     {
-        CurrentAmount.Value = data.CurrentAmount;
+        CurrentAmount.Value = data.AmountEarned;
     }
 
     /// <summary>

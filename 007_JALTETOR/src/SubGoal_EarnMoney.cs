@@ -1,5 +1,4 @@
 using JALTETOR.BuildEvents.Build;
-using JALTETOR.I2Localisation;
 using UnityEngine;
 
 namespace JALTETOR;
@@ -9,15 +8,19 @@ namespace JALTETOR;
 /// </summary>
 public class SubGoal_EarnMoney : SubGoal<SubGoal_EarnMoneyDefinition, SubGoal_EarnMoneySaveData>
 {
+    public SubGoal_EarnMoney(SubGoal_EarnMoneyDefinition definition) : base(definition)
+    {
+    }
+
     protected override string ProgressMessageImpl => Goal_EarnMoneyDefinition.SubGoalDescription_EarnMoney.GetTranslatedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EarnMoneySaveData()
     {
-        CurrentAmount = CurrentAmount.Value
+        AmountEarned = CurrentAmount.Value
     };
 
     protected override void RestoreFromSaveInternal(SubGoal_EarnMoneySaveData data)
     {
-        CurrentAmount.Value = data.CurrentAmount;
+        CurrentAmount.Value = data.AmountEarned;
     }
 
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;

@@ -1,4 +1,3 @@
-using JALTETOR.I2Localisation;
 using UnityEngine;
 
 namespace JALTETOR;
@@ -8,6 +7,10 @@ namespace JALTETOR;
 /// </summary>
 public class SubGoal_EarnXP : SubGoal<SubGoal_EarnXPDefinition, SubGoal_EarnXPSaveData>
 {
+    public SubGoal_EarnXP(SubGoal_EarnXPDefinition definition) : base(definition)
+    {
+    }
+
     protected override string ProgressMessageImpl => Goal_EarnXpDefinition.SubGoalDescription_EarnXP.GetTranslatedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EarnXPSaveData()
     {

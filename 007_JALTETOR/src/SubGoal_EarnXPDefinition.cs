@@ -10,6 +10,9 @@ namespace JALTETOR
 	[Serializable]
 	public class SubGoal_EarnXPDefinition : SubGoalDefinition
 	{
+		/// <summary> When set, only XP from offerings counts toward the goal. </summary>
+		public bool IncludeTallyOfferings;
+
 		public override bool KeepRunningIfComplete
 		{
 			get

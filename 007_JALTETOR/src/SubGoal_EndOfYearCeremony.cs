@@ -1,4 +1,3 @@
-using JALTETOR.I2Localisation;
 
 namespace JALTETOR;
 
@@ -7,6 +6,10 @@ namespace JALTETOR;
 /// </summary>
 public class SubGoal_EndOfYearCeremony : SubGoal<SubGoal_EndOfYearCeremonyDefinition, SubGoal_EndOfYearCeremonySaveData>
 {
+    public SubGoal_EndOfYearCeremony(SubGoal_EndOfYearCeremonyDefinition definition) : base(definition)
+    {
+    }
+
     public override bool ShowProgressBar => false;
     protected override string MessageImpl => Goal_EndOfYearCeremonyDefinition.SubGoalDescription_EndOfYearCeremony.GetTranslatedString();
     protected override string ProgressMessageImpl => Goal_EndOfYearCeremonyDefinition.SubGoalDescription_EndOfYearCeremony.GetTranslatedString();
@@ -17,12 +20,12 @@ public class SubGoal_EndOfYearCeremony : SubGoal<SubGoal_EndOfYearCeremonyDefini
     public override float CurrentProgress => CurrentAmount.Value; // 1 = done.
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EndOfYearCeremonySaveData
     {
-        CurrentAmount = CurrentAmount.Value
+        CeremonyCompleted = CurrentAmount.Value == 1
     };
 
     protected override void RestoreFromSaveInternal(SubGoal_EndOfYearCeremonySaveData data)
     {
-        CurrentAmount.Value = data.CurrentAmount;
+        CurrentAmount.Value = data.CeremonyCompleted ? 1 : 0;
     }
 
     protected override void OnActivate()

@@ -1,4 +1,3 @@
-using JALTETOR.I2Localisation;
 using Unity.Entities;
 
 namespace JALTETOR;
@@ -8,15 +7,19 @@ namespace JALTETOR;
 /// </summary>
 public class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, SubGoal_ExpelMoleSaveData>
 {
+    public SubGoal_ExpelMole(SubGoal_ExpelMoleDefinition definition) : base(definition)
+    {
+    }
+
     protected override string ProgressMessageImpl => Goal_ExpelMoleDefinition.SubGoalDescription_ExpelMole.GetTranslatedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_ExpelMoleSaveData()
     {
-        CurrentAmount = CurrentAmount.Value
+        CurrentCount = CurrentAmount.Value
     };
 
     protected override void RestoreFromSaveInternal(SubGoal_ExpelMoleSaveData data)
     {
-        CurrentAmount.Value = data.CurrentAmount;
+        CurrentAmount.Value = data.CurrentCount;
     }
 
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;

@@ -1,4 +1,3 @@
-using JALTETOR.I2Localisation;
 using UnityEngine;
 
 namespace JALTETOR;
@@ -8,15 +7,19 @@ namespace JALTETOR;
 /// </summary>
 public class SubGoal_ExpelStudent : SubGoal<SubGoal_ExpelStudentDefinition, SubGoal_ExpelStudentSaveData>
 {
+    public SubGoal_ExpelStudent(SubGoal_ExpelStudentDefinition definition) : base(definition)
+    {
+    }
+
     protected override string ProgressMessageImpl => Goal_ExpelStudentDefinition.SubGoalDescription_ExpelStudent.GetTranslatedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_ExpelStudentSaveData()
     {
-        CurrentAmount = CurrentAmount.Value
+        CurrentCount = CurrentAmount.Value
     };
 
     protected override void RestoreFromSaveInternal(SubGoal_ExpelStudentSaveData data)
     {
-        CurrentAmount.Value = data.CurrentAmount;
+        CurrentAmount.Value = data.CurrentCount;
     }
 
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using JALTETOR.TannoyAnnouncements;
 using BELLENO.Core;
 using BELLENO.Core.Audio;
 using BELLENO.Core.Utils;
 using UnityEngine;
-using Useful;
 
 namespace JALTETOR
 {

@@ -1,7 +1,5 @@
 using System;
-using JALTETOR.TannoyAnnouncements;
 using BELLENO.Core.Utils;
-using Useful;
 
 namespace JALTETOR
 {

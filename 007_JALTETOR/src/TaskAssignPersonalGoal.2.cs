@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using BELLENO.Core.Entities.Archetypes;
 using BELLENO.Core.GOOSE;
 using Unity.Collections;
 using Unity.Entities;

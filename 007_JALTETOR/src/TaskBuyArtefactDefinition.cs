@@ -9,6 +9,8 @@ namespace JALTETOR
     [Serializable]
     public class TaskBuyArtefactDefinition : TaskDefinition<EDBTaskBuyArtefact>
     {
+        protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
         /// <summary>
         /// SerializeReference stores the field by reference, so it may hold any subclass of
         /// DynamicEntity_Item.

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Platform;
 using Unity.Entities;
 using Unity.Mathematics;
 using UnityEngine;

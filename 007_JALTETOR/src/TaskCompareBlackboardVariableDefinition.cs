@@ -1,6 +1,3 @@
-using Runtime.Core.Abilities.Effects;
-using Runtime.GOOSE;
-using Runtime.Utilities;
 using BELLENO.Core.GOOSE;
 using System;
 using System.Collections.Generic;

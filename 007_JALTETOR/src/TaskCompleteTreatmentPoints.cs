@@ -1,7 +1,6 @@
 using System;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Arguments;
 using Unity.Entities;
 using Unity.Properties;
 using UnityEngine;

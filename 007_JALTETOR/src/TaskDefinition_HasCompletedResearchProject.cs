@@ -5,7 +5,6 @@ using Unity.Profiling;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Math;
 
 
 using UObject = UnityEngine.Object;
@@ -15,8 +14,6 @@ using Unity.Collections;
 using Unity.Burst;
 using Unity.Mathematics;
 using Unity.Properties;
-using BELLENO.Core.GOOSE.Attributes;
-using ProjectBase_RefCountedSetByOwner;
 
 namespace JALTETOR {
     /// <summary>

@@ -6,7 +6,6 @@ using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Math;
 
 
 using UObject = UnityEngine.Object;
@@ -16,7 +15,6 @@ using Unity.Collections;
 using Unity.Burst;
 using Unity.Mathematics;
 using Unity.Properties;
-using BELLENO.Core.GOOSE.Attributes;
 
 namespace JALTETOR {
     [Serializable]

@@ -10,4 +10,6 @@ namespace JALTETOR;
 [Serializable]
 public class TaskEndMatchmakingDefinition : TaskDefinition<EDBTaskEndMatchmaking>
 {
+    protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
 }

@@ -6,6 +6,8 @@ namespace JALTETOR
   [Serializable]
   public class TaskForceClassOutcome : TaskDefinition<EDBTaskForceClassOutcome>
   {
+      protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
     /// <summary>
     /// Designer data: the module whose class result is set to AssessmentScore.
     /// </summary>

@@ -1,3 +1,4 @@
+using System.Runtime.InteropServices;
 using System;
 using System.Collections.Generic;
 using BELLENO.Core.GOOSE;
@@ -14,7 +15,7 @@ namespace JALTETOR
         /// <summary>
         /// The save data must be a TaskGameEventSaveData, or the cast throws InvalidCastException.
         /// </summary>
-        protected override void RestoreSaveDataInternal(ref T element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
+        protected override void RestoreSaveDataInternal(ref T element, Graph graph, [In] ref ITaskSaveData data, [In] ref TaskRestoreParameters parameters)
         {
             var d = (TaskGameEventSaveData)data;
             element.IdxInGraph = d._idxInGraph;
@@ -24,7 +25,7 @@ namespace JALTETOR
             element.UpdateTimer = -2;
         }
 
-        protected override ITaskSaveData SaveInternal(in T element)
+        protected override ITaskSaveData SaveInternal([In] ref T element)
         {
             return new TaskGameEventSaveData() { _idxInGraph = element.IdxInGraph, Triggered = element.Triggered };
         }

@@ -5,8 +5,6 @@ using Unity.Assertions;
 using Unity.Collections;
 using Unity.Entities;
 using BELLENO.Core;
-using BELLENO.Core.Networking;
-using BELLENO.SeerSim;
 using static BELLENO.Core.GOOSE.ConditionalDirectives;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,5 +1,4 @@
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Utilities.Localisation;
 using UnityEngine;
 
 namespace JALTETOR

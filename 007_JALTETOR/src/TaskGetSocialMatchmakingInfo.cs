@@ -49,6 +49,8 @@ namespace JALTETOR
 	[Serializable]
 	public class TaskGetSocialMatchmakingInfoDefinition: TaskDefinition<EDBTaskGetSocialMatchmakingInfo>
 	{
+		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
 		/// <summary>
 		/// SerializeReference keeps the designer-chosen item slot subtype when serialized.
 		/// </summary>

@@ -5,15 +5,10 @@ using Unity.Mathematics;
 using Unity.Properties;
 using UnityEngine;
 
-using JALTETOR.Characters;
-using TPD;
 using BELLENO.Core;
-using BELLENO.Core.CharacterManagement;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Navigation;
-using BELLENO.Core.Networking.Navigation;
-using BELLENO.Core.Platform;
 
 namespace JALTETOR
 {

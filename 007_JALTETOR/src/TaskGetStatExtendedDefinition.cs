@@ -1,8 +1,4 @@
 using System;
-using JALTETOR.Graph;
-using JALTETOR.Shared;
-using BELLENO.Core.Activities;
-using BELLENO.Core.Debugging;
 using BELLENO.Core.GOOSE;
 using Unity.Entities;
 using Unity.Properties;

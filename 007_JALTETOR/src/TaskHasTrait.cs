@@ -10,6 +10,8 @@ namespace JALTETOR;
 [Serializable]
 public class TaskHasTrait : TaskDefinition<EDBTaskHasTrait>
 {
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
 	[SerializeReference]
 	public DynamicEntity_Character Target;
 

@@ -9,5 +9,7 @@ namespace JALTETOR;
 [Serializable]
 public class TaskHasUnlockedCourse : TaskDefinition<EDBTaskHasUnlockedCourse>
 {
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
 	public CourseLiteDefinition Course;
 }

@@ -5,9 +5,9 @@ using Unity.Entities;
 using Unity.Entities.UniversalDelegates;
 using Unity.Profiling;
 using Unity.Mathematics;
-using BELLENO.Core.Spatial.Components;
 using Unity.Jobs;
 using UnityEngine;
+using BELLENO.Core;
 
 namespace JALTETOR{
 	#region Definition
@@ -16,6 +16,11 @@ namespace JALTETOR{
 	[EntityComponent(isAbstract: false)]
 	public partial struct EDBTaskInitRelationMeetupItem : ITaskComponent, IBufferElementData
 	{
+		public bool KeepRunningIfComplete => false;
+		public int IdxInGraph { get; set; }
+		public float UpdateTimer { get; set; }
+		public int DefinitionUID { get; set; }
+
 		/// <summary>
 		/// Radius around which candidate spots for the meetup item are tried.
 		/// </summary>
@@ -36,6 +41,8 @@ namespace JALTETOR{
 	[Serializable]
 	public partial class TaskInitRelationMeetupItem : TaskDefinition<EDBTaskInitRelationMeetupItem>
 	{
+		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
 		/// <summary>
 		/// Authoring fields use SerializeReference so each field can hold any subclass of its
 		/// declared type.
@@ -55,6 +62,8 @@ namespace JALTETOR{
 
 	public partial class ESExecuteTaskInitRelationMeetupItem : ESExecuteTask<EDBTaskInitRelationMeetupItem>, ISystemPauseWithGame
 	{
+		protected override void UpdateAll() { }
+
 		/// <summary>
 		/// Currently has no body, so it sets neither control nor transition.
 		/// </summary>

@@ -7,19 +7,11 @@ using BELLENO.Core.Entities;
 using EntityBlittable = BELLENO.Core.GOOSE.EntityBlittable;
 using Unity.Mathematics;
 using System.Runtime.CompilerServices;
-using BELLENO.Core.Entities.Locator;
-using BELLENO.Core.Spatial.Components;
-using BELLENO.Core.Platform;
-using BELLENO.Core.Entities.InteractSearchByteFilter;
 using Unity.Jobs;
-using JALTETOR.OnlineRelationshipReadable;
 using Unity.Profiling;
-using BELLENO.Core.Reflection;
 using UnityEngine.Rendering;
-using BELLENO.Core.SI;
 using BELLENO.Core;
 using BELLENO.Core.Logging;
-using BELLENO.Core.Entities.CastRay;
 
 namespace JALTETOR
 {
@@ -39,6 +31,11 @@ namespace JALTETOR
 	[EntityComponent(isAbstract: false)]
 	public partial struct EDBTaskInteract : ITaskComponent, IBufferElementData
 	{
+		public bool KeepRunningIfComplete => false;
+		public int IdxInGraph { get; set; }
+		public float UpdateTimer { get; set; }
+		public int DefinitionUID { get; set; }
+
 		public EntityBlittable Target;
 		public IntBlittable StoreOptionalIndex;
 		public AnimIntParamBlittable AnimOptionalID;

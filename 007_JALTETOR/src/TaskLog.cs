@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Logging;
-using BELLENO.Core.PlayModes;
 using Unity.Entities;
 using Unity.Properties;
 using UnityEngine;
@@ -65,5 +64,7 @@ namespace JALTETOR
 
   public class ESExecuteTaskLog : ESExecuteTask<EDBTaskLog>
   {
+      protected override void UpdateAll() { }
+
   }
 }

@@ -1,7 +1,6 @@
 using System;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.PlayModes;
 using Unity.Burst;
 using Unity.Entities;
 using Unity.Jobs;

@@ -1,25 +1,11 @@
 using System;
 using System.Collections.Generic;
 using GalmeVo;
-using Gameplay.DynamicLights;
-using Il2CppInterop.Runtime;
-using MPG;
-using MPG.Demo;
-using MPG.Graphics;
 using BELLENO;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Gameplay;
-using BELLENO.Core.Gameplay.Stats;
-using BELLENO.Core.Gameplay.Traits;
-using BELLENO.Core.Lifecycle;
-using BELLENO.Core.Online;
-using BELLENO.Core.Online.Authored;
-using BELLENO.Core.Pools;
 using BELLENO.Core.Rendering;
-using BELLENO.Core.Time;
-using BELLENO.GOOSE;
 using Unity.Burst;
 using Unity.Burst.Intrinsics;
 using Unity.Collections;
@@ -59,6 +45,8 @@ public struct EDBTaskObjective_SetSubGoalStatus : ITaskComponent, IBufferElement
 [System.Serializable]
 public class TaskObjective_SetSubGoalStatusDefinition : TaskDefinition<EDBTaskObjective_SetSubGoalStatus>
 {
+	protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
 	public ESelectionType Type;
 
 	/// <summary>

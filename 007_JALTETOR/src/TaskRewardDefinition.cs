@@ -6,6 +6,8 @@ namespace JALTETOR;
 [Serializable]
 public class TaskRewardDefinition : BELLENO.Core.GOOSE.TaskDefinition<EDBTaskReward>
 {
+	protected override void ValidateDataInternal(BELLENO.Core.GOOSE.GraphDefinition context, BELLENO.Core.GOOSE.StateDefinition state, bool withRuntimeLog) { }
+
 	[SerializeReference]
 	public IReward Reward;
 

@@ -7,6 +7,8 @@ namespace JALTETOR
     [Serializable]
     public class TaskSetHUDElementVisibility : TaskDefinition<EDBTaskSetHUDElementVisibility>
     {
+        protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
         /// <summary>
         /// Which HUD element to change; the enum currently offers only TimetableObjectives.
         /// </summary>

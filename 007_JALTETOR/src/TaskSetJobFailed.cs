@@ -6,5 +6,7 @@ namespace JALTETOR
     [Serializable]
     public class TaskSetJobFailed : TaskDefinition<EDBTaskSetJobFailed>
     {
+        protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
     }
 }

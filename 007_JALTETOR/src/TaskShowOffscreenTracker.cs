@@ -1,9 +1,6 @@
 using System;
-using FishSystem;
-using BELLENO.CHARACTERCONTROLLER;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Inspectors;
 using BELLENO.Game;
 using UnityEngine;
 namespace JALTETOR;

@@ -48,6 +48,8 @@ namespace JALTETOR
 	/// </summary>
 	public class TaskSpawnMinionItem : TaskDefinition<EDBTaskSpawnMinionItem>
 	{
+		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
 		public Vector3Asset AtPosition;
 		public FloatAsset AtRotation;
 		public EntityAsset StoreItemTo;  // Please assign this to a dynamic variable item that should be assigned to the item, so someone can communicate with it.

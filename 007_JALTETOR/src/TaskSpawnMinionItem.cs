@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
-using FishSystem;
-using BELLENO.AtomosSystem;
-using BELLENO.CHARACTERCONTROLLER;
 using BELLENO.Core;
-using BELLENO.Core.Characters;
-using BELLENO.Core.Dynamics;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Inspectors;
 using BELLENO.Game;
-using BELLENO.Game.Inspectors;
 using UnityEngine;
 namespace JALTETOR;
 [Serializable]

@@ -10,6 +10,7 @@ using BELLENO.Core.GOOSE;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Serialization;
 using UnityEngine;
+using BELLENO.Core.Entities;
 
 
 namespace JALTETOR

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using BELLENO.Core;
-using BELLENO.Core.Campus;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using Unity.Entities;

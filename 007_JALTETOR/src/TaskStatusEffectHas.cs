@@ -4,7 +4,6 @@ using System.Runtime.CompilerServices;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Networking;
 using Unity.Burst;
 using Unity.Burst.CompilerServices;
 using Unity.Entities;

@@ -1,14 +1,7 @@
 using System;
 using System.Runtime.CompilerServices;
-using BELLENO.Core.Recon;
-using BELLENO.Core.Actions;
-using BELLENO.Core.Command.Animation;
-using BELLENO.Core.Command.Movement;
 using BELLENO.Core.Entities;
-using BELLENO.Core.FlightDataRecorder;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Navigation.Animation;
-using BELLENO.Core.Characters;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.Events;

@@ -1,6 +1,4 @@
 using System;
-using JALTETOR.TannoyAnnouncements;
-using BELLENO.Common;
 using BELLENO.Core.GOOSE;
 using UnityEngine;
 

@@ -9,5 +9,7 @@ namespace JALTETOR
 	[Serializable]
 	public class TaskTriggerClubXPDefinition : TaskDefinition<EDBTaskTriggerClubXP>
 	{
+		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
 	}
 }

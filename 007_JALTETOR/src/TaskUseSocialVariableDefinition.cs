@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
 using I2.Loc;
-using JALTETOR.AI;
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Core;
 using BELLENO.Core.Utils;
 using UnityEngine;
 using UnityEngine.Audio;

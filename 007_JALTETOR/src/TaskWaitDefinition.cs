@@ -1,13 +1,10 @@
+using System.Runtime.InteropServices;
 using System;
 using System.Collections.Generic;
 using I2.Loc;
-using RC.Utils;
 using BELLENO.Core;
-using BELLENO.Core.CCC;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Core;
 using BELLENO.Core.Utils;
-using BELLENO.Utils;
 using UnityEngine;
 
 namespace JALTETOR
@@ -28,14 +25,14 @@ namespace JALTETOR
 		/// <summary>
 		/// Restores RemainingTime from TaskWaitSaveData on load.
 		/// </summary>
-		protected override void RestoreSaveDataInternal(ref EDBTaskWait element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
+		protected override void RestoreSaveDataInternal(ref EDBTaskWait element, Graph graph, [In] ref ITaskSaveData data, [In] ref TaskRestoreParameters parameters)
 		{
 		}
 
 		/// <summary>
 		/// Captures the time left so RestoreSaveDataInternal can resume the wait.
 		/// </summary>
-		protected override ITaskSaveData SaveInternal(in EDBTaskWait element)
+		protected override ITaskSaveData SaveInternal([In] ref EDBTaskWait element)
 		{
 			return null;
 		}

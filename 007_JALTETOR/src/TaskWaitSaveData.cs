@@ -1,9 +1,7 @@
 using I2.Loc;
 using BELLENO;
 using BELLENO.Core;
-using BELLENO.Core.CCC;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Core;
 using BELLENO.Core.Utils;
 using UnityEngine;
 

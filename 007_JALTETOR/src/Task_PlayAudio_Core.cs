@@ -4,12 +4,11 @@ using BELLENO.Core.GOOSE;
 using UnityEngine.Assertions;
 using Unity.Entities;
 using Unity.Collections;
-using BELLENO.Core.Physics;
 using Unity.Burst;
 using Unity.Mathematics;
 using Unity.Profiling;
 using UnityEngine;
-using JALTETOR.AmbientSystems;
+using BELLENO.Core;
 
 namespace JALTETOR
 {

@@ -10,13 +10,10 @@ using BELLENO.Core.Entities;
 using Unity.Jobs;
 using Unity.Properties;
 using Unity.Transforms;
-using BELLENO.Core.Physics;
-using BELLENO.Core.Physics.Unity;
 using Unity.Physics;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.Input;
-using JALTETOR.Options;
 
 namespace JALTETOR
 {

@@ -7,8 +7,6 @@ using Unity.Properties;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.Pooling;
-using BELLENO.Core.Serialization;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,10 +1,7 @@
 using System.Collections.Generic;
 using JALTETOR.BuildEvents.Build.GameItem;
-using BELLENO.Assets;
 using BELLENO.Core;
 using BELLENO.Core.Animation;
-using BELLENO.Core.Extensions;
-using BELLENO.Core.Level.Input;
 using Unity.Entities;
 using Unity.Mathematics;
 using UnityEngine;

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using JALTETOR.BuildEvents.Build.GameItem;
-using BELLENO.Core.Extensions;
-using BELLENO.Core.Level.Input;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 

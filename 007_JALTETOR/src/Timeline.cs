@@ -2,13 +2,8 @@ using System;
 using System.Diagnostics.CodeAnalysis;
 using System.IO.Compression;
 using System.Runtime.InteropServices;
-using JALTETOR.Views;
-using JALTETOR.Managers;
 using JALTETOR.Save;
-using JALTETOR.SimpleTable;
-using JALTETOR.ScenarioEvents;
 using BELLENO.Core;
-using JALTETOR.Settings;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 

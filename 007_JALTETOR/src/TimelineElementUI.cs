@@ -3,7 +3,6 @@ using I2.Loc;
 using TMPro;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Extensions;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -2,14 +2,8 @@ using I2.Loc;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.Addressables.Catalogs;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Extensions;
 using BELLENO.Core.Utils;
-using BELLENO.GameData;
-using BELLENO.GameData.Extensions;
-using BELLENO.Gameplay;
-using BELLENO.Gameplay.JALTETORCompatible;
 using UnityEngine;
 using UnityEngine.UI;
 

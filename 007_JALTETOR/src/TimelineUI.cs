@@ -1,5 +1,3 @@
-using Pathfinding;
-using ProceduralImage;
 using TMPro;
 using BELLENO.Core.UI;
 using BELLENO.Game;

@@ -2,7 +2,6 @@ using System;
 using TMPro;
 using JALTETOR.BuildEvents;
 using JALTETOR.BuildEvents.Build.Room;
-using JALTETOR.StaffManagement.HRManager.Roster;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;

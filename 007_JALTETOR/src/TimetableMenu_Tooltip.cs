@@ -1,6 +1,5 @@
 using TMPro;
 using BELLENO.Core.Addressables;
-using UI.Tooling.Tooltips.Items_2;
 using UnityEngine;
 using UnityEngine.UI;
 

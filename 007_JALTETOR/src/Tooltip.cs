@@ -44,6 +44,17 @@ public class Tooltip : MonoBehaviour
         }
     }
 
+    /// <summary> Raised when a spawner has shown and filled this tooltip. </summary>
+    public event System.Action<Tooltip> Event_OnTooltipSpawn;
+
+    /// <summary> The spawner that showed this tooltip. </summary>
+    public TooltipSpawner ThisSpawner { get; set; }
+
+    public void SetText(string value) => Text = value;
+
+    /// <summary> Raises <see cref="Event_OnTooltipSpawn"/> on this (prefab) tooltip for a tooltip spawned from it. </summary>
+    public void NotifySpawned(Tooltip spawned) => Event_OnTooltipSpawn?.Invoke(spawned);
+
     public virtual void Close()
     {
     }

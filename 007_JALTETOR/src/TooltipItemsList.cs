@@ -3,7 +3,6 @@ using Cysharp.Text;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.Networking;
 using BELLENO.Core.UI.ScrollView;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

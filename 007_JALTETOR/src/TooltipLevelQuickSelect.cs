@@ -1,5 +1,4 @@
 using System;
-using Game;
 using BELLENO.Core.Localisation;
 using UnityEngine;
 using UnityEngine.UI;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using BELLENO.Core.Input;
 using BELLENO.Core.Rendering.Camera;
-using BELLENO.Core.Settings;
-using BELLENO.Core.Settings.Accessibility.Camera;
 using UnityEngine;
 using UnityEngine.Rendering;
 using UnityEngine.Rendering.Universal;

@@ -1,10 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using BELLENO.ModManagement;
-using UI.GameFlow;
-using UI.HUD;
-using UI.Menu.QualificationsMenu.QualificationInfo;
-using UI.Menu.TrainingMenu;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,6 +1,4 @@
-using Backpack_Nav_And_Tooltips.UI.TrainingMenu;
 using BELLENO.Core.Input;
-using UI.Menu.QualificationsMenu.QualificationInfo;
 using UnityEngine;
 
 namespace JALTETOR

@@ -3,7 +3,6 @@ using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Menus.Settings;
 using Unity.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;

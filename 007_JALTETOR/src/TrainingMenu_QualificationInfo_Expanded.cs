@@ -2,7 +2,6 @@ using System;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.UI.Menus.Settings;
 using UnityEngine;
 using UnityEngine.UI;
 

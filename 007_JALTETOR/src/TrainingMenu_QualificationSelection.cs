@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Core.GameSystems.Player;
-using InputActions;
-using PowerTools;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;

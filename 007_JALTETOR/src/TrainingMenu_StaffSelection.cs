@@ -4,7 +4,6 @@ using I2.Loc;
 using JALTETOR.UI;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
-using BELLENO.Core.UI.WindowSystem;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using InputActions;
 using I2.Loc;
 using TMPro;
 using UnityEngine;

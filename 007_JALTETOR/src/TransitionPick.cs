@@ -1,4 +1,3 @@
-using BELLENO.Core.Annotations;
 using BELLENO.Core.GOOSE;
 
 namespace JALTETOR

@@ -5,11 +5,9 @@ using System.Runtime.InteropServices;
 using UnityEngine;
 using UnityEngine.Networking;
 using BELLENO.Core;
-using BELLENO.Core.Web;
 using BELLENO.Core.Localisation;
 using Unity.Collections;
 using Unity.Entities;
-using JALTETOR.Systems.T2.TreatmentRoom;
 
 namespace JALTETOR
 {

@@ -2,7 +2,15 @@ using UnityEngine;
 
 namespace JALTETOR
 {
-	public class TutorialPlacementGhost : MonoBehaviour
-	{
-	}
+    /// <summary> A ghost preview a tutorial places to show where and which way to build. </summary>
+    public class TutorialPlacementGhost : MonoBehaviour
+    {
+        public enum FacingDirection
+        {
+            North,
+            East,
+            South,
+            West
+        }
+    }
 }

@@ -8,9 +8,9 @@ namespace JALTETOR
 		/// <summary>
 		/// Always yields null rather than an empty sequence.
 		/// </summary>
-		private IEnumerable<IUnlockable> Unlockables => null;
+		IEnumerable<IUnlockable> IDefinitionDatabase<IUnlockable>.Definitions => null;
 		
-		private IUnlockable GetUnlockable(long id)
+		IUnlockable IDefinitionDatabase<IUnlockable>.Find(long id)
 		{
 			return null;
 		}
@@ -18,7 +18,7 @@ namespace JALTETOR
 		/// <summary>
 		/// Always returns false with result set to null, for any id.
 		/// </summary>
-		private bool TryGetUnlockable(long id, out IUnlockable result)
+		bool IDefinitionDatabase<IUnlockable>.TryGetValue(long id, out IUnlockable result)
 		{
 			result = null;
 			return false;

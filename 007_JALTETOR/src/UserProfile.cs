@@ -1,4 +1,3 @@
-using LazyCube.Core;
 using JALTETOR.Save;
 using UnityEngine;
 

@@ -1,10 +1,3 @@
-using JALTETOR.Logic.Campus.Component.Tags;
-using JALTETOR.Logic.StudentLogic;
-using JALTETOR.Logic.StudentLogic.Components;
-using JALTETOR.Logic.StudentLogic.Components.Tags;
-using JALTETOR.Logic.StudentLogic.Systems;
-using JALTETOR.Part;
-using JALTETOR.UI.GameUI;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Localisation;
 using Unity.Entities;

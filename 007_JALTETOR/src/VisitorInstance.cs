@@ -1,11 +1,5 @@
-using JALTETOR.Logic.StudentLogic.Components;
-using JALTETOR.Logic.StudentLogic.Components.Tags;
-using JALTETOR.Part;
 using JALTETOR.UI;
 using BELLENO.Core.GOOSE;
-using BELLENO.Core.GOOSE.Condition;
-using BELLENO.Core.GOOSE.Effect;
-using BELLENO.Core.GOOSE.Utils;
 using Unity.Entities;
 using Unity.Mathematics;
 using UnityEngine;

@@ -1,9 +1,7 @@
 using UnityEngine;
 using BELLENO.Core.Grid;
 using System.Collections.Generic;
-using JALTETOR.Build;
 using BELLENO.Core.Utils;
-using BELLENO.Core.Extensions;
 using UnityEngine.AddressableAssets;
 using UnityEngine.ResourceManagement.AsyncOperations;
 

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JALTETOR.Build;
 using BELLENO.Core.Utils;
 
 namespace JALTETOR

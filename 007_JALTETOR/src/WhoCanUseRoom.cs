@@ -81,11 +81,11 @@ public class WhoCanUseRoom : StaticGameSystem<WhoCanUseRoom>, IGameSystemUpdate,
 	{
 	}
 
-	private void OnFloorAreaAdded(Added e)
+	private void OnFloorAreaAdded(JALTETOR.BuildEvents.Build.FloorArea.Added e)
 	{
 	}
 
-	private void OnFloorAreaRemoved(Removed e)
+	private void OnFloorAreaRemoved(JALTETOR.BuildEvents.Build.FloorArea.Removed e)
 	{
 	}
 

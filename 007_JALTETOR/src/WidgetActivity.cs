@@ -1,9 +1,43 @@
+using System;
+using TMPro;
+using UnityEngine;
+using UnityEngine.UI;
+
 namespace JALTETOR
 {
-	public class WidgetActivity : Widget
-	{
-		public override void Destroy()
-		{
-		}
-	}
+    /// <summary>
+    /// An inspector row with an icon, a title and a description about one of a character's
+    /// activities; subclasses fill it from the character.
+    /// </summary>
+    public class WidgetActivity : Widget
+    {
+        [SerializeField] public TMP_Text title;
+        [SerializeField] public TMP_Text description;
+        [SerializeField] private Image _icon;
+
+        /// <summary> The character last shown by <see cref="Set"/>. </summary>
+        protected CharacterInstance Data_character { get; private set; }
+
+        public float Height { get; private set; }
+
+        /// <summary> Shows the icon at the given height, then lets the caller fill the texts. </summary>
+        public WidgetActivity Initialise(Sprite icon, float height, Action<WidgetActivity> fill)
+        {
+            if (_icon != null)
+                _icon.sprite = icon;
+            Height = height;
+            fill?.Invoke(this);
+            return this;
+        }
+
+        public virtual void Set(CharacterInstance character)
+        {
+            Data_character = character;
+        }
+
+        public override void Destroy()
+        {
+            Data_character = null;
+        }
+    }
 }

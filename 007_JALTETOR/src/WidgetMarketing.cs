@@ -4,7 +4,6 @@ using BELLENO.Core;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;
-using BELLENO.Core.UI.Menu;
 using UnityEngine;
 using Random = UnityEngine.Random;
 

@@ -1,7 +1,6 @@
 using static JALTETOR.DataTypes;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
-using BELLENO.Core.UI.Menu;
 using UnityEngine;
 
 namespace JALTETOR

@@ -1,6 +1,5 @@
 using System;
 using BELLENO.Core.UI;
-using BELLENO.Core.UI.Menu;
 using UnityEngine;
 using UnityEngine.UI;
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using JALTETOR.Unity;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Utils;
 using UnityEngine;

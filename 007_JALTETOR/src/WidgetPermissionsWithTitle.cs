@@ -1,4 +1,3 @@
-using JALTETOR.Unity;
 using UnityEngine;
 
 namespace JALTETOR

@@ -7,12 +7,10 @@ using UnityEngine.UI;
 using TMPro;
 using Localization = I2.Loc.LocalizationManager;
 using BELLENO.Core.Addressables;
-using BELLENO.Core.DLC;
 using I2.Loc;
 using System.Linq;
 using Object = UnityEngine.Object;
 using System.Runtime.InteropServices;
-using BELLENO.Core.Routing;
 using BELLENO.Core.UI;
 
 namespace JALTETOR {

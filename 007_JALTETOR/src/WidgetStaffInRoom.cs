@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using GalmeVo.Utils;
 using TMPro;
 using BELLENO.Core.UI;
 using BELLENO.Core.Utils;

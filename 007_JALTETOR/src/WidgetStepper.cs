@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using BELLENO.App;
-using BELLENO.Config.Theme;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.Serialization;

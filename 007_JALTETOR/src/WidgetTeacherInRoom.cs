@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BELLENO.App;
 using BELLENO.Core.UI;
 using UnityEngine;
 

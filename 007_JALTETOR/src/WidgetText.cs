@@ -1,5 +1,4 @@
 using System;
-using BELLENO.Config.Theme;
 using BELLENO.Core.UI;
 using TMPro;
 using UnityEngine;
@@ -34,6 +33,8 @@ public class WidgetText : WidgetUpdate
 			_tooltipSpawner.unityEvent.RemoveAllListeners();
 		}
 	}
+
+	public void SetString(string text) => Set(text);
 
 	public void SetWithTooltip(string text, string tooltipText)
 	{

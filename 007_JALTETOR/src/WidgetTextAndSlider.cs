@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using BELLENO.Config.Theme;
 using TMPro;
 using UnityEngine;
 using UnityEngine.Serialization;

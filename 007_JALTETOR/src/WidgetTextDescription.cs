@@ -1,5 +1,4 @@
 using System;
-using BELLENO.Config.Theme;
 using TMPro;
 using UnityEngine;
 

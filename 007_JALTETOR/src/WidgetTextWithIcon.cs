@@ -5,7 +5,6 @@ using UnityEngine.AddressableAssets;
 using UnityEngine.Events;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using Timer = CodeControl.Timer;
 
 namespace JALTETOR {
 	public class WidgetTextWithIcon : Widget {

@@ -1,5 +1,4 @@
 using System;
-using CodeControl;
 using TMPro;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;

@@ -1,4 +1,3 @@
-using CodeControl;
 using TMPro;
 using BELLENO.Core.Maths;
 using BELLENO.Core.UI;

@@ -9,6 +9,7 @@ namespace BELLENO.Core.Entities
 public enum EManagedEntityContext
 {
     Level,
-    Metagame
+    Metagame,
+    Unknown
 }
 }

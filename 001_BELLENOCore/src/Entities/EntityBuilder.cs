@@ -37,6 +37,11 @@ namespace BELLENO.Core.Entities
         public string Name { get; private set; }
 
         /// <summary>
+        /// The builder's name, for log messages.
+        /// </summary>
+        public string DebugString() => $"EntityBuilder {{{Name}}}";
+
+        /// <summary>
         /// The GameObject that is constructed from this entity, if there is one.
         /// </summary>
         public GameObject GameObject { get; private set; }

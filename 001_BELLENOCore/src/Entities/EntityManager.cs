@@ -89,6 +89,27 @@ namespace BELLENO.Core.Entities
             return Active.Exists(entity);
         }
 
+        /// <summary>
+        /// The entity's index and version, with its name while it exists, for log messages.
+        /// </summary>
+        public static string DebugString(this Entity entity)
+        {
+            return Active != null && Active.Exists(entity) ? $"{entity.GetName()} ({entity.Index}:{entity.Version})" : $"({entity.Index}:{entity.Version})";
+        }
+
+        /// <summary>
+        /// Removes those of the component types that the entity has, and leaves it alone when it no
+        /// longer exists.
+        /// </summary>
+        public static void RemoveComponentSafe(this Unity.Entities.EntityManager entityManager, Entity entity, ComponentTypes types)
+        {
+            if (!entityManager.Exists(entity))
+                return;
+            for (int i = 0; i < types.Length; i++)
+                if (entityManager.HasComponent(entity, types.GetComponentType(i)))
+                    entityManager.RemoveComponent(entity, new ComponentTypes(types.GetComponentType(i)));
+        }
+
         public static void SetEnabled(this Entity entity, bool enabled)
         {
             Active.SetEnabled(entity, enabled);
@@ -251,7 +272,7 @@ namespace BELLENO.Core.Entities
         public static void SetComponentClass<T>(this Entity entity, T data)
             where T : class, IComponentData
         {
-            Active.SetComponentObject(entity, data);
+            Active.SetComponentObject(entity, ComponentType.ReadWrite<T>(), data);
         }
 
         /// <summary>
@@ -274,7 +295,7 @@ namespace BELLENO.Core.Entities
         {
             if (Active.HasComponent<T>(entity))
             {
-                Active.SetComponentObject(entity, data);
+                Active.SetComponentObject(entity, ComponentType.ReadWrite<T>(), data);
             }
             else
             {

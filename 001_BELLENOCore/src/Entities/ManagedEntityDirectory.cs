@@ -6,7 +6,6 @@ using BELLENO.Core.Logging;
 using BELLENO.Core.Utils;
 using Unity.Entities;
 using UnityEngine;
-using UnityEngine.Pool;
 using Debug = UnityEngine.Debug;
 using Object = UnityEngine.Object;
 

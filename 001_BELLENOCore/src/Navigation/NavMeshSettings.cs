@@ -6,7 +6,6 @@ using BELLENO.Core.Logging;
 using UnityEngine;
 using UnityEngine.AI;
 using UnityEngine.Events;
-using UnityEngine.Jobs;
 using UnityEngine.SceneManagement;
 
 namespace BELLENO.Core.Navigation

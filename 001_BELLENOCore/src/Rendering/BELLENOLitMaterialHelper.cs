@@ -129,7 +129,7 @@ namespace BELLENO.Core.Rendering
 			}
 
 			Texture2D albedoTexture = modMaterialStruct.AlbedoTexture;
-			Texture2D transparencyTexture = modMaterialStruct.OpacityTexture;
+			Texture2D transparencyTexture = modMaterialStruct.TransparencyTexture;
 
 			if (albedoTexture != null)
 			{

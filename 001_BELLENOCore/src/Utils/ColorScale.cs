@@ -23,7 +23,7 @@ namespace BELLENO.Core.Utils
                 // sort : high to low
             {
                 if (cost >= key)
-                    return Lookup[key];
+                    return this[key];
             }
 
             return new Color(0f, 0f, 0f, 0f);

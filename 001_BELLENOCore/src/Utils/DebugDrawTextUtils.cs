@@ -14,6 +14,7 @@ namespace BELLENO.Core.Utils
         private static Color _textShadowColor;
         private static float _textShadowOffset;
         private static float _textBGAlpha;
+        private static Color _textBGColor = Color.black;
         private static bool _showTextBG = false;
 
         public static float LineHeight

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Linq;
 using CalviZa;
-using BenUtilities;
 using MessagePack;
 
 namespace JALTETOR.AOTFormatters

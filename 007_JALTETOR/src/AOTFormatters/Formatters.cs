@@ -13,6 +13,9 @@ namespace JALTETOR.AOTFormatters
 	// Generated formatter for 'SubGoal_StudentsCompleteSelfStudySaveData'.
 	///</summary>
 	unsafe public class JALTETOR_SubGoal_StudentsCompleteSelfStudySaveDataAotFormatter : ITypedFormatter<SubGoal_StudentsCompleteSelfStudySaveData>, ITypedFormatter, IObjectFormatter {
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		
 		readonly AotVersionInfo _versionInfo;
 		
@@ -22,12 +25,12 @@ namespace JALTETOR.AOTFormatters
 		/// IObjectFormatter or ITypedFormatter reach the same logic as callers holding the typed
 		/// interface.
 		/// </summary>
-		void IObjectFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
-		CalviZa.Result IObjectFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
-		object IObjectFormatter.Create(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
-		bool ITypedFormatter.WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
-		bool ITypedFormatter.IsFormatterFor(Type type) => IsFormatterForType(type);
-		SubGoal_StudentsCompleteSelfStudySaveData ITypedFormatter<SubGoal_StudentsCompleteSelfStudySaveData>.Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
+		void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
+		bool WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
+		bool IsFormatterFor(Type type) => IsFormatterForType(type);
+		SubGoal_StudentsCompleteSelfStudySaveData Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
 		static readonly System.Collections.Generic.Dictionary<string, int> memberDeserialiseLookup;
 	
 		// Serialise for SubGoal_StudentsCompleteSelfStudySaveData
@@ -57,7 +60,7 @@ namespace JALTETOR.AOTFormatters
 			// the new object is handed back through the ref parameter. The result from Deserialise
 			// is returned unchanged.
 			if (ReferenceEquals(null, instance)) {
-				var objectResult = ((ITypedFormatter<SubGoal_StudentsCompleteSelfStudySaveData>)this).Create(ref reader);
+				var objectResult = Create(ref reader);
 				var deserialiseResult = ((ITypedFormatter<SubGoal_StudentsCompleteSelfStudySaveData>)this).Deserialise(ref objectResult, ref reader, serialiser);
 				instance = objectResult;
 				return deserialiseResult;
@@ -73,7 +76,7 @@ namespace JALTETOR.AOTFormatters
 
 		// Create for SubGoal_StudentsCompleteSelfStudySaveData
 		object CreateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader) {
-			return ((ITypedFormatter<SubGoal_StudentsCompleteSelfStudySaveData>)this).Create(ref reader);
+			return Create(ref reader);
 		}
 
 		// WillReturnCreatedObject for for SubGoal_StudentsCompleteSelfStudySaveData
@@ -145,16 +148,19 @@ namespace JALTETOR.AOTFormatters
 	// Generated formatter for 'SubGoal_StudentsGraduateSaveData'.
 	///</summary>
 	unsafe public class JALTETOR_SubGoal_StudentsGraduateSaveDataAotFormatter : ITypedFormatter<SubGoal_StudentsGraduateSaveData>, ITypedFormatter, IObjectFormatter {
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		
 		readonly AotVersionInfo _versionInfo;
 		
 		
-		void IObjectFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
-		CalviZa.Result IObjectFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
-		object IObjectFormatter.Create(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
-		bool ITypedFormatter.WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
-		bool ITypedFormatter.IsFormatterFor(Type type) => IsFormatterForType(type);
-		SubGoal_StudentsGraduateSaveData ITypedFormatter<SubGoal_StudentsGraduateSaveData>.Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
+		void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
+		bool WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
+		bool IsFormatterFor(Type type) => IsFormatterForType(type);
+		SubGoal_StudentsGraduateSaveData Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
 		static readonly System.Collections.Generic.Dictionary<string, int> memberDeserialiseLookup;
 	
 		// Serialise for SubGoal_StudentsGraduateSaveData
@@ -183,7 +189,7 @@ namespace JALTETOR.AOTFormatters
 			// The null path creates a fresh object and then deserialises into it. The Deserialise
 			// result becomes this method's result.
 			if (ReferenceEquals(null, instance)) {
-				var objectResult = ((ITypedFormatter<SubGoal_StudentsGraduateSaveData>)this).Create(ref reader);
+				var objectResult = Create(ref reader);
 				var deserialiseResult = ((ITypedFormatter<SubGoal_StudentsGraduateSaveData>)this).Deserialise(ref objectResult, ref reader, serialiser);
 				instance = objectResult;
 				return deserialiseResult;
@@ -196,7 +202,7 @@ namespace JALTETOR.AOTFormatters
 
 		// Create for SubGoal_StudentsGraduateSaveData
 		object CreateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader) {
-			return ((ITypedFormatter<SubGoal_StudentsGraduateSaveData>)this).Create(ref reader);
+			return Create(ref reader);
 		}
 
 		// WillReturnCreatedObject for for SubGoal_StudentsGraduateSaveData
@@ -251,6 +257,9 @@ namespace JALTETOR.AOTFormatters
 	// Generated formatter for 'SubGoal_StudentsHaveAccommodationSaveData'.
 	///</summary>
 	unsafe public class JALTETOR_SubGoal_StudentsHaveAccommodationSaveDataAotFormatter : ITypedFormatter<SubGoal_StudentsHaveAccommodationSaveData>, ITypedFormatter, IObjectFormatter {
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		
 		/// <summary>
 		/// This type shares the one-element, version-only record used by the other sub-goal
@@ -259,12 +268,12 @@ namespace JALTETOR.AOTFormatters
 		readonly AotVersionInfo _versionInfo;
 		
 		
-		void IObjectFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
-		CalviZa.Result IObjectFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
-		object IObjectFormatter.Create(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
-		bool ITypedFormatter.WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
-		bool ITypedFormatter.IsFormatterFor(Type type) => IsFormatterForType(type);
-		SubGoal_StudentsHaveAccommodationSaveData ITypedFormatter<SubGoal_StudentsHaveAccommodationSaveData>.Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
+		void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
+		bool WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
+		bool IsFormatterFor(Type type) => IsFormatterForType(type);
+		SubGoal_StudentsHaveAccommodationSaveData Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
 		static readonly System.Collections.Generic.Dictionary<string, int> memberDeserialiseLookup;
 	
 		// Serialise for SubGoal_StudentsHaveAccommodationSaveData
@@ -289,7 +298,7 @@ namespace JALTETOR.AOTFormatters
 			var storageType = typeof(SubGoal_StudentsHaveAccommodationSaveData);
 			SubGoal_StudentsHaveAccommodationSaveData typedInstance;
 			if (ReferenceEquals(null, instance)) {
-				var objectResult = ((ITypedFormatter<SubGoal_StudentsHaveAccommodationSaveData>)this).Create(ref reader);
+				var objectResult = Create(ref reader);
 				var deserialiseResult = ((ITypedFormatter<SubGoal_StudentsHaveAccommodationSaveData>)this).Deserialise(ref objectResult, ref reader, serialiser);
 				instance = objectResult;
 				return deserialiseResult;
@@ -302,7 +311,7 @@ namespace JALTETOR.AOTFormatters
 
 		// Create for SubGoal_StudentsHaveAccommodationSaveData
 		object CreateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader) {
-			return ((ITypedFormatter<SubGoal_StudentsHaveAccommodationSaveData>)this).Create(ref reader);
+			return Create(ref reader);
 		}
 
 		// WillReturnCreatedObject for for SubGoal_StudentsHaveAccommodationSaveData
@@ -355,6 +364,9 @@ namespace JALTETOR.AOTFormatters
 	// Generated formatter for 'SubGoal_StudentsJoinClubsSaveData'.
 	///</summary>
 	unsafe public class JALTETOR_SubGoal_StudentsJoinClubsSaveDataAotFormatter : ITypedFormatter<SubGoal_StudentsJoinClubsSaveData>, ITypedFormatter, IObjectFormatter {
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		
 		/// <summary>
 		/// This formatter writes the same version-only record as the other sub-goal formatters.
@@ -362,12 +374,12 @@ namespace JALTETOR.AOTFormatters
 		readonly AotVersionInfo _versionInfo;
 		
 		
-		void IObjectFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
-		CalviZa.Result IObjectFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
-		object IObjectFormatter.Create(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
-		bool ITypedFormatter.WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
-		bool ITypedFormatter.IsFormatterFor(Type type) => IsFormatterForType(type);
-		SubGoal_StudentsJoinClubsSaveData ITypedFormatter<SubGoal_StudentsJoinClubsSaveData>.Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
+		void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
+		bool WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
+		bool IsFormatterFor(Type type) => IsFormatterForType(type);
+		SubGoal_StudentsJoinClubsSaveData Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
 		static readonly System.Collections.Generic.Dictionary<string, int> memberDeserialiseLookup;
 	
 		// Serialise for SubGoal_StudentsJoinClubsSaveData
@@ -391,7 +403,7 @@ namespace JALTETOR.AOTFormatters
 			var storageType = typeof(SubGoal_StudentsJoinClubsSaveData);
 			SubGoal_StudentsJoinClubsSaveData typedInstance;
 			if (ReferenceEquals(null, instance)) {
-				var objectResult = ((ITypedFormatter<SubGoal_StudentsJoinClubsSaveData>)this).Create(ref reader);
+				var objectResult = Create(ref reader);
 				var deserialiseResult = ((ITypedFormatter<SubGoal_StudentsJoinClubsSaveData>)this).Deserialise(ref objectResult, ref reader, serialiser);
 				instance = objectResult;
 				return deserialiseResult;
@@ -405,7 +417,7 @@ namespace JALTETOR.AOTFormatters
 
 		// Create for SubGoal_StudentsJoinClubsSaveData
 		object CreateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader) {
-			return ((ITypedFormatter<SubGoal_StudentsJoinClubsSaveData>)this).Create(ref reader);
+			return Create(ref reader);
 		}
 
 		// WillReturnCreatedObject for for SubGoal_StudentsJoinClubsSaveData
@@ -456,6 +468,9 @@ namespace JALTETOR.AOTFormatters
 	// Generated formatter for 'SubGoal_StudentsMeetingCriteriaSaveData'.
 	///</summary>
 	unsafe public class JALTETOR_SubGoal_StudentsMeetingCriteriaSaveDataAotFormatter : ITypedFormatter<SubGoal_StudentsMeetingCriteriaSaveData>, ITypedFormatter, IObjectFormatter {
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		
 		/// <summary>
 		/// This formatter writes the version-only record used by all the sub-goal formatters here.
@@ -463,12 +478,12 @@ namespace JALTETOR.AOTFormatters
 		readonly AotVersionInfo _versionInfo;
 		
 		
-		void IObjectFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
-		CalviZa.Result IObjectFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
-		object IObjectFormatter.Create(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
-		bool ITypedFormatter.WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
-		bool ITypedFormatter.IsFormatterFor(Type type) => IsFormatterForType(type);
-		SubGoal_StudentsMeetingCriteriaSaveData ITypedFormatter<SubGoal_StudentsMeetingCriteriaSaveData>.Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
+		void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
+		bool WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
+		bool IsFormatterFor(Type type) => IsFormatterForType(type);
+		SubGoal_StudentsMeetingCriteriaSaveData Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
 		static readonly System.Collections.Generic.Dictionary<string, int> memberDeserialiseLookup;
 	
 		// Serialise for SubGoal_StudentsMeetingCriteriaSaveData
@@ -492,7 +507,7 @@ namespace JALTETOR.AOTFormatters
 			var storageType = typeof(SubGoal_StudentsMeetingCriteriaSaveData);
 			SubGoal_StudentsMeetingCriteriaSaveData typedInstance;
 			if (ReferenceEquals(null, instance)) {
-				var objectResult = ((ITypedFormatter<SubGoal_StudentsMeetingCriteriaSaveData>)this).Create(ref reader);
+				var objectResult = Create(ref reader);
 				var deserialiseResult = ((ITypedFormatter<SubGoal_StudentsMeetingCriteriaSaveData>)this).Deserialise(ref objectResult, ref reader, serialiser);
 				instance = objectResult;
 				return deserialiseResult;
@@ -505,7 +520,7 @@ namespace JALTETOR.AOTFormatters
 
 		// Create for SubGoal_StudentsMeetingCriteriaSaveData
 		object CreateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader) {
-			return ((ITypedFormatter<SubGoal_StudentsMeetingCriteriaSaveData>)this).Create(ref reader);
+			return Create(ref reader);
 		}
 
 		// WillReturnCreatedObject for for SubGoal_StudentsMeetingCriteriaSaveData
@@ -556,6 +571,9 @@ namespace JALTETOR.AOTFormatters
 	// Generated formatter for 'SubGoal_StudentsMovedInSaveData'.
 	///</summary>
 	unsafe public class JALTETOR_SubGoal_StudentsMovedInSaveDataAotFormatter : ITypedFormatter<SubGoal_StudentsMovedInSaveData>, ITypedFormatter, IObjectFormatter {
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		
 		/// <summary>
 		/// Same version-only record as the other sub-goal formatters.
@@ -563,12 +581,12 @@ namespace JALTETOR.AOTFormatters
 		readonly AotVersionInfo _versionInfo;
 		
 		
-		void IObjectFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
-		CalviZa.Result IObjectFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
-		object IObjectFormatter.Create(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
-		bool ITypedFormatter.WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
-		bool ITypedFormatter.IsFormatterFor(Type type) => IsFormatterForType(type);
-		SubGoal_StudentsMovedInSaveData ITypedFormatter<SubGoal_StudentsMovedInSaveData>.Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
+		void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, storageType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, storageType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => CreateObject(storageType, serialiser, ref reader);
+		bool WillReturnCreatedObject(Type storageType) => ReturnsCreatedObject(storageType);
+		bool IsFormatterFor(Type type) => IsFormatterForType(type);
+		SubGoal_StudentsMovedInSaveData Create(ref MessagePack.MessagePackReader reader) => CreateTyped(ref reader);
 		static readonly System.Collections.Generic.Dictionary<string, int> memberDeserialiseLookup;
 	
 		// Serialise for SubGoal_StudentsMovedInSaveData
@@ -592,7 +610,7 @@ namespace JALTETOR.AOTFormatters
 			var storageType = typeof(SubGoal_StudentsMovedInSaveData);
 			SubGoal_StudentsMovedInSaveData typedInstance;
 			if (ReferenceEquals(null, instance)) {
-				var objectResult = ((ITypedFormatter<SubGoal_StudentsMovedInSaveData>)this).Create(ref reader);
+				var objectResult = Create(ref reader);
 				var deserialiseResult = ((ITypedFormatter<SubGoal_StudentsMovedInSaveData>)this).Deserialise(ref objectResult, ref reader, serialiser);
 				instance = objectResult;
 				return deserialiseResult;
@@ -605,7 +623,7 @@ namespace JALTETOR.AOTFormatters
 
 		// Create for SubGoal_StudentsMovedInSaveData
 		object CreateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader) {
-			return ((ITypedFormatter<SubGoal_StudentsMovedInSaveData>)this).Create(ref reader);
+			return Create(ref reader);
 		}
 
 		// WillReturnCreatedObject for for SubGoal_StudentsMovedInSaveData

@@ -13,6 +13,12 @@ namespace JALTETOR.AOTFormatters
     /// </summary>
     public class JALTETOR_ActionEvents_SaveDataAotFormatter : ITypedFormatter<ActionEvents.SaveData>, ITypedFormatter, IObjectFormatter
     {
+        void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, instanceType, ref writer, serialiser);
+        CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, instanceType, ref reader, serialiser);
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => ReadObject(instanceType, serialiser, ref reader);
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
         private ActionEvents.SaveData ReadInstance(ref MessagePackReader reader)
         {
             ActionEvents.SaveData saveData = new ActionEvents.SaveData();

@@ -11,8 +11,20 @@ namespace JALTETOR.AOTFormatters
     /// <summary>
     /// AOT Formatter for CharacterAttributeModifierSaveData
     /// </summary>
-    public class JALTETOR_CharacterAttributeModifierSaveDataAotFormatter : ITypedFormatter<global::CharacterAttributeModifierSaveData>
+    public class JALTETOR_CharacterAttributeModifierSaveDataAotFormatter : ITypedFormatter<global::JALTETOR.CharacterAttributeModifierSaveData>
     {
+        void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((global::JALTETOR.CharacterAttributeModifierSaveData)instance, ref writer, serialiser);
+        CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+        	var typedInstance = instance is global::JALTETOR.CharacterAttributeModifierSaveData typed ? typed : default;
+        	var result = Deserialise(ref typedInstance, ref reader, serialiser);
+        	instance = typedInstance;
+        	return result;
+        }
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(global::JALTETOR.CharacterAttributeModifierSaveData);
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
         /// <summary>
         /// Holds no assignment in this class, so it keeps its default value.
         /// </summary>
@@ -23,7 +35,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private void SerialiseObject(object instance, System.Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            Serialise( (global::CharacterAttributeModifierSaveData)instance, ref writer, serialiser);
+            Serialise( (global::JALTETOR.CharacterAttributeModifierSaveData)instance, ref writer, serialiser);
         }
 
         /// <summary>
@@ -32,7 +44,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private Result DeserialiseObject(ref object instance, System.Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var instanceT = (global::CharacterAttributeModifierSaveData)instance;
+            var instanceT = (global::JALTETOR.CharacterAttributeModifierSaveData)instance;
             var result = Deserialise(ref instanceT, ref reader, serialiser);
             instance = instanceT;
             return result;
@@ -49,12 +61,12 @@ namespace JALTETOR.AOTFormatters
 
         private bool CanSerialise(System.Type storageType)
         {
-            return storageType == typeof(global::CharacterAttributeModifierSaveData);
+            return storageType == typeof(global::JALTETOR.CharacterAttributeModifierSaveData);
         }
 
         private bool CanSerialiseType(System.Type type)
         {
-            return type == typeof(global::CharacterAttributeModifierSaveData);
+            return type == typeof(global::JALTETOR.CharacterAttributeModifierSaveData);
         }
 
         /// <summary>
@@ -66,10 +78,10 @@ namespace JALTETOR.AOTFormatters
             {"value", 1},
         };
 
-        private global::CharacterAttributeModifierSaveData DeserialiseNew(ref MessagePackReader reader)
+        private global::JALTETOR.CharacterAttributeModifierSaveData DeserialiseNew(ref MessagePackReader reader)
         {
             //A new instance is created as there is no constructor overload to set the members
-            global::CharacterAttributeModifierSaveData outInstance = default;
+            global::JALTETOR.CharacterAttributeModifierSaveData outInstance = default;
             // If no map header can be read, the default value is returned unchanged.
             if (!reader.TryReadMapHeader(out int count))
             {
@@ -102,7 +114,7 @@ namespace JALTETOR.AOTFormatters
             return outInstance;
         }
 
-        public void Serialise(global::CharacterAttributeModifierSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
+        public void Serialise(global::JALTETOR.CharacterAttributeModifierSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
         {
             // The count must equal the number of key/value pairs written below, or readers will
             // misalign.
@@ -118,7 +130,7 @@ namespace JALTETOR.AOTFormatters
         /// <summary>
         /// Members missing from the stream keep whatever value the instance already held.
         /// </summary>
-        public Result Deserialise(ref global::CharacterAttributeModifierSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
+        public Result Deserialise(ref global::JALTETOR.CharacterAttributeModifierSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
         {
             if (!reader.TryReadMapHeader(out int count))
             {

@@ -11,8 +11,20 @@ namespace JALTETOR.AOTFormatters
     /// <summary>
     /// AOT Formatter for CharacterAttributeStatusEffectSaveData
     /// </summary>
-    public class JALTETOR_CharacterAttributeStatusEffectSaveDataAotFormatter : ITypedFormatter<global::CharacterAttributeStatusEffectSaveData>
+    public class JALTETOR_CharacterAttributeStatusEffectSaveDataAotFormatter : ITypedFormatter<global::JALTETOR.CharacterAttributeStatusEffectSaveData>
     {
+        void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((global::JALTETOR.CharacterAttributeStatusEffectSaveData)instance, ref writer, serialiser);
+        CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+        	var typedInstance = instance is global::JALTETOR.CharacterAttributeStatusEffectSaveData typed ? typed : default;
+        	var result = Deserialise(ref typedInstance, ref reader, serialiser);
+        	instance = typedInstance;
+        	return result;
+        }
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(global::JALTETOR.CharacterAttributeStatusEffectSaveData);
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
         /// <summary>
         /// Holds no assignment in this class, so it keeps its default value.
         /// </summary>
@@ -23,7 +35,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private void SerialiseObject(object instance, System.Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            Serialise( (global::CharacterAttributeStatusEffectSaveData)instance, ref writer, serialiser);
+            Serialise( (global::JALTETOR.CharacterAttributeStatusEffectSaveData)instance, ref writer, serialiser);
         }
 
         /// <summary>
@@ -32,7 +44,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private Result DeserialiseObject(ref object instance, System.Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var instanceT = (global::CharacterAttributeStatusEffectSaveData)instance;
+            var instanceT = (global::JALTETOR.CharacterAttributeStatusEffectSaveData)instance;
             var result = Deserialise(ref instanceT, ref reader, serialiser);
             instance = instanceT;
             return result;
@@ -46,12 +58,12 @@ namespace JALTETOR.AOTFormatters
 
         private bool CanSerialise(System.Type storageType)
         {
-            return storageType == typeof(global::CharacterAttributeStatusEffectSaveData);
+            return storageType == typeof(global::JALTETOR.CharacterAttributeStatusEffectSaveData);
         }
 
         private bool CanSerialiseType(System.Type type)
         {
-            return type == typeof(global::CharacterAttributeStatusEffectSaveData);
+            return type == typeof(global::JALTETOR.CharacterAttributeStatusEffectSaveData);
         }
 
         /// <summary>
@@ -63,10 +75,10 @@ namespace JALTETOR.AOTFormatters
             {"timeRemaining", 1},
         };
 
-        private global::CharacterAttributeStatusEffectSaveData DeserialiseNew(ref MessagePackReader reader)
+        private global::JALTETOR.CharacterAttributeStatusEffectSaveData DeserialiseNew(ref MessagePackReader reader)
         {
             //A new instance is created as there is no constructor overload to set the members
-            global::CharacterAttributeStatusEffectSaveData outInstance = default;
+            global::JALTETOR.CharacterAttributeStatusEffectSaveData outInstance = default;
             // If no map header can be read, the default value is returned unchanged.
             if (!reader.TryReadMapHeader(out int count))
             {
@@ -99,7 +111,7 @@ namespace JALTETOR.AOTFormatters
             return outInstance;
         }
 
-        public void Serialise(global::CharacterAttributeStatusEffectSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
+        public void Serialise(global::JALTETOR.CharacterAttributeStatusEffectSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
         {
             // The count must equal the two pairs written below; a third member needs 3 here and a
             // lookup entry.
@@ -115,7 +127,7 @@ namespace JALTETOR.AOTFormatters
         /// <summary>
         /// Members missing from the stream keep whatever value the instance already held.
         /// </summary>
-        public Result Deserialise(ref global::CharacterAttributeStatusEffectSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
+        public Result Deserialise(ref global::JALTETOR.CharacterAttributeStatusEffectSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
         {
             if (!reader.TryReadMapHeader(out int count))
             {

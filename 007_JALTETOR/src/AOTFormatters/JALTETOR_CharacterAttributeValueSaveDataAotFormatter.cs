@@ -11,8 +11,20 @@ namespace JALTETOR.AOTFormatters
     /// <summary>
     /// AOT Formatter for CharacterAttributeValueSaveData
     /// </summary>
-    public class JALTETOR_CharacterAttributeValueSaveDataAotFormatter : ITypedFormatter<global::CharacterAttributeValueSaveData>
+    public class JALTETOR_CharacterAttributeValueSaveDataAotFormatter : ITypedFormatter<global::JALTETOR.CharacterAttributeValueSaveData>
     {
+        void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((global::JALTETOR.CharacterAttributeValueSaveData)instance, ref writer, serialiser);
+        CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+        	var typedInstance = instance is global::JALTETOR.CharacterAttributeValueSaveData typed ? typed : default;
+        	var result = Deserialise(ref typedInstance, ref reader, serialiser);
+        	instance = typedInstance;
+        	return result;
+        }
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(global::JALTETOR.CharacterAttributeValueSaveData);
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
         /// <summary>
         /// Holds no assignment in this class, so it keeps its default value.
         /// </summary>
@@ -23,7 +35,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private void SerialiseObject(object instance, System.Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            Serialise( (global::CharacterAttributeValueSaveData)instance, ref writer, serialiser);
+            Serialise( (global::JALTETOR.CharacterAttributeValueSaveData)instance, ref writer, serialiser);
         }
 
         /// <summary>
@@ -32,7 +44,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private Result DeserialiseObject(ref object instance, System.Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var instanceT = (global::CharacterAttributeValueSaveData)instance;
+            var instanceT = (global::JALTETOR.CharacterAttributeValueSaveData)instance;
             var result = Deserialise(ref instanceT, ref reader, serialiser);
             instance = instanceT;
             return result;
@@ -46,12 +58,12 @@ namespace JALTETOR.AOTFormatters
 
         private bool CanSerialise(System.Type storageType)
         {
-            return storageType == typeof(global::CharacterAttributeValueSaveData);
+            return storageType == typeof(global::JALTETOR.CharacterAttributeValueSaveData);
         }
 
         private bool CanSerialiseType(System.Type type)
         {
-            return type == typeof(global::CharacterAttributeValueSaveData);
+            return type == typeof(global::JALTETOR.CharacterAttributeValueSaveData);
         }
 
         /// <summary>
@@ -61,10 +73,10 @@ namespace JALTETOR.AOTFormatters
             {"value", 0},
         };
 
-        private global::CharacterAttributeValueSaveData DeserialiseNew(ref MessagePackReader reader)
+        private global::JALTETOR.CharacterAttributeValueSaveData DeserialiseNew(ref MessagePackReader reader)
         {
             //A new instance is created as there is no constructor overload to set the members
-            global::CharacterAttributeValueSaveData outInstance = default;
+            global::JALTETOR.CharacterAttributeValueSaveData outInstance = default;
             // If no map header can be read, the default value is returned unchanged.
             if (!reader.TryReadMapHeader(out int count))
             {
@@ -91,7 +103,7 @@ namespace JALTETOR.AOTFormatters
             return outInstance;
         }
 
-        public void Serialise(global::CharacterAttributeValueSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
+        public void Serialise(global::JALTETOR.CharacterAttributeValueSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
         {
             // Exactly one pair follows; the header count must match it.
             writer.WriteMapHeader(1);
@@ -103,7 +115,7 @@ namespace JALTETOR.AOTFormatters
         /// <summary>
         /// If "value" is absent, the instance keeps its prior value.
         /// </summary>
-        public Result Deserialise(ref global::CharacterAttributeValueSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
+        public Result Deserialise(ref global::JALTETOR.CharacterAttributeValueSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
         {
             if (!reader.TryReadMapHeader(out int count))
             {

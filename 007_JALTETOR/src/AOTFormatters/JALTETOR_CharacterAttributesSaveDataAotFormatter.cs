@@ -11,8 +11,20 @@ namespace JALTETOR.AOTFormatters
     /// <summary>
     /// AOT Formatter for CharacterAttributesSaveData
     /// </summary>
-    public class JALTETOR_CharacterAttributesSaveDataAotFormatter : ITypedFormatter<global::CharacterAttributesSaveData>
+    public class JALTETOR_CharacterAttributesSaveDataAotFormatter : ITypedFormatter<global::JALTETOR.CharacterAttributesSaveData>
     {
+        void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((global::JALTETOR.CharacterAttributesSaveData)instance, ref writer, serialiser);
+        CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+        	var typedInstance = instance is global::JALTETOR.CharacterAttributesSaveData typed ? typed : default;
+        	var result = Deserialise(ref typedInstance, ref reader, serialiser);
+        	instance = typedInstance;
+        	return result;
+        }
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(global::JALTETOR.CharacterAttributesSaveData);
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
         /// <summary>
         /// Holds no assignment in this class, so it keeps its default value.
         /// </summary>
@@ -23,7 +35,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private void SerialiseObject(object instance, System.Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            Serialise( (global::CharacterAttributesSaveData)instance, ref writer, serialiser);
+            Serialise( (global::JALTETOR.CharacterAttributesSaveData)instance, ref writer, serialiser);
         }
 
         /// <summary>
@@ -32,7 +44,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private Result DeserialiseObject(ref object instance, System.Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var instanceT = (global::CharacterAttributesSaveData)instance;
+            var instanceT = (global::JALTETOR.CharacterAttributesSaveData)instance;
             var result = Deserialise(ref instanceT, ref reader, serialiser);
             instance = instanceT;
             return result;
@@ -46,12 +58,12 @@ namespace JALTETOR.AOTFormatters
 
         private bool CanSerialise(System.Type storageType)
         {
-            return storageType == typeof(global::CharacterAttributesSaveData);
+            return storageType == typeof(global::JALTETOR.CharacterAttributesSaveData);
         }
 
         private bool CanSerialiseType(System.Type type)
         {
-            return type == typeof(global::CharacterAttributesSaveData);
+            return type == typeof(global::JALTETOR.CharacterAttributesSaveData);
         }
 
         /// <summary>
@@ -73,10 +85,10 @@ namespace JALTETOR.AOTFormatters
             {"statusEffects", 11},
         };
 
-        private global::CharacterAttributesSaveData DeserialiseNew(ref MessagePackReader reader)
+        private global::JALTETOR.CharacterAttributesSaveData DeserialiseNew(ref MessagePackReader reader)
         {
             //A new instance is created as there is no constructor overload to set the members
-            global::CharacterAttributesSaveData outInstance = default;
+            global::JALTETOR.CharacterAttributesSaveData outInstance = default;
             // If no map header can be read, the default value is returned unchanged and
             // statusEffects stays at its default.
             if (!reader.TryReadMapHeader(out int count))
@@ -142,10 +154,10 @@ namespace JALTETOR.AOTFormatters
                         var statusEffectFormatter = new JALTETOR_CharacterAttributeStatusEffectSaveDataAotFormatter();
                         // The array is sized from the stream header; a header of 0 gives an empty
                         // array.
-                        outInstance.statusEffects = new global::CharacterAttributeStatusEffectSaveData[__charAttSDAOSO_arraylength];
+                        outInstance.statusEffects = new global::JALTETOR.CharacterAttributeStatusEffectSaveData[__charAttSDAOSO_arraylength];
                         for (var __charAttSDAOSO_Index = 0; __charAttSDAOSO_Index < __charAttSDAOSO_arraylength; __charAttSDAOSO_Index++)
                         {
-                            global::CharacterAttributeStatusEffectSaveData statusEffect = default;
+                            global::JALTETOR.CharacterAttributeStatusEffectSaveData statusEffect = default;
                             // The nested formatter receives a null serialiser here; its shown
                             // Deserialise never uses that argument. Its Result is discarded
                             // because the reader advances by reference.
@@ -165,7 +177,7 @@ namespace JALTETOR.AOTFormatters
             return outInstance;
         }
 
-        public void Serialise(global::CharacterAttributesSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
+        public void Serialise(global::JALTETOR.CharacterAttributesSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
         {
             // Must equal the 12 pairs written below. The statusEffects array counts as one value.
             writer.WriteMapHeader(12);
@@ -218,7 +230,7 @@ namespace JALTETOR.AOTFormatters
         /// Members absent from the stream keep the instance's existing values, including the
         /// statusEffects array.
         /// </summary>
-        public Result Deserialise(ref global::CharacterAttributesSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
+        public Result Deserialise(ref global::JALTETOR.CharacterAttributesSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
         {
             if (!reader.TryReadMapHeader(out int count))
             {
@@ -279,10 +291,10 @@ namespace JALTETOR.AOTFormatters
                     {
                         var statusEffectFormatter = new JALTETOR_CharacterAttributeStatusEffectSaveDataAotFormatter();
                         // This replaces any existing array; elements are never merged.
-                        instance.statusEffects = new global::CharacterAttributeStatusEffectSaveData[__charAttSDAOSO_arraylength];
+                        instance.statusEffects = new global::JALTETOR.CharacterAttributeStatusEffectSaveData[__charAttSDAOSO_arraylength];
                         for (var __charAttSDAOSO_Index = 0; __charAttSDAOSO_Index < __charAttSDAOSO_arraylength; __charAttSDAOSO_Index++)
                         {
-                            global::CharacterAttributeStatusEffectSaveData statusEffect = default;
+                            global::JALTETOR.CharacterAttributeStatusEffectSaveData statusEffect = default;
                             // Each element starts from default, so a missing key inside an element
                             // gives a zero value or null there.
                             statusEffectFormatter.Deserialise(ref statusEffect, ref reader, serialiser);

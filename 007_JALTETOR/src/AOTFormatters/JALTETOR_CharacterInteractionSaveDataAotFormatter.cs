@@ -11,8 +11,20 @@ namespace JALTETOR.AOTFormatters
     /// <summary>
     /// AOT Formatter for CharacterInteractionSaveData
     /// </summary>
-    public class JALTETOR_CharacterInteractionSaveDataAotFormatter : ITypedFormatter<global::CharacterInteractionSaveData>
+    public class JALTETOR_CharacterInteractionSaveDataAotFormatter : ITypedFormatter<global::JALTETOR.CharacterInteractionSaveData>
     {
+        void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((global::JALTETOR.CharacterInteractionSaveData)instance, ref writer, serialiser);
+        CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+        	var typedInstance = instance is global::JALTETOR.CharacterInteractionSaveData typed ? typed : default;
+        	var result = Deserialise(ref typedInstance, ref reader, serialiser);
+        	instance = typedInstance;
+        	return result;
+        }
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(global::JALTETOR.CharacterInteractionSaveData);
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
         /// <summary>
         /// Holds no assignment in this class, so it keeps its default value.
         /// </summary>
@@ -23,7 +35,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private void SerialiseObject(object instance, System.Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            Serialise( (global::CharacterInteractionSaveData)instance, ref writer, serialiser);
+            Serialise( (global::JALTETOR.CharacterInteractionSaveData)instance, ref writer, serialiser);
         }
 
         /// <summary>
@@ -32,7 +44,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private Result DeserialiseObject(ref object instance, System.Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var instanceT = (global::CharacterInteractionSaveData)instance;
+            var instanceT = (global::JALTETOR.CharacterInteractionSaveData)instance;
             var result = Deserialise(ref instanceT, ref reader, serialiser);
             instance = instanceT;
             return result;
@@ -46,12 +58,12 @@ namespace JALTETOR.AOTFormatters
 
         private bool CanSerialise(System.Type storageType)
         {
-            return storageType == typeof(global::CharacterInteractionSaveData);
+            return storageType == typeof(global::JALTETOR.CharacterInteractionSaveData);
         }
 
         private bool CanSerialiseType(System.Type type)
         {
-            return type == typeof(global::CharacterInteractionSaveData);
+            return type == typeof(global::JALTETOR.CharacterInteractionSaveData);
         }
 
         /// <summary>
@@ -70,10 +82,10 @@ namespace JALTETOR.AOTFormatters
             {"trouble", 8},
         };
 
-        private global::CharacterInteractionSaveData DeserialiseNew(ref MessagePackReader reader)
+        private global::JALTETOR.CharacterInteractionSaveData DeserialiseNew(ref MessagePackReader reader)
         {
             //A new instance is created as there is no constructor overload to set the members
-            global::CharacterInteractionSaveData outInstance = default;
+            global::JALTETOR.CharacterInteractionSaveData outInstance = default;
             // If no map header can be read, the default value is returned, with
             // interactionComplete false and every score 0.
             if (!reader.TryReadMapHeader(out int count))
@@ -135,7 +147,7 @@ namespace JALTETOR.AOTFormatters
             return outInstance;
         }
 
-        public void Serialise(global::CharacterInteractionSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
+        public void Serialise(global::JALTETOR.CharacterInteractionSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
         {
             // Must equal the nine pairs below: one boolean and eight Int32 scores.
             writer.WriteMapHeader(9);
@@ -172,7 +184,7 @@ namespace JALTETOR.AOTFormatters
         /// <summary>
         /// Scores missing from the stream keep the instance's existing values.
         /// </summary>
-        public Result Deserialise(ref global::CharacterInteractionSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
+        public Result Deserialise(ref global::JALTETOR.CharacterInteractionSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
         {
             if (!reader.TryReadMapHeader(out int count))
             {

@@ -11,8 +11,20 @@ namespace JALTETOR.AOTFormatters
     /// <summary>
     /// AOT Formatter for CharacterLeavingCampusSaveData
     /// </summary>
-    public class JALTETOR_CharacterLeavingCampusSaveDataAotFormatter : ITypedFormatter<global::CharacterLeavingCampusSaveData>
+    public class JALTETOR_CharacterLeavingCampusSaveDataAotFormatter : ITypedFormatter<global::JALTETOR.CharacterLeavingCampusSaveData>
     {
+        void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((global::JALTETOR.CharacterLeavingCampusSaveData)instance, ref writer, serialiser);
+        CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+        	var typedInstance = instance is global::JALTETOR.CharacterLeavingCampusSaveData typed ? typed : default;
+        	var result = Deserialise(ref typedInstance, ref reader, serialiser);
+        	instance = typedInstance;
+        	return result;
+        }
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(global::JALTETOR.CharacterLeavingCampusSaveData);
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
         /// <summary>
         /// Holds no assignment in this class, so it keeps its default value.
         /// </summary>
@@ -23,7 +35,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private void SerialiseObject(object instance, System.Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            Serialise( (global::CharacterLeavingCampusSaveData)instance, ref writer, serialiser);
+            Serialise( (global::JALTETOR.CharacterLeavingCampusSaveData)instance, ref writer, serialiser);
         }
 
         /// <summary>
@@ -32,7 +44,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private Result DeserialiseObject(ref object instance, System.Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var instanceT = (global::CharacterLeavingCampusSaveData)instance;
+            var instanceT = (global::JALTETOR.CharacterLeavingCampusSaveData)instance;
             var result = Deserialise(ref instanceT, ref reader, serialiser);
             instance = instanceT;
             return result;
@@ -46,12 +58,12 @@ namespace JALTETOR.AOTFormatters
 
         private bool CanSerialise(System.Type storageType)
         {
-            return storageType == typeof(global::CharacterLeavingCampusSaveData);
+            return storageType == typeof(global::JALTETOR.CharacterLeavingCampusSaveData);
         }
 
         private bool CanSerialiseType(System.Type type)
         {
-            return type == typeof(global::CharacterLeavingCampusSaveData);
+            return type == typeof(global::JALTETOR.CharacterLeavingCampusSaveData);
         }
 
         /// <summary>
@@ -62,10 +74,10 @@ namespace JALTETOR.AOTFormatters
             {"leftChapter", 1},
         };
 
-        private global::CharacterLeavingCampusSaveData DeserialiseNew(ref MessagePackReader reader)
+        private global::JALTETOR.CharacterLeavingCampusSaveData DeserialiseNew(ref MessagePackReader reader)
         {
             //A new instance is created as there is no constructor overload to set the members
-            global::CharacterLeavingCampusSaveData outInstance = default;
+            global::JALTETOR.CharacterLeavingCampusSaveData outInstance = default;
             // If no map header can be read, the default value is returned, with didLeaveCampus
             // false and leftChapter 0.
             if (!reader.TryReadMapHeader(out int count))
@@ -98,7 +110,7 @@ namespace JALTETOR.AOTFormatters
             return outInstance;
         }
 
-        public void Serialise(global::CharacterLeavingCampusSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
+        public void Serialise(global::JALTETOR.CharacterLeavingCampusSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
         {
             // Exactly two pairs follow; the count must match them.
             writer.WriteMapHeader(2);
@@ -114,7 +126,7 @@ namespace JALTETOR.AOTFormatters
         /// <summary>
         /// Missing keys leave the instance's existing values in place.
         /// </summary>
-        public Result Deserialise(ref global::CharacterLeavingCampusSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
+        public Result Deserialise(ref global::JALTETOR.CharacterLeavingCampusSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
         {
             if (!reader.TryReadMapHeader(out int count))
             {

@@ -11,8 +11,20 @@ namespace JALTETOR.AOTFormatters
     /// <summary>
     /// AOT Formatter for CharacterModifiersSaveData
     /// </summary>
-    public class JALTETOR_CharacterModifiersSaveDataAotFormatter : ITypedFormatter<global::CharacterModifiersSaveData>
+    public class JALTETOR_CharacterModifiersSaveDataAotFormatter : ITypedFormatter<global::JALTETOR.CharacterModifiersSaveData>
     {
+        void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((global::JALTETOR.CharacterModifiersSaveData)instance, ref writer, serialiser);
+        CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+        {
+        	var typedInstance = instance is global::JALTETOR.CharacterModifiersSaveData typed ? typed : default;
+        	var result = Deserialise(ref typedInstance, ref reader, serialiser);
+        	instance = typedInstance;
+        	return result;
+        }
+        object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(global::JALTETOR.CharacterModifiersSaveData);
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
         /// <summary>
         /// Holds no assignment in this class, so it keeps its default value.
         /// </summary>
@@ -23,7 +35,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private void SerialiseObject(object instance, System.Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            Serialise( (global::CharacterModifiersSaveData)instance, ref writer, serialiser);
+            Serialise( (global::JALTETOR.CharacterModifiersSaveData)instance, ref writer, serialiser);
         }
 
         /// <summary>
@@ -32,7 +44,7 @@ namespace JALTETOR.AOTFormatters
         /// </summary>
         private Result DeserialiseObject(ref object instance, System.Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var instanceT = (global::CharacterModifiersSaveData)instance;
+            var instanceT = (global::JALTETOR.CharacterModifiersSaveData)instance;
             var result = Deserialise(ref instanceT, ref reader, serialiser);
             instance = instanceT;
             return result;
@@ -46,12 +58,12 @@ namespace JALTETOR.AOTFormatters
 
         private bool CanSerialise(System.Type storageType)
         {
-            return storageType == typeof(global::CharacterModifiersSaveData);
+            return storageType == typeof(global::JALTETOR.CharacterModifiersSaveData);
         }
 
         private bool CanSerialiseType(System.Type type)
         {
-            return type == typeof(global::CharacterModifiersSaveData);
+            return type == typeof(global::JALTETOR.CharacterModifiersSaveData);
         }
 
         /// <summary>
@@ -61,10 +73,10 @@ namespace JALTETOR.AOTFormatters
             {"modifiers", 0},
         };
 
-        private global::CharacterModifiersSaveData DeserialiseNew(ref MessagePackReader reader)
+        private global::JALTETOR.CharacterModifiersSaveData DeserialiseNew(ref MessagePackReader reader)
         {
             //A new instance is created as there is no constructor overload to set the members
-            global::CharacterModifiersSaveData outInstance = default;
+            global::JALTETOR.CharacterModifiersSaveData outInstance = default;
             // If no map header can be read, the default value is returned and modifiers stays at
             // its default.
             if (!reader.TryReadMapHeader(out int count))
@@ -84,10 +96,10 @@ namespace JALTETOR.AOTFormatters
                         var modifierFormatter = new JALTETOR_CharacterAttributeModifierSaveDataAotFormatter();
                         // The array is sized from the stream header; a header of 0 gives an empty
                         // array.
-                        outInstance.modifiers = new global::CharacterAttributeModifierSaveData[__charModSDAOSO_arraylength];
+                        outInstance.modifiers = new global::JALTETOR.CharacterAttributeModifierSaveData[__charModSDAOSO_arraylength];
                         for (var __charModSDAOSO_Index = 0; __charModSDAOSO_Index < __charModSDAOSO_arraylength; __charModSDAOSO_Index++)
                         {
-                            global::CharacterAttributeModifierSaveData modifier = default;
+                            global::JALTETOR.CharacterAttributeModifierSaveData modifier = default;
                             // The nested formatter receives a null serialiser here; its shown
                             // Deserialise never uses it. The reader advances by reference, so the
                             // Result is discarded.
@@ -106,7 +118,7 @@ namespace JALTETOR.AOTFormatters
             return outInstance;
         }
 
-        public void Serialise(global::CharacterModifiersSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
+        public void Serialise(global::JALTETOR.CharacterModifiersSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)
         {
             // One pair follows: the key, then the whole array as a single value.
             writer.WriteMapHeader(1);
@@ -125,7 +137,7 @@ namespace JALTETOR.AOTFormatters
         /// <summary>
         /// If the key is absent, the existing modifiers array is kept.
         /// </summary>
-        public Result Deserialise(ref global::CharacterModifiersSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
+        public Result Deserialise(ref global::JALTETOR.CharacterModifiersSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
         {
             if (!reader.TryReadMapHeader(out int count))
             {
@@ -142,10 +154,10 @@ namespace JALTETOR.AOTFormatters
                     {
                         var modifierFormatter = new JALTETOR_CharacterAttributeModifierSaveDataAotFormatter();
                         // This replaces any existing array; elements are never merged.
-                        instance.modifiers = new global::CharacterAttributeModifierSaveData[__charModSDAOSO_arraylength];
+                        instance.modifiers = new global::JALTETOR.CharacterAttributeModifierSaveData[__charModSDAOSO_arraylength];
                         for (var __charModSDAOSO_Index = 0; __charModSDAOSO_Index < __charModSDAOSO_arraylength; __charModSDAOSO_Index++)
                         {
-                            global::CharacterAttributeModifierSaveData modifier = default;
+                            global::JALTETOR.CharacterAttributeModifierSaveData modifier = default;
                             // Each element starts from default, so a key missing inside an element
                             // leaves its name null or its value 0.
                             modifierFormatter.Deserialise(ref modifier, ref reader, serialiser);

@@ -10,6 +10,9 @@ namespace JALTETOR.AOTFormatters
 {
     public class JALTETOR_ECActionCommonInfoSaveDataAotFormatter : ITypedFormatter<ECActionCommonInfoSaveData>
     {
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
         private readonly AotVersionInfo _versionInfo;
 
         public JALTETOR_ECActionCommonInfoSaveDataAotFormatter()
@@ -23,21 +26,21 @@ namespace JALTETOR.AOTFormatters
             { "Locations", 0 },
         };
 
-        void ITypedFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
+        void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
             => Serialise((ECActionCommonInfoSaveData) instance, ref writer, serialiser);
 
-        Result ITypedFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
+        Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
             return Deserialise(ref Unsafe.OptionalUnbox<ECActionCommonInfoSaveData>(ref instance), ref reader, serialiser);
         }
 
-        object ITypedFormatter.ActivateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
+        object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
             => throw new System.NotSupportedException("ECActionCommonInfoSaveData cannot be deserialised polymorphically because it does not have a parameterless constructor.");
 
-        bool IObjectFormatter.CanHandleSubtypes(Type storageType) => true;
-        bool IObjectFormatter.CanHandle(Type type) => true;
+        bool CanHandleSubtypes(Type storageType) => true;
+        bool CanHandle(Type type) => true;
 
-        ECActionCommonInfoSaveData ITypedFormatter<ECActionCommonInfoSaveData>.ActivateObject(ref MessagePackReader reader)
+        ECActionCommonInfoSaveData ActivateObject(ref MessagePackReader reader)
             => default;
 
         public void Serialise(ECActionCommonInfoSaveData instance, ref MessagePackWriter writer, Serialiser serialiser)

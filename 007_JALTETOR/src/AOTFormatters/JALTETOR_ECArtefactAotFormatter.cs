@@ -10,6 +10,9 @@ namespace JALTETOR.AOTFormatters
 {
     public class JALTETOR_ECArtefactAotFormatter : ITypedFormatter<ECArtefact>
     {
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
         private readonly AotVersionInfo _versionInfo;
 
         public JALTETOR_ECArtefactAotFormatter()
@@ -25,21 +28,21 @@ namespace JALTETOR.AOTFormatters
             { "InstalledInCampusRadio", 1 },
         };
 
-        void ITypedFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
+        void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
             => Serialise((ECArtefact) instance, ref writer, serialiser);
 
-        Result ITypedFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
+        Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
             return Deserialise(ref Unsafe.OptionalUnbox<ECArtefact>(ref instance), ref reader, serialiser);
         }
 
-        object ITypedFormatter.ActivateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
+        object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
             => throw new System.NotSupportedException("ECArtefact cannot be deserialised polymorphically because it does not have a parameterless constructor.");
 
-        bool IObjectFormatter.CanHandleSubtypes(Type storageType) => true;
-        bool IObjectFormatter.CanHandle(Type type) => true;
+        bool CanHandleSubtypes(Type storageType) => true;
+        bool CanHandle(Type type) => true;
 
-        ECArtefact ITypedFormatter<ECArtefact>.ActivateObject(ref MessagePackReader reader)
+        ECArtefact ActivateObject(ref MessagePackReader reader)
             => default;
 
         public void Serialise(ECArtefact instance, ref MessagePackWriter writer, Serialiser serialiser)

@@ -9,21 +9,24 @@ namespace JALTETOR.AOTFormatters
 {
     public class JALTETOR_ECLeavingCampus_EReasonEnumAotFormatter : ITypedFormatter<ECLeavingCampus.EReason>
     {
-        void ITypedFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
+        void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
             => Serialise((ECLeavingCampus.EReason) instance, ref writer, serialiser);
 
-        Result ITypedFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
+        Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
             return Deserialise(ref Unsafe.OptionalUnbox<ECLeavingCampus.EReason>(ref instance), ref reader, serialiser);
         }
 
-        object ITypedFormatter.ActivateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
+        object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
             => null;
 
-        bool IObjectFormatter.CanHandleSubtypes(Type storageType) => true;
-        bool IObjectFormatter.CanHandle(Type type) => true;
+        bool CanHandleSubtypes(Type storageType) => true;
+        bool CanHandle(Type type) => true;
 
-        ECLeavingCampus.EReason ITypedFormatter<ECLeavingCampus.EReason>.ActivateObject(ref MessagePackReader reader)
+        ECLeavingCampus.EReason ActivateObject(ref MessagePackReader reader)
             => default;
 
         public void Serialise(ECLeavingCampus.EReason instance, ref MessagePackWriter writer, Serialiser serialiser)

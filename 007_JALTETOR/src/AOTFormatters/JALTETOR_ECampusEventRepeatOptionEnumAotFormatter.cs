@@ -9,21 +9,24 @@ namespace JALTETOR.AOTFormatters
 {
     public class JALTETOR_ECampusEventRepeatOptionEnumAotFormatter : ITypedFormatter<ECampusEventRepeatOption>
     {
-        void ITypedFormatter.Serialise(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
+        bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+        bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
+        void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
             => Serialise((ECampusEventRepeatOption) instance, ref writer, serialiser);
 
-        Result ITypedFormatter.Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
+        Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
             return Deserialise(ref Unsafe.OptionalUnbox<ECampusEventRepeatOption>(ref instance), ref reader, serialiser);
         }
 
-        object ITypedFormatter.ActivateObject(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
+        object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
             => null;
 
-        bool IObjectFormatter.CanHandleSubtypes(Type storageType) => true;
-        bool IObjectFormatter.CanHandle(Type type) => true;
+        bool CanHandleSubtypes(Type storageType) => true;
+        bool CanHandle(Type type) => true;
 
-        ECampusEventRepeatOption ITypedFormatter<ECampusEventRepeatOption>.ActivateObject(ref MessagePackReader reader)
+        ECampusEventRepeatOption ActivateObject(ref MessagePackReader reader)
             => default;
 
         public void Serialise(ECampusEventRepeatOption instance, ref MessagePackWriter writer, Serialiser serialiser)

@@ -10,6 +10,12 @@ namespace JALTETOR.AOTFormatters
 	/// </summary>
 	public class JALTETOR_SandboxSettings_RoomsOptionsEnumAotFormatter : ITypedFormatter<SandboxSettings.RoomsOptions>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, instanceType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, instanceType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SandboxSettings.RoomsOptions);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
 		//--- Serialisation ---
 
 		// (This method is intended to serialise an enum member instance to MessagePack binary/stream.)

@@ -11,6 +11,18 @@ namespace JALTETOR.AOTFormatters
 {
 	public class JALTETOR_SubGoal_CampusEventCrowdSizeSaveDataAotFormatter : ITypedFormatter<SubGoal_CampusEventCrowdSizeSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((SubGoal_CampusEventCrowdSizeSaveData)instance, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+		{
+			var typedInstance = instance is SubGoal_CampusEventCrowdSizeSaveData typed ? typed : default;
+			var result = Deserialise(ref typedInstance, ref reader, serialiser);
+			instance = typedInstance;
+			return result;
+		}
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_CampusEventCrowdSizeSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		/// <summary>
 		/// Writes the record as a six-slot array: version, state, current size, crowd sizes, then
 		/// the two target flags. Slot positions match the lookup built in the static constructor.

@@ -11,6 +11,18 @@ namespace JALTETOR.AOTFormatters
 {
 	public class JALTETOR_SubGoal_CampusMaintenanceSaveDataAotFormatter : ITypedFormatter<SubGoal_CampusMaintenanceSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((SubGoal_CampusMaintenanceSaveData)instance, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+		{
+			var typedInstance = instance is SubGoal_CampusMaintenanceSaveData typed ? typed : default;
+			var result = Deserialise(ref typedInstance, ref reader, serialiser);
+			instance = typedInstance;
+			return result;
+		}
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_CampusMaintenanceSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		/// <summary>
 		/// Writes version, goal state and the achieved flag in the order the name lookup expects.
 		/// </summary>

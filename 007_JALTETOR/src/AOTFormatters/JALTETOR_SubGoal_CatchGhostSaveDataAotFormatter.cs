@@ -11,6 +11,18 @@ namespace JALTETOR.AOTFormatters
 {
 	public class JALTETOR_SubGoal_CatchGhostSaveDataAotFormatter : ITypedFormatter<SubGoal_CatchGhostSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((SubGoal_CatchGhostSaveData)instance, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+		{
+			var typedInstance = instance is SubGoal_CatchGhostSaveData typed ? typed : default;
+			var result = Deserialise(ref typedInstance, ref reader, serialiser);
+			instance = typedInstance;
+			return result;
+		}
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_CatchGhostSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		/// <summary>
 		/// Writes the ghost-catching record; each modifier is paired with its last-state value in
 		/// adjacent slots.

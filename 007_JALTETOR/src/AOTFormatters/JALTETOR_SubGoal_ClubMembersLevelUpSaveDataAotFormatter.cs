@@ -11,6 +11,18 @@ namespace JALTETOR.AOTFormatters
 {
 	public class JALTETOR_SubGoal_ClubMembersLevelUpSaveDataAotFormatter : ITypedFormatter<SubGoal_ClubMembersLevelUpSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((SubGoal_ClubMembersLevelUpSaveData)instance, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+		{
+			var typedInstance = instance is SubGoal_ClubMembersLevelUpSaveData typed ? typed : default;
+			var result = Deserialise(ref typedInstance, ref reader, serialiser);
+			instance = typedInstance;
+			return result;
+		}
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_ClubMembersLevelUpSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		/// <summary>
 		/// Writes the level-up record in lookup order: version at 0, state at 1, flag at 2.
 		/// </summary>

@@ -11,6 +11,18 @@ namespace JALTETOR.AOTFormatters
 {
 	public class JALTETOR_SubGoal_ClubMembersSaveDataAotFormatter : ITypedFormatter<SubGoal_ClubMembersSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => Serialise((SubGoal_ClubMembersSaveData)instance, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
+		{
+			var typedInstance = instance is SubGoal_ClubMembersSaveData typed ? typed : default;
+			var result = Deserialise(ref typedInstance, ref reader, serialiser);
+			instance = typedInstance;
+			return result;
+		}
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_ClubMembersSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => true;
+
 		/// <summary>
 		/// Writes the club members record; the nullable count and the progress string each take a
 		/// slot even when empty.

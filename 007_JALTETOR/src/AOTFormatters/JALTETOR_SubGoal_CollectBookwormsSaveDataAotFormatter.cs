@@ -10,6 +10,12 @@ namespace JALTETOR.AOTFormatters
 	// Token: 0x02001F8A RID: 8074
 	public partial class JALTETOR_SubGoal_CollectBookwormsSaveDataAotFormatter : ITypedFormatter<SubGoal_CollectBookwormsSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, instanceType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, instanceType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_CollectBookwormsSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
 		// Token: 0x0400972C RID: 38700
 		private readonly AotVersionInfo _versionInfo;
 

@@ -10,6 +10,12 @@ namespace JALTETOR.AOTFormatters
 	// Token: 0x02001F8B RID: 8075
 	public partial class JALTETOR_SubGoal_CompleteCampusEventSaveDataAotFormatter : ITypedFormatter<SubGoal_CompleteCampusEventSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, instanceType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, instanceType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_CompleteCampusEventSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
 		// Token: 0x0400972E RID: 38702
 		private readonly AotVersionInfo _versionInfo;
 

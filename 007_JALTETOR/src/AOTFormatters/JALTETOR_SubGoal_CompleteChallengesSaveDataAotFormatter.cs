@@ -10,6 +10,12 @@ namespace JALTETOR.AOTFormatters
 	// Token: 0x02001F8C RID: 8076
 	public partial class JALTETOR_SubGoal_CompleteChallengesSaveDataAotFormatter : ITypedFormatter<SubGoal_CompleteChallengesSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, instanceType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, instanceType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_CompleteChallengesSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
 		// Token: 0x04009730 RID: 38704
 		private readonly AotVersionInfo _versionInfo;
 

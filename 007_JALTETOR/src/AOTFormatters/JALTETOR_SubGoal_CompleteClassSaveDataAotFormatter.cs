@@ -10,6 +10,12 @@ namespace JALTETOR.AOTFormatters
 	// Token: 0x02001F8D RID: 8077
 	public partial class JALTETOR_SubGoal_CompleteClassSaveDataAotFormatter : ITypedFormatter<SubGoal_CompleteClassSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, instanceType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, instanceType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_CompleteClassSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
 		// Token: 0x04009732 RID: 38706
 		private readonly AotVersionInfo _versionInfo;
 

@@ -10,6 +10,12 @@ namespace JALTETOR.AOTFormatters
 	// Token: 0x02001F8E RID: 8078
 	public partial class JALTETOR_SubGoal_CompleteExtraTuitionSaveDataAotFormatter : ITypedFormatter<SubGoal_CompleteExtraTuitionSaveData>, ITypedFormatter, IObjectFormatter
 	{
+		void IObjectFormatter.SerialiseObject(object instance, Type instanceType, ref MessagePackWriter writer, Serialiser serialiser) => SerialiseObject(instance, instanceType, ref writer, serialiser);
+		CalviZa.Result IObjectFormatter.DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser) => DeserialiseObject(ref instance, instanceType, ref reader, serialiser);
+		object IObjectFormatter.CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader) => default(SubGoal_CompleteExtraTuitionSaveData);
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
 		// Token: 0x04009734 RID: 38708
 		private readonly AotVersionInfo _versionInfo;
 

@@ -58,6 +58,16 @@ namespace JALTETOR.AOTFormatters
 			writer.Write((int)userPortal);
 		}
 
+		bool IObjectFormatter.RequestCycleSupport(Type type) => false;
+
+		bool IObjectFormatter.WillSerialiseOutermostAsArray(Type type) => false;
+
+		void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser) => this.SerialiseObject(instance, storageType, ref writer, serialiser);
+
+		Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser) => this.DeserialiseObject(ref instance, storageType, ref reader, serialiser);
+
+		object IObjectFormatter.CreateInstance(Type storageType, Serialiser serialiser, ref MessagePackReader reader) => this.ReadObject(storageType, serialiser, ref reader);
+
 		public void Serialise(UserPortal instance, ref MessagePackWriter writer, Serialiser serialiser)
 		{
 			UserPortal userPortal = instance;

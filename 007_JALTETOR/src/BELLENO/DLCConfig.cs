@@ -25,16 +25,16 @@ namespace BELLENO
 		/// Explicit interface members expose the public fields as they stand, so the interface and
 		/// the fields always agree.
 		/// </summary>
-		DLCName IDLCConfig.lqu => DLCName;
+		DLCName IDLCConfig.DLCName => DLCName;
 
-		string IDLCConfig.lqv => ContainingFolder;
+		string IDLCConfig.ContainingFolder => ContainingFolder;
 
-		SteamDLCConfig IDLCConfig.lqw => Steam;
+		SteamDLCConfig IDLCConfig.Steam => Steam;
 
-		XboxDLCConfig IDLCConfig.lqx => Xbox;
+		XboxDLCConfig IDLCConfig.Xbox => Xbox;
 
-		PlaystationDLCConfig IDLCConfig.lqy => Playstation;
+		PlaystationDLCConfig IDLCConfig.Playstation => Playstation;
 
-		SwitchDLCConfig IDLCConfig.lqz => Switch;
+		SwitchDLCConfig IDLCConfig.Switch => Switch;
 	}
 }

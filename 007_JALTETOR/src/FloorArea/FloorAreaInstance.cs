@@ -40,6 +40,7 @@ public class FloorAreaInstance : ManagedEntity
 
     public FloorAreaDefinition Definition { get; protected set; }
     public RoomDefinition RoomDefinition { get; protected set; }
+    public RoomInstance Room { get; set; }
     public FloorAreaVisual Visual { get; protected set; }
     public FloorAreaInstance _Parent { get; private set; }
     public List<GameItemInstance> _ItemInstances => _itemInstances;

@@ -2,11 +2,7 @@ using System.Collections.Generic;
 using UnityEngine;
 using System.IO;
 using BELLENO.Core;
-using BELLENO.UI;
-using BELLENO.UI.Menus;
 using System.Linq;
-using BELLENO.Game.Design;
-using BELLENO.Core.GameLevelEditor.BrushTypes;
 
 using System;
 

@@ -1,7 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
 using BELLENO.Core;
-using BELLENO.Core.GameFloorPlots;
 using BELLENO.Core.UI;
 using JALTETOR.BuildEvents;
 using TMPro;

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using JALTETOR.Objective;
 
 namespace JALTETOR.Save
 {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using BELLENO.Core;
 using BELLENO.Core.Serialisation;
-using BELLENO.Core.Save;
-using BELLENO.Core.CharacterSelect;
 
 namespace JALTETOR.Save
 {

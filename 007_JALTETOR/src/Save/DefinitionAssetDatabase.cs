@@ -34,7 +34,7 @@ namespace JALTETOR.Save
 		/// Takes the ID array by readonly reference, so the caller's DynamicArray is read in place,
 		/// not copied.
 		/// </summary>
-		public List<T> GetDefinitionListFromIDList([In] ref DynamicArray<int> idList, PermissiveMode permissiveMode)
+		public List<T> GetDefinitionListFromIDList(in DynamicArray<int> idList, PermissiveMode permissiveMode)
 		{
 			return default(List<T>);
 		}

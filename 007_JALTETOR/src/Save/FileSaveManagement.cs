@@ -1,5 +1,4 @@
 using BELLENO.Core;
-using BELLENO.Core.Settings;
 using BELLENO.Core.Utils;
 using UnityEngine;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CalviZa;
-using JALTETOR.Building.Prefab;
 using BELLENO.Core;
 using BELLENO.Core.VersionNumbering;
 using UnityEngine.Assertions;

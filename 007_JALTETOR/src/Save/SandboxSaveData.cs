@@ -1,6 +1,5 @@
 using System;
 using CalviZa;
-using JALTETOR.Building.Prefab;
 using BELLENO.Core;
 using BELLENO.Core.VersionNumbering;
 

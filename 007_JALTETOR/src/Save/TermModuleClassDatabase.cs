@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core;
-using BELLENO.Core.Save;
 
 namespace JALTETOR.Save
 {

@@ -1,6 +1,4 @@
 using System;
-using BELLENO.Core.UI.View;
-using BELLENO.Core.UI.ViewModel;
 using UnityEngine;
 
 namespace JALTETOR.SetTimelineState

@@ -1,4 +1,3 @@
-using JALTETOR.Common;
 using Unity.Entities;
 using BELLENO.Core;
 

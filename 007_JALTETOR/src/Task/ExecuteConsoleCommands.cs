@@ -3,6 +3,7 @@ using UnityEngine;
 using UnityEngine.Scripting;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
+using Unity.Collections;
 using Unity.Entities;
 using Unity.Properties;
 
@@ -31,6 +32,8 @@ namespace JALTETOR.Task
     [Serializable]
     public struct EDBTaskConsoleCommands : ITaskComponent, IBufferElementData, IComponentTimer
     {
+        public FixedString4096Bytes Command;
+
         [field: SerializeField]
         [CreateProperty]
         public int DefinitionUID { get; set; }

@@ -1,4 +1,3 @@
-using Preferences;
 using UnityEngine;
 
 namespace JALTETOR.UI;

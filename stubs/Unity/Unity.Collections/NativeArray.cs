@@ -128,13 +128,6 @@ namespace Unity.Collections
 
         public Span<T> AsSpan() => m_Array == null ? Span<T>.Empty : new Span<T>(m_Array, m_Offset, m_Length);
 
-        public NativeArray<T> GetSubArray(int start, int length)
-        {
-            if (start < 0 || length < 0 || start + length > m_Length)
-                throw new ArgumentOutOfRangeException(nameof(start));
-            return new NativeArray<T>(m_Array, m_Offset + start, length);
-        }
-
         public Enumerator GetEnumerator() => new Enumerator(this);
 
         IEnumerator<T> IEnumerable<T>.GetEnumerator() => GetEnumerator();

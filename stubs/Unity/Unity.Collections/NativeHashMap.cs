@@ -60,20 +60,6 @@ namespace Unity.Collections
 
         public void Clear() => Map.Clear();
 
-        public NativeArray<TKey> GetKeyArray(Allocator allocator)
-        {
-            var keys = new TKey[Map.Count];
-            Map.Keys.CopyTo(keys, 0);
-            return new NativeArray<TKey>(keys, allocator);
-        }
-
-        public NativeArray<TValue> GetValueArray(Allocator allocator)
-        {
-            var values = new TValue[Map.Count];
-            Map.Values.CopyTo(values, 0);
-            return new NativeArray<TValue>(values, allocator);
-        }
-
         public void Dispose() => m_Map = null;
 
         public JobHandle Dispose(JobHandle inputDeps)

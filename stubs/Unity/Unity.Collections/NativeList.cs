@@ -93,28 +93,10 @@ namespace Unity.Collections
             d.Items[d.Length++] = value;
         }
 
-        public void AddNoResize(T value) => Add(value);
-
         public void AddRange(NativeArray<T> array)
         {
             for (int i = 0; i < array.Length; i++)
                 Add(array[i]);
-        }
-
-        public void AddRangeNoResize(NativeList<T> list)
-        {
-            for (int i = 0; i < list.Length; i++)
-                Add(list[i]);
-        }
-
-        public void InsertRangeWithBeginEnd(int begin, int end)
-        {
-            var d = Checked;
-            int count = end - begin;
-            Grow(d.Length + count);
-            Array.Copy(d.Items, begin, d.Items, end, d.Length - begin);
-            Array.Clear(d.Items, begin, count);
-            d.Length += count;
         }
 
         public void RemoveAt(int index) => RemoveRange(index, 1);
@@ -135,12 +117,6 @@ namespace Unity.Collections
             var d = m_Data;
             d.Items[index] = d.Items[d.Length - 1];
             d.Items[--d.Length] = default;
-        }
-
-        public void RemoveRangeSwapBack(int index, int count)
-        {
-            for (int i = index + count - 1; i >= index; i--)
-                RemoveAtSwapBack(i);
         }
 
         public void Clear()
@@ -174,8 +150,6 @@ namespace Unity.Collections
 
         /// <summary>An array over the list's own elements, valid until the list grows.</summary>
         public NativeArray<T> AsArray() => new NativeArray<T>(Checked.Items, 0, m_Data.Length);
-
-        public NativeArray<T> AsDeferredJobArray() => AsArray();
 
         public NativeArray<T> ToArray(Allocator allocator) => new NativeArray<T>(AsArray(), allocator);
 

@@ -45,25 +45,6 @@ namespace Unity.Collections
 
         public bool ContainsKey(TKey key) => Map.ContainsKey(key);
 
-        public int CountValuesForKey(TKey key) => Map.TryGetValue(key, out var values) ? values.Count : 0;
-
-        public bool TryGetFirstValue(TKey key, out TValue item, out NativeMultiHashMapIterator<TKey> it)
-        {
-            it = new NativeMultiHashMapIterator<TKey> { key = key, NextEntryIndex = 0 };
-            return TryGetNextValue(out item, ref it);
-        }
-
-        public bool TryGetNextValue(out TValue item, ref NativeMultiHashMapIterator<TKey> it)
-        {
-            if (Map.TryGetValue(it.key, out var values) && it.NextEntryIndex < values.Count)
-            {
-                item = values[it.NextEntryIndex++];
-                return true;
-            }
-            item = default;
-            return false;
-        }
-
         public Enumerator GetValuesForKey(TKey key) => new Enumerator(Map.TryGetValue(key, out var values) ? values.ToArray() : Array.Empty<TValue>());
 
         /// <summary>The values of one key, as they were when GetValuesForKey was called.</summary>

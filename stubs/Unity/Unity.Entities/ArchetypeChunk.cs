@@ -28,8 +28,6 @@ namespace Unity.Entities
 
         public int Count => m_Data?.Entities.Length ?? 0;
 
-        public int ChunkEntityCount => Count;
-
         public bool Invalid() => m_Data == null;
 
         public EntityArchetype Archetype
@@ -50,10 +48,6 @@ namespace Unity.Entities
         public bool Has<T>(ComponentTypeHandle<T> typeHandle) => HasType(typeof(T));
 
         public bool Has<T>(BufferTypeHandle<T> typeHandle) where T : struct, IBufferElementData => HasType(typeof(T));
-
-        public bool DidChange<T>(ComponentTypeHandle<T> typeHandle, uint version) => true;
-
-        public bool DidChange<T>(BufferTypeHandle<T> typeHandle, uint version) where T : struct, IBufferElementData => true;
 
         public NativeArray<Entity> GetNativeArray(EntityTypeHandle typeHandle) => new NativeArray<Entity>(m_Data.Entities, 0, m_Data.Entities.Length);
 

@@ -22,8 +22,6 @@ namespace Unity.Entities
             return has;
         }
 
-        public bool DidChange(Entity entity, uint version) => true;
-
         public DynamicBuffer<T> this[Entity entity] => new DynamicBuffer<T>(m_Store.GetBuffer<T>(entity), m_IsReadOnly);
 
         public void Update(SystemBase system)

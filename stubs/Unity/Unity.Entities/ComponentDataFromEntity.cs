@@ -28,8 +28,6 @@ namespace Unity.Entities
 
         public T GetOrDefault(Entity entity) => HasComponent(entity) ? m_Store.GetData<T>(entity) : default;
 
-        public bool DidChange(Entity entity, uint version) => true;
-
         public T this[Entity entity]
         {
             get => m_Store.GetData<T>(entity);
@@ -40,8 +38,6 @@ namespace Unity.Entities
                 m_Store.SetData(entity, value);
             }
         }
-
-        public bool IsComponentEnabled(Entity entity) => m_Store.IsEnabled(entity, typeof(T));
 
         public void SetComponentEnabled(Entity entity, bool value) => m_Store.SetEnabled(entity, typeof(T), value);
 

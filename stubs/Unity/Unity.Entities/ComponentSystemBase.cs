@@ -11,7 +11,6 @@ namespace Unity.Entities
     {
         readonly List<EntityQuery> m_Queries = new List<EntityQuery>();
         readonly List<EntityQuery> m_RequiredQueries = new List<EntityQuery>();
-        bool m_AlwaysUpdate;
         bool m_Running;
 
         public World World { get; private set; }
@@ -33,7 +32,6 @@ namespace Unity.Entities
         internal void CreateInstance(World world)
         {
             World = world;
-            m_AlwaysUpdate = GetType().IsDefined(typeof(AlwaysUpdateSystemAttribute), true);
             OnCreateForCompiler();
             OnCreate();
         }
@@ -72,15 +70,13 @@ namespace Unity.Entities
         }
 
         /// <summary>
-        /// Runs when enabled and either always, or when it has no queries, or when each query
+        /// Runs when enabled and either when it has no queries, or when each query
         /// given to RequireForUpdate (else any query it uses) matches an entity.
         /// </summary>
         public bool ShouldRunSystem()
         {
             if (World == null || !World.IsCreated)
                 return false;
-            if (m_AlwaysUpdate)
-                return true;
             if (m_RequiredQueries.Count > 0)
             {
                 foreach (var query in m_RequiredQueries)
@@ -143,8 +139,6 @@ namespace Unity.Entities
 
         public void RequireForUpdate<T>() => RequireForUpdate(EntityManager.CreateEntityQuery(ComponentType.ReadOnly<T>()));
 
-        public void RequireSingletonForUpdate<T>() => RequireForUpdate<T>();
-
         public ComponentTypeHandle<T> GetComponentTypeHandle<T>(bool isReadOnly = false) => new ComponentTypeHandle<T>(isReadOnly, GlobalSystemVersion);
 
         public BufferTypeHandle<T> GetBufferTypeHandle<T>(bool isReadOnly = false) where T : struct, IBufferElementData => new BufferTypeHandle<T>(isReadOnly, GlobalSystemVersion);
@@ -161,10 +155,5 @@ namespace Unity.Entities
 
         public bool TryGetSingleton<T>(out T value) => SingletonQuery<T>().TryGetSingleton(out value);
 
-        public void SetSingleton<T>(T value) => SingletonQuery<T>().SetSingleton(value);
-
-        public bool HasSingleton<T>() => SingletonQuery<T>().HasSingleton<T>();
-
-        public Entity GetSingletonEntity<T>() => SingletonQuery<T>().GetSingletonEntity();
     }
 }

@@ -19,8 +19,6 @@ namespace Unity.Entities
                 m_Systems.Add(system);
         }
 
-        public void RemoveSystemFromUpdateList(ComponentSystemBase system) => m_Systems.Remove(system);
-
         /// <summary>
         /// OrderFirst systems, then the rest, then OrderLast systems; within each, [UpdateBefore]
         /// and [UpdateAfter] between members of this group are kept. Child groups sort too.
@@ -73,7 +71,11 @@ namespace Unity.Entities
             {
                 var next = remaining.FirstOrDefault(s => after[s].All(result.Contains));
                 if (next == null)
-                    throw new InvalidOperationException("The systems' [UpdateBefore]/[UpdateAfter] attributes make a cycle: " + string.Join(", ", remaining.Select(s => s.GetType().Name)));
+                {
+                    // As the player does, a cycle is reported and the rest keep their name order.
+                    Console.Error.WriteLine("The systems' [UpdateBefore]/[UpdateAfter] attributes make a cycle: " + string.Join(", ", remaining.Select(s => s.GetType().Name)));
+                    next = remaining[0];
+                }
                 result.Add(next);
                 remaining.Remove(next);
             }

@@ -34,10 +34,6 @@ namespace Unity.Entities
 
         public Type GetManagedType() => TypeManager.GetType(TypeIndex);
 
-        public bool IsBuffer => typeof(IBufferElementData).IsAssignableFrom(GetManagedType());
-        public bool IsSharedComponent => typeof(ISharedComponentData).IsAssignableFrom(GetManagedType());
-        public bool IsZeroSized => TypeManager.GetTypeInfo(TypeIndex).IsZeroSized;
-
         public static bool operator ==(ComponentType lhs, ComponentType rhs) => lhs.TypeIndex == rhs.TypeIndex && lhs.AccessModeType == rhs.AccessModeType;
         public static bool operator !=(ComponentType lhs, ComponentType rhs) => !(lhs == rhs);
 

@@ -15,13 +15,13 @@ namespace Unity.Entities
     {
         public static World Initialize(string defaultWorldName, bool editorWorld = false)
         {
-            var world = new World(defaultWorldName, editorWorld ? WorldFlags.Editor : WorldFlags.Game);
+            var world = new World(defaultWorldName);
             World.DefaultGameObjectInjectionWorld = world;
-            AddSystemsToRootLevelSystemGroups(world, GetAllSystems(WorldSystemFilterFlags.Default));
+            AddSystemsToRootLevelSystemGroups(world, GetAllSystems());
             return world;
         }
 
-        public static IReadOnlyList<Type> GetAllSystems(WorldSystemFilterFlags filterFlags, bool requireExecuteAlways = false)
+        public static IReadOnlyList<Type> GetAllSystems()
         {
             var systems = new List<Type>();
             foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies())
@@ -56,9 +56,20 @@ namespace Unity.Entities
             var initialization = world.GetOrCreateSystem<InitializationSystemGroup>();
             var simulation = world.GetOrCreateSystem<SimulationSystemGroup>();
             var presentation = world.GetOrCreateSystem<PresentationSystemGroup>();
-            var types = systemTypes.ToList();
-            foreach (var type in types)
-                world.GetOrCreateSystem(type);
+            var types = new List<Type>();
+            foreach (var type in systemTypes)
+            {
+                // As the player does, a system that fails to be created is logged and left out.
+                try
+                {
+                    world.GetOrCreateSystem(type);
+                    types.Add(type);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine($"Creating system {type} failed: {e}");
+                }
+            }
             foreach (var type in types)
             {
                 if (type == typeof(InitializationSystemGroup) || type == typeof(SimulationSystemGroup) || type == typeof(PresentationSystemGroup))
@@ -66,9 +77,16 @@ namespace Unity.Entities
                 var system = world.GetExistingSystem(type);
                 var groupAttribute = type.GetCustomAttributes<UpdateInGroupAttribute>(true).FirstOrDefault();
                 var groupType = groupAttribute?.GroupType ?? typeof(SimulationSystemGroup);
-                if (!(world.GetOrCreateSystem(groupType) is ComponentSystemGroup group))
-                    throw new InvalidOperationException($"{type} is in [UpdateInGroup({groupType})], which is not a ComponentSystemGroup.");
-                group.AddSystemToUpdateList(system);
+                try
+                {
+                    if (!(world.GetOrCreateSystem(groupType) is ComponentSystemGroup group))
+                        throw new InvalidOperationException($"{type} is in [UpdateInGroup({groupType})], which is not a ComponentSystemGroup.");
+                    group.AddSystemToUpdateList(system);
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine($"Adding system {type} to its group failed: {e}");
+                }
             }
             initialization.SortSystems();
             simulation.SortSystems();

@@ -128,10 +128,6 @@ namespace Unity.Entities
 
         public void EnsureCapacity(int length) => Storage.EnsureCapacity(length);
 
-        public void TrimExcess()
-        {
-        }
-
         public void CopyFrom(DynamicBuffer<T> v)
         {
             var src = v.Storage;

@@ -16,19 +16,14 @@ namespace Unity.Entities
             public readonly List<Action<EntityManager, Dictionary<int, Entity>>> Commands = new List<Action<EntityManager, Dictionary<int, Entity>>>();
             public int NextDeferred = -1;
             public bool PlayedBack;
-            public PlaybackPolicy Policy;
             public bool ShouldPlayback = true;
         }
 
         Data m_Data;
 
-        public EntityCommandBuffer(Allocator label) : this(label, PlaybackPolicy.SinglePlayback)
+        public EntityCommandBuffer(Allocator label)
         {
-        }
-
-        public EntityCommandBuffer(Allocator label, PlaybackPolicy playbackPolicy)
-        {
-            m_Data = new Data { Policy = playbackPolicy };
+            m_Data = new Data();
         }
 
         public bool IsCreated => m_Data != null;
@@ -95,8 +90,6 @@ namespace Unity.Entities
             });
         }
 
-        public void DestroyEntitiesForEntityQuery(EntityQuery query) => Record((em, created) => em.DestroyEntity(query));
-
         public void AddComponent<T>(Entity e, T component) => Record((em, created) => em.AddComponentData(Resolve(e, created), component));
 
         public void AddComponent<T>(Entity e) => Record((em, created) => em.AddComponent<T>(Resolve(e, created)));
@@ -115,8 +108,6 @@ namespace Unity.Entities
             });
         }
 
-        public void AddComponentForEntityQuery<T>(EntityQuery query) => Record((em, created) => em.AddComponent<T>(query));
-
         public void SetComponent<T>(Entity e, T component) => Record((em, created) => em.SetComponentData(Resolve(e, created), component));
 
         public void SetComponentEnabled<T>(Entity e, bool value) => Record((em, created) => em.SetComponentEnabled<T>(Resolve(e, created), value));
@@ -126,10 +117,6 @@ namespace Unity.Entities
         public void RemoveComponent(Entity e, ComponentType componentType) => Record((em, created) => em.RemoveComponent(Resolve(e, created), componentType));
 
         public void RemoveComponent(Entity e, ComponentTypes types) => Record((em, created) => em.RemoveComponent(Resolve(e, created), types));
-
-        public void RemoveComponentForEntityQuery<T>(EntityQuery query) => Record((em, created) => em.RemoveComponent<T>(query));
-
-        public void AddSharedComponent<T>(Entity e, T component) where T : struct, ISharedComponentData => Record((em, created) => em.AddSharedComponentData(Resolve(e, created), component));
 
         public void SetSharedComponent<T>(Entity e, T component) where T : struct, ISharedComponentData => Record((em, created) => em.SetSharedComponentData(Resolve(e, created), component));
 
@@ -150,13 +137,11 @@ namespace Unity.Entities
             return new DynamicBuffer<T>(storage);
         }
 
-        public void AppendToBuffer<T>(Entity e, T element) where T : struct, IBufferElementData => Record((em, created) => em.GetBuffer<T>(Resolve(e, created)).Add(element));
-
         public void Playback(EntityManager mgr)
         {
             var data = Checked;
-            if (data.PlayedBack && data.Policy == PlaybackPolicy.SinglePlayback)
-                throw new InvalidOperationException("Attempt to call Playback() on an EntityCommandBuffer that has already been played back. EntityCommandBuffers created with the SinglePlayback policy can only be played back once.");
+            if (data.PlayedBack)
+                throw new InvalidOperationException("Attempt to call Playback() on an EntityCommandBuffer that has already been played back: it can only be played back once.");
             data.PlayedBack = true;
             var created = new Dictionary<int, Entity>();
             foreach (var command in data.Commands.ToArray())
@@ -205,7 +190,6 @@ namespace Unity.Entities
 
             public DynamicBuffer<T> SetBuffer<T>(int sortKey, Entity e) where T : struct, IBufferElementData => m_Buffer.SetBuffer<T>(e);
 
-            public void AppendToBuffer<T>(int sortKey, Entity e, T element) where T : struct, IBufferElementData => m_Buffer.AppendToBuffer(e, element);
         }
     }
 }

@@ -48,8 +48,6 @@ namespace Unity.Entities
                 entities[i] = CreateEntity(archetype);
         }
 
-        public EntityArchetype CreateArchetype(params ComponentType[] types) => new EntityArchetype(types);
-
         public Entity Instantiate(Entity srcEntity) => Store.Instantiate(srcEntity);
 
         public bool Exists(Entity entity) => m_Store != null && m_Store.Exists(entity);
@@ -203,13 +201,7 @@ namespace Unity.Entities
 
         public void SetComponentObject(Entity entity, ComponentType componentType, object componentObject) => Store.Write(entity, componentType.GetManagedType(), componentObject);
 
-        public T GetSharedComponentData<T>(Entity entity) where T : struct, ISharedComponentData => Store.GetData<T>(entity);
-
-        public void AddSharedComponentData<T>(Entity entity, T componentData) where T : struct, ISharedComponentData => Store.Add(entity, typeof(T), componentData);
-
         public void SetSharedComponentData<T>(Entity entity, T componentData) where T : struct, ISharedComponentData => Store.SetData(entity, componentData);
-
-        public bool IsComponentEnabled<T>(Entity entity) => Store.IsEnabled(entity, typeof(T));
 
         public void SetComponentEnabled<T>(Entity entity, bool value) => Store.SetEnabled(entity, typeof(T), value);
 

@@ -104,8 +104,6 @@ namespace Unity.Entities
 
         public int CalculateEntityCountWithoutFiltering() => Entities().Count;
 
-        public int CalculateChunkCount() => CreateChunks().Count;
-
         public NativeArray<Entity> ToEntityArray(Allocator allocator) => new NativeArray<Entity>(Entities().ToArray(), allocator);
 
         public NativeArray<T> ToComponentDataArray<T>(Allocator allocator) where T : struct
@@ -118,19 +116,6 @@ namespace Unity.Entities
         }
 
         public T[] ToComponentDataArray<T>() where T : class => Entities().Select(e => Store.GetData<T>(e)).ToArray();
-
-        public T[] ToComponentArray<T>() where T : class => ToComponentDataArray<T>();
-
-        public void CopyFromComponentDataArray<T>(NativeArray<T> componentDataArray) where T : struct
-        {
-            var entities = Entities();
-            if (entities.Count != componentDataArray.Length)
-                throw new ArgumentException($"componentDataArray.Length ({componentDataArray.Length}) does not match the number of entities ({entities.Count}).");
-            for (int i = 0; i < entities.Count; i++)
-                Store.SetData(entities[i], componentDataArray[i]);
-        }
-
-        public NativeArray<ArchetypeChunk> CreateArchetypeChunkArray(Allocator allocator) => new NativeArray<ArchetypeChunk>(CreateChunks().ToArray(), allocator);
 
         /// <summary>The matching entities grouped by the set of component types they hold.</summary>
         internal List<ArchetypeChunk> CreateChunks()
@@ -164,10 +149,6 @@ namespace Unity.Entities
 
         public T GetSingleton<T>() => Store.GetData<T>(SingleEntity<T>());
 
-        public Entity GetSingletonEntity() => SingleEntity<Entity>();
-
-        public void SetSingleton<T>(T value) => Store.SetData(SingleEntity<T>(), value);
-
         public bool TryGetSingleton<T>(out T value)
         {
             var entities = Entities();
@@ -175,29 +156,12 @@ namespace Unity.Entities
             return entities.Count == 1;
         }
 
-        public bool TryGetSingletonEntity<T>(out Entity value)
-        {
-            var entities = Entities();
-            value = entities.Count == 1 ? entities[0] : Entity.Null;
-            return entities.Count == 1;
-        }
-
-        public bool HasSingleton<T>() => Entities().Count == 1;
-
         public void SetSharedComponentFilter<T>(T sharedComponent) where T : struct, ISharedComponentData => m_SharedFilters[typeof(T)] = sharedComponent;
 
         public void AddSharedComponentFilter<T>(T sharedComponent) where T : struct, ISharedComponentData => m_SharedFilters[typeof(T)] = sharedComponent;
 
         /// <summary>Change filters let every entity through here: no change versions are kept.</summary>
         public void SetChangedVersionFilterPersistent<T>()
-        {
-        }
-
-        public void SetChangedVersionFilter(ComponentType componentType)
-        {
-        }
-
-        public void SetChangedVersionFilter(ComponentType[] componentType)
         {
         }
 
@@ -214,14 +178,6 @@ namespace Unity.Entities
         public void AddDependency(JobHandle job)
         {
         }
-
-        public EntityQueryDesc GetEntityQueryDesc() => new EntityQueryDesc
-        {
-            All = AllTypes.Select(t => (ComponentType)t).ToArray(),
-            Any = AnyTypes.Select(t => (ComponentType)t).ToArray(),
-            None = NoneTypes.Select(t => (ComponentType)t).ToArray(),
-            Options = Options,
-        };
 
         public void Dispose()
         {

@@ -38,12 +38,9 @@ namespace Unity.Entities
         public EntityQueryBuilder WithAny<T1>() => Add<T1>(m_Data.Any, ComponentType.AccessMode.ReadOnly);
         public EntityQueryBuilder WithAny<T1, T2>() => WithAny<T1>().WithAny<T2>();
         public EntityQueryBuilder WithAny<T1, T2, T3>() => WithAny<T1, T2>().WithAny<T3>();
-        public EntityQueryBuilder WithAnyRW<T1>() => Add<T1>(m_Data.Any, ComponentType.AccessMode.ReadWrite);
         public EntityQueryBuilder WithNone<T1>() => Add<T1>(m_Data.None, ComponentType.AccessMode.Exclude);
         public EntityQueryBuilder WithNone<T1, T2>() => WithNone<T1>().WithNone<T2>();
         public EntityQueryBuilder WithNone<T1, T2, T3>() => WithNone<T1, T2>().WithNone<T3>();
-
-        public EntityQueryBuilder AddAdditionalQuery() => this;
 
         public EntityQueryBuilder WithOptions(EntityQueryOptions options)
         {
@@ -52,10 +49,6 @@ namespace Unity.Entities
         }
 
         public void AddAll(ComponentType type) => m_Data.All.Add(type);
-
-        public void AddAny(ComponentType type) => m_Data.Any.Add(type);
-
-        public void AddNone(ComponentType type) => m_Data.None.Add(type);
 
         EntityQueryDesc Desc() => new EntityQueryDesc
         {

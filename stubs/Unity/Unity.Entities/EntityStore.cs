@@ -76,12 +76,17 @@ namespace Unity.Entities
 
         public bool Has(Entity entity, Type type) => Exists(entity) && m_Slots[entity.Index].Components.ContainsKey(type);
 
-        /// <summary>A new value for a component type: default struct, empty buffer, or null for a class.</summary>
+        /// <summary>
+        /// A new value for a component type: a default struct, an empty buffer, a new instance of a
+        /// managed IComponentData class, else (an engine object) null.
+        /// </summary>
         public static object DefaultValue(Type type)
         {
             if (typeof(IBufferElementData).IsAssignableFrom(type))
                 return BufferStorage.Create(type);
-            return type.IsValueType ? Activator.CreateInstance(type) : null;
+            if (type.IsValueType || (typeof(IComponentData).IsAssignableFrom(type) && type.GetConstructor(Type.EmptyTypes) != null))
+                return Activator.CreateInstance(type);
+            return null;
         }
 
         public bool Add(Entity entity, Type type, object value)

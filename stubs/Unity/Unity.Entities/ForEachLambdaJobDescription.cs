@@ -93,8 +93,6 @@ namespace Unity.Entities
 
         public ForEachLambdaJobDescription WithoutBurst() => this;
 
-        public ForEachLambdaJobDescription WithBurst() => this;
-
         public ForEachLambdaJobDescription WithStructuralChanges() => this;
 
         public ForEachLambdaJobDescription WithName(string name) => this;
@@ -102,10 +100,6 @@ namespace Unity.Entities
         public ForEachLambdaJobDescription WithReadOnly<T>(T capturedVariable) => this;
 
         public ForEachLambdaJobDescription WithDisposeOnCompletion<T>(T capturedVariable) => this;
-
-        public ForEachLambdaJobDescription WithNativeDisableParallelForRestriction<T>(T capturedVariable) => this;
-
-        public ForEachLambdaJobDescription WithNativeDisableContainerSafetyRestriction<T>(T capturedVariable) => this;
 
         public ForEachLambdaJobDescription ForEach<T0>(R<T0> codeToRun)
         {

@@ -9,8 +9,6 @@ namespace Unity.Entities
     {
         protected ForEachLambdaJobDescription Entities => new ForEachLambdaJobDescription(this);
 
-        protected LambdaSingleJobDescription Job => new LambdaSingleJobDescription();
-
         protected JobHandle Dependency { get; set; }
 
         protected abstract void OnUpdate();

@@ -46,7 +46,6 @@ namespace Unity.Entities
 
             public int TypeIndex { get; }
             public Type Type { get; }
-            public bool IsZeroSized => Type != null && Type.IsValueType && Type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic).Length == 0;
             public string DebugTypeName => Type?.FullName;
 
             /// <summary>The size in bytes of a value of the type (0 for a reference type).</summary>

@@ -19,10 +19,9 @@ namespace Unity.Entities
         readonly List<ComponentSystemBase> m_Systems = new List<ComponentSystemBase>();
         readonly Dictionary<Type, ComponentSystemBase> m_SystemLookup = new Dictionary<Type, ComponentSystemBase>();
 
-        public World(string name, WorldFlags flags = WorldFlags.Simulation)
+        public World(string name)
         {
             Name = name;
-            Flags = flags;
             m_Store = new EntityStore { World = this };
             IsCreated = true;
             Unmanaged = new WorldUnmanaged(this);
@@ -31,8 +30,6 @@ namespace Unity.Entities
 
         public string Name { get; }
 
-        public WorldFlags Flags { get; }
-
         public bool IsCreated { get; private set; }
 
         public EntityManager EntityManager => new EntityManager(m_Store);
@@ -40,10 +37,6 @@ namespace Unity.Entities
         public WorldUnmanaged Unmanaged { get; }
 
         public TimeData Time { get; private set; }
-
-        public ulong SequenceNumber => (ulong)s_AllWorlds.IndexOf(this);
-
-        public bool QuitUpdate { get; set; }
 
         public IReadOnlyList<ComponentSystemBase> Systems => m_Systems;
 
@@ -73,23 +66,22 @@ namespace Unity.Entities
 
         public ComponentSystemBase CreateSystem(Type type) => AddSystem((ComponentSystemBase)Activator.CreateInstance(type, true));
 
-        public T CreateSystemManaged<T>() where T : ComponentSystemBase => CreateSystem<T>();
-
         public T AddSystem<T>(T system) where T : ComponentSystemBase
         {
             m_Systems.Add(system);
             m_SystemLookup[system.GetType()] = system;
-            system.CreateInstance(this);
-            return system;
-        }
-
-        public void DestroySystem(ComponentSystemBase system)
-        {
-            if (!m_Systems.Remove(system))
-                return;
-            if (m_SystemLookup.TryGetValue(system.GetType(), out var found) && found == system)
+            try
+            {
+                system.CreateInstance(this);
+            }
+            catch
+            {
+                // A system whose OnCreate throws is not kept.
+                m_Systems.Remove(system);
                 m_SystemLookup.Remove(system.GetType());
-            system.DestroyInstance();
+                throw;
+            }
+            return system;
         }
 
         /// <summary>Updates the world's root groups: initialization, simulation, then presentation.</summary>

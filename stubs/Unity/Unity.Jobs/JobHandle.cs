@@ -10,18 +10,9 @@ namespace Unity.Jobs
         {
         }
 
-        public static void CompleteAll(ref JobHandle job0, ref JobHandle job1)
-        {
-        }
-
-        public static void ScheduleBatchedJobs()
-        {
-        }
-
         public static JobHandle CombineDependencies(JobHandle job0, JobHandle job1) => default;
 
         public static JobHandle CombineDependencies(JobHandle job0, JobHandle job1, JobHandle job2) => default;
 
-        public static bool CheckFenceIsDependencyOrDidSyncFence(JobHandle jobHandle, JobHandle dependsOn) => true;
     }
 }

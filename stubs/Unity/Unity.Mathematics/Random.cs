@@ -14,15 +14,6 @@ namespace Unity.Mathematics
             InitState(seed);
         }
 
-        public static Random CreateFromIndex(uint index)
-        {
-            uint h = (index + 62u) * 0x9E3779B9u;
-            h ^= h >> 16;
-            h *= 0x85EBCA6Bu;
-            h ^= h >> 13;
-            return new Random(h == 0 ? 1u : h);
-        }
-
         public void InitState(uint seed = 0x6E624EB7u)
         {
             if (seed == 0)
@@ -40,14 +31,6 @@ namespace Unity.Mathematics
             return t;
         }
 
-        public bool NextBool() => (NextState() & 1) == 1;
-
-        public uint NextUInt() => NextState() - 1u;
-
-        public uint NextUInt(uint max) => (uint)(((ulong)NextState() * max) >> 32);
-
-        public uint NextUInt(uint min, uint max) => max <= min ? min : min + NextUInt(max - min);
-
         public int NextInt() => (int)NextState() ^ -2147483648;
 
         public int NextInt(int max) => (int)(((ulong)NextState() * (ulong)max) >> 32);
@@ -61,20 +44,9 @@ namespace Unity.Mathematics
 
         public float NextFloat(float min, float max) => NextFloat() * (max - min) + min;
 
-        public float2 NextFloat2() => new float2(NextFloat(), NextFloat());
-
-        public float3 NextFloat3() => new float3(NextFloat(), NextFloat(), NextFloat());
-
-        public float3 NextFloat3(float3 min, float3 max) => NextFloat3() * (max - min) + min;
-
         public double NextDouble() => ((((ulong)NextState() << 32) | NextState()) >> 12) * (1.0 / 4503599627370496.0);
 
         public double NextDouble(double min, double max) => NextDouble() * (max - min) + min;
 
-        public float2 NextFloat2Direction()
-        {
-            float angle = NextFloat() * (float)(2.0 * Math.PI);
-            return new float2(math.cos(angle), math.sin(angle));
-        }
     }
 }

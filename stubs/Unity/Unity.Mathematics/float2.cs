@@ -10,6 +10,7 @@ namespace Unity.Mathematics
         public float y;
 
         public static readonly float2 zero;
+
         public float2(float x, float y)
         {
             this.x = x;

@@ -11,6 +11,7 @@ namespace Unity.Mathematics
         public float z;
 
         public static readonly float3 zero;
+
         public float3(float x, float y, float z)
         {
             this.x = x;

@@ -12,6 +12,7 @@ namespace Unity.Mathematics
         public float w;
 
         public static readonly float4 zero;
+
         public float4(float x, float y, float z, float w)
         {
             this.x = x;

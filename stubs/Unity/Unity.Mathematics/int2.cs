@@ -10,6 +10,7 @@ namespace Unity.Mathematics
         public int y;
 
         public static readonly int2 zero;
+
         public int2(int x, int y)
         {
             this.x = x;

@@ -11,6 +11,7 @@ namespace Unity.Mathematics
         public int z;
 
         public static readonly int3 zero;
+
         public int3(int x, int y, int z)
         {
             this.x = x;

@@ -12,6 +12,7 @@ namespace Unity.Mathematics
         public int w;
 
         public static readonly int4 zero;
+
         public int4(int x, int y, int z, int w)
         {
             this.x = x;

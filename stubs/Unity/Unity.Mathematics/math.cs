@@ -38,8 +38,6 @@ namespace Unity.Mathematics
         public static float clamp(float x, float a, float b) => max(a, min(b, x));
         public static int clamp(int x, int a, int b) => max(a, min(b, x));
         public static float3 clamp(float3 x, float3 a, float3 b) => max(a, min(b, x));
-        public static float saturate(float x) => clamp(x, 0f, 1f);
-
         public static float lerp(float x, float y, float s) => x + s * (y - x);
         public static float2 lerp(float2 x, float2 y, float s) => x + s * (y - x);
         public static float3 lerp(float3 x, float3 y, float s) => x + s * (y - x);
@@ -51,26 +49,13 @@ namespace Unity.Mathematics
         public static float rsqrt(float x) => 1f / MathF.Sqrt(x);
         public static float sin(float x) => MathF.Sin(x);
         public static float cos(float x) => MathF.Cos(x);
-        public static float tan(float x) => MathF.Tan(x);
-        public static float acos(float x) => MathF.Acos(x);
-        public static float asin(float x) => MathF.Asin(x);
-        public static float atan2(float y, float x) => MathF.Atan2(y, x);
-        public static float pow(float x, float y) => MathF.Pow(x, y);
-        public static float exp(float x) => MathF.Exp(x);
-        public static float log(float x) => MathF.Log(x);
         public static float floor(float x) => MathF.Floor(x);
         public static float3 floor(float3 x) => new float3(floor(x.x), floor(x.y), floor(x.z));
         public static float ceil(float x) => MathF.Ceiling(x);
         public static float round(float x) => MathF.Round(x, MidpointRounding.ToEven);
         public static float3 round(float3 x) => new float3(round(x.x), round(x.y), round(x.z));
-        public static float frac(float x) => x - floor(x);
-        public static float sign(float x) => x > 0f ? 1f : x < 0f ? -1f : 0f;
         public static float radians(float x) => x * TORADIANS;
         public static float3 radians(float3 x) => x * TORADIANS;
-        public static float degrees(float x) => x * TODEGREES;
-        public static float3 degrees(float3 x) => x * TODEGREES;
-        public static bool isnan(float x) => float.IsNaN(x);
-
         public static float select(float a, float b, bool c) => c ? b : a;
         public static int select(int a, int b, bool c) => c ? b : a;
         public static float3 select(float3 a, float3 b, bool c) => c ? b : a;
@@ -78,10 +63,6 @@ namespace Unity.Mathematics
         public static bool all(bool2 x) => x.x && x.y;
         public static bool all(bool3 x) => x.x && x.y && x.z;
         public static bool all(bool4 x) => x.x && x.y && x.z && x.w;
-        public static bool any(bool2 x) => x.x || x.y;
-        public static bool any(bool3 x) => x.x || x.y || x.z;
-        public static bool any(bool4 x) => x.x || x.y || x.z || x.w;
-
         public static float dot(float2 x, float2 y) => x.x * y.x + x.y * y.y;
         public static float dot(float3 x, float3 y) => x.x * y.x + x.y * y.y + x.z * y.z;
         public static float dot(float4 x, float4 y) => x.x * y.x + x.y * y.y + x.z * y.z + x.w * y.w;
@@ -98,32 +79,8 @@ namespace Unity.Mathematics
         public static float2 normalize(float2 x) => rsqrt(dot(x, x)) * x;
         public static float3 normalize(float3 x) => rsqrt(dot(x, x)) * x;
         public static float4 normalize(float4 x) => rsqrt(dot(x, x)) * x;
-        public static float2 normalizesafe(float2 x, float2 defaultvalue = default)
-        {
-            float len = dot(x, x);
-            return len > FLT_MIN_NORMAL ? x * rsqrt(len) : defaultvalue;
-        }
-        public static float3 normalizesafe(float3 x, float3 defaultvalue = default)
-        {
-            float len = dot(x, x);
-            return len > FLT_MIN_NORMAL ? x * rsqrt(len) : defaultvalue;
-        }
-
         public static float3 up() => new float3(0f, 1f, 0f);
-        public static float3 down() => new float3(0f, -1f, 0f);
-        public static float3 forward() => new float3(0f, 0f, 1f);
-        public static float3 back() => new float3(0f, 0f, -1f);
-        public static float3 left() => new float3(-1f, 0f, 0f);
-        public static float3 right() => new float3(1f, 0f, 0f);
-
-        public static float3 forward(quaternion q) => rotate(q, forward());
-        public static float3 up(quaternion q) => rotate(q, up());
-        public static float3 right(quaternion q) => rotate(q, right());
-
-        public static float2 float2(float x, float y) => new float2(x, y);
         public static float3 float3(float x, float y, float z) => new float3(x, y, z);
-        public static float4 float4(float x, float y, float z, float w) => new float4(x, y, z, w);
-        public static int2 int2(int x, int y) => new int2(x, y);
         public static int3 int3(int x, int y, int z) => new int3(x, y, z);
 
         public static quaternion mul(quaternion a, quaternion b)
@@ -145,35 +102,6 @@ namespace Unity.Mathematics
             float3 u = new float3(q.value.x, q.value.y, q.value.z);
             float3 t = 2f * cross(u, v);
             return v + q.value.w * t + cross(u, t);
-        }
-
-        public static quaternion conjugate(quaternion q) => new quaternion(-q.value.x, -q.value.y, -q.value.z, q.value.w);
-
-        public static quaternion inverse(quaternion q) => conjugate(normalize(q));
-
-        public static quaternion normalize(quaternion q) => new quaternion(normalize(q.value));
-
-        public static quaternion slerp(quaternion q1, quaternion q2, float t)
-        {
-            float d = dot(q1.value, q2.value);
-            if (d < 0f)
-            {
-                d = -d;
-                q2 = new quaternion(-q2.value);
-            }
-            if (d < 0.9995f)
-            {
-                float angle = acos(d);
-                float w1 = sin(angle * (1f - t)), w2 = sin(angle * t);
-                return normalize(new quaternion(q1.value * w1 + q2.value * w2));
-            }
-            return nlerp(q1, q2, t);
-        }
-
-        public static quaternion nlerp(quaternion q1, quaternion q2, float t)
-        {
-            float4 b = dot(q1.value, q2.value) < 0f ? -q2.value : q2.value;
-            return normalize(new quaternion(lerp(q1.value, b, t)));
         }
 
         /// <summary>The unit quaternion of an orthonormal rotation matrix.</summary>
@@ -199,8 +127,5 @@ namespace Unity.Mathematics
             return new quaternion((m.c2.x + m.c0.z) / s2, (m.c2.y + m.c1.z) / s2, 0.25f * s2, (m.c0.y - m.c1.x) / s2);
         }
 
-        public static uint hash(int2 v) => (uint)HashCode.Combine(v.x, v.y);
-        public static uint hash(int3 v) => (uint)HashCode.Combine(v.x, v.y, v.z);
-        public static uint hash(float3 v) => (uint)v.GetHashCode();
     }
 }

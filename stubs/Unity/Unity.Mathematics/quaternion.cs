@@ -45,30 +45,10 @@ namespace Unity.Mathematics
 
         public static quaternion Euler(float x, float y, float z) => Euler(new float3(x, y, z));
 
-        public static quaternion AxisAngle(float3 axis, float angle)
-        {
-            float s = math.sin(0.5f * angle);
-            float3 a = math.normalize(axis) * s;
-            return new quaternion(a.x, a.y, a.z, math.cos(0.5f * angle));
-        }
-
-        public static quaternion RotateX(float angle) => AxisAngle(new float3(1f, 0f, 0f), angle);
-        public static quaternion RotateY(float angle) => AxisAngle(new float3(0f, 1f, 0f), angle);
-        public static quaternion RotateZ(float angle) => AxisAngle(new float3(0f, 0f, 1f), angle);
-
         public static quaternion LookRotation(float3 forward, float3 up)
         {
             float3 t = math.normalize(math.cross(up, forward));
             return math.quaternion(new float3x3(t, math.cross(forward, t), forward));
-        }
-
-        public static quaternion LookRotationSafe(float3 forward, float3 up)
-        {
-            float3 f = math.normalizesafe(forward);
-            float3 r = math.normalizesafe(math.cross(up, f));
-            if (math.lengthsq(r) < 1e-12f)
-                return identity;
-            return math.quaternion(new float3x3(r, math.cross(f, r), f));
         }
 
         public bool Equals(quaternion other) => value.Equals(other.value);

@@ -10,6 +10,7 @@ namespace Unity.Mathematics
         public uint y;
 
         public static readonly uint2 zero;
+
         public uint2(uint x, uint y)
         {
             this.x = x;

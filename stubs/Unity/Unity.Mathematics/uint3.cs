@@ -11,6 +11,7 @@ namespace Unity.Mathematics
         public uint z;
 
         public static readonly uint3 zero;
+
         public uint3(uint x, uint y, uint z)
         {
             this.x = x;

@@ -12,6 +12,7 @@ namespace Unity.Mathematics
         public uint w;
 
         public static readonly uint4 zero;
+
         public uint4(uint x, uint y, uint z, uint w)
         {
             this.x = x;

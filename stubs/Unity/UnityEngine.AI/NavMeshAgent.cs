@@ -11,33 +11,18 @@ namespace UnityEngine.AI
         private bool m_HasPath;
 
         public float speed { get; set; } = 3.5f;
-        public float angularSpeed { get; set; } = 120f;
         public float acceleration { get; set; } = 8f;
         public float stoppingDistance { get; set; }
         public float radius { get; set; } = 0.5f;
         public float height { get; set; } = 2f;
-        public float baseOffset { get; set; }
-        public bool autoBraking { get; set; } = true;
-        public bool autoRepath { get; set; } = true;
-        public bool autoTraverseOffMeshLink { get; set; } = true;
         public bool updatePosition { get; set; } = true;
         public bool updateRotation { get; set; } = true;
-        public bool updateUpAxis { get; set; } = true;
         public bool isStopped { get; set; }
-        public int agentTypeID { get; set; }
         public int areaMask { get; set; } = -1;
-        public int avoidancePriority { get; set; } = 50;
-        public ObstacleAvoidanceType obstacleAvoidanceType { get; set; } = ObstacleAvoidanceType.HighQualityObstacleAvoidance;
         public Vector3 velocity { get; set; }
-        public Vector3 desiredVelocity => m_HasPath && !isStopped ? (m_Destination - nextPosition).normalized * speed : Vector3.zero;
         public Vector3 nextPosition { get => transform != null ? transform.position : Vector3.zero; set { if (transform != null) transform.position = value; } }
         public bool isOnNavMesh => enabled && gameObject != null && gameObject.activeInHierarchy;
-        public bool isOnOffMeshLink => false;
-        public bool hasPath => m_HasPath;
-        public bool pathPending => false;
         public NavMeshPathStatus pathStatus => m_HasPath ? NavMeshPathStatus.PathComplete : NavMeshPathStatus.PathInvalid;
-        public float remainingDistance => m_HasPath ? Vector3.Distance(nextPosition, m_Destination) : 0f;
-        public Vector3 steeringTarget => m_Destination;
 
         public Vector3 destination
         {
@@ -71,19 +56,6 @@ namespace UnityEngine.AI
         {
             if (path == null || path.m_Corners.Length == 0) return false;
             return SetDestination(path.m_Corners[path.m_Corners.Length - 1]);
-        }
-
-        public bool CalculatePath(Vector3 targetPosition, NavMeshPath path)
-        {
-            path.m_Corners = new[] { nextPosition, targetPosition };
-            path.status = NavMeshPathStatus.PathComplete;
-            return true;
-        }
-
-        public void ResetPath()
-        {
-            m_HasPath = false;
-            velocity = Vector3.zero;
         }
 
         public bool Warp(Vector3 newPosition)

@@ -3,15 +3,6 @@ namespace UnityEngine.AI
 {
     public struct NavMeshBuildSettings
     {
-        public int agentTypeID { get; set; }
-        public float agentRadius { get; set; }
-        public float agentHeight { get; set; }
-        public float agentSlope { get; set; }
-        public float agentClimb { get; set; }
-        public float minRegionArea { get; set; }
-        public bool overrideVoxelSize { get; set; }
-        public float voxelSize { get; set; }
-        public bool overrideTileSize { get; set; }
         public int tileSize { get; set; }
     }
 }

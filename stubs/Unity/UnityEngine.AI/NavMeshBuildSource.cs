@@ -10,6 +10,5 @@ namespace UnityEngine.AI
         public int area { get; set; }
         public Object sourceObject { get; set; }
         public Component component { get; set; }
-        public bool generateLinks { get; set; }
     }
 }

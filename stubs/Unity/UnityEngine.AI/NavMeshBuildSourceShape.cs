@@ -6,8 +6,6 @@ namespace UnityEngine.AI
         Mesh = 0,
         Terrain = 1,
         Box = 2,
-        Sphere = 3,
-        Capsule = 4,
-        ModifierBox = 5
+        Sphere = 3
     }
 }

@@ -10,8 +10,6 @@ namespace UnityEngine.AI
         public NavMeshData(int agentTypeID)
         {
         }
-
-        public Bounds sourceBounds { get; internal set; }
         public Vector3 position { get; set; }
         public Quaternion rotation { get; set; } = Quaternion.identity;
     }

@@ -11,8 +11,6 @@ namespace UnityEngine.AI
         public float height { get; set; } = 1f;
         public bool carving { get; set; }
         public bool carveOnlyStationary { get; set; } = true;
-        public float carvingMoveThreshold { get; set; } = 0.1f;
-        public float carvingTimeToStationary { get; set; } = 0.5f;
         public Vector3 velocity { get; set; }
     }
 }

@@ -3,7 +3,6 @@ namespace UnityEngine.AI
 {
     public enum NavMeshObstacleShape
     {
-        Capsule = 0,
         Box = 1
     }
 }

@@ -4,6 +4,5 @@ namespace UnityEngine.AI
     public struct NavMeshQueryFilter
     {
         public int areaMask { get; set; }
-        public int agentTypeID { get; set; }
     }
 }

@@ -3,10 +3,6 @@ namespace UnityEngine.AI
 {
     public enum ObstacleAvoidanceType
     {
-        NoObstacleAvoidance = 0,
-        LowQualityObstacleAvoidance = 1,
-        MedQualityObstacleAvoidance = 2,
-        GoodQualityObstacleAvoidance = 3,
-        HighQualityObstacleAvoidance = 4
+        NoObstacleAvoidance = 0
     }
 }

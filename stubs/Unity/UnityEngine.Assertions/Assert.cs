@@ -64,14 +64,5 @@ namespace UnityEngine.Assertions
             if (expected is Object e && actual is Object a) return e == a;
             return EqualityComparer<T>.Default.Equals(expected, actual);
         }
-
-        public static void AreApproximatelyEqual(float expected, float actual) => AreApproximatelyEqual(expected, actual, 1E-05f, null);
-        public static void AreApproximatelyEqual(float expected, float actual, string message) => AreApproximatelyEqual(expected, actual, 1E-05f, message);
-        public static void AreApproximatelyEqual(float expected, float actual, float tolerance) => AreApproximatelyEqual(expected, actual, tolerance, null);
-
-        public static void AreApproximatelyEqual(float expected, float actual, float tolerance, string message)
-        {
-            if (Math.Abs(actual - expected) > tolerance) Fail("Values are not approximately equal.\nExpected: " + expected + " == " + actual, message);
-        }
     }
 }

@@ -11,9 +11,6 @@ namespace UnityEngine.Audio
         internal readonly List<AudioMixerGroup> m_Groups = new List<AudioMixerGroup>();
         internal readonly List<AudioMixerSnapshot> m_Snapshots = new List<AudioMixerSnapshot>();
 
-        public AudioMixerGroup outputAudioMixerGroup { get; set; }
-        public AudioMixerUpdateMode updateMode { get; set; }
-
         public bool SetFloat(string name, float value)
         {
             m_Values[name] = value;
@@ -22,16 +19,7 @@ namespace UnityEngine.Audio
 
         public bool GetFloat(string name, out float value) => m_Values.TryGetValue(name, out value);
 
-        public bool ClearFloat(string name) => m_Values.Remove(name);
-
         public AudioMixerSnapshot FindSnapshot(string name) => m_Snapshots.Find(s => s.name == name);
-
-        public AudioMixerGroup[] FindMatchingGroups(string subPath) => m_Groups.FindAll(g => g.name.Contains(subPath ?? string.Empty)).ToArray();
-
-        public void TransitionToSnapshots(AudioMixerSnapshot[] snapshots, float[] weights, float timeToReach)
-        {
-            if (snapshots.Length > 0) snapshots[0].TransitionTo(timeToReach);
-        }
 
         internal AudioMixerSnapshot CurrentSnapshot { get; set; }
     }

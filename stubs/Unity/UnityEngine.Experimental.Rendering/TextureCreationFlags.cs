@@ -7,7 +7,6 @@ namespace UnityEngine.Experimental.Rendering
     public enum TextureCreationFlags
     {
         None = 0,
-        MipChain = 1,
-        Crunch = 64
+        MipChain = 1
     }
 }

@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's UnityEngine.Profiling.Profiler, not the real one: only the members this project calls.
 using System;
 
-
 namespace UnityEngine.Profiling
 {
     /// <summary>Profiler sample markers; the stand-in keeps no profile, samples are only checked to pair up.</summary>
@@ -21,10 +20,5 @@ namespace UnityEngine.Profiling
             if (t_Depth == 0) UnityEngine.Debug.LogError("Non matching Profiler.EndSample (BeginSample and EndSample count must match)");
             else t_Depth--;
         }
-
-        public static long GetTotalAllocatedMemoryLong() => GC.GetTotalMemory(false);
-        public static long GetTotalReservedMemoryLong() => GC.GetGCMemoryInfo().HeapSizeBytes;
-        public static long GetMonoUsedSizeLong() => GC.GetTotalMemory(false);
-        public static long GetMonoHeapSizeLong() => GC.GetGCMemoryInfo().HeapSizeBytes;
     }
 }

@@ -10,25 +10,18 @@ namespace UnityEngine.Rendering
         private readonly List<Action> m_Commands = new List<Action>();
 
         public string name { get; set; }
-        public int sizeInBytes => m_Commands.Count * 16;
 
         public void Clear() => m_Commands.Clear();
 
         public void SetGlobalFloat(int nameID, float value) => m_Commands.Add(() => Shader.SetGlobalFloat(nameID, value));
         public void SetGlobalFloat(string name, float value) => m_Commands.Add(() => Shader.SetGlobalFloat(name, value));
-        public void SetGlobalInt(int nameID, int value) => m_Commands.Add(() => Shader.SetGlobalInt(nameID, value));
-        public void SetGlobalInt(string name, int value) => m_Commands.Add(() => Shader.SetGlobalInt(name, value));
         public void SetGlobalVector(int nameID, Vector4 value) => m_Commands.Add(() => Shader.SetGlobalVector(nameID, value));
         public void SetGlobalVector(string name, Vector4 value) => m_Commands.Add(() => Shader.SetGlobalVector(name, value));
         public void SetGlobalColor(int nameID, Color value) => m_Commands.Add(() => Shader.SetGlobalColor(nameID, value));
         public void SetGlobalColor(string name, Color value) => m_Commands.Add(() => Shader.SetGlobalColor(name, value));
         public void SetGlobalTexture(int nameID, Texture value) => m_Commands.Add(() => Shader.SetGlobalTexture(nameID, value));
         public void SetGlobalTexture(string name, Texture value) => m_Commands.Add(() => Shader.SetGlobalTexture(name, value));
-        public void SetGlobalMatrix(int nameID, Matrix4x4 value) => m_Commands.Add(() => Shader.SetGlobalMatrix(nameID, value));
         public void SetGlobalVectorArray(int nameID, Vector4[] values) => m_Commands.Add(() => Shader.SetGlobalVectorArray(nameID, values));
-        public void SetGlobalFloatArray(int nameID, float[] values) => m_Commands.Add(() => Shader.SetGlobalFloatArray(nameID, values));
-        public void EnableShaderKeyword(string keyword) => m_Commands.Add(() => Shader.EnableKeyword(keyword));
-        public void DisableShaderKeyword(string keyword) => m_Commands.Add(() => Shader.DisableKeyword(keyword));
 
         internal void Execute()
         {

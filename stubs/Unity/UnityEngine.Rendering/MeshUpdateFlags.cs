@@ -6,10 +6,6 @@ namespace UnityEngine.Rendering
     [Flags]
     public enum MeshUpdateFlags
     {
-        Default = 0,
-        DontValidateIndices = 1,
-        DontResetBoneBounds = 2,
-        DontNotifyMeshUsers = 4,
-        DontRecalculateBounds = 8
+        Default = 0
     }
 }

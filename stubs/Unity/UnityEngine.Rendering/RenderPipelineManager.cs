@@ -8,7 +8,5 @@ namespace UnityEngine.Rendering
     {
         public static event Action<ScriptableRenderContext, Camera> beginCameraRendering;
         public static event Action<ScriptableRenderContext, Camera> endCameraRendering;
-        public static event Action<ScriptableRenderContext, Camera[]> beginFrameRendering;
-        public static event Action<ScriptableRenderContext, Camera[]> endFrameRendering;
     }
 }

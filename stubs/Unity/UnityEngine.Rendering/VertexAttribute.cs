@@ -8,14 +8,6 @@ namespace UnityEngine.Rendering
         Tangent = 2,
         Color = 3,
         TexCoord0 = 4,
-        TexCoord1 = 5,
-        TexCoord2 = 6,
-        TexCoord3 = 7,
-        TexCoord4 = 8,
-        TexCoord5 = 9,
-        TexCoord6 = 10,
-        TexCoord7 = 11,
-        BlendWeight = 12,
-        BlendIndices = 13
+        BlendWeight = 12
     }
 }

@@ -4,10 +4,8 @@ namespace UnityEngine.Rendering
     /// <summary>A scene volume that applies a profile; held as values.</summary>
     public class Volume : MonoBehaviour
     {
-        public bool isGlobal = true;
         public float weight = 1f;
         public float priority;
-        public float blendDistance;
         public VolumeProfile sharedProfile;
 
         public VolumeProfile profileRef => m_InternalProfile ?? sharedProfile;
@@ -30,7 +28,5 @@ namespace UnityEngine.Rendering
             }
             set => m_InternalProfile = value;
         }
-
-        public bool HasInstantiatedProfile() => m_InternalProfile != null;
     }
 }

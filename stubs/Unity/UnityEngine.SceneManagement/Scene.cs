@@ -15,10 +15,8 @@ namespace UnityEngine.SceneManagement
         public int handle => m_Handle;
         public string name => SceneManager.NameOf(m_Handle);
         public string path => name;
-        public int buildIndex => SceneUtility.GetBuildIndexByScenePath(name);
         public bool isLoaded => SceneManager.IsLoaded(m_Handle);
         public bool IsValid() => m_Handle != 0;
-        public int rootCount => GetRootGameObjects().Length;
 
         public GameObject[] GetRootGameObjects()
         {

@@ -22,15 +22,6 @@ namespace UnityEngine.SceneManagement
 
         public static Scene GetActiveScene() => new Scene(s_Active);
 
-        public static bool SetActiveScene(Scene scene)
-        {
-            if (!s_Loaded.ContainsKey(scene.m_Handle)) return false;
-            Scene previous = GetActiveScene();
-            s_Active = scene.m_Handle;
-            activeSceneChanged?.Invoke(previous, scene);
-            return true;
-        }
-
         public static Scene GetSceneAt(int index)
         {
             int i = 0;

@@ -3,7 +3,5 @@ namespace UnityEngine.SceneManagement
 {
     public static class SceneUtility
     {
-        /// <summary>The scene's index in the build's list; the player stand-in is built with no scene files, so -1.</summary>
-        public static int GetBuildIndexByScenePath(string scenePath) => -1;
     }
 }

@@ -4,7 +4,6 @@ namespace UnityEngine.Video
     /// <summary>A video's length and size; holds no frames.</summary>
     public sealed class VideoClip : Object
     {
-        public string originalPath { get; set; } = string.Empty;
         public ulong frameCount { get; set; }
         public double frameRate { get; set; } = 30.0;
         public double length => frameRate > 0.0 ? frameCount / frameRate : 0.0;

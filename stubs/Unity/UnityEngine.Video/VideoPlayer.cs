@@ -22,24 +22,12 @@ namespace UnityEngine.Video
         public event EventHandler started;
         public event EventHandler loopPointReached;
         public event ErrorEventHandler errorReceived;
-        public event FrameReadyEventHandler frameReady;
-        public event TimeEventHandler clockResyncOccurred;
-        public event EventHandler seekCompleted;
-        public event EventHandler frameDropped;
 
         public VideoSource source { get; set; }
         public VideoClip clip { get; set; }
         public string url { get; set; }
-        public VideoRenderMode renderMode { get; set; }
         public RenderTexture targetTexture { get; set; }
-        public Camera targetCamera { get; set; }
-        public float targetCameraAlpha { get; set; } = 1f;
-        public VideoAudioOutputMode audioOutputMode { get; set; }
-        public bool playOnAwake { get; set; } = true;
-        public bool waitForFirstFrame { get; set; } = true;
         public bool isLooping { get; set; }
-        public bool skipOnDrop { get; set; } = true;
-        public bool sendFrameReadyEvents { get; set; }
         public float playbackSpeed { get; set; } = 1f;
         public bool isPrepared { get; private set; }
         public bool isPlaying => m_Playing && !m_Paused;
@@ -48,25 +36,8 @@ namespace UnityEngine.Video
         public double length => clip != null ? clip.length : 0.0;
         public ulong frameCount => clip != null ? clip.frameCount : 0;
         public float frameRate => clip != null ? (float)clip.frameRate : 0f;
-        public long frame { get => (long)(m_Time * frameRate); set => m_Time = frameRate > 0f ? value / frameRate : 0.0; }
         public double time { get => m_Time; set => m_Time = value; }
         public ushort audioTrackCount => clip != null ? clip.audioTrackCount : (ushort)0;
-
-        public void SetTargetAudioSource(ushort trackIndex, AudioSource source)
-        {
-        }
-
-        public void SetDirectAudioVolume(ushort trackIndex, float volume)
-        {
-        }
-
-        public void SetDirectAudioMute(ushort trackIndex, bool mute)
-        {
-        }
-
-        public void EnableAudioTrack(ushort trackIndex, bool enabled)
-        {
-        }
 
         public void Prepare()
         {
@@ -99,8 +70,6 @@ namespace UnityEngine.Video
             m_Time = 0.0;
             isPrepared = false;
         }
-
-        public void StepForward() => frame += 1;
 
         private void Update()
         {

@@ -23,11 +23,7 @@ namespace UnityEngine
                 if (value != null && GetState(value.name) == null) AddClip(value, value.name);
             }
         }
-
-        public bool playAutomatically { get; set; } = true;
         public WrapMode wrapMode { get; set; }
-        public bool animatePhysics { get; set; }
-        public AnimationCullingType cullingType { get; set; }
         public Bounds localBounds { get; set; }
 
         public bool isPlaying => m_States.Exists(s => s.enabled);
@@ -35,10 +31,6 @@ namespace UnityEngine
         public AnimationState this[string name] => GetState(name);
 
         private AnimationState GetState(string name) => m_States.Find(s => s.name == name);
-
-        public int GetClipCount() => m_States.Count;
-
-        public AnimationClip GetClip(string name) => GetState(name)?.clip;
 
         public void AddClip(AnimationClip clip, string newName)
         {
@@ -74,10 +66,6 @@ namespace UnityEngine
             return true;
         }
 
-        public void CrossFade(string animation) => Play(animation);
-        public void CrossFade(string animation, float fadeLength) => Play(animation);
-        public void CrossFade(string animation, float fadeLength, PlayMode mode) => Play(animation, mode);
-
         public bool IsPlaying(string name)
         {
             AnimationState state = GetState(name);
@@ -99,22 +87,6 @@ namespace UnityEngine
             if (state == null) return;
             state.enabled = false;
             state.time = 0f;
-        }
-
-        public void Rewind()
-        {
-            foreach (AnimationState state in m_States) state.time = 0f;
-        }
-
-        public void Rewind(string name)
-        {
-            AnimationState state = GetState(name);
-            if (state != null) state.time = 0f;
-        }
-
-        /// <summary>Moves the playing clips on; one that does not loop stops at its end.</summary>
-        public void Sample()
-        {
         }
 
         private void Update()

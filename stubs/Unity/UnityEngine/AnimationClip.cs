@@ -12,9 +12,6 @@ namespace UnityEngine
         public float length { get; set; }
         public float frameRate { get; set; } = 60f;
         public WrapMode wrapMode { get; set; }
-        public bool legacy { get; set; }
-        public bool empty => length <= 0f;
-        public bool humanMotion => false;
         public Bounds localBounds { get; set; }
 
         public AnimationEvent[] events
@@ -28,21 +25,7 @@ namespace UnityEngine
             }
         }
 
-        public void AddEvent(AnimationEvent evt)
-        {
-            m_Events.Add(evt);
-            m_Events.Sort((a, b) => a.time.CompareTo(b.time));
-        }
-
         public void SampleAnimation(GameObject go, float time)
-        {
-        }
-
-        public void SetCurve(string relativePath, Type type, string propertyName, AnimationCurve curve)
-        {
-        }
-
-        public void ClearCurves()
         {
         }
     }

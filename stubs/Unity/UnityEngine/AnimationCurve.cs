@@ -37,27 +37,6 @@ namespace UnityEngine
 
         public Keyframe this[int index] => m_Keys[index];
 
-        public int AddKey(float time, float value) => AddKey(new Keyframe(time, value));
-
-        public int AddKey(Keyframe key)
-        {
-            int index = m_Keys.FindIndex(k => k.time >= key.time);
-            if (index >= 0 && m_Keys[index].time == key.time) return -1;
-            if (index < 0) index = m_Keys.Count;
-            m_Keys.Insert(index, key);
-            return index;
-        }
-
-        public int MoveKey(int index, Keyframe key)
-        {
-            m_Keys.RemoveAt(index);
-            return AddKey(key);
-        }
-
-        public void RemoveKey(int index) => m_Keys.RemoveAt(index);
-
-        public void ClearKeys() => m_Keys.Clear();
-
         public float Evaluate(float time)
         {
             if (m_Keys.Count == 0) return 0f;

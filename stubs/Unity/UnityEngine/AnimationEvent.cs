@@ -10,10 +10,6 @@ namespace UnityEngine
         public float floatParameter { get; set; }
         public int intParameter { get; set; }
         public Object objectReferenceParameter { get; set; }
-        public SendMessageOptions messageOptions { get; set; }
         public AnimationState animationState { get; internal set; }
-        public AnimatorStateInfo animatorStateInfo { get; internal set; }
-        public bool isFiredByLegacy => animationState != null;
-        public bool isFiredByAnimator => animationState == null;
     }
 }

@@ -30,8 +30,6 @@ namespace UnityEngine
             }
         }
 
-        public int overridesCount => m_Clips.Length;
-
         public AnimationClip this[string name]
         {
             get
@@ -60,17 +58,6 @@ namespace UnityEngine
                 if (value == null) m_Overrides.Remove(clip);
                 else m_Overrides[clip] = value;
             }
-        }
-
-        public void GetOverrides(List<KeyValuePair<AnimationClip, AnimationClip>> overrides)
-        {
-            overrides.Clear();
-            foreach (AnimationClip clip in m_Clips) overrides.Add(new KeyValuePair<AnimationClip, AnimationClip>(clip, this[clip]));
-        }
-
-        public void ApplyOverrides(IList<KeyValuePair<AnimationClip, AnimationClip>> overrides)
-        {
-            foreach (KeyValuePair<AnimationClip, AnimationClip> pair in overrides) this[pair.Key] = pair.Value;
         }
     }
 }

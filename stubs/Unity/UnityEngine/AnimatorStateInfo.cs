@@ -9,15 +9,11 @@ namespace UnityEngine
         internal float m_NormalizedTime;
         internal float m_Length;
         internal float m_Speed;
-
-        public int fullPathHash => m_FullPath;
         public int shortNameHash => m_ShortName;
         public int nameHash => m_FullPath;
         public float normalizedTime => m_NormalizedTime;
         public float length => m_Length;
         public float speed => m_Speed;
-        public float speedMultiplier => 1f;
-        public int tagHash => 0;
         public bool loop => false;
 
         public bool IsName(string name)
@@ -25,7 +21,5 @@ namespace UnityEngine
             int hash = Animator.StringToHash(name);
             return hash == m_FullPath || hash == m_ShortName;
         }
-
-        public bool IsTag(string tag) => false;
     }
 }

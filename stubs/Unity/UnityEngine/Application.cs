@@ -15,13 +15,10 @@ namespace UnityEngine
         public static bool isEditor => false;
         public static bool isBatchMode => Array.IndexOf(Environment.GetCommandLineArgs(), "-batchmode") >= 0;
         public static bool isFocused => true;
-        public static bool isMobilePlatform => false;
         public static int targetFrameRate { get; set; } = -1;
-        public static bool runInBackground { get; set; }
         public static string productName => "Security";
         public static string companyName => "Security";
         public static string version => typeof(Application).Assembly.GetName().Version?.ToString() ?? "0.0.0";
-        public static string unityVersion => "2021.3";
         public static SystemLanguage systemLanguage => SystemLanguage.English;
 
         public static RuntimePlatform platform =>
@@ -55,14 +52,9 @@ namespace UnityEngine
             }
         }
 
-        public static string dataPath => AppContext.BaseDirectory;
-        public static string streamingAssetsPath => Path.Combine(AppContext.BaseDirectory, "StreamingAssets");
-
         public static event Action quitting;
 
         public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) => s_StackTraceTypes[logType] = stackTraceType;
-
-        public static StackTraceLogType GetStackTraceLogType(LogType logType) => s_StackTraceTypes.TryGetValue(logType, out StackTraceLogType t) ? t : StackTraceLogType.None;
 
         /// <summary>Ends the player: OnApplicationQuit on the behaviours, the quitting event, then the process.</summary>
         public static void Quit() => Quit(0);

@@ -13,8 +13,6 @@ namespace UnityEngine
 
         public float progress => _isDone ? 1f : 0f;
 
-        public int priority { get; set; }
-
         public bool allowSceneActivation { get; set; } = true;
 
         /// <summary>Called once the operation finishes; at once when it has finished already.</summary>

@@ -8,24 +8,10 @@ namespace UnityEngine
         public int samples { get; private set; }
         public int channels { get; private set; } = 2;
         public int frequency { get; private set; } = 44100;
-        public bool loadInBackground => false;
-        public AudioDataLoadState loadState { get; private set; } = AudioDataLoadState.Loaded;
 
         public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
         {
             return new AudioClip { name = name, samples = lengthSamples, channels = channels, frequency = frequency };
-        }
-
-        public bool LoadAudioData()
-        {
-            loadState = AudioDataLoadState.Loaded;
-            return true;
-        }
-
-        public bool UnloadAudioData()
-        {
-            loadState = AudioDataLoadState.Unloaded;
-            return true;
         }
     }
 }

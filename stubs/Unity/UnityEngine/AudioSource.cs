@@ -16,22 +16,11 @@ namespace UnityEngine
         private float m_PausedAt;
 
         public AudioClip clip { get; set; }
-        public AudioMixerGroup outputAudioMixerGroup { get; set; }
         public float volume { get; set; } = 1f;
         public float pitch { get; set; } = 1f;
         public bool loop { get; set; }
-        public bool mute { get; set; }
-        public bool playOnAwake { get; set; } = true;
-        public bool bypassEffects { get; set; }
-        public bool ignoreListenerPause { get; set; }
-        public float spatialBlend { get; set; }
-        public float panStereo { get; set; }
-        public float dopplerLevel { get; set; } = 1f;
-        public float spread { get; set; }
         public int priority { get; set; } = 128;
-        public float minDistance { get; set; } = 1f;
         public float maxDistance { get; set; } = 500f;
-        public AudioRolloffMode rolloffMode { get; set; }
 
         private float Elapsed => (m_Paused ? m_PausedAt : Time.time) - m_StartTime - m_Delay;
 
@@ -71,8 +60,6 @@ namespace UnityEngine
             m_Paused = false;
         }
 
-        public void PlayScheduled(double time) => PlayDelayed((float)Math.Max(0.0, time - Time.timeAsDouble));
-
         public void PlayOneShot(AudioClip clip)
         {
         }
@@ -99,10 +86,6 @@ namespace UnityEngine
             if (!m_Paused) return;
             m_StartTime += Time.time - m_PausedAt;
             m_Paused = false;
-        }
-
-        public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
-        {
         }
     }
 }

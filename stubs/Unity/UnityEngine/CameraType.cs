@@ -8,7 +8,6 @@ namespace UnityEngine
     {
         Game = 1,
         SceneView = 2,
-        Preview = 4,
         VR = 8,
         Reflection = 16
     }

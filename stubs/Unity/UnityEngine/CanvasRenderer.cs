@@ -11,24 +11,17 @@ namespace UnityEngine
         private float m_Alpha = 1f;
         private readonly List<Material> m_Materials = new List<Material>();
         private Texture m_Texture;
-
-        public bool cull { get; set; }
         public int materialCount { get => m_Materials.Count; set { while (m_Materials.Count < value) m_Materials.Add(null); while (m_Materials.Count > value) m_Materials.RemoveAt(m_Materials.Count - 1); } }
-        public bool hasMoved => false;
-        public int absoluteDepth => 0;
         public Mesh mesh { get; private set; }
 
         public void SetColor(Color color) => m_Color = color;
         public Color GetColor() => m_Color;
         public void SetAlpha(float alpha) => m_Alpha = alpha;
-        public float GetAlpha() => m_Alpha;
-        public float GetInheritedAlpha() => m_Alpha;
         public void SetMaterial(Material material, int index) { materialCount = Math.Max(materialCount, index + 1); m_Materials[index] = material; }
         public void SetMaterial(Material material, Texture texture) { SetMaterial(material, 0); m_Texture = texture; }
         public Material GetMaterial() => GetMaterial(0);
         public Material GetMaterial(int index) => index < m_Materials.Count ? m_Materials[index] : null;
         public void SetTexture(Texture texture) => m_Texture = texture;
-        public void SetMesh(Mesh mesh) => this.mesh = mesh;
         public void Clear()
         {
             mesh = null;

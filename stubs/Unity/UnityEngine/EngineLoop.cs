@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine.EngineLoop, not the real one: only the members this project calls.
+// Stand-in for the Unity engine's player loop (not a Unity type: the one call a host program makes each frame), not the real one: only the members this project calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,7 +8,8 @@ namespace UnityEngine
 {
     /// <summary>
     /// The one entry point a host program calls to run the engine's frame: Tick advances Time and runs
-    /// Start, FixedUpdate, Update, due Invokes, coroutines and LateUpdate on the active behaviours.
+    /// Start, FixedUpdate, Update, due Invokes, coroutines and LateUpdate on the active behaviours (the
+    /// engine's own, such as Animation, get their Update too).
     /// </summary>
     public static class EngineLoop
     {
@@ -23,18 +24,18 @@ namespace UnityEngine
         private static readonly List<Coroutine> s_Coroutines = new List<Coroutine>();
         private static readonly List<Invocation> s_Invocations = new List<Invocation>();
         private static readonly List<KeyValuePair<Object, float>> s_PendingDestroys = new List<KeyValuePair<Object, float>>();
-        private static readonly Dictionary<(Type, string), MethodInfo> s_Methods = new Dictionary<(Type, string), MethodInfo>();
+        private static readonly Dictionary<(Type, string, bool), MethodInfo> s_Methods = new Dictionary<(Type, string, bool), MethodInfo>();
 
         /// <summary>Runs one frame of deltaTime seconds.</summary>
         public static void Tick(float deltaTime)
         {
             Time.Advance(deltaTime);
-            List<MonoBehaviour> behaviours = LiveBehaviours();
-            foreach (MonoBehaviour behaviour in behaviours)
+            List<Behaviour> behaviours = LiveBehaviours();
+            foreach (Behaviour b in behaviours)
             {
-                if (behaviour.m_Started || !behaviour.isActiveAndEnabled) continue;
+                if (!(b is MonoBehaviour behaviour) || behaviour.m_Started || !behaviour.isActiveAndEnabled) continue;
                 behaviour.m_Started = true;
-                SendMessageTo(behaviour, "Start", null, out object result);
+                SendMessageTo(behaviour, "Start", out object result);
                 if (result is IEnumerator routine) behaviour.StartCoroutine(routine);
             }
             Time.inFixedTimeStep = true;
@@ -47,24 +48,25 @@ namespace UnityEngine
             RunPendingDestroys();
         }
 
-        private static List<MonoBehaviour> LiveBehaviours()
+        private static List<Behaviour> LiveBehaviours()
         {
-            List<MonoBehaviour> result = new List<MonoBehaviour>();
+            List<Behaviour> result = new List<Behaviour>();
             lock (Object.s_Live)
             {
                 foreach (Object o in Object.s_Live)
                 {
-                    if (o is MonoBehaviour behaviour && behaviour.m_GameObject != null) result.Add(behaviour);
+                    if (o is Behaviour behaviour && behaviour.m_GameObject != null) result.Add(behaviour);
                 }
             }
             return result;
         }
 
-        private static void CallOnActive(List<MonoBehaviour> behaviours, string method)
+        private static void CallOnActive(List<Behaviour> behaviours, string method)
         {
-            foreach (MonoBehaviour behaviour in behaviours)
+            foreach (Behaviour behaviour in behaviours)
             {
-                if (behaviour.m_Started && behaviour.isActiveAndEnabled) SendMessageTo(behaviour, method);
+                bool started = !(behaviour is MonoBehaviour script) || script.m_Started;
+                if (started && behaviour.isActiveAndEnabled) SendMessageTo(behaviour, method);
             }
         }
 
@@ -111,11 +113,6 @@ namespace UnityEngine
             s_Invocations.RemoveAll(i => ReferenceEquals(i.Target, target) && (method == null || i.Method == method));
         }
 
-        internal static bool IsInvoking(MonoBehaviour target, string method)
-        {
-            return s_Invocations.Exists(i => ReferenceEquals(i.Target, target) && (method == null || i.Method == method));
-        }
-
         private static void RunInvocations()
         {
             foreach (Invocation invocation in s_Invocations.ToArray())
@@ -147,19 +144,26 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Calls every live behaviour's method of that name (OnApplicationQuit and the like).</summary>
+        /// <summary>Calls every live script's method of that name (OnApplicationQuit and the like).</summary>
         internal static void Broadcast(string method)
         {
-            foreach (MonoBehaviour behaviour in LiveBehaviours()) SendMessageTo(behaviour, method);
+            foreach (Behaviour behaviour in LiveBehaviours())
+            {
+                if (behaviour is MonoBehaviour) SendMessageTo(behaviour, method);
+            }
         }
 
-        internal static bool SendMessageTo(object target, string method) => SendMessageTo(target, method, null, out _);
+        /// <summary>Calls the engine message of that name (Awake, Update...): an instance method with no parameter.</summary>
+        internal static bool SendMessageTo(object target, string method) => Call(target, FindMethod(target.GetType(), method, false), null, out _);
 
-        /// <summary>Calls the instance method of that name (public or private, declared on the type or a base) with no argument or the one given.</summary>
-        internal static bool SendMessageTo(object target, string method, object argument, out object result)
+        internal static bool SendMessageTo(object target, string method, out object result) => Call(target, FindMethod(target.GetType(), method, false), null, out result);
+
+        /// <summary>As SendMessage: the method of that name taking the one argument, else the one taking none.</summary>
+        internal static bool SendMessageTo(object target, string method, object argument, out object result) => Call(target, FindMethod(target.GetType(), method, true), argument, out result);
+
+        private static bool Call(object target, MethodInfo info, object argument, out object result)
         {
             result = null;
-            MethodInfo info = FindMethod(target.GetType(), method);
             if (info == null) return false;
             object[] args = info.GetParameters().Length == 0 ? null : new[] { argument };
             try
@@ -173,20 +177,24 @@ namespace UnityEngine
             return true;
         }
 
-        private static MethodInfo FindMethod(Type type, string name)
+        /// <summary>The instance method of that name, public or private, declared on the type or a base.</summary>
+        private static MethodInfo FindMethod(Type type, string name, bool withArgument)
         {
             lock (s_Methods)
             {
-                if (s_Methods.TryGetValue((type, name), out MethodInfo cached)) return cached;
+                if (s_Methods.TryGetValue((type, name, withArgument), out MethodInfo cached)) return cached;
                 MethodInfo found = null;
                 for (Type t = type; t != null && found == null; t = t.BaseType)
                 {
                     foreach (MethodInfo m in t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (m.Name == name && m.GetParameters().Length <= 1 && !m.IsGenericMethodDefinition) { found = m; break; }
+                        if (m.Name != name || m.IsGenericMethodDefinition) continue;
+                        int count = m.GetParameters().Length;
+                        if (count == 0 && found == null) found = m;
+                        else if (count == 1 && withArgument) found = m;
                     }
                 }
-                s_Methods[(type, name)] = found;
+                s_Methods[(type, name, withArgument)] = found;
                 return found;
             }
         }

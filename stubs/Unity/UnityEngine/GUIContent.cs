@@ -6,8 +6,6 @@ namespace UnityEngine
     [Serializable]
     public class GUIContent
     {
-        public static GUIContent none => new GUIContent(string.Empty);
-
         public GUIContent()
         {
         }

@@ -50,7 +50,7 @@ namespace UnityEngine
 
         internal void SetActiveSilently(bool value) => m_ActiveSelf = value;
 
-    internal void AttachComponent(Component component)
+        internal void AttachComponent(Component component)
         {
             component.m_GameObject = this;
             m_Components.Add(component);
@@ -263,19 +263,6 @@ namespace UnityEngine
             return null;
         }
 
-        public T[] GetComponentsInParent<T>() => GetComponentsInParent<T>(false);
-
-        public T[] GetComponentsInParent<T>(bool includeInactive)
-        {
-            List<T> result = new List<T>();
-            for (Transform t = m_Transform; t != null; t = t.m_Parent)
-            {
-                if (!includeInactive && !t.gameObject.activeInHierarchy) continue;
-                result.AddRange(t.gameObject.GetComponents<T>());
-            }
-            return result.ToArray();
-        }
-
         public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
         public void SendMessage(string methodName, object value) => SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
         public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
@@ -349,27 +336,6 @@ namespace UnityEngine
                 if (found != null && found.gameObject.activeInHierarchy) return found.gameObject;
             }
             return null;
-        }
-
-        public static GameObject FindWithTag(string tag) => FindGameObjectWithTag(tag);
-
-        public static GameObject FindGameObjectWithTag(string tag)
-        {
-            foreach (GameObject go in LiveGameObjects())
-            {
-                if (go.activeInHierarchy && go.tag == tag) return go;
-            }
-            return null;
-        }
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-        {
-            List<GameObject> result = new List<GameObject>();
-            foreach (GameObject go in LiveGameObjects())
-            {
-                if (go.activeInHierarchy && go.tag == tag) result.Add(go);
-            }
-            return result.ToArray();
         }
     }
 }

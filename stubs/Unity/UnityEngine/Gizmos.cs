@@ -11,27 +11,11 @@ namespace UnityEngine
         {
         }
 
-        public static void DrawRay(Vector3 from, Vector3 direction)
-        {
-        }
-
         public static void DrawCube(Vector3 center, Vector3 size)
         {
         }
 
-        public static void DrawWireCube(Vector3 center, Vector3 size)
-        {
-        }
-
-        public static void DrawSphere(Vector3 center, float radius)
-        {
-        }
-
         public static void DrawWireSphere(Vector3 center, float radius)
-        {
-        }
-
-        public static void DrawMesh(Mesh mesh, Vector3 position, Quaternion rotation, Vector3 scale)
         {
         }
     }

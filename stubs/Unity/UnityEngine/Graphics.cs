@@ -20,20 +20,20 @@ namespace UnityEngine
         public static void CopyTexture(Texture src, int srcElement, Texture dst, int dstElement) => CopyTexture(src, srcElement, 0, dst, dstElement, 0);
 
         public static void CopyTexture(Texture src, int srcElement, int srcMip, int srcX, int srcY, int srcWidth, int srcHeight, Texture dst, int dstElement, int dstMip, int dstX, int dstY)
-    {
-        if (!(src is Texture2D s)) return;
-        for (int y = 0; y < srcHeight; y++)
         {
-            for (int x = 0; x < srcWidth; x++)
+            if (!(src is Texture2D s)) return;
+            for (int y = 0; y < srcHeight; y++)
             {
-                Color c = s.GetPixel(srcX + x, srcY + y);
-                if (dst is Texture2D d) d.SetPixel(dstX + x, dstY + y, c);
-                else if (dst is Texture2DArray array) array.SetPixel(dstX + x, dstY + y, c, dstElement);
+                for (int x = 0; x < srcWidth; x++)
+                {
+                    Color c = s.GetPixel(srcX + x, srcY + y);
+                    if (dst is Texture2D d) d.SetPixel(dstX + x, dstY + y, c);
+                    else if (dst is Texture2DArray array) array.SetPixel(dstX + x, dstY + y, c, dstElement);
+                }
             }
         }
-    }
 
-    public static bool ConvertTexture(Texture src, Texture dst)
+        public static bool ConvertTexture(Texture src, Texture dst)
         {
             CopyTexture(src, dst);
             return true;
@@ -43,20 +43,6 @@ namespace UnityEngine
         {
             CopyTexture(src, srcElement, dst, dstElement);
             return true;
-        }
-
-        public static void ExecuteCommandBuffer(UnityEngine.Rendering.CommandBuffer buffer) => buffer.Execute();
-
-    public static void Blit(Texture source, RenderTexture dest)
-        {
-        }
-
-        public static void Blit(Texture source, RenderTexture dest, Material mat)
-        {
-        }
-
-        public static void DrawMesh(Mesh mesh, Matrix4x4 matrix, Material material, int layer)
-        {
         }
 
         public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices)
@@ -72,18 +58,18 @@ namespace UnityEngine
         }
 
         public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices, int count, MaterialPropertyBlock properties, UnityEngine.Rendering.ShadowCastingMode castShadows)
-    {
-    }
+        {
+        }
 
-    public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices, int count, MaterialPropertyBlock properties, UnityEngine.Rendering.ShadowCastingMode castShadows, bool receiveShadows)
-    {
-    }
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices, int count, MaterialPropertyBlock properties, UnityEngine.Rendering.ShadowCastingMode castShadows, bool receiveShadows)
+        {
+        }
 
-    public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices, int count, MaterialPropertyBlock properties, UnityEngine.Rendering.ShadowCastingMode castShadows, bool receiveShadows, int layer)
-    {
-    }
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, Matrix4x4[] matrices, int count, MaterialPropertyBlock properties, UnityEngine.Rendering.ShadowCastingMode castShadows, bool receiveShadows, int layer)
+        {
+        }
 
-    public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, System.Collections.Generic.List<Matrix4x4> matrices)
+        public static void DrawMeshInstanced(Mesh mesh, int submeshIndex, Material material, System.Collections.Generic.List<Matrix4x4> matrices)
         {
         }
 

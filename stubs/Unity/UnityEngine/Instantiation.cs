@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine's UnityEngine.Instantiation, not the real one: only the members this project calls.
+// Stand-in for the Unity engine's copying in Object.Instantiate (an internal helper), not the real one: only the members this project calls.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -8,8 +8,8 @@ using System.Runtime.CompilerServices;
 namespace UnityEngine
 {
     /// <summary>
-    /// Object.Instantiate's copy: a GameObject with its components and children (each field copied, references
-    /// into the copied hierarchy pointed at the copies), or a copy of any other object's fields.
+    /// Object.Instantiate's copy: a GameObject with its components and children (their serialised fields copied,
+    /// references into the copied hierarchy pointed at the copies), or a copy of any other object's fields.
     /// </summary>
     internal static class Instantiation
     {
@@ -20,7 +20,7 @@ namespace UnityEngine
             if (sourceObject == null)
             {
                 Object copy = (Object)Activator.CreateInstance(original.GetType(), true);
-                CopyFields(original, copy, new Dictionary<object, object>());
+                CopyFields(original, copy, new Dictionary<object, object>(ReferenceEqualityComparer.Instance));
                 copy.name = original.name + "(Clone)";
                 if (copy is ScriptableObject)
                 {
@@ -102,14 +102,29 @@ namespace UnityEngine
 
         private static readonly HashSet<string> s_EngineFields = new HashSet<string> { "m_GameObject", "m_Awoken", "m_Destroyed", "m_Started", "m_OnEnableCalled", "m_Parent", "m_Children", "m_InstanceID" };
 
+        /// <summary>
+        /// Copies the fields the engine serialises: of the project's types the public and [SerializeField] or
+        /// [SerializeReference] ones (others keep what the constructor set); of the engine's own types all but
+        /// its bookkeeping and caches.
+        /// </summary>
         internal static void CopyFields(object source, object target, Dictionary<object, object> map)
         {
             for (Type type = source.GetType(); type != null && type != typeof(object); type = type.BaseType)
             {
+                bool engineType = type.Assembly == typeof(Object).Assembly;
                 foreach (FieldInfo field in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                 {
-                    if (field.IsInitOnly && type.Assembly == typeof(Object).Assembly) continue;
-                    if (s_EngineFields.Contains(field.Name) && type.Assembly == typeof(Object).Assembly) continue;
+                    if (field.IsInitOnly || field.IsDefined(typeof(NonSerializedAttribute), false)) continue;
+                    if (engineType)
+                    {
+                        if (s_EngineFields.Contains(field.Name)) continue;
+                        Type fieldType = field.FieldType;
+                        if (fieldType.IsGenericType && fieldType.GetGenericTypeDefinition() != typeof(List<>)) continue;
+                    }
+                    else if (!field.IsPublic && !field.IsDefined(typeof(SerializeField), false) && !field.IsDefined(typeof(SerializeReference), false))
+                    {
+                        continue;
+                    }
                     field.SetValue(target, CopyValue(field.GetValue(source), map));
                 }
             }
@@ -131,6 +146,15 @@ namespace UnityEngine
                 IList list = (IList)Activator.CreateInstance(type);
                 foreach (object item in (IList)value) list.Add(CopyValue(item, map));
                 return list;
+            }
+            if (type.IsClass && !(value is Object) && !(value is string) && !(value is Delegate) && type.IsDefined(typeof(SerializableAttribute), false))
+            {
+                object copy = type.GetConstructor(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null) != null
+                    ? Activator.CreateInstance(type, true)
+                    : RuntimeHelpers.GetUninitializedObject(type);
+                map[value] = copy;
+                CopyFields(value, copy, map);
+                return copy;
             }
             return value;
         }

@@ -7,8 +7,8 @@ namespace UnityEngine
     /// <summary>Reads and writes JSON of an object's public fields.</summary>
     public static class JsonUtility
     {
-        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions { IncludeFields = true };
-        private static readonly JsonSerializerOptions s_Pretty = new JsonSerializerOptions { IncludeFields = true, WriteIndented = true };
+        private static readonly JsonSerializerOptions s_Options = new JsonSerializerOptions { IncludeFields = true, IgnoreReadOnlyProperties = true };
+        private static readonly JsonSerializerOptions s_Pretty = new JsonSerializerOptions { IncludeFields = true, IgnoreReadOnlyProperties = true, WriteIndented = true };
 
         public static string ToJson(object obj) => ToJson(obj, false);
 
@@ -17,15 +17,5 @@ namespace UnityEngine
         public static T FromJson<T>(string json) => string.IsNullOrEmpty(json) ? default : JsonSerializer.Deserialize<T>(json, s_Options);
 
         public static object FromJson(string json, Type type) => string.IsNullOrEmpty(json) ? null : JsonSerializer.Deserialize(json, type, s_Options);
-
-        public static void FromJsonOverwrite(string json, object objectToOverwrite)
-        {
-            object read = FromJson(json, objectToOverwrite.GetType());
-            if (read == null) return;
-            foreach (System.Reflection.FieldInfo field in objectToOverwrite.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public))
-            {
-                field.SetValue(objectToOverwrite, field.GetValue(read));
-            }
-        }
     }
 }

@@ -10,16 +10,8 @@ namespace UnityEngine
         public float range { get; set; } = 10f;
         public float spotAngle { get; set; } = 30f;
         public float innerSpotAngle { get; set; } = 21.8f;
-        public LightShadows shadows { get; set; }
         public float shadowStrength { get; set; } = 1f;
-        public float shadowBias { get; set; } = 0.05f;
-        public float shadowNormalBias { get; set; } = 0.4f;
         public int cullingMask { get; set; } = -1;
-        public float bounceIntensity { get; set; } = 1f;
-        public float colorTemperature { get; set; } = 6570f;
-        public bool useColorTemperature { get; set; }
-        public int renderingLayerMask { get; set; } = 1;
-        public Texture cookie { get; set; }
-    public LightmapBakeType lightmapBakeType { get; set; } = LightmapBakeType.Realtime;
+        public LightmapBakeType lightmapBakeType { get; set; } = LightmapBakeType.Realtime;
     }
 }

@@ -6,8 +6,6 @@ namespace UnityEngine
         Spot = 0,
         Directional = 1,
         Point = 2,
-        Area = 3,
-        Rectangle = 3,
-        Disc = 4
+        Area = 3
     }
 }

@@ -6,8 +6,6 @@ namespace UnityEngine
     [Flags]
     public enum LightmapBakeType
     {
-        Realtime = 4,
-        Baked = 2,
-        Mixed = 1
+        Realtime = 4
     }
 }

@@ -32,9 +32,6 @@ namespace UnityEngine
         public int renderQueue { get => m_RenderQueue >= 0 ? m_RenderQueue : (shader != null ? shader.renderQueue : 2000); set => m_RenderQueue = value; }
         public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
         public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
-        public Vector2 mainTextureOffset { get => GetTextureOffset("_MainTex"); set => SetTextureOffset("_MainTex", value); }
-        public Vector2 mainTextureScale { get => GetTextureScale("_MainTex"); set => SetTextureScale("_MainTex", value); }
-        public int passCount => 1;
 
         public string[] shaderKeywords
         {
@@ -48,22 +45,19 @@ namespace UnityEngine
 
         public MaterialGlobalIlluminationFlags globalIlluminationFlags { get; set; } = MaterialGlobalIlluminationFlags.EmissiveIsBlack;
 
-    public void SetKeyword(in UnityEngine.Rendering.LocalKeyword keyword, bool value)
-    {
-        if (value) m_Keywords.Add(keyword.name);
-        else m_Keywords.Remove(keyword.name);
-    }
+        public void SetKeyword(in UnityEngine.Rendering.LocalKeyword keyword, bool value)
+        {
+            if (value) m_Keywords.Add(keyword.name);
+            else m_Keywords.Remove(keyword.name);
+        }
 
-    public bool IsKeywordEnabled(in UnityEngine.Rendering.LocalKeyword keyword) => m_Keywords.Contains(keyword.name);
-
-    public void EnableKeyword(string keyword) => m_Keywords.Add(keyword);
+        public void EnableKeyword(string keyword) => m_Keywords.Add(keyword);
         public void DisableKeyword(string keyword) => m_Keywords.Remove(keyword);
-        public bool IsKeywordEnabled(string keyword) => m_Keywords.Contains(keyword);
 
         public bool HasFloat(string name) => m_Values.TryGetValue(Shader.PropertyToID(name), out object v) && v is float;
-    public bool HasFloat(int nameID) => m_Values.TryGetValue(nameID, out object v) && v is float;
+        public bool HasFloat(int nameID) => m_Values.TryGetValue(nameID, out object v) && v is float;
 
-    public bool HasProperty(string name) => m_Values.ContainsKey(Shader.PropertyToID(name));
+        public bool HasProperty(string name) => m_Values.ContainsKey(Shader.PropertyToID(name));
         public bool HasProperty(int nameID) => m_Values.ContainsKey(nameID);
 
         private T Get<T>(int id, T fallback) => m_Values.TryGetValue(id, out object v) && v is T t ? t : fallback;
@@ -86,33 +80,9 @@ namespace UnityEngine
         public Color GetColor(int nameID) => Get(nameID, Color.clear);
         public void SetVector(string name, Vector4 value) => m_Values[Shader.PropertyToID(name)] = value;
         public void SetVector(int nameID, Vector4 value) => m_Values[nameID] = value;
-        public Vector4 GetVector(string name) => Get(Shader.PropertyToID(name), Vector4.zero);
-        public Vector4 GetVector(int nameID) => Get(nameID, Vector4.zero);
         public void SetTexture(string name, Texture value) => m_Values[Shader.PropertyToID(name)] = value;
         public void SetTexture(int nameID, Texture value) => m_Values[nameID] = value;
         public Texture GetTexture(string name) => Get<Texture>(Shader.PropertyToID(name), null);
         public Texture GetTexture(int nameID) => Get<Texture>(nameID, null);
-        public void SetMatrix(string name, Matrix4x4 value) => m_Values[Shader.PropertyToID(name)] = value;
-        public void SetMatrix(int nameID, Matrix4x4 value) => m_Values[nameID] = value;
-        public Matrix4x4 GetMatrix(string name) => Get(Shader.PropertyToID(name), Matrix4x4.identity);
-        public Matrix4x4 GetMatrix(int nameID) => Get(nameID, Matrix4x4.identity);
-        public void SetFloatArray(string name, float[] values) => m_Values[Shader.PropertyToID(name)] = values;
-        public void SetFloatArray(int nameID, float[] values) => m_Values[nameID] = values;
-        public void SetVectorArray(string name, Vector4[] values) => m_Values[Shader.PropertyToID(name)] = values;
-        public void SetVectorArray(int nameID, Vector4[] values) => m_Values[nameID] = values;
-        public void SetTextureOffset(string name, Vector2 value) => m_Values[Shader.PropertyToID(name + "_ST_Offset")] = value;
-        public Vector2 GetTextureOffset(string name) => Get(Shader.PropertyToID(name + "_ST_Offset"), Vector2.zero);
-        public void SetTextureScale(string name, Vector2 value) => m_Values[Shader.PropertyToID(name + "_ST_Scale")] = value;
-        public Vector2 GetTextureScale(string name) => Get(Shader.PropertyToID(name + "_ST_Scale"), Vector2.one);
-        public void SetOverrideTag(string tag, string val) => m_Values[Shader.PropertyToID("tag:" + tag)] = val;
-        public string GetTag(string tag, bool searchFallbacks) => Get<string>(Shader.PropertyToID("tag:" + tag), string.Empty);
-        public void SetPass(int pass)
-        {
-        }
-
-        public void CopyPropertiesFromMaterial(Material mat)
-        {
-            foreach (KeyValuePair<int, object> pair in mat.m_Values) m_Values[pair.Key] = pair.Value;
-        }
     }
 }

@@ -27,16 +27,9 @@ namespace UnityEngine
         public Color GetColor(int nameID) => Get(nameID, Color.clear);
         public void SetVector(string name, Vector4 value) => m_Values[Shader.PropertyToID(name)] = value;
         public void SetVector(int nameID, Vector4 value) => m_Values[nameID] = value;
-        public Vector4 GetVector(string name) => Get(Shader.PropertyToID(name), Vector4.zero);
-        public Vector4 GetVector(int nameID) => Get(nameID, Vector4.zero);
         public void SetTexture(string name, Texture value) => m_Values[Shader.PropertyToID(name)] = value;
         public void SetTexture(int nameID, Texture value) => m_Values[nameID] = value;
         public Texture GetTexture(int nameID) => Get<Texture>(nameID, null);
-        public void SetMatrix(int nameID, Matrix4x4 value) => m_Values[nameID] = value;
-        public void SetFloatArray(int nameID, float[] values) => m_Values[nameID] = values;
-        public void SetFloatArray(string name, float[] values) => m_Values[Shader.PropertyToID(name)] = values;
-        public void SetVectorArray(int nameID, Vector4[] values) => m_Values[nameID] = values;
-        public void SetVectorArray(string name, Vector4[] values) => m_Values[Shader.PropertyToID(name)] = values;
         public bool HasProperty(int nameID) => m_Values.ContainsKey(nameID);
 
         internal void CopyTo(MaterialPropertyBlock other)

@@ -30,20 +30,44 @@ namespace UnityEngine
         {
             get => index switch
             {
-                0 => m00, 1 => m10, 2 => m20, 3 => m30,
-                4 => m01, 5 => m11, 6 => m21, 7 => m31,
-                8 => m02, 9 => m12, 10 => m22, 11 => m32,
-                12 => m03, 13 => m13, 14 => m23, 15 => m33,
+                0 => m00,
+                1 => m10,
+                2 => m20,
+                3 => m30,
+                4 => m01,
+                5 => m11,
+                6 => m21,
+                7 => m31,
+                8 => m02,
+                9 => m12,
+                10 => m22,
+                11 => m32,
+                12 => m03,
+                13 => m13,
+                14 => m23,
+                15 => m33,
                 _ => throw new IndexOutOfRangeException("Invalid matrix index!")
             };
             set
             {
                 switch (index)
                 {
-                    case 0: m00 = value; break; case 1: m10 = value; break; case 2: m20 = value; break; case 3: m30 = value; break;
-                    case 4: m01 = value; break; case 5: m11 = value; break; case 6: m21 = value; break; case 7: m31 = value; break;
-                    case 8: m02 = value; break; case 9: m12 = value; break; case 10: m22 = value; break; case 11: m32 = value; break;
-                    case 12: m03 = value; break; case 13: m13 = value; break; case 14: m23 = value; break; case 15: m33 = value; break;
+                    case 0: m00 = value; break;
+                    case 1: m10 = value; break;
+                    case 2: m20 = value; break;
+                    case 3: m30 = value; break;
+                    case 4: m01 = value; break;
+                    case 5: m11 = value; break;
+                    case 6: m21 = value; break;
+                    case 7: m31 = value; break;
+                    case 8: m02 = value; break;
+                    case 9: m12 = value; break;
+                    case 10: m22 = value; break;
+                    case 11: m32 = value; break;
+                    case 12: m03 = value; break;
+                    case 13: m13 = value; break;
+                    case 14: m23 = value; break;
+                    case 15: m33 = value; break;
                     default: throw new IndexOutOfRangeException("Invalid matrix index!");
                 }
             }
@@ -54,8 +78,6 @@ namespace UnityEngine
 
         public Vector4 GetColumn(int index) => new Vector4(this[0, index], this[1, index], this[2, index], this[3, index]);
         public Vector4 GetRow(int index) => new Vector4(this[index, 0], this[index, 1], this[index, 2], this[index, 3]);
-        public void SetColumn(int index, Vector4 column) { this[0, index] = column.x; this[1, index] = column.y; this[2, index] = column.z; this[3, index] = column.w; }
-        public void SetRow(int index, Vector4 row) { this[index, 0] = row.x; this[index, 1] = row.y; this[index, 2] = row.z; this[index, 3] = row.w; }
 
         public Vector3 GetPosition() => new Vector3(m03, m13, m23);
 
@@ -112,8 +134,6 @@ namespace UnityEngine
             return m;
         }
 
-        public void SetTRS(Vector3 pos, Quaternion q, Vector3 s) { this = TRS(pos, q, s); }
-
         public static Matrix4x4 Ortho(float left, float right, float bottom, float top, float zNear, float zFar)
         {
             Matrix4x4 m = identity;
@@ -138,24 +158,10 @@ namespace UnityEngine
             return m;
         }
 
-        public Matrix4x4 transpose
-        {
-            get
-            {
-                Matrix4x4 r = new Matrix4x4();
-                for (int row = 0; row < 4; row++)
-                    for (int col = 0; col < 4; col++)
-                        r[row, col] = this[col, row];
-                return r;
-            }
-        }
-
         public Matrix4x4 inverse
         {
             get
             {
-                float[] a = new float[16];
-                for (int i = 0; i < 16; i++) a[i] = this[i % 4, i / 4];
                 float[,] aug = new float[4, 8];
                 for (int r = 0; r < 4; r++)
                 {

@@ -21,10 +21,7 @@ namespace UnityEngine
         public Mesh()
         {
         }
-
-        public IndexFormat indexFormat { get; set; }
         public Bounds bounds { get; set; }
-        public bool isReadable => true;
         public int vertexCount => m_Vertices.Length;
 
         public int subMeshCount
@@ -39,7 +36,6 @@ namespace UnityEngine
 
         public Vector3[] vertices { get => (Vector3[])m_Vertices.Clone(); set => m_Vertices = (Vector3[])value.Clone(); }
         public Vector3[] normals { get => (Vector3[])m_Normals.Clone(); set => m_Normals = (Vector3[])value.Clone(); }
-        public Vector4[] tangents { get => (Vector4[])m_Tangents.Clone(); set => m_Tangents = (Vector4[])value.Clone(); }
         public Color[] colors { get => (Color[])m_Colors.Clone(); set => m_Colors = (Color[])value.Clone(); }
         public Vector2[] uv { get => (Vector2[])m_UV.Clone(); set => m_UV = (Vector2[])value.Clone(); }
         public Vector2[] uv2 { get => (Vector2[])m_UV2.Clone(); set => m_UV2 = (Vector2[])value.Clone(); }
@@ -74,14 +70,6 @@ namespace UnityEngine
             m_SubMeshes.Add(new int[0]);
             bounds = new Bounds();
         }
-
-        public void SetVertices(List<Vector3> inVertices) => m_Vertices = inVertices.ToArray();
-        public void SetVertices(Vector3[] inVertices) => m_Vertices = (Vector3[])inVertices.Clone();
-        public void GetVertices(List<Vector3> vertices) { vertices.Clear(); vertices.AddRange(m_Vertices); }
-        public void SetNormals(List<Vector3> inNormals) => m_Normals = inNormals.ToArray();
-        public void SetNormals(Vector3[] inNormals) => m_Normals = (Vector3[])inNormals.Clone();
-        public void GetNormals(List<Vector3> normals) { normals.Clear(); normals.AddRange(m_Normals); }
-        public void SetTangents(List<Vector4> inTangents) => m_Tangents = inTangents.ToArray();
         public void SetColors(List<Color> inColors) => m_Colors = inColors.ToArray();
         public void SetColors(Color[] inColors) => m_Colors = (Color[])inColors.Clone();
         public void SetColors(List<Color32> inColors) => m_Colors = inColors.ConvertAll(c => (Color)c).ToArray();
@@ -101,27 +89,14 @@ namespace UnityEngine
             uvs.AddRange(channel == 0 ? m_UV : channel == 1 ? m_UV2 : new Vector2[0]);
         }
 
-        public void SetTriangles(int[] triangles, int submesh) => SetTriangles(triangles, submesh, true);
-
         public void SetTriangles(int[] triangles, int submesh, bool calculateBounds)
         {
             subMeshCount = Math.Max(subMeshCount, submesh + 1);
             m_SubMeshes[submesh] = (int[])triangles.Clone();
             if (calculateBounds) RecalculateBounds();
         }
-
-        public void SetTriangles(List<int> triangles, int submesh) => SetTriangles(triangles.ToArray(), submesh, true);
-        public void SetTriangles(List<int> triangles, int submesh, bool calculateBounds) => SetTriangles(triangles.ToArray(), submesh, calculateBounds);
         public void SetIndices(int[] indices, MeshTopology topology, int submesh) => SetTriangles(indices, submesh, true);
         public void SetIndices(List<int> indices, MeshTopology topology, int submesh) => SetTriangles(indices.ToArray(), submesh, true);
-        public int[] GetTriangles(int submesh) => (int[])m_SubMeshes[submesh].Clone();
-        public int[] GetIndices(int submesh) => GetTriangles(submesh);
-
-        public void GetTriangles(List<int> triangles, int submesh)
-        {
-            triangles.Clear();
-            triangles.AddRange(m_SubMeshes[submesh]);
-        }
 
         public void RecalculateBounds()
         {
@@ -159,18 +134,6 @@ namespace UnityEngine
             m_Normals = normals;
         }
 
-        public void RecalculateTangents()
-        {
-        }
-
-        public void UploadMeshData(bool markNoLongerReadable)
-        {
-        }
-
-        public void MarkDynamic()
-        {
-        }
-
         internal void CopyFrom(Mesh other)
         {
             m_Vertices = (Vector3[])other.m_Vertices.Clone();
@@ -184,66 +147,25 @@ namespace UnityEngine
             bounds = other.bounds;
         }
 
-        /// <summary>Merges the meshes, each moved by its transform, into this one.</summary>
-        public void CombineMeshes(CombineInstance[] combine) => CombineMeshes(combine, true, true);
-
-        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes) => CombineMeshes(combine, mergeSubMeshes, true);
-
-        public void CombineMeshes(CombineInstance[] combine, bool mergeSubMeshes, bool useMatrices)
-        {
-            List<Vector3> vertices = new List<Vector3>();
-            List<Vector3> normals = new List<Vector3>();
-            List<Vector2> uvs = new List<Vector2>();
-            List<Color> colors = new List<Color>();
-            List<int[]> subMeshes = new List<int[]>();
-            List<int> merged = new List<int>();
-            foreach (CombineInstance instance in combine)
-            {
-                Mesh mesh = instance.mesh;
-                if (mesh == null) continue;
-                int offset = vertices.Count;
-                Matrix4x4 m = useMatrices ? instance.transform : Matrix4x4.identity;
-                foreach (Vector3 v in mesh.m_Vertices) vertices.Add(m.MultiplyPoint3x4(v));
-                foreach (Vector3 n in mesh.m_Normals) normals.Add(m.MultiplyVector(n).normalized);
-                uvs.AddRange(mesh.m_UV);
-                colors.AddRange(mesh.m_Colors);
-                int[] source = mesh.m_SubMeshes[Math.Min(instance.subMeshIndex, mesh.m_SubMeshes.Count - 1)];
-                int[] shifted = new int[source.Length];
-                for (int i = 0; i < source.Length; i++) shifted[i] = source[i] + offset;
-                if (mergeSubMeshes) merged.AddRange(shifted);
-                else subMeshes.Add(shifted);
-            }
-            Clear();
-            m_Vertices = vertices.ToArray();
-            m_Normals = normals.Count == vertices.Count ? normals.ToArray() : new Vector3[0];
-            m_UV = uvs.Count == vertices.Count ? uvs.ToArray() : new Vector2[0];
-            m_Colors = colors.Count == vertices.Count ? colors.ToArray() : new Color[0];
-            m_SubMeshes.Clear();
-            if (mergeSubMeshes) m_SubMeshes.Add(merged.ToArray());
-            else m_SubMeshes.AddRange(subMeshes);
-            if (m_SubMeshes.Count == 0) m_SubMeshes.Add(new int[0]);
-            RecalculateBounds();
-        }
-
         /// <summary>Writable mesh data for jobs: vertex streams and indices kept as arrays until applied to a Mesh.</summary>
         public struct MeshDataArray : IDisposable
         {
             private readonly MeshData[] m_Data;
-    
+
             internal MeshDataArray(int count)
             {
                 m_Data = new MeshData[count];
                 for (int i = 0; i < count; i++) m_Data[i] = new MeshData(new MeshDataStore());
             }
-    
+
             public int Length => m_Data.Length;
             public MeshData this[int index] => m_Data[index];
-    
+
             public void Dispose()
             {
             }
         }
-    
+
         internal sealed class MeshDataStore
         {
             public int VertexCount;
@@ -256,20 +178,20 @@ namespace UnityEngine
             public object IndexArray;
             public readonly List<SubMeshDescriptor> SubMeshes = new List<SubMeshDescriptor>();
         }
-    
+
         public struct MeshData
         {
             private readonly MeshDataStore m_Store;
-    
+
             internal MeshData(MeshDataStore store)
             {
                 m_Store = store;
             }
-    
+
             internal MeshDataStore Store => m_Store;
-    
+
             public int vertexCount => m_Store.VertexCount;
-    
+
             public int subMeshCount
             {
                 get => m_Store.SubMeshes.Count;
@@ -279,7 +201,7 @@ namespace UnityEngine
                     while (m_Store.SubMeshes.Count > value) m_Store.SubMeshes.RemoveAt(m_Store.SubMeshes.Count - 1);
                 }
             }
-    
+
             public void SetVertexBufferParams(int vertexCount, params VertexAttributeDescriptor[] attributes)
             {
                 m_Store.VertexCount = vertexCount;
@@ -287,7 +209,7 @@ namespace UnityEngine
                 m_Store.Streams.Clear();
                 m_Store.StreamArrays.Clear();
             }
-    
+
             public void SetIndexBufferParams(int indexCount, IndexFormat format)
             {
                 m_Store.IndexCount = indexCount;
@@ -295,7 +217,7 @@ namespace UnityEngine
                 m_Store.Indices = null;
                 m_Store.IndexArray = null;
             }
-    
+
             public NativeArray<T> GetVertexData<T>(int stream = 0) where T : struct
             {
                 if (m_Store.StreamArrays.TryGetValue(stream, out object existing) && existing is NativeArray<T> same) return same;
@@ -311,7 +233,7 @@ namespace UnityEngine
                 m_Store.Streams[stream] = () => MemoryMarshal.AsBytes(data.ToArray().AsSpan()).ToArray();
                 return data;
             }
-    
+
             public NativeArray<T> GetIndexData<T>() where T : struct
             {
                 if (m_Store.IndexArray is NativeArray<T> same) return same;
@@ -329,15 +251,13 @@ namespace UnityEngine
                 };
                 return data;
             }
-    
+
             public void SetSubMesh(int index, SubMeshDescriptor desc, MeshUpdateFlags flags = MeshUpdateFlags.Default)
             {
                 if (index >= m_Store.SubMeshes.Count) subMeshCount = index + 1;
                 m_Store.SubMeshes[index] = desc;
             }
-    
-            public SubMeshDescriptor GetSubMesh(int index) => m_Store.SubMeshes[index];
-    
+
             internal static int FormatSize(VertexAttributeFormat format)
             {
                 switch (format)
@@ -357,21 +277,21 @@ namespace UnityEngine
                 }
             }
         }
-    
+
         public static MeshDataArray AllocateWritableMeshData(int meshCount) => new MeshDataArray(meshCount);
-    
+
         public static void ApplyAndDisposeWritableMeshData(MeshDataArray data, Mesh mesh, MeshUpdateFlags flags = MeshUpdateFlags.Default)
         {
             mesh.ApplyStreams(data[0].Store);
             data.Dispose();
         }
-    
+
         public static void ApplyAndDisposeWritableMeshData(MeshDataArray data, Mesh[] meshes, MeshUpdateFlags flags = MeshUpdateFlags.Default)
         {
             for (int i = 0; i < meshes.Length; i++) meshes[i].ApplyStreams(data[i].Store);
             data.Dispose();
         }
-    
+
         /// <summary>Reads positions, normals, colours and first UVs out of the written streams.</summary>
         internal void ApplyStreams(MeshDataStore store)
         {
@@ -438,6 +358,5 @@ namespace UnityEngine
             if (m_SubMeshes.Count == 0) m_SubMeshes.Add(indices);
             bounds = total;
         }
-
     }
 }

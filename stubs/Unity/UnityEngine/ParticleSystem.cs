@@ -5,69 +5,64 @@ namespace UnityEngine
     public sealed class ParticleSystem : Component
     {
         /// <summary>A value that is constant, or picked between two constants.</summary>
-    public struct MinMaxCurve
-    {
-        public MinMaxCurve(float constant)
+        public struct MinMaxCurve
         {
-            mode = ParticleSystemCurveMode.Constant;
-            constantMin = constant;
-            constantMax = constant;
+            public MinMaxCurve(float constant)
+            {
+                mode = ParticleSystemCurveMode.Constant;
+                constantMin = constant;
+                constantMax = constant;
+            }
+
+            public MinMaxCurve(float min, float max)
+            {
+                mode = ParticleSystemCurveMode.TwoConstants;
+                constantMin = min;
+                constantMax = max;
+            }
+
+            public ParticleSystemCurveMode mode { get; set; }
+            public float constantMin { get; set; }
+            public float constantMax { get; set; }
+            public float constant { get => constantMax; set { constantMin = value; constantMax = value; } }
+
+            public static implicit operator MinMaxCurve(float constant) => new MinMaxCurve(constant);
         }
 
-        public MinMaxCurve(float min, float max)
+        /// <summary>The main settings; a view onto its particle system, as in the engine.</summary>
+        public struct MainModule
         {
-            mode = ParticleSystemCurveMode.TwoConstants;
-            constantMin = min;
-            constantMax = max;
+            private readonly ParticleSystem m_System;
+
+            internal MainModule(ParticleSystem system)
+            {
+                m_System = system;
+            }
+
+            public MinMaxCurve startSize { get => m_System.m_StartSize; set => m_System.m_StartSize = value; }
+            public float duration { get => m_System.m_Duration; set => m_System.m_Duration = value; }
+            public bool loop { get => m_System.m_Loop; set => m_System.m_Loop = value; }
         }
 
-        public ParticleSystemCurveMode mode { get; set; }
-        public float constantMin { get; set; }
-        public float constantMax { get; set; }
-        public float constant { get => constantMax; set { constantMin = value; constantMax = value; } }
+        internal MinMaxCurve m_StartSize = 1f;
+        internal MinMaxCurve m_StartSpeed = 5f;
+        internal MinMaxCurve m_StartLifetime = 5f;
+        internal float m_SimulationSpeed = 1f;
+        internal float m_Duration = 5f;
+        internal bool m_Loop = true;
 
-        public static implicit operator MinMaxCurve(float constant) => new MinMaxCurve(constant);
-    }
+        public MainModule main => new MainModule(this);
 
-    /// <summary>The main settings; a view onto its particle system, as in the engine.</summary>
-    public struct MainModule
-    {
-        private readonly ParticleSystem m_System;
+        public float playbackSpeed { get => m_SimulationSpeed; set => m_SimulationSpeed = value; }
 
-        internal MainModule(ParticleSystem system)
-        {
-            m_System = system;
-        }
-
-        public MinMaxCurve startSize { get => m_System.m_StartSize; set => m_System.m_StartSize = value; }
-        public MinMaxCurve startSpeed { get => m_System.m_StartSpeed; set => m_System.m_StartSpeed = value; }
-        public MinMaxCurve startLifetime { get => m_System.m_StartLifetime; set => m_System.m_StartLifetime = value; }
-        public float simulationSpeed { get => m_System.m_SimulationSpeed; set => m_System.m_SimulationSpeed = value; }
-        public float duration { get => m_System.m_Duration; set => m_System.m_Duration = value; }
-        public bool loop { get => m_System.m_Loop; set => m_System.m_Loop = value; }
-    }
-
-    internal MinMaxCurve m_StartSize = 1f;
-    internal MinMaxCurve m_StartSpeed = 5f;
-    internal MinMaxCurve m_StartLifetime = 5f;
-    internal float m_SimulationSpeed = 1f;
-    internal float m_Duration = 5f;
-    internal bool m_Loop = true;
-
-    public MainModule main => new MainModule(this);
-
-    public float playbackSpeed { get => m_SimulationSpeed; set => m_SimulationSpeed = value; }
-
-    private bool m_Playing;
+        private bool m_Playing;
         private bool m_Paused;
 
         public bool isPlaying => m_Playing && !m_Paused;
         public bool isPaused => m_Paused;
         public bool isStopped => !m_Playing;
-        public bool isEmitting => m_Playing && !m_Paused;
         public bool IsAlive() => m_Playing;
         public bool IsAlive(bool withChildren) => m_Playing;
-        public int particleCount => 0;
         public float time { get; set; }
 
         public void Play() => Play(true);
@@ -100,12 +95,6 @@ namespace UnityEngine
         public void Clear() => Clear(true);
 
         public void Clear(bool withChildren)
-        {
-        }
-
-        public void Simulate(float t) => time += t;
-
-        public void Emit(int count)
         {
         }
 

@@ -5,7 +5,6 @@ namespace UnityEngine
     {
         Constant = 0,
         Curve = 1,
-        TwoCurves = 2,
         TwoConstants = 3
     }
 }

@@ -3,7 +3,6 @@ namespace UnityEngine
 {
     public enum ParticleSystemStopBehavior
     {
-        StopEmittingAndClear = 0,
         StopEmitting = 1
     }
 }

@@ -7,12 +7,7 @@ namespace UnityEngine
     /// <summary>Ray and sphere queries against the enabled colliders' world bounds; no simulation runs.</summary>
     public static class Physics
     {
-        public const int IgnoreRaycastLayer = 4;
         public const int DefaultRaycastLayers = -5;
-        public const int AllLayers = -1;
-
-        public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
-        public static bool autoSyncTransforms { get; set; }
         public static bool queriesHitTriggers { get; set; } = true;
 
         public static void SyncTransforms()
@@ -58,18 +53,6 @@ namespace UnityEngine
             return hits.Count > 0;
         }
 
-        public static RaycastHit[] RaycastAll(Ray ray) => Cast(ray, 0f, float.PositiveInfinity, DefaultRaycastLayers, QueryTriggerInteraction.UseGlobal).ToArray();
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance) => Cast(ray, 0f, maxDistance, DefaultRaycastLayers, QueryTriggerInteraction.UseGlobal).ToArray();
-        public static RaycastHit[] RaycastAll(Ray ray, float maxDistance, int layerMask) => Cast(ray, 0f, maxDistance, layerMask, QueryTriggerInteraction.UseGlobal).ToArray();
-
-        public static int RaycastNonAlloc(Ray ray, RaycastHit[] results, float maxDistance, int layerMask)
-        {
-            List<RaycastHit> hits = Cast(ray, 0f, maxDistance, layerMask, QueryTriggerInteraction.UseGlobal);
-            int n = Math.Min(hits.Count, results.Length);
-            for (int i = 0; i < n; i++) results[i] = hits[i];
-            return n;
-        }
-
         public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance, int layerMask) => SphereCast(ray, radius, out hitInfo, maxDistance, layerMask, QueryTriggerInteraction.UseGlobal);
         public static bool SphereCast(Ray ray, float radius, out RaycastHit hitInfo, float maxDistance) => SphereCast(ray, radius, out hitInfo, maxDistance, DefaultRaycastLayers, QueryTriggerInteraction.UseGlobal);
         public static bool SphereCast(Vector3 origin, float radius, Vector3 direction, out RaycastHit hitInfo, float maxDistance, int layerMask) => SphereCast(new Ray(origin, direction), radius, out hitInfo, maxDistance, layerMask, QueryTriggerInteraction.UseGlobal);
@@ -80,19 +63,6 @@ namespace UnityEngine
             List<RaycastHit> hits = Cast(ray, radius, maxDistance, layerMask, queryTriggerInteraction);
             hitInfo = hits.Count > 0 ? hits[0] : default;
             return hits.Count > 0;
-        }
-
-        public static Collider[] OverlapSphere(Vector3 position, float radius) => OverlapSphere(position, radius, AllLayers);
-
-        public static Collider[] OverlapSphere(Vector3 position, float radius, int layerMask)
-        {
-            List<Collider> result = new List<Collider>();
-            foreach (Collider collider in Object.FindObjectsOfType<Collider>())
-            {
-                if (!collider.enabled || (layerMask & (1 << collider.gameObject.layer)) == 0) continue;
-                if (collider.bounds.SqrDistance(position) <= radius * radius) result.Add(collider);
-            }
-            return result.ToArray();
         }
     }
 }

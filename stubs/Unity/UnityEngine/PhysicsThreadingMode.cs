@@ -3,7 +3,6 @@ namespace UnityEngine
 {
     public enum PhysicsThreadingMode
     {
-        SingleThread = 0,
         MultiThreaded = 1
     }
 }

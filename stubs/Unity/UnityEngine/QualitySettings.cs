@@ -12,24 +12,12 @@ namespace UnityEngine
         public static string[] names => (string[])s_Names.Clone();
         public static int vSyncCount { get; set; } = 1;
         public static int masterTextureLimit { get; set; }
-        public static int globalTextureMipmapLimit { get => masterTextureLimit; set => masterTextureLimit = value; }
         public static float lodBias { get; set; } = 1f;
-        public static int maximumLODLevel { get; set; }
-        public static int antiAliasing { get; set; }
         public static AnisotropicFiltering anisotropicFiltering { get; set; } = AnisotropicFiltering.Enable;
         public static SkinWeights skinWeights { get; set; } = SkinWeights.FourBones;
-        public static ShadowQuality shadows { get; set; } = ShadowQuality.All;
         public static float shadowDistance { get; set; } = 150f;
-        public static int pixelLightCount { get; set; } = 4;
-        public static bool softParticles { get; set; }
-        public static bool realtimeReflectionProbes { get; set; }
-        public static bool streamingMipmapsActive { get; set; }
-        public static float streamingMipmapsMemoryBudget { get; set; } = 512f;
         public static int streamingMipmapsMaxFileIORequests { get; set; } = 1024;
-        public static int streamingMipmapsMaxLevelReduction { get; set; } = 2;
         public static RenderPipelineAsset renderPipeline { get; set; }
-
-        public static int GetQualityLevel() => s_Level;
 
         public static void SetQualityLevel(int index) => SetQualityLevel(index, true);
 

@@ -18,10 +18,6 @@ namespace UnityEngine
 
         public int depth { get; set; }
         public RenderTextureFormat format { get; set; }
-        public bool useMipMap { get; set; }
-        public bool autoGenerateMips { get; set; } = true;
-        public int antiAliasing { get; set; } = 1;
-        public bool enableRandomWrite { get; set; }
         public bool IsCreated() => m_Created;
         private bool m_Created;
 
@@ -34,10 +30,5 @@ namespace UnityEngine
         }
 
         public void Release() => m_Created = false;
-
-        public static RenderTexture GetTemporary(int width, int height) => new RenderTexture(width, height, 0);
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer) => new RenderTexture(width, height, depthBuffer);
-        public static RenderTexture GetTemporary(int width, int height, int depthBuffer, RenderTextureFormat format) => new RenderTexture(width, height, depthBuffer, format);
-        public static void ReleaseTemporary(RenderTexture temp) => temp?.Release();
     }
 }

@@ -14,16 +14,9 @@ namespace UnityEngine
         public bool enabled { get => m_Enabled; set => m_Enabled = value; }
         public bool isVisible => m_Enabled && gameObject != null && gameObject.activeInHierarchy;
         public ShadowCastingMode shadowCastingMode { get; set; } = ShadowCastingMode.On;
-        public bool receiveShadows { get; set; } = true;
         public int sortingOrder { get; set; }
-        public int sortingLayerID { get; set; }
-        public string sortingLayerName { get; set; } = "Default";
-        public uint renderingLayerMask { get; set; } = 1;
-        public int rendererPriority { get; set; }
-        public bool allowOcclusionWhenDynamic { get; set; } = true;
-        public bool forceRenderingOff { get; set; }
-    public LightProbeUsage lightProbeUsage { get; set; } = LightProbeUsage.BlendProbes;
-    public int lightmapIndex { get; set; } = -1;
+        public LightProbeUsage lightProbeUsage { get; set; } = LightProbeUsage.BlendProbes;
+        public int lightmapIndex { get; set; } = -1;
         public Bounds localBounds { get; set; }
         public virtual Bounds bounds { get => new Bounds(transform != null ? transform.position : Vector3.zero, Vector3.zero); set { } }
 
@@ -77,12 +70,6 @@ namespace UnityEngine
             }
         }
 
-        public void GetSharedMaterials(System.Collections.Generic.List<Material> m)
-        {
-            m.Clear();
-            m.AddRange(m_SharedMaterials);
-        }
-
         public void SetPropertyBlock(MaterialPropertyBlock properties)
         {
             if (properties == null) m_Block.Clear();
@@ -94,7 +81,5 @@ namespace UnityEngine
         public void GetPropertyBlock(MaterialPropertyBlock dest) => m_Block.CopyTo(dest);
 
         public void GetPropertyBlock(MaterialPropertyBlock dest, int materialIndex) => m_Block.CopyTo(dest);
-
-        public bool HasPropertyBlock() => !m_Block.isEmpty;
     }
 }

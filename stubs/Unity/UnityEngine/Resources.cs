@@ -10,12 +10,9 @@ namespace UnityEngine
         public static Object Load(string path, Type systemTypeInstance) => null;
         public static T Load<T>(string path) where T : Object => null;
         /// <summary>Every live object of the type, active or not.</summary>
-    public static T[] FindObjectsOfTypeAll<T>() where T : Object => Object.FindObjectsOfType<T>(true);
+        public static T[] FindObjectsOfTypeAll<T>() where T : Object => Object.FindObjectsOfType<T>(true);
 
-    public static Object[] FindObjectsOfTypeAll(Type type) => Object.FindObjectsOfType(type, true);
-
-    public static Object[] LoadAll(string path) => new Object[0];
-        public static T[] LoadAll<T>(string path) where T : Object => new T[0];
+        public static Object[] FindObjectsOfTypeAll(Type type) => Object.FindObjectsOfType(type, true);
 
         public static ResourceRequest LoadAsync(string path) => LoadAsync(path, typeof(Object));
 
@@ -27,16 +24,5 @@ namespace UnityEngine
         }
 
         public static ResourceRequest LoadAsync<T>(string path) where T : Object => LoadAsync(path, typeof(T));
-
-        public static AsyncOperation UnloadUnusedAssets()
-        {
-            ResourceRequest request = new ResourceRequest();
-            request.Finish();
-            return request;
-        }
-
-        public static void UnloadAsset(Object assetToUnload)
-        {
-        }
     }
 }

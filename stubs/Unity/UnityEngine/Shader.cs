@@ -11,9 +11,6 @@ namespace UnityEngine
         private static readonly Dictionary<string, Shader> s_Shaders = new Dictionary<string, Shader>();
         private static readonly HashSet<string> s_GlobalKeywords = new HashSet<string>();
         internal static readonly Dictionary<int, object> s_Globals = new Dictionary<int, object>();
-
-        public int maximumLOD { get; set; }
-        public static int globalMaximumLOD { get; set; }
         public int renderQueue { get; internal set; } = 2000;
 
         public static Shader Find(string name)
@@ -41,47 +38,31 @@ namespace UnityEngine
         }
 
         public static UnityEngine.Rendering.GlobalKeyword[] globalKeywords
-    {
-        get
         {
-            List<UnityEngine.Rendering.GlobalKeyword> all = new List<UnityEngine.Rendering.GlobalKeyword>();
-            foreach (string keyword in s_GlobalKeywords) all.Add(new UnityEngine.Rendering.GlobalKeyword(keyword));
-            return all.ToArray();
+            get
+            {
+                List<UnityEngine.Rendering.GlobalKeyword> all = new List<UnityEngine.Rendering.GlobalKeyword>();
+                foreach (string keyword in s_GlobalKeywords) all.Add(new UnityEngine.Rendering.GlobalKeyword(keyword));
+                return all.ToArray();
+            }
         }
-    }
 
-    public static void EnableKeyword(string keyword) => s_GlobalKeywords.Add(keyword);
+        public static void EnableKeyword(string keyword) => s_GlobalKeywords.Add(keyword);
         public static void DisableKeyword(string keyword) => s_GlobalKeywords.Remove(keyword);
-        public static bool IsKeywordEnabled(string keyword) => s_GlobalKeywords.Contains(keyword);
 
         public static void SetGlobalFloat(string name, float value) => s_Globals[PropertyToID(name)] = value;
         public static void SetGlobalFloat(int nameID, float value) => s_Globals[nameID] = value;
-        public static void SetGlobalInt(string name, int value) => s_Globals[PropertyToID(name)] = value;
-        public static void SetGlobalInt(int nameID, int value) => s_Globals[nameID] = value;
         public static void SetGlobalVector(string name, Vector4 value) => s_Globals[PropertyToID(name)] = value;
         public static void SetGlobalVector(int nameID, Vector4 value) => s_Globals[nameID] = value;
         public static void SetGlobalColor(string name, Color value) => s_Globals[PropertyToID(name)] = value;
         public static void SetGlobalColor(int nameID, Color value) => s_Globals[nameID] = value;
         public static void SetGlobalTexture(string name, Texture value) => s_Globals[PropertyToID(name)] = value;
         public static void SetGlobalTexture(int nameID, Texture value) => s_Globals[nameID] = value;
-        public static void SetGlobalMatrix(string name, Matrix4x4 value) => s_Globals[PropertyToID(name)] = value;
-        public static void SetGlobalMatrix(int nameID, Matrix4x4 value) => s_Globals[nameID] = value;
         public static void SetGlobalVectorArray(string name, Vector4[] values) => s_Globals[PropertyToID(name)] = values;
         public static void SetGlobalVectorArray(int nameID, Vector4[] values) => s_Globals[nameID] = values;
         public static void SetGlobalVectorArray(string name, List<Vector4> values) => s_Globals[PropertyToID(name)] = values.ToArray();
         public static void SetGlobalVectorArray(int nameID, List<Vector4> values) => s_Globals[nameID] = values.ToArray();
-        public static void SetGlobalFloatArray(string name, float[] values) => s_Globals[PropertyToID(name)] = values;
-        public static void SetGlobalFloatArray(int nameID, float[] values) => s_Globals[nameID] = values;
-
-        public static float GetGlobalFloat(string name) => GetGlobalFloat(PropertyToID(name));
-        public static float GetGlobalFloat(int nameID) => s_Globals.TryGetValue(nameID, out object v) && v is float f ? f : 0f;
         public static int GetGlobalInt(string name) => GetGlobalInt(PropertyToID(name));
         public static int GetGlobalInt(int nameID) => s_Globals.TryGetValue(nameID, out object v) && v is int i ? i : 0;
-        public static Vector4 GetGlobalVector(string name) => GetGlobalVector(PropertyToID(name));
-        public static Vector4 GetGlobalVector(int nameID) => s_Globals.TryGetValue(nameID, out object v) && v is Vector4 vec ? vec : Vector4.zero;
-        public static Color GetGlobalColor(string name) => GetGlobalColor(PropertyToID(name));
-        public static Color GetGlobalColor(int nameID) => s_Globals.TryGetValue(nameID, out object v) && v is Color c ? c : Color.clear;
-        public static Texture GetGlobalTexture(string name) => GetGlobalTexture(PropertyToID(name));
-        public static Texture GetGlobalTexture(int nameID) => s_Globals.TryGetValue(nameID, out object v) ? v as Texture : null;
     }
 }

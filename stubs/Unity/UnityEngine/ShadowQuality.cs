@@ -4,7 +4,6 @@ namespace UnityEngine
     public enum ShadowQuality
     {
         Disable = 0,
-        HardOnly = 1,
         All = 2
     }
 }

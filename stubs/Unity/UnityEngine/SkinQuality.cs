@@ -3,9 +3,6 @@ namespace UnityEngine
 {
     public enum SkinQuality
     {
-        Auto = 0,
-        Bone1 = 1,
-        Bone2 = 2,
-        Bone4 = 4
+        Auto = 0
     }
 }

@@ -4,9 +4,7 @@ namespace UnityEngine
     public enum SkinWeights
     {
         None = 0,
-        OneBone = 1,
         TwoBones = 2,
-        FourBones = 4,
-        Unlimited = 255
+        FourBones = 4
     }
 }

@@ -8,10 +8,5 @@ namespace UnityEngine
         public Transform rootBone { get; set; }
         public bool updateWhenOffscreen { get; set; }
         public SkinQuality quality { get; set; }
-
-        public void BakeMesh(Mesh mesh)
-        {
-            if (sharedMesh != null) mesh.CopyFrom(sharedMesh);
-        }
     }
 }

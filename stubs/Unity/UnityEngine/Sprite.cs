@@ -11,7 +11,6 @@ namespace UnityEngine
         public float pixelsPerUnit { get; private set; } = 100f;
         public Vector4 border { get; private set; }
         public Bounds bounds => new Bounds(Vector3.zero, new Vector3(rect.width / pixelsPerUnit, rect.height / pixelsPerUnit, 0f));
-        public bool packed => false;
 
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => Create(texture, rect, pivot, 100f);
 

@@ -16,14 +16,6 @@ namespace UnityEngine
         {
         }
 
-        public virtual void OnStateMove(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
-        {
-        }
-
-        public virtual void OnStateIK(Animator animator, AnimatorStateInfo stateInfo, int layerIndex)
-        {
-        }
-
         public virtual void OnStateMachineEnter(Animator animator, int stateMachinePathHash)
         {
         }

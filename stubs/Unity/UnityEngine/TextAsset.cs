@@ -20,7 +20,6 @@ namespace UnityEngine
 
         public string text => Encoding.UTF8.GetString(m_Bytes);
         public byte[] bytes => (byte[])m_Bytes.Clone();
-        public long dataSize => m_Bytes.Length;
 
         public override string ToString() => text;
     }

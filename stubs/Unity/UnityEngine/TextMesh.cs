@@ -6,8 +6,6 @@ namespace UnityEngine
     {
         public string text { get; set; } = string.Empty;
         public int fontSize { get; set; }
-        public float characterSize { get; set; } = 1f;
-        public float lineSpacing { get; set; } = 1f;
         public FontStyle fontStyle { get; set; }
         public TextAnchor anchor { get; set; }
         public TextAlignment alignment { get; set; }

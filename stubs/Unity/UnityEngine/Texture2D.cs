@@ -10,8 +10,7 @@ namespace UnityEngine
         private Color[] m_Pixels;
 
         public TextureFormat format { get; private set; }
-    public int requestedMipmapLevel { get; set; } = -1;
-    public bool streamingMipmaps { get; set; }
+        public int requestedMipmapLevel { get; set; } = -1;
 
         public Texture2D(int width, int height) : this(width, height, TextureFormat.RGBA32, true)
         {
@@ -28,8 +27,6 @@ namespace UnityEngine
             format = textureFormat;
             m_Pixels = new Color[Math.Max(0, width * height)];
         }
-
-        public static Texture2D whiteTexture => Filled(Color.white);
         public static Texture2D blackTexture => Filled(Color.black);
 
         private static Texture2D Filled(Color color)

@@ -23,14 +23,14 @@ namespace UnityEngine
         }
 
         public Texture2DArray(int width, int height, int depth, GraphicsFormat format, TextureCreationFlags flags, int mipCount)
-    {
-        this.width = width;
-        this.height = height;
-        graphicsFormat = format;
-        for (int i = 0; i < depth; i++) m_Layers.Add(new Color[width * height]);
-    }
+        {
+            this.width = width;
+            this.height = height;
+            graphicsFormat = format;
+            for (int i = 0; i < depth; i++) m_Layers.Add(new Color[width * height]);
+        }
 
-    public int depth => m_Layers.Count;
+        public int depth => m_Layers.Count;
         public TextureFormat format { get; }
 
         public Color[] GetPixels(int arrayElement) => (Color[])m_Layers[arrayElement].Clone();
@@ -38,14 +38,14 @@ namespace UnityEngine
         public void SetPixels(Color[] colors, int arrayElement) => Array.Copy(colors, m_Layers[arrayElement], Math.Min(colors.Length, m_Layers[arrayElement].Length));
 
         public void SetPixel(int x, int y, Color color, int arrayElement)
-    {
-        if (x < 0 || y < 0 || x >= width || y >= height) return;
-        m_Layers[arrayElement][y * width + x] = color;
-    }
+        {
+            if (x < 0 || y < 0 || x >= width || y >= height) return;
+            m_Layers[arrayElement][y * width + x] = color;
+        }
 
-    public Color GetPixel(int x, int y, int arrayElement) => m_Layers[arrayElement][Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)];
+        public Color GetPixel(int x, int y, int arrayElement) => m_Layers[arrayElement][Mathf.Clamp(y, 0, height - 1) * width + Mathf.Clamp(x, 0, width - 1)];
 
-    public void Apply()
+        public void Apply()
         {
         }
 

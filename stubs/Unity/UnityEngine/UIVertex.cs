@@ -10,14 +10,5 @@ namespace UnityEngine
         public Vector4 uv0;
         public Vector4 uv1;
         public Vector4 uv2;
-        public Vector4 uv3;
-
-        public static UIVertex simpleVert = new UIVertex
-        {
-            position = Vector3.zero,
-            normal = Vector3.back,
-            tangent = new Vector4(1f, 0f, 0f, -1f),
-            color = new Color32(255, 255, 255, 255)
-        };
     }
 }

@@ -6,7 +6,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Profiling;
 using UnityEngine.UI;
-using UnityEngine.UI.Mobile;
 
 namespace BELLENO.Core.UI.LayoutGroup
 {

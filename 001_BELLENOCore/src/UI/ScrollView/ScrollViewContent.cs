@@ -17,10 +17,15 @@ namespace BELLENO.Core.UI.ScrollView
         private IScrollViewContentDataProvider _dataProvider;
         private ScrollViewItem _itemPrefab;
         private int _lastSelectedIndex;
+        private bool _orderDirty;
 
         public event Action OnItemsRefreshed;
 
-        public IScrollViewContentDataProvider DataProvider => _dataProvider;
+        public IScrollViewContentDataProvider DataProvider
+        {
+            get => _dataProvider;
+            set => OverrideDataProvider(value);
+        }
         public IReadOnlyList<ScrollViewItem> Items => _items;
         public int ItemCount => _items.Count;
 
@@ -70,6 +75,39 @@ namespace BELLENO.Core.UI.ScrollView
         }
 
         public void Refresh() => RefreshItems();
+
+        /// <summary>
+        /// Makes the items for the provider's current data.
+        /// </summary>
+        public void SetupPoolsAndInitElements() => RefreshItems();
+
+        /// <summary>
+        /// Per-frame update: each shown item reads its input.
+        /// </summary>
+        public void UpdateActive()
+        {
+            foreach (var item in _items)
+                if (item != null && item.gameObject.activeInHierarchy)
+                    item.UpdateInput();
+        }
+
+        /// <summary>
+        /// Marks the items' order as changed; UpdateLayout then puts them in that order.
+        /// </summary>
+        public void InvalidateOrder()
+        {
+            _orderDirty = true;
+        }
+
+        public void UpdateLayout()
+        {
+            if (!_orderDirty)
+                return;
+            for (int i = 0; i < _items.Count; i++)
+                if (_items[i] != null)
+                    _items[i].transform.SetSiblingIndex(i);
+            _orderDirty = false;
+        }
 
         public ScrollViewItem GetChild(int index) => index >= 0 && index < _items.Count ? _items[index] : null;
 

@@ -1,4 +1,3 @@
-using JALTETOR.CharacterEvents.Common;
 
 namespace JALTETOR.CharacterEvents.Staff
 {
@@ -103,7 +102,7 @@ namespace JALTETOR.CharacterEvents.Staff
     {
         public StaffInstance Staff;
         public XPLevel Level;
-        public Definitions.Qualification.QualificationDefinition Qualification;
+        public QualificationDefinition Qualification;
     }
 
     /// <summary>
@@ -123,7 +122,7 @@ namespace JALTETOR.CharacterEvents.Staff
     public class StartTraining : BELLENO.Core.IGameEvent
     {
         public StaffInstance Staff;
-        public Definitions.Qualification.QualificationDefinition Qualification;
+        public QualificationDefinition Qualification;
     }
 
     /// <summary>
@@ -134,7 +133,7 @@ namespace JALTETOR.CharacterEvents.Staff
     {
         public StaffInstance Staff;
         public int Level;
-        public Definitions.Qualification.QualificationDefinition Qualification;
+        public QualificationDefinition Qualification;
         public bool Promoted;
     }
 

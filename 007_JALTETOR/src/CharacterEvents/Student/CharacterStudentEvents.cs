@@ -73,7 +73,7 @@ namespace JALTETOR.CharacterEvents.Student
     {
         public Unity.Entities.Entity Member;
         public StaffInstance Staff;
-        public Definitions.Office.ClubDefinition Club;
+        public ClubDefinition Club;
     }
 
     /// <summary>
@@ -81,14 +81,14 @@ namespace JALTETOR.CharacterEvents.Student
     /// </summary>
     public class ClubEarnXP : BELLENO.Core.IGameEvent
     {
-        public Definitions.Office.ClubDefinition Club;
+        public ClubDefinition Club;
         public float Amount;
     }
 
     public class ClubLevelUp : BELLENO.Core.IGameEvent
     {
         public StudentInstance Student;
-        public Definitions.Office.ClubDefinition Club;
+        public ClubDefinition Club;
         public XPLevel Level;
     }
 
@@ -124,19 +124,19 @@ namespace JALTETOR.CharacterEvents.Student
     public class SelfStudyStarted : BELLENO.Core.IGameEvent
     {
         public Unity.Entities.Entity Student;
-        public Definitions.Qualification.SelfStudyDefinition Definition;
+        public SelfStudyDefinition Definition;
     }
 
     public class SelfStudyComplete : BELLENO.Core.IGameEvent
     {
         public Unity.Entities.Entity Student;
-        public Definitions.Qualification.SelfStudyDefinition Definition;
+        public SelfStudyDefinition Definition;
     }
 
     public class SelfStudyFailed : BELLENO.Core.IGameEvent
     {
         public Unity.Entities.Entity Student;
-        public Definitions.Qualification.SelfStudyDefinition Definition;
+        public SelfStudyDefinition Definition;
     }
 
     /// <summary>
@@ -179,19 +179,19 @@ namespace JALTETOR.CharacterEvents.Student
     public class ResearchDiscovered : BELLENO.Core.IGameEvent
     {
         public Unity.Entities.Entity Student;
-        public Definitions.Qualification.ResearchProjectDefinition Project;
+        public ResearchProjectDefinition Project;
     }
 
     public class Inspired : BELLENO.Core.IGameEvent
     {
         public StudentInstance Student;
-        public Definitions.Qualification.QualificationModifier_Inspiration Modifier;
+        public QualificationModifier_Inspiration Modifier;
     }
 
     public class ExtraTuitionBoost : BELLENO.Core.IGameEvent
     {
         public StudentInstance Student;
-        public Definitions.Qualification.QualificationModifier_ExtraTuition Modifier;
+        public QualificationModifier_ExtraTuition Modifier;
     }
 
     public class ToggleFavourite : BELLENO.Core.IGameEvent

@@ -1,9 +1,5 @@
-using BELLENO.MOON;
-using BELLENO.Core.Debugging;
 using System.Collections.Generic;
 using BELLENO.Core.Utils;
-using BELLENO.Core.Interaction;
-using BELLENO.Core.DLC;
 
 namespace BELLENO.Core.Audio
 {

@@ -1,0 +1,9 @@
+namespace BELLENO.Core.Analytics
+{
+    /// <summary>
+    /// The frame-rate figures the app reports to analytics.
+    /// </summary>
+    public class AnalyticsFrameRateInfo
+    {
+    }
+}

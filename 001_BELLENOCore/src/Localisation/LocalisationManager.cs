@@ -1,0 +1,33 @@
+namespace BELLENO.Core.Localisation
+{
+    /// <summary>
+    /// Turns localisation terms into the current language's text through the localisation tables;
+    /// a term without a translation gives the term itself.
+    /// </summary>
+    public class LocalisationManager
+    {
+        public static readonly LocalisationManager instance = new LocalisationManager();
+
+        public string GetLocalisedString(string term)
+        {
+            if (string.IsNullOrEmpty(term))
+                return string.Empty;
+            string text = I2.Loc.LocalizationManager.GetTranslation(term);
+            return string.IsNullOrEmpty(text) ? term : text;
+        }
+
+        public static string GetTranslatedString(LocalisedString localisedString)
+        {
+            return localisedString != null ? localisedString.GetLocalisedString() : string.Empty;
+        }
+
+        /// <summary>
+        /// The term's text with its {0}, {1}... filled from the arguments.
+        /// </summary>
+        public static string GetTranslatedString(string term, params object[] args)
+        {
+            string text = instance.GetLocalisedString(term);
+            return args != null && args.Length > 0 ? string.Format(text, args) : text;
+        }
+    }
+}

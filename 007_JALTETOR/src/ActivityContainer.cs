@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The activities a game item offers.
+    /// </summary>
+    public class ActivityContainer
+    {
+    }
+}

@@ -1,0 +1,21 @@
+namespace JALTETOR
+{
+    public class CareerCommunityMenu : CareerSubMenu
+    {
+        public override void Setup()
+        {
+        }
+
+        public override void Activate()
+        {
+            _isActive = true;
+            gameObject.SetActive(true);
+        }
+
+        public override void Deactivate()
+        {
+            _isActive = false;
+            gameObject.SetActive(false);
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The band a challenge-mode score falls in: a fail or one of the trophies.
+    /// </summary>
+    public enum ChallengeModeScoreCategory
+    {
+        Fail,
+        Bronze,
+        Silver,
+        Gold
+    }
+}

@@ -1,0 +1,11 @@
+using BELLENO.Core.Serialisation;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Settings for how characters look.
+    /// </summary>
+    public class CharacterAppearanceConfig : ScriptableObjectWithID
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The status effects a character's attributes have given it.
+    /// </summary>
+    public class CharacterAttributeStatusEffects
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The traits a character has.
+    /// </summary>
+    public class CharacterTraits
+    {
+    }
+}

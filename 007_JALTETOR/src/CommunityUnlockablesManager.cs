@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The unlockables that community projects give.
+    /// </summary>
+    public class CommunityUnlockablesManager
+    {
+    }
+}

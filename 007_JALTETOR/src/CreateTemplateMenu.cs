@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The menu that saves a room as a template.
+    /// </summary>
+    public class CreateTemplateMenu : AnimatedMenuBase
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    public class CursorHoldUI : MonoBehaviour
+    {
+    }
+}

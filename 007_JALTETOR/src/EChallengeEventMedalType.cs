@@ -1,0 +1,12 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The medal won in a challenge event.
+/// </summary>
+public enum EChallengeEventMedalType
+{
+	None,
+	Bronze,
+	Silver,
+	Gold
+}

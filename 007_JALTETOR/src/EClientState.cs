@@ -1,0 +1,10 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The connection state of the client.
+/// </summary>
+public enum EClientState
+{
+	None,
+	InGame
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The state of a task control.
+/// </summary>
+public enum EControlTask
+{
+	None,
+	Start
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The material of a wall corner.
+/// </summary>
+public enum ECornerMaterialType
+{
+	WallExternal,
+	WallInternal
+}

@@ -1,0 +1,12 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The mode the game runs in.
+/// </summary>
+public enum EGameMode
+{
+	Run,
+	Edit,
+	Create,
+	Docklands
+}

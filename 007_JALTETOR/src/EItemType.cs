@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The kind of an item a relationship refers to.
+/// </summary>
+public enum EItemType
+{
+	Collectible
+}

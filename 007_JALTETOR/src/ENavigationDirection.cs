@@ -1,0 +1,13 @@
+namespace JALTETOR;
+
+/// <summary>
+/// A direction of menu navigation.
+/// </summary>
+public enum ENavigationDirection
+{
+	None,
+	Up,
+	Down,
+	Left,
+	Right
+}

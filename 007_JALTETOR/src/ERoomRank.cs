@@ -1,0 +1,12 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The rank of a room, lowest first.
+/// </summary>
+public enum ERoomRank
+{
+	Default,
+	Disappointing,
+	Good,
+	Amazing
+}

@@ -1,0 +1,13 @@
+namespace JALTETOR;
+
+/// <summary>
+/// A student's current occupation.
+/// </summary>
+public enum EStudentState
+{
+	Chilling,
+	Distracted,
+	FindingAction,
+	Using,
+	Working
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The run state of a task control.
+/// </summary>
+public enum ETaskControlState
+{
+	Starting,
+	Running
+}

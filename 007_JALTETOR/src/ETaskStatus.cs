@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The status of a task.
+/// </summary>
+public enum ETaskStatus
+{
+	Completed
+}

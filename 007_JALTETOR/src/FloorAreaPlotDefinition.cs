@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The floor area definition of a plot (the level editor drags plots out with one).
+    /// </summary>
+    public class FloorAreaPlotDefinition : FloorAreaDefinition
+    {
+    }
+}

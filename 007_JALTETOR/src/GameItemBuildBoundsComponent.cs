@@ -1,0 +1,37 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Marks a part of a game item's model as build bounds: solid or not, whether it affects
+    /// navigation or only the wall width, its nav area type and its precedence.
+    /// </summary>
+    public class GameItemBuildBoundsComponent : MonoBehaviour
+    {
+        public enum EPrecedence
+        {
+            Low,
+            Normal,
+            High
+        }
+
+        /// <summary>
+        /// Build bounds that exclude an off-mesh area.
+        /// </summary>
+        public class Exclusion : GameItemBuildBoundsComponent
+        {
+        }
+
+        public bool Skip;
+
+        public bool IsSolid = true;
+
+        public bool AffectsNav = true;
+
+        public bool IsWallWidth;
+
+        public int AreaType;
+
+        public EPrecedence Precedence = EPrecedence.Normal;
+    }
+}

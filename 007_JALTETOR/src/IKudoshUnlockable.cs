@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// A definition that the player unlocks with kudosh.
+    /// </summary>
+    public interface IKudoshUnlockable
+    {
+    }
+}

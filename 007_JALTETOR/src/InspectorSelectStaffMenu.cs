@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// The inspector menu for choosing a staff member.
+    /// </summary>
+    public class InspectorSelectStaffMenu : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Keeps the pools of job applicants of a level.
+    /// </summary>
+    public class JobApplicantManager
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using BELLENO.Core;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Sent when the level starts unloading.
+    /// </summary>
+    public class LevelUnload : IGameEvent
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// A running marketing campaign.
+    /// </summary>
+    public class MarketingCampaign
+    {
+    }
+}

@@ -1,0 +1,116 @@
+using System;
+using System.Runtime.InteropServices;
+using BELLENO.Core.UI;
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Base of the game's full-screen and HUD menus: opens and closes itself, shows or hides its
+    /// object, and takes part in the HUD's close requests.
+    /// </summary>
+    public class MenuBase : MonoBehaviour, IHUDElement
+    {
+        public enum EHUDInputAction
+        {
+            BACK,
+        }
+
+        public bool IsOpen { get; protected set; }
+
+        public virtual bool ShouldCloseOtherMenus => true;
+
+        public virtual bool ShouldFocusOnOpen => true;
+
+        public virtual bool AllowCameraControlsOnFocus => false;
+
+        public virtual bool ShouldCloseOnCloseInput => true;
+
+        protected virtual bool CloseOnBackPressed => true;
+
+        public Action OnElementClose { get; set; }
+
+        protected virtual void Awake()
+        {
+        }
+
+        protected virtual void Update()
+        {
+        }
+
+        protected virtual void OnDisable()
+        {
+        }
+
+        protected virtual void OnDestroy()
+        {
+        }
+
+        public virtual void OpenMenu()
+        {
+            IsOpen = true;
+            SetVisible(true);
+        }
+
+        public virtual void CloseMenu([Optional] IHUDElement requestFrom)
+        {
+            IsOpen = false;
+            SetVisible(false);
+            OnElementClose?.Invoke();
+        }
+
+        public virtual void CloseMenuImmediately()
+        {
+            CloseMenu();
+        }
+
+        public virtual bool IgnoreCloseRequestFrom(IHUDElement element)
+        {
+            return false;
+        }
+
+        public virtual void OnHUDRequestClose([Optional] IHUDElement element)
+        {
+            if (IsOpen && !IgnoreCloseRequestFrom(element))
+            {
+                CloseMenu(element);
+            }
+        }
+
+        public virtual void Destroy()
+        {
+            UnityEngine.Object.Destroy(gameObject);
+        }
+
+        public virtual void UpdateInput()
+        {
+        }
+
+        public virtual void SetFocus(UINavigationFocus focus)
+        {
+        }
+
+        public virtual UINavigationFocus GetInitialFocus()
+        {
+            return null;
+        }
+
+        protected virtual void SetVisible(bool visible)
+        {
+            gameObject.SetActive(visible);
+        }
+
+        protected virtual void OnExclusiveMenuOpened()
+        {
+        }
+
+        protected virtual void OnExclusiveMenuClosed([Optional] IHUDElement requester)
+        {
+        }
+
+        protected virtual bool AllowBackEvents()
+        {
+            return CloseOnBackPressed;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Camera control on the metagame map.
+    /// </summary>
+    public class MetaMapCameraLogic : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Ambient audio of the metagame map.
+    /// </summary>
+    public class MetagameAudioAmbience : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// The level-select menu of the metagame map.
+    /// </summary>
+    public class MetagameLevelSelect : MenuBase
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Keeps the mods that a moddable game mode loads.
+    /// </summary>
+    public class ModsManager
+    {
+    }
+}

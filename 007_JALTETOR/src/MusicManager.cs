@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Plays the level music.
+    /// </summary>
+    public class MusicManager
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// News popups by key.
+    /// </summary>
+    public class NewsPopupDict
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+/// <summary>
+/// Free functions that the entity job systems call without a receiver.
+/// </summary>
+public static class OSPublicAPI
+{
+    /// <summary>
+    /// Writes a message to the log, as a MonoBehaviour's print does.
+    /// </summary>
+    public static void print(object message)
+    {
+        Debug.Log(message);
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Check box that shows whether an objective task is done.
+    /// </summary>
+    public class ObjectiveTaskCheckBox : MonoBehaviour
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Progress bar of an objective task.
+    /// </summary>
+    public class ObjectiveTaskProgressBar : MonoBehaviour
+    {
+    }
+}

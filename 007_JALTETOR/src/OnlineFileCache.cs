@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Online data files by file name.
+    /// </summary>
+    public class OnlineFileCache<T>
+    {
+    }
+}

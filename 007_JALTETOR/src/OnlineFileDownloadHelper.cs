@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Downloads online data files.
+    /// </summary>
+    public class OnlineFileDownloadHelper
+    {
+    }
+}

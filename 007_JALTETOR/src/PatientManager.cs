@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Keeps the patients of the level.
+    /// </summary>
+    public class PatientManager
+    {
+    }
+}

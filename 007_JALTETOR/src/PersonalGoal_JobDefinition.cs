@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Personal goal of a staff job.
+    /// </summary>
+    public class PersonalGoal_JobDefinition
+    {
+    }
+}

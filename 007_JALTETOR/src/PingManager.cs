@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Shows pings (attention markers) on menu elements.
+    /// </summary>
+    public class PingManager : MonoBehaviour
+    {
+    }
+}

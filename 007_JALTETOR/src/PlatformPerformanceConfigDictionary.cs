@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Performance settings per platform.
+    /// </summary>
+    public class PlatformPerformanceConfigDictionary
+    {
+    }
+}

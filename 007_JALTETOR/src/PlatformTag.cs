@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Tags a platform.
+    /// </summary>
+    public enum PlatformTag
+    {
+    }
+}

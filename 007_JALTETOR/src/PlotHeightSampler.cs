@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Samples the ground height of plots for the camera.
+    /// </summary>
+    public class PlotHeightSampler
+    {
+    }
+}

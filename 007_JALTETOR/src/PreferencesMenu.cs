@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// The preferences (options) menu.
+    /// </summary>
+    public class PreferencesMenu : MenuBase
+    {
+    }
+}

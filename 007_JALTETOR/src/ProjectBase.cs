@@ -1,0 +1,10 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Base of the research project data that tasks refer to.
+    /// </summary>
+    public class ProjectBase
+    {
+        public static readonly ProjectBase NULL = new ProjectBase();
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Qualification modifier that raises charisma.
+    /// </summary>
+    public class QualificationModifier_Charisma : QualificationModifier
+    {
+    }
+}

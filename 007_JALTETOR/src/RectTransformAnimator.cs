@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Animates a RectTransform.
+    /// </summary>
+    public class RectTransformAnimator : MonoBehaviour
+    {
+    }
+}

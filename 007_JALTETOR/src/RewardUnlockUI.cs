@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Popup that shows an unlocked reward.
+    /// </summary>
+    public class RewardUnlockUI : MonoBehaviour
+    {
+    }
+}

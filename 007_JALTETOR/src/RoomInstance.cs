@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Unity.Entities;
+using Unity.Mathematics;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// A room built in the level: its definition, state, floor areas, occupants and queue. Every
+    /// room made is kept in a registry so rooms of one type can be found.
+    /// </summary>
+    public class RoomInstance
+    {
+        public enum RoomOperationalState
+        {
+            Open,
+            Closed,
+        }
+
+        public enum RoomLoadedState
+        {
+            Unloaded,
+            Loaded,
+        }
+
+        public enum RoomSizingState
+        {
+            Valid,
+            BelowMinimum,
+        }
+
+        private static readonly List<RoomInstance> _instances = new List<RoomInstance>();
+
+        private readonly List<CharacterInstance> _occupyingCharacters = new List<CharacterInstance>();
+
+        private readonly List<CharacterInstance> _queue = new List<CharacterInstance>();
+
+        public RoomInstance()
+        {
+            _instances.Add(this);
+        }
+
+        /// <summary>
+        /// Rooms of the given type, in the order they were made.
+        /// </summary>
+        public static IEnumerable<RoomInstance> GetInstancesOfType(RoomType roomType)
+        {
+            return _instances.Where(r => r.Definition != null && r.Definition.Type == roomType);
+        }
+
+        public int ID { get; set; }
+
+        public RoomDefinition Definition { get; set; }
+
+        /// <summary>
+        /// ID of the room's type, as the RoomType assets number them.
+        /// </summary>
+        public int RoomType => Definition != null && Definition.Type != null ? Definition.Type.ID : 0;
+
+        public Entity Entity { get; set; }
+
+        public Entity Roomspace { get; set; }
+
+        public List<Entity> RoomFloorAreaEntities { get; } = new List<Entity>();
+
+        public FloorAreaInstance floorArea { get; set; }
+
+        public FloorAreaInstance FloorAreaAssociatedWithThisRoom => floorArea;
+
+        public List<FloorAreaInstance> LinkedFloorPlanInstances { get; } = new List<FloorAreaInstance>();
+
+        public float3 Origin { get; set; }
+
+        public float3 Position { get; set; }
+
+        public RoomOperationalState OperationalState { get; set; }
+
+        public RoomLoadedState RoomLoaded { get; set; }
+
+        public RoomSizingState RoomSizing { get; set; }
+
+        public bool IsUnderConstruction { get; set; }
+
+        public bool IsRoomPart { get; set; }
+
+        public ActivityInstance ActivityInstance { get; set; }
+
+        public int CurrentResidents { get; set; }
+
+        public MarketingCampaign ActiveMarketingCampaign { get; set; }
+
+        public List<MarketingCampaign> CompletedMarketingCampaigns { get; } = new List<MarketingCampaign>();
+
+        public List<CharacterInstance> WalkingTo { get; } = new List<CharacterInstance>();
+
+        public List<CharacterInstance> GetOccupyingCharacters()
+        {
+            return _occupyingCharacters;
+        }
+
+        /// <summary>
+        /// Place of the character in the room's queue, from 0; -1 when it is not queuing here.
+        /// </summary>
+        public int GetPositionInQueue(CharacterInstance character)
+        {
+            return _queue.IndexOf(character);
+        }
+
+        public IEnumerable<IRoomPermission> GetPermissions()
+        {
+            return Definition != null && Definition.Permissions != null ? Definition.Permissions : Enumerable.Empty<IRoomPermission>();
+        }
+    }
+}

@@ -1,0 +1,131 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace JALTETOR.Save
+{
+    /// <summary>
+    /// Keeps the save slots, the level save headers, the user profile and the account data, and
+    /// tells listeners when a save has been loaded.
+    /// </summary>
+    public class SaveSystem
+    {
+        public enum SaveLocation
+        {
+            Local,
+            Cloud
+        }
+
+        private static SaveSystem _instance;
+
+        /// <summary> Slot guids by save name, in slot order. </summary>
+        private static readonly Dictionary<string, List<Guid>> _slots = new Dictionary<string, List<Guid>>();
+
+        private readonly Dictionary<LevelConfig, (LevelSaveData Save, SaveFileHeader Header)> _levelSaves =
+            new Dictionary<LevelConfig, (LevelSaveData, SaveFileHeader)>();
+        private readonly List<MetagameSaveHeader> _slotHeaders = new List<MetagameSaveHeader>();
+        private readonly SaveData _saveData = new SaveData();
+        private UserProfile _userProfile;
+        private int _operationsInProgress;
+
+        public SaveSystem()
+        {
+            _instance = this;
+        }
+
+        public static SaveSystem GetInstance() => _instance;
+
+        public event Action<SandboxSaveDataAndHeader, SaveFileHeader> OnSaveDataInitialised;
+
+        public CampusProgression CampusProgression { get; set; }
+        public LevelConfig LoadedLevelConfig { get; set; }
+        public bool IsSaveAutomatic { get; set; }
+        public bool SaveOperations_InProgress => _operationsInProgress > 0;
+
+        public void Update() { }
+
+        public UserProfile LoadUserProfile(bool overrideNotFoundWithDefault = true)
+        {
+            if (_userProfile == null && overrideNotFoundWithDefault)
+                _userProfile = new UserProfile();
+            return _userProfile;
+        }
+
+        public void SaveUserProfile(UserProfile userProfile) => _userProfile = userProfile;
+
+        public SaveData GetSaveData() => _saveData;
+
+        public bool GetAccountUnlock(AccountUnlocks.UnlockType unlock) => _saveData.GetAccountUnlock(unlock);
+
+        public void SaveAccountData() => _operationsInProgress++;
+
+        public void SaveAccountData_WaitForCompletion() => _operationsInProgress = 0;
+
+        public void IntermediateLevelAutomaticSaveComplete() { }
+
+        public bool DoesLevelSaveExist(LevelConfig level) => level != null && _levelSaves.ContainsKey(level);
+
+        public LevelSaveData LoadSave(LevelConfig level, out SaveFileHeader header, bool headerOnly = false)
+        {
+            if (level != null && _levelSaves.TryGetValue(level, out var entry))
+            {
+                header = entry.Header;
+                return headerOnly ? null : entry.Save;
+            }
+            header = null;
+            return null;
+        }
+
+        public void StoreLevelSave(LevelConfig level, LevelSaveData save, SaveFileHeader header)
+        {
+            _levelSaves[level] = (save, header);
+        }
+
+        public void InitialiseSave(SandboxSaveDataAndHeader saveData, SaveFileHeader header) =>
+            OnSaveDataInitialised?.Invoke(saveData, header);
+
+        public MetagameSaveHeader GetSaveHeader(int slot) =>
+            slot >= 0 && slot < _slotHeaders.Count ? _slotHeaders[slot] : default;
+
+        public static int GetNumberOfExistingSlots() =>
+            _slots.TryGetValue(StoryProgression.StorySaveName, out var guids) ? guids.Count : 0;
+
+        public static List<Guid> GetAllSlotGuids(string saveName) =>
+            _slots.TryGetValue(saveName, out var guids) ? guids : new List<Guid>();
+
+        public static void RemoveSaveSlot(string saveName, SaveLocation location, Guid[] guids)
+        {
+            if (_slots.TryGetValue(saveName, out var list))
+                list.RemoveAll(guids.Contains);
+        }
+
+        /// <summary> The given name, or the name with the first free " (n)" after it. </summary>
+        public static string GetFreeSaveName(string baseName)
+        {
+            var used = new HashSet<string>(_instance?._levelSaves.Values.Select(v => v.Header?.Name) ?? Enumerable.Empty<string>());
+            string name = baseName;
+            for (int i = 2; used.Contains(name); i++)
+                name = $"{baseName} ({i})";
+            return name;
+        }
+
+        public void GetLatestSaveLevel(out LevelConfig levelConfig, out LoadLevelMetadata levelMetadata, out SaveFileHeader header,
+            out LevelSaveData save, out CheckpointMetadata checkpointMetadata, bool includeSkipLevelSaves = true)
+        {
+            levelConfig = null;
+            levelMetadata = default;
+            header = null;
+            save = null;
+            checkpointMetadata = default;
+            foreach (var pair in _levelSaves)
+            {
+                if (header == null || pair.Value.Header?.Timestamp > header.Timestamp)
+                {
+                    levelConfig = pair.Key;
+                    header = pair.Value.Header;
+                    save = pair.Value.Save;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,14 @@
+using System.Runtime.InteropServices;
+using Unity.Entities;
+
+namespace JALTETOR
+{
+    /// <summary> The definition of a research job; like the other job definitions here it creates no instance yet. </summary>
+    public class StaffJobDefinitionResearch : StaffJobDefinition
+    {
+        public override StaffJobInstance Create(Entity owner, [Optional] int? savedID)
+        {
+            return null;
+        }
+    }
+}

@@ -1,0 +1,44 @@
+using UnityEngine;
+using UnityEngine.ResourceManagement.AsyncOperations;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// An icon shown over an emitter (a character or a room); subclasses pick the icon, the text
+    /// and when it times out.
+    /// </summary>
+    public class StatusIcon : MonoBehaviour
+    {
+        public IStatusIconEmitter Emitter { get; private set; }
+        public int Priority { get; private set; }
+
+        public virtual void Initialise(IStatusIconEmitter emitter, int priority)
+        {
+            Emitter = emitter;
+            Priority = priority;
+        }
+
+        public virtual void OnVisible(IStatusIconEmitter emitter) { }
+
+        public virtual bool HasTimedOut() => false;
+
+        public virtual Sprite GetIcon() => null;
+
+        public virtual string GetDescription(ESex sex) => null;
+
+        public virtual void RestoreFromSave() { }
+
+        protected virtual void OnIconSet(AsyncOperationHandle<Sprite> handle) { }
+
+        protected virtual void OnUpdate() { }
+
+        protected virtual void LateUpdate() => OnUpdate();
+
+        public virtual void Destroy()
+        {
+            Emitter = null;
+            if (this != null)
+                Object.Destroy(gameObject);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using BELLENO.Core.Serialisation;
+
+namespace JALTETOR
+{
+    public class UIScaleConfig : ScriptableObjectWithID
+    {
+    }
+}

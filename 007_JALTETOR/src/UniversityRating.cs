@@ -1,0 +1,6 @@
+namespace JALTETOR
+{
+    public class UniversityRating
+    {
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.Collections.Generic;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Holds the lock state of every unlockable. All start locked; other systems (the online
+    /// inventory, rewards) unlock them.
+    /// </summary>
+    public class UnlockablesManager
+    {
+        public enum LockState
+        {
+            Locked,
+            Unlocked
+        }
+
+        /// <summary> The set of unlocked unlockables. </summary>
+        public class UnlockableSet
+        {
+            private readonly HashSet<UnlockableName> _unlocked = new HashSet<UnlockableName>();
+
+            public IEnumerator<UnlockableName> GetUnlockables() => new List<UnlockableName>(_unlocked).GetEnumerator();
+
+            public bool Contains(UnlockableName name) => _unlocked.Contains(name);
+
+            internal void Set(UnlockableName name, bool unlocked)
+            {
+                if (unlocked)
+                    _unlocked.Add(name);
+                else
+                    _unlocked.Remove(name);
+            }
+        }
+
+        private readonly Dictionary<string, string> _unlockStates = new Dictionary<string, string>();
+
+        public UnlockableSet UnlockedUnlockables { get; } = new UnlockableSet();
+
+        public event Action<UnlockableName, LockState> OnLockStateChanged;
+
+        public void Init() { }
+
+        public LockState GetLockedState(UnlockableName name) =>
+            UnlockedUnlockables.Contains(name) ? LockState.Unlocked : LockState.Locked;
+
+        public void SetLockedState(UnlockableName name, LockState state)
+        {
+            if (GetLockedState(name) == state)
+                return;
+            UnlockedUnlockables.Set(name, state == LockState.Unlocked);
+            OnLockStateChanged?.Invoke(name, state);
+        }
+
+        /// <summary> Unlocks the unlockable whose name is the given inventory key; unknown keys are ignored. </summary>
+        public void UnlockByKey(string key)
+        {
+            if (Enum.TryParse(key, true, out UnlockableName name))
+                SetLockedState(name, LockState.Unlocked);
+        }
+
+        public void AddUnlockState(string key, string state) => _unlockStates[key] = state;
+
+        public bool TryGetUnlockState(string key, out string state) => _unlockStates.TryGetValue(key, out state);
+    }
+}

@@ -1,0 +1,9 @@
+using BELLENO.Core.Grid;
+
+namespace JALTETOR
+{
+    public class WallCoord
+    {
+        public GridCoord coords;
+    }
+}

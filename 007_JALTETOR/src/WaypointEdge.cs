@@ -1,0 +1,6 @@
+namespace JALTETOR
+{
+    public struct WaypointEdge
+    {
+    }
+}

@@ -1,7 +1,0 @@
-// Stand-in for the Unity engine's UnityEngine.WaitForFixedUpdate, not the real one: only the members this project calls.
-namespace UnityEngine
-{
-    public sealed class WaitForFixedUpdate : YieldInstruction
-    {
-    }
-}
