@@ -28,7 +28,7 @@ public class ActionEvents : ActionBase
 	[SerializeField]
 	private SimpleCurveEvaluator _spectatorRoomDistanceCurve;
 
-	protected override ActionType Type => ActionType.Events;
+	protected override ActionType Type => ActionType.Event;
 
 	/// <summary>
 	/// Adds the two components that ESActionEventsScore requires on an action entity.

@@ -45,6 +45,7 @@ namespace JALTETOR
 			// Restored entities bypass CreateEntity, so the activity component is rebuilt here in
 			// the same way.
 			base.RestoreFromSave(in saveData, in entities, in graphDef);
+			this.IsRestoring = true;
 			this.Activity = new ECActivityInstance
 			{
 				ActivityEntity = this.Entity,

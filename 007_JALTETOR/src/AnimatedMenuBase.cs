@@ -1,3 +1,5 @@
+using UnityEngine;
+
 namespace JALTETOR
 {
     /// <summary>
@@ -5,5 +7,23 @@ namespace JALTETOR
     /// </summary>
     public abstract class AnimatedMenuBase : MenuBase
     {
+        private RectTransform _rectTransform;
+
+        public RectTransform RectTransform => _rectTransform != null ? _rectTransform : (_rectTransform = transform as RectTransform);
+
+        public bool IsClosed => !IsOpen;
+
+        public bool IsFocused { get; protected set; }
+
+        /// <summary>
+        /// Set once the menu's object is being destroyed, so late callbacks can skip it.
+        /// </summary>
+        public bool IsBeingDestroyed { get; private set; }
+
+        protected override void OnDestroy()
+        {
+            IsBeingDestroyed = true;
+            base.OnDestroy();
+        }
     }
 }

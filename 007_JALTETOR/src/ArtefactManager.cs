@@ -51,7 +51,7 @@ namespace JALTETOR
 
             // Tagging the item's entity with ECArtefact is what brings it into the valuation
             // system's query.
-            World.DefaultGameObjectInjectionWorld.EntityManager.AddComponentObject(item.Entity, new ECArtefact()
+            Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.AddComponentObject(item.Entity, new ECArtefact()
             {
                 item = item,
             });
@@ -71,8 +71,8 @@ namespace JALTETOR
 
             // Guards teardown order: removal or destruction events can arrive after the default
             // world has been disposed.
-            if (World.DefaultGameObjectInjectionWorld.IsCreated)
-                World.DefaultGameObjectInjectionWorld.EntityManager.RemoveComponent<ECArtefact>(item.Entity);
+            if (Unity.Entities.World.DefaultGameObjectInjectionWorld.IsCreated)
+                Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.RemoveComponent<ECArtefact>(item.Entity);
         }
 
         private void OnTimelineUpdated(int period, int month, int year)

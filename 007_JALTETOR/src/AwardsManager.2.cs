@@ -37,6 +37,11 @@ public struct AwardsManager_SaveData
 	public float TotalResearchPointsGenerated;
 
 	public int TotalResearchProjectsCompleted;
+
+	/// <summary>
+	/// The IDs of the award definitions won.
+	/// </summary>
+	public int[] Awards;
 }
 
 public class AwardsWonEvent : IGameEvent

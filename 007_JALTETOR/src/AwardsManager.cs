@@ -95,10 +95,9 @@ public class AwardsManager : IGameSystem, IGameSystemDebug
     public void Save(ref AwardsManager_SaveData saveData)
     {
         saveData.Awards = Awards.Select(x => x.GetDefID()).ToArray();
-        // The research point total is stored under the TotalRPCompleted field; Load reads it back
-        // from the same field.
-        saveData.TotalRPCompleted = TotalResearchPointsGenerated;
-        saveData.TotalResearchCompleted = TotalResearchProjectsCompleted;
+        // Load reads both totals back from the same fields.
+        saveData.TotalResearchPointsGenerated = TotalResearchPointsGenerated;
+        saveData.TotalResearchProjectsCompleted = TotalResearchProjectsCompleted;
     }
     
     /// <summary>
@@ -106,8 +105,8 @@ public class AwardsManager : IGameSystem, IGameSystemDebug
     /// </summary>
     public void Load(in AwardsManager_SaveData saveData)
     {
-        TotalResearchPointsGenerated = saveData.TotalRPCompleted;
-        TotalResearchProjectsCompleted = saveData.TotalResearchCompleted;
+        TotalResearchPointsGenerated = saveData.TotalResearchPointsGenerated;
+        TotalResearchProjectsCompleted = saveData.TotalResearchProjectsCompleted;
 
         // A save with no awards array loads as empty instead of throwing.
         foreach (int award in saveData.Awards ?? Array.Empty<int>())

@@ -124,7 +124,7 @@ namespace JALTETOR
         protected override void UpdateAll()
         {
         }
-        protected internal override void OnCreateForCompiler()
+        protected override void OnCreateForCompiler()
         {
         }
 

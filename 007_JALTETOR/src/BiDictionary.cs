@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace JALTETOR
 {
     /// <summary>
@@ -7,7 +5,5 @@ namespace JALTETOR
     /// </summary>
     public class BiDictionary<TKey, TValue>
     {
-        private readonly Dictionary<TKey, TValue> _forward = new Dictionary<TKey, TValue>();
-        private readonly Dictionary<TValue, TKey> _reverse = new Dictionary<TValue, TKey>();
     }
 }

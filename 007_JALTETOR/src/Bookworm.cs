@@ -253,7 +253,7 @@ namespace JALTETOR
                 if (Definition.ContributeToAchievemnets)
                 {
                     Game.Logs.LogMessage(LogCategories.CampusEvents, LogLevel.Verbose, this, "Bookworm captured");
-                    CampusEvents.CampusEventManager.AddCampusEvent(new Captured());
+                    CampusEvents.CampusEventManager.AddCampusEvent(new CharacterEvents.Bookworm.Captured());
                 }
             }
 

@@ -11,5 +11,14 @@ namespace JALTETOR
         public float BreakNeedThreshold;
         public int AssignmentQueueWarningThreshold;
         public ESalaryReviewTiming SalaryReviewTiming;
+
+        public CampusPolicySaveData(ESalaryReviewTiming salaryReviewTiming, int assignmentQueueWarningThreshold, float breakNeedThreshold, float roomOverCapacityPercent)
+        {
+            SalaryPayIncrease = null;
+            SalaryReviewTiming = salaryReviewTiming;
+            AssignmentQueueWarningThreshold = assignmentQueueWarningThreshold;
+            BreakNeedThreshold = breakNeedThreshold;
+            RoomOverCapacityPercent = roomOverCapacityPercent;
+        }
     }
 }

@@ -73,6 +73,12 @@ namespace JALTETOR
             }
         }
 
+        public bool Enabled
+        {
+            get => enabled;
+            set => enabled = value;
+        }
+
         public void Initialise()
         {
             IsVisible = _isVisible;

@@ -11,6 +11,8 @@ namespace JALTETOR
     public class CharacterDefinition : EntityDefinition
     {
         public LocalisedString LocalisedName;
+        public ESex Gender;
+        public string Name;
         /// <summary>
         /// Always returns null, so show LocalisedName for UI text.
         /// </summary>

@@ -134,7 +134,7 @@ namespace JALTETOR
 
         public void OnReturnInstance()
         {
-            CharacterComponent.State = CharacterStateController.EStateController.None;
+            CharacterComponent.State = CharacterComponent.CharacterStateController.EStateController.None;
         }
 
         public override void DisplayDebugLink(DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "") {}
@@ -155,7 +155,7 @@ namespace JALTETOR
             // State and audio components are added only to non-proxy characters whose world has
             // the CreateComponents flag.
             if (!IsProxy && HasWorldInvocationFlag(BehaviourFlags.CreateComponents)) {
-                GameObject.AddComponent<CharacterStateController>();
+                GameObject.AddComponent<CharacterComponent.CharacterStateController>();
                 GameObject.AddComponent<CharacterAudio>();
             }
 
@@ -205,13 +205,13 @@ namespace JALTETOR
             // The entity name uses DisplayName, so the name text has to be resolvable by the time
             // Register runs.
             World.EntityManager.SetName(Entity, DisplayName);
-            BELLENO.Core.EntityManager.Register(this);
+            BELLENO.Core.Entities.EntityManager.Register(this);
         }
 
         /// <summary> Default implementation for deregistering a character </summary>
         public virtual void Deregister()
         {
-            BELLENO.Core.EntityManager.Deregister(this);
+            BELLENO.Core.Entities.EntityManager.Deregister(this);
         }
 
         /// <summary> Default implementation for destroying the character </summary>
@@ -443,7 +443,7 @@ namespace JALTETOR
         {
             // Resets the cached status info on every registered character, for example so that
             // icons are rebuilt from scratch.
-            foreach(var instance in BELLENO.Core.EntityManager.GetInstances<CharacterInstance>())
+            foreach(var instance in BELLENO.Core.Entities.EntityManager.GetInstances<CharacterInstance>())
             {
                 instance.ClearStatusInfo();
             }
@@ -452,6 +452,36 @@ namespace JALTETOR
         public string LastStatusText;
         public AssetReferenceAtlasedSprite LastStatusIcon;
         public float LastRandomChanceBuffTime;
+
+        /// <summary> The world characters live in: the current default world </summary>
+        static Unity.Entities.World World => BELLENO.Core.Entities.EntityManager.World;
+
+        /// <summary> What a world lets its characters do </summary>
+        [Flags]
+        public enum BehaviourFlags
+        {
+            None = 0,
+            CreateComponents = 1 << 0,
+        }
+
+        /// <summary> The behaviour flags of the world the characters are created in </summary>
+        public static BehaviourFlags WorldBehaviourFlags = BehaviourFlags.CreateComponents;
+
+        protected static bool HasWorldInvocationFlag(BehaviourFlags flag) => (WorldBehaviourFlags & flag) == flag;
+
+        protected virtual string GetNameText() => Name;
+
+        static void SetModel(Transform root, bool visible)
+        {
+            foreach (var renderer in root.GetComponentsInChildren<Renderer>(true))
+                renderer.enabled = visible;
+        }
+
+        void HideAllStatusIcons()
+        {
+            EnableStateIcons = false;
+            ClearStatusInfo();
+        }
 
         private static RoomPreferenceParam roomPreferenceParam = new RoomPreferenceParam();
         private class RoomPreferenceParam

@@ -1,9 +1,10 @@
+using BELLENO.Core.Utils;
 using UnityEngine;
 
 namespace JALTETOR
 {
     /// <summary>
-    /// Keeps the characters on campus.
+    /// Keeps the characters on campus: the students and the staff of each kind.
     /// </summary>
     public class CharacterManager : MonoBehaviour
     {
@@ -15,5 +16,13 @@ namespace JALTETOR
         public static CharacterManager _instance;
 
         public static CharacterManager Instance => _instance;
+
+        public readonly BELLENOList<StudentInstance> Students = new BELLENOList<StudentInstance>();
+
+        public readonly BELLENOList<StaffInstance> Teachers = new BELLENOList<StaffInstance>();
+
+        public readonly BELLENOList<StaffInstance> Janitors = new BELLENOList<StaffInstance>();
+
+        public readonly BELLENOList<StaffInstance> Assistants = new BELLENOList<StaffInstance>();
     }
 }

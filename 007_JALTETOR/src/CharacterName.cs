@@ -27,5 +27,7 @@ namespace JALTETOR
         /// </summary>
         private string _cachedName;
         private string _cachedLanguage;
+
+        public static implicit operator CharacterName(string userSpecifiedName) => new CharacterName { _userSpecifiedName = userSpecifiedName };
     }
 }

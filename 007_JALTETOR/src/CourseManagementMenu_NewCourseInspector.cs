@@ -231,6 +231,16 @@ namespace JALTETOR
 		}
 
 		/// <summary>
+		/// Shows the inspector for the course it already holds.
+		/// </summary>
+		public void Show()
+		{
+			this._animator.SetBool(CourseManagementMenu_NewCourseInspector.ShowParam, true);
+			this._shown = true;
+			this.RefreshVisuals();
+		}
+
+		/// <summary>
 		/// Clears _shown first so that any later ActivateTab only resets tab selection and does not
 		/// show content.
 		/// </summary>

@@ -79,13 +79,13 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
         departureMethodSaveDataList.Add(saveData1);
       }
     }
-    saveData.Methods = departureMethodSaveDataList.ToArray();
+    saveData.DepartureMethods = departureMethodSaveDataList.ToArray();
     saveData.DefaultSpawnPoint = DefaultSpawnPoint;
   }
 
   public void Load(in DeparturesSaveData saveData, ManagedEntityDictionary managedEntities)
   {
-    foreach (DepartureMethodSaveData method in saveData.Methods)
+    foreach (DepartureMethodSaveData method in saveData.DepartureMethods)
     {
       GameItemInstance managed = managedEntities[method.ItemEntityIndex] as GameItemInstance;
       if (managed == null)

@@ -14,5 +14,12 @@ namespace JALTETOR
 		}
 
 		public float TimeOut;
+
+		/// <summary>
+		/// Hook run after an instance has been created.
+		/// </summary>
+		protected virtual void OnInstanceCreated()
+		{
+		}
 	}
 }

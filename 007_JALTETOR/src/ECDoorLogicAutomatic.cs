@@ -12,6 +12,8 @@ namespace JALTETOR
     
     public struct ECDoorLogicAutomatic : IComponentData
     {
+        public EDoorLogicState state;
+
         public float DetectionRadius;
         public bool  IsOpen;
     }

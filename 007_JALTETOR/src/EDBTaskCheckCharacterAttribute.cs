@@ -3,7 +3,6 @@ using BELLENO.Core.GOOSE;
 using Unity.Entities;
 using Unity.Properties;
 using UnityEngine;
-using TaskUtils = BELLENO.Core.GOOSE.TaskUtils;
 
 namespace JALTETOR
 {

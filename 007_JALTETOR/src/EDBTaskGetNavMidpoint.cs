@@ -7,7 +7,6 @@ using Unity.Entities;
 using Unity.Properties;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
-using static BELLENO.Core.GOOSE.ConditionalDirectives;
 using UnityEngine;
 namespace JALTETOR
 {

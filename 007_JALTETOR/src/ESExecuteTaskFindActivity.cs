@@ -131,7 +131,7 @@ namespace JALTETOR
 		{
 			// With no resolved target entity, nothing is written, but the generation check still
 			// decides the result.
-			EntityBlittable entityBlittable=task.StoreTo.ResolveStatic();
+			EntityBlittable entityBlittable=task.StoreActivityTo.ResolveStatic();
 			if (entityBlittable.Entity!=Unity.Entities.Entity.Null)
 			{
 				BlackboardRef cFBBlackboardReference=currentActivity.GetCFBBlackboardReference();

@@ -43,8 +43,8 @@ namespace JALTETOR
 					{
 						// The campus and the start position are both read from the StoreTo entity,
 						// and the chosen area is written back into that same field.
-						var campus = GetComponent<CampusState>(task.StoreTo.entity);
-						var position = transformComponents[task.StoreTo.entity].value.position;
+						var campus = GetComponent<CampusState>(task.StoreFloorAreaTo.entity);
+						var position = transformComponents[task.StoreFloorAreaTo.entity].value.position;
 						Start(graphEntity, ref graph, ref task, ref control, campus, position, roomFromEntity);
 						taskControls[i] = control;
 					}
@@ -65,7 +65,7 @@ namespace JALTETOR
 					// explicit false from the component excludes it.
 					if (!cfeEnterRoom.HasComponent(areaInstance.Entity) || cfeEnterRoom.GetComponentDataFromEntity<ECCanEnterRoom>()[areaInstance.Entity])
 					{
-						task.StoreTo.entity = areaInstance.Entity;
+						task.StoreFloorAreaTo.entity = areaInstance.Entity;
 						control.Result = BELLENO.Core.GOOSE.StateResult.FinishedWithSuccess;
 						// This break leaves only the loop, so the first match wins and the outer
 						// break ends the case.
@@ -95,7 +95,7 @@ namespace JALTETOR
 				FloorAreaInstance instance = GetInstance(task.Method, position);
 				if (instance != null)
 				{
-					task.StoreTo.entity = instance.Entity;
+					task.StoreFloorAreaTo.entity = instance.Entity;
 					control.Result = BELLENO.Core.GOOSE.StateResult.FinishedWithSuccess;
 				}
 				break;

@@ -174,6 +174,7 @@ namespace JALTETOR{
             }
         }
      }
+#if false // A repeat of EDBTaskOperatorGraphInt; TaskOperatorGraphInt.cs holds the one its definition builds.
     [global::System.Serializable]
     public partial struct EDBTaskOperatorGraphInt:BELLENO.Core.GOOSE.ITaskComponent,IBufferElementData,BELLENO.Core.Entities.IComponentTimer
     {
@@ -193,5 +194,6 @@ namespace JALTETOR{
         public float UpdateTimer { get; set; }
 
     }
+#endif
 }
 #pragma warning restore 219, 612, 649, 1591, 1633, 0109

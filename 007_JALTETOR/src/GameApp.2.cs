@@ -38,6 +38,11 @@ namespace JALTETOR
         [SerializeField]
         private GameObject text;
 
+        public static void Quit()
+        {
+            Application.Quit();
+        }
+
         /// <summary>
         /// Runs the after-start hooks that Initialise queued, once Unity starts the app.
         /// </summary>

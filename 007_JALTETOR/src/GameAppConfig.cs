@@ -75,6 +75,12 @@ namespace JALTETOR
        public AdvisorSceneConfig AdvisorSceneConfig;
        
        public LightingManagerConfig LightingManagerConfig;
+       public LightingConfig DefaultLightingConfig;
+
+        /// <summary>
+        /// The loading screen prefab GameApp loads before the first game mode.
+        /// </summary>
+        public AssetReferenceT<GameObject> LoadingScreenRef;
 
         public LoadingScreenConfig LoadingScreenConfig;
         public VideoSettingsConfig VideoSettingsConfig;

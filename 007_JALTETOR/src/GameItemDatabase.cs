@@ -24,6 +24,12 @@ public class GameItemDatabase : ScriptableObjectWithID,
     [NonSerialized]
     private Dictionary<long, GameItemList> _lists;
 
+    /// <summary>
+    /// Set on the database asset that builds its own dictionaries when it is enabled.
+    /// </summary>
+    [SerializeField]
+    private bool bSelfEnable;
+
     public int Count => _search.Count;
 
     public IEnumerable<GameItemDefinition> Definitions => _search.Values;

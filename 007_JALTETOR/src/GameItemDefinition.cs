@@ -66,6 +66,8 @@ namespace JALTETOR
 
         public long Id => ID;
 
+        public int DefinitionID => ID;
+
         public string DebugName => string.IsNullOrEmpty(InternalName) ? name : InternalName;
 
         /// <summary>

@@ -9,4 +9,6 @@ public class GameItemList : global::BELLENO.Core.Serialisation.ScriptableObjectW
 	[Il2CppDummyDll.TokenAttribute(Token = "0x4002BA0")]
 	[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x20")]
 	public global::System.Collections.Generic.List<global::JALTETOR.GameItemDefinition> Items;
+
+	public long Id => ID;
 }

@@ -21,6 +21,12 @@ namespace JALTETOR
 
         private readonly List<AsyncOperationHandle<GameObject>> _items;
 
+        public GameModeArtReview(GameModeArtReviewConfig config, BELLENO.Core.OnlinePlayerID onlinePlayerID)
+        {
+            Config = config;
+            _items = new List<AsyncOperationHandle<GameObject>>();
+        }
+
         /// <summary>
         /// Returns null rather than a coroutine, so callers must accept a null enumerator.
         /// </summary>

@@ -18,6 +18,12 @@ namespace JALTETOR
 
         private class InstanceFogVFX : Instance
         {
+            public InstanceFogVFX(HauntedEffect definition, RoomInstance room, SaveData saveData)
+                : base(definition, room, saveData)
+            {
+                _definition = definition as HauntedEffect_FogVFX;
+            }
+
             private HauntedEffect_FogVFX _definition;
             private GameObject _gameObject;
             private Mesh _vfxMesh;

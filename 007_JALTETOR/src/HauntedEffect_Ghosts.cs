@@ -16,13 +16,9 @@ namespace JALTETOR
         
         private class InstanceGhosts : Instance
         {
-        
             public InstanceGhosts(HauntedEffect definition, RoomInstance room, SaveData saveData)
-        
                 : base(definition, room, saveData)
-        
             {
-        
             }
 
             public override void Update()

@@ -17,13 +17,9 @@ namespace JALTETOR
         
         private class InstanceLights : Instance
         {
-        
             public InstanceLights(HauntedEffect definition, RoomInstance room, SaveData saveData)
-        
                 : base(definition, room, saveData)
-        
             {
-        
             }
 
             /// <summary>

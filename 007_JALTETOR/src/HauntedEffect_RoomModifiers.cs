@@ -14,13 +14,9 @@ namespace JALTETOR
         
         private class InstanceRoomModifiers : Instance
         {
-        
             public InstanceRoomModifiers(HauntedEffect definition, RoomInstance room, SaveData saveData)
-        
                 : base(definition, room, saveData)
-        
             {
-        
             }
 
             private HauntedEffect_RoomModifiers _definition;

@@ -10,7 +10,7 @@ using JALTETOR.BuildEvents.Build.Room;
 namespace JALTETOR
 {
 	[Il2CppDummyDll.TokenAttribute(Token = "0x200196A")]
-	public abstract class HubMenuPlacement : HubMenuSubMenu
+	public abstract partial class HubMenuPlacement : HubMenuSubMenu
 	{
 		[Il2CppDummyDll.TokenAttribute(Token = "0x4006C39")]
 		[SerializeField]

@@ -33,7 +33,9 @@ namespace JALTETOR
 		[SerializeField]
 		private LocalisedString _locYear;
 
-		protected abstract void Refresh(bool updateScrollPositon);
+		protected virtual void Refresh(bool updateScrollPositon)
+		{
+		}
 
 		protected abstract RoomInstance GetLocation();
 
@@ -41,7 +43,9 @@ namespace JALTETOR
 
 		protected abstract bool IsCampusEventValid(CampusEventInstance campusEvent);
 
-		protected abstract void OnCampusEventSetupClosed(CampusEventInstance campusEvent);
+		protected virtual void OnCampusEventSetupClosed(CampusEventInstance campusEvent)
+		{
+		}
 
 		/// <summary>
 		/// Static, so every schedule page reads the same timetable.

@@ -14,6 +14,21 @@ namespace JALTETOR
     [Serializable]
     public struct InteractionSearchBlittable
     {
+        /// <summary>
+        /// Copies the search's plain settings; the entity fields are left at their defaults.
+        /// </summary>
+        public InteractionSearchBlittable(InteractionSearch search) : this()
+        {
+            Tags = search.Tags;
+            TagsMultiplied = search.TagsMultiplied;
+            TagMultiplier = search.TagMultiplier;
+            Location = search.Location;
+            WithinDistance = search.WithinDistance;
+            IgnoreLastStarted = search.IgnoreLastStarted;
+            OnlyBetterThanIgnore = search.FailIfNotBetterThanIgnore;
+            WithinAssignment = search.WithinAssignment;
+        }
+
         // for story involvement and DrivingAlgorithmScript
         public InteractionTag Tags;
         public int Hash;

@@ -16,6 +16,8 @@ namespace JALTETOR
 
         public LevelType Type;
 
+        public LevelConfig Config { get; set; }
+
         public bool IsLoadingFromSaveData { get; set; }
 
         public bool SaveDataFinishedLoading { get; set; }

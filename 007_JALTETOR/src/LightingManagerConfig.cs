@@ -10,6 +10,13 @@ namespace JALTETOR
         // Token: 0x04005D73 RID: 23923
         public RoomDatabase RoomDatabase;
 
+        /// <summary>
+        /// The phase curve and speed of the flickering light in haunted rooms.
+        /// </summary>
+        public AnimationCurve HauntedRoomLightingPhase;
+
+        public float HauntedRoomLightingPhaseSpeed;
+
         // Token: 0x04005D74 RID: 23924
         public LightingEnvironmentConfig ClosedRoomLightingEnvironment;
 

@@ -29,7 +29,7 @@ namespace JALTETOR
 		{
 			this._gameEvents.RemoveObserver<Open>(new Action<Open>(this.OnRoomOpened));
 			this._gameEvents.RemoveObserver<Close>(new Action<Close>(this.OnRoomClosed));
-			this._gameEvents.RemoveObserver<Removed>(new Action<Removed>(this.OnRoomRemoved));
+			this._gameEvents.RemoveObserver<JALTETOR.BuildEvents.Build.Room.Removed>(new Action<JALTETOR.BuildEvents.Build.Room.Removed>(this.OnRoomRemoved));
 			this._gameEvents.RemoveObserver<ChildAreaAdded>(new Action<ChildAreaAdded>(this.OnChildAreaAdded));
 			this._gameEvents.RemoveObserver<ChildAreaRemoved>(new Action<ChildAreaRemoved>(this.OnChildAreaRemoved));
 			this._gameEvents.RemoveObserver<BuildEvents.Build.FloorArea.Moved>(new Action<BuildEvents.Build.FloorArea.Moved>(this.OnFloorAreaMoved));

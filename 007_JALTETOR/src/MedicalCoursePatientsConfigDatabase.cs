@@ -9,7 +9,7 @@ namespace JALTETOR
         public T Find<T>(int id) where T : MedicalCoursePatientsConfig
         {
             // Returns null when no entry has the id, or when the matching entry is not of type T.
-            return Array.Find(c => c.Id == id) as T;
+            return _definitions.Find(c => c.ID == id) as T;
         }
     }
 }

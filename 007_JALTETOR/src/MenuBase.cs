@@ -30,6 +30,42 @@ namespace JALTETOR
 
         public Action OnElementClose { get; set; }
 
+        /// <summary>
+        /// A blocking menu gets the close key before the hub handles it.
+        /// </summary>
+        public virtual bool BlocksMenus => false;
+
+        /// <summary>
+        /// Parameters the menu was opened with; null when it was opened without any.
+        /// </summary>
+        public object MenuParams { get; set; }
+
+        public virtual bool AllowClosing()
+        {
+            return CloseOnBackPressed;
+        }
+
+        /// <summary>
+        /// Closes the menu unless it is shut already or refuses requests from the requester; true
+        /// when it closed.
+        /// </summary>
+        public virtual bool TryToClose([Optional] IHUDElement requestFrom, bool immediately)
+        {
+            if (!IsOpen || IgnoreCloseRequestFrom(requestFrom))
+            {
+                return false;
+            }
+            if (immediately)
+            {
+                CloseMenuImmediately();
+            }
+            else
+            {
+                CloseMenu(requestFrom);
+            }
+            return true;
+        }
+
         protected virtual void Awake()
         {
         }

@@ -21,11 +21,47 @@ public abstract class Message
 	/// </summary>
 	private Func<int, bool> _response;
 
+	/// <summary>
+	/// The definition the message was made from, as subclasses and definitions set and read it.
+	/// </summary>
+	public MessageDefinition defn
+	{
+		get => _definition;
+		set => _definition = value;
+	}
+
+	/// <summary>
+	/// Called with the chosen index once a choice's actions have run.
+	/// </summary>
+	public Func<int, bool> response
+	{
+		get => _response;
+		set => _response = value;
+	}
+
 	public virtual LocalisedString ArchiveTitle => default(LocalisedString);
 
 	public virtual LocalisedString ArchiveText => default(LocalisedString);
 
 	public Status CurrentStatus { get; protected set; }
+
+	/// <summary>
+	/// Makes a message of type T; a definition given as the source becomes the message's definition.
+	/// </summary>
+	public static T Factory<T>(object source) where T : Message
+	{
+		return Factory<T>(typeof(T), source as MessageDefinition);
+	}
+
+	/// <summary>
+	/// Makes a message of the given type (T or a subclass of it) for the definition.
+	/// </summary>
+	public static T Factory<T>(Type messageType, MessageDefinition definition) where T : Message
+	{
+		T message = (T)Activator.CreateInstance(messageType, true);
+		message._definition = definition;
+		return message;
+	}
 
 	public abstract void Send();
 

@@ -26,6 +26,14 @@ public class MessageAdvisorDefinition : MessageDefinition, IMessageAdvisorDefini
 	/// <summary>
 	/// The response argument is accepted but not passed to the factory.
 	/// </summary>
+	/// <summary>
+	/// The message class this definition makes.
+	/// </summary>
+	protected virtual Type GetMessageType()
+	{
+		return typeof(MessageAdvisor);
+	}
+
 	public MessageAdvisor CreateMessage(Func<int, bool> response = null)
 	{
 		MessageAdvisor messageAdvisor = Message.Factory<MessageAdvisor>(GetMessageType(), this);

@@ -32,5 +32,7 @@ namespace JALTETOR
 
         // Token: 0x04004A3F RID: 19007
         public LocalisedString[] NewChoices;
+
+        public System.Collections.Generic.List<MessageChoice> Choices;
     }
 }

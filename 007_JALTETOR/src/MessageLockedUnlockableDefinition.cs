@@ -33,6 +33,11 @@ namespace JALTETOR
         /// constructor sets.
         /// </summary>
         private IEnumerable<UnlockableConfig> Unlockables { get; }
+
+        public MessageLockedUnlockable(IEnumerable<UnlockableConfig> unlockables)
+        {
+            Unlockables = unlockables;
+        }
         public MessageLockedUnlockableDefinition Definition => (MessageLockedUnlockableDefinition)defn;
         public override void Open(Transform canvasTransform = null)
         {

@@ -30,6 +30,11 @@ namespace JALTETOR
     public partial class MessageMissingDLC : MessagePopup
     {
         private List<Data> _missingDLCs;
+
+        public MessageMissingDLC(List<Data> missingDLCs)
+        {
+            _missingDLCs = missingDLCs;
+        }
         /// <summary>
         /// Install progress per DLC, from None through Licensed and Installing to Installed, or
         /// Failed.

@@ -53,6 +53,20 @@ public class MessagePopupUI : AnimatedMenuBase
     {
     }
 
+    /// <summary>
+    /// Shows the message in this pop-up, under the given canvas when one is given.
+    /// </summary>
+    public void Show(MessagePopup message, Transform canvasTransform = null)
+    {
+        if (canvasTransform != null)
+        {
+            transform.SetParent(canvasTransform, false);
+        }
+        message.UIInstance = this;
+        Setup(message);
+        OpenMenu();
+    }
+
     protected override void Update()
     {
     }

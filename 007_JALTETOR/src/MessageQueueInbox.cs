@@ -7,5 +7,18 @@ namespace JALTETOR
     /// </summary>
     public class MessageQueueInbox : MonoBehaviour
     {
+        private readonly System.Collections.Generic.HashSet<MessageInbox> _readMessages = new System.Collections.Generic.HashSet<MessageInbox>();
+
+        public InboxMessageUI OpenedMessageUI { get; private set; }
+
+        public void MarkMessageAsRead(MessageInbox message)
+        {
+            _readMessages.Add(message);
+        }
+
+        public void OpenMessage(InboxMessageUI messageUI)
+        {
+            OpenedMessageUI = messageUI;
+        }
     }
 }

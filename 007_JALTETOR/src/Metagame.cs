@@ -82,6 +82,11 @@ namespace JALTETOR
 		public System.Action<string> OnFoundationNameChanged;
 		[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x138")]
 		public System.Action OnBeginDestroy;
+
+		/// <summary>
+		/// The career in play; null when there is none.
+		/// </summary>
+		public static JALTETOR.Metagame Instance { get; private set; }
 		[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x15C")]
 		private float _fixedUpdateTimer;
 		[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x1A1")]

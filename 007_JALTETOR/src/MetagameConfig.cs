@@ -7,5 +7,13 @@ namespace JALTETOR
     /// </summary>
     public class MetagameConfig : ScriptableObjectWithID
     {
+        /// <summary>
+        /// Name of the scene that holds the metagame map.
+        /// </summary>
+        public string MapScene;
+
+        public void OnUnloaded()
+        {
+        }
     }
 }

@@ -7,5 +7,15 @@ namespace JALTETOR
     /// </summary>
     public class MetagameLevelSelect : MenuBase
     {
+        public LevelConfig SelectedLevel { get; private set; }
+
+        public void OnLevelSelected(LevelConfig config)
+        {
+            SelectedLevel = config;
+        }
+
+        public void FocusOnTimelineScroller()
+        {
+        }
     }
 }

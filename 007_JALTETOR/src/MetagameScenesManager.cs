@@ -2,7 +2,6 @@ using System.Collections;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.Utils;
-using Debug = BELLENO.Core.Utils.Debug;
 
 namespace JALTETOR
 {

@@ -1,5 +1,4 @@
 using BELLENO.Core;
-using Debug = BELLENO.Core.Utils.Debug;
 
 namespace JALTETOR
 {

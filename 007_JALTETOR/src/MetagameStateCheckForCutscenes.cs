@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using BELLENO.Core;
-using Debug = BELLENO.Core.Utils.Debug;
 
 namespace JALTETOR
 {

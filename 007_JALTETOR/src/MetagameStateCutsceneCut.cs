@@ -3,7 +3,6 @@ using static JALTETOR.Advisor;
 using static JALTETOR.Message;
 using BELLENO.Core;
 using UnityEngine;
-using Debug = BELLENO.Core.Utils.Debug;
 
 namespace JALTETOR
 {

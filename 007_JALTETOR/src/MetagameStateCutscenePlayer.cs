@@ -3,7 +3,6 @@ using GalmeVo;
 using static JALTETOR.Advisor;
 using BELLENO.Core;
 using UnityEngine;
-using Debug = BELLENO.Core.Utils.Debug;
 
 namespace JALTETOR
 {

@@ -40,7 +40,7 @@ namespace JALTETOR
         {
             foreach (MotionReference value in Children.Values)
             {
-                value.clip.GetClips(ref clips);
+                value.Reference.GetClips(ref clips);
             }
         }
 
@@ -48,7 +48,7 @@ namespace JALTETOR
         {
             foreach (MotionReference value in Children.Values)
             {
-                value.clip.GetClips(ref clips);
+                value.Reference.GetClips(ref clips);
             }
         }
 
@@ -56,7 +56,7 @@ namespace JALTETOR
         {
             foreach (MotionReference value in Children.Values)
             {
-                value.clip.GetItemClips(ref clips);
+                value.Reference.GetItemClips(ref clips);
             }
         }
 
@@ -75,8 +75,8 @@ namespace JALTETOR
 
             for (int i = 0; i < Children.Count; ++i)
             {
-                if (Children.Values[i].clip != null)
-                    Children.Values[i].clip.ValidateData(data, withRuntimeLog);
+                if (Children.Values[i].Reference != null)
+                    Children.Values[i].Reference.ValidateData(data, withRuntimeLog);
             }
         }
 

@@ -69,7 +69,7 @@ namespace JALTETOR
         {
             foreach (MotionReference value in Children.Values)
             {
-                value.clip.GetClips(ref clips);
+                value.Reference.GetClips(ref clips);
             }
         }
 
@@ -77,7 +77,7 @@ namespace JALTETOR
         {
             foreach (MotionReference value in Children.Values)
             {
-                value.clip.GetClips(ref clips);
+                value.Reference.GetClips(ref clips);
             }
         }
 
@@ -85,7 +85,7 @@ namespace JALTETOR
         {
             foreach (MotionReference value in Children.Values)
             {
-                value.clip.GetItemClips(ref clips);
+                value.Reference.GetItemClips(ref clips);
             }
         }
 
@@ -105,8 +105,8 @@ namespace JALTETOR
 
             for (int i = 0; i < Children.Count; ++i)
             {
-                if (Children.Values[i].clip != null)
-                    Children.Values[i].clip.ValidateData(data, withRuntimeLog);
+                if (Children.Values[i].Reference != null)
+                    Children.Values[i].Reference.ValidateData(data, withRuntimeLog);
             }
         }
 
@@ -140,7 +140,7 @@ namespace JALTETOR
                 return null;
             }
 
-            return motionReference.clip.GetClipDef(parameters);
+            return motionReference.Reference.GetClipDef(parameters);
         }
 
         #endregion /* IMotionDefinition Implementation */

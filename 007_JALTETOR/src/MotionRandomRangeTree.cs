@@ -112,7 +112,7 @@ namespace JALTETOR
             {
                 foreach (MotionReference entry in Children.Values)
                 {
-                    entry.clip.GetClips(ref clips);
+                    entry.Reference.GetClips(ref clips);
                 }
             }
 
@@ -131,7 +131,7 @@ namespace JALTETOR
             {
                 foreach (MotionReference entry in Children.Values)
                 {
-                    entry.clip.GetClips(ref clips);
+                    entry.Reference.GetClips(ref clips);
                 }
             }
 
@@ -150,7 +150,7 @@ namespace JALTETOR
             {
                 foreach (MotionReference entry in Children.Values)
                 {
-                    entry.clip.GetItemClips(ref clips);
+                    entry.Reference.GetItemClips(ref clips);
                 }
             }
 
@@ -175,8 +175,8 @@ namespace JALTETOR
 
             for (int i = 0; i < Children.Count; ++i)
             {
-                if (Children.Values[i].clip != null)
-                    Children.Values[i].clip.ValidateData(data, withRuntimeLog);
+                if (Children.Values[i].Reference != null)
+                    Children.Values[i].Reference.ValidateData(data, withRuntimeLog);
             }
         }
 
@@ -228,7 +228,7 @@ namespace JALTETOR
             {
                 if (child.Key.IsInRange(random))
                 {
-                    return child.Value.clip.GetClipDef(parameters);
+                    return child.Value.Reference.GetClipDef(parameters);
                 }
             }
             return null;

@@ -55,7 +55,7 @@ namespace JALTETOR
             {
                 foreach (MotionReference entry in Children.Values)
                 {
-                    entry.clip.GetClips(ref clips);
+                    entry.Reference.GetClips(ref clips);
                 }
             }
 
@@ -74,7 +74,7 @@ namespace JALTETOR
             {
                 foreach (MotionReference entry in Children.Values)
                 {
-                    entry.clip.GetClips(ref clips);
+                    entry.Reference.GetClips(ref clips);
                 }
             }
 
@@ -93,7 +93,7 @@ namespace JALTETOR
             {
                 foreach (MotionReference entry in Children.Values)
                 {
-                    entry.clip.GetItemClips(ref clips);
+                    entry.Reference.GetItemClips(ref clips);
                 }
             }
 
@@ -118,8 +118,8 @@ namespace JALTETOR
 
             for (int i = 0; i < Children.Count; ++i)
             {
-                if (Children.Values[i].clip != null)
-                    Children.Values[i].clip.ValidateData(data, withRuntimeLog);
+                if (Children.Values[i].Reference != null)
+                    Children.Values[i].Reference.ValidateData(data, withRuntimeLog);
             }
         }
 
@@ -159,7 +159,7 @@ namespace JALTETOR
                 num += 1f;
                 if (random < num)
                 {
-                    return child.Value.clip.GetClipDef(parameters);
+                    return child.Value.Reference.GetClipDef(parameters);
                 }
             }
             return null;

@@ -106,7 +106,7 @@ namespace JALTETOR
 		{
 			if (EntityAlive)
 			{
-				Entity.SafeDestroy(World.DefaultGameObjectInjectionWorld.EntityManager);
+				Entity.SafeDestroy(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
 				Entity = Entity.Null;
 			}
 		}

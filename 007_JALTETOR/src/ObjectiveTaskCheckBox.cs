@@ -7,5 +7,11 @@ namespace JALTETOR
     /// </summary>
     public class ObjectiveTaskCheckBox : MonoBehaviour
     {
+        public LevelObjective Objective { get; private set; }
+
+        public void Set(LevelObjective objective)
+        {
+            Objective = objective;
+        }
     }
 }

@@ -9,6 +9,7 @@ namespace JALTETOR
         LessThan,
         MoreThan,
         LessThanOrEqual,
-        MoreThanOrEqual
+        MoreThanOrEqual,
+        NotEqual
     }
 }

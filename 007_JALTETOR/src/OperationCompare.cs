@@ -10,16 +10,16 @@ public static class OperationCompare
     /// <summary> Does the comparison of values and return whether the operator matches </summary>
     public static bool Compare(this Operation operation, float value, float compareWith)
     {
-        // Plain float comparison: Equals and NotEquals are exact, so 0.1f + 0.2f need not equal
-        // 0.3f, and any comparison with NaN except NotEquals is false.
+        // Plain float comparison: Equal and NotEqual are exact, so 0.1f + 0.2f need not equal
+        // 0.3f, and any comparison with NaN except NotEqual is false.
         return operation switch
         {
-            Operation.Equals => value == compareWith,
-            Operation.GreaterThanEquals => value >= compareWith,
-            Operation.GreaterThan => value > compareWith,
-            Operation.LessThanEquals => value <= compareWith,
+            Operation.Equal => value == compareWith,
+            Operation.MoreThanOrEqual => value >= compareWith,
+            Operation.MoreThan => value > compareWith,
+            Operation.LessThanOrEqual => value <= compareWith,
             Operation.LessThan => value < compareWith,
-            Operation.NotEquals => value != compareWith,
+            Operation.NotEqual => value != compareWith,
             _ => throw new ArgumentOutOfRangeException(nameof(operation), operation, null),
         };
     }

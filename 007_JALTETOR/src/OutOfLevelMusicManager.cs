@@ -17,6 +17,21 @@ namespace JALTETOR {
 		private bool _enabled;
 		private int _track;
 		private MusicDefinition[] _playList;
+		private string _musicTimelinePath;
+
+		/// <summary>
+		/// The manager made last by CreateOutOfLevelMusicManagerObject; null before that.
+		/// </summary>
+		public static OutOfLevelMusicManager Instance { get; private set; }
+
+		public static OutOfLevelMusicManager CreateOutOfLevelMusicManagerObject(string name)
+		{
+			Instance = new OutOfLevelMusicManager();
+			return Instance;
+		}
+
+		public void SetMusicTimelinePath(string path) { _musicTimelinePath = path; }
+		public void SetFinalLoadedMusic() { }
 
 		public void SetEnabled(bool enabled) { }
 		public void Update() { }

@@ -22,6 +22,35 @@ namespace JALTETOR
 
 		private float _totalValue;
 
+		private readonly List<float> _segmentValues = new List<float>();
+
+		private void SetSegmentValue(int index, float value)
+		{
+			while (_segmentValues.Count <= index)
+			{
+				_segmentValues.Add(0f);
+			}
+			_segmentValues[index] = value;
+		}
+
+		/// <summary>
+		/// Segments are stacked: a segment fills up to the sum of its own value and those before it,
+		/// as a fraction of the total (0 when the total is 0).
+		/// </summary>
+		private float GetSegmentEndFillAmount(int index, float total)
+		{
+			if (total <= 0f)
+			{
+				return 0f;
+			}
+			float sum = 0f;
+			for (int i = 0; i <= index && i < _segmentValues.Count; i++)
+			{
+				sum += _segmentValues[i];
+			}
+			return Mathf.Clamp01(sum / total);
+		}
+
 		/// <summary>
 		/// Recomputes every segment's fill from the new total, so call this before SetSegment or
 		/// SetSegments. Fills set earlier use whatever total was current then.
@@ -42,6 +71,7 @@ namespace JALTETOR
 		public void SetSegment(int index, SegmentData data)
 		{
 			_segments[index].color = data.SegmentColour;
+			SetSegmentValue(index, data.SegmentValue);
 			_segments[index].fillAmount = GetSegmentEndFillAmount(index, _totalValue);
 		}
 
@@ -64,6 +94,7 @@ namespace JALTETOR
 			{
 				SegmentData value = data[j];
 				_segments[j].color = value.SegmentColour;
+				SetSegmentValue(j, value.SegmentValue);
 				_segments[j].fillAmount = GetSegmentEndFillAmount(j, _totalValue);
 			}
 		}

@@ -11,5 +11,20 @@ namespace BELLENO.Game
         public class ActionItem
         {
         }
+
+        public bool IsVisible()
+        {
+            return gameObject.activeSelf;
+        }
+
+        public void SetVisible(bool visible)
+        {
+            gameObject.SetActive(visible);
+        }
+
+        public void Show(bool show)
+        {
+            SetVisible(show);
+        }
     }
 }

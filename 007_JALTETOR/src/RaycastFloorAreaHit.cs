@@ -14,4 +14,31 @@ public struct RaycastFloorAreaHit
 	public Vector3 LocalPosition; // 0x14
 	public GridCoord GridCoord; // 0x20
 	public GridCoord WorldGridCoord; // 0x28
+
+	/// <summary>
+	/// The floor area hit; another name for Area.
+	/// </summary>
+	public FloorAreaInstance instance
+	{
+		get => Area;
+		set => Area = value;
+	}
+
+	/// <summary>
+	/// Whether the ray picked a cell or a vertex between cells.
+	/// </summary>
+	public RaycastType raycastType;
+
+	public Vector3 normal;
+
+	public bool isAdjacent;
+
+	public Vector3 adjacentNormal;
+
+	/// <summary>
+	/// Per axis, whether the adjacent cell lies off the grid.
+	/// </summary>
+	public Unity.Mathematics.bool3 adjacentOffGrid;
+
+	public bool isOffRoadTarget;
 }

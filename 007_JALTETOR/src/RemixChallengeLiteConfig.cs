@@ -12,5 +12,19 @@ namespace JALTETOR
             NotStarted,
             Completed,
         }
+
+        public ChallengeCompletionState CompletionState { get; set; }
+
+        /// <summary>
+        /// Whether the challenge's content is on this machine; an uninstalled one prompts to install.
+        /// </summary>
+        public bool IsInstalled { get; set; }
+
+        public string DescriptionOnMap;
+
+        /// <summary>
+        /// Key of the continent under which the online metadata keeps this challenge's results.
+        /// </summary>
+        public string ContinentLabel;
     }
 }

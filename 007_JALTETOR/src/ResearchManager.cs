@@ -5,5 +5,16 @@ namespace JALTETOR
     /// </summary>
     public class ResearchManager
     {
+        /// <summary>
+        /// The room where research is running; null when none is.
+        /// </summary>
+        public RoomInstance researchRoomInstance;
+
+        public bool ResearchCompleted { get; private set; }
+
+        public void ResetResearchCompleted()
+        {
+            ResearchCompleted = false;
+        }
     }
 }

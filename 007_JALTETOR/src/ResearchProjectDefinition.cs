@@ -7,5 +7,11 @@ namespace JALTETOR
     /// </summary>
     public class ResearchProjectDefinition : ScriptableObjectWithID
     {
+        public EResearchProjectType ProjectType;
+
+        /// <summary>
+        /// Days of research the project takes.
+        /// </summary>
+        public int TimeRequired;
     }
 }

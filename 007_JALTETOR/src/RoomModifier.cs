@@ -32,7 +32,7 @@ namespace JALTETOR
             {
                 foreach (RoomModifier_Prerequisites prerequisite in _prerequisites)
                 {
-                    if (!prerequisite.Validate(room))
+                    if (!prerequisite.IsValid(room))
                     {
                         valid = false;
                         break;

@@ -13,6 +13,25 @@ namespace JALTETOR
 
         public class RoomTemplateData : BELLENO.Core.UI.ScrollView.ScrollViewItem.IData
         {
+            public RoomTemplate template;
+
+            public string name;
+
+            public int cost;
+
+            public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite currencyType;
+
+            public int TilesRequired;
+
+            public bool isAffordable;
+
+            public bool isDlc;
+
+            public bool isLocked;
+
+            public bool IsCustom;
+
+            public bool CurrentlyFavorited;
         }
     }
 }

@@ -12,6 +12,10 @@ namespace JALTETOR
         public IStatusIconEmitter Emitter { get; private set; }
         public int Priority { get; private set; }
 
+        /// <summary> Set once what the icon shows has finished, or been called off; the icon then hides its parts. </summary>
+        protected bool _completed;
+        protected bool _cancelled;
+
         public virtual void Initialise(IStatusIconEmitter emitter, int priority)
         {
             Emitter = emitter;

@@ -8,7 +8,6 @@ using BELLENO.Core.Input;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using BELLENO.Game;
-using UnityEngine.SocialPlatforms;
 
 namespace JALTETOR
 {

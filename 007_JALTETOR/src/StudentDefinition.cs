@@ -3,7 +3,6 @@ using Entities=Unity.Entities;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Utils;
 using Unity.Entities;
-using UnityEngine.Localization;
 
 namespace JALTETOR
 {

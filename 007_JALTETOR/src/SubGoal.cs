@@ -53,13 +53,23 @@ namespace JALTETOR
         public void Start(Entity owner)
         {
             AttachToEntity(owner);
-            SetStatus(ObjectiveStatus.InProgress, Completion);
+            SetStatus(ObjectiveStatus.Active, Completion);
             OnActivate();
             UpdateText();
         }
 
-        public void Discover() => IsDiscovered = true;
-        public void Undiscover() => IsDiscovered = false;
+        public void Discover()
+        {
+            IsDiscovered = true;
+            if (Status == ObjectiveStatus.Undiscovered)
+                SetStatus(ObjectiveStatus.Unstarted, Completion);
+        }
+
+        public void Undiscover()
+        {
+            IsDiscovered = false;
+            SetStatus(ObjectiveStatus.Undiscovered, Completion);
+        }
 
         public void AttachToEntity(Entity owner)
         {
@@ -80,7 +90,7 @@ namespace JALTETOR
 
         public void Update()
         {
-            if (Status != ObjectiveStatus.InProgress)
+            if (Status != ObjectiveStatus.Active)
                 return;
             OnUpdate();
             UpdateText();
@@ -92,8 +102,8 @@ namespace JALTETOR
             base.Destroy();
         }
 
-        public void SetCompleted() => SetStatus(ObjectiveStatus.Completed, Completion);
-        public void SetFailed() => SetStatus(ObjectiveStatus.Failed, Completion);
+        public void SetCompleted() => SetStatus(ObjectiveStatus.Completed, ObjectiveCompletion.Successful);
+        public void SetFailed() => SetStatus(ObjectiveStatus.Completed, ObjectiveCompletion.Failed);
 
         public void ToggleRendering(bool toggle) { }
 

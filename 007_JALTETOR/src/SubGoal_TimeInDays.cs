@@ -9,7 +9,7 @@ public class SubGoal_TimeInDays : SubGoal<SubGoal_TimeInDaysDefinition, SubGoal_
 
     public override float CurrentProgress => Target > 0 ? (float)CurrentAmount.Value / Target : 0f;
     public override bool ShowProgressBar => true;
-    protected override string MessageImpl => Definition.Description?.ToString();
+    protected override string MessageImpl => Definition.Description?.GetLocalisedString();
     protected override string ProgressMessageImpl => $"{CurrentAmount.Value}/{Target}";
 
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_TimeInDaysSaveData();

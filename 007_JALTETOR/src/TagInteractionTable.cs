@@ -2,7 +2,13 @@ using UnityEngine;
 
 namespace JALTETOR
 {
-	public class TagInteractionTable : MonoBehaviour
-	{
-	}
+    /// <summary>
+    /// The interactions an item or character offers, by tag. An upgrade's table names the table it
+    /// extends as its source.
+    /// </summary>
+    public class TagInteractionTable : MonoBehaviour
+    {
+        /// <summary> The table this one extends, or null for a base table. </summary>
+        public TagInteractionTable Source;
+    }
 }

@@ -4,7 +4,6 @@ using Unity.Mathematics;
 using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using UnityEngine.AddressableAssets;
-using UnityEngine.Playables;
 using UnityEngine.Video;
 
 namespace JALTETOR

@@ -10,7 +10,6 @@ using BELLENO.Core.Entities;
 using Unity.Jobs;
 using Unity.Properties;
 using Unity.Transforms;
-using Unity.Physics;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.Input;

@@ -192,4 +192,31 @@ public class TopDownCameraLogicConfig : ScriptableObjectWithID
 	{
 		return 0f;
 	}
+	/// <summary> Height above the ground of the focal point at the base zoom. </summary>
+	public float CameraBaseHeight;
+
+	/// <summary> When set, a focal point below the first floor is held at ground height. </summary>
+	public bool ClampInfluntToZeroLayer;
+
+	public Vector3 CameraOffset;
+
+	public float OffsetMultiplier;
+
+	public float CameraRotatePitchSpeed;
+
+	public float DefaultZoomScalar;
+
+	public float MaxZoomScalar;
+
+	public float InitialPitch;
+
+	public float MinCameraHeight;
+
+	public float MaxCameraHeight;
+
+	/// <summary> Seconds after the focus moves before the camera starts zooming out. </summary>
+	public float TimeBeforeZoomingOut;
+
+	/// <summary> The camera rig used while a cutscene plays. </summary>
+	public GameObject cutscenePrefab;
 }

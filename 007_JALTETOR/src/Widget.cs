@@ -23,7 +23,8 @@ namespace JALTETOR {
 		protected override void OnDestroy() {
 		}
 
-		public abstract void Destroy();
+		public virtual void Destroy() {
+		}
 
 		public virtual void Init() {
 		}

@@ -1,4 +1,3 @@
-using static JALTETOR.DataTypes;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
 using UnityEngine;

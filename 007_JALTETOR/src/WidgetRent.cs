@@ -1,9 +1,14 @@
 namespace JALTETOR
 {
-	public class WidgetRent : Widget
-	{
-		public override void Destroy()
-		{
-		}
-	}
+    public class WidgetRent : Widget
+    {
+        public RoomInstance Room { get; private set; }
+
+        public void Setup(RoomInstance room) => Room = room;
+
+        public override void Destroy()
+        {
+            Room = null;
+        }
+    }
 }

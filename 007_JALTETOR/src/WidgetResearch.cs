@@ -1,9 +1,14 @@
 namespace JALTETOR
 {
-	public class WidgetResearch : Widget
-	{
-		public override void Destroy()
-		{
-		}
-	}
+    public class WidgetResearch : Widget
+    {
+        public RoomInstance Room { get; private set; }
+
+        public void Initialise(RoomInstance room) => Room = room;
+
+        public override void Destroy()
+        {
+            Room = null;
+        }
+    }
 }

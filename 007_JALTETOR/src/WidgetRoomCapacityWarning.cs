@@ -1,9 +1,14 @@
 namespace JALTETOR
 {
-	public class WidgetRoomCapacityWarning : Widget
-	{
-		public override void Destroy()
-		{
-		}
-	}
+    public class WidgetRoomCapacityWarning : Widget
+    {
+        public RoomInstance Room { get; private set; }
+
+        public void SetupRoom(RoomInstance room) => Room = room;
+
+        public override void Destroy()
+        {
+            Room = null;
+        }
+    }
 }

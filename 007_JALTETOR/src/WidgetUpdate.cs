@@ -4,6 +4,11 @@ namespace JALTETOR {
 	/// </summary>
 	public abstract class WidgetUpdate : Widget
 	{
-		public abstract void Refresh();
+		public virtual void Refresh()
+		{
+		}
+
+		/// <summary> Re-reads the shown state; the widgets call this after their data changes. </summary>
+		protected void UpdateWidget() => Refresh();
 	}
 }

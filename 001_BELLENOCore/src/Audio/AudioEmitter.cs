@@ -40,7 +40,7 @@ namespace BELLENO.Core.Audio
 			"." + nameof(UpdateImposterMode));
 
 		private static ProfilerMarker _AudioEmitter_ApplyAudioEvent_Marker = new ProfilerMarker(nameof(AudioEmitter) +
-			"." + nameof(ApplyAudioEvent));
+			"." + nameof(ApplyAudioEventAsync));
 
 		#endregion
 

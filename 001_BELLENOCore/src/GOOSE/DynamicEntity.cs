@@ -54,32 +54,32 @@ namespace BELLENO.Core.GOOSE
     [Serializable]
     public class DynamicEntity_Location : DynamicEntity
     {
-        public override Probability IsNode => Probability.AboutImpossible;
+        public override Probability IsNode => Probability.Never;
     }
     [Serializable]
     public class DynamicEntity_Character : DynamicEntity
     {
-        public override Probability IsNode => Probability.AboutCertain;
+        public override Probability IsNode => Probability.Always;
     }
     [Serializable]
     public class DynamicEntity_Item : DynamicEntity
     {
-        public override Probability IsNode => Probability.AboutImpossible;
+        public override Probability IsNode => Probability.Never;
     }
     [Serializable]
     public class DynamicEntity_Interaction : DynamicEntity
     {
-        public override Probability IsNode => Probability.AboutImpossible;
+        public override Probability IsNode => Probability.Never;
     }
     [Serializable]
     public class DynamicEntity_Activity : DynamicEntity
     {
-        public override Probability IsNode => Probability.AboutCertain;
+        public override Probability IsNode => Probability.Always;
     }
     [Serializable]
     public class DynamicEntity_Group : DynamicEntity
     {
-        public override Probability IsNode => Probability.AboutCertain;
+        public override Probability IsNode => Probability.Always;
     }
     #endregion
 }

@@ -233,8 +233,8 @@ namespace BELLENO.Core.Rendering
 
 			// Emission colour and emission texture are independent in the same way. Neither one
 			// turns the other on.
-			Color? emissionColor = modMaterialStruct.EmissiveColor;
-			Texture2D emissionTexture = modMaterialStruct.EmissiveTexture;
+			Color? emissionColor = modMaterialStruct.EmissionColor;
+			Texture2D emissionTexture = modMaterialStruct.EmissionTexture;
 			if (emissionColor.HasValue)
             {
 				newMaterial.SetColor(BELLENOLitMaterialHelper._emissionColorPropertyID, emissionColor.Value);

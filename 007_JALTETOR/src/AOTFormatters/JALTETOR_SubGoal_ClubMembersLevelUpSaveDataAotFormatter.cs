@@ -5,6 +5,7 @@ using CalviZa.Aot;
 using I2.Loc;
 using MessagePack;
 using JALTETOR;
+using JALTETOR.SetTimelineState;
 using UnityEngine;
 
 namespace JALTETOR.AOTFormatters

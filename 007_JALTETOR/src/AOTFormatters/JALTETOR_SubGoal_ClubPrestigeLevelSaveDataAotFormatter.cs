@@ -5,6 +5,7 @@ using CalviZa.Aot;
 using I2.Loc;
 using MessagePack;
 using UnityEngine;
+using JALTETOR.SetTimelineState;
 
 namespace JALTETOR.AOTFormatters
 {

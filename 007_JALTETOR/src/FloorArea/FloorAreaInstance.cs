@@ -1,5 +1,6 @@
 using System.Collections;
 using System.Collections.Generic;
+using BELLENO.Core;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Grid;
 using Unity.Mathematics;
@@ -71,6 +72,7 @@ public class FloorAreaInstance : ManagedEntity
     public int EnvironmentID { get; set; } = -1;
     public LightingOverrideEnvironmentConfig Item2 { get; set; }
     public int? BlueprintID { get; set; }
+    public FloorAreaLayout Layout { get; set; }
 
     public bool AllowRebake { get; set; }
     public bool CountsAgainstBudget { get; protected set; }
@@ -199,5 +201,8 @@ public class FloorAreaInstance : ManagedEntity
     public void UpdatePlotActivationItemsStatus() {}
     public void ValidateFloor() {}
 
-    public Coroutine StartCoroutine(IEnumerator routine) => null;
+    /// <summary>
+    /// A floor area is no MonoBehaviour, so its coroutines run on the app.
+    /// </summary>
+    public Coroutine StartCoroutine(IEnumerator routine) => App.Instance != null ? App.Instance.StartCoroutine(routine) : null;
 }

@@ -12,6 +12,11 @@ namespace JALTETOR.GameLevelEditor
 	{				
 		public AssetReferenceT<GameObject> LevelEditorUIPrefab;
 
+		/// <summary>
+		/// Whether the game starts with the level editor active (GameApp.IsGameEditorActive).
+		/// </summary>
+		public bool LevelEditorActive;
+
 		public LandscapeBrushDefinition AddRemoveTerrainLandscapeBrush;
 	
 		public FloorAreaPlotDefinition PlotDragAreaDefinition;

@@ -21,8 +21,8 @@ namespace JALTETOR.Save
         /// <summary> Slot guids by save name, in slot order. </summary>
         private static readonly Dictionary<string, List<Guid>> _slots = new Dictionary<string, List<Guid>>();
 
-        private readonly Dictionary<LevelConfig, (LevelSaveData Save, SaveFileHeader Header)> _levelSaves =
-            new Dictionary<LevelConfig, (LevelSaveData, SaveFileHeader)>();
+        private readonly Dictionary<LevelConfig, (LevelSaveData? Save, SaveFileHeader Header)> _levelSaves =
+            new Dictionary<LevelConfig, (LevelSaveData?, SaveFileHeader)>();
         private readonly List<MetagameSaveHeader> _slotHeaders = new List<MetagameSaveHeader>();
         private readonly SaveData _saveData = new SaveData();
         private UserProfile _userProfile;
@@ -65,7 +65,7 @@ namespace JALTETOR.Save
 
         public bool DoesLevelSaveExist(LevelConfig level) => level != null && _levelSaves.ContainsKey(level);
 
-        public LevelSaveData LoadSave(LevelConfig level, out SaveFileHeader header, bool headerOnly = false)
+        public LevelSaveData? LoadSave(LevelConfig level, out SaveFileHeader header, bool headerOnly = false)
         {
             if (level != null && _levelSaves.TryGetValue(level, out var entry))
             {
@@ -110,7 +110,7 @@ namespace JALTETOR.Save
         }
 
         public void GetLatestSaveLevel(out LevelConfig levelConfig, out LoadLevelMetadata levelMetadata, out SaveFileHeader header,
-            out LevelSaveData save, out CheckpointMetadata checkpointMetadata, bool includeSkipLevelSaves = true)
+            out LevelSaveData? save, out CheckpointMetadata checkpointMetadata, bool includeSkipLevelSaves = true)
         {
             levelConfig = null;
             levelMetadata = default;

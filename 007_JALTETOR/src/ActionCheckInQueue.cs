@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Checks a character into a room's queue.
+    /// </summary>
+    public class ActionCheckInQueue
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR;
+
+/// <summary>
+/// What an actor asks of a running activity.
+/// </summary>
+public enum EActorActivityInteractionType
+{
+	ActorJoin,
+	ActorLeave
+}

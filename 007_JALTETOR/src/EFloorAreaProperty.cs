@@ -1,0 +1,11 @@
+namespace JALTETOR;
+
+/// <summary>
+/// A property a floor area can have.
+/// </summary>
+public enum EFloorAreaProperty
+{
+	IsBuildable,
+	CleaningSet,
+	SwimmingSet
+}

@@ -1,0 +1,11 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The kind of a staff notification.
+/// </summary>
+public enum ENotificationType
+{
+	StaffGoal,
+	StaffResignationRisk,
+	StaffTrainingRequest
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The execution status of a task.
+/// </summary>
+public enum ExecStatus
+{
+	None,
+	Running
+}

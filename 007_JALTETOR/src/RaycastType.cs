@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// What a floor-area raycast picked: a whole cell or a vertex between cells.
+    /// </summary>
+    public enum RaycastType
+    {
+        Cell,
+        Vertex,
+    }
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR
+{
+    /// <summary> The execution state of a graph's current task. </summary>
+    public enum TaskExecutionState
+    {
+        Invalid,
+        Created,
+        Running,
+    }
+}

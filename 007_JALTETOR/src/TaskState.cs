@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+    /// <summary> The run state of a graph task. </summary>
+    public enum TaskState
+    {
+        Ready,
+        Running,
+        Completed,
+        End,
+    }
+}
