@@ -53,6 +53,10 @@ namespace BELLENO.Core {
 		protected OnlinePlayerID _currentUser;
 		protected DateTime _lastUnloadUnusedAssets;
 		private Action _onTransitionToNextGameModeFinished;
+		private LowSystemMemoryMonitor? LowSystemMemoryMonitor;
+
+		public static RuntimeConfig RuntimeConfig { get; } = new RuntimeConfig();
+		public string QueuedIntent { get; set; }
 
 		static App() {
 			_App_Update_Marker = new ProfilerMarker("App.Update");
@@ -217,10 +221,13 @@ namespace BELLENO.Core {
 		protected virtual void Update() {
 			using (_App_Update_Marker.Auto()) {
 				ErrorReporter.UpdateErrorReporter(Time.deltaTime);
+				LerpManager.Update(Time.unscaledDeltaTime);
+				World.Active?.Update();
 			}
 		}
 
 		protected virtual void LateUpdate() {
+			World.Active?.LateUpdate();
 			if (LowSystemMemoryMonitor.HasValue) {
 				if (LowSystemMemoryMonitor.Value.Update(Time.unscaledDeltaTime)) {
 					BacktraceClient.Send("Low System memory");
@@ -230,6 +237,7 @@ namespace BELLENO.Core {
 
 		private void FixedUpdate() {
 			LockStepInput.ScheduleNextUpdate();
+			World.Active?.FixedUpdate();
 		}
 
 		private void OnBeginCameraRendering(ScriptableRenderContext context, Camera cam) {

@@ -1,10 +1,14 @@
+using BELLENO.Core.Audio;
+
 namespace BELLENO.Core
 {
     /// <summary>
-    /// Maps an audio event name to a custom override string for it.
+    /// Replaces audio events by others of the handler's choosing.
     /// </summary>
     public interface IAudioEventCustomOverrideHandler
     {
-        string GetCustomOverrideForAudioEvent(string eventName);
+        bool HasCustomOverrideForAudioEvent(AudioEvent audioEvent);
+
+        AudioEvent GetCustomOverrideForAudioEvent(AudioEvent audioEvent);
     }
 }

@@ -13,7 +13,14 @@ namespace BELLENO.Core
             Showing,
             Loading,
             Idle,
-            Hiding
+            Hiding,
+            NotLoaded = Hidden,
+            Visible = Idle
+        }
+
+        public enum EPhase
+        {
+            End
         }
 
         /// <summary>
@@ -46,6 +53,53 @@ namespace BELLENO.Core
         public virtual IEnumerator Setup(LoadingScreenConfig loadingScreenConfig)
         {
             return null;
+        }
+
+        /// <summary>
+        /// Shows the screen and starts the loading part: Showing, then Loading.
+        /// </summary>
+        public IEnumerator FirstTimeInit()
+        {
+            CurrentState = EState.Showing;
+            IEnumerator show = Show();
+            if (show != null)
+                yield return show;
+            OnShowComplete();
+            CurrentState = EState.Loading;
+            OnLoadStarted();
+        }
+
+        /// <summary>
+        /// The load is over: the screen stays up, Idle (Visible), until Outro.
+        /// </summary>
+        public void FinishingOff()
+        {
+            OnLoadComplete();
+            CurrentState = EState.Idle;
+        }
+
+        /// <summary>
+        /// Waits until the screen has passed the phase; the screens have no phase of their own to wait on.
+        /// </summary>
+        public IEnumerator WhilePassing(EPhase phase)
+        {
+            yield break;
+        }
+
+        /// <summary>
+        /// Hides the screen: Hiding, then Hidden (NotLoaded).
+        /// </summary>
+        public IEnumerator Outro(bool isFadingInOutOfLevel)
+        {
+            CurrentState = EState.Hiding;
+            Hide();
+            yield return null;
+            CurrentState = EState.Hidden;
+        }
+
+        public void Reset()
+        {
+            OnHideComplete();
         }
     }
 }

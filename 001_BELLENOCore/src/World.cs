@@ -36,7 +36,7 @@ namespace BELLENO.Core
         /// </summary>
         public bool LevelIsLoaded { get; set; }
 
-        public World()
+        public World(AudioManagerConfig audioManagerConfig)
         {
             // Set up ECS manager, need to do this early so debug systems have a context to be attached to
             GameSystems = new GameSystems();
@@ -49,7 +49,7 @@ namespace BELLENO.Core
             if (Debug.isDebugBuild)
                 GameSystems.Add(new ECSDiagnosticSystem());
 
-            GameSystems.Add(new AudioManager());
+            GameSystems.Add(new AudioManager(audioManagerConfig));
         }
 
         public static void SetActive(World world)

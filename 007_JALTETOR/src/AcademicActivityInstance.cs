@@ -9,5 +9,9 @@ namespace JALTETOR
         /// True once the activity has run to its end.
         /// </summary>
         public bool Completed { get; private set; }
+
+        public bool AdjustableInteractable;
+
+        public AcademicActivityType academicActivityType;
     }
 }

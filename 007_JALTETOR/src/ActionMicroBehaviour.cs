@@ -30,7 +30,7 @@ namespace JALTETOR
 			// loading does not create a second action for the same character.
 			if (!StateManager.GetWorld().EntityManager.HasComponent<ECActionMicroBehaviour>(character))
 			{
-				entity = AuthoringFunctions.CreateCharacterActionEntities(character, ActionType.ActionType_MicroBehaviour);
+				entity = AuthoringFunctions.CreateCharacterActionEntities(character, ActionType.MicroBehaviour);
 			}
 			else
 			{
@@ -52,7 +52,7 @@ namespace JALTETOR
 				// No action parented to this character was found, so a new one is created.
 				if (entity == Entity.Null)
 				{
-					entity = AuthoringFunctions.CreateCharacterActionEntities(character, ActionType.ActionType_MicroBehaviour);
+					entity = AuthoringFunctions.CreateCharacterActionEntities(character, ActionType.MicroBehaviour);
 				}
 				// Both arrays use the Temp allocator and are disposed here, after the loop has
 				// finished reading them.

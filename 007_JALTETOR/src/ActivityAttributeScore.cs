@@ -3,10 +3,10 @@ namespace JALTETOR
     /// <summary>
     /// Links an activity instance to the score it gives for one attribute.
     /// </summary>
-    public class ActivityAttributeScore
+    public struct ActivityAttributeScore
     {
-        public ActivityInstance Instance;
-        public EAttribute Attribute;
-        public float Score;
+        public ActivityInstance activity;
+        public ActivityAttributeDefinition definition;
+        public float score;
     }
 }

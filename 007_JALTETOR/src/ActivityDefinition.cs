@@ -34,5 +34,10 @@ namespace JALTETOR
 		public CharacterModifier[] CharacterModifiers;
 
 		public GroupDefinition Group;
+
+		public string ActivityVerb;
+		public void AddComponents(ActivityInstance arg0) { }
+		public void Apply() { }
+		public int MaxInstances;
 	}
 }

@@ -34,6 +34,11 @@ public abstract class ActivityInstance : Group
 
 	public abstract IActivityOwner Owner { get; }
 
+	/// <summary>
+	/// The calculation this activity carries (for example an ActivityAttributeModifierCalculation).
+	/// </summary>
+	public object CalculationInstance { get; set; }
+
 	public Vector3 WorldStartPosition
 	{
 		get
@@ -180,4 +185,8 @@ public abstract class ActivityInstance : Group
 	public void AddComponents()
 	{
 	}
+
+	public int generationId;
+	public static ActivityInstance Invalid;
+	public Vector3 Position;
 }

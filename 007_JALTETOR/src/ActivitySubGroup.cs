@@ -61,5 +61,8 @@ namespace JALTETOR
 		public readonly ActivitySubGroupDefinition SubGroupDefinition;
 
 		public readonly GameItemInstance AssociatedItem;
+
+		public static void Create(ref ActivitySubGroup arg0, ActivitySubGroupDefinition arg1, Node arg2, GameItemInstance arg3, object arg4) { }
+		public Group Group;
 	}
 }

@@ -116,5 +116,13 @@ namespace JALTETOR
         {
             return false;
         }
+
+        public bool IsBeingDestroyed;
+        public bool IsCompatible(object arg0) => default;
+        public void OnTimelineUpdated(int arg0, int arg1, int arg2) { }
+        public void OnUpdate() { }
+        public bool SaveToWeb;
+        public bool SupportsMultipleArrivalsFromOneDestination;
+        public bool Validate(CharacterInstance arg0) => default;
     }
 }

@@ -7,5 +7,7 @@ namespace JALTETOR
     /// </summary>
     public class ArrivalMethodDatabase : DefinitionDatabase<ArrivalMethodDefinition>
     {
+
+        public ArrivalMethod FindMethodByItemID(object arg0) => default;
     }
 }

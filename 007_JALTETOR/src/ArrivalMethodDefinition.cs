@@ -9,4 +9,11 @@ namespace JALTETOR;
 public abstract class ArrivalMethodDefinition : ScriptableObjectWithID
 {
 	public abstract ArrivalMethod Create(Entity entity);
+
+	public int DefinitionID;
+	public bool FallbackMethod;
+	public string FixedArrivalLocation;
+	public bool IsCompatible(object arg0) => default;
+	public int ItemID;
+	public bool WorksWithFixedLocationArrivals;
 }

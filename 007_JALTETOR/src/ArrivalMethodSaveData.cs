@@ -16,4 +16,7 @@ public struct ArrivalMethodSaveData
 	public DynamicArray<ArrivingCharacterSaveData> Pending;
 
 	public bool IsDisabled;
+
+	public bool IsEnabled;
+	public int ItemEntityIndex;
 }

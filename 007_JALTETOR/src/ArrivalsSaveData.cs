@@ -10,4 +10,6 @@ public struct ArrivalsSaveData
 	public DynamicArray<PendingArrivalSaveData> PendingArrivals;
 
 	public DynamicArray<ArrivalMethodSaveData> ArrivalMethods;
+
+	public UnityEngine.Vector3 DefaultSpawnPoint;
 }

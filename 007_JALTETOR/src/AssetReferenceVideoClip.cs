@@ -13,5 +13,7 @@ namespace JALTETOR
         public AssetReferenceVideoClip(string guid) : base(guid)
         {
         }
+
+        public bool IsNullOrEmpty() => default;
     }
 }

@@ -53,5 +53,7 @@ namespace JALTETOR
         {
             return _basePrefab;
         }
+
+        public void SpawnMenu() { }
     }
 }

@@ -49,5 +49,9 @@ namespace JALTETOR
         public abstract string GetDebugInfo();
 
         public abstract void RewardGiven();
+
+        public void GiveRewards() { }
+        public void IncrementCount() { }
+        public bool PrerequisitesPass() => default;
     }
 }

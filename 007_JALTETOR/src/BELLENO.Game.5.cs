@@ -192,6 +192,8 @@ namespace JALTETOR {
 	{
 		// Fields
 		public int MaxCount; // 0x20
+
+		public static ItemSpawnLimitCategory NONE;
 	}
 	// Namespace: JALTETOR
 	public class ItemSpawnLimitsConfig : ScriptableObjectWithID
@@ -217,6 +219,8 @@ namespace JALTETOR {
 		ConsiderInteractionReachability = 0,
 		ConsiderPlotWallSegmentCollisions = 1,
 		ConsiderProceduralItemOverlaps = 2,
+		CampusMigration = 3,
+		ListInvalidItems = 4,
 	}
 	// Namespace: JALTETOR
 	[Serializable]
@@ -280,6 +284,8 @@ namespace JALTETOR {
 		[Flags]
 		public enum Attributes
 		{
+			None = 0,
+			Default = None,
 			RequiresStraightEdgedNeighbors = 2,
 			HasNoTerrain = 4,
 			IgnoreBlends = 8,
@@ -291,6 +297,8 @@ namespace JALTETOR {
 			IsOutOfBounds = 512,
 			IsDigSite = 1024,
 		}
+
+		public void ResetSizeAndAnchorUsingAnchorDelta(BELLENO.Core.Grid.GridCoord arg0, int arg1, int arg2) { }
 	}
 	// Namespace: JALTETOR
 	public struct LandscapeNavSourceMeshInfo

@@ -5,5 +5,11 @@ namespace JALTETOR
     /// </summary>
     public abstract class BaseOnlineDataFile
     {
+
+        public void ForceUpload() { }
+        public string GetLastDownloadResult() => default;
+        public BELLENO.Core.OnlinePlayerID GetPlayerID() => default;
+        public bool isDownloading;
+        public bool IsUpdating;
     }
 }

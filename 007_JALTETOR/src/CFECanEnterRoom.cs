@@ -40,5 +40,7 @@ namespace JALTETOR
             Occupants.Update(system);
             GoingTo.Update(system);
         }
+
+        public bool HasComponent(Entity arg0) => default;
     }
 }

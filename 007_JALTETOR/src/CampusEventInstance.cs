@@ -16,5 +16,8 @@ namespace JALTETOR
         {
             return student != null;
         }
+
+        public static float AddScoreWhenAttendingEvent(CharacterInstance arg0, CampusEventInstance arg1, CampusEventInstance arg2, float arg3) => default;
+        public bool IsValid;
     }
 }

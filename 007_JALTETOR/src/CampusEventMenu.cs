@@ -645,5 +645,37 @@ public class CampusEventMenu : AnimatedMenuBase, IScrollViewContentDataProvider
 	/// OnClose?.Invoke(...) so a menu with no listener does not throw.
 	/// </summary>
 	public Action<CampusEventInstance> OnClose;
+
+	public void Close() { }
+	public bool CommittedWithoutRoom;
+	public int CurrentDuration;
+	public string CurrentNameOverride;
+	public string CurrentOverrideName;
+	public int CurrentPeriod;
+	public bool CurrentRepeat;
+	public RoomInstance CurrentRoom;
+	public RoomInstance CurrentSelectedRoom;
+	public bool FailedToCreateStudentCourse;
+	public bool IsMenuActive;
+	public void LockLocation(bool arg0) { }
+	public void ShowMode(EMode mode) { Mode = mode; }
+
+	/// <summary>
+	/// The menu's pages: the list of events, or the editor scheduling one.
+	/// </summary>
+	public enum EMode
+	{
+		Overview,
+		Scheduling,
+	}
+
+	public EMode Mode { get; private set; }
+	public int CurrentUserCurrency;
+	public int CurrentRoomBaseCost;
+	public int CurrentBaseRepeatCount;
+	public int CurrentRepeatCost;
+	public string LocGroup;
+	public void StartEvent(object arg0) { }
+	public void StopLocationLock() { }
 }
 }

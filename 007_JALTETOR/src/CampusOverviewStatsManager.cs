@@ -466,5 +466,8 @@ public struct YearlyStats
 
             public int StudentCount;
         }
+
+        public System.Action EvtMonthComplete;
+        public System.Action<AcademicYearStart> EvtYearComplete;
     }
 }

@@ -100,5 +100,7 @@ namespace JALTETOR
 		public float[] SalaryPayIncrease;
 
 		private ESalaryReviewTiming salaryReviewTiming;
+
+		public int StateCount() => default;
 	}
 }

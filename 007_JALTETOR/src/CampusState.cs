@@ -30,5 +30,31 @@ namespace JALTETOR
         {
             return _definitionsDatabase;
         }
+
+        public UnityEngine.Vector3 _PlotInstantiationWorldOffset;
+        public bool allowPlotBuildDurationScaling;
+        public int CampusRating;
+        public void DeregisterOnCampusStateChange(object arg0, object arg1) { }
+        public void DestroyFloorAreaExceptDefaultLand() { }
+        public LevelEditorPlotLayer FindLevelEditorPlotLayerForPlotUniqueID(int arg0, EPlotLayer arg1) => default;
+        public void FloorAreaLayerCampusCombinedComputeGen(List<FloorAreaInstance> arg0, object arg1, object arg2) { }
+        public List<FloorAreaInstance> FloorAreasInstances;
+        public float GetBvhRaycastHits(Unity.Mathematics.float3 arg0, UnityEngine.Vector3 arg1) => default;
+        public List<FloorAreaInstance> GetConnectedFloorAreas(FloorAreaInstance arg0) => default;
+        public FloorAreaInstance GetFloorAreaForScenarioIndex(int arg0) => default;
+        public FloorAreaPlotInstance GetFloorAreaPlotByPlotUniqueId(int arg0) => default;
+        public List<FloorAreaPlotInstance> GetFloorAreaPlotInstances() => default;
+        public UnityEngine.Vector3 GetTerrainSurfacePointWorldSpace_RatOptional(UnityEngine.Vector3 arg0) => default;
+        public FloorAreaPlotInstance InstantiateFloorAreaPlot(RoomDefinition arg0, int arg1, object arg2, UnityEngine.Bounds arg3, object arg4, object arg5, FloorAreaInstance.SizeMode arg6, bool arg7, bool arg8, bool arg9, string arg10) => default;
+        public LandscapingConfig Landscaping;
+        public void ModifyTerrainState(object arg0, bool arg1) { }
+        public int PlayingInstancesAtThisStateCount;
+        public void RegisterOnCampusStateChange(object arg0, object arg1) { }
+        public FloorAreaInstance RuntimeInstantiateRoom(RoomDefinition arg0, int arg1, EPlotLayer arg2, BELLENO.Core.Grid.GridCoord arg3, TileArray arg4, FloorAreaInstance arg5, long arg6, long arg7, object arg8, object arg9, object arg10, object arg11, object arg12) => default;
+        public bool SpawnCharacter(object arg0) => default;
+        public int StaffScheduledAverage;
+        public List<LevelScenarioV2.StudentRecord> Students;
+        public void UnlockPlots(List<LevelScenarioV2.PlotRecord> arg0, bool arg1, LevelScenarioV2.PlotRecord arg2) { }
+        public int WellbeingAverage;
     }
 }

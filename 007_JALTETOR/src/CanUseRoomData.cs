@@ -12,5 +12,9 @@ namespace JALTETOR
     public struct CanUseRoomData
     {
         public NativeHashMap<Entity, UnsafeHashMap<Entity, ECanUseRoomReason>> Data;
+
+        public bool CanUse;
+        public bool MeetsRequirements;
+        public ECanUseRoomReason Reasons;
     }
 }

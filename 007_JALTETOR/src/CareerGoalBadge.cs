@@ -20,6 +20,10 @@ namespace JALTETOR
         None,
         Bronze,
         Silver,
-        Gold
+        Gold,
+        /// <summary>
+        /// The first rank a goal can reach; ranks count up from here.
+        /// </summary>
+        R1 = Bronze
     }
 }

@@ -86,5 +86,26 @@ namespace JALTETOR
 		[Token(Token = "0x4004B1F")]
 		[FieldOffset(Offset = "0x78")]
 		public List<CareerGoalReward> CompletionRewards;
-	}
+
+		public CareerGoalRank GetCurrentRank() => default;
+		public bool Hidden;
+
+		/// <summary>
+		/// A goal that must reach a rank before this one can be discovered.
+		/// </summary>
+		public struct PrerequisiteGoal
+		{
+			public CareerGoalDefinition Goal;
+			public CareerGoalRank Rank;
+		}
+
+		public PrerequisiteGoal[] PrerequisiteGoals;
+
+		/// <summary>
+		/// The objective lists by rank, from R1 (bronze) up.
+		/// </summary>
+		public List<CareerGoalObjectiveDefinition>[] RankObjectiveDefinitions => new[] { BronzeObjectives, SilverObjectives, GoldObjectives };
+
+		public LocalisedString Header => Title;
+}
 }

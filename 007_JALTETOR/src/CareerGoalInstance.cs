@@ -337,4 +337,26 @@ public partial class CareerGoalInstance : MustCallDestroy
 			window.StepLayoutVertical();
 		}
 	}
+
+	public int ID => Definition.ID;
+
+	/// <summary>
+	/// The asset logs point at: the goal's definition.
+	/// </summary>
+	public UnityEngine.Object _prefab => Definition;
+
+	public bool IsStatic;
+
+	public bool IsActive() => CurrentGoalStatus.Active();
+
+	/// <summary>
+	/// A rank is active once its objectives have been built while the goal is active.
+	/// </summary>
+	public bool IsActive(CareerGoalRank rank) => IsActive() && Objectives[(int)rank - (int)CareerGoalRank.R1] != null;
+
+	public bool IsComplete(CareerGoalRank rank) => (CurrentGoalStatus & (CareerGoalStatus)((int)CareerGoalStatus.FlagSingleRankComplete << ((int)rank - 1))) != 0;
+
+	public bool IsClaimed(CareerGoalRank rank) => (CurrentGoalStatus & (CareerGoalStatus)((int)CareerGoalStatus.FlagSingleRankClaimed << ((int)rank - 1))) != 0;
+
+	public CareerGoalRank GetActiveRank() => CurrentActiveRank;
 }

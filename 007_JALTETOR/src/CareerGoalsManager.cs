@@ -137,20 +137,20 @@ public partial class CareerGoalsManager : MustCallDestroy
 			return false;
 		}
 
-		if (saveData.GoalData != null)
+		if (saveData.CareerGoals != null)
 		{
 			// first ensure that any prerequisites have a chance to be loaded
 			UnrestoredSavedataBuffer.ForEach((goal) => t_LoadGoalFromSave(ref goal));
 			// Buffered entries are kept until their goal exists.
 			UnrestoredSavedataBuffer.RemoveAll((goal) => CareerGoals.Find((g) => g.Definition.ID == goal.ID) != null);
 
-			foreach ((var goal, var i) in saveData.GoalData.Select((goal, i) => (goal, i)))
+			foreach ((var goal, var i) in saveData.CareerGoals.Select((goal, i) => (goal, i)))
 			{
 				var goalSaveData = goal; // Can't pass iteration variables as ref parameters
 				if (!t_LoadGoalFromSave(ref goalSaveData))
 				{
 					// Add goal to unrestored buffer to try again on the next attempt
-					UnrestoredSavedataBuffer.Add(saveData.GoalData[i]);
+					UnrestoredSavedataBuffer.Add(saveData.CareerGoals[i]);
 				}
 			}
 		}
@@ -169,7 +169,7 @@ public partial class CareerGoalsManager : MustCallDestroy
 			if (goal.IsActive())
 			{
 				// Only save off active or claimed goals
-				saveData.GoalData.Add(goal.Save());
+				saveData.CareerGoals.Add(goal.Save());
 			}
 		}
 
@@ -191,6 +191,21 @@ public partial class CareerGoalsManager : MustCallDestroy
 	{
 		_objectivesActiveInLevel = true;
 		UpdateActiveObjectives();
+	}
+
+	/// <summary>
+	/// Collects the pinned objectives of every goal whose current rank is active.
+	/// </summary>
+	private void UpdateActiveObjectives()
+	{
+		_careerObjectivesDirty = false;
+		if (!_objectivesActiveInLevel)
+			return;
+		foreach (var goal in CareerGoals)
+		{
+			if (goal.CurrentActiveRank != CareerGoalRank.None && goal.IsActive(goal.CurrentActiveRank))
+				InitObjectivesForGoal(goal);
+		}
 	}
 
 	private void InitObjectivesForGoal(CareerGoalInstance goal)

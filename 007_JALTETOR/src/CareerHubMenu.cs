@@ -147,5 +147,7 @@ namespace JALTETOR
 			CareerGoals,
 			CareerChallenges
 		}
+
+		public void TryInit(bool wasShown) { }
 	}
 }

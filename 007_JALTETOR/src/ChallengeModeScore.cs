@@ -23,6 +23,20 @@ namespace JALTETOR
 
         public ChallengeModeScoreCategory Category;
 
+        public string PlayerName;
+        public int Score;
+        public float UnlockPercentData;
+        public int RoomCount;
+        public int Rating;
+        public int Students;
+        public int StudentsPassed;
+        public int StudentsGraduated;
+        public float CorrectCoursesPercent;
+        public float FailedCoursesPercent;
+        public float WellbeingPercent;
+        public float CashPercent;
+        public float MinPassingPercentage;
+
         public ChallengeModeScore(int data)
         {
             Data = data;

@@ -5,5 +5,7 @@ namespace JALTETOR
     /// </summary>
     public class ChallengeModeScoreManager
     {
+
+        public System.Action<int, ChallengeModeScore> EvtNewHighScore;
     }
 }

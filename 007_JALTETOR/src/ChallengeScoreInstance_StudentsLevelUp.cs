@@ -87,17 +87,17 @@ public class ChallengeScoreInstance_StudentsLevelUp : ChallengeScoreInstance<Cha
     /// </summary>
     private void OnStudentFailed(Failed e)
     {
-        DecreaseScore(e.EventInfo.Student);
+        DecreaseScore(e.Student);
     }
 
     private void OnStudentDroppedOut(DroppedOut e)
     {
-        DecreaseScore(e.EventInfo.Student);
+        DecreaseScore(e.Student);
     }
 
     private void OnStudentExpelled(Expelled e)
     {
-        DecreaseScore(e.EventInfo.Student);
+        DecreaseScore(e.Student);
     }
 
     protected override int Score => TerritoryManager.TerritoryInfo.levelUps;

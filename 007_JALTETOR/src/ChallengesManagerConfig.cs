@@ -29,5 +29,7 @@ namespace JALTETOR
             public float                         Weight;
             public CharacterStatusEffectBaseDefinition StatusEffect;
         }
+
+        public void OnUnloaded() { }
     }
 }

@@ -58,5 +58,7 @@ namespace JALTETOR
         private void OnCharacterArrived(CharacterEvents.Character.Arrived arrived)
         {
         }
+
+        public bool IsActive(StudentInstance arg0) => default;
     }
 }

@@ -39,5 +39,7 @@ namespace JALTETOR
         public void ValidateData(ITaskDefinition owningTask, GraphDefinition context, StateDefinition state, bool withRuntimeLog)
         {
         }
+
+        public CharacterFilterBlittable ToBlittable(GraphDefinition arg0) => default;
     }
 }

@@ -20,5 +20,7 @@ namespace JALTETOR
         public bool CompareBlackboard;
         public SCompareBlackboard BlackboardValue;
         public int CompareHash;
+
+        public bool IsMatch(Node arg0) => default;
     }
 }

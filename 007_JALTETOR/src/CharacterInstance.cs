@@ -488,5 +488,23 @@ namespace JALTETOR
         {
             public int RoomType;
         }
+
+        public void CarryItem(GameItemInstance arg0) { }
+        public Entity CharacterEntity;
+        public EHighlightState CurrentHighlight;
+        public float DateTimeTotalTime;
+        public void Dispose() { }
+        public Entity entity;
+        public int GetQualificationLevel(QualificationDefinition arg0) => default;
+        public bool HasAppliedAsTA(object arg0) => default;
+        public bool HasRoom;
+        public Entity Instance;
+        public bool IsBeingDisposed;
+        public bool IsInClub;
+        public bool IsInNearestSessionList;
+        public bool IsPersonalGoalMet() => default;
+        public bool IsWallStatus;
+        public void SetHighlight(EHighlightState arg0) { }
+        public void SetIdle(bool arg0) { }
     }
 }

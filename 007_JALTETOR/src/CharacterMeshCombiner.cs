@@ -77,6 +77,8 @@ public class CharacterMeshCombiner : MustCallDestroy
 			Error,
 			Completed
 		}
+
+		public GameObject outputMeshContainer;
 	}
 
 	public class TicketHandler
@@ -231,4 +233,6 @@ public class CharacterMeshCombiner : MustCallDestroy
 
 		public string[] Bones;
 	}
+
+	public void Initialise(CharacterMeshCombinerConfig arg0) { }
 }

@@ -5,5 +5,7 @@ namespace JALTETOR
     /// </summary>
     public class CharacterModifiers
     {
+
+        public static System.Collections.Generic.List<CharacterModifier> GetModifiersThatContainAttribute(CharacterModifiers arg0, EAttribute arg1) => default;
     }
 }

@@ -193,6 +193,8 @@ namespace JALTETOR
             /// </para>
             /// </summary>
             public int SharedMaterialLength;
+
+            public CharacterModule.PartCategory Category;
         }
 
         public string DescriptiveName;
@@ -433,5 +435,7 @@ namespace JALTETOR
                 }
             }
         }
+
+        public static UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationHandle<IList<object>> LoadSpecificChildParts(object arg0, HashSet<string> arg1, CharacterModule.PartCategory arg2, Action<UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationHandle<IList<object>>> arg3) => default;
     }
 }

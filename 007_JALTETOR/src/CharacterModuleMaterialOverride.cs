@@ -13,5 +13,10 @@ namespace JALTETOR
         public string Name;
         public CharacterModule.MaterialMode MaterialMode;
         public AssetReferenceT<Material> MaterialReference;
+
+        public AssetReferenceT<Material> EyesMaterialOverride;
+        public int MaterialIndex;
+        public AssetReferenceT<Material> SkinMaterialOverride;
+        public AssetReferenceT<Material> SkinNudeMaterialOverride;
     }
 }

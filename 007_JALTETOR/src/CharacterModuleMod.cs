@@ -19,5 +19,8 @@ namespace JALTETOR
         /// </summary>
         [SerializeReference]
         public CharacterModifier_LocoAnimOverride AnimOverride;
+
+        public CharacterModule.PartCategory Category;
+        public StudentArchetypeDefinition Staff;
     }
 }

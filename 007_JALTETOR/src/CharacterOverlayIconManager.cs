@@ -1005,5 +1005,15 @@ namespace JALTETOR
 				new ProfilerMarker(ProfilerCategory.Render,
 					nameof(CharacterOverlayIconManager) + ".ConstructCharacterOverlayMesh");
 		}
+
+		public int MaintenanceOverlayIconsCount;
+		public void OnClose() { }
+		public void OnOpen() { }
+		public int PlotOverlayIconsCount;
+		public int RoomOverlayIconsCount;
+		public bool SetFilter(StaffOverviewFilter arg0) => default;
+		public void SetOverlayItems() { }
+		public int StaffOverlayIconsCount;
+		public int StudentOverlayIconsCount;
 	}
 }

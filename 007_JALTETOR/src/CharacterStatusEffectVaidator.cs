@@ -11,5 +11,7 @@ namespace JALTETOR
 	public abstract class CharacterStatusEffectVaidator
 	{
 		public abstract bool IsValid(CharacterInstance character);
+
+		public bool IsValidFor(CharacterInstance arg0) => default;
 	}
 }

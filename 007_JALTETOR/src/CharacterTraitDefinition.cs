@@ -184,4 +184,8 @@ public class CharacterTraitDefinition : ScriptableObjectWithID, ICharacterModifi
 	{
 		return null;
 	}
+
+	public string Effects;
+	public AssetReferenceT<Sprite> Icon;
+	public string Name;
 }

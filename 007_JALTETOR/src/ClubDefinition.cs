@@ -191,5 +191,9 @@ namespace JALTETOR
             // Validation never reports anything for clubs.
             ValidationLevel = LogLevel.Silent;
         }
+
+        public System.Collections.Generic.IList<ActivityDefinition> CustomActivities;
+        public ActivityDefinition GetActivityDefinition(object arg0) => default;
+        public ClubDefinition.ClubLevel GetLevelDefinition(object arg0) => default;
     }
 }

@@ -21,5 +21,7 @@ namespace JALTETOR
             // Can return null if the XP level is beyond the club's highest level.
             return Club.GetLevel(XP.Level);
         }
+
+        public int Rank;
     }
 }

@@ -173,5 +173,8 @@ namespace JALTETOR
         {
         }
         #endregion
+
+        public void GetDataForConsumableReward(ConsumableRewardName arg0, object actionOnRewardComplete) { }
+        public void GiveConsumableReward(ConsumableRewardName arg0, bool arg1) { }
     }
 }

@@ -264,5 +264,9 @@ namespace JALTETOR
 			EditCourseHoveringApply,
 			EditCourseHoveringResetDefault
 		}
+
+		public void PlayMenuSfx(object arg0) { }
+		public void RefreshCoursePanel() { }
+		public void RevertCameraTransition() { }
 	}
 }

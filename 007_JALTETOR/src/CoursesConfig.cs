@@ -172,5 +172,7 @@ namespace JALTETOR
 			public int Fee;
 		}
 
+
+		public void OnUnloaded() { }
 	}
 }

@@ -4,5 +4,7 @@ namespace JALTETOR
 {
     public class CursorHoldUI : MonoBehaviour
     {
+
+        public void Init() { }
     }
 }

@@ -2064,6 +2064,7 @@ namespace JALTETOR
         {
             Add,
             Subtract,
+            NotAllowed,
         }
         
         /// <summary>
@@ -2092,5 +2093,18 @@ namespace JALTETOR
             DragExtendItem,
             AutoTestDrag,
         }
+
+        public static bool ActiveBuildRoomValidation;
+        public bool DeleteMode;
+        public int FirstInvalidInfo;
+        public bool InStartRepeatCell;
+        public static Action<BuildEvents.Build.CancelBuild> OnBuildCancelled;
+        public static Action<BuildEvents.Build.CompleteBuild> OnBuildCompleted;
+        public static Vector3Int RepeatCell;
+        public static Vector3Int RepeatCellStart;
+        public static bool RequestSetupCancel() => default;
+        public static bool RequestSetupComplete() => default;
+        public static bool SetPendingActionIfPossible(bool arg0, bool arg1, bool arg2) => default;
+        public bool Valid;
     }
 }

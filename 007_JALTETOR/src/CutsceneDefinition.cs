@@ -74,6 +74,24 @@ namespace JALTETOR
 			[Token(Token = "0x4002838")]
 			[FieldOffset(Offset = "0x44")]
 			public float FarPlane;
+
+			public int cullingMask;
+			public float endFOV;
+			public Vector3 endPos;
+			public Quaternion endRotation;
+			public Quaternion endTilt;
+			public bool hasAudio;
+			public bool hasSkipInputRange;
+			public float length;
+			public bool shouldPlayAmbience;
+			public float skipInputRangeMax;
+			public float skipInputRangeMin;
+			public float startFOV;
+			public Vector3 startPos;
+			public Quaternion startRotation;
+			public Quaternion startTilt;
 		}
+
+		public List<CutsceneDefinition.CameraCut> cuts;
 	}
 }

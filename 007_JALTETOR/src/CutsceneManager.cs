@@ -561,4 +561,6 @@ public class CutsceneManager : IGameSystemUpdate
             levelUi.SetActive(bEnable);
         }
     }
+
+    public static bool Debug_printCutsceneStackHistory;
 }

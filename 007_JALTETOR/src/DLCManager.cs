@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using BELLENO.Core;
+using UnityEngine;
 
 namespace JALTETOR;
 
@@ -8,7 +10,7 @@ namespace JALTETOR;
 /// The game's view of its add-ons. Ownership and installation come from the platform only; the
 /// debug calls change the platform's availability flags, never what is owned.
 /// </summary>
-public class DLCManager
+public class DLCManager : MonoBehaviour
 {
 	/// <summary>
 	/// The platform's manager; the app sets it once the platform is up.
@@ -18,6 +20,53 @@ public class DLCManager
 	private readonly List<string> _debugLog = new List<string>();
 
 	public IReadOnlyList<string> DebugDLCLog => _debugLog;
+
+	/// <summary>
+	/// The manager set up at start (the same as Instance).
+	/// </summary>
+	public static DLCManager BOOTSTRAP => Instance;
+
+	/// <summary>
+	/// True while the manager loads add-on content; menus wait for it.
+	/// </summary>
+	public bool IsBusy { get; protected set; }
+
+	public bool TryGetDLCConfig(DLCName dlc, out IDLCConfig dlcConfig)
+	{
+		dlcConfig = Platform.Instance.FindDLCConfigForName(dlc);
+		return dlcConfig != null;
+	}
+
+	public bool IsDLCInstalled(IDLCConfig dlcConfig) => Platform.Instance.IsDLCInstalled(dlcConfig);
+
+	/// <summary>
+	/// The config of the add-on the level requires, or null when no known add-on is required.
+	/// </summary>
+	public IDLCConfig GetConfigForDLCLevel(LevelLiteConfig level) => Platform.Instance.FindDLCConfigForName(level.DLCRequirement);
+
+	/// <summary>
+	/// The config with the given id (else the level's own), and whether the platform has it installed and purchased.
+	/// </summary>
+	public void GetPlatformDLCLevelDataForDLCID(LevelLiteConfig level, string dlcId, out IDLCConfig dlcConfig, out bool installed, out bool purchased)
+	{
+		dlcConfig = Platform.Instance.DLCConfigs?.FirstOrDefault(c => c.ID.ToString() == dlcId) ?? GetConfigForDLCLevel(level);
+		installed = Platform.Instance.IsDLCInstalled(dlcConfig);
+		purchased = Platform.Instance.IsDLCPurchased(dlcConfig);
+	}
+
+	/// <summary>
+	/// Answers 1 when the level needs no add-on or the one it needs is installed, else 0.
+	/// </summary>
+	public void DLCActiveForLevelCheck(LevelLiteConfig level, Action<int> response)
+	{
+		var dlcConfig = GetConfigForDLCLevel(level);
+		response?.Invoke(dlcConfig == null || Platform.Instance.IsDLCInstalled(dlcConfig) ? 1 : 0);
+	}
+
+	/// <summary>
+	/// The display name of an add-on that is not installed, or its enum name when no config names it.
+	/// </summary>
+	public static string GetDisplayNameForMissingDLC(DLCName dlc) => Platform.Instance.FindDLCConfigForName(dlc)?.DisplayName ?? dlc.ToString();
 
 	public static bool IsDLCInstalled(DLCName dlc) => Platform.Instance.IsDLCInstalled(dlc);
 

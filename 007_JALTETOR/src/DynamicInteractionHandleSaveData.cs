@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace JALTETOR
@@ -18,5 +19,9 @@ namespace JALTETOR
 
 		// Token: 0x04006079 RID: 24697
 		public bool NoDestroyOnTimeOut;
+
+		public List<int> HandledInteractions;
+
+		public List<int> LockedDoors;
 	}
 }

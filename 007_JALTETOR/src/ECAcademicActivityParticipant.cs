@@ -28,6 +28,8 @@ namespace JALTETOR
 		[FieldOffset(Offset = "0x18")]
 		public float NextActivityInSeconds;
 
+		public bool blocksBreak;
+
 		/// <summary>
 		/// Readonly reference input; on success the out parameter gives the resolved activity, so
 		/// it need not be looked up again.

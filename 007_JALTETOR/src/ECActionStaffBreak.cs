@@ -15,6 +15,8 @@ namespace JALTETOR
         public Entity Room;
         public Entity LastRoom;
         public int GraphID;
+        public Entity Staff;
+        public float Score;
 
         public SimpleCurveEvaluator RoomDistanceCurve;
     }

@@ -14,5 +14,6 @@ namespace JALTETOR
     {
         public ActivityOwnerType OwnerType;
         public Entity            Owner;
+        public Entity            Room;
     }
 }

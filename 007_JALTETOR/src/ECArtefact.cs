@@ -20,5 +20,10 @@ namespace JALTETOR
         public float   MaxValuation;
         public float   IncrementPerPeriod;
         public int     ChallengePoints;
+
+        /// <summary>
+        /// The artefact's item, whose attributes the valuation system changes.
+        /// </summary>
+        public GameItemInstance item;
     }
 }

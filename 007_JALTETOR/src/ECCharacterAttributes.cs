@@ -84,6 +84,19 @@ namespace JALTETOR
 		[FieldOffset(Offset = "0xC0")]
 		public float TargetHappinessQualificationModifier;
 
+		public int DefinitionID;
+		public float XpMultiplier;
+		public float currentEnergy;
+		public float maximumEnergy;
+		public float energyUpkeepECS;
+		public float mindfulness;
+		public float mindfulnessRate;
+		public float rating;
+		public float mood;
+		public int currentRoomId;
+		public Entity runningJob;
+		public int megaMashed;
+
 		/// <summary>
 		/// Matches the eleven AttributeValue fields declared below, Energy through Fun; keep it in
 		/// step if an attribute is added or removed.

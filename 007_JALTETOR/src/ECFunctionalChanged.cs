@@ -8,5 +8,10 @@ namespace JALTETOR
 	public struct ECFunctionalChanged : IComponentData
 	{
 		public bool Changed;
+
+		/// <summary>
+		/// The functional state the item changed to.
+		/// </summary>
+		public bool Value;
 	}
 }

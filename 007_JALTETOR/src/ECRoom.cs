@@ -22,5 +22,7 @@ namespace JALTETOR
         public RoomPrestigeLevel PrestigeData;
         public float XPReduction;
         public bool HasClassInProgress;
+        public int RoomID;
+        public int RoomType;
     }
 }

@@ -6,5 +6,8 @@ namespace JALTETOR;
 public enum ECampusEventRepeatOption
 {
 	Once,
-	Yearly
+	Yearly,
+	Always,
+	Never,
+	Deferred
 }

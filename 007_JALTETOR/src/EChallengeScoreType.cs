@@ -7,5 +7,7 @@ public enum EChallengeScoreType
 {
 	Default,
 	Time,
-	Balance
+	Balance,
+	GrossProfit_Total,
+	StudentsLevelUp
 }

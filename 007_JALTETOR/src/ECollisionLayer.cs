@@ -11,5 +11,7 @@ public enum ECollisionLayer
 {
 	Default = 1,
 	Floor = 2,
-	Wall = 4
+	Wall = 4,
+	MiddleLayer = 8,
+	UpperLayer = 0x10
 }

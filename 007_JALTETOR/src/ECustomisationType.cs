@@ -8,5 +8,9 @@ public enum ECustomisationType
 	None,
 	RoomWallInternal,
 	RoomWallExternal,
-	RoomFloor
+	RoomFloor,
+	Wall,
+	WallInternal = RoomWallInternal,
+	WallExternal = RoomWallExternal,
+	Floor = RoomFloor
 }

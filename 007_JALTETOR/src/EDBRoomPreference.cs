@@ -10,4 +10,6 @@ public struct EDBRoomPreference : IBufferElementData
 	public int RoomType;
 
 	public float Preference;
+
+	public ESex Sex;
 }

@@ -8,6 +8,10 @@ namespace JALTETOR{
     public struct EDBTaskPlayAudioCore:BELLENO.Core.GOOSE.ITaskComponent,IBufferElementData,BELLENO.Core.Entities.IComponentTimer
     {
         public BELLENO.Core.GOOSE.IntBlittable StoreEmitterHash;
+        public BELLENO.Core.GOOSE.EntityBlittable Target;
+        public BELLENO.Core.GOOSE.IntBlittable StoreEmitterHashTo;
+        public string EventName;
+        public bool AffectMusicVolume;
         [Unity.Properties.CreateProperty]
         [field: UnityEngine.SerializeField]
         public int DefinitionUID { get; set; }

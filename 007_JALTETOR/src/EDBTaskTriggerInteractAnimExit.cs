@@ -32,6 +32,14 @@ public struct EDBTaskTriggerInteractAnimExit : ITaskComponent, IBufferElementDat
     /// </summary>
     public TriggerAnimPhase CurrentPhase;
 
+    /// <summary>
+    /// The phase seen last, kept in the save so a restored task resumes from it.
+    /// </summary>
+    public TriggerAnimPhase LastPhase;
+    public ExitState State;
+    public int TriggerInteractAnimUID;
+    public int TaskExitUID;
+
     #region ITaskComponent
 
     [CreateProperty]

@@ -253,7 +253,7 @@ namespace JALTETOR
             /// Assigned once, when the type is first used, before any Execute call needs the
             /// delegate.
             /// </summary>
-            static EndJob()
+            static unsafe EndJob()
             {
                 _performLambdaDelegate = PerformLambda;
             }

@@ -5,6 +5,7 @@ using UnityEngine;
 #pragma warning disable 0108
 #pragma warning disable 0109
 
+using BELLENO.Core.Logging;
 namespace JALTETOR
 {
     public partial class ESCursorSelectColliderOffset : SystemBase
@@ -29,7 +30,7 @@ namespace JALTETOR
 
                     // This is the fallback point when there is no capsule: 1.1 units above the
                     // entity's position.
-                    Vector3 vector = transform.Position + new Vector3(0.0f, 1.1f, 0.0f);
+                    Vector3 vector = (Vector3)transform.Position + new Vector3(0.0f, 1.1f, 0.0f);
                     CapsuleCollider component1;
 
                     if (monoBehaviour.TryGetComponent<CapsuleCollider>(out component1))

@@ -18,7 +18,7 @@ namespace JALTETOR
 			Entities
 				.WithChangeFilter<EDBTaskIsStudentOnCourse>()
 				.WithoutBurst()
-				.ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskIsStudentOnCourse> tasks) =>
+				.ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, ref DynamicBuffer<EDBTaskIsStudentOnCourse> tasks) =>
 				{
 					for (int i = 0; i < tasks.Length; i++)
 					{

@@ -258,7 +258,7 @@ namespace JALTETOR
                     control.Abort(graphEntity, vectorVars, floatVars, entityVars);
                     return;
                 }
-                cfeArea[cfeRoom[occupant.RoomEntity].FloorAreaEntity].GetRandomPosition();
+                cfeArea[cfeRoom[occupant.RoomEntity].FloorArea].GetRandomPosition();
                 moved = true;
             }
             else

@@ -13,6 +13,7 @@ using BELLENO.Core.GOOSE;
 using BELLENO.Core.Utils;
 using System.Runtime.InteropServices;
 using BELLENO.Core.Entities;
+using BELLENO.Core.Logging;
 namespace JALTETOR
 {
     /// <summary>

@@ -7,6 +7,7 @@ using Unity.Entities;
 using Unity.Profiling;
 using Unity.Jobs;
 using System.Text;
+using BELLENO.Core.Logging;
 namespace JALTETOR
 {
     public class ESExecuteTaskSendEvent : ESExecuteTask<EDBTaskSendEvent>

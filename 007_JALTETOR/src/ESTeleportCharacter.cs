@@ -5,6 +5,7 @@ using Unity.Mathematics;
 using UnityEngine;
 
 #nullable disable
+using BELLENO.Core.Logging;
 namespace JALTETOR
 {
   public partial class ESTeleportCharacter : SystemBase, ISystemPauseWithGame

@@ -10,6 +10,8 @@ namespace JALTETOR
 		// Token: 0x04002B86 RID: 11142
 		Customisation,
 		// Token: 0x04002B87 RID: 11143
-		Random
+		Random,
+		Model,
+		NavigationDot
 	}
 }

@@ -60,6 +60,8 @@ public class EnvironmentAttributeConfig : ScriptableObjectWithID
 
         public bool ApplyToGameItems;
 		public bool ApplyToCharacters;
+		public GameItemSource GameItemSource;
+		public List<GameItemEnvironmentAttributeWatcher.EType> RelevantObjects;
 		/// <summary>
 		/// Keeps values saved under the old field name.
 		/// </summary>

@@ -74,14 +74,30 @@ namespace JALTETOR
             MaintenanceItem,
             RoomPrestige,
             Upgrades,
-            MaxAttributes
+            MaxAttributes,
+            GeneralRoomAttractiveness = EnvironmentAttractiveness,
+            AmbientTemperature = EnvironmentTemperature,
+            Hygiene = EnvironmentHygiene,
+            CharacterSpendAcademic = AcademicStudentScores,
+            CharacterSpendHappiness = CharacterHappiness,
+            CharacterSpendEnergy = CharacterEnergy,
+            CharacterSpendHunger = CharacterFood,
+            CharacterSpendThirst = CharacterDrink,
+            CharacterSpendHygiene = CharacterToiletComfort,
+            CharacterSpendHealth = CharacterHealth,
+            CharacterSpendSocial = CharacterSocial,
+            Maintenance = MaintenanceItem,
+            FurniturePrestige = RoomPrestige,
+            ImportantObjects = Upgrades
         }
 
         public enum CharacterFilterMode
         {
             AllCharacters = 0,
             StaffOnly,
-            StudentsOnly
+            StudentsOnly,
+            OnlyTeachers = StaffOnly,
+            OnlyStudents = StudentsOnly
         }
 
         /// <summary>

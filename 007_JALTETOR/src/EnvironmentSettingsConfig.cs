@@ -20,5 +20,7 @@ namespace JALTETOR
 
 		// Token: 0x04002901 RID: 10497
 		public float InitialAttractiveness;
+
+		public void OnUnloaded() { }
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BELLENO.Core;
 
 namespace JALTETOR;
@@ -8,11 +9,41 @@ namespace JALTETOR;
 /// </summary>
 public static class EventManager
 {
-	public static void Listen<T>(Action<T> listener) where T : IGameEvent => GameEvents.Instance.AddListener(listener);
+	/// <summary>
+	/// Removal of each listener added here, by the object the listener belongs to, for Unregister.
+	/// </summary>
+	private static readonly Dictionary<object, List<Action>> _removalsByTarget = new Dictionary<object, List<Action>>();
 
-	public static void Unlisten<T>(Action<T> listener) where T : IGameEvent => GameEvents.Instance.RemoveListener(listener);
+	/// <summary>
+	/// True once the online log-on has set up its events.
+	/// </summary>
+	public static bool HasLogonInitalized { get; set; }
 
-	public static void AddListener<T>(Action<T> listener) where T : IGameEvent => GameEvents.Instance.AddListener(listener);
+	public static void Listen<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
+
+	public static void Unlisten<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
+
+	public static void AddListener<T>(Action<T> listener) where T : IGameEvent
+	{
+		GameEvents.Instance.AddListener(listener);
+		if (listener?.Target == null)
+			return;
+		if (!_removalsByTarget.TryGetValue(listener.Target, out var removals))
+			_removalsByTarget[listener.Target] = removals = new List<Action>();
+		removals.Add(() => GameEvents.Instance.RemoveListener(listener));
+	}
 
 	public static void RemoveListener<T>(Action<T> listener) where T : IGameEvent => GameEvents.Instance.RemoveListener(listener);
+
+	/// <summary>
+	/// Removes every listener that target added through this class.
+	/// </summary>
+	public static void Unregister(object target)
+	{
+		if (target == null || !_removalsByTarget.TryGetValue(target, out var removals))
+			return;
+		_removalsByTarget.Remove(target);
+		foreach (var remove in removals)
+			remove();
+	}
 }

@@ -21,7 +21,7 @@ namespace JALTETOR
 	/// One save slot: shows a save header or an empty state, and sends button presses back as slot
 	/// indices.
 	/// </summary>
-	public class FrontendUISaveSlot : MonoBehaviour
+	public class FrontendUISaveSlot : UINavigationFocus
 	{
 		[SerializeField]
 		private TMPro.TMP_Text _titleText;

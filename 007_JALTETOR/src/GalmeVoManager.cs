@@ -76,7 +76,7 @@ namespace JALTETOR
             set => preferences.userToken.SetValue(value);
         }
         
-        private GalmeVoPreferences preferences => GalmeVoManager.Instance.Parent.Preferences;
+        private LocalPreferences.GalmeVoPreferences preferences => GalmeVoManager.Instance.Parent.Preferences;
 
         public bool IsBusy => _state == State.LoggingIn;
         /// <summary>

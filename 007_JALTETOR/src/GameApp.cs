@@ -338,7 +338,7 @@ namespace JALTETOR
             _config = ConfigManager.GetConfig<GameAppConfig>();
             if (characterMeshCombinerConfig != null) _characterMeshCombiner.Initialise(characterMeshCombinerConfig);
             if (characterModuleConfig != null) CharacterModuleConfig = characterModuleConfig;
-            GameAudioManager.Instance.ApplyAudioMixerConfig(ConfigManager.GetConfig<LevelMixerConfig>());
+            GameAudioManager.Instance.ApplyAudioMixerConfig(ConfigManager.GetConfig<LevelMixerManagerConfig>());
             InitialiseUserProfile();
             InitialisePreferences();
             _inputChangeUI = new InputDevicesChangeObserver();

@@ -19,7 +19,7 @@ namespace JALTETOR
     /// Settings asset that holds the game's configs. Four of them are Addressable references that
     /// stay null until Preload has finished.
     /// </summary>
-    public class GameAppConfig : ScriptableObjectWithID
+    public partial class GameAppConfig : ScriptableObjectWithID
     {
         public BELLENO.Core.AppConfig AppConfig;
 

@@ -8,7 +8,7 @@ namespace JALTETOR
     /// <summary>
     /// The data asset of one placeable game item: its prefab, icon, price, flags and interaction table.
     /// </summary>
-    public class GameItemDefinition : ScriptableObjectWithID
+    public partial class GameItemDefinition : ScriptableObjectWithID
     {
         public GameItemFlags _flags;
 

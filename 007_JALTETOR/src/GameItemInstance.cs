@@ -22,7 +22,7 @@ using Transform = UnityEngine.Transform;
 
 namespace JALTETOR;
 
-public class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActivityOwner, INodeSearchHost, IStatusIconEmitter
+public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActivityOwner, INodeSearchHost, IStatusIconEmitter
 {
 	// Properties
 	public string DisplayName => Definition.Name;

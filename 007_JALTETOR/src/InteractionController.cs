@@ -6,7 +6,24 @@ namespace JALTETOR
     /// </summary>
     public class InteractionController
     {
+        /// <summary>
+        /// The state of a character's interaction, as saved with the character.
+        /// </summary>
+        public enum EState
+        {
+        }
+
         public bool IgnoreQueue;
+
+        /// <summary>
+        /// The character this controller belongs to.
+        /// </summary>
+        public CharacterInstance Owner { get; }
+
+        public InteractionController(CharacterInstance owner)
+        {
+            Owner = owner;
+        }
 
         public bool HasValidReservation { get; private set; }
 

@@ -156,15 +156,15 @@ namespace JALTETOR
     protected override void RestoreSaveDataInternal(
       ref EDBTaskTriggerAnim element,
       Graph graph,
-      [In] ref ITaskSaveData data,
-      [In] ref TaskRestoreParameters parameters)
+      in ITaskSaveData data,
+      in TaskRestoreParameters parameters)
     {
       // Only the phase is restored; the remaining fields come from CreateBlittable.
       ref TaskTriggerAnimSaveData local = ref data.GetBlittable<TaskTriggerAnimSaveData>();
       element.CurrentPhase = local.CurrentPhase;
     }
 
-    protected override ITaskSaveData SaveInternal([In] ref EDBTaskTriggerAnim element)
+    protected override ITaskSaveData SaveInternal(in EDBTaskTriggerAnim element)
     {
       TaskTriggerAnimSaveData animSaveData;
       // The index is saved with the phase so the saved entry matches its task slot in the graph.

@@ -10,7 +10,7 @@ namespace JALTETOR
     /// Lightweight level description used for listing, access and unlock checks, separate from the
     /// full level data.
     /// </summary>
-    public class LevelLiteConfig : ScriptableObjectWithID
+    public partial class LevelLiteConfig : ScriptableObjectWithID
     {
         /// <summary>
         /// Both names currently always return null, so callers must handle a missing name.

@@ -103,6 +103,16 @@ namespace JALTETOR
 			}
 		}
 
+		/// <summary>
+		/// The lighting used where a level gives none.
+		/// </summary>
+		public LightingConfig DefaultLightingConfig { get; private set; }
+
+		public void Initialise(LightingConfig defaultLightingConfig)
+		{
+			this.DefaultLightingConfig = defaultLightingConfig;
+		}
+
 		public void Update()
 		{
 			this.Debug_CycleKeywords();

@@ -46,6 +46,14 @@ public abstract class Message
 	public Status CurrentStatus { get; protected set; }
 
 	/// <summary>
+	/// Holds the shared pop-up UI that pop-up messages open in.
+	/// </summary>
+	protected static class instance_handler
+	{
+		public static MessagePopupUI PopupUI;
+	}
+
+	/// <summary>
 	/// Makes a message of type T; a definition given as the source becomes the message's definition.
 	/// </summary>
 	public static T Factory<T>(object source) where T : Message

@@ -51,6 +51,20 @@ namespace JALTETOR
         /// </summary>
         private readonly float _timeCreated = UnityEngine.Time.time;
         public bool HasBeenRead;
+
+        /// <summary>
+        /// When the message was made, in the same time base as ShouldArchive.
+        /// </summary>
+        public float TimeStamp => _timeCreated;
+
+        public string Header => Definition != null && Definition.Title != null ? Definition.Title.ToString() : Title;
+
+        public string Body => Definition != null && Definition.Text != null ? Definition.Text.ToString() : null;
+
+        public void MarkAsSeen()
+        {
+            HasBeenRead = true;
+        }
     }
 
     /// <summary>

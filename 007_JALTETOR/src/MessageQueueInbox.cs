@@ -14,6 +14,7 @@ namespace JALTETOR
         public void MarkMessageAsRead(MessageInbox message)
         {
             _readMessages.Add(message);
+            message.MarkAsSeen();
         }
 
         public void OpenMessage(InboxMessageUI messageUI)

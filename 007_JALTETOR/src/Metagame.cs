@@ -12,7 +12,7 @@ namespace JALTETOR
 	/// Long-term campaign progress for one career. The class is both a per-frame game system and a
 	/// MustCallDestroy object, so an owner must call Destroy when the career is discarded.
 	/// </summary>
-	public class Metagame : BELLENO.Core.Utils.MustCallDestroy, BELLENO.Core.IGameSystemUpdate, BELLENO.Core.IGameSystem
+	public partial class Metagame : BELLENO.Core.Utils.MustCallDestroy, BELLENO.Core.IGameSystemUpdate, BELLENO.Core.IGameSystem
 	{
 		[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x18")]
 		private readonly System.Collections.Generic.HashSet<long> _unlockedIDs;

@@ -65,6 +65,23 @@ namespace JALTETOR
 		public bool IsControllable => false;
 
 		/// <summary>
+		/// Whether the map opens as soon as the mode starts.
+		/// </summary>
+		public bool ShowMapOnStart;
+
+		public bool MapLoaded { get; private set; }
+
+		public void OpenMap()
+		{
+		}
+
+		public System.Collections.IEnumerator Unload()
+		{
+			MapLoaded = false;
+			yield break;
+		}
+
+		/// <summary>
 		/// Returns an enumerator, so the caller must run it as a coroutine or step through it for
 		/// the preload to advance.
 		/// </summary>

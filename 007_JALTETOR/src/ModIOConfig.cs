@@ -19,6 +19,10 @@ namespace JALTETOR
         public InputActionAsset ModIOBrowserInputActionsAsset;
         public AssetReferenceT<GameObject> BrowserPrefabAssetRef;
         public List<TranslationCacheEntry> TranslationKeysCache;
+        /// <summary>
+        /// Lowest mod.io SDK log level that is printed.
+        /// </summary>
+        public ModIO.LogLevel modIOLogCallbackLogLevel;
         
         /// <summary>
         /// This always returns TestEnvConfig. LiveEnvConfig is only checked during validation.

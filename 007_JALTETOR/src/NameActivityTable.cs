@@ -73,6 +73,12 @@ public class NameActivityTable
 		list.AddRange(_list);
 	}
 
+	public void Clear()
+	{
+		_dictionary.Clear();
+		_list.Clear();
+	}
+
 	public Dictionary<int, List<ActivityInstance>>.Enumerator GetEnumerator()
 	{
 		return _dictionary.GetEnumerator();

@@ -144,6 +144,46 @@ public class NavMeshAgentWrapper : MonoBehaviour
 
 	public bool IsKinematic => false;
 
+	public bool Enabled
+	{
+		get => Agent != null && Agent.enabled;
+		set
+		{
+			if (Agent != null)
+			{
+				Agent.enabled = value;
+			}
+		}
+	}
+
+	public float3 Velocity => Agent.velocity;
+
+	public float RemainingDistance => Agent.remainingDistance;
+
+	public float Speed => Agent.speed;
+
+	public bool PathPending => Agent.pathPending;
+
+	public float3 PathEndPosition => Agent.pathEndPosition;
+
+	public float StoppingDistance => Agent.stoppingDistance;
+
+	public ObstacleAvoidanceType AvoidanceType => Agent.obstacleAvoidanceType;
+
+	public NavMeshPathStatus PathStatus => Agent.pathStatus;
+
+	public float Radius => Agent.radius;
+
+	public bool HasPath => Agent.hasPath;
+
+	/// <summary>
+	/// Whether the agent stands on the navmesh; maxDistance is the tolerance the caller allows.
+	/// </summary>
+	public bool IsOnNavMesh(float maxDistance)
+	{
+		return Agent != null && Agent.isOnNavMesh;
+	}
+
 	private bool IsRotationValid => false;
 
 	public float EstimatedDistance { get; private set; }

@@ -14,6 +14,8 @@ namespace JALTETOR
         /// Bit 2, value 4; bit 1 is unused.
         /// </summary>
         Speed = 1 << 2,
+        Velocity = 1 << 3,
+        ObstacleAvoidanceType = 1 << 4,
         /// <summary>
         /// All positive bits set, which covers any flag added later.
         /// </summary>

@@ -174,7 +174,7 @@ namespace JALTETOR
 		{
 			// The OnProgress event is published only once, on the first update while the objective
 			// is in progress.
-			if (Status == ObjectiveStatus.InProgress && !_hasProgressed)
+			if (Status == ObjectiveStatus.Active && !_hasProgressed)
 			{
 				_hasProgressed = true;
 				PublishEvent(ObjectiveCondition.OnProgress(this));
@@ -206,7 +206,7 @@ namespace JALTETOR
 				{
 					continue;
 				}
-				if (status == ObjectiveStatus.InProgress)
+				if (status == ObjectiveStatus.Active)
 				{
 					subGoal.Start();
 				}
@@ -244,7 +244,7 @@ namespace JALTETOR
 
 		protected void StartSubGoals()
 		{
-			SetSubGoalsStatus(ESelectionType.All, ObjectiveStatus.InProgress);
+			SetSubGoalsStatus(ESelectionType.All, ObjectiveStatus.Active);
 		}
 
 		private void Complete(int completionCode)
@@ -255,12 +255,12 @@ namespace JALTETOR
 		protected virtual void Complete(ObjectiveCompletion completionType)
 		{
 			// Any status but InProgress makes this a no-op, so repeated calls do nothing.
-			if (Status == ObjectiveStatus.InProgress)
+			if (Status == ObjectiveStatus.Active)
 			{
 				DebugLogger.Info($"Objective 结束：{this.Name},\n Completion:{Enum.GetName(typeof(ObjectiveCompletion), completionType)},\n allow Completion:{_allowedCompletionState},\n Dismissable:{Definition.CanBeDismissed}.", this, Color.blue);
 				Completion = completionType;
 				// Every result except Success, Abandon included, sets the status to Failed.
-				SetStatus(completionType == ObjectiveCompletion.Success ? ObjectiveStatus.Completed : ObjectiveStatus.Failed);
+				SetStatus(completionType == ObjectiveCompletion.Successful ? ObjectiveStatus.Completed : ObjectiveStatus.Failed);
 				PublishEvent(ObjectiveCondition.OnCompleted(this));
 				// Rewards are given after the event is published and before the children end.
 				GiveRewards();

@@ -15,6 +15,7 @@ namespace JALTETOR
         Unstarted,
         Active,
         Completed,
+        Failed,
     }
 
     /// <summary>

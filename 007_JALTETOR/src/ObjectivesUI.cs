@@ -15,7 +15,6 @@ using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;
 using BELLENO.Core.Utils;
 using UnityEngine.InputSystem;
-using static JALTETOR.UI.TooltipHelper;
 
 namespace JALTETOR;
 

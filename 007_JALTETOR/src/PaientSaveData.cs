@@ -2,7 +2,6 @@ using BELLENO.Core.GOOSE;
 using BELLENO.Core.Serialisation;
 using Unity.Entities;
 using UnityEngine;
-using static BELLENO.Core.MapLoadManager;
 
 namespace JALTETOR
 {

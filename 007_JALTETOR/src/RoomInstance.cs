@@ -94,6 +94,23 @@ namespace JALTETOR
 
         public List<CharacterInstance> WalkingTo { get; } = new List<CharacterInstance>();
 
+        /// <summary>
+        /// The game items on the room's floor area.
+        /// </summary>
+        public List<GameItemInstance> GetContents()
+        {
+            return floorArea != null ? floorArea.ItemInstances : new List<GameItemInstance>();
+        }
+
+        /// <summary>
+        /// A random one of the room's items that passes the predicate; null when none does.
+        /// </summary>
+        public GameItemInstance FindItemRandom(Func<GameItemInstance, bool> predicate)
+        {
+            List<GameItemInstance> items = GetContents().Where(predicate).ToList();
+            return items.Count > 0 ? items[UnityEngine.Random.Range(0, items.Count)] : null;
+        }
+
         public List<CharacterInstance> GetOccupyingCharacters()
         {
             return _occupyingCharacters;

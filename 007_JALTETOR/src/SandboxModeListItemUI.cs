@@ -39,9 +39,9 @@ namespace JALTETOR
             // The text is optional, but the border image is always assumed to be assigned.
             if(_textModeName != null)
             {
-                _textModeName.color = (Selected ? _textColourSelected : _textColourDeselected);
+                _textModeName.color = (isOn ? _textColourSelected : _textColourDeselected);
             }
-            _imageBorderSelected.color = (Selected ? _colourSelected : _colourDeselected);
+            _imageBorderSelected.color = (isOn ? _colourSelected : _colourDeselected);
 		}
     }
 }

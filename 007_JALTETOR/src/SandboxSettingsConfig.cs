@@ -140,5 +140,16 @@ namespace JALTETOR
 		/// Handle for a batch load that returns its results as an IList of UnityEngine.Object.
 		/// </summary>
 		private AsyncOperationHandle<IList<UnityEngine.Object>> dependenciesOperationHandle;
+
+		/// <summary>
+		/// Releases the loaded dependencies when the game mode config unloads.
+		/// </summary>
+		public void OnUnloaded()
+		{
+			if (dependenciesOperationHandle.IsValid())
+			{
+				Addressables.Release(dependenciesOperationHandle);
+			}
+		}
 	}
 }

@@ -41,6 +41,11 @@ public struct SimpleCurveEvaluator
     public float MaxX => _maxX;
     public float MinY => _minY;
     public float MaxY => _maxY;
+    // Settable names of the same bounds: the domain is X, the range is Y.
+    public float DomainMin { get => _minX; set => _minX = value; }
+    public float DomainMax { get => _maxX; set => _maxX = value; }
+    public float RangeMin { get => _minY; set => _minY = value; }
+    public float RangeMax { get => _maxY; set => _maxY = value; }
 
     public SimpleCurveEvaluator(CurveType type, float minX, float maxX, float minY, float maxY, float factor)
     {
@@ -50,6 +55,15 @@ public struct SimpleCurveEvaluator
         _minY = minY;
         _maxY = maxY;
         _factor = factor;
+    }
+
+    /// <summary>
+    /// Smooth step of x between min and max, clamped to 0..1.
+    /// </summary>
+    public static float EvaluateSmoothStep01(float min, float max, float x)
+    {
+        float t = Mathf.Clamp01((x - min) / (max - min));
+        return t * t * (3f - 2f * t);
     }
 }
 

@@ -10,5 +10,12 @@ namespace JALTETOR
 			this.OnInstanceCreated();
 			return result;
 		}
+
+		/// <summary>
+		/// Hook run after an instance has been created.
+		/// </summary>
+		protected virtual void OnInstanceCreated()
+		{
+		}
 	}
 }

@@ -6,6 +6,15 @@ namespace JALTETOR
 {
 	public partial class SocialActivityInstance : ActivityInstance
 	{
+		public SocialActivityInstance(IActivityOwner owner, SocialActivityDefinition definition)
+		{
+			this._owner = owner;
+		}
+
+		protected SocialActivityInstance()
+		{
+		}
+
 		public override IActivityOwner Owner
 		{
 			get

@@ -98,6 +98,18 @@ public partial class ESSocialMatchSearch : SystemBase, BELLENO.Core.ISystemPause
 
         _updateFrameCount++;
     }
+
+    /// <summary>
+    /// The characters that can be matched (position, room, match state, controller) and, beside
+    /// them, the attributes and action evaluators the settings compare.
+    /// </summary>
+    private SocialMatchQuery GetSocialMatchQuery(in SocialMatchmakingSettings settings)
+    {
+        EntityQuery query = GetEntityQuery(ComponentType.ReadOnly<ECTransform>(), ComponentType.ReadOnly<ECRoomOccupant>(),
+            ComponentType.ReadOnly<ECInteractionControllerSimple>(), ComponentType.ReadOnly<ECSocialMatch>());
+        EntityQuery optionalQuery = GetEntityQuery(ComponentType.ReadOnly<ECCharacterAttributes>(), ComponentType.ReadOnly<ECActionEvaluator>());
+        return new SocialMatchQuery(query, optionalQuery);
+    }
 }
 
 [BurstCompile(FloatPrecision.Medium, FloatMode.Fast, CompileSynchronously = true)]

@@ -27,6 +27,20 @@ public struct SocialMatchmakingSettings
 	/// maps the attribute's value to how much it adds to need.
 	/// </summary>
 	[FormerlySerializedAs("NeedsCurve")] public SimpleCurveEvaluator NeedsCurve; // how heavily does attribute contribute
+	// Search rules of a matchmaking entry (SocialMatchSearchJob, SocialMatchQuery).
+	public bool AllowDifferentRoom;
+	public bool AllowIgnore;
+	public bool MatchDefinition;
+	public bool AllowAnonymous;
+	public bool AllowMultipleGuests;
+	public bool AllowSocialBranch;
+	public bool SecondaryActionFilter;
+	public float SearchRange;
+	/// <summary>
+	/// Seconds between searches.
+	/// </summary>
+	public float SearchFrequency;
+	public string SearchEvent;
 }
 
 [System.Serializable]

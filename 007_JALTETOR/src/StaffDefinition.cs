@@ -56,6 +56,13 @@ public class StaffDefinition : CharacterDefinition, IFilterableItem, ISortableIt
 
 	public bool IsTeacher => false;
 
+	public bool IsStudent => false;
+
+	/// <summary>
+	/// The title shown for the staff member when hired: the name of its staff type.
+	/// </summary>
+	public string GetHeadhuntingTitle() => Type != null ? Type.Name.ToString() : null;
+
 	public List<ItemsListFilterBase> GetFilters()
 	{
 		return null;

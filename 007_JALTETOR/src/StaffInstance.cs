@@ -1,3 +1,4 @@
+using Unity.Entities;
 using System.Collections.Generic;
 using BELLENO.Core.Audio;
 using UnityEngine;
@@ -130,5 +131,134 @@ namespace JALTETOR
         protected override void ClearStatusInfo()
         {
         }
+    
+        // Members called across the project (job assignment, training, overlays, timetable widgets).
+        public Entity AssignedJobEntity { get; private set; }
+        public Entity PreviousJobEntity { get; private set; }
+        public StaffJobInstance CurrentJob => Job;
+        public StaffJobInstance CurrentPerformingJob { get; set; }
+        public StaffJobInstance PreviousJob { get; private set; }
+        public List<StaffJobInstance> SpecialistOnlyJobs = new List<StaffJobInstance>();
+        public List<QualificationDefinition> qualifications = new List<QualificationDefinition>();
+        public List<LessonInstance> SubstitutedActivities = new List<LessonInstance>();
+        public RoomInstance SubstitutedAtLocation { get; set; }
+        public RoomInstance InTransitionTo { get; set; }
+        public StaffDefinition StaffDefinition => Definition;
+        public EStaffType StaffType { get; set; }
+        public StaffRank StaffRank { get; set; }
+        public StaffQuickActionCode QuickAction { get; set; }
+        public ECTrainingInfo trainingInfo;
+        public CharacterInstance Character => this;
+        public Entity entity => Entity;
+        public Vector3 BottomCenterPosition { get; set; }
+        public Vector3 BottomDirection { get; set; } = Vector3.down;
+        public Vector3 PositionCurrent { get; set; }
+        public bool IgnoreRotation { get; set; }
+        public bool IsInside { get; set; }
+        public bool IsAfterHours { get; set; }
+        public bool IsCampusModStaff { get; set; }
+        public bool IsAvailableForAnyJob => Job == null && JobAssigned == null;
+        public bool HasMet { get; set; }
+        public bool Held { get; set; }
+        public bool CanRename => true;
+        public bool canEdit => true;
+        public int InvokeCreateStaffBadgeUI { get; set; }
+        public int NumQualifications => qualifications.Count;
+        public int RankStarCount => Rank;
+        public int JobTitleLevelCached { get; set; }
+        private QualificationDefinition _studying;
+        private bool _hired;
+        public void AssignJobToSelf(StaffJobInstance job)
+        {
+            PreviousJob = Job;
+            PreviousJobEntity = AssignedJobEntity;
+            Job = job;
+            AssignedJobEntity = job != null ? job.Owner : Entity.Null;
+        }
+        public void UnassignJobFromSelf()
+        {
+            AssignJobToSelf(null);
+        }
+        public bool SpecialistOnlyJobsContains(StaffJobInstance job) => SpecialistOnlyJobs.Contains(job);
+        public void StaffJobEntryPopulateJob(Entity jobEntity)
+        {
+        }
+        public float GetStaffWillingnessToDoJob(QualificationDefinition qualification, bool ignoreTraits, out float traitModifier)
+        {
+            traitModifier = 0f;
+            return 1f;
+        }
+        public void BeginStudying() => BeginStudying(_studying);
+        public void BeginStudying(QualificationDefinition qualification)
+        {
+            _studying = qualification;
+        }
+        public string CanGainQualification(QualificationDefinition qualification) => qualifications.Contains(qualification) ? "ALREADY_QUALIFIED" : null;
+        public bool CanTrain() => _studying == null;
+        public bool HasBeenHired() => _hired;
+        public bool IsalreadyTraining(ref bool training)
+        {
+            training = _studying != null;
+            return training;
+        }
+        public bool IsReadyToTrain(Qualification qualification, ref bool ready)
+        {
+            ready = _studying == null;
+            return ready;
+        }
+        public bool IsQualificationLocked(Qualification qualification) => false;
+        public int GetQualificationLevel(Qualification qualification) => 0;
+        public float GetQualificationProgress(Qualification qualification, int level) => 0f;
+        public void SetTarget(Qualification qualification)
+        {
+        }
+        public bool NoProblems() => true;
+        public bool IsTeacher() => StaffType == EStaffType.Teacher;
+        public string GetNameAsString() => DisplayName;
+        public RoomInstance GetCurrentRoom() => InTransitionTo;
+        public IList<LessonInstance> GetCurrentTimeTableRange(int day, int count) => new List<LessonInstance>();
+        public LessonInstance GetOriginalLessonToSwapWith(LessonInstance lesson) => lesson;
+        public string GetAvailableSubstitutionReason(LessonInstance lesson) => null;
+        /// <summary>
+        /// Where the staff member stands in the world.
+        /// </summary>
+        public StaffPhysics Physics = new StaffPhysics();
+        public class StaffPhysics
+        {
+            public Unity.Mathematics.float3 Position;
+        }
+        /// <summary>
+        /// Localisation keys of the staff member's honorific and formal name.
+        /// </summary>
+        public StaffCulture Culture = new StaffCulture();
+        public class StaffCulture
+        {
+            public string HonorificKey;
+            public string FormalNameKey;
+        }
+        /// <summary>
+        /// The add-on the staff member comes from, and whether it is installed.
+        /// </summary>
+        public StaffId Id = new StaffId();
+        public class StaffId
+        {
+            public BELLENO.Core.DLCName DLCType;
+            public bool DLCInstalled => DLCType == BELLENO.Core.DLCName.Base || DLCManager.IsDLCInstalled(DLCType);
+        }
+        /// <summary>
+        /// The qualification being trained and how far along it is (num of den).
+        /// </summary>
+        public StaffTrainingProgress TrainingProgress = new StaffTrainingProgress();
+        public StaffTrainingProgress trainingProgress => TrainingProgress;
+        public StaffTrainingProgress traineeResponse => TrainingProgress;
+        public class StaffTrainingProgress
+        {
+            public QualificationDefinition CurrentTraining;
+            public int num;
+            public int den;
+            public QualificationDefinition qualification => CurrentTraining;
+            public float Normalized => den == 0 ? 0f : (float)num / den;
+        }
+        public T GetComponent<T>() where T : class => null;
     }
 }

@@ -48,6 +48,17 @@ public abstract class StaffJobDefinition : ScriptableObjectWithID, IHasLiteDefin
 
 	public bool ShowMissingStaffIcon;
 
+	public IStaffJobScorer[] JobScorers => Scorers;
+
+	/// <summary>
+	/// Score penalty weight against dropping the job for the staff already on it; 0 for none.
+	/// </summary>
+	public float DropPrevention;
+
+	public bool HasFixedZone;
+
+	public float MaxRadiusSq;
+
 	public GraphDefinition Graph;
 
 	public InteractionDefinition Interaction;

@@ -121,11 +121,11 @@ namespace JALTETOR
 				{
 					return "<INVALID STAFF>";
 				}
-				if (!World.DefaultGameObjectInjectionWorld.EntityManager.HasComponent<StaffTypeComponent>(this.Owner))
+				if (!Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.HasComponent<StaffTypeComponent>(this.Owner))
 				{
 					return "<MISSING TYPE>";
 				}
-				if (!World.DefaultGameObjectInjectionWorld.EntityManager.HasComponent<IdentityComponent>(this.Owner))
+				if (!Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.HasComponent<IdentityComponent>(this.Owner))
 				{
 					return "<MISSING IDENTITY>";
 				}
@@ -166,14 +166,14 @@ namespace JALTETOR
 				{
 					if (staff.AssignedJobEntity != Entity.Null && staff.AssignedJobEntity != this.Owner)
 					{
-						flag2 = staff.AssignedJobEntity.Has<RoomJobComponent>(World.DefaultGameObjectInjectionWorld.EntityManager);
+						flag2 = staff.AssignedJobEntity.Has<RoomJobComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
 						flag3 = !flag2;
 					}
 				}
 				else
 				{
 					Entity assignedJobEntity = staff.AssignedJobEntity;
-					flag3 = (assignedJobEntity == Entity.Null || !assignedJobEntity.Has<RoomJobComponent>(World.DefaultGameObjectInjectionWorld.EntityManager));
+					flag3 = (assignedJobEntity == Entity.Null || !assignedJobEntity.Has<RoomJobComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager));
 				}
 			}
 			// The base, qualification, star and anger terms only apply when the staff may work in
@@ -350,7 +350,7 @@ namespace JALTETOR
 			{
 				// The owner zone comes from the first entity in the room's group, so this needs a
 				// non-null RoomIn with at least one grouped entity.
-				ZoneComponent data = this.RoomIn.Group.GetEntityInGroup(0).GetData<ZoneComponent>(World.DefaultGameObjectInjectionWorld.EntityManager);
+				ZoneComponent data = this.RoomIn.Group.GetEntityInGroup(0).GetData<ZoneComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
 				float3 position;
 				// For staff already in transit, this uses the midpoint between the path's first
 				// and last points instead of the staff's current position.
@@ -370,7 +370,7 @@ namespace JALTETOR
 						position = (path.Points[path.Points.Length - 1].Position + path.Points[0].Position) / 2f;
 					}
 				}
-				ZoneComponent nearestZoneComponent = ZoneRegisterSystem.Instance.GetNearestZoneComponent(World.DefaultGameObjectInjectionWorld.EntityManager, position);
+				ZoneComponent nearestZoneComponent = ZoneRegisterSystem.Instance.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, position);
 				float num14 = 0f;
 				if (nearestZoneComponent.Entity != Entity.Null)
 				{
@@ -416,7 +416,7 @@ namespace JALTETOR
 					// The room is not compared when the previous job was a shared resource or
 					// storage container job, so no room match is possible for those.
 					Entity entity = (staffJobInstance is StaffJobInstanceSharedResource || staffJobInstance is StaffJobInstanceStorageContainer) ? Entity.Null : this.RoomIn.Rooming.Room;
-					Entity entity2 = (this.Owner == Entity.Null) ? Entity.Null : World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<StaffJobReferenceComponent>(this.Owner).Reference;
+					Entity entity2 = (this.Owner == Entity.Null) ? Entity.Null : Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<StaffJobReferenceComponent>(this.Owner).Reference;
 					// A sub job gets no previous-job bonus unless the staff is assigned to its
 					// parent job.
 					bool flag8 = this is StaffJobInstanceSubJob && !staff.AssignedJobEntity.Equals((this as StaffJobInstanceSubJob).ParentJob.Owner);
@@ -643,8 +643,8 @@ namespace JALTETOR
 			ZoneRegisterSystem instance = ZoneRegisterSystem.Instance;
 			ZoneComponent zoneComponent;
 			// Dividing by (2, 1, 2) averages only x and z, so y keeps the sum of both heights.
-			instance.GetNearestZoneComponent(World.DefaultGameObjectInjectionWorld.EntityManager, (this.Definition.HasFixedZone && this.RoomIn.Zoning.Zone != Entity.Null) ? (this.RoomIn.BWEntitySegments[0].Position + staff.Physics.Position) / new float3(2f, 1f, 2f) : staff.Physics.Position, out zoneComponent);
-			bool flag = !staff.IsCampusModStaff && !zoneComponent.Entity.IsNull() && !this.Definition.HasFixedZone && !zoneComponent.Entity.GetComponentData<ZoneStateComponent>(World.DefaultGameObjectInjectionWorld.EntityManager).ZoneState.HasState(EZoneState.IsMain);
+			instance.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, (this.Definition.HasFixedZone && this.RoomIn.Zoning.Zone != Entity.Null) ? (this.RoomIn.BWEntitySegments[0].Position + staff.Physics.Position) / new float3(2f, 1f, 2f) : staff.Physics.Position, out zoneComponent);
+			bool flag = !staff.IsCampusModStaff && !zoneComponent.Entity.IsNull() && !this.Definition.HasFixedZone && !zoneComponent.Entity.GetComponentData<ZoneStateComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager).ZoneState.HasState(EZoneState.IsMain);
 			if (flag)
 			{
 				bool flag2 = zoneComponent.Entity == this.RoomIn.Zoning.Zone;
@@ -659,7 +659,7 @@ namespace JALTETOR
 				if (flag3)
 				{
 					ZoneRegisterSystem instance2 = ZoneRegisterSystem.Instance;
-					instance2.GetNearestZoneComponent(World.DefaultGameObjectInjectionWorld.EntityManager, staff.Physics.Position, out zoneComponent);
+					instance2.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, staff.Physics.Position, out zoneComponent);
 					bool flag4 = zoneComponent.Entity == this.RoomIn.Zoning.Zone;
 					if (!flag4)
 					{
@@ -769,7 +769,7 @@ namespace JALTETOR
 				Entity owner = this.Owner;
 				// The job entry is repopulated only if the job is registered and its owner entity
 				// still exists.
-				bool flag4 = this.Registered && owner.Exists(World.DefaultGameObjectInjectionWorld.EntityManager);
+				bool flag4 = this.Registered && owner.Exists(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
 				if (flag4)
 				{
 					staff.StaffJobEntryPopulateJob(owner);
@@ -841,7 +841,7 @@ namespace JALTETOR
 			}
 			else
 			{
-				AlwaysRefusesTask questRestrictedComponentData = staff.Entity.GetQuestRestrictedComponentData<AlwaysRefusesTask>(World.DefaultGameObjectInjectionWorld.EntityManager);
+				AlwaysRefusesTask questRestrictedComponentData = staff.Entity.GetQuestRestrictedComponentData<AlwaysRefusesTask>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
 				// A staff member who refuses everything is rejected only while idle (no current
 				// job).
 				bool flag2 = questRestrictedComponentData.RefusesAll && staff.CurrentPerformingJob == null;

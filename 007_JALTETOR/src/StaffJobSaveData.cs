@@ -5,6 +5,11 @@ namespace JALTETOR;
 /// </summary>
 public class StaffJobSaveData
 {
+    /// <summary>
+    /// Runtime type name of the saved job.
+    /// </summary>
+    public string JobType;
+
     public int ID;
 
     public int DefinitionID;

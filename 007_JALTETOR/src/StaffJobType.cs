@@ -28,5 +28,9 @@ namespace JALTETOR
 		public Sprite Icon;
 
 		public AssetReferenceAtlasedSprite IconReference;
+
+		public bool IsTutorJob => StaffType == EStaffType.Teacher;
+
+		public bool IsCleaningJob => StaffType == EStaffType.Janitor;
 	}
 }

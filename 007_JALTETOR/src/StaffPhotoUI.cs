@@ -112,6 +112,8 @@ namespace JALTETOR {
 		public void Set(JobApplicant applicant) {
 		}
 
+		public void Init(StaffInstance staff) => Set(staff);
+
 		public void Set(CharacterInstance character) {
 		}
 

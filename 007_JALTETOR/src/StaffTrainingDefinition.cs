@@ -26,6 +26,16 @@ namespace JALTETOR
     public int MaxLevel = 2;
     public float XPRatePerSecond = 1.0f;
     public GraphDefinition Graph;
+    /// <summary>
+    /// Salary the staff member asks for after this training, and the fee of the course.
+    /// </summary>
+    public double BaseSalary;
+    public long StudyCost;
+
+    /// <summary>
+    /// A money amount of this asset in whole units for the current time.
+    /// </summary>
+    public long GetTimeAdjustedChange( double amount ) => (long)System.Math.Round( amount );
 
     public bool IsValidXPLevel( int level ) => default;
     public bool HasRequiredItem( RoomInstance room, Metagame metagame ) => default;

@@ -22,7 +22,14 @@ namespace JALTETOR
             Priority = priority;
         }
 
-        public virtual void OnVisible(IStatusIconEmitter emitter) { }
+        /// <summary> True once the icon has been shown; until then it takes no completion or cancel. </summary>
+        public bool IsKnown { get; private set; }
+
+        protected IStatusIconEmitter _emitter => Emitter;
+
+        public virtual void OnVisible(IStatusIconEmitter emitter) => IsKnown = true;
+
+        public void Hide() => gameObject.SetActive(false);
 
         public virtual bool HasTimedOut() => false;
 

@@ -80,5 +80,75 @@ namespace JALTETOR
         {
             return null;
         }
+    
+        // Members called across the project (overlays, inspectors, relationships, analytics).
+        public int StudentID { get; set; }
+        public int UniqueStudentId => StudentID;
+        public int UniqueStudentInPlayId => StudentID;
+        public List<ClubMembership> ClubMemberships = new List<ClubMembership>();
+        public Transform transform;
+        public Vector3 BottomCenterPosition { get; set; }
+        public Vector3 BottomDirection { get; set; } = Vector3.down;
+        public bool IsInside { get; set; }
+        public bool Asleep { get; set; }
+        public bool Hovered { get; set; }
+        public bool Selected { get; set; }
+        public bool archived { get; set; }
+        public EHighlightState CurrentHighlight { get; private set; }
+        public int ColorMapLerp { get; private set; }
+        public bool AttainedOneStarReward { get; set; }
+        public int ActivitiesCommittedToCount { get; set; }
+        public int CorrectCoursesCount { get; set; }
+        public int FailedCoursesCount { get; set; }
+        public int ManuallyContactedCount { get; set; }
+        public int TimesLateFromAttendanceWindow { get; set; }
+        public int AboveHighLevelWellbeingOverMonth { get; set; }
+        public int GoodLevelWellbeingOverMonth { get; set; }
+        public int LowLevelWellbeingOverMonth { get; set; }
+        public int BelowLowLevelWellbeingOverMonth { get; set; }
+        public float AvailabilityRating { get; set; }
+        public float TimetablingRating { get; set; }
+        public float RelationshipBonus { get; set; } = 1f;
+        public bool NoProblems() => true;
+        public void SetHighlight(EHighlightState state)
+        {
+            CurrentHighlight = state;
+        }
+        public void SetColorMapLerp(int value)
+        {
+            ColorMapLerp = value;
+        }
+        public List<ClubMembership> ActiveClubMemberships() => ClubMemberships.FindAll(m => m != null && m.Club != null);
+        public float GetRelationshipBonus() => RelationshipBonus;
+        /// <summary>
+        /// The relationship this student holds with the character of the given entity; a new one,
+        /// added to a free slot, when none exists yet.
+        /// </summary>
+        public Relationship GetOrCreateRelationship(Entity other)
+        {
+            foreach (Relationship slot in Relationships.Slots)
+            {
+                if (slot.Student1?.Entity == other || slot.Student2?.Entity == other)
+                {
+                    return slot;
+                }
+            }
+            Relationship relationship = new Relationship { Student1 = this };
+            if (Relationships.HasFreeSlot())
+            {
+                Relationships.AddSlot(relationship);
+            }
+            return relationship;
+        }
+        public T GetComponent<T>() where T : class => null;
+        /// <summary>
+        /// Where the student's current activity takes place; null while the student has none.
+        /// </summary>
+        public StudentActivity activity;
+        public class StudentActivity
+        {
+            public RoomInstance location;
+            public RoomInstance currentRoom;
+        }
     }
 }

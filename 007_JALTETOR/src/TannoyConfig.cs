@@ -33,5 +33,28 @@ namespace JALTETOR {
     [Il2CppDummyDll.TokenAttribute(Token = "0x4001DEA")]
     [FieldOffset(Offset = "0x30")]
     public TannoyTriggerCollection[] Collections;
+
+    public float TriggerCooldown;
+
+    public float UrgentTriggerCooldown;
+
+    public float UrgentTriggerMinimumSilence;
+
+    /// <summary>
+    /// Every trigger definition of every collection, each pointed at the collection that holds it.
+    /// </summary>
+    public System.Collections.Generic.IEnumerable<TannoyTriggerDefinition> TriggerDefinitions {
+      get {
+        if (Collections == null) yield break;
+        foreach (TannoyTriggerCollection collection in Collections) {
+          if (collection == null || collection.Triggers == null) continue;
+          foreach (TannoyTriggerDefinition definition in collection.Triggers) {
+            if (definition == null) continue;
+            definition.Collection = collection;
+            yield return definition;
+          }
+        }
+      }
+    }
   }
 }

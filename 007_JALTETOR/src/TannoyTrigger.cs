@@ -204,6 +204,13 @@ namespace JALTETOR
 	{
 		private TannoyTriggerDefinition _definition;
 
+		protected TannoyTrigger(TannoyTriggerDefinition definition, TannoyTriggerCollection collection)
+		{
+			_definition = definition;
+			Collection = collection;
+			AudioEvent = definition?.AudioEvent;
+		}
+
 		/// <summary>
 		/// Public so trigger implementations can set it; the manager does not read it.
 		/// </summary>
@@ -260,5 +267,10 @@ namespace JALTETOR
 	public abstract class TannoyTrigger<D> : TannoyTrigger where D : TannoyTriggerDefinition
 	{
 		protected D Definition { get; private set; }
+
+		protected TannoyTrigger(D definition, TannoyTriggerCollection collection) : base(definition, collection)
+		{
+			Definition = definition;
+		}
 	}
 }

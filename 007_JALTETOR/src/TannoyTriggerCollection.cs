@@ -25,5 +25,10 @@ namespace JALTETOR {
     [Il2CppDummyDll.TokenAttribute(Token = "0x4001E06")]
     [FieldOffset(Offset = "0x28")]
     public List<TannoyTriggerDefinition> Triggers;
+
+    /// <summary> Its triggers may fire as soon as the shorter cooldown has passed. </summary>
+    public bool MinimumCooldown;
+
+    public bool IsOtherSituation;
   }
 }

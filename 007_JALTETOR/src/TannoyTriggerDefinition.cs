@@ -18,5 +18,11 @@ namespace JALTETOR {
     /// </summary>
     [Il2CppDummyDll.TokenAttribute(Token = "0x6001ABB")]
     public abstract TannoyTrigger Create(TannoyTriggerCollection collection);
+
+    public TannoyDefType DefType;
+
+    /// <summary> The collection that holds this definition. </summary>
+    [System.NonSerialized]
+    public TannoyTriggerCollection Collection;
   }
 }

@@ -8,6 +8,12 @@ namespace JALTETOR
     [Serializable]
     public abstract class TaskGameEvent_Base<T> : TaskDefinition<T> where T : struct, IEDBTaskGameEvent_Base
     {
+        /// <summary> The event channel the task listens on. </summary>
+        public int IDEvent;
+
+        /// <summary> The event channel the task passes the event on to. </summary>
+        public int IDEventToForward;
+
         public override void CreateBlittable(ref T element, GraphDefinition graph)
         {
         }
@@ -15,7 +21,7 @@ namespace JALTETOR
         /// <summary>
         /// The save data must be a TaskGameEventSaveData, or the cast throws InvalidCastException.
         /// </summary>
-        protected override void RestoreSaveDataInternal(ref T element, Graph graph, [In] ref ITaskSaveData data, [In] ref TaskRestoreParameters parameters)
+        protected override void RestoreSaveDataInternal(ref T element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
         {
             var d = (TaskGameEventSaveData)data;
             element.IdxInGraph = d._idxInGraph;
@@ -25,7 +31,7 @@ namespace JALTETOR
             element.UpdateTimer = -2;
         }
 
-        protected override ITaskSaveData SaveInternal([In] ref T element)
+        protected override ITaskSaveData SaveInternal(in T element)
         {
             return new TaskGameEventSaveData() { _idxInGraph = element.IdxInGraph, Triggered = element.Triggered };
         }

@@ -140,7 +140,7 @@ public class TaskInteractDefinition : TaskDefinition<EDBTaskInteract>
 
 	[Token(Token = "0x6000F17")]
 	[Address(RVA = "0xCF9380", Offset = "0xCF7D80", VA = "0x180CF9380", Slot = "29")]
-	protected override void RestoreSaveDataInternal(ref EDBTaskInteract element, Graph graph, [In] ref ITaskSaveData data, [In] ref TaskRestoreParameters parameters)
+	protected override void RestoreSaveDataInternal(ref EDBTaskInteract element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
 	{
 	}
 
@@ -149,7 +149,7 @@ public class TaskInteractDefinition : TaskDefinition<EDBTaskInteract>
 	/// </summary>
 	[Token(Token = "0x6000F18")]
 	[Address(RVA = "0xCF9700", Offset = "0xCF8100", VA = "0x180CF9700", Slot = "28")]
-	protected override ITaskSaveData SaveInternal([In] ref EDBTaskInteract element)
+	protected override ITaskSaveData SaveInternal(in EDBTaskInteract element)
 	{
 		return null;
 	}

@@ -12,7 +12,6 @@ using Unity.Mathematics;
 using Unity.Profiling;
 using Unity.Properties;
 using UnityEngine;
-using Random = BELLENO.Core.Random;
 
 namespace JALTETOR
 {

@@ -68,7 +68,7 @@ public class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBTaskTrigg
     }
 
     /// <inheritdoc cref="TaskDefinition{TRuntime}.RestoreSaveDataInternal"/>
-    protected override void RestoreSaveDataInternal(ref EDBTaskTriggerInteractAnimExit element, Graph graph, [In] ref ITaskSaveData data, [In] ref TaskRestoreParameters parameters)
+    protected override void RestoreSaveDataInternal(ref EDBTaskTriggerInteractAnimExit element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
     {
         // Ignore the editor parameter request to restore the graph while still editing, since that could crash because the node doesn't exist yet.
         if ((Level)graph.Level == Level.Invalid) return;
@@ -85,7 +85,7 @@ public class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBTaskTrigg
     }
 
     /// <inheritdoc cref="TaskDefinition{TRuntime}.SaveInternal"/>
-    protected override ITaskSaveData SaveInternal([In] ref EDBTaskTriggerInteractAnimExit element)
+    protected override ITaskSaveData SaveInternal(in EDBTaskTriggerInteractAnimExit element)
     {
         // A task that never resolved its anim target saves nothing, and default here is a null
         // save entry.

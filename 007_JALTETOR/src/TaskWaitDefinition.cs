@@ -25,14 +25,14 @@ namespace JALTETOR
 		/// <summary>
 		/// Restores RemainingTime from TaskWaitSaveData on load.
 		/// </summary>
-		protected override void RestoreSaveDataInternal(ref EDBTaskWait element, Graph graph, [In] ref ITaskSaveData data, [In] ref TaskRestoreParameters parameters)
+		protected override void RestoreSaveDataInternal(ref EDBTaskWait element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
 		{
 		}
 
 		/// <summary>
 		/// Captures the time left so RestoreSaveDataInternal can resume the wait.
 		/// </summary>
-		protected override ITaskSaveData SaveInternal([In] ref EDBTaskWait element)
+		protected override ITaskSaveData SaveInternal(in EDBTaskWait element)
 		{
 			return null;
 		}

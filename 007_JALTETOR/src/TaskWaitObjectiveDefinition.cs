@@ -20,11 +20,11 @@ namespace JALTETOR
     /// </summary>
     public override List<StaticString> GetEvents() { return null; }
     protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
-    protected override void RestoreSaveDataInternal(ref EDBTaskWaitObjective element, Graph graph, [In] ref ITaskSaveData data, [In] ref TaskRestoreParameters parameters) { }
+    protected override void RestoreSaveDataInternal(ref EDBTaskWaitObjective element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters) { }
     /// <summary>
     /// No save data is produced; anything reading it back gets null.
     /// </summary>
-    protected override ITaskSaveData SaveInternal([In] ref EDBTaskWaitObjective element) { return null; }
+    protected override ITaskSaveData SaveInternal(in EDBTaskWaitObjective element) { return null; }
     /// <summary>
     /// SerializeReference makes Unity store the object by reference, so a subclass assigned to Time
     /// keeps its concrete type when serialised.

@@ -13,6 +13,9 @@ namespace JALTETOR
 
 		public int PassGrade;
 
+		/// <summary> Half-year in which the term runs, counted from the course's start. </summary>
+		public int TermOffset;
+
 		public TermModuleClass[] Modules;
 
 		/// <summary>

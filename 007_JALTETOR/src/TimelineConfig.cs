@@ -19,5 +19,16 @@ namespace JALTETOR
     public float PeriodDurationInSeconds;
     public int TimetableLookAheadTimeInDays;
     public float MinTimeInClass;
+    public int DaysPerMonth;
+    public int AcademicDaysPerMonth;
+    public int AcademicMonths_;
+    public float LastPeriodMultiplyer;
+
+    /// <summary>Academic (non-break) periods of a year.</summary>
+    public int Periods() { return PeriodsPerYear - SummerBreakPeriodsPerYear; }
+    public int AcademicPeriodsPerYear { get { return Periods(); } }
+    public int AcademicPeriodMonths() { return AcademicMonths_; }
+    public int SummerBreakPeriods { get { return SummerBreakPeriodsPerYear; } }
+    public float SecondsPerPeriod { get { return PeriodDurationInSeconds; } }
   }
 }

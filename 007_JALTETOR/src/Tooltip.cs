@@ -67,4 +67,36 @@ public class Tooltip : MonoBehaviour
     public virtual void AdjustPosition(Vector3 delta)
     {
     }
+
+    public TMP_Text MainText;
+    public TMP_Text AltText;
+    public UnityEngine.UI.Image Icon;
+    public TMP_Text Timer;
+
+    /// <summary> Text set directly on the tooltip, shown when it is spawned. </summary>
+    public string m_TooltipText
+    {
+        get => Text;
+        set => Text = value;
+    }
+
+    /// <summary> Fills the text each time the tooltip is shown. </summary>
+    public System.Func<string> TooltipTextSetter { get; set; }
+
+    public bool IsEnabled { get; private set; } = true;
+
+    public void SetEnabled(bool enabled) => IsEnabled = enabled;
+
+    private System.Action<GameObject> _onHover;
+
+    /// <summary> Called with the tooltip's object when it is hovered. </summary>
+    public void AddOnHoverListener(System.Action<GameObject> listener) => _onHover += listener;
+
+    public void NotifyHover() => _onHover?.Invoke(gameObject);
+
+    public bool ArrowOnLeft { get; private set; }
+
+    public void SetArrowLeft() => ArrowOnLeft = true;
+
+    public void SetArrowRight() => ArrowOnLeft = false;
 }

@@ -30,4 +30,13 @@ public partial class TooltipAnimated : Tooltip
         // not the "content".
         base.AdjustPosition(delta);
     }
+
+    /// <summary> The content box takes the arrow's pivot, so it opens away from the arrow. </summary>
+    protected void SetPivotsToMatchArrow()
+    {
+        if (_rootArrow != null && _rootContent is RectTransform content)
+        {
+            content.pivot = _rootArrow.pivot;
+        }
+    }
 }

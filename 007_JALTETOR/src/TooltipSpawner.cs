@@ -23,8 +23,8 @@ namespace JALTETOR
         public UnityEvent<Tooltip> unityEvent = new UnityEvent<Tooltip>();
         public Action<Tooltip> TooltipDataProvider { get; set; }
         public Action<Tooltip> OnTooltipSpawned { get; set; }
-        /// <summary> When set, the spawned tooltip is placed by this instead of beside the spawner. </summary>
-        public Action<Tooltip> PositionSelfOverride { get; set; }
+        /// <summary> When set, the spawned tooltip is kept inside this screen rect. </summary>
+        public Rect? PositionSelfOverride { get; set; }
         /// <summary> When set and false, no tooltip is spawned. </summary>
         public Func<bool> HasTooltip { get; set; }
 
@@ -88,7 +88,11 @@ namespace JALTETOR
             TooltipDataProvider?.Invoke(tooltip);
             unityEvent?.Invoke(tooltip);
             OnTooltipSpawned?.Invoke(tooltip);
-            PositionSelfOverride?.Invoke(tooltip);
+            if (PositionSelfOverride is Rect clip)
+            {
+                Vector3 p = tooltip.transform.position;
+                tooltip.transform.position = new Vector3(Mathf.Clamp(p.x, clip.xMin, clip.xMax), Mathf.Clamp(p.y, clip.yMin, clip.yMax), p.z);
+            }
         }
 
         public void Hide()

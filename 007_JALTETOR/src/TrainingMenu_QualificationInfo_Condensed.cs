@@ -256,7 +256,7 @@ namespace JALTETOR
         {
             ContextCache.OnlinePlayerSave.SaveQualificationNowUnlocked(qualificationDefinition.Id);
             var allWorlds = ContextCache.EntityManager.GetAllWorlds();
-            foreach (World world in allWorlds)
+            foreach (Unity.Entities.World world in allWorlds)
             {
                 // Only the first world named "StaffSimSystem" gets the modifier. If no world has
                 // that name, none is added.

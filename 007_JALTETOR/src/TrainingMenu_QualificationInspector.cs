@@ -376,7 +376,7 @@ namespace JALTETOR
         {
             ContextCache.OnlinePlayerSave.SaveQualificationNowUnlocked(qualificationDefinition.Id);
             var allWorlds = ContextCache.EntityManager.GetAllWorlds();
-            foreach (World world in allWorlds)
+            foreach (Unity.Entities.World world in allWorlds)
             {
                 if (world.Name == "StaffSimSystem")
                 {

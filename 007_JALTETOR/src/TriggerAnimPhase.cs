@@ -11,5 +11,13 @@ namespace JALTETOR
     Started,
     Complete,
     Queued,
+    // Phases of the interact-anim tasks, combined as flags.
+    Inactive = None,
+    Entering = 1 << 3,
+    Animating = 1 << 4,
+    Exiting = 1 << 5,
+    Finished = 1 << 6,
+    InProgress = 1 << 7,
+    Transitioning = 1 << 8,
   }
 }

@@ -16,5 +16,11 @@ namespace JALTETOR
     Stars,
     Kudosh,
     Cash,
+    AcademicEro,
+    Beauty,
+    Populace,
+    Relationships_HappyCouples,
+    Reputation,
+    ResearchTokens,
   }
 }

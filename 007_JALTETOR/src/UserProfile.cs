@@ -51,12 +51,38 @@ namespace JALTETOR
         /// </summary>
         public void WriteToSaveData(ref UserProfileSaveData saveData)
         {
-            saveData.isRemixUnlocked = this.IsRemixUnlocked;
-            saveData.isSandboxUnlocked = this.IsSandboxUnlocked;
-            saveData.hasSeenRemixIntro = this.HasSeenRemixIntro;
-            saveData.hasVisitedModIO = this.HasVisitedModIO;
-            saveData.hasLoggedIntoModIO = this.HasLoggedIntoModIO;
-            saveData.lastModIOUserPortal = this.LastModIOUserPortal;
+            saveData.IsRemixUnlocked = this.IsRemixUnlocked;
+            saveData.IsSandboxUnlocked = this.IsSandboxUnlocked;
+            saveData.HasSeenRemixIntro = this.HasSeenRemixIntro;
+            saveData.HasVisitedModIO = this.HasVisitedModIO;
+            saveData.HasLoggedIntoModIO = this.HasLoggedIntoModIO;
+            saveData.LastModIOUserPortal = this.LastModIOUserPortal;
+        }
+
+        public string DisplayLanguage { get; set; }
+
+        public string AudioLanguage { get; set; }
+
+        public FullScreenMode DisplayMode { get; set; }
+
+        /// <summary> Hash of the installed DLC packages when the profile was last saved. </summary>
+        public int DLCUnlocked { get; set; }
+
+        public float OptionMusic { get; set; } = 1f;
+
+        public float OptionRadio { get; set; } = 1f;
+
+        public float OptionSfx { get; set; } = 1f;
+
+        public float OptionTannoy { get; set; } = 1f;
+
+        /// <summary> Raised once the profile has been written. </summary>
+        public event System.Action OnSaveComplete;
+
+        /// <summary> Hands the volume options to the audio manager. </summary>
+        public void ApplyPreferences()
+        {
+            GameAudioManager.Instance?.ApplyVolumeSettings(this);
         }
     }
 }

@@ -152,5 +152,30 @@ namespace JALTETOR
         private static void AddTriangles(int subMesh, ClipTrianglePlane.Result clipResult)
         {
         }
+
+        /// <summary> Height of the walls built from the tile attributes. </summary>
+        public float Height { get; set; }
+
+        /// <summary> The tiles the walls are built around. </summary>
+        public TileAttributeArray Attributes { get; set; }
+
+        /// <summary> The construction effect played on the walls. </summary>
+        public WallCorners.WallEffectSettings WallEffect { get; } = new WallCorners.WallEffectSettings();
+
+        /// <summary> Rebuilds the wall geometry from <see cref="Attributes"/>. </summary>
+        public void OnTileAttributesChanged()
+        {
+            GenerateMeshGeometry(Attributes, null);
+            ApplyMeshGeometry();
+        }
+
+        public void UpdateMaterials()
+        {
+        }
+
+        public void Reset()
+        {
+            ResetMeshAndGeometry();
+        }
     }
 }

@@ -34,5 +34,12 @@ namespace JALTETOR {
 
 		public virtual void OnPointerDown(PointerEventData eventData) {
 		}
+
+		/// <summary> Sets the element's preferred height, so the layout gives it that much room. </summary>
+		public static void ResizeLayoutElement(UnityEngine.UI.LayoutElement layoutElement, float height) {
+			if (layoutElement != null) {
+				layoutElement.preferredHeight = height;
+			}
+		}
 	}
 }

@@ -30,5 +30,9 @@ namespace JALTETOR {
 
 		public override void Destroy() {
 		}
+
+		public void Setup(RoomInstance room) {
+			Set(room);
+		}
 	}
 }

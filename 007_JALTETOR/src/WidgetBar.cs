@@ -1,6 +1,7 @@
 using System;
 using TMPro;
 using BELLENO.Core.Localisation;
+using BELLENO.Core.Logging;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -142,7 +143,7 @@ namespace JALTETOR
 				var onRequestTooltip = t as TooltipWidgetButtonInfo;
 				if(onRequestTooltip == null)
 				{
-					Log.Error("Tooltip is null!");
+					Log.Error($"Tooltip is null!");
 					return;
 				}
 
@@ -202,11 +203,35 @@ namespace JALTETOR
 			base.Destroy();
 
 			_func = null;
+			_bDestroyed = true;
 		}
 
 		public void SetGradient(Gradient gradient)
 		{
 			_overrideGradient = gradient;
+		}
+
+		float _maxValue = 1f;
+
+		/// <summary> Value already in the 0..1 range. </summary>
+		public float NormalisedValue { set => Set(value); }
+
+		/// <summary> The value that fills the bar; SetValue divides by it. </summary>
+		public void SetMaxValue(float maxValue) => _maxValue = maxValue;
+
+		public void SetValue(float value) => Set(_maxValue != 0f ? value / _maxValue : 0f);
+
+		public void SetProgress(float value, bool bForceReset) => Set(value, bForceReset);
+
+		public void Setup(float progress) => Set(progress, true);
+
+		bool _bDestroyed;
+
+		/// <summary> Colours the fill from the gradient at the current value. </summary>
+		private void ResetColour()
+		{
+			if(_imageFill != null && Gradient != null)
+				_imageFill.color = Gradient.Evaluate(_value);
 		}
 
 		/// <summary>

@@ -1,4 +1,5 @@
 using BELLENO.Core.Addressables;
+using BELLENO.Core.Logging;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.UI;
@@ -19,7 +20,7 @@ namespace JALTETOR
 			// The data must hold exactly one entry per bar; otherwise nothing changes.
 			if(data.Length != _bars.Length)
 			{
-				Log.Warning("Set() Data length is not matching to Widget Bar Chart length!");
+				Log.Warning($"Set() Data length is not matching to Widget Bar Chart length!");
 				return;
 			}
 

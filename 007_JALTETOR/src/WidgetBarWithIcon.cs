@@ -81,5 +81,11 @@ namespace JALTETOR
 		{
 			_iconOperationHandle.Reset(_imageIcon, icon);
 		}
+
+		/// <summary> Bar value as a percentage, e.g. 75 fills three quarters. </summary>
+		public short Value
+		{
+			set => Set(value / 100f);
+		}
 	}
 }

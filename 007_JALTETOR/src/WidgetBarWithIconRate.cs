@@ -55,5 +55,13 @@ namespace JALTETOR
 
 			_func = null;
 		}
+
+		/// <summary> The room whose rate the bar shows. </summary>
+		public RoomInstance Room { get; private set; }
+
+		public void Initialise(RoomInstance room)
+		{
+			Room = room;
+		}
 	};
 }

@@ -27,5 +27,12 @@ namespace JALTETOR
 		{
 			base.Destroy();
 		}
+
+		/// <summary> Clears the texts and hides the bullet so it can be used again. </summary>
+		public void Recycle()
+		{
+			Set(string.Empty, string.Empty);
+			gameObject.SetActive(false);
+		}
 	}
 }

@@ -73,6 +73,11 @@ namespace JALTETOR
             UpdateWidget();
         }
 
+        /// <summary> The missing item and how many of it the room lacks. </summary>
+        public GameItemDefinition Item { get; set; }
+
+        public int Quantity { get; set; }
+
 
     }
 }

@@ -32,4 +32,11 @@ public class WidgetRoomQueue : WidgetUpdate
 	public override void Refresh()
 	{
 	}
+
+	public RoomType RoomType { get; private set; }
+
+	public void Initialise(RoomType roomType)
+	{
+		RoomType = roomType;
+	}
 }

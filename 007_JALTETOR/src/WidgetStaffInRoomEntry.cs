@@ -48,6 +48,20 @@ namespace JALTETOR
 		{
 		}
 
+		/// <summary> Lets the entry's button take input again. </summary>
+		public void ActivateInput()
+		{
+			if (_button != null)
+				_button.gameObject.SetActive(true);
+		}
+
+		/// <summary> Shows one line of text instead of the type and name. </summary>
+		public void SetText(string text)
+		{
+			if (_textSingleLine != null)
+				_textSingleLine.text = text;
+		}
+
 		[SerializeField]
 		private Image _bg;
 

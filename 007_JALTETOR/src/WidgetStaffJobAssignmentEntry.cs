@@ -54,6 +54,25 @@ namespace JALTETOR
 		{
 		}
 
+		public StaffJobType JobType { get; private set; }
+
+		public void SetJobType(StaffJobType jobType)
+		{
+			JobType = jobType;
+		}
+
+		public void SetText(string text)
+		{
+			if (_text != null)
+				_text.text = text;
+		}
+
+		public void SetIsInteractable(bool interactable)
+		{
+			if (_toggle != null)
+				_toggle.interactable = interactable;
+		}
+
 		[SerializeField]
 		private UIButton _button;
 

@@ -35,6 +35,36 @@ public class WidgetStepper : WidgetText, IElementWithInput
 
 	public UIButton ButtonIncrement => _buttonIncrement;
 
+	public UINavigationFocus ButtonPlusFocus => _buttonIncrement;
+
+	/// <summary> Run when the minus button is pressed. </summary>
+	public Action Event_OnDecrement
+	{
+		get => _decrement;
+		set => _decrement = value;
+	}
+
+	/// <summary> Run when the plus button is pressed. </summary>
+	public Action Event_OnIncrement
+	{
+		get => _increment;
+		set => _increment = value;
+	}
+
+	/// <summary> Raised with the stepped value when typing in the field ends. </summary>
+	public event Action<int> Event_OnEndEdit;
+
+	[SerializeField]
+	private TMPro.TMP_InputField _textField;
+
+	public TMPro.TMP_InputField Widget_TextField => _textField;
+
+	private void OnEndEdit(string text)
+	{
+		if (int.TryParse(text, out int step))
+			Event_OnEndEdit?.Invoke(step);
+	}
+
 	protected override void Awake()
 	{
 		base.Awake();
@@ -42,6 +72,8 @@ public class WidgetStepper : WidgetText, IElementWithInput
 		// pressed.
 		_buttonDecrement.onPointerDown.AddListener(OnClickDecrement);
 		_buttonIncrement.onPointerDown.AddListener(OnClickIncrement);
+		if (_textField != null)
+			_textField.onEndEdit.AddListener(OnEndEdit);
 	}
 
 	public void DecrementInteractable(bool interact)

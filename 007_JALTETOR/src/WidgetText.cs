@@ -1,3 +1,4 @@
+using BELLENO.Core.Localisation;
 using System;
 using BELLENO.Core.UI;
 using TMPro;

@@ -1,3 +1,4 @@
+using BELLENO.Core.Localisation;
 using System;
 using BELLENO.Core.UI;
 using TMPro;
@@ -45,6 +46,29 @@ public class WidgetTextAndMoney : WidgetText
 			{
 				_rootCannotAfford.gameObject.SetActive(!canAfford);
 			}
+		}
+	}
+
+	/// <summary> Shows the amount alone, leaving the label as it is. </summary>
+	public void SetMoney(int amount)
+	{
+		if (_textMoney != null)
+		{
+			_moneyTextHelper ??= new FormatCurrencyHelper();
+			_textMoney.text = amount == 0 ? LocalisationManager.instance.GetLocalisedString("$HUD_FREE") : _moneyTextHelper.ToString(amount);
+		}
+	}
+
+	/// <summary> Clears the amount and hides the cannot-afford marker. </summary>
+	public void ShowNothing()
+	{
+		if (_textMoney != null)
+		{
+			_textMoney.text = string.Empty;
+		}
+		if (_rootCannotAfford != null)
+		{
+			_rootCannotAfford.gameObject.SetActive(false);
 		}
 	}
 

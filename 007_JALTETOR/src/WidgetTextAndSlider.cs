@@ -1,3 +1,4 @@
+using BELLENO.Core.Localisation;
 using System;
 using System.Runtime.InteropServices;
 using TMPro;

@@ -1,3 +1,4 @@
+using BELLENO.Core.Localisation;
 using System;
 using TMPro;
 using UnityEngine;
@@ -44,6 +45,19 @@ public class WidgetTextAndStat : WidgetText
 	{
 		_func = func;
 	}
+
+	/// <summary> Adds a callback run on every Refresh, after those already added. </summary>
+	public void AddCallback(Action<WidgetTextAndStat> func)
+	{
+		_func += func;
+	}
+
+	public ushort StatValue
+	{
+		set => SetStat(value.ToString());
+	}
+
+	public string ReadValueToString() => _textStat.text;
 
 	public override void Refresh()
 	{

@@ -1,3 +1,4 @@
+using BELLENO.Core.Localisation;
 using System;
 using TMPro;
 using UnityEngine;

@@ -1,3 +1,4 @@
+using DisplayName = System.ComponentModel.DisplayNameAttribute;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using UnityEngine.ResourceManagement.ResourceLocations;

@@ -9,6 +9,27 @@ namespace BELLENO.Core.Analytics
     /// </summary>
     public class AnalyticsManager
     {
+        /// <summary>
+        /// A user of the analytics: whether they opted in to it, and the upload of what was kept for them.
+        /// </summary>
+        public class User
+        {
+            public bool OptedIn { get; set; }
+
+            /// <summary>
+            /// Nothing is kept for upload, so the upload is never needed: onDone hears success at once.
+            /// </summary>
+            public void UploadIfNecessary(Action<bool> onDone)
+            {
+                onDone?.Invoke(true);
+            }
+        }
+
+        public class UserList
+        {
+            public User SystemUser { get; } = new User();
+        }
+
         private readonly List<string> _registeredEvents = new List<string>();
 
         public event Action OnUserChanged;
@@ -25,6 +46,24 @@ namespace BELLENO.Core.Analytics
         public bool SessionStarted { get; private set; } = true;
 
         public IReadOnlyList<string> RegisteredEvents => _registeredEvents;
+
+        public UserList Users { get; } = new UserList();
+
+        public bool Terminated { get; private set; }
+
+        /// <summary>
+        /// The system user agrees to have their player ID logged.
+        /// </summary>
+        public void OptIn_LogPlayerID()
+        {
+            Users.SystemUser.OptedIn = true;
+        }
+
+        public void Terminate()
+        {
+            SessionStarted = false;
+            Terminated = true;
+        }
 
         public void RegisterEvent(string eventName)
         {

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using BELLENO.Core.Localisation;
 using BELLENO.Core.Utils;
 using Unity.Profiling;
 using UnityEngine;
@@ -35,6 +36,8 @@ namespace BELLENO.Core.Audio
 		/// </summary>
 		private int _clipCacheCapacity;
 		private List<CacheEntry> _entries;
+		private readonly Dictionary<AudioEvent, AudioLanguage> _loadedEvents = new Dictionary<AudioEvent, AudioLanguage>();
+		private readonly List<AudioEvent> _loadingEvents = new List<AudioEvent>();
 
 		#endregion
 
@@ -74,6 +77,73 @@ namespace BELLENO.Core.Audio
 		{
 		}
 
+		/// <summary>
+		/// Whether the loads asked for in the last step have finished; loads finish within the
+		/// Update that takes them on.
+		/// </summary>
+		public bool LoadRequestsFinishedLastStep { get; private set; } = true;
+
+		/// <summary>
+		/// Whether the event's clips are loaded (a load started with StartLoadingAudioEvent
+		/// finishes on the next Update).
+		/// </summary>
+		public bool AudioEventAssetsAreReady(AudioEvent audioEvent)
+		{
+			return _loadedEvents.ContainsKey(audioEvent);
+		}
+
+		public bool IsAudioEventLoaded(AudioEvent audioEvent, AudioLanguage language)
+		{
+			return _loadedEvents.TryGetValue(audioEvent, out AudioLanguage loaded) && loaded == language;
+		}
+
+		/// <summary>
+		/// Starts loading the event's clips in the current audio language; false, and nothing
+		/// started, when the cache has no room left.
+		/// </summary>
+		public bool StartLoadingAudioEvent(AudioEvent audioEvent)
+		{
+			if (_loadingEvents.Contains(audioEvent) || _loadedEvents.ContainsKey(audioEvent))
+				return true;
+			if (_loadedEvents.Count + _loadingEvents.Count >= _clipCacheCapacity)
+				return false;
+			_loadingEvents.Add(audioEvent);
+			return true;
+		}
+
+		/// <summary>
+		/// Drops the event's clips, loaded or loading.
+		/// </summary>
+		public void Unload(AudioEvent audioEvent)
+		{
+			_loadedEvents.Remove(audioEvent);
+			_loadingEvents.Remove(audioEvent);
+		}
+
+		/// <summary>
+		/// Drops every clip, so that they load again (in another language).
+		/// </summary>
+		public void Clear()
+		{
+			_loadedEvents.Clear();
+			_loadingEvents.Clear();
+		}
+
+		/// <summary>
+		/// Finishes the loads started since the last step and loads the referenced events that
+		/// are not loaded yet, as far as the capacity allows.
+		/// </summary>
+		public void Update(IEnumerable<AudioEvent> references)
+		{
+			foreach (AudioEvent audioEvent in references)
+				StartLoadingAudioEvent(audioEvent);
+			AudioLanguage language = (AudioLanguage)(int)AudioManager.CurrentAudioLanguage;
+			foreach (AudioEvent audioEvent in _loadingEvents)
+				_loadedEvents[audioEvent] = language;
+			_loadingEvents.Clear();
+			LoadRequestsFinishedLastStep = true;
+		}
+
 		#endregion
 
 		#region Private Methods
@@ -83,6 +153,7 @@ namespace BELLENO.Core.Audio
 		/// </summary>
 		private void CreateCache(int capacity)
 		{
+			_clipCacheCapacity = capacity;
 		}
 
 		/// <summary>

@@ -343,6 +343,83 @@ namespace BELLENO.Core.Audio
 
 		#endregion
 
+		#region Pool
+
+		private AudioManagerConfig _config;
+		private GameObject _root;
+		private SynchTag _synchTag;
+		private bool _isAssigned;
+
+		public AudioEmitter()
+		{
+		}
+
+		/// <summary>
+		/// An emitter of the audio manager's pool, kept under root; it is idle until Assign.
+		/// </summary>
+		public AudioEmitter(AudioManagerConfig config, GameObject root)
+		{
+			_config = config;
+			_root = root;
+		}
+
+		/// <summary>
+		/// Set while the event bookmarks silence the emitter.
+		/// </summary>
+		public bool DisabledByBookmark { get; set; }
+
+		public AudioImpact.Severity ImpactSeverity { get; private set; } = AudioImpact.Severity.None;
+
+		public AudioImpact.SolveType AudioSolveType { get; private set; } = AudioImpact.SolveType.NotAppliable;
+
+		/// <summary>
+		/// In use: assigned an event and not destroyed since.
+		/// </summary>
+		public bool IsPlaying => _isAssigned;
+
+		/// <summary>
+		/// Tells this emitter apart from the others of the pool.
+		/// </summary>
+		public int UniqueHashcode => GetHashCode();
+
+		/// <summary>
+		/// Takes the emitter from the pool for the event, played from source (null: on the listener).
+		/// </summary>
+		public void Assign(AudioEvent audioEvent, GameObject source, SynchTag synchTag)
+		{
+			_audioEvent = audioEvent;
+			_attachedTo = source != null ? source.transform : null;
+			_synchTag = synchTag;
+			_isAssigned = true;
+			DisabledByBookmark = false;
+		}
+
+		/// <summary>
+		/// Pauses the emitter while a bookmark silences it and plays on once it no longer does.
+		/// </summary>
+		public void UpdateState()
+		{
+			if (DisabledByBookmark)
+				Pause();
+			else
+				UnPause();
+		}
+
+		/// <summary>
+		/// Returns the emitter to the pool, idle.
+		/// </summary>
+		public void Destroy()
+		{
+			Clear();
+			_audioEvent = null;
+			_attachedTo = null;
+			_synchTag = null;
+			_isAssigned = false;
+			DisabledByBookmark = false;
+		}
+
+		#endregion
+
 		/// <summary>
 		/// Maintains the state needed for imposter mode.
 		/// </summary>

@@ -16,7 +16,7 @@ namespace BELLENO.Core.Audio
 /// <summary>
 /// This class implements a custom 3D audio solution for <project> using the Unity audio system.
 /// </summary>
-public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemLateUpdate
+public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGameSystemLateUpdate
 {
     /// <summary>
     /// Member order must match AudioLanguage, because languages are converted by casting the
@@ -231,6 +231,11 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemLateUpdate
         _audioClipCache.Update( AudioEvents.References ); // Update() will start to unload / load certain audio clips
     }
     
+    public void OnUpdate()
+    {
+        Update();
+    }
+
     public void OnLateUpdate()
     {
         _audioListenerManager.LateUpdate();

@@ -98,5 +98,49 @@ namespace BELLENO.Core.Audio
 		public int MaxInstances;
 
 		public bool PlayClipsOrderedAndShuffled;
+
+		public string Name => EventName;
+
+		/// <summary>
+		/// Plays the event on an emitter, the clip picked at random by weight.
+		/// </summary>
+		public class RandomPlayer
+		{
+			private readonly AudioEvent _audioEvent;
+
+			public RandomPlayer(AudioEvent audioEvent)
+			{
+				_audioEvent = audioEvent;
+			}
+
+			public void Play(AudioEmitter emitter)
+			{
+				emitter.SetupEmitter(emitter.AttachedTo, _audioEvent);
+				emitter.Play();
+			}
+		}
+
+		[NonSerialized]
+		private RandomPlayer _random;
+
+		public RandomPlayer Random => _random ??= new RandomPlayer(this);
+
+		/// <summary>
+		/// The language asked for first, then English.
+		/// </summary>
+		public IEnumerable<AudioManager.AudioLanguageInternal> GetLanguagesInFallbackOrder(AudioManager.AudioLanguageInternal language)
+		{
+			yield return language;
+			if (language != AudioManager.AudioLanguageInternal.English)
+				yield return AudioManager.AudioLanguageInternal.English;
+		}
+
+		/// <summary>
+		/// The event to play for the language: this event holds the clips of every language.
+		/// </summary>
+		public AudioEvent GetOverrideLanguageOrFallback(AudioManager.AudioLanguageInternal language)
+		{
+			return this;
+		}
 	}
 }

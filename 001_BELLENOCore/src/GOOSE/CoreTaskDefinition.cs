@@ -27,29 +27,26 @@ namespace BELLENO.Core.GOOSE {
         /// both.
         /// </summary>
         public string ValidationText { get; protected set; } = null;
-        public LogLevel ValidationLevel { get; protected set; } = LogLevel.Log;
-        protected abstract void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog);
+        public LogLevel ValidationLevel { get; protected set; } = LogLevel.Information;
+        protected virtual void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 
         public virtual List<StaticString> GetEvents() => null;
         public void ValidateData(GraphDefinition context, StateDefinition state, bool withRuntimeLog) => ValidateDataInternal(context, state, withRuntimeLog);
         
         public void RaiseValidation(string text, GraphDefinition context, StateDefinition state, bool withRuntimeLog, LogLevel level) {
             // With a null context the text starts with ": ".
-            ValidationText = $"{context?.editorDebugText}: {text}";
+            ValidationText = $"{context?.DebugName}: {text}";
             ValidationLevel = level;
-            // Exception is logged as an error. Levels not listed here are stored without logging.
+            // Levels not listed here are stored without logging.
             switch (level) {
                 case LogLevel.Error:
-                    L.error(ValidationText, context);
-                    break;
-                case LogLevel.Exception:
-                    L.error(ValidationText, context);
+                    Log.Error(context, $"{ValidationText}");
                     break;
                 case LogLevel.Warning:
-                    L.warning(ValidationText, context);
+                    Log.Warning(context, LogChannels.GOOSE, $"{ValidationText}");
                     break;
-                case LogLevel.Log:
-                    L.log(ValidationText, context);
+                case LogLevel.Information:
+                    Log.Info(context, LogChannels.GOOSE, $"{ValidationText}");
                     break;
             }
         }

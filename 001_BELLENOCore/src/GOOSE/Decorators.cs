@@ -24,6 +24,10 @@ namespace BELLENO.Core.GOOSE
         /// This object encapsulates the static metadata necessary for efficient runtime execution.
         /// </summary>
         public EDBControlTask Blittable;
+
+        public int UID => Blittable.UID;
+
+        public TaskStatus Status => Blittable.Status;
         
         /// <summary>
         /// Represents the list of child task nodes governed by this decorator.
@@ -100,7 +104,7 @@ namespace BELLENO.Core.GOOSE
         /// <param name="graph">The graph instance to which this node and its children will be restored.</param>
         /// <param name="data">The serialized task data containing child node information to restore. Must correspond to the node's type.</param>
         /// <param name="parameters">The restore parameters that control how the restoration is performed. Passed by reference for efficiency.</param>
-        public void RestoreFromSave(Graph graph, ITaskSaveData data, [In] ref TaskRestoreParameters parameters)
+        public void RestoreFromSave(Graph graph, ITaskSaveData data, in TaskRestoreParameters parameters)
         {
             // Restore children recursively
             var taskSave = (GOOSETaskSaveData) data;
@@ -248,7 +252,7 @@ namespace BELLENO.Core.GOOSE
             int childMinIndex        = 0;
             // Only indices above 0 are kept, so a child missing from the list (-1) is dropped;
             // slot 0 is also dropped, which holds because slot 0 is the root and never a child.
-            var childMinOp           = Children.Select(bfList.IndexOf).Where(idx => idx > 0);
+            var childMinOp           = Children.Select(c => bfList.IndexOf(c)).Where(idx => idx > 0);
             var ordIterator          = childMinOp.GetEnumerator();
             // The first surviving index is taken as the minimum, which relies on children
             // appearing in list order. For children at 3, 5 and 9 the minimum is 3.
@@ -257,7 +261,7 @@ namespace BELLENO.Core.GOOSE
             childMinIndex      = Children.Count == 0 ? 0 : childMinIndex;
             Blittable.ChildrenMinIndex = childMinIndex;
             int childMaxIndex        = 0;
-            var childMaxOp           = Children.Select(bfList.IndexOf).Where(idx => idx > 0);
+            var childMaxOp           = Children.Select(c => bfList.IndexOf(c)).Where(idx => idx > 0);
             // Reversing and taking the first element gives the last child's index, which is 9 in
             // the example above.
             var revIterator          = childMaxOp.Reverse().GetEnumerator();
@@ -303,9 +307,7 @@ namespace BELLENO.Core.GOOSE
 
         void ITaskNode.RestoreFromSave(Graph graph, ITaskSaveData data, in TaskRestoreParameters parameters)
         {
-            // The in parameter is copied to a local because the public overload takes it by ref.
-            var restoreParameters = parameters;
-            RestoreFromSave(graph, data, ref restoreParameters);
+            RestoreFromSave(graph, data, in parameters);
         }
 
         /// <summary>

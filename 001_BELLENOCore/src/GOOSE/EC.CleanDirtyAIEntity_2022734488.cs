@@ -13,7 +13,7 @@ namespace BELLENO.Core.GOOSE
             Entities.ForEach((Entity entity, ref ECAIDirty dirty, in ECManagedEntityRef managedEntityRef) =>
             {
                 // WARNING: the act of touching NEED contains a sub-node check! To mimick booting we need to iterate the graph
-                var ai = (Node)managedEntityRef.ManagedEntity;
+                ManagedEntityDirectory.TryGetReference(managedEntityRef.ID, out Node ai);
                 // The result is discarded; the call is made for its side effects of walking the
                 // graph as during boot.
                 ai.GraphDef.GetNodes(ai);
@@ -23,7 +23,7 @@ namespace BELLENO.Core.GOOSE
         public static void SetDirty(Node ai)
         {
             var entity  = ai.Entity;
-            var em      = World.DefaultGameObjectInjectionWorld.EntityManager;
+            var em      = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
             // Adding the tag marks the node for the next update of this system.
             em.AddComponent<ECAIDirty   >(entity);
         }

@@ -21,5 +21,19 @@ public struct ECGraph : IComponentData
     public TransitionBlittable  TransitionOnStateSuccess;
 
     public TransitionBlittable  TransitionOnStateFail;
+
+    // The graph's definition, the mount index of each state (by state index) and the mounts,
+    // the command buffer its state changes write through, its event queue and its domain.
+    public GraphDefinition      Definition;
+    public System.Collections.Generic.List<int> Mounts;
+    public System.Collections.Generic.List<MountBlittable> MountDefinitions;
+    public EntityCommandBuffer  commandBuffer;
+    public ECEventQueue         EventQueue;
+    public GraphDomain          MDomain;
+
+    // Id of the managed graph behind this component (see GOOSE.ManagedGraph) and the number of
+    // transition updates it has been through.
+    public int                  Uid;
+    public int                  TimeStep;
 }
 }

@@ -29,6 +29,11 @@ namespace BELLENO.Core.GOOSE
         public TaskNodeType Type;
 
         /// <summary>
+        /// UID of the task or decorator definition this control entry runs.
+        /// </summary>
+        public int UID;
+
+        /// <summary>
         /// Represents the index of the current task within the task graph, which corresponds to its position within the hierarchy.
         /// </summary>
         public int IdxInGraph;
@@ -54,6 +59,23 @@ namespace BELLENO.Core.GOOSE
         /// Indicates whether the current frame is the first frame for the task.
         /// </summary>
         public bool FirstFrame;
+
+        /// <summary>
+        /// Set when a task system opens the task; TickCount counts its ticks since then.
+        /// </summary>
+        public bool IsOpened;
+        public int TickCount;
+
+        // Life cycle of a control as the task systems see it: not opened (pending), opened
+        // (ticking), closed (succeeded).
+        public const TaskStatus NotOpened = TaskStatus.Pending;
+        public const TaskStatus Opened = TaskStatus.Ticking;
+        public const TaskStatus Closed = TaskStatus.Success;
+
+        public bool IsIdle => Status == TaskStatus.Pending;
+        public bool IsInside => Status == TaskStatus.Starting || Status == TaskStatus.Ticking;
+        public bool IsCompleted => Status == TaskStatus.Success;
+        public bool IsError => Status == TaskStatus.Fail;
 
         /// <summary>
         /// Resets the current instance to its initial state by clearing its status and updating the first frame flag.

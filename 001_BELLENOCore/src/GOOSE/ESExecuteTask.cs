@@ -72,9 +72,9 @@ namespace BELLENO.Core.GOOSE
 	    /// </summary>
 	    protected static bool CanTaskTickWithTimer(ref T task, [In] ref EDBControlTask control, float fixedUpdateThreshold, float deltaTime)
 	    {
-	        task.CumulativeDeltaTime += deltaTime;
+	        task.UpdateTimer += deltaTime;
 	        return control.IsInside && !control.IsIdle && !control.IsCompleted &&
-	               task.CumulativeDeltaTime >= fixedUpdateThreshold;
+	               task.UpdateTimer >= fixedUpdateThreshold;
 	    }
 
 	    protected abstract void UpdateAll();

@@ -18,7 +18,7 @@ namespace BELLENO.Core.GOOSE {
 
         public T Blittable;
 
-        public int UID => Blittable.UID;
+        public int UID => Blittable.DefinitionUID;
 
         protected virtual void AppendBlittable(ref T element, Graph graph) {
 
@@ -58,37 +58,37 @@ namespace BELLENO.Core.GOOSE {
                 UID = UID,
                 SerializationType = "Unity",
                 CoreData = JsonSerialization.ToJson(Blittable),
-                ProcessedData = SaveInternal(ref Blittable)
+                ProcessedData = SaveInternal(in Blittable)
             };
             
             return processedData;
         }
 
-        protected virtual ITaskSaveData SaveInternal([In] ref T element) { return null; }
+        protected virtual ITaskSaveData SaveInternal(in T element) { return null; }
 
-        private void RestoreFromSaveInternal(Graph graph, ITaskSaveData data, [In] ref TaskRestoreParameters parameters) {
+        private void RestoreFromSaveInternal(Graph graph, ITaskSaveData data, in TaskRestoreParameters parameters) {
             var processedData = (ProcessedTaskSaveData)data;
 
             Blittable = JsonSerialization.FromJson<T>(processedData.CoreData);
-            RestoreSaveDataInternal(ref Blittable, graph, ref processedData.ProcessedData, ref parameters);
+            RestoreSaveDataInternal(ref Blittable, graph, in processedData.ProcessedData, in parameters);
         }
 
         /// <summary>
         /// Throws InvalidCastException unless data is ProcessedTaskSaveData. Blittable is replaced
         /// from the JSON first, so RestoreSaveDataInternal sees the restored values.
         /// </summary>
-        public void RestoreFromSave(Graph graph, ITaskSaveData data, [In] ref TaskRestoreParameters parameters) {
+        public void RestoreFromSave(Graph graph, ITaskSaveData data, in TaskRestoreParameters parameters) {
             var processedData = (ProcessedTaskSaveData)data;
 
             Blittable = JsonSerialization.FromJson<T>(processedData.CoreData);
-            RestoreSaveDataInternal(ref Blittable, graph, ref processedData.ProcessedData, ref parameters);
+            RestoreSaveDataInternal(ref Blittable, graph, in processedData.ProcessedData, in parameters);
         }
 
         protected virtual void RestoreSaveDataInternal(
             ref T element, 
             Graph graph, 
-            [In] ref ITaskSaveData data,
-            [In] ref TaskRestoreParameters parameters
+            in ITaskSaveData data,
+            in TaskRestoreParameters parameters
         ) { }
         #endregion
         

@@ -61,6 +61,17 @@ namespace BELLENO.Core.GOOSE
         public Entity Entity { get; private set; }
 
         /// <summary>
+        /// Recipient lists found for nodes of this graph; a node's entry is dropped when it changes.
+        /// </summary>
+        public readonly Dictionary<Node, BELLENO.Core.Utils.BELLENOList<Node>> cachedRecipients = new Dictionary<Node, BELLENO.Core.Utils.BELLENOList<Node>>();
+
+        public Graph(Node node, Entity entity)
+        {
+            Node = node;
+            Entity = entity;
+        }
+
+        /// <summary>
         /// Definition state index of the active state
         /// </summary>
         private int _activeStateIndexSync;
@@ -354,6 +365,12 @@ namespace BELLENO.Core.GOOSE
             throw new NullReferenceException("[GOOSE] No ECGraph instance was found in the world.");
         }
 
+        // A queued event is sent as high priority, an immediate notification as normal priority.
+        public void Queue(string ev, EntityCommandBuffer? commandBuffer) => TriggerEvent(ev, true, commandBuffer);
+        public void Queue(int eventHash, EntityCommandBuffer? commandBuffer) => TriggerEvent(eventHash, true, commandBuffer);
+        public void ImmediateNotify(string ev, EntityCommandBuffer? commandBuffer) => TriggerEvent(ev, false, commandBuffer);
+        public void ImmediateNotify(int eventHash, EntityCommandBuffer? commandBuffer) => TriggerEvent(eventHash, false, commandBuffer);
+
         /// <summary>
         /// Determines whether the root of the graph is currently running.
         /// </summary>
@@ -390,7 +407,7 @@ namespace BELLENO.Core.GOOSE
             if (Definition == null)
                 return new GraphSaveData()
                 {
-                    GraphDefinitionHash = 0
+                    DefinitionHash = 0
                 };
             var entity                  = Entity;
             var entityManager           = Node.World.MDomain.EntityManager;
@@ -412,17 +429,17 @@ namespace BELLENO.Core.GOOSE
             // UtilitySystems are read without a check and must exist.
             return new GraphSaveData()
             {
-                GraphDefinitionHash             = Definition.AssetHash,
-                StateSaveData                   = _activeStateIndexSync,
+                DefinitionHash                  = Definition.AssetHash,
+                ActiveStateIndexSync            = _activeStateIndexSync,
                 EventQueue                      = HasEventTriggers ? eventQueueArray : null,
-                EntityIDs                       = SaveEntityBuffer(),
+                EntityIDVars                    = SaveEntityBuffer(),
                 OutTransitionController         = entityManager.HasBuffer<EDBOutTransitionTrigger>(entity)   ? SaveBuffer<EDBOutTransitionTrigger>()    : null,
                 OutTransitionNode               = entityManager.HasBuffer<EDBOutTransitionNodeTrigger>(entity)? SaveBuffer<EDBOutTransitionNodeTrigger>() : null,
                 OutTransitionTarget             = entityManager.HasBuffer<EDBOutTransitionTargetTrigger>(entity)? SaveBuffer<EDBOutTransitionTargetTrigger>()   : null,
                 InTransitionController          = entityManager.HasBuffer<EDBInTransitionTrigger>(entity)    ? SaveBuffer<EDBInTransitionTrigger>()     : null,
                 InTransitionNode                = entityManager.HasBuffer<EDBInTransitionNodeTrigger>(entity)? SaveBuffer<EDBInTransitionNodeTrigger>()    : null,
                 InTransitionTarget              = entityManager.HasBuffer<EDBInTransitionTargetTrigger>(entity)? SaveBuffer<EDBInTransitionTargetTrigger>()   : null,
-                Controls                        = SaveBuffer<EDBControlTask>(), 
+                TaskControls                    = SaveBuffer<EDBControlTask>(), 
                 BoolControls                    = entityManager.HasBuffer<EDBBoolControlTask>(entity)        ? SaveBuffer<EDBBoolControlTask>()         : null,
                 FloatControls                   = entityManager.HasBuffer<EDBFloatControlTask>(entity)       ? SaveBuffer<EDBFloatControlTask>()        : null,
                 IntControls                     = entityManager.HasBuffer<EDBIntControlTask>(entity)         ? SaveBuffer<EDBIntControlTask>()          : null,
@@ -487,7 +504,7 @@ namespace BELLENO.Core.GOOSE
             return output;
         }
         
-        private B[] SaveBuffer<B>() where B : unmanaged, IBufferElementData
+        private B[] SaveBuffer<B>() where B : struct, IBufferElementData
         {
             var entity          = Entity;
             var entityManager   = Node.World.MDomain.EntityManager;
@@ -505,7 +522,7 @@ namespace BELLENO.Core.GOOSE
         public void RestoreFromSave([In] ref GraphSaveData saveData, GraphDefinition definition, [In] ref ManagedEntityDictionary entities)
         {
             // Restoring against a different asset is rejected before any state is touched.
-            if (definition.AssetHash != saveData.GraphDefinitionHash)
+            if (definition.AssetHash != saveData.DefinitionHash)
             {
                 throw new InvalidOperationException($"Save data for {definition} GOOSE graph state is incompatible with the current definition.");
             }
@@ -513,7 +530,7 @@ namespace BELLENO.Core.GOOSE
             Definition                  = definition;
             var entityManager           = Node.World.MDomain.EntityManager;
             // Restore dynamic entity token buffer
-            RestoreEntityBuffer(ref saveData.EntityIDs, ref entities);
+            RestoreEntityBuffer(ref saveData.EntityIDVars, ref entities);
             // This is the definition's shared queue, so events are appended to whatever it holds
             // already.
             var eventQueue              = definition.mECEventQueue;
@@ -532,7 +549,7 @@ namespace BELLENO.Core.GOOSE
 
             // The index is set before SetState, and SetState reports it to the definition as the
             // previous state.
-            _activeStateIndexSync       = saveData.StateSaveData;
+            _activeStateIndexSync       = saveData.ActiveStateIndexSync;
             // The queue must be on the entity before SetState, whose systems may read it.
             entityManager.AddComponentData(Entity, eventQueue);
             
@@ -547,7 +564,7 @@ namespace BELLENO.Core.GOOSE
             RestoreBuffer(ref saveData.InTransitionTarget);
             // Controls go in after SetState so that saved task statuses replace freshly activated
             // ones.
-            RestoreBuffer(ref saveData.Controls);
+            RestoreBuffer(ref saveData.TaskControls);
             // Variable buffers also re-read each value from the domain by token, so the save keeps
             // handles and restore fetches the current values.
             RestoreVariableBuffer<EDBBoolControlTask, bool>(ref saveData.BoolControls);
@@ -608,7 +625,7 @@ namespace BELLENO.Core.GOOSE
                 var id = saveDataEntityIDVars[i];
                 entityTargets.Add(new EDBEntityTaskToken 
                 {
-                    TargetEntity                 = entities[id].targetEntity,
+                    TargetEntity                 = entities.TryGetValue(id, out BELLENO.Core.Entities.ManagedEntity target) ? target.Entity : Entity.Null,
                     TargetNode                   = Node.CreateFromEntity(Entity),
                     TargetEntityID               = id
                 });
@@ -619,7 +636,7 @@ namespace BELLENO.Core.GOOSE
         /// This clears and refills, so saved order is kept; a null source or a missing buffer
         /// throws.
         /// </summary>
-        private void RestoreBuffer<B>([In] ref B[] source) where B : unmanaged, IBufferElementData
+        private void RestoreBuffer<B>([In] ref B[] source) where B : struct, IBufferElementData
         {
             var entity          = Entity;
             var entityManager   = Node.World.MDomain.EntityManager;
@@ -643,7 +660,7 @@ namespace BELLENO.Core.GOOSE
         /// <typeparam name="T">The type of value stored in the buffer elements. Must be an unmanaged struct.</typeparam>
         /// <param name="source">A reference to an array of source buffer elements whose values will be assigned to the destination buffer.
         /// Each element contains a token used to locate the corresponding variable value.</param>
-        private void RestoreVariableBuffer<B, T>([In] ref B[] source) where B : unmanaged, IGraphVarBufferElementData<T>, IBufferElementData where T : unmanaged
+        private void RestoreVariableBuffer<B, T>([In] ref B[] source) where B : struct, IGraphVarBufferElementData<T>, IBufferElementData where T : struct
         {
             var entity          = Entity;
             var entityManager   = Node.World.MDomain.EntityManager;

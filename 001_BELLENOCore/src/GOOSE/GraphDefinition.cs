@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using BELLENO.Core.Utils;
 using BELLENO.Core.Serialisation;
@@ -28,6 +29,67 @@ namespace BELLENO.Core.GOOSE
 		public List<IGraphVar> Variables;
 
 		public List<TransitionDefinition> Transitions;
+
+		public string DebugName => Name;
+
+		public List<StateDefinition> StateDefinitions => States;
+
+		public GraphVariableTree VariableTree = new GraphVariableTree();
+
+		/// <summary>
+		/// Index of each variable by its name hash.
+		/// </summary>
+		public Dictionary<int, int> VarIndices
+		{
+			get
+			{
+				var indices = new Dictionary<int, int>();
+				for (var i = 0; i < (Variables?.Count ?? 0); i++)
+					indices[GraphVar.GenerateNameHash(Variables[i])] = i;
+				return indices;
+			}
+		}
+
+		/// <summary>
+		/// The node and every node under it, parents before children.
+		/// </summary>
+		public BELLENOList<Node> GetNodes(Node root)
+		{
+			var nodes = new BELLENOList<Node>();
+			nodes.Add(root);
+			root.RecursiveListChildren(nodes);
+			return nodes;
+		}
+
+		/// <summary>
+		/// The state last handed in by SetActiveState.
+		/// </summary>
+		public StateDefinition ActiveState { get; private set; }
+
+		public void SetActiveState(GraphDomain domain, Unity.Entities.Entity entity, int stateIndex)
+		{
+			ActiveState = stateIndex >= 0 && stateIndex < States.Count ? States[stateIndex] : StateDefinition.SwitchState;
+		}
+
+		/// <summary>
+		/// Identifies the asset and its version: save data restores only onto the same hash.
+		/// </summary>
+		public int AssetHash => unchecked(Name.GetStableHash() * 31 + VersionHash);
+
+		// Events queued on the definition, started with every graph restored from it, and the
+		// queue component it hands to those graphs.
+		[NonSerialized] public List<StartEvent> mEventQueue = new List<StartEvent>();
+		[NonSerialized] public ECEventQueue mECEventQueue = new ECEventQueue();
+
+		[NonSerialized] private Decorator _rootBreadthFirst;
+
+		/// <summary>
+		/// Root of the graph's task tree: a sequence over the task tree of every state.
+		/// </summary>
+		public Decorator RootBreadthFirst => _rootBreadthFirst ??= new DecoratorSequence
+		{
+			Children = States.Where(state => state.TaskTree != null).Select(state => state.TaskTree).ToList()
+		};
 
 		public StateDefinition GetStartingState()
 		{

@@ -35,5 +35,44 @@ public struct GraphSaveData //NOTE: We don't push this in online since we have B
     /// Entries come from ITaskNode.Save and keep IdxInGraph to match their task.
     /// </summary>
     public ITaskSaveData[] Tasks;
+
+    public int[] EventQueue;
+    public EDBOutTransitionTrigger[] OutTransitionController;
+    public EDBOutTransitionNodeTrigger[] OutTransitionNode;
+    public EDBOutTransitionTargetTrigger[] OutTransitionTarget;
+    public EDBInTransitionTrigger[] InTransitionController;
+    public EDBInTransitionNodeTrigger[] InTransitionNode;
+    public EDBInTransitionTargetTrigger[] InTransitionTarget;
+    public EDBBoolControlTask[] BoolControls;
+    public EDBFloatControlTask[] FloatControls;
+    public EDBIntControlTask[] IntControls;
+    public EDBBoolBoolControlTask[] BoolBoolControls;
+    public EDBBoolFloatControlTask[] BoolFloatControls;
+    public EDBBoolIntControlTask[] BoolIntControls;
+    public EDBBoolStringControlTask[] BoolStringControls;
+    public EDBFloatBoolControlTask[] FloatBoolControls;
+    public EDBFloatFloatControlTask[] FloatFloatControls;
+    public EDBFloatIntControlTask[] FloatIntControls;
+    public EDBFloatStringControlTask[] FloatStringControls;
+    public EDBIntBoolControlTask[] IntBoolControls;
+    public EDBIntFloatControlTask[] IntFloatControls;
+    public EDBIntIntControlTask[] IntIntControls;
+    public EDBIntStringControlTask[] IntStringControls;
+    public EDBStringBoolControlTask[] StringBoolControls;
+    public EDBStringFloatControlTask[] StringFloatControls;
+    public EDBStringIntControlTask[] StringIntControls;
+    public EDBStringStringControlTask[] StringStringControls;
+    public EDBIntStringIntControlTask[] IntStringIntControls;
+    public EDBStringIntStringControlTask[] StringIntStringControls;
+    public EDBIntStringRefControlTask[] IntStringRefControls;
+    public EDBStringIntRefControlTask[] StringIntRefControls;
+    public EDBStringStringRefControlTask[] StringStringRefControls;
+    public EDBActionSystem[] ActionSystems;
+    public EDBUtilityPlanningSystem[] UtilitySystems;
+    public TransformVector3Input[] VectorInput;
+    public TransformQuaternionInput[] QuaternionInput;
+    public TransformIntInput[] IntInput;
+    public TransformFloatInput[] FloatInput;
+    public TransformBoolInput[] BoolInput;
 }
 }

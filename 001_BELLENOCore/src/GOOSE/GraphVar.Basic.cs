@@ -141,6 +141,14 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public Entity StaticValue { get; set; }
 
+        /// <summary>
+        /// The node behind the entity held, if it has one.
+        /// </summary>
+        public EntityNodeComponent Component => new EntityNodeComponent
+        {
+            Node = BELLENO.Core.Entities.ManagedEntityDirectory.TryGetReference(StaticValue, out Node node) ? node : null
+        };
+
 
         // This gets the value from the blittable representation
         public Entity GetIn(Entity graphEntity) => this.GetIn<EDBEntity, EntityBlittable, Entity>(graphEntity);

@@ -21,7 +21,7 @@ namespace BELLENO.Core.GOOSE
         /// Full once the participant count reaches Capacity; a Capacity of zero or less means the
         /// group is never open.
         /// </summary>
-        public virtual bool HasCapacity => NumberOfParticipants < GroupDefinition.Capacity;
+        public virtual bool HasCapacity => NumberOfParticipants < GroupDefinition.MaxParticipants;
 
         public override void CreateEntity()
         {
@@ -34,7 +34,7 @@ namespace BELLENO.Core.GOOSE
             // list is cleared only after every participant has been told.
             foreach (var participant in GroupDefinition.Participants)
             {
-                if (participant.Destroyed) continue;
+                if (participant.IsDestroyed) continue;
                 participant.OnDestroy(this);
             }
             GroupDefinition.Participants.Clear();

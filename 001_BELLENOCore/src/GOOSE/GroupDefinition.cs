@@ -19,5 +19,9 @@ namespace BELLENO.Core.GOOSE
         /// Lower participant threshold for running Graph, paired with the MaxParticipants cap.
         /// </summary>
         public int MinParticipantsToRunGraph;
+
+        // The actors currently in the group, in joining order.
+        [NonSerialized]
+        public System.Collections.Generic.List<Actor> Participants = new System.Collections.Generic.List<Actor>();
     }
 }

@@ -10,5 +10,9 @@ namespace BELLENO.Core.GOOSE
         T Value { get; set; }
         int IndexInBuffer { get; set; }
         int NameHash { get; set; }
+        /// <summary>
+        /// Handle of the domain variable the element is bound to; 0 when it holds its own value.
+        /// </summary>
+        int GraphVarTokenHandle => 0;
     }
 }

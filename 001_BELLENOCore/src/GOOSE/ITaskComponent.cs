@@ -14,6 +14,21 @@ namespace BELLENO.Core.GOOSE
         /// DefinitionUID pairs with ITaskDefinition.UID to link runtime data to its definition.
         /// </summary>
         public int DefinitionUID { get; set; }
+        /// <summary>
+        /// Hash of the component's data layout (its type and fields), so a stored blittable built
+        /// from an older layout is seen as a mismatch.
+        /// </summary>
+        public int VersionHash
+        {
+            get
+            {
+                var type = GetType();
+                var hash = type.FullName.GetHashCode();
+                foreach (var f in type.GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic))
+                    hash = hash * 31 + (f.Name + f.FieldType.FullName).GetHashCode();
+                return hash;
+            }
+        }
     }
     
     public interface ITaskDefinition: ITaskNode
@@ -28,5 +43,8 @@ namespace BELLENO.Core.GOOSE
         public void              RaiseValidationIfNullOrEmpty<V>(IVar<V> variable, string name, GraphDefinition context, StateDefinition state, bool withRuntimeLog, Logging.LogLevel level = Logging.LogLevel.Warning);
         
         public int UID { get; }
+
+        // A task carries no conditions or actions unless its definition gives them.
+        public TaskDef Def => new TaskDef();
     }
 }

@@ -41,6 +41,8 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         TaskNodeType Type => TaskNodeType.Task;
 
+        int UID { get; }
+
         /// <summary>
         /// Restores the node's runtime state from its save data; a task's state lives in its
         /// buffer element, which the graph restores.

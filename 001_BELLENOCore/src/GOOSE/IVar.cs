@@ -9,5 +9,12 @@ namespace BELLENO.Core.GOOSE
         /// Emptiness depends on the graph definition passed, not the variable alone.
         /// </summary>
         public bool IsEmpty(GraphDefinition context);
+
+        // A static value is set when it is not empty and is never dynamic; variables bound to a
+        // graph variable override these.
+        public bool IsNotNull => !IsEmpty(null);
+        public bool IsDynamic => false;
+        public string GetName() => null;
+        public bool IsNullOrEmpty() => string.IsNullOrEmpty(GetName()) && IsEmpty(null);
     }
 }

@@ -56,6 +56,21 @@ namespace BELLENO.Core.GOOSE
         public Graph Graph { get; private set; }
 
         /// <summary>
+        /// The world the node's entity lives in.
+        /// </summary>
+        public GraphWorld World => GraphWorld.Get(BELLENO.Core.Entities.EntityManager.World);
+
+        /// <summary>
+        /// The node component that points at the given graph entity.
+        /// </summary>
+        public static ECNode CreateFromEntity(Entity graphEntity) => new ECNode { GraphEntity = graphEntity };
+
+        /// <summary>
+        /// The definition of the graph the node runs, if any.
+        /// </summary>
+        public GraphDefinition GraphDef => Graph?.Definition;
+
+        /// <summary>
         /// Some nodes are physical. Other aren't. Physical nodes can interact with the game world, such as tasks that
         /// spawn an animated character that performs an action.
         /// </summary>
@@ -79,11 +94,11 @@ namespace BELLENO.Core.GOOSE
         /// <summary>
         /// Adds a child to this node and informs the child of this node's presence.
         /// </summary>
-        private void AddChild(Node child) => _children.TryAdd(child);
+        private void AddChild(Node child) => _children.AddUnique(child);
 
         private void RemoveChild(Node child)
         {
-            _children.TryRemove(child);
+            _children.Remove(child);
             child._parent = null;
         }
 
@@ -161,7 +176,7 @@ namespace BELLENO.Core.GOOSE
             for (int i = 0; i < _children.Count; i++)
             {
                 Node child = _children[i];
-                list.TryAdd(child);
+                list.AddUnique(child);
 
                 child.RecursiveListChildren(list);
             }
@@ -177,7 +192,7 @@ namespace BELLENO.Core.GOOSE
             children ??= new BELLENOList<Node>();
             for (int j = 0; j < _children.Count; j++)
             {
-                children.TryAdd(_children[j]);
+                children.AddUnique(_children[j]);
             }
         }
 
@@ -195,8 +210,8 @@ namespace BELLENO.Core.GOOSE
             TargetType target = search.FindAmong;
             if (target == TargetType.Entity)
             {
-                if (EntityManager.HasComponent(search.ReferenceEntity, filterAnythingType))
-                    recipients.TryAdd(this);
+                if (BELLENO.Core.Entities.EntityManager.Active.HasComponent(search.ReferenceEntity.StaticValue, filterAnythingType))
+                    recipients.AddUnique(this);
                 return;
             }
 
@@ -208,20 +223,20 @@ namespace BELLENO.Core.GOOSE
             if (target == TargetType.Local)
             {
                 if (includeSelf && options.Matches(this))
-                    recipients.TryAdd(refNode);
+                    recipients.AddUnique(refNode);
             }
             else if (target == TargetType.Root)
             {
                 Node root = refNode.GetRoot();
                 if (includeSelf && options.Matches(root))
-                    recipients.TryAdd(root);
+                    recipients.AddUnique(root);
                 else if (!includeSelf)
                     Debug.LogError("You must include self if specifying root");
             }
             else if (target == TargetType.Parent)
             {
                 if (includeSelf && options.Matches(refNode.Parent))
-                    recipients.TryAdd(refNode.Parent);
+                    recipients.AddUnique(refNode.Parent);
             }
             else if (target == TargetType.AllChildren)
             {
@@ -229,7 +244,7 @@ namespace BELLENO.Core.GOOSE
                 if (!includeSelf)
                     _exploredNodes.Add(this);
                 else if (options.Matches(this))
-                    recipients.TryAdd(refNode);
+                    recipients.AddUnique(refNode);
 
                 RecursiveGetChildrenFrom(refNode, search, ref recipients);
             }
@@ -250,7 +265,7 @@ namespace BELLENO.Core.GOOSE
                 return;
             _exploredNodes.Add(node);
             if (search.FilterOptions.Matches(node))
-                recipients.TryAdd(node);
+                recipients.AddUnique(node);
 
             for (var i = 0; i < node.Children.Count; i++)
             {
@@ -261,7 +276,7 @@ namespace BELLENO.Core.GOOSE
                 if (search.Recursive)
                     RecursiveGetChildrenFrom(nodeChild, search, ref recipients);
                 else
-                    recipients.TryAdd(nodeChild);
+                    recipients.AddUnique(nodeChild);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 using BELLENO.Core.Utils;
+using Unity.Entities;
 
 namespace BELLENO.Core.GOOSE
 {
@@ -53,6 +54,107 @@ namespace BELLENO.Core.GOOSE
 		/// </summary>
 		public Rect GraphRect = new Rect(0.0f, 0.0f, DefaultGraphRect.x, DefaultGraphRect.y);
 		public StateDefinitionBlittable Blittable; 
+
+		/// <summary>
+		/// The state a graph falls back to for an unknown state index: no tasks, no action.
+		/// </summary>
+		public static readonly StateDefinition SwitchState = new StateDefinition { Name = "Switch" };
+
+		[NonSerialized] public StateActionDefinition ActionDefinition;
+		[NonSerialized] public BlobAssetReference<StateDefinitionBlittable> BlobReference;
+		/// <summary>
+		/// The graph this state runs as its own, if any.
+		/// </summary>
+		[NonSerialized] public GraphDefinition SpecificGraphDefinition;
+
+		/// <summary>
+		/// Identifies the state's action: states sharing an action share the hash; 0 for none.
+		/// </summary>
+		public int ActionHash => ActionDefinition == null ? 0 : ActionDefinition.ReadComponentType().GetHashCode();
+
+		public bool HasStart => TaskTree != null;
+
+		/// <summary>
+		/// Set once StartBootstrap has put the state's components on a graph entity.
+		/// </summary>
+		public bool HasStartBootstrap { get; private set; }
+
+		/// <summary>
+		/// Number of task nodes of the state, as of the last UpdateFullTaskCount.
+		/// </summary>
+		public int FullTaskCount { get; private set; }
+
+		public void AddTypesToList(List<ComponentType> list)
+		{
+			TaskTree?.AddTypesToList(list);
+			if (ActionDefinition != null)
+				list.AddRange(ActionDefinition.NodeComponentTypes);
+		}
+
+		/// <summary>
+		/// Adds the state's task and action components to the entity through the command buffer.
+		/// </summary>
+		public void StartBootstrap(GraphWorld world, Entity entity, ref EntityCommandBuffer commandBuffer)
+		{
+			var types = new List<ComponentType>();
+			AddTypesToList(types);
+			foreach (var type in types)
+				commandBuffer.AddComponent(entity, type);
+			HasStartBootstrap = true;
+		}
+
+		/// <summary>
+		/// Sets the controls of the state's tasks back to pending, to run from their first frame.
+		/// </summary>
+		public void Activate(GraphWorld world, Entity entity)
+		{
+			if (TaskTree == null || !world.EntityManager.HasBuffer<EDBControlTask>(entity))
+				return;
+			var uids = new HashSet<int>();
+			foreach (var node in GetBreadthFirstList())
+				uids.Add(node.UID);
+			var controls = world.EntityManager.GetBuffer<EDBControlTask>(entity);
+			for (var i = 0; i < controls.Length; i++)
+			{
+				if (!uids.Contains(controls[i].UID))
+					continue;
+				var control = controls[i];
+				control.Reset(controls);
+				controls[i] = control;
+			}
+		}
+
+		/// <summary>
+		/// Puts on the entity the state's task components it does not have yet.
+		/// </summary>
+		public void InitializeStart(GraphWorld world, ref Entity entity, ref BlobAssetReference<StateDefinitionBlittable> blob)
+		{
+			var types = new List<ComponentType>();
+			AddTypesToList(types);
+			foreach (var type in types)
+				if (!world.EntityManager.HasComponent(entity, type))
+					world.EntityManager.AddComponent(entity, type);
+		}
+
+		public void UpdateFullTaskCount(GraphDomain domain, Entity entity)
+		{
+			FullTaskCount = TaskTree?.CountNodesRecursive() ?? 0;
+		}
+
+		/// <summary>
+		/// The graph this state runs as its own, or null; the transitions and mount are left as
+		/// they are.
+		/// </summary>
+		public SpecificGraph GetSpecificGraph(GraphDomain domain, Entity entity, ref TransitionBlittable onSuccess, ref TransitionBlittable onFail, ref MountBlittable mount)
+		{
+			if (SpecificGraphDefinition == null)
+				return null;
+			return new SpecificGraph
+			{
+				Definition = SpecificGraphDefinition,
+				Blittable = SpecificGraphDefinition.RootBreadthFirst.Blittable
+			};
+		}
 		
 		public void ValidateData(GraphDefinition context, bool withRuntimeLog)
 		{
@@ -67,7 +169,7 @@ namespace BELLENO.Core.GOOSE
 			bool foundBlittableMismatch = false;
 			// Runs the task tree's preprocess as a side effect; the mismatch result stays false
 			// regardless of what it does.
-			TaskTree.PreprocessBlittable(graphDefinition);
+			TaskTree.PreprocessBlittable(graphDefinition, this, GetBreadthFirstList());
 			
 			return foundBlittableMismatch;
 		}
@@ -89,8 +191,13 @@ namespace BELLENO.Core.GOOSE
 		/// </summary>
 		public List<ITaskNode> GetBreadthFirstList()
 		{
-			return null;
+			// The task tree in pre-order, the order its controls take in the graph's buffer.
+			var list = new List<ITaskNode>();
+			TaskTree?.AppendBreadthFirstList(list, 0);
+			return list;
 		}
+
+		public List<ITaskNode> BreadthFirstList => GetBreadthFirstList();
 
 		public void BuildVersionHash(ref List<int> hashList)
 		{

@@ -51,7 +51,15 @@ namespace BELLENO.Core.GOOSE
     [System.Serializable]
     public class StaticString : StaticVar<string> // never make this IVar<int> as well, because we also need "IString"
     {
+        public StaticString() { }
+        public StaticString(string value) { _value = value; }
+
         public int GetAsHashCode() { return default; }
+
+        /// <summary>
+        /// Stable hash of the string, the key events are matched by at run time.
+        /// </summary>
+        public int RuntimeHash => _value.GetStableHash();
     }
     #endregion
 }

@@ -44,5 +44,9 @@ namespace BELLENO.Core.GOOSE
         /// This option is used to identify transitions that can target anything in the graph.
         /// </summary>
         Anything,
+        Entity,
+        Local,
+        AllChildren,
+        ChildrenOnly,
     }
 }

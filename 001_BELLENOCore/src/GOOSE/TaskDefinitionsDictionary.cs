@@ -17,7 +17,7 @@ namespace BELLENO.Core.GOOSE {
         /// doesn't match the stored type.
         /// </summary>
         public static D GetDefinition<D>(this ITaskComponent task, Entity graphEntity) where D : ITaskDefinition {
-            return (D)_definitions[task.UID];
+            return (D)_definitions[task.DefinitionUID];
         }
 
         public static void RegisterDefinition(this ITaskDefinition task, Graph debugContext) {
@@ -26,9 +26,9 @@ namespace BELLENO.Core.GOOSE {
             if (_definitions.TryGetValue(task.UID, out var def)) {
                 if (def.GetType() != task.GetType()) {
                     if (def is CoreTaskDefinition d) {
-                        d.RaiseValidation($"ValidateData UID conflict ({debugContext.editorDebugText}).", null, null, false, LogLevel.Error);
+                        d.RaiseValidation($"ValidateData UID conflict ({debugContext.DebugName}).", null, null, false, LogLevel.Error);
                     } else {
-                        L.E("Task has UID conflict but is not CoreTaskDefinition.");
+                        Log.Error($"Task has UID conflict but is not CoreTaskDefinition.");
                     }
                 }
             } else {

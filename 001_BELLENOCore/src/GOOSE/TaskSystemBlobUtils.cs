@@ -28,7 +28,7 @@ namespace BELLENO.Core.GOOSE
             var system = graph.Node.World.Unmanaged.GetExistingSystemManaged<S>();
             // blobIndex is a position in the system's blob store, so it must have been assigned
             // against the same store that is read here.
-            return system.blobs.blobs[task.blobIndex];
+            return system.SharedBlobs[task.blobIndex];
         }
     }
 }

@@ -17,9 +17,9 @@ namespace BELLENO.Core.GOOSE
 	        return new TransitionBlittable
 	        {
 	            ID = ID,
-	            StateFrom = graphDefinition.Nodes.FindIndex(x => x.ID == StateFrom),
-	            Event = Event,
-	            StateTo = graphDefinition.Nodes.FindIndex(x => x.ID == StateTo),
+	            StateFrom = graphDefinition.States.FindIndex(x => x.ID == StateFrom),
+	            EventHash = Event.GetStableHash(),
+	            StateToIndex = graphDefinition.States.FindIndex(x => x.ID == StateTo),
 	            IsHidden = Hidden
 	        };
 	    }

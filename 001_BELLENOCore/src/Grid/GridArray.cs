@@ -23,7 +23,7 @@ namespace BELLENO.Core.Grid
         {
             get
             {
-                return 0;
+                return _cachedWidth;
             }
         }
 
@@ -31,7 +31,7 @@ namespace BELLENO.Core.Grid
         {
             get
             {
-                return 0;
+                return _cachedHeight;
             }
         }
 
@@ -39,7 +39,7 @@ namespace BELLENO.Core.Grid
         {
             get
             {
-                return 0;
+                return _cachedWidth * _cachedHeight;
             }
         }
 
@@ -47,7 +47,7 @@ namespace BELLENO.Core.Grid
         {
             get
             {
-                return null;
+                return _data;
             }
         }
 
@@ -55,10 +55,11 @@ namespace BELLENO.Core.Grid
         {
             get
             {
-                return default(T);
+                return _data[x, y];
             }
             set
             {
+                _data[x, y] = value;
             }
         }
 
@@ -66,37 +67,58 @@ namespace BELLENO.Core.Grid
         {
             get
             {
-                return default(T);
+                return _data[coord.X, coord.Y];
             }
             set
             {
+                _data[coord.X, coord.Y] = value;
             }
         }
 
         public void SetDimension(int width, int height)
         {
+            _data = new T[width, height];
+            CacheDimension();
         }
 
         private void CacheDimension()
         {
+            _cachedWidth = _data != null ? _data.GetLength(0) : 0;
+            _cachedHeight = _data != null ? _data.GetLength(1) : 0;
         }
 
         public void Clear()
         {
+            if (_data != null)
+                Array.Clear(_data, 0, _data.Length);
         }
 
         public void SetAll(T value)
         {
+            for (int x = 0; x < _cachedWidth; x++)
+                for (int y = 0; y < _cachedHeight; y++)
+                    _data[x, y] = value;
         }
 
         public bool ValidIndex(int x, int y)
         {
-            return default(bool);
+            return x >= 0 && y >= 0 && x < _cachedWidth && y < _cachedHeight;
         }
 
         public bool ValidIndex(GridCoord coord)
         {
-            return default(bool);
+            return ValidIndex(coord.X, coord.Y);
+        }
+
+        /// <summary>
+        /// Calls action for each cell of the bounds (both corners included) that lies in the grid.
+        /// </summary>
+        protected void IterateCoords(GridBounds bounds, Action<GridCoord> action)
+        {
+            for (int x = bounds.Min.X; x <= bounds.Max.X; x++)
+                for (int y = bounds.Min.Y; y <= bounds.Max.Y; y++)
+                    if (ValidIndex(x, y))
+                        action(new GridCoord(x, y));
         }
 
         /// <summary>
@@ -110,12 +132,16 @@ namespace BELLENO.Core.Grid
 
         public IEnumerator<T> GetEnumerator()
         {
-            return null;
+            for (int x = 0; x < _cachedWidth; x++)
+                for (int y = 0; y < _cachedHeight; y++)
+                    yield return _data[x, y];
         }
 
         public GridArray<T> Clone()
         {
-            return null;
+            var clone = (GridArray<T>)MemberwiseClone();
+            clone._data = _data != null ? (T[,])_data.Clone() : null;
+            return clone;
         }
     }
 }

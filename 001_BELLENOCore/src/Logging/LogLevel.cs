@@ -2,6 +2,10 @@ namespace BELLENO.Core.Logging
 {
     public enum LogLevel
     {
+        /// <summary>
+        /// No level at all; below every level, so it takes no slot of the arrays sized by Count.
+        /// </summary>
+        None = -1,
         Verbose = 0,
         Debug,
         Information,

@@ -18,7 +18,7 @@ namespace BELLENO.Core.Utils
             }
 
             // Prints only when withRuntimeLog is true.
-            data.RaiseValidation($"Validating {data.ValidationName}.", withRuntimeLog, LogLevel.DEBUG);
+            data.RaiseValidation($"Validating {data.ValidationName}.", withRuntimeLog, LogLevel.Debug);
 
             if (data.IsDataValid == false)
             {
@@ -51,16 +51,16 @@ namespace BELLENO.Core.Utils
                 return;
             }
 
-            // Any level other than DEBUG, WARNING or INFO falls through to the default error.
+            // Any level other than Debug, Warning or Information falls through to the default error.
             switch (level)
             {
-                case LogLevel.DEBUG:
+                case LogLevel.Debug:
                     QDebug.LogError($"[{data.ValidationName}] - {text}");
                     break;
-                case LogLevel.WARNING:
+                case LogLevel.Warning:
                     QDebug.LogWarning($"[{data.ValidationName}] - {text}");
                     break;
-                case LogLevel.INFO:
+                case LogLevel.Information:
                     QDebug.LogInfo($"[{data.ValidationName}] - {text}");
                     break;
                 default:

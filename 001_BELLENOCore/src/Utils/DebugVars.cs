@@ -9,6 +9,17 @@ namespace BELLENO.Core.Utils
     /// </summary>
     public class DebugVars
     {
+        /// <summary>
+        /// The assemblies the program's code is in: Core holds the core (and the debug variables).
+        /// </summary>
+        private static class GameData
+        {
+            public static class Assemblies
+            {
+                public static readonly System.Reflection.Assembly Core = typeof(DebugVars).Assembly;
+            }
+        }
+
         public static void Initialise<T>() where T : DebugVars
         {
             Type type = typeof(T);

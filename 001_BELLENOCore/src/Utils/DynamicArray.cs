@@ -67,6 +67,16 @@ namespace BELLENO.Core.Utils
             _items[_length++] = item;
         }
 
+        /// <summary>
+        /// Appends a default element and returns a reference to it, so the caller fills it in place.
+        /// </summary>
+        public ref T Add()
+        {
+            EnsureCapacity(_length + 1);
+            _items[_length] = default;
+            return ref _items[_length++];
+        }
+
         public bool Contains(T item)
         {
             return _items != null && Array.IndexOf(_items, item, 0, _length) >= 0;

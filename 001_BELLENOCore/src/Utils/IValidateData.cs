@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BELLENO.Core.Logging;
 using UnityEngine;
 
@@ -16,5 +17,17 @@ namespace BELLENO.Core.Utils
         LogLevel ValidationLevel { set; }
 
         void ValidateDataInternal(bool withRuntimeLog, UnityEngine.Object asset);
+
+        /// <summary>
+        /// The name validation messages give the data: its own name unless it says otherwise.
+        /// </summary>
+        string ValidationName => name;
+
+        /// <summary>
+        /// Data that keeps no validation results of its own counts as valid, with no diagnostics.
+        /// </summary>
+        bool IsDataValid => true;
+
+        IEnumerable<string> ValidationDiagnostics => Array.Empty<string>();
     }
 }

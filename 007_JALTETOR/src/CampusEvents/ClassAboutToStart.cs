@@ -8,5 +8,7 @@ namespace JALTETOR.CampusEvents
     public class ClassAboutToStart : IGameEvent
     {
         public AcademicActivityInstance Activity;
+
+        public int Module;
     }
 }

@@ -13,6 +13,13 @@ namespace JALTETOR.GameLevelEditor
         }
 
         public List<PlotTile> PlotTiles { get; } = new List<PlotTile>();
+
+        /// <summary> Size of the plot the subset's tiles lie in, in tiles. </summary>
+        public int TilePlotSizeX { get; set; }
+        public int TilePlotSizeY { get; set; }
+
+        /// <summary> True when the tile coordinates are whole grid cells, so corners can share vertices. </summary>
+        public bool IntegerCoordinates { get; set; } = true;
     }
 
     /// <summary> Splits a plot's tiles into subsets by tile type. </summary>
@@ -30,7 +37,7 @@ namespace JALTETOR.GameLevelEditor
             var tiles = plot?.GetPlotRecordTiles();
             if (tiles == null)
                 return;
-            var subset = new TileBoundsSubsetData();
+            var subset = new TileBoundsSubsetData { TilePlotSizeX = tiles.Width, TilePlotSizeY = tiles.Height };
             for (int x = 0; x < tiles.Width; x++)
                 for (int y = 0; y < tiles.Height; y++)
                     if (tiles[x, y])

@@ -6,6 +6,11 @@ namespace JALTETOR.Save
 	{
 		public List<GoalData> CareerGoals;
 
+		public CareerGoalsSaveData()
+		{
+			CareerGoals = new List<GoalData>();
+		}
+
 		public struct GoalData
 		{
 			public int ID;
@@ -22,12 +27,29 @@ namespace JALTETOR.Save
 			public List<ObjectiveData> BronzeObjectives;
 			public List<ObjectiveData> SilverObjectives;
 			public List<ObjectiveData> GoldObjectives;
+			/// <summary>
+			/// The objectives of each rank that was active or claimed when saved.
+			/// </summary>
+			public List<RankData> RanksSaveData;
+
+			public GoalData()
+			{
+				RanksSaveData = new List<RankData>();
+			}
 		}
 
-		public struct ObjectiveData
+		public class RankData
+		{
+			public CareerGoalRank RankID;
+			public List<ObjectiveData> ObjectiveData = new List<ObjectiveData>();
+		}
+
+		public class ObjectiveData
 		{
 			public bool Pinned;
 			public ObjectiveSaveData ObjectiveSaveData;
+
+			public int ObjectiveID;
 		}
 	}
 }

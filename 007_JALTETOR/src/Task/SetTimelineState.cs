@@ -21,7 +21,7 @@ namespace JALTETOR.Task
         {
             // An empty array is reported as an error because the task would have no state to set.
             if (State.Length == 0)
-                LogError(context, state, withRuntimeLog, $"{nameof(State)} array must contain at least one element");
+                RaiseValidation($"{nameof(State)} array must contain at least one element", context, state, withRuntimeLog, BELLENO.Core.Logging.LogLevel.Error);
         }
     }
 }

@@ -43,5 +43,7 @@ namespace JALTETOR.UI
             _menuReference.ReleaseInstance(Menu.gameObject);
             Menu = null;
         }
+
+        public void HandleForceCloseInteractions() { }
     }
 }

@@ -9,7 +9,7 @@ public class UIInvGUIScale : MonoBehaviour
     /// prefab.
     /// </summary>
     [SerializeField]
-    private GamePreferences.UIScalingOption _targetScaleOption;
+    private Preferences.GamePreferences.UIScalingOption _targetScaleOption;
 
     [SerializeField]
     private UIScaleConfig _uiScaleConfig;

@@ -9,4 +9,6 @@ namespace JALTETOR.UIEvents;
 public class CloseMenuButtonPressed : IGameEvent
 {
     public MenuBase Menu;
+
+    public UIMenu OriginMenu;
 }

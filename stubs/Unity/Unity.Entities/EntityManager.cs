@@ -205,9 +205,14 @@ namespace Unity.Entities
 
         public void SetComponentEnabled<T>(Entity entity, bool value) => Store.SetEnabled(entity, typeof(T), value);
 
-        public void SetEnabled(Entity entity, bool enabled)
-        {
-        }
+        public void SetComponentEnabled(Entity entity, ComponentType componentType, bool value) => Store.SetEnabled(entity, componentType.GetManagedType(), value);
+
+        /// <summary>Read-write access to the entity's component: writes through ValueRW land in the entity.</summary>
+        public RefRW<T> GetComponentDataRW<T>(Entity entity) where T : struct => new RefRW<T>(Store.Read(entity, typeof(T)));
+
+        public void SetEnabled(Entity entity, bool enabled) => Store.Get(entity).EntityDisabled = !enabled;
+
+        public bool IsEnabled(Entity entity) => !Store.Get(entity).EntityDisabled;
 
         // Buffers
 
@@ -219,6 +224,23 @@ namespace Unity.Entities
         }
 
         public DynamicBuffer<T> GetBuffer<T>(Entity entity, bool isReadOnly = false) where T : struct, IBufferElementData => new DynamicBuffer<T>(Store.GetBuffer<T>(entity), isReadOnly);
+
+        public DynamicBuffer<T> GetBufferReadOnly<T>(Entity entity) where T : struct, IBufferElementData => GetBuffer<T>(entity, true);
+
+        /// <summary>Gives the entity a new empty buffer of T, replacing any it had.</summary>
+        public DynamicBuffer<T> SetBuffer<T>(Entity entity) where T : struct, IBufferElementData
+        {
+            var storage = new BufferStorage<T>();
+            Store.Add(entity, typeof(T), storage);
+            return new DynamicBuffer<T>(storage);
+        }
+
+        public bool TryGetBuffer<T>(Entity entity, out DynamicBuffer<T> buffer) where T : struct, IBufferElementData
+        {
+            bool has = Exists(entity) && Store.Has(entity, typeof(T));
+            buffer = has ? GetBuffer<T>(entity) : default;
+            return has;
+        }
 
         // Singletons
 

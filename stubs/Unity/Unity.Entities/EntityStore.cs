@@ -17,6 +17,7 @@ namespace Unity.Entities
             public string Name;
             public readonly Dictionary<Type, object> Components = new Dictionary<Type, object>();
             public readonly HashSet<Type> Disabled = new HashSet<Type>();
+            public bool EntityDisabled;
         }
 
         // Index 0 is never handed out, so Entity.Null never names a live entity.
@@ -62,6 +63,7 @@ namespace Unity.Entities
             slot.Name = null;
             slot.Components.Clear();
             slot.Disabled.Clear();
+            slot.EntityDisabled = false;
             m_Free.Push(entity.Index);
             Count--;
             Version++;

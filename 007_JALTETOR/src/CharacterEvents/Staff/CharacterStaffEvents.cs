@@ -44,6 +44,8 @@ namespace JALTETOR.CharacterEvents.Staff
     public class Reject : BELLENO.Core.IGameEvent
     {
         public JobApplicant JobApplicant;
+
+        public EStaffType staffType;
     }
 
     /// <summary>
@@ -135,6 +137,8 @@ namespace JALTETOR.CharacterEvents.Staff
         public int Level;
         public QualificationDefinition Qualification;
         public bool Promoted;
+
+        public static System.Action<TrainingComplete> Event;
     }
 
     public class JobExclusionChanged : BELLENO.Core.IGameEvent

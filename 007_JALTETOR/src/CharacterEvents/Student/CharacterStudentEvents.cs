@@ -18,6 +18,8 @@ namespace JALTETOR.CharacterEvents.Student
     public class Destroyed : BELLENO.Core.IGameEvent
     {
         public StudentInstance Student;
+
+        public CharacterInstance character;
     }
 
     public class SendToExtraTuition : BELLENO.Core.IGameEvent
@@ -83,6 +85,8 @@ namespace JALTETOR.CharacterEvents.Student
     {
         public ClubDefinition Club;
         public float Amount;
+
+        public int ClubID;
     }
 
     public class ClubLevelUp : BELLENO.Core.IGameEvent

@@ -8,5 +8,8 @@ namespace JALTETOR.BuildEvents.Build.Room
     public class Close : IGameEvent
     {
         public RoomInstance Room;
+
+        public RoomInstance Instance;
+        public Unity.Entities.Entity InstanceEntity;
     }
 }

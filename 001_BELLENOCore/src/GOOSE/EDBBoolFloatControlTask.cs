@@ -1,0 +1,19 @@
+using System;
+using Unity.Collections;
+using Unity.Entities;
+
+namespace BELLENO.Core.GOOSE
+{
+    /// <summary>
+    /// A task control of the graph bound to a bool key and float value pair.
+    /// GraphVarTokenHandle names the graph variable the value is bound to (0: none).
+    /// </summary>
+    [Serializable]
+    public struct EDBBoolFloatControlTask : IGraphVarBufferElementData<(bool key, float value)>
+    {
+        public (bool key, float value) Value { get; set; }
+        public int IndexInBuffer { get; set; }
+        public int NameHash { get; set; }
+        public int GraphVarTokenHandle { get; set; }
+    }
+}

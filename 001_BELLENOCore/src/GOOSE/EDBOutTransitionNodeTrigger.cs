@@ -1,0 +1,15 @@
+using System;
+using Unity.Entities;
+
+namespace BELLENO.Core.GOOSE
+{
+    /// <summary>
+    /// A transition raised by a node of the graph, kept on the graph entity until the graph handles it.
+    /// </summary>
+    [Serializable]
+    public struct EDBOutTransitionNodeTrigger : IBufferElementData
+    {
+        public TransitionBlittable Transition;
+        public ECNode Node;
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using Unity.Collections;
+using Unity.Entities;
+
+namespace BELLENO.Core.GOOSE
+{
+    /// <summary>
+    /// A task control bound to a FixedString4096Bytes key, a int value and a graph reference output.
+    /// GraphVarTokenHandle names the graph variable the value is bound to (0: none).
+    /// </summary>
+    [Serializable]
+    public struct EDBStringIntRefControlTask : IGraphVarBufferElementData<(FixedString4096Bytes key, int value, BlobAssetReference<GraphDefinition> output)>
+    {
+        public (FixedString4096Bytes key, int value, BlobAssetReference<GraphDefinition> output) Value { get; set; }
+        public int IndexInBuffer { get; set; }
+        public int NameHash { get; set; }
+        public int GraphVarTokenHandle { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The groups animation events are listed under.
+    /// </summary>
+    public enum AnimationEventType
+    {
+        General,
+    }
+}

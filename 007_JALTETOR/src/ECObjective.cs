@@ -1,0 +1,10 @@
+using Unity.Entities;
+
+namespace JALTETOR;
+
+/// <summary>
+/// Tag of an objective's entity.
+/// </summary>
+public struct ECObjective : IComponentData
+{
+}

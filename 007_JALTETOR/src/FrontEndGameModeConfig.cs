@@ -1,0 +1,20 @@
+using BELLENO.Core;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// The game mode of the front end (the start menus).
+    /// </summary>
+    public class FrontEndGameModeConfig : GameModeConfig
+    {
+        /// <summary>
+        /// True once the front end mode has been set up for the session.
+        /// </summary>
+        public static bool Initialized { get; private set; }
+
+        public static void Initialize()
+        {
+            Initialized = true;
+        }
+    }
+}

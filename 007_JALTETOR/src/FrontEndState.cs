@@ -1,0 +1,18 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The app's state while the front end is shown.
+    /// </summary>
+    public class FrontEndState
+    {
+        /// <summary>
+        /// True while the DLC loading animation plays.
+        /// </summary>
+        public bool IsDLCAnimPlaying { get; private set; }
+
+        public void PlayDLCAnim()
+        {
+            IsDLCAnimPlaying = true;
+        }
+    }
+}
