@@ -115,6 +115,7 @@ namespace BELLENO.Core {
 
 		protected void InitialiseApp(AppConfig config) {
 			Instance = this;
+			Platform.Create();
 
 			_appConfig = config;
 
@@ -460,6 +461,13 @@ namespace BELLENO.Core {
 
 		private void UpdateAnsel() {
 			OnAnselActive?.Invoke(_isAnselActive);
+		}
+
+		/// <summary>
+		/// Adds a command to the runtime console: typing its name there runs callback with the words after it.
+		/// </summary>
+		protected void RegisterCommand(string command, Func<string[], ConsoleCommandResult> callback) {
+			UnityConsoleProcessor.RegisterCommand(callback, command);
 		}
 
 		public void SetSystemsToHibernate(bool hibernate) {

@@ -38,5 +38,15 @@ namespace JALTETOR
 		public virtual void Create(Entity actionEntity, Entity characterEntity)
 		{
 		}
+
+		/// <summary>
+		/// Makes the action entity of a character, holding the action's component.
+		/// </summary>
+		public static void Create<T>(Entity characterEntity, out Entity actionEntity, T component) where T : unmanaged, IComponentData
+		{
+			EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
+			actionEntity = entityManager.CreateEntity();
+			entityManager.AddComponentData(actionEntity, component);
+		}
 	}
 }

@@ -60,7 +60,7 @@ namespace JALTETOR
 				componentDataArray.Dispose();
 			}
 			actionEntity = entity;
-			World world = SingletonGameState.World;
+			Unity.Entities.World world = SingletonGameState.World;
 			EntityManager entityManager = world.EntityManager;
 			EntityManagerOperations entityManagerOperations = new EntityManagerOperations(entityManager);
 			// Restores the saved score onto whichever entity was reused or created.

@@ -56,7 +56,7 @@ namespace JALTETOR
 
         protected override void UpdateAll()
         {
-            _menu = null;
+            _menu = UIMenu.None;
             _eventHit = false;
 
             Entities

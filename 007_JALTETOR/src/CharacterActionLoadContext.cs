@@ -14,5 +14,17 @@ namespace JALTETOR
         public DefinitionsDatabase DefinitionsDatabase;
         public ManagedEntityDictionary Entities;
         public CharacterManager   CharacterManager;
+        public EntityIdMap        RoomMap = new EntityIdMap();
+        public EntityIdMap        CharacterMap = new EntityIdMap();
+
+        /// <summary>
+        /// Saved ID to the entity restored for it.
+        /// </summary>
+        public class EntityIdMap
+        {
+            public readonly System.Collections.Generic.Dictionary<int, Unity.Entities.Entity> Value = new System.Collections.Generic.Dictionary<int, Unity.Entities.Entity>();
+
+            public bool ContainsKey(int id) => Value.ContainsKey(id);
+        }
     }
 }

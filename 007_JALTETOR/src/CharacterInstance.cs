@@ -494,7 +494,7 @@ namespace JALTETOR
         public EHighlightState CurrentHighlight;
         public float DateTimeTotalTime;
         public void Dispose() { }
-        public Entity entity;
+        public Entity entity => Entity;
         public int GetQualificationLevel(QualificationDefinition arg0) => default;
         public bool HasAppliedAsTA(object arg0) => default;
         public bool HasRoom;
@@ -506,5 +506,14 @@ namespace JALTETOR
         public bool IsWallStatus;
         public void SetHighlight(EHighlightState arg0) { }
         public void SetIdle(bool arg0) { }
+        /// <summary>
+        /// The saved form of this character: its entity.
+        /// </summary>
+        public CharacterInstance SerializedGameObject => this;
+        /// <summary>
+        /// Preference key (e.g. "medical_care") to the text shown for it.
+        /// </summary>
+        public readonly Dictionary<string, string> PreferenceInfo = new Dictionary<string, string>();
+        public bool IsMovingToInteraction<T>() => default;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using Unity.Entities;
+using BELLENO.Core.Entities;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Scripting;

@@ -15,6 +15,10 @@ namespace JALTETOR
 		public int DefinitionID;
 		public LocalisedString LocalisedNameMale;
 		public LocalisedString LocalisedNameFemale;
+		public string NameMaleResourceID => LocalisedNameMale?.Key;
+		public string NameMaleResourceOwner => LocalisedNameMale?.Owner;
+		public string NameFemaleResourceID => LocalisedNameFemale?.Key;
+		public string NameFemaleResourceOwner => LocalisedNameFemale?.Owner;
 
 		public bool Equals(CharacterStatusEffectDefinition other)
 		{

@@ -136,5 +136,16 @@ namespace JALTETOR
 
 			public StudentArchetypeDefinition Archetype;
 		}
+
+		public CourseMetadata Metadata = new CourseMetadata();
+
+		/// <summary>
+		/// Assessment figures of the course; MinPassRate is the pass rate that scores zero.
+		/// </summary>
+		[Serializable]
+		public class CourseMetadata
+		{
+			public float MinPassRate;
+		}
 	}
 }

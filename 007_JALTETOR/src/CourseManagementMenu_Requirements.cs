@@ -36,7 +36,7 @@ namespace JALTETOR
 
 		private void Awake()
 		{
-			this._buttonOpen.onClick = delegate()
+			this._buttonOpen.onClick.AddListener(delegate()
 			{
 				Action onOpen = this.OnOpen;
 				if (onOpen == null)
@@ -44,7 +44,7 @@ namespace JALTETOR
 					return;
 				}
 				onOpen();
-			};
+			});
 		}
 
 		public void Set(List<StaffInstance> teachers, List<RoomInstance> rooms, int cost)

@@ -89,7 +89,7 @@ namespace JALTETOR
 			this._scrollTeachers = this._focusTeachers.FocusObject.GetComponentInChildren<Scrollbar>();
 			this._focusRooms.onAcquireFocus = new Action(this.OnRoomsHighlight);
 			this._focusTeachers.onAcquireFocus = new Action(this.OnTeachersHighlight);
-			this._buttonClose.onClick = delegate()
+			this._buttonClose.onClick.AddListener(delegate()
 			{
 				Action onClose = this.OnClose;
 				if (onClose == null)
@@ -97,7 +97,7 @@ namespace JALTETOR
 					return;
 				}
 				onClose();
-			};
+			});
 			this._textCost.text.Key = this._locName.Key;
 		}
 

@@ -26,5 +26,12 @@ namespace JALTETOR
 		[Token(Token = "0x4001F8D")]
 		[FieldOffset(Offset = "0x10")]
 		public int[] Departing;
+
+		/// <summary>
+		/// Index of the method's item entity in the saved entity table; 0 when it has none.
+		/// </summary>
+		public int ItemEntityIndex;
+
+		public int DefinitionID;
 	}
 }

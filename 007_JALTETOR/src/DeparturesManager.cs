@@ -140,9 +140,9 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
     }
   }
 
-  private void OnItemDestroy(GameItem.Destroy e) => RemoveMethod(e.instance.entity);
+  private void OnItemDestroy(BuildEvents.Build.GameItem.Destroy e) => RemoveMethod(e.instance.entity);
 
-  private void OnItemRemoved(GameItem.Removed e) => RemoveMethod(e.instance.entity);
+  private void OnItemRemoved(BuildEvents.Build.GameItem.Removed e) => RemoveMethod(e.instance.entity);
 
   private DepartureMethod GetDepartureMethodByItemID(int itemID)
   {

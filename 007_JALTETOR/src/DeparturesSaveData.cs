@@ -13,5 +13,7 @@ namespace JALTETOR
 		[Token(Token = "0x4001F89")]
 		[FieldOffset(Offset = "0x0")]
 		public DynamicArray<DepartureMethodSaveData> DepartureMethods;
+
+		public UnityEngine.Vector3 DefaultSpawnPoint;
 	}
 }

@@ -88,12 +88,12 @@ namespace JALTETOR
             // Nothing to do
         }
 
-        protected override void RestoreSaveDataInternal(ref EDBTaskMessage element, Graph graph, [In] ref ITaskSaveData data, [In] ref TaskRestoreParameters parameters)
+        protected override void RestoreSaveDataInternal(ref EDBTaskMessage element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
         {
             // Nothing to do
         }
 
-        protected override ITaskSaveData SaveInternal([In] ref EDBTaskMessage element)
+        protected override ITaskSaveData SaveInternal(in EDBTaskMessage element)
         {
             return null;
         }

@@ -9,7 +9,6 @@ namespace JALTETOR{
     {
         public BELLENO.Core.GOOSE.IntBlittable StoreEmitterHash;
         public BELLENO.Core.GOOSE.EntityBlittable Target;
-        public BELLENO.Core.GOOSE.IntBlittable StoreEmitterHashTo;
         public string EventName;
         public bool AffectMusicVolume;
         [Unity.Properties.CreateProperty]

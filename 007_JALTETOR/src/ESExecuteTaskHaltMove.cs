@@ -50,7 +50,7 @@ namespace JALTETOR
 
         private void PickRandomNavTarget(Entity characterEntity, ref ECNavPath navPath, [In] ref ECNode node, [In] ref ECRoomOccupant occupant)
         {   
-            EntityManager entityManager = base.EntityManager;
+            Unity.Entities.EntityManager entityManager = base.EntityManager;
             DynamicBuffer<ERNavBuffer> navBuffers;
             // Without a nav buffer on the node's element there are no positions to pick from, and
             // the path is left unchanged.

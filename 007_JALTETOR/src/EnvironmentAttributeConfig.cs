@@ -87,6 +87,11 @@ public class EnvironmentAttributeConfig : ScriptableObjectWithID
 	[SerializeField] private List<AttributeVisualisationSettings> _visualisationSettings;
 	private Dictionary<EnvironmentAttributeVisualisation.AttributeVisualisationMode, AttributeVisualisationSettings> _settingsMap;
 
+	/// <summary>
+	/// The settings in their serialised order.
+	/// </summary>
+	public IReadOnlyList<AttributeVisualisationSettings> VisualisationSettings => _visualisationSettings;
+
 
     public float VisualisationModeFadeSpeed = 2f;
 	public float VisualisationYOffset = 0.054f;

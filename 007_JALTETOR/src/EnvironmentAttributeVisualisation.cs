@@ -400,14 +400,14 @@ namespace JALTETOR
         public EnvironmentAttributeConfig.AttributeVisualisationSettings GetModeSettings(AttributeVisualisationMode mode)
         {
             if (mode != AttributeVisualisationMode.None)
-                return _config.AttributeVisualisationSettings[(int)mode - 1];
+                return _config.VisualisationSettings[(int)mode - 1];
 
             return null;
         }
 
         private AsyncOperationHandle<Texture2D> BeginLoadGradientTexture(AttributeVisualisationMode attributeVisualisationMode)
         {
-            return Addressables.LoadAssetAsync<Texture2D>(_config.AttributeVisualisationSettings[attributeVisualisationMode == AttributeVisualisationMode.CharacterFood ? 5 : (int)attributeVisualisationMode].ObjectGradientTexture);
+            return Addressables.LoadAssetAsync<Texture2D>(_config.VisualisationSettings[attributeVisualisationMode == AttributeVisualisationMode.CharacterFood ? 5 : (int)attributeVisualisationMode].ObjectGradientTexture);
         }
 
         private void OnCursorHover(BuildEvents.Cursor.Hover e)

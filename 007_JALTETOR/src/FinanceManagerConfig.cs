@@ -32,5 +32,10 @@ namespace JALTETOR
 
 		// Token: 0x040029A8 RID: 10664
 		public bool UseBungleBonus;
+
+		/// <summary>
+		/// Called when the game mode unloads its assets; the config holds nothing to release.
+		/// </summary>
+		public void OnUnloaded() { }
 	}
 }

@@ -58,6 +58,14 @@ namespace JALTETOR
         private bool _DEBUG_LOG_DOMM;
 
         /// <summary>
+        /// Set by the input console commands: block the active inputs, or switch them off or on
+        /// at the next update.
+        /// </summary>
+        private bool blockInputs;
+        private bool disableInputsNow;
+        private bool enableInputsNow;
+
+        /// <summary>
         /// Watches the input devices and updates the UI when they change.
         /// </summary>
         private InputDevicesChangeObserver _inputChangeUI;

@@ -350,7 +350,7 @@ namespace JALTETOR
             FrontEnd.RepopulateNestedMenuScreen();
             LevelProgressData.Initialise();
             Steam.Initialize();
-            HandleForReadWrite.SetDefaultPath(GameAppConfig.SaveGameSubDirectory);
+            HandleForFileReadWrite.SetDefaultPath(GameAppConfig.SaveGameSubDirectory);
             ModIOIntegration.GetAllMods(0);
             OnlineManager.Initialise();
             if (_mipmapVisualisationManager != null) _mipmapVisualisationManager.InjectKeywords(Shader.globalKeywords);

@@ -8,7 +8,16 @@ namespace JALTETOR;
 /// </summary>
 public partial class GameItemInstance
 {
-	public string DebugName => Definition != null ? Definition.DebugName : nameof(GameItemInstance);
+	private string _debugName;
+
+	/// <summary>
+	/// The name the item is logged under: set when it is made, else its definition's.
+	/// </summary>
+	public string DebugName
+	{
+		get => _debugName ?? (Definition != null ? Definition.DebugName : nameof(GameItemInstance));
+		private set => _debugName = value;
+	}
 
 	public GameItemDefinition ItemDefinition => Definition;
 
@@ -41,11 +50,6 @@ public partial class GameItemInstance
 	/// Which kind of object the environment attribute visualisation takes this item for.
 	/// </summary>
 	public GameItemEnvironmentAttributeWatcher EnvironmentAttributeWatcher { get; set; } = new GameItemEnvironmentAttributeWatcher();
-
-	/// <summary>
-	/// The item's game object component, or null for an item without one.
-	/// </summary>
-	public GameItem GameItem => GameObject != null ? GameObject.GetComponent<GameItem>() : null;
 
 	/// <summary>
 	/// True for an item that advertises; it counts as advertising whatever its watcher's type.

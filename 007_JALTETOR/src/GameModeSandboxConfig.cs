@@ -353,6 +353,11 @@ namespace JALTETOR
 		
 		public AssetReferenceT<ModsManagerConfig> ModsManagerConfig;
 
+		/// <summary>
+		/// The mods manager config once Load has loaded it.
+		/// </summary>
+		public ModsManagerConfig ModsManagerConfigInstance { get; private set; }
+
 		
 		public CursorConfig CursorConfig;
 

@@ -5,6 +5,7 @@ using BELLENO.Core;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using CalviZa;
+using BELLENO.Core.Logging;
 using Unity.Collections;
 using Unity.Mathematics;
 
@@ -24,9 +25,17 @@ namespace JALTETOR
             
             return e;
         }
+
+        /// <summary>
+        /// The definition of type T with the given id, or null.
+        /// </summary>
+        public T TryFind<T>(int id) where T : HauntedRoomDefinition
+        {
+            return TryGetValue(id, out var definition) ? definition as T : null;
+        }
     }
     
-    public class HauntedRoom
+    public partial class HauntedRoom
     {   
         public HauntedRoomDefinition Definition { get; }
         public RoomInstance Room { get; set; }
@@ -76,9 +85,9 @@ namespace JALTETOR
             // Save instances
             if (_effects != null)
             {
-                saveData.Effects = new List<HauntedEffect.SaveData>(_effects.Length);
+                saveData.Effects = new HauntedEffect.SaveData[_effects.Length];
                 for (var i = 0; i < _effects.Length; ++i)
-                    saveData.Effects.Add(_effects[i].Save());
+                    saveData.Effects[i] = _effects[i].Save();
             }
         }
         

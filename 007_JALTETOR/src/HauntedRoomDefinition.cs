@@ -61,6 +61,11 @@ public class HauntedRoomDefinition : global::BELLENO.Core.Serialisation.Scriptab
 	[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x80")]
 	public global::JALTETOR.HauntedRoomDefinition.EffectedAttribute[] CharacterAttributes;
 
+	/// <summary>
+	/// True while a haunting of this definition keeps characters from spawning.
+	/// </summary>
+	public bool DisallowSpawning;
+
 	[Serializable]
 	[Il2CppDummyDll.TokenAttribute(Token = "0x2000E9C")]
 	public class EffectedAttribute

@@ -20,7 +20,7 @@ namespace JALTETOR
         {
             foreach (HauntedRoom hauntedRoom in _hauntedRooms.Values)
             {
-                hauntedRoom.Update();
+                hauntedRoom.Update(Time.deltaTime);
             }
         }
 
@@ -144,7 +144,7 @@ namespace JALTETOR
 
             bool CanHaunt(RoomInstance instance)
             {
-                return instance.RoomType == definition.RoomType && !_hauntedRooms.ContainsKey(instance);
+                return System.Array.IndexOf(definition.RoomTypes, instance.RoomType) >= 0 && !_hauntedRooms.ContainsKey(instance);
             }
         }
 
@@ -157,7 +157,7 @@ namespace JALTETOR
                 hauntedRooms.Add(hauntedRoom.Save());
             }
 
-            saveData.HauntedRooms = hauntedRooms.ToArray();
+            saveData.Rooms = hauntedRooms.ToArray();
         }
 
         /// <summary>
@@ -166,10 +166,10 @@ namespace JALTETOR
         /// </summary>
         public void Load(in HauntedRoomManagerSaveData saveData, DefinitionsDatabase definitionsDatabase, ManagedEntityDictionary managedEntities)
         {
-            foreach (HauntedRoomSaveData hauntedRoomSaveData in saveData.HauntedRooms)
+            foreach (HauntedRoomSaveData hauntedRoomSaveData in saveData.Rooms)
             {
-                RoomInstance room = managedEntities.Get<RoomInstance>(hauntedRoomSaveData.Room);
-                HauntedRoomDefinition definition = definitionsDatabase.Find<HauntedRoomDefinition>(hauntedRoomSaveData.DefinitionId);
+                RoomInstance room = managedEntities.Get<RoomInstance>(hauntedRoomSaveData.RoomID);
+                HauntedRoomDefinition definition = definitionsDatabase.Find<HauntedRoomDefinition>(hauntedRoomSaveData.DefinitionID);
 
                 HauntedRoom hauntedRoom = new HauntedRoom(room, definition);
 

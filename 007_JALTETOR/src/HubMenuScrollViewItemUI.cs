@@ -1,4 +1,5 @@
 using I2.Loc;
+using BELLENO.Core.Addressables;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
 using UnityEngine;
@@ -30,6 +31,15 @@ namespace JALTETOR
 			{
 				icon.SetActive(visible);
 			}
+		}
+
+		/// <summary>
+		/// Starts loading the sprite into the icon; the handle of the previous load is released by
+		/// the new one.
+		/// </summary>
+		protected static void QueueIconUpdate(ref SpriteAsyncOperationHandle iconOperationHandle, UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite sprite, Image icon)
+		{
+			iconOperationHandle = icon.LoadSpriteAsync(sprite, iconOperationHandle);
 		}
 
 		public UIButton Button;

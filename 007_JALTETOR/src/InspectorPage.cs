@@ -56,6 +56,15 @@ namespace JALTETOR
         
         public virtual void Open(ManagedEntity managedEntity)
         {
+            Instance_Initialise(managedEntity);
+        }
+
+        /// <summary>
+        /// The page set-up that every Open runs: the initial focus is chosen afresh and the scroll
+        /// view starts at the top.
+        /// </summary>
+        protected void Instance_Initialise(ManagedEntity managedEntity)
+        {
             _hasOverriddenInitialFocus = false;
             
             if (_scrollRect)

@@ -17,6 +17,11 @@ namespace JALTETOR
     public abstract class ItemListSorter
     {
         public LocalisedString DisplayName;
+
+        /// <summary>
+        /// The sorter's label in the current language.
+        /// </summary>
+        public string NiceName => DisplayName;
         public Sprite Icon;
 
         public UIButton HeaderButton;

@@ -8,7 +8,7 @@ using UnityEngine.Rendering;
 namespace JALTETOR;
 
 [Token(Token = "0x200175D")]
-public class LightingConfig : ScriptableObjectWithID
+public partial class LightingConfig : ScriptableObjectWithID
 {
 	[Token(Token = "0x6006B26")]
 	[Address(RVA = "0x1108C40", Offset = "0x1107640", VA = "0x1108C40")]

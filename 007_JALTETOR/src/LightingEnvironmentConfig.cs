@@ -9,7 +9,7 @@ using UnityEngine.Rendering;
 namespace JALTETOR;
 
 [Token(Token = "0x200175E")]
-public class LightingEnvironmentConfig : ScriptableObjectWithID
+public partial class LightingEnvironmentConfig : ScriptableObjectWithID
 {
 	[Token(Token = "0x1700119E")]
 	public Vector4 MainLightColorAndIntensity

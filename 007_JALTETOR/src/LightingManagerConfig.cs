@@ -5,7 +5,7 @@ using UnityEngine;
 namespace JALTETOR
 {
     // Token: 0x02001760 RID: 5984
-    public class LightingManagerConfig : ScriptableObjectWithID
+    public partial class LightingManagerConfig : ScriptableObjectWithID
     {
         // Token: 0x04005D73 RID: 23923
         public RoomDatabase RoomDatabase;

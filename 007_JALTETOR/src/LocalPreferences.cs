@@ -126,7 +126,9 @@ namespace JALTETOR
 			{
 				Off,
 				FXAA,
-				SMAA
+				SMAA,
+				TAA,
+				None = Off
 			}
 			public enum AntiAliasingQualityMode
 			{

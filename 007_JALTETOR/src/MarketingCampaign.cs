@@ -5,5 +5,9 @@ namespace JALTETOR
     /// </summary>
     public class MarketingCampaign
     {
+        /// <summary>
+        /// The definition the campaign runs.
+        /// </summary>
+        public MarketingDefinition MarketingCampaignDefinition { get; set; }
     }
 }

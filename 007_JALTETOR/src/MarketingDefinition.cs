@@ -54,6 +54,20 @@ public abstract partial class MarketingDefinition : ScriptableObjectWithID, IUnl
     /// </summary>
     public int DurationInSeconds;
 
+    /// <summary>
+    /// The messages shown over a campaign's life.
+    /// </summary>
+    public LifecycleMessages Lifecycle;
+
+    [System.Serializable]
+    public class LifecycleMessages
+    {
+        /// <summary>
+        /// Shown when a campaign ends, including when the player cancels it.
+        /// </summary>
+        public MessageDefinition EndedMessage;
+    }
+
     public GameItemLiteDefinition[] PrerequisiteItems;
 
     public ActivityDefinition RoomActivity;

@@ -71,6 +71,24 @@ public abstract class Message
 		return message;
 	}
 
+	/// <summary>
+	/// Makes a message of type T from the definition, about the given subjects (the campaign,
+	/// project, ... it refers to).
+	/// </summary>
+	public static T Factory<T>(MessageDefinition definition, params object[] subjects) where T : Message
+	{
+		T message = Factory<T>(typeof(T), definition);
+		message.SetSubjects(subjects);
+		return message;
+	}
+
+	/// <summary>
+	/// Takes the subjects the message was made about, in the order the factory was given them.
+	/// </summary>
+	protected virtual void SetSubjects(object[] subjects)
+	{
+	}
+
 	public abstract void Send();
 
 	public abstract void SendScripted();

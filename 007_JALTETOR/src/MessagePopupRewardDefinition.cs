@@ -14,6 +14,17 @@ namespace JALTETOR
     [Serializable]
     public class MessagePopupRewardDefinition : MessageInboxDefinition
     {
+        /// <summary>
+        /// Makes the reward popup for the objective and the rewards it gave.
+        /// </summary>
+        public virtual Message CreateMessage(Objective objective, List<IReward> rewards, Func<int, bool> response = null)
+        {
+            MessagePopupReward message = Message.Factory<MessagePopupReward>(typeof(MessagePopupReward), this);
+            message.Objective = objective;
+            message.Rewards = rewards;
+            message.response = response;
+            return message;
+        }
     }
 
     /// <summary>

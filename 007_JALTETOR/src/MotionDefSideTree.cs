@@ -16,6 +16,10 @@ namespace JALTETOR
         [Serializable]
         public class MotionDictionary : BELLENO.Core.Serialisation.SerializableDictionary<InteractionSide, MotionReference>
         {
+            /// <summary>
+            /// The values in key order, by index.
+            /// </summary>
+            public new System.Collections.Generic.List<MotionReference> Values => new System.Collections.Generic.List<MotionReference>((System.Collections.Generic.IEnumerable<MotionReference>)base.Values ?? System.Array.Empty<MotionReference>());
         } // end of class MotionDictionary
 
         public MotionDictionary Children;

@@ -18,6 +18,11 @@ namespace JALTETOR
         public class MotionDictionary : BELLENO.Core.Serialisation.SerializableDictionary<int, MotionReference>
         {
             /// <summary>
+            /// The values in key order, by index.
+            /// </summary>
+            public new System.Collections.Generic.List<MotionReference> Values => new System.Collections.Generic.List<MotionReference>((System.Collections.Generic.IEnumerable<MotionReference>)base.Values ?? System.Array.Empty<MotionReference>());
+
+            /// <summary>
             /// Min and Max read the first and last retained key, so they rely on the keys being
             /// kept in ascending order. Both throw when the dictionary is empty.
             /// </summary>

@@ -73,6 +73,11 @@ namespace JALTETOR
         [Serializable]
         public class MotionDictionary : BELLENO.Core.Serialisation.SerializableDictionary<Range, MotionReference>
         {
+            /// <summary>
+            /// The values in key order, by index.
+            /// </summary>
+            public new System.Collections.Generic.List<MotionReference> Values => new System.Collections.Generic.List<MotionReference>((System.Collections.Generic.IEnumerable<MotionReference>)base.Values ?? System.Array.Empty<MotionReference>());
+
             protected override bool RetainKeys => true;
 
             public Range[] KeysAsArray => Keys.ToArray();

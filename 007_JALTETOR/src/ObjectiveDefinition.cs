@@ -73,6 +73,11 @@ namespace JALTETOR
 		/// falls back to a key derived from the asset name, and a bad or untranslated term reuses
 		/// its own key, both wrapped in a missing-data tag.
 		/// </summary>
+		/// <summary>
+		/// The objective's name, as goal lists title it.
+		/// </summary>
+		public LocalisedString Title => Name;
+
 		public string DisplayName
 		{
 			get

@@ -64,6 +64,20 @@ namespace JALTETOR
         public string DisplayName { get; }
         public string ShortDescriptionDisplay { get; }
 
+        /// <summary>
+        /// The qualification's icon, as requirements and inspectors show it.
+        /// </summary>
+        public AssetReferenceAtlasedSprite SpriteReference => Icon;
+
+        /// <summary>
+        /// The display name followed by the level when the level is shown; the name alone
+        /// otherwise.
+        /// </summary>
+        public string GetFormattedQualLevelDisplayTextOrDefault(int level)
+        {
+            return DisplaySkillLevel && level > 0 ? $"{DisplayName} {level}" : DisplayName;
+        }
+
         // Methods
 
         public int GetNextUniversityLevel(int universityLevel)

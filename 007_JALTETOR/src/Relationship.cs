@@ -12,6 +12,7 @@ public class Relationship
     public XPLevel XP;
     public StudentInstance Student1;
     public StudentInstance Student2;
+    public float Score;
     private float _cooldownTime;
     private int _minimumRomanticLevel;
     

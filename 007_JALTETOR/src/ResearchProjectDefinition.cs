@@ -13,5 +13,29 @@ namespace JALTETOR
         /// Days of research the project takes.
         /// </summary>
         public int TimeRequired;
+
+        /// <summary>
+        /// Localisation term of the project's name.
+        /// </summary>
+        public string ItemName;
+
+        /// <summary>
+        /// Localisation term of the project's description.
+        /// </summary>
+        public string Description;
+
+        /// <summary>
+        /// The messages shown for what the player does with the project.
+        /// </summary>
+        public ActionMessages ActionContextUI;
+
+        [System.Serializable]
+        public class ActionMessages
+        {
+            /// <summary>
+            /// Asks the player to confirm cancelling the project while it runs.
+            /// </summary>
+            public MessageDefinition OngoingMessage;
+        }
     }
 }

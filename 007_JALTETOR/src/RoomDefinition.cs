@@ -210,6 +210,11 @@ public class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlockable, 
 
 	public int MaxConstructionJobs;
 
+	/// <summary>
+	/// Cost of the room before its cells; below zero when the room has none.
+	/// </summary>
+	public int BaseCost;
+
 	public int CostPerCell;
 
 	public int AdditionalCostPerCell;

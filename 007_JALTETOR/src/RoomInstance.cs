@@ -30,6 +30,46 @@ namespace JALTETOR
             BelowMinimum,
         }
 
+        /// <summary>
+        /// The room's stored environment rating, as the EnvironmentRatingCalculator last set it.
+        /// </summary>
+        public class RoomRatingData
+        {
+            public int Rating;
+        }
+
+        /// <summary>
+        /// The room's own random numbers, used by its effects.
+        /// </summary>
+        public class RoomRandom
+        {
+            private readonly System.Random _random = new System.Random();
+
+            /// <summary>
+            /// True with the given chance, from 0 (never) to 1 (always).
+            /// </summary>
+            public bool Bool(float chance)
+            {
+                return _random.NextDouble() < chance;
+            }
+
+            /// <summary>
+            /// A value from 0 up to 1.
+            /// </summary>
+            public float Float()
+            {
+                return (float)_random.NextDouble();
+            }
+
+            /// <summary>
+            /// A point with each coordinate from 0 up to 1.
+            /// </summary>
+            public UnityEngine.Vector2 Value2D()
+            {
+                return new UnityEngine.Vector2(Float(), Float());
+            }
+        }
+
         private static readonly List<RoomInstance> _instances = new List<RoomInstance>();
 
         private readonly List<CharacterInstance> _occupyingCharacters = new List<CharacterInstance>();
@@ -50,6 +90,10 @@ namespace JALTETOR
         }
 
         public int ID { get; set; }
+
+        public RoomRatingData RoomData { get; } = new RoomRatingData();
+
+        public RoomRandom Random { get; } = new RoomRandom();
 
         public RoomDefinition Definition { get; set; }
 

@@ -30,5 +30,15 @@ namespace JALTETOR
 		public Sprite EventThumbnail;
 
 		public AssetReferenceAtlasedSprite EventThumbnailReference;
+
+		/// <summary>
+		/// True for a room type that is a variant of another.
+		/// </summary>
+		public bool IsSubType;
+
+		/// <summary>
+		/// No room type.
+		/// </summary>
+		public static RoomType None => null;
 	}
 }

@@ -96,6 +96,21 @@ namespace JALTETOR
 
         public int EMPTY_HASH;
 
+        /// <summary> The outcome of a search: what it found, at which locator, in which room, and the locators still queued. </summary>
+        public CriterionResponse OutType;
+
+        public Entity OutRoom;
+
+        public System.Collections.Generic.Queue<Entity> OutLocators;
+
+        public SearchInteractionBurst(CriterionResponse type, Entity identifier, Entity room, System.Collections.Generic.Queue<Entity> locators) : this()
+        {
+            OutType = type;
+            OutInteraction = identifier;
+            OutRoom = room;
+            OutLocators = locators;
+        }
+
         public void ConvertFromActivity()
         {
         }
@@ -323,6 +338,20 @@ namespace JALTETOR
 
         [ReadOnly]
         public ComponentDataFromEntity<ECActivitySubGroup> CFESubGroup;
+
+        /// <summary>
+        /// The outcome of the last search: whether it found or requested a target, the locator found,
+        /// the room it is in, and the locators still queued in the order they were found.
+        /// </summary>
+        public CriterionResponse Type;
+
+        public Entity Identifier;
+
+        public Entity Room;
+
+        public System.Collections.Generic.Queue<Entity> Locators => _locators ??= new System.Collections.Generic.Queue<Entity>();
+
+        private System.Collections.Generic.Queue<Entity> _locators;
         
         public CFESearchInteraction(SystemBase system) : this()
         {

@@ -22,6 +22,26 @@ namespace JALTETOR
 			burstInfo.GetOrSelf();
 			return burstInfo.OutResult;
 		}
+
+		/// <summary>
+		/// The position of the node's transform in the running world; false (and a warning when asked)
+		/// when the node has none.
+		/// </summary>
+		public static bool Get(Entity node, out float3 position, bool withWarning)
+		{
+			Unity.Entities.EntityManager entityManager = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
+			if (node != Entity.Null && entityManager.HasComponent<ECTransform>(node))
+			{
+				position = entityManager.GetComponentData<ECTransform>(node).Position;
+				return true;
+			}
+			if (withWarning)
+			{
+				Debug.LogWarning($"SearchPositionLogic: {node} has no transform");
+			}
+			position = default;
+			return false;
+		}
 	}
 
 	public struct SearchPositionBurst

@@ -160,13 +160,12 @@ namespace JALTETOR
         public bool IsAvailableForAnyJob => Job == null && JobAssigned == null;
         public bool HasMet { get; set; }
         public bool Held { get; set; }
-        public bool CanRename => true;
-        public bool canEdit => true;
+        public bool CanRename { get; set; } = true;
+        public bool canEdit { get; set; } = true;
         public int InvokeCreateStaffBadgeUI { get; set; }
         public int NumQualifications => qualifications.Count;
         public int RankStarCount => Rank;
         public int JobTitleLevelCached { get; set; }
-        private QualificationDefinition _studying;
         private bool _hired;
         public void AssignJobToSelf(StaffJobInstance job)
         {
@@ -188,27 +187,28 @@ namespace JALTETOR
             traitModifier = 0f;
             return 1f;
         }
-        public void BeginStudying() => BeginStudying(_studying);
+        public void BeginStudying() => BeginStudying(TrainingProgress.CurrentTraining);
         public void BeginStudying(QualificationDefinition qualification)
         {
-            _studying = qualification;
+            TrainingProgress.CurrentTraining = qualification;
+            TrainingProgress.num = 0;
         }
         public string CanGainQualification(QualificationDefinition qualification) => qualifications.Contains(qualification) ? "ALREADY_QUALIFIED" : null;
-        public bool CanTrain() => _studying == null;
+        public bool CanTrain() => TrainingProgress.CurrentTraining == null;
         public bool HasBeenHired() => _hired;
         public bool IsalreadyTraining(ref bool training)
         {
-            training = _studying != null;
+            training = TrainingProgress.CurrentTraining != null;
             return training;
         }
         public bool IsReadyToTrain(Qualification qualification, ref bool ready)
         {
-            ready = _studying == null;
+            ready = TrainingProgress.CurrentTraining == null;
             return ready;
         }
         public bool IsQualificationLocked(Qualification qualification) => false;
-        public int GetQualificationLevel(Qualification qualification) => 0;
-        public float GetQualificationProgress(Qualification qualification, int level) => 0f;
+        public int GetQualificationLevel(Qualification qualification) => qualification != null ? qualification.XP.Level : 0;
+        public float GetQualificationProgress(Qualification qualification, int level) => qualification != null && qualification.XP.Level == level ? qualification.XP.PercentageToNextLevel : 0f;
         public void SetTarget(Qualification qualification)
         {
         }
@@ -259,6 +259,5 @@ namespace JALTETOR
             public QualificationDefinition qualification => CurrentTraining;
             public float Normalized => den == 0 ? 0f : (float)num / den;
         }
-        public T GetComponent<T>() where T : class => null;
     }
 }

@@ -789,6 +789,12 @@ namespace JALTETOR
 		{
 		}
 
+		/// <summary> Drops the player's staff request for this job. </summary>
+		public void ClearRequest()
+		{
+			StaffManager.ClearJobStaffRequest(this);
+		}
+
 		protected void CancelPlayerRequest()
 		{
 			// For jobs that need staff to deal with a corpse, the request check skips comparing

@@ -66,6 +66,11 @@ public class StaffManager
 		return false;
 	}
 
+	public static void ClearJobStaffRequest(StaffJobInstance job)
+	{
+		_requestedJobs.Remove(job);
+	}
+
 	/// <summary>
 	/// Whether a job on a body takes any staff the player sent rather than one job instance; no
 	/// definition is marked so yet.

@@ -140,7 +140,6 @@ namespace JALTETOR
             }
             return relationship;
         }
-        public T GetComponent<T>() where T : class => null;
         /// <summary>
         /// Where the student's current activity takes place; null while the student has none.
         /// </summary>

@@ -14,6 +14,9 @@ namespace JALTETOR
         /// <summary> The event channel the task passes the event on to. </summary>
         public int IDEventToForward;
 
+        /// <summary> The runtime element this definition builds. </summary>
+        protected ref T Data => ref Blittable;
+
         public override void CreateBlittable(ref T element, GraphDefinition graph)
         {
         }

@@ -89,6 +89,18 @@ namespace JALTETOR
             }
         }
 
+        /// <summary> The qualification the inspector shows, or null. </summary>
+        public QualificationDefinition CurrentQualification => this._qualificationInspector != null ? this._qualificationInspector.Qualification : null;
+
+        /// <summary> Redraws the staff list row and, when it shows this staff member, the inspector. </summary>
+        public void UpdateStaff(StaffInstance staff)
+        {
+            if (this._staffSelection != null)
+                this._staffSelection.HighlightStaff(staff, false);
+            if (this._qualificationInspector != null && this._qualificationInspector.Staff == staff)
+                this._qualificationInspector.UpdatePages();
+        }
+
         public void ShowInspector([Optional] StaffInstance staff, [Optional] QualificationDefinition qualification)
         {
             this.OpenMenu(TrainingMenu.TrainingSubMenu.QualificationInspector, staff, qualification);
@@ -296,7 +308,8 @@ namespace JALTETOR
         {
             StaffList,
             QualificationList,
-            QualificationInspector
+            QualificationInspector,
+            Overview
         }
 
         [SerializeField]

@@ -110,6 +110,30 @@ namespace JALTETOR
             }
         }
 
+        /// <summary> The qualification role whose page this is; compared with the role's number. </summary>
+        [SerializeField]
+        private int _pageRole;
+
+        public int PageRole => _pageRole;
+
+        public void SetVisible(bool visible)
+        {
+            Visible = visible;
+        }
+
+        private StaffInstance _pageStaff;
+
+        /// <summary> The staff member the page is shown for. </summary>
+        public void Init(StaffInstance staff)
+        {
+            _pageStaff = staff;
+        }
+
+        public void Cleanup()
+        {
+            _pageStaff = null;
+        }
+
         /// <summary>
         /// Refreshes only a fully shown panel. Any alpha below 1 returns before anything is
         /// written, so a hidden or fading panel keeps its old content.

@@ -65,6 +65,30 @@ namespace JALTETOR
             }
         }
 
+        /// <summary> The qualification role whose page this is; compared with the role's number. </summary>
+        [SerializeField]
+        private int _pageRole;
+
+        public int PageRole => _pageRole;
+
+        public void SetVisible(bool visible)
+        {
+            Visible = visible;
+        }
+
+        private StaffInstance _pageStaff;
+
+        /// <summary> The staff member the page is shown for. </summary>
+        public void Init(StaffInstance staff)
+        {
+            _pageStaff = staff;
+        }
+
+        public void Cleanup()
+        {
+            _pageStaff = null;
+        }
+
         /// <summary>
         /// Like the condensed panel, this returns early unless alpha is already 1, so only a fully
         /// shown panel refreshes.

@@ -1,3 +1,4 @@
+using I2.Loc;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -105,6 +106,44 @@ namespace JALTETOR
         public bool IsOpen => _shown;
 
         public UINavigationFocus NavigationFocus => _buttonStart;
+
+        private InputActions.HUDActions _actions;
+
+        /// <summary> The input actions that take focus while the inspector is focused. </summary>
+        public InputActions.HUDActions Actions => _actions ??= new InputActions.HUDActions();
+
+        public bool HasFocus { get; set; }
+
+        /// <summary> The staff member whose qualification is shown. </summary>
+        public StaffInstance Staff => _currentStaffInstance;
+
+        /// <summary> The qualification shown. </summary>
+        public QualificationDefinition Qualification => _currentQualification;
+
+        public void Show(StaffInstance staff, QualificationDefinition qualificationDefinition)
+        {
+            SetQualificationData(staff, qualificationDefinition);
+        }
+
+        /// <summary> Closes at once, without the hide animation. </summary>
+        public void HideInstant()
+        {
+            _shown = false;
+            _swapping = false;
+            UnregisterEvents();
+            _inspectorObject.SetActive(false);
+        }
+
+        public void UpdateInput()
+        {
+        }
+
+        /// <summary> Redraws the pages from the current staff and qualification. </summary>
+        public void UpdatePages()
+        {
+            if (_currentStaffInstance != null && _currentQualification != null)
+                RefreshVisuals();
+        }
 
         /// <summary>
         /// The inspector starts closed with its object inactive until a qualification is set.

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using BELLENO.Core.Addressables;
+using BELLENO.Core.Input;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.LayoutGroup;
 using BELLENO.Core.UI.ScrollView;
@@ -45,7 +46,7 @@ namespace JALTETOR
         private HubMenuListSortFilter _sortFilter;
         private HubMenuListSortFilterUI _activeFilterUI;
         private readonly List<TrainingData> _data = new List<TrainingData>();
-        private HUDActions _hudActions;
+        private InputActions.HUDActions _hudActions;
 
         public bool IsSortFilterUIActive => false;
         private void Awake()
@@ -119,6 +120,43 @@ namespace JALTETOR
             _parentMenu = parentMenu;
             _sortFilter = SortFilterManager.TRAININGSCREEN_QUALIFICATIONS;
             _sortFilterUI.Setup(_sortFilter);
+        }
+
+        private InputActions.HUDActions _actions;
+
+        /// <summary> The input actions that take focus while the list is focused. </summary>
+        public InputActions.HUDActions Actions => _actions ??= new InputActions.HUDActions();
+
+        public bool HasFocus { get; set; }
+
+        /// <summary> Raised once the list has closed. </summary>
+        public event Action OnCloseComplete;
+
+        /// <summary> Opens the list for the staff member. </summary>
+        public void Show(StaffInstance staff)
+        {
+            gameObject.SetActive(true);
+            Init(staff);
+            RefreshListData();
+            ResetFocus();
+        }
+
+        public void Hide()
+        {
+            HideInstant();
+        }
+
+        public void HideInstant()
+        {
+            gameObject.SetActive(false);
+            OnCloseComplete?.Invoke();
+        }
+
+        /// <summary> Rebuilds the rows after a training was started or cancelled. </summary>
+        public void UpdateQualificationItems()
+        {
+            if (_staff != null)
+                RefreshListData();
         }
 
         /// <summary>

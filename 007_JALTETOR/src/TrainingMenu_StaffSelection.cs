@@ -76,6 +76,22 @@ namespace JALTETOR
         {
         }
 
+        private StaffInstance _highlightedStaff;
+
+        /// <summary> Selects the staff member's row; setFocus also gives the list input focus. </summary>
+        public void HighlightStaff(StaffInstance staff, bool setFocus)
+        {
+            _highlightedStaff = staff;
+            SelectElement(staff, setFocus);
+        }
+
+        /// <summary> Selects the last highlighted staff member's row again. </summary>
+        public void HighlightStaff(bool setFocus)
+        {
+            if (_highlightedStaff != null)
+                SelectElement(_highlightedStaff, setFocus);
+        }
+
         protected override void RegisterEvents()
         {
         }

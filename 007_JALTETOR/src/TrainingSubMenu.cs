@@ -33,7 +33,7 @@ namespace JALTETOR
         /// </summary>
         protected readonly List<T> _data = new List<T>();
 
-        protected HUDActions _hudActions = null;
+        protected InputActions.HUDActions _hudActions = null;
         
         /// <summary>
         /// Rebuilds _data for the current tab, sort and filter; the list is empty when nothing

@@ -225,6 +225,9 @@ namespace JALTETOR
 
 		public void Setup(float progress) => Set(progress, true);
 
+		/// <summary> Fills the bar to the fraction numerator / denominator. </summary>
+		public void Set(int numerator, int denominator) => Set(denominator != 0 ? (float)numerator / denominator : 0f);
+
 		bool _bDestroyed;
 
 		/// <summary> Colours the fill from the gradient at the current value. </summary>

@@ -39,6 +39,14 @@ namespace JALTETOR
 			_bars[barIndex].SetIcon(icon);
 		}
 
+		/// <summary> Shows the number a bar stands for beside it. </summary>
+		public void SetAbsoluteValue(int barIndex, string value)
+		{
+			if(barIndex < 0 || barIndex >= _bars.Length)
+				return;
+			_bars[barIndex].SetAbsoluteValue(value);
+		}
+
 		public override void Destroy()
 		{
 			base.Destroy();

@@ -11,6 +11,7 @@ namespace JALTETOR
 		[SerializeField] private Image _icon;
 		[SerializeField] private CanvasGroup _canvasGroup;
 		[SerializeField] private float _threshold;
+		[SerializeField] private TMPro.TMP_Text _textAbsoluteValue;
 
 		private SpriteAsyncOperationHandle _iconOperationHandle;
 
@@ -24,6 +25,12 @@ namespace JALTETOR
 			_barRect.anchoredPosition = new Vector2(x + size.x / 9f, 0f);
 			// Values at or below _threshold hide the bar.
 			_canvasGroup.alpha = data > _threshold ? 1f : 0f;
+		}
+
+		public void SetAbsoluteValue(string value)
+		{
+			if(_textAbsoluteValue != null)
+				_textAbsoluteValue.text = value;
 		}
 
 		public void SetIcon(AssetReferenceAtlasedSprite icon)

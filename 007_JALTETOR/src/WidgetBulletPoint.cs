@@ -23,6 +23,17 @@ namespace JALTETOR
 			_textDescription.text = descriptionText;
 		}
 
+		/// <summary> The tooltip shown over the bullet, or null. </summary>
+		public TooltipConfig Tooltip { get; private set; }
+
+		/// <summary> Shows the name; the tooltip's text is shown inline too when showDescription is set. </summary>
+		public void Set(string nameText, bool showDescription, TooltipConfig tooltip)
+		{
+			Tooltip = tooltip;
+			Set(nameText, showDescription && tooltip != null ? tooltip.LocalisedContent : string.Empty);
+			_textDescription.gameObject.SetActive(showDescription);
+		}
+
 		public override void Destroy()
 		{
 			base.Destroy();

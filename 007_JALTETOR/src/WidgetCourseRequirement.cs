@@ -52,6 +52,22 @@ public class WidgetCourseRequirement : Widget
 
     public void Set(WidgetCourseRequirement.Data data) { }
 
+    /// <summary> The requirement shown; setting it shows it. </summary>
+    public WidgetCourseRequirement.Data RequirementData
+    {
+        get => _requirementData;
+        set
+        {
+            _requirementData = value;
+            Set(value);
+        }
+    }
+
+    private WidgetCourseRequirement.Data _requirementData;
+
+    /// <summary> The requirement's icon image. </summary>
+    public UnityEngine.UI.Image icon => _imageIcon;
+
     public override void Destroy() { }
 
     public class Data

@@ -12,6 +12,11 @@ public class WidgetManager : BELLENO.Core.Utils.MustCallDestroy, BELLENO.Core.IG
         System.Collections.Generic.List<Widget>
     > _cache;
 
+    /// <summary> The widget manager of the running game, set when it is created. </summary>
+    public static WidgetManager Instance { get; private set; }
+
+    public WidgetManager() { Instance = this; }
+
     public override void Destroy() { }
 
     /// <summary>

@@ -11,6 +11,9 @@ public class WidgetTextAndStat : WidgetText
 	[SerializeField]
 	private TMP_Text _textStat;
 
+	/// <summary> Optional text above the stat. </summary>
+	public TMP_Text topText;
+
 	private Action<WidgetTextAndStat> _func;
 
 	public void Set(string text, string stat)

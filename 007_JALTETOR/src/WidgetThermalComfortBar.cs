@@ -21,8 +21,8 @@ namespace JALTETOR {
 		/// colour must be set before the base call draws the bar.
 		/// </summary>
 		public void SetWithTooltip(float value, float temperature, Sprite icon, LocalisedString tooltip) {
-			if(temperature < 0f) SetColor(_gradientCold);
-			else SetColor(_gradientHot);
+			if(temperature < 0f) SetGradient(_gradientCold);
+			else SetGradient(_gradientHot);
 			SetWithTooltip(value, icon, tooltip);
 		}
 
@@ -30,8 +30,8 @@ namespace JALTETOR {
 		/// Same gradient rule as above, but passes a null icon to the base setter.
 		/// </summary>
 		public void SetWithTooltip(float value, float temperature, LocalisedString tooltip) {
-			if(temperature < 0f) SetColor(_gradientCold);
-			else SetColor(_gradientHot);
+			if(temperature < 0f) SetGradient(_gradientCold);
+			else SetGradient(_gradientHot);
 			SetWithTooltip(value, null, tooltip);
 		}
 

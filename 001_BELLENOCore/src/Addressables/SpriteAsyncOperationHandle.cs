@@ -27,9 +27,11 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
     {
         add
         {
+            m_InternalOp.Completed += value;
         }
         remove
         {
+            m_InternalOp.Completed -= value;
         }
     }
 
@@ -39,9 +41,12 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
         m_InternalOp = operationHandle;
     }
 
+    /// <summary>
+    /// Keeps a coroutine waiting while the load runs.
+    /// </summary>
     public bool MoveNext()
     {
-        return default;
+        return !m_InternalOp.IsDone;
     }
 
     public void Reset()
@@ -50,7 +55,7 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
 
     public bool Equals(SpriteAsyncOperationHandle other)
     {
-        return default;
+        return m_InternalOp.Equals(other.m_InternalOp);
     }
 
     /// <summary>
@@ -58,12 +63,12 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
     /// </summary>
     public bool Equals(AssetReferenceT<Sprite> other)
     {
-        return default;
+        return m_assetReference == other;
     }
 
     public override bool Equals(object obj)
     {
-        return default;
+        return obj is SpriteAsyncOperationHandle other && Equals(other);
     }
 
     /// <summary>
@@ -71,10 +76,19 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
     /// </summary>
     public override int GetHashCode()
     {
-        return default;
+        return m_InternalOp.GetHashCode();
     }
 
+    /// <summary>
+    /// Gives the loaded sprite back; a handle that holds no load does nothing.
+    /// </summary>
     public void Release()
     {
+        if (m_InternalOp.IsValid())
+            m_InternalOp.Release();
     }
+
+    public void Dispose() => Release();
+
+    public bool IsValid() => m_InternalOp.IsValid();
 }

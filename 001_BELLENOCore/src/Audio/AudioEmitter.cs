@@ -150,7 +150,7 @@ namespace BELLENO.Core.Audio
 		public static AudioEmitter Create()
 		{
 			// Creation goes through this factory; the caller destroys the component.
-			return null;
+			return new GameObject(nameof(AudioEmitter)).AddComponent<AudioEmitter>();
 		}
 
 		#endregion
@@ -345,23 +345,8 @@ namespace BELLENO.Core.Audio
 
 		#region Pool
 
-		private AudioManagerConfig _config;
-		private GameObject _root;
 		private SynchTag _synchTag;
 		private bool _isAssigned;
-
-		public AudioEmitter()
-		{
-		}
-
-		/// <summary>
-		/// An emitter of the audio manager's pool, kept under root; it is idle until Assign.
-		/// </summary>
-		public AudioEmitter(AudioManagerConfig config, GameObject root)
-		{
-			_config = config;
-			_root = root;
-		}
 
 		/// <summary>
 		/// Set while the event bookmarks silence the emitter.
@@ -381,6 +366,19 @@ namespace BELLENO.Core.Audio
 		/// Tells this emitter apart from the others of the pool.
 		/// </summary>
 		public int UniqueHashcode => GetHashCode();
+
+		/// <summary>
+		/// The event the emitter plays, by its path (the event's name).
+		/// </summary>
+		public FMODUnity.EventReference EventReference => new FMODUnity.EventReference { Path = _audioEvent?.Name };
+
+		/// <summary>
+		/// Plays the audio event of that name once through the audio manager; null when it can't play.
+		/// </summary>
+		public static AudioEmitter PlayOneShot(string audioEventName)
+		{
+			return AudioManager.Play(audioEventName);
+		}
 
 		/// <summary>
 		/// Takes the emitter from the pool for the event, played from source (null: on the listener).

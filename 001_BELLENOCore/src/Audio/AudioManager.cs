@@ -135,7 +135,8 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGa
             return;
         }
 
-        var audioEmitter = new AudioEmitter(_config, _audioEmittersGameObject);
+        var audioEmitter = AudioEmitter.Create();
+        audioEmitter.transform.SetParent(_audioEmittersGameObject.transform, false);
         // New emitters are destroyed straight after creation so they enter the pool idle and are
         // only brought to life by Assign.
         audioEmitter.Destroy();

@@ -11,14 +11,5 @@ namespace BELLENO.Core.Audio
 		public Dictionary<int, List<int>> ClipsPlayed { get; }
 
 		public Dictionary<int, List<int>> ClipsToPlay { get; }
-
-		/// <summary>
-		/// An event is bookmarked while the bookmarks hold clips still to play for it, keyed by the
-		/// hash of the event's name.
-		/// </summary>
-		public bool IsAudioEventBookmarked(AudioEvent audioEvent, AudioImpact.Severity severity, AudioImpact.SolveType solveType, AudioEventBookmarks bookmarks)
-		{
-			return audioEvent != null && bookmarks?.ClipsToPlay != null && bookmarks.ClipsToPlay.ContainsKey(audioEvent.Name.GetHashCode());
-		}
 	}
 }

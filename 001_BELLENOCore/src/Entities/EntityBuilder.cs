@@ -84,6 +84,8 @@ namespace BELLENO.Core.Entities
         public void AddComponent<T>()
         { }
 
+        public void AddType<T>() => AddComponent<T>();
+
         /// <summary>
         /// Adds and populates a set of component into this entity.
         /// </summary>

@@ -35,5 +35,9 @@ public struct ECGraph : IComponentData
     // transition updates it has been through.
     public int                  Uid;
     public int                  TimeStep;
+
+    // Whether the graph runs, and where its tasks start in the control buffer.
+    public bool                 IsActive;
+    public int                  TaskOffset;
 }
 }

@@ -12,6 +12,8 @@ namespace BELLENO.Core.GOOSE
     /// </summary>
     public class GraphDomain
     {
+        private static readonly Dictionary<Unity.Entities.World, GraphDomain> _domains = new Dictionary<Unity.Entities.World, GraphDomain>();
+
         private readonly Unity.Entities.World _world;
         private readonly Dictionary<Type, object> _vars = new Dictionary<Type, object>();
 
@@ -26,6 +28,15 @@ namespace BELLENO.Core.GOOSE
         /// entity's debug name.
         /// </summary>
         public Func<Entity, string> DebugChannelAmend { get; set; }
+
+        public static GraphDomain Get(Unity.Entities.World world)
+        {
+            if (world == null)
+                return null;
+            if (!_domains.TryGetValue(world, out var domain))
+                _domains[world] = domain = new GraphDomain(world);
+            return domain;
+        }
 
         public Unity.Entities.EntityManager EntityManager => _world.EntityManager;
 

@@ -47,6 +47,11 @@ namespace BELLENO.Core.GOOSE
         private static List<IGraphVar> _candidates { get; set; } = new List<IGraphVar>();
 
         public override IGraphVar Reference => ReferenceInternal;
+
+        // A dynamic variable is set when it refers to a graph variable, and is named after it.
+        public bool IsNotNull => Reference != null;
+        public bool IsDynamic => true;
+        public string GetName() => Reference?.Name;
         protected abstract GraphVar<T, E> ReferenceInternal { get; }
        
         /// <summary>

@@ -16,5 +16,7 @@ namespace BELLENO.Core.GOOSE
         /// Writes this variable's blittable form into the element's field of the graph being baked.
         /// </summary>
         public void AppendComponent(ref BoolBlittable blittable, Graph graph) => blittable = GetBlittable();
+
+        public void CreateBlittable(ref BoolBlittable blittable) => blittable = GetBlittable();
     }
 }

@@ -16,5 +16,9 @@ namespace BELLENO.Core.GOOSE
         /// Writes this variable's blittable form into the element's field of the graph being baked.
         /// </summary>
         public void AppendComponent(ref IntBlittable blittable, Graph graph) => blittable = GetBlittable();
+
+        public void CreateBlittable(ref IntBlittable blittable) => blittable = GetBlittable();
+
+        public IntBlittable CreateBlittable() => GetBlittable();
     }
 }

@@ -15,6 +15,6 @@ namespace BELLENO.Core.GOOSE
         public bool IsNotNull => !IsEmpty(null);
         public bool IsDynamic => false;
         public string GetName() => null;
-        public bool IsNullOrEmpty() => string.IsNullOrEmpty(GetName()) && IsEmpty(null);
+        public bool IsNullOrEmpty() => string.IsNullOrEmpty(GetName()) && !IsNotNull;
     }
 }

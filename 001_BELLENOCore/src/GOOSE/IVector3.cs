@@ -17,5 +17,7 @@ namespace BELLENO.Core.GOOSE
         /// Writes this variable's blittable form into the element's field of the graph being baked.
         /// </summary>
         public void AppendComponent(ref Vector3Blittable blittable, Graph graph) => blittable = GetBlittable();
+
+        public void CreateBlittable(ref Vector3Blittable blittable) => blittable = GetBlittable();
     }
 }

@@ -58,7 +58,7 @@ namespace BELLENO.Core.GOOSE
         /// <summary>
         /// The world the node's entity lives in.
         /// </summary>
-        public GraphWorld World => GraphWorld.Get(BELLENO.Core.Entities.EntityManager.World);
+        public Unity.Entities.World World => BELLENO.Core.Entities.EntityManager.World;
 
         /// <summary>
         /// The node component that points at the given graph entity.

@@ -94,7 +94,7 @@ namespace BELLENO.Core.GOOSE
 		/// <summary>
 		/// Adds the state's task and action components to the entity through the command buffer.
 		/// </summary>
-		public void StartBootstrap(GraphWorld world, Entity entity, ref EntityCommandBuffer commandBuffer)
+		public void StartBootstrap(Unity.Entities.World world, Entity entity, ref EntityCommandBuffer commandBuffer)
 		{
 			var types = new List<ComponentType>();
 			AddTypesToList(types);
@@ -106,7 +106,7 @@ namespace BELLENO.Core.GOOSE
 		/// <summary>
 		/// Sets the controls of the state's tasks back to pending, to run from their first frame.
 		/// </summary>
-		public void Activate(GraphWorld world, Entity entity)
+		public void Activate(Unity.Entities.World world, Entity entity)
 		{
 			if (TaskTree == null || !world.EntityManager.HasBuffer<EDBControlTask>(entity))
 				return;
@@ -127,7 +127,7 @@ namespace BELLENO.Core.GOOSE
 		/// <summary>
 		/// Puts on the entity the state's task components it does not have yet.
 		/// </summary>
-		public void InitializeStart(GraphWorld world, ref Entity entity, ref BlobAssetReference<StateDefinitionBlittable> blob)
+		public void InitializeStart(Unity.Entities.World world, ref Entity entity, ref BlobAssetReference<StateDefinitionBlittable> blob)
 		{
 			var types = new List<ComponentType>();
 			AddTypesToList(types);

@@ -27,25 +27,25 @@ namespace BELLENO.Core.GOOSE
     [System.Serializable]
     public class StaticVector3 : StaticVar<float3>, IVector3
     {
-        public virtual Vector3Blittable CreateBlittable() { return default; }
+        public virtual Vector3Blittable CreateBlittable() { return new Vector3Blittable { IsNotNull = true, StaticValue = _value }; }
     }
 
     [System.Serializable]
     public class StaticInt : StaticVar<int>, IInt
     {
-        public virtual IntBlittable CreateBlittable() { return default; }
+        public virtual IntBlittable CreateBlittable() { return new IntBlittable { IsNotNull = true, StaticValue = _value }; }
     }
 
     [System.Serializable]
     public class StaticFloat : StaticVar<float>, IFloat
     {
-        public virtual FloatBlittable CreateBlittable() { return default; }
+        public virtual FloatBlittable CreateBlittable() { return new FloatBlittable { IsNotNull = true, StaticValue = _value }; }
     }
 
     [System.Serializable]
     public class StaticBool : StaticVar<bool>, IBool
     {
-        public virtual BoolBlittable CreateBlittable() { return default; }
+        public virtual BoolBlittable CreateBlittable() { return new BoolBlittable { IsNotNull = true, StaticValue = _value }; }
     }
 
     [System.Serializable]

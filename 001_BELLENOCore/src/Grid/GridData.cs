@@ -78,6 +78,8 @@ namespace BELLENO.Core.Grid {
             }
         }
         
+        public static readonly GridCoord zero = new GridCoord(0, 0);
+
         public GridCoord(int x, int y) {
             X = x;
             Y = y;

@@ -75,6 +75,8 @@ namespace BELLENO.Core.Localisation
 
         public string GetTranslation() => GetLocalisedString();
 
+        public string GetLocalisedValue() => GetLocalisedString();
+
         public override string ToString() => GetLocalisedString();
 
         public static implicit operator string(LocalisedString localisedString) => localisedString?.GetLocalisedString();

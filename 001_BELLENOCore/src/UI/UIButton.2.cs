@@ -72,5 +72,42 @@ namespace BELLENO.Core.UI
             if (navigation.OnUp == this || navigation.OnDown == this || navigation.OnLeft == this || navigation.OnRight == this)
                 Debug.LogWarning($"{name}: a navigation link of the button leads back to itself.");
         }
+
+        /// <summary>
+        /// The click event; returned by reference, so listeners reach the button's own event.
+        /// </summary>
+        public ref UIEvent OnClick => ref onClick;
+
+        public bool Interactable
+        {
+            get => interactable;
+            set => interactable = value;
+        }
+
+        public bool ButtonInteractable
+        {
+            get => interactable;
+            set => interactable = value;
+        }
+
+        public void SetInteractable(bool value)
+        {
+            interactable = value;
+        }
+
+        public bool Visible => !IsHidden;
+
+        /// <summary>
+        /// Runs callback when the button is selected by a click (or a submit).
+        /// </summary>
+        public void SetSelectEvent(System.Action callback)
+        {
+            onClick.AddListener(callback);
+        }
+
+        public void OnButtonSelect(System.Action callback)
+        {
+            onClick.AddListener(callback);
+        }
     }
 }

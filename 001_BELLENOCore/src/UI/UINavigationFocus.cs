@@ -229,12 +229,11 @@ namespace BELLENO.Core.UI
 		{
 			get
 			{
-				bool a;
-				a = default(bool);
-				return a;
+				return _interactable;
 			}
 			set
 			{
+				_interactable = value;
 			}
 		}
 

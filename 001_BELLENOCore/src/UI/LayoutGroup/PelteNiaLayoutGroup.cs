@@ -143,6 +143,14 @@ namespace BELLENO.Core.UI.LayoutGroup
             Rebuild();
         }
 
+        /// <summary>
+        /// The content changed in a way the layout events don't tell: reflow it, as they do.
+        /// </summary>
+        public void MarkDirty()
+        {
+            Rebuild();
+        }
+
         protected override void OnRectTransformDimensionsChange()
         {
             Rebuild();

@@ -26,6 +26,11 @@ namespace BELLENO.Core.UI.ScrollView
 
         public bool Initialised { get; private set; }
 
+        /// <summary>
+        /// Whether the item shows its content; an item that doesn't say stays collapsed.
+        /// </summary>
+        public virtual bool IsExpanded => false;
+
         public UINavigationDescriptor Descriptor => _descriptor;
 
         public override UINavigationFocus NavigationFocus => (_focus != null && _focus.Length > 0) ? _focus[0] : null;

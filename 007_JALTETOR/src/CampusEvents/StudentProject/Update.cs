@@ -12,5 +12,11 @@ namespace JALTETOR.CampusEvents.StudentProject
 		/// Sent for any change, so it can also arrive alongside Progress.
 		/// </summary>
 		public JALTETOR.StudentProject StudenProject;
+
+		/// <summary>
+		/// Stages completed by the update, with the definition of each at the same index.
+		/// </summary>
+		public int[] Stages;
+		public JALTETOR.StudentProjectDefinition[] StageDefinitions;
 	}
 }

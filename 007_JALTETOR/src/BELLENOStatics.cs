@@ -1,0 +1,13 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Game-wide switches read by the graph task definitions.
+    /// </summary>
+    public static class BELLENOStatics
+    {
+        /// <summary>
+        /// Off by default: graph validation only logs at run time when this is switched on.
+        /// </summary>
+        public static bool DebugGOOSERuntime;
+    }
+}

@@ -1,0 +1,34 @@
+using BELLENO.Core;
+using UnityEngine;
+
+namespace JALTETOR;
+
+/// <summary>
+/// The names the campus renderer reads the environment's lighting under, and the values it needs
+/// that the environment holds nowhere else.
+/// </summary>
+public partial class LightingEnvironmentConfig
+{
+	/// <summary>
+	/// The directional (main) light's intensity.
+	/// </summary>
+	public float directionalLightIntensity => MainLightIntensity;
+
+	/// <summary>
+	/// The colour of the room lights, which the renderer uses as the room falloff colour.
+	/// </summary>
+	public Color pointLightColor => RoomFalloffColor;
+
+	/// <summary>
+	/// The spherical harmonics of the environment's ambient light.
+	/// </summary>
+	public SphericalHarmonicsCoefficients spherical => SphericalHarmonics;
+
+	public float pointLightIntensity;
+	public float pointLightRoomFalloff;
+	public float skyboxAmbientIntensity;
+	public float skyboxReflectionIntensity;
+	public float reflectionProbeFalloff;
+	public int reflectionProbeMemberId;
+	public Vector2 reflectionProbeOffset;
+}

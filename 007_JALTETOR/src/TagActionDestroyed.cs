@@ -1,0 +1,11 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Marks an action entity that has been destroyed, so the action systems skip it.
+    /// </summary>
+    public struct TagActionDestroyed : IComponentData
+    {
+    }
+}
