@@ -48,6 +48,12 @@ namespace BELLENO.Core
         public void RemoveObserver<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
 
         /// <summary>
+        /// Category views (characters, UI) share this bus: listeners are keyed by event type.
+        /// </summary>
+        public GameEvents Characters => this;
+        public GameEvents UI => this;
+
+        /// <summary>
         /// Calls the listeners of the event's runtime type; returns whether any listened.
         /// </summary>
         public bool TriggerEvent(IGameEvent gameEvent)

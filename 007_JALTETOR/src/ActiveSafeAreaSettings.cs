@@ -50,4 +50,6 @@ public partial class ActiveSafeAreaSettings
     private bool _safeAreaOverridden;
     
     private float _platformSafeAreaOverride;
+
+    private static bool IsIos => Application.platform == RuntimePlatform.IPhonePlayer;
 }

@@ -866,7 +866,7 @@ namespace JALTETOR
         {
         }
 
-        private void OnItemDestroyed(JALTETOR.BuildEvents.Build.GameItem.Destroyed e)
+        private void OnItemDestroyed(JALTETOR.BuildEvents.Build.GameItem.Destroy e)
         {
         }
 

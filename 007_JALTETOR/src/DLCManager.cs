@@ -70,6 +70,15 @@ public class DLCManager : MonoBehaviour
 
 	public static bool IsDLCInstalled(DLCName dlc) => Platform.Instance.IsDLCInstalled(dlc);
 
+	/// <summary>
+	/// The content of the given name; its add-on is the DLCName of that name (ignoring case), if any.
+	/// </summary>
+	public DLCContent GetContent(string contentName)
+	{
+		IDLCConfig config = Enum.TryParse(contentName, true, out DLCName dlc) ? Platform.Instance.FindDLCConfigForName(dlc) : null;
+		return new DLCContent(contentName, config);
+	}
+
 	public virtual bool IsDLCPurchased(IDLCConfig dlcConfig) => Platform.Instance.IsDLCPurchased(dlcConfig);
 
 	public void DebugDLCLogRuntimeAppend(string text)

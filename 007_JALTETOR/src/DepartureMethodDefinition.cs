@@ -26,5 +26,11 @@ namespace JALTETOR
 		// Token: 0x06001CE2 RID: 7394
 		[Token(Token = "0x6001CE2")]
 		public abstract DepartureMethod Create(Entity entity);
+
+		/// <summary>
+		/// Whether a departure method on the given entity fits this definition; any does unless a
+		/// subclass narrows it.
+		/// </summary>
+		public virtual bool IsCompatible(Entity entity) => true;
 	}
 }

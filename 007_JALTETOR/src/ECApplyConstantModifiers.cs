@@ -15,5 +15,7 @@ namespace JALTETOR
         public bool ShouldApply;
 
         public Entity Interaction;
+
+        public BELLENO.Core.Entities.ECManagedEntityRef InteractionRef;
     }
 }

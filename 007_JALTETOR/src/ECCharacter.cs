@@ -50,5 +50,10 @@ namespace JALTETOR
 		[Il2CppDummyDll.Token(Token = "0x4003AF1")]
 		[Il2CppDummyDll.FieldOffset(Offset = "0x8")]
 		public Entity Activity;
+
+		/// <summary>
+		/// The character entities of the level.
+		/// </summary>
+		public static Entity[] Characters = System.Array.Empty<Entity>();
 	}
 }

@@ -105,6 +105,35 @@ namespace JALTETOR
 		public const int Max = 11;
 
 		/// <summary>
+		/// The five attribute sets that ESAttributePreUpdate resets at the start of each update.
+		/// </summary>
+		public AttributeSet raw;
+		public AttributeSet pre;
+		public AttributeSet post;
+		public AttributeSet block;
+		public AttributeSet dampening;
+
+		public CharacterId characterId;
+
+		public int language;
+
+		/// <summary>
+		/// One set of per-attribute values collected during an update.
+		/// </summary>
+		public struct AttributeSet
+		{
+			public float Value;
+
+			/// <summary>A cleared set, ready for the next update.</summary>
+			public AttributeSet ResetForPreUpdate() => default;
+		}
+
+		public struct CharacterId
+		{
+			public int id;
+		}
+
+		/// <summary>
 		/// Takes the component by readonly reference to avoid copying a struct of more than 0xC0
 		/// bytes on every query.
 		/// </summary>

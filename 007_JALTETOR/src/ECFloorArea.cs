@@ -27,5 +27,17 @@ namespace JALTETOR
 		public Entity ParentFloorArea;
 
 		public BurstablePlane Plane;
+
+		/// <summary>The floor area entity itself is held by its room; these name the owning room.</summary>
+		public Entity floor => OwningRoom;
+		public Entity Value => OwningRoom;
+
+		/// <summary>
+		/// A random cell position inside the area, Width by Height cells from Anchor.
+		/// </summary>
+		public Vector3 GetRandomPosition()
+		{
+			return new Vector3(Anchor.X + UnityEngine.Random.Range(0, Width), 0f, Anchor.Y + UnityEngine.Random.Range(0, Height));
+		}
 	}
 }

@@ -8,5 +8,23 @@ namespace JALTETOR
 	public struct ECFollow : IComponentData
 	{
 		public Entity Following;
+
+		/// <summary>
+		/// Where the follower goes: Does tells whether there is one, GameObento its game object.
+		/// </summary>
+		public FollowDestination Destination;
+
+		public struct FollowDestination
+		{
+			public bool Does;
+			public FollowGameObject GameObento;
+		}
+
+		public struct FollowGameObject
+		{
+			public bool Does;
+			/// <summary>True when the game object syncs its own position.</summary>
+			public bool SyncPos;
+		}
 	}
 }

@@ -64,7 +64,7 @@ namespace JALTETOR
         protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
         {
             // An empty name is logged as an error against the graph.
-            if (VariableName.IsEmpty())
+            if (VariableName.IsEmpty(context))
             {
                 LogError("Blackboard Variable Name cannot be empty.", context.Graph);
             }

@@ -14,6 +14,11 @@ namespace JALTETOR
         public float EnvironmentRatingRefresh;
         public Entity Room;
         public BELLENO.Core.Grid.GridCoord GridCoord;
+        public RoomType currentRoomType;
+
+        public Entity room => Room;
+        public Entity Value => Room;
+        public Entity Character => CharacterEntity;
 
         /// <summary>
         /// Unlike GetRoomIn, this does no existence or null checks on Room.

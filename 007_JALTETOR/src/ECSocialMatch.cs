@@ -18,4 +18,18 @@ public struct ECSocialMatch : IComponentData
 	public int DefinitionID;
 
 	public int HackID;
+
+	/// <summary>
+	/// The match found: the partner entity, how far the pair is locked, and the graph to run.
+	/// </summary>
+	public Entity StudentOrGenericTutorial;
+	public LockFlags Lock;
+	public int Graph;
+
+	[System.Flags]
+	public enum LockFlags
+	{
+		None = 0,
+		Full = 1
+	}
 }

@@ -106,5 +106,13 @@ namespace JALTETOR
 		{
 			return false;
 		}
+
+		/// <summary>
+		/// The student's time on course that falls inside an assessment window of the given length.
+		/// </summary>
+		public float CalculateTimeOnCourse(float window, float startOfYear, bool isAssessmentType)
+		{
+			return Mathf.Clamp(TimeOnCourse, 0f, window);
+		}
 	}
 }

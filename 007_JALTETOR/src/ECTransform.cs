@@ -53,5 +53,18 @@ namespace JALTETOR
 			get { return default; }
 			set { }
 		}
+
+		/// <summary>
+		/// Rotation and position together.
+		/// </summary>
+		public RigidTransform Value => new RigidTransform(Rotation, Position);
+
+		/// <summary>
+		/// The position an entity's game object takes, read from its transform in the lookup.
+		/// </summary>
+		public static Vector3 get_updateposition(Entity entity, ComponentDataFromEntity<ECTransform> transforms)
+		{
+			return transforms.HasComponent(entity) ? (Vector3)transforms[entity].Position : Vector3.zero;
+		}
 	}
 }

@@ -14,4 +14,12 @@ public struct EDBRoomOccupant : IBufferElementData
 	public bool CountTowardCapacity;
 
 	public bool HasEnteredRoom;
+
+	/// <summary>
+	/// The character's state copied in when the entry is written.
+	/// </summary>
+	public CharacterAppearance Appearance;
+	public bool IsReservedForEvent;
+	public bool IsLongTermReserved;
+	public bool IsShowingEvent;
 }

@@ -8,6 +8,7 @@ namespace JALTETOR;
 public struct EDBRoomPreference : IBufferElementData
 {
 	public int RoomType;
+	public int RoomPreference => RoomType;
 
 	public float Preference;
 

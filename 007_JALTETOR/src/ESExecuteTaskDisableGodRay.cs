@@ -44,7 +44,7 @@ namespace JALTETOR
         /// </summary>
         private static void Start(ref EDBControlTask control)
         {
-            control.Status = (byte) ExecStatus.Running;
+            control.Status = (TaskStatus) ExecStatus.Running;
         }
     }
 }

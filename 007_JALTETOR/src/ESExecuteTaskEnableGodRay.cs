@@ -43,7 +43,7 @@ namespace JALTETOR
         private static void Start(Entity graphEntity, in EDBTaskEnableGodRay task, ref EDBControlTask control)
         {
             // The task data and graph entity are received but only the status changes.
-            control.Status = (byte) ExecStatus.Running;
+            control.Status = (TaskStatus) ExecStatus.Running;
         }
     }
 }

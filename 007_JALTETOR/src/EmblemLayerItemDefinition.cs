@@ -84,11 +84,11 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// Emblem layers always unlock as cosmetics.
+		/// Emblem layers always unlock as emblem layer items.
 		/// </summary>
 		public IUnlockable.EType GetUnlockType()
 		{
-			return IUnlockable.EType.Cosmetic;
+			return IUnlockable.EType.EmblemLayerItem;
 		}
 
 		static EmblemLayerItemDefinition()

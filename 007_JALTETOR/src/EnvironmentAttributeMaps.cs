@@ -76,6 +76,12 @@ public class EnvironmentAttributeMaps : MustCallDestroy, IGameSystemLateUpdate
         DestroyIfValid(_environmentAttractivenessCalculators);
     }
 
+    private static void DestroyIfValid(MustCallDestroy target)
+    {
+        if (target != null && !target.IsDestroyed)
+            target.Destroy();
+    }
+
     public EnvironmentRatingCalculator GetEnvironmentRatingCalculator(EnvironmentAttributeMap.Attribute attribute)
     {
         switch (attribute)

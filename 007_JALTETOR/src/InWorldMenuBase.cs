@@ -14,6 +14,11 @@ namespace JALTETOR
 
         protected abstract Vector3 GetMenuPosition();
 
+        public virtual void CloseMenu(IHUDElement requestFrom = null)
+        {
+            gameObject.SetActive(false);
+        }
+
         protected virtual void Update()
         {
             transform.position = GetMenuPosition();

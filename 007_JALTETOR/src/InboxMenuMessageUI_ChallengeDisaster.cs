@@ -17,7 +17,7 @@ namespace JALTETOR
 			bool hasValue = this._iconTitleOperationHandle != null;
 			if (hasValue)
 			{
-				this._iconTitleOperationHandle.Release();
+				this._iconTitleOperationHandle.Value.Release();
 				this._iconTitleOperationHandle = null;
 			}
 		}
@@ -37,6 +37,6 @@ namespace JALTETOR
 		[SerializeField]
 		private TMP_Text _textDescription;
 
-		private SpriteAsyncOperationHandle _iconTitleOperationHandle;
+		private SpriteAsyncOperationHandle? _iconTitleOperationHandle;
 	}
 }

@@ -81,6 +81,9 @@ namespace JALTETOR {
         Challenge_PatientEmergency_Intro = 28,
         Challenge_PatientEmergency_Result = 29,
         TreatmentRoom_Request = 30,
+        REWARD_POPUP = 31,
+        Archived = 32,
+        Default = 33,
     }
 
     /// <summary>
@@ -188,6 +191,9 @@ namespace JALTETOR {
         Platonic = 0,
         Romantic = 1,
         Any = 2,
+        Companion = 3,
+        Dating = 4,
+        Rival = 8,
     }
 
     /// <summary>

@@ -23,4 +23,5 @@ public partial class LightingConfig
 	public float shadowLightIntensityRangeEnd;
 	public float shadowLightIntensityStrengthRangeStart;
 	public float shadowLightIntensityStrengthRangeEnd;
+	public LightingEnvironmentConfigList Environments = new LightingEnvironmentConfigList();
 }

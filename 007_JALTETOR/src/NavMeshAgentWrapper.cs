@@ -136,6 +136,11 @@ public class NavMeshAgentWrapper : MonoBehaviour
 
 	private MoveToRequest _moveToRequest;
 
+	public NavMeshAgentWrapper(CharacterInstance owner, bool allowTeleport)
+	{
+		AllowTeleport = allowTeleport;
+	}
+
 	public NavMeshAgent Agent { get; private set; }
 
 	private bool _isSuperKinematic { get; set; }

@@ -29,22 +29,22 @@ namespace JALTETOR
 
         private void OnSelectEntityCallback(Select e)
         {
-            OnSelectEntity(e.NextSelection);
+            OnSelectEntity(e.Selected);
         }
 
         private void OnDeleteEntityCallback(DeleteSelect e)
         {
-            OnDeleteEntity(e.Selection);
+            OnDeleteEntity(e.Selected);
         }
 
         private void OnHoldEntityCallback(Hold e)
         {
-            OnHoldEntity(e.HeldEntity, e.Progress);
+            OnHoldEntity(e.Selected, e.Progress);
         }
 
         private void OnHoldSelectEntityCallback(HoldSelect e)
         {
-            OnHoldSelectEntity(e.HeldSelection);
+            OnHoldSelectEntity(e.Selected);
         }
 
         private static UITab GetFilteredTab(UITab[] tabs, List<ItemsListFilterBase> whitelist)

@@ -31,6 +31,13 @@ public class StaffDefinition : CharacterDefinition, IFilterableItem, ISortableIt
 
 	public int BaseSalary;
 
+	/// <summary> What the staff kind is to the campus (an asset, an expense or a score), and the job role and rank it stands for. </summary>
+	public EStaffOccupation StaffOccupation;
+
+	public StaffOccupationDefinition Occupation;
+
+	public StaffOccupationDefinition.EJobRole JobRole => Occupation != null ? Occupation.JobRole : default;
+
 	public int RecruitmentFeePercent;
 
 	public CharacterModule ModuleData;

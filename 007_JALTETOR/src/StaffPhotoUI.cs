@@ -147,5 +147,17 @@ namespace JALTETOR {
 		/// </summary>
 		public void CancelPendingPhotoRequest() {
 		}
+
+		/// <summary> Drops the shown photo and any pending request. </summary>
+		public void Clear() => CancelPendingPhotoRequest();
+
+		public void Reset() => Clear();
+
+		/// <summary> Starts and stops the animated pose of the pictured character. </summary>
+		public void SetAnimatedParameter() {
+		}
+
+		public void ClearAnimatedParameter() {
+		}
 	}
 }

@@ -29,19 +29,19 @@ namespace JALTETOR
     private void OnClassMoved( CampusEvents.ClassMoved e )
     { }
 
-    private void OnItemPlace( GameItem.Place e )
+    private void OnItemPlace( BuildEvents.Build.GameItem.Place e )
     { }
 
     /// <summary>
     /// Destroy and Destroyed are separate messages, so each needs its own handler.
     /// </summary>
-    private void OnItemDestroy( GameItem.Destroy e )
+    private void OnItemDestroy( BuildEvents.Build.GameItem.Destroy e )
     { }
 
-    private void OnItemDestroyed( GameItem.Destroyed e )
+    private void OnItemDestroyed( BuildEvents.Build.GameItem.Destroyed e )
     { }
 
-    private void OnItemSell( GameItem.Sell e )
+    private void OnItemSell( BuildEvents.Build.GameItem.Sell e )
     { }
 
     private void AddItem( GameItemInstance item )

@@ -36,6 +36,9 @@ namespace JALTETOR
         public Entity Owner { get; private set; }
         protected bool Restored { get; private set; }
 
+        /// <summary> Whether this game counts progress itself; a game played alone is its own host. </summary>
+        protected bool IsHost => true;
+
         public abstract float CurrentProgress { get; }
         public abstract bool ShowProgressBar { get; }
         protected abstract string MessageImpl { get; }

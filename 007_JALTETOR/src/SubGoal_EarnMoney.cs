@@ -78,7 +78,7 @@ public class SubGoal_EarnMoney : SubGoal<SubGoal_EarnMoneyDefinition, SubGoal_Ea
     
     private void OnEarnFromObjectives(long amount) => AddAmount((int)amount);
     
-    private void OnGameItemSell(GameItem.Sell e)
+    private void OnGameItemSell(BuildEvents.Build.GameItem.Sell e)
     {
         // Sales whose Seller is 255 are not counted; every other seller adds the sale price.
         if(e.Seller != 255) AddAmount((int)e.Price);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using UnityEngine;
+using BELLENO.Core.UI;
 using static BELLENO.Core.PlatformUtils;
 
 namespace JALTETOR
@@ -122,12 +123,39 @@ namespace JALTETOR
         /// <summary> The open menus that show an item (the inspector menus of items). </summary>
         public int CountItemMenus() => _openMenus.FindAll(m => m is InspectorMenuItem).Count;
 
+        /// <summary> The message popup open now, if any. </summary>
+        public Message CurrentMessage { get; private set; }
+
         /// <summary> Opens the message popup for a definition; the callback gets this manager once it shows. </summary>
-        public void DisplayMessage(MessagePopupDefinition definition, Action<UIManager> onShown)
+        public void DisplayMessage(MessagePopupDefinition definition, Action<UIManager> onShown, Action<int> onResponse = null)
         {
             if (definition == null)
                 return;
             onShown?.Invoke(this);
+        }
+
+        /// <summary> The hub menu's navigation focus (set by the hub menu). </summary>
+        public static UINavigationFocus HubMenu { get; set; }
+
+        private static UINavigationFocus _focus;
+        private static object _focusOwner;
+        private static CursorManager.CursorType _cursorState;
+
+        /// <summary> Gives menu input to a focus (null: input goes to the world), with who asked. </summary>
+        public static void SetMenu(UINavigationFocus focus, object owner = null)
+        {
+            _focus = focus;
+            _focusOwner = owner;
+        }
+
+        public static void SetCursorState(CursorManager.CursorType state) => _cursorState = state;
+
+        /// <summary> Opens a sub menu of the hub menu. </summary>
+        public static void SelectSubMenu(HubMenuUI.ESubMenu subMenu, object context)
+        {
+            var hub = UnityEngine.Object.FindObjectOfType<HubMenuUI>(true);
+            if (hub != null)
+                hub.TryOpenSubMenu(subMenu, false);
         }
 
         /// <summary> Closes the top open menu of the given type. </summary>

@@ -15,6 +15,21 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
 
     private AsyncOperationHandle<Sprite> m_InternalOp;
 
+    /// <summary>
+    /// The loaded sprite; null while the load runs or when the handle holds no load.
+    /// </summary>
+    public Sprite Sprite => m_InternalOp.IsValid() && m_InternalOp.IsDone ? m_InternalOp.Result : null;
+
+    /// <summary>
+    /// The load operation itself, for callers that wait on its Completed event.
+    /// </summary>
+    public AsyncOperationHandle<Sprite> Handle => m_InternalOp;
+
+    /// <summary>
+    /// The asset reference the sprite was loaded from; null for a load by address.
+    /// </summary>
+    public AssetReferenceT<Sprite> Reference => m_assetReference;
+
     public object Current
     {
         get
@@ -33,6 +48,18 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
         {
             m_InternalOp.Completed -= value;
         }
+    }
+
+    /// <summary>
+    /// A handle that holds no load: moves on at once, and releasing it does nothing.
+    /// </summary>
+    public static readonly SpriteAsyncOperationHandle DUMMY = default;
+
+    /// <summary>
+    /// For a load started without an asset reference (by address).
+    /// </summary>
+    public SpriteAsyncOperationHandle(AsyncOperationHandle<Sprite> operationHandle) : this(null, operationHandle)
+    {
     }
 
     public SpriteAsyncOperationHandle(AssetReferenceT<Sprite> assetReference, AsyncOperationHandle<Sprite> operationHandle)

@@ -33,6 +33,35 @@ namespace BELLENO.Core.Entities
         /// </summary>
         public static Unity.Entities.EntityManager Active => global::Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
 
+        private static readonly Dictionary<Type, object> _instancesByType = new Dictionary<Type, object>();
+
+        private static List<T> InstancesOf<T>() where T : class
+        {
+            if (!_instancesByType.TryGetValue(typeof(T), out var list))
+                _instancesByType[typeof(T)] = list = new List<T>();
+            return (List<T>)list;
+        }
+
+        /// <summary>
+        /// Adds a live managed instance to the registry of its type; registering twice keeps one entry.
+        /// </summary>
+        public static void Register<T>(T instance) where T : class
+        {
+            var list = InstancesOf<T>();
+            if (instance != null && !list.Contains(instance))
+                list.Add(instance);
+        }
+
+        public static void Deregister<T>(T instance) where T : class
+        {
+            InstancesOf<T>().Remove(instance);
+        }
+
+        /// <summary>
+        /// The instances registered under T, in registration order.
+        /// </summary>
+        public static IReadOnlyList<T> GetInstances<T>() where T : class => InstancesOf<T>();
+
         public static Entity CreateEntity(string prefix, [Optional] int? id)
         {
             var entity = Active.CreateEntity();

@@ -25,6 +25,25 @@ namespace BELLENO.Core.Entities
         public ECManagedEntityRef(ManagedEntity managedEntity)
         {
             ID = managedEntity.ID;
+            Ref = null;
+        }
+
+        /// <summary>
+        /// The managed object of an entity that has no directory id (an objective, a behaviour).
+        /// </summary>
+        public object Ref { get; set; }
+
+        /// <summary>
+        /// The object behind this entity: the one held in Ref, else the directory's entry for ID.
+        /// </summary>
+        public bool Get<T>(out T result) where T : class
+        {
+            result = Ref as T;
+            if (result != null)
+                return true;
+            if (ManagedEntityDirectory.TryGetReference<ManagedEntity>(ID, out var managed))
+                result = managed as T;
+            return result != null;
         }
     }
     

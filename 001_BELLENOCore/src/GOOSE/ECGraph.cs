@@ -3,7 +3,7 @@ using Unity.Entities;
 
 namespace BELLENO.Core.GOOSE
 {
-public struct ECGraph : IComponentData
+public partial struct ECGraph : IComponentData
 {
     public Entity               NodeEntity; // The entity of the graph node, might be shared with task
     public int                  ActiveStateIndex;

@@ -20,7 +20,7 @@ namespace BELLENO.Core.GOOSE
     /// </para>
     /// </remarks>
     [Serializable]
-    public struct EDBControlTask : IBufferElementData
+    public partial struct EDBControlTask : IBufferElementData
     {
         /// <summary>
         /// Represents the type of node in the task graph, such as CONTROL, Selector, or Sequence.
@@ -74,7 +74,7 @@ namespace BELLENO.Core.GOOSE
 
         public bool IsIdle => Status == TaskStatus.Pending;
         public bool IsInside => Status == TaskStatus.Starting || Status == TaskStatus.Ticking;
-        public bool IsCompleted => Status == TaskStatus.Success;
+        public bool IsCompleted { get => Status == TaskStatus.Success; set => Status = value ? TaskStatus.Success : TaskStatus.Ticking; }
         public bool IsError => Status == TaskStatus.Fail;
 
         /// <summary>

@@ -77,7 +77,18 @@ namespace BELLENO.Core.GOOSE
 	               task.UpdateTimer >= fixedUpdateThreshold;
 	    }
 
-	    protected abstract void UpdateAll();
+	    // Systems that keep the base's behaviour and add to it call base.UpdateAll().
+	    protected virtual void UpdateAll()
+	    {
+	    }
+
+	    /// <summary>
+	    /// Whether any graph holds this system's task buffer, i.e. there is anything for it to run.
+	    /// </summary>
+	    protected bool DidAnythingRunThisFrame()
+	    {
+	        return !GetEntityQuery(ComponentType.ReadOnly<T>()).IsEmpty;
+	    }
 
 	    /// <summary>
 	    /// Returns true only when the task was Closed and is now reopened with TickCount reset; in
@@ -114,7 +125,7 @@ namespace BELLENO.Core.GOOSE
 	    /// A Null transition leaves the graph's current transition alone, so a close with no
 	    /// transition never clears a pending one.
 	    /// </summary>
-	    private static void SetTransition([In] ref TransitionBlittable transition, ref ECGraph graph)
+	    protected static void SetTransition([In] ref TransitionBlittable transition, ref ECGraph graph)
 	    {
 	        if (!transition.Equals(TransitionBlittable.Null))
 	        {

@@ -26,6 +26,11 @@ namespace BELLENO.Core.GOOSE
         public const int NotEvent = 0;
 
         /// <summary>
+        /// True for the Null transition (nothing set).
+        /// </summary>
+        public bool IsInvalid => Equals(Null);
+
+        /// <summary>
         /// The event the transition waits for, by hash.
         /// </summary>
         public int Value { get => EventHash; set => EventHash = value; }

@@ -10,6 +10,35 @@ namespace BELLENO.Core.Logging
     {
         public static Logger Logger { get; set; }
 
+        /// <summary>
+        /// True when the build has any logging channel on, so callers can skip building messages.
+        /// </summary>
+        public static bool IsAnyEnabled =>
+#if TPSC_LOGGING || TPSC_LOG_ALL_CHANNEL || TPSC_LOGGING_INFO || TPSC_LOGGING_WARNING || TPSC_LOGGING_EDITOR
+            true;
+#else
+            false;
+#endif
+
+        [StackTraceIgnore]
+        [Conditional("TPSC_LOGGING")]
+        [Conditional("TPSC_LOG_ALL_CHANNEL")]
+        [Conditional("TPSC_LOGGING_INFO")]
+        public static void Out(string message)
+        {
+            Unity.Debug.Log(message);
+        }
+
+        /// <summary>
+        /// Marks a code path that is reached but not written yet.
+        /// </summary>
+        [StackTraceIgnore]
+        public static void Unimplemented([System.Runtime.CompilerServices.CallerMemberName] string member = "",
+            [System.Runtime.CompilerServices.CallerFilePath] string file = "")
+        {
+            Unity.Debug.LogWarning("Unimplemented: " + member + " (" + System.IO.Path.GetFileName(file) + ")");
+        }
+
         [StackTraceIgnore]
         [Conditional("TPSC_LOGGING")]
         [Conditional("TPSC_LOG_ALL_CHANNEL")]

@@ -18,6 +18,13 @@ namespace BELLENO.Core.Logging
             set => _defaultInstance = value;
         }
 
+        /// <summary>
+        /// The logger for messages about loading and validating content, on its own "Load" channel.
+        /// </summary>
+        public static Logger LoadLogger { get; } = new Logger(LogLevel.Verbose);
+
+        private static readonly LogChannel LoadChannel = new LogChannel("Load");
+
         public LogLevel MinimumLevel { get; set; }
 
         public Logger(LogLevel minimumLevel)
@@ -35,6 +42,14 @@ namespace BELLENO.Core.Logging
         public static bool GetIsDisabled(LogLevel level) => DefaultInstance.IsDisabled(level);
 
         public bool IsDisabled(LogLevel level) => level < MinimumLevel && level != LogLevel.AlwaysLog;
+
+        /// <summary>
+        /// Writes the message at the level; the load logger tags it with its channel.
+        /// </summary>
+        public void LogMessage(string message, LogLevel level)
+        {
+            Write(level, this == LoadLogger ? LoadChannel : null, message);
+        }
 
         public void Write(LogLevel level, LogChannel channel, string message)
         {

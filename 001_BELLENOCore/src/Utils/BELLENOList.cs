@@ -16,7 +16,7 @@ namespace BELLENO.Core.Utils
     /// box an enumerator.
     /// </summary>
     [Serializable]
-    public class BELLENOList<T> : ITPSEnumerable<T>, IReadOnlyListNoAlloc<T>, IReadOnlyCollection<T>
+    public class BELLENOList<T> : ITPSEnumerable<T>, IReadOnlyListNoAlloc<T>, IReadOnlyCollection<T>, IReadOnlyList<T>
     {
         private T[] _items;
         private int _size;
@@ -30,22 +30,44 @@ namespace BELLENO.Core.Utils
         /// </summary>
         private static readonly T[] _emptyArray = new T[0];
 
+        public BELLENOList()
+        {
+            _items = _emptyArray;
+        }
+
+        /// <summary>
+        /// The allocator of the native list this replaces; a managed list needs none.
+        /// </summary>
+        public BELLENOList(Unity.Collections.Allocator allocator) : this()
+        {
+        }
+
+        public BELLENOList(int capacity, Unity.Collections.Allocator allocator)
+        {
+            _items = capacity > 0 ? new T[capacity] : _emptyArray;
+        }
+
         public int Count 
         {
             get
             {
-                return 0;
+                return _size;
             }
         }
         public int Capacity
         {
             get
             {
-                return 0;
+                return _items.Length;
             }
             set
             {
-                
+                // Never below Count, so no item is dropped.
+                if (value < _size || value == _items.Length)
+                    return;
+                T[] items = value > 0 ? new T[value] : _emptyArray;
+                Array.Copy(_items, items, _size);
+                _items = items;
             }
         }
 
@@ -56,12 +78,12 @@ namespace BELLENO.Core.Utils
         /// </summary>
         IEnumerator<T> System.Collections.Generic.IEnumerable<T>.GetEnumerator()
         {
-            return null;
+            return new BELLENOEnumerator<T>(this);
         }
 
         IEnumerator IEnumerable.GetEnumerator()
         {
-            return null;
+            return new BELLENOEnumerator<T>(this);
         }
 
         /// <summary>
@@ -70,18 +92,21 @@ namespace BELLENO.Core.Utils
         /// </summary>
         public BELLENOEnumerator<T> GetEnumerator()
         {
-            return new BELLENOEnumerator<T>();
+            return new BELLENOEnumerator<T>(this);
         }
 
         BELLENOEnumerator<T> ITPSEnumerable<T>.GetEnumerator()
         {
-            return new BELLENOEnumerator<T>();
+            return new BELLENOEnumerator<T>(this);
         }
         #endregion
 
         public void Add(T item)
         {
-            
+            if (_size == _items.Length)
+                EnsureCapacity(_size + 1);
+            _items[_size++] = item;
+            _version++;
         }
 
         /// <summary>
@@ -89,42 +114,73 @@ namespace BELLENO.Core.Utils
         /// </summary>
         private void EnsureCapacity(int min)
         {
-
+            if (_items.Length >= min)
+                return;
+            // Doubles, starting at 4, like List<T>.
+            int capacity = _items.Length == 0 ? 4 : _items.Length * 2;
+            Capacity = capacity < min ? min : capacity;
         }
 
         public void Clear()
         {
-            
+            if (_size > 0)
+                Array.Clear(_items, 0, _size);
+            _size = 0;
+            _version++;
         }
 
         public bool Contains(T item)
         {
-            return false;
+            return IndexOf(item) >= 0;
         }
 
+        /// <summary>
+        /// A random item, or default(T) when the list is empty.
+        /// </summary>
         public T RandomItem()
         {
-            return default(T);
+            return _size == 0 ? default(T) : _items[UnityEngine.Random.Range(0, _size)];
         }
 
         public bool Remove(T item)
         {
-            return false;
+            int index = IndexOf(item);
+            if (index < 0)
+                return false;
+            RemoveAt(index);
+            return true;
         }
 
+        /// <summary>
+        /// The index of the first equal item, or -1.
+        /// </summary>
         public int IndexOf(T item)
         {
-            return 0;
+            return Array.IndexOf(_items, item, 0, _size);
         }
 
         public void Insert(int index, T item)
         {
-
+            if ((uint)index > (uint)_size)
+                throw new ArgumentOutOfRangeException(nameof(index));
+            if (_size == _items.Length)
+                EnsureCapacity(_size + 1);
+            if (index < _size)
+                Array.Copy(_items, index, _items, index + 1, _size - index);
+            _items[index] = item;
+            _size++;
+            _version++;
         }
 
         public void RemoveAt(int index)
         {
-
+            if ((uint)index >= (uint)_size)
+                throw new ArgumentOutOfRangeException(nameof(index));
+            _size--;
+            if (index < _size)
+                Array.Copy(_items, index + 1, _items, index, _size - index);
+            _items[_size] = default(T);
+            _version++;
         }
 
         public T this[int index]
@@ -132,10 +188,16 @@ namespace BELLENO.Core.Utils
             [MethodImpl(MethodImplOptions.AggressiveInlining)]
             get
             {
-                return default(T);
+                if ((uint)index >= (uint)_size)
+                    throw new ArgumentOutOfRangeException(nameof(index));
+                return _items[index];
             }
             set
             {
+                if ((uint)index >= (uint)_size)
+                    throw new ArgumentOutOfRangeException(nameof(index));
+                _items[index] = value;
+                _version++;
             }
         }
 
@@ -144,26 +206,56 @@ namespace BELLENO.Core.Utils
         /// </summary>
         public void AddUnique(T item)
         {
-
+            if (!Contains(item))
+                Add(item);
         }
 
         public void AddRange(ITPSEnumerable<T> collection)
         {
+            if (collection == null)
+                return;
+            foreach (T item in collection)
+                Add(item);
         }
 
+        /// <summary>
+        /// Removes every item that matches, keeping the order of the others; returns how many went.
+        /// </summary>
         public int RemoveAll(Predicate<T> match)
         {
-            return 0;
+            int kept = 0;
+            for (int i = 0; i < _size; i++)
+            {
+                if (!match(_items[i]))
+                    _items[kept++] = _items[i];
+            }
+            int removed = _size - kept;
+            if (removed > 0)
+            {
+                Array.Clear(_items, kept, removed);
+                _size = kept;
+                _version++;
+            }
+            return removed;
         }
 
+        /// <summary>
+        /// The index of the first matching item, or -1.
+        /// </summary>
         public int FindIndex(Predicate<T> match)
         {
-            return 0;
+            for (int i = 0; i < _size; i++)
+            {
+                if (match(_items[i]))
+                    return i;
+            }
+            return -1;
         }
 
         public T Find(Predicate<T> match)
         {
-            return default(T);
+            int index = FindIndex(match);
+            return index < 0 ? default(T) : _items[index];
         }
     }
 

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Collections.Generic;
 
 namespace BELLENO.Core
@@ -26,6 +27,24 @@ namespace BELLENO.Core
         public static bool SafeRemove<T>(this List<T> list, T item)
         {
             return list != null && list.Remove(item);
+        }
+
+        /// <summary>
+        /// True for a missing sequence or one with no element; walks at most the first element.
+        /// </summary>
+        public static bool IsNullOrEmpty(this IEnumerable source)
+        {
+            if (source == null)
+                return true;
+            var enumerator = source.GetEnumerator();
+            try
+            {
+                return !enumerator.MoveNext();
+            }
+            finally
+            {
+                (enumerator as System.IDisposable)?.Dispose();
+            }
         }
     }
 }

@@ -27,7 +27,7 @@ namespace JALTETOR.Task
             {
                 return;
             }
-            DroidTools.Console.Log(task.Command);
+            DroidTools.Console.Log(task.Command.ToString());
         }
     }
 }

@@ -23,6 +23,11 @@ namespace UnityEngine.AI
         public Vector3 nextPosition { get => transform != null ? transform.position : Vector3.zero; set { if (transform != null) transform.position = value; } }
         public bool isOnNavMesh => enabled && gameObject != null && gameObject.activeInHierarchy;
         public NavMeshPathStatus pathStatus => m_HasPath ? NavMeshPathStatus.PathComplete : NavMeshPathStatus.PathInvalid;
+        public ObstacleAvoidanceType obstacleAvoidanceType { get; set; }
+        public bool hasPath => m_HasPath;
+        public bool pathPending => false;
+        public Vector3 pathEndPosition => m_HasPath ? m_Destination : nextPosition;
+        public float remainingDistance => m_HasPath ? Vector3.Distance(nextPosition, m_Destination) : 0f;
 
         public Vector3 destination
         {

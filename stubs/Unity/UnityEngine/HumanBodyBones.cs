@@ -5,6 +5,7 @@ namespace UnityEngine
     {
         Head = 10,
         LeftShoulder = 11,
-        RightShoulder = 12
+        RightShoulder = 12,
+        LastBone = 55
     }
 }

@@ -5,6 +5,7 @@ namespace UnityEngine
     {
         OSXPlayer = 1,
         WindowsPlayer = 2,
+        IPhonePlayer = 8,
         LinuxPlayer = 13,
         PS4 = 25,
         XboxOne = 27,

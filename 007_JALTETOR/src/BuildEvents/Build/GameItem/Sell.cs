@@ -18,5 +18,11 @@ namespace JALTETOR.BuildEvents.Build.GameItem
 
         // Is the player selling it, as opposed to being done automatically?
         public bool SoldByPlayer;
+
+        /// <summary> Who sold it; 255 for a sale that earns nothing toward goals. </summary>
+        public byte Seller;
+
+        /// <summary> What the sale brought in. </summary>
+        public int Price;
     }
 }

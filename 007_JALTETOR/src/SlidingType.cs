@@ -1,0 +1,10 @@
+namespace JALTETOR;
+
+/// <summary>
+/// Which way an automatic sliding door is moving.
+/// </summary>
+public enum SlidingType
+{
+	Opening,
+	Closing
+}

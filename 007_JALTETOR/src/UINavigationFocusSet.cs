@@ -1,0 +1,12 @@
+using BELLENO.Core.UI;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// The focus the menus' navigation is on now.
+    /// </summary>
+    public class UINavigationFocusSet
+    {
+        public UINavigationFocus CurrentFocus { get; set; }
+    }
+}
