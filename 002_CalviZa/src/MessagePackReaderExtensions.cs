@@ -24,4 +24,20 @@ public static class MessagePackReaderExtensions
         value = reader.ReadInt32();
         return Result.Success;
     }
+
+    /// <summary>
+    /// Reads a string as a token: the string and its stable hash.
+    /// </summary>
+    public static StringToken TokeniseString(ref this MessagePackReader reader)
+    {
+        return new StringToken(reader.ReadString());
+    }
+
+    /// <summary>
+    /// True when the next value is a string, i.e. a further key of the map being read.
+    /// </summary>
+    public static bool TryReadNextMapKey(ref this MessagePackReader reader)
+    {
+        return !reader.End && reader.NextMessagePackType == MessagePackType.String;
+    }
 }

@@ -8,7 +8,7 @@ namespace CalviZa
 	/// </summary>
 	public readonly struct Result : IEquatable<Result>
 	{
-		private enum Code : byte { Success, NotChecked, Error, ArraySizeMismatch, Mismatch }
+		private enum Code : byte { Success, NotChecked, Error, ArraySizeMismatch, Mismatch, PartialData, HasNoRelevantFormatters }
 
 		private readonly Code _code;
 		public readonly Exception Exception;
@@ -19,10 +19,26 @@ namespace CalviZa
 			Exception = exception;
 		}
 
+		/// <summary>
+		/// The outcome of a read that reports only whether it worked.
+		/// </summary>
+		public Result( bool success ) : this( success ? Code.Success : Code.Error ) { }
+
+		/// <summary>
+		/// The outcome of a read given as the reader's consumed byte count: 0 means that nothing was read.
+		/// </summary>
+		public Result( long consumed ) : this( consumed > 0 ? Code.Success : Code.Mismatch ) { }
+
 		public static Result Success => new( Code.Success );
 		public static Result NotChecked => new( Code.NotChecked );
 		public static Result ArraySizeMismatch => new( Code.ArraySizeMismatch );
 		public static Result Mismatch => new( Code.Mismatch );
+		public static Result OK => Success;
+		/// <summary>
+		/// The record held fewer members than the type has; those left out keep their values.
+		/// </summary>
+		public static Result PartialData => new( Code.PartialData );
+		public static Result HasNoRelevantFormatters => new( Code.HasNoRelevantFormatters );
 
 		public static Result Error( string message = null ) => new( Code.Error, message == null ? null : new Exception( message ) );
 		public static Result Failure( Exception exception ) => new( Code.Error, exception );
@@ -30,7 +46,9 @@ namespace CalviZa
 		/// <summary>
 		/// NotChecked is no failure: the value is there, only of another type than the one asked.
 		/// </summary>
-		public bool Failed => _code != Code.Success && _code != Code.NotChecked;
+		public bool Failed => _code != Code.Success && _code != Code.NotChecked && _code != Code.PartialData;
+
+		public bool FormatSuccessful() => !Failed;
 
 		public bool Equals( Result other ) => _code == other._code;
 		public override bool Equals( object obj ) => obj is Result other && Equals( other );

@@ -55,7 +55,7 @@ namespace JALTETOR
 
 		public override void DisplayDebugLink(DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "")
 		{
-			window.mDebugLog(string.Format("{0} - {1}", this.GetDebugName(), this.Name), Array.Empty<object>());
+			window.Text(string.Format("{0} - {1}", this.GetDebugName(), this.Name));
 		}
 
 		public readonly ActivitySubGroupDefinition SubGroupDefinition;

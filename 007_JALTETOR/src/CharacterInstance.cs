@@ -42,9 +42,9 @@ namespace JALTETOR
                 // Looks for a row matching this person's sex first. If none exists, the
                 // sex-neutral (CharacterNone) row is copied, so the later multiply changes only a
                 // per-sex row and never the shared neutral one.
-                var index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(e => e.Sex == Sex && e.RoomPreference == roomPreferenceParam.RoomType);
+                var index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(e => e.Sex == Sex && e.RoomType == roomPreferenceParam.RoomType);
                 if(index == -1) {
-                    index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(e => e.Sex == ESex.CharacterNone && e.RoomPreference == roomPreferenceParam.RoomType);
+                    index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(e => e.Sex == ESex.CharacterNone && e.RoomType == roomPreferenceParam.RoomType);
                     // When the table has no neutral row for this room type, the preference is
                     // skipped without notice.
                     if (index < 0) continue;
@@ -339,11 +339,11 @@ namespace JALTETOR
         {
             roomPreferenceParam.RoomType = (int)roomType;
             var index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(
-                new Func<RoomPreferenceParam, EDBRoomPreference, bool>((param, e) => e.Sex == Sex && e.RoomPreference == param.RoomType).Bind(roomPreferenceParam)
+                new Func<RoomPreferenceParam, EDBRoomPreference, bool>((param, e) => e.Sex == Sex && e.RoomType == param.RoomType).Bind(roomPreferenceParam)
             );
             if (index == -1) {
                 index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(
-                    new Func<RoomPreferenceParam, EDBRoomPreference, bool>((param, e) => e.Sex == ESex.CharacterNone && e.RoomPreference == param.RoomType).Bind(roomPreferenceParam)
+                    new Func<RoomPreferenceParam, EDBRoomPreference, bool>((param, e) => e.Sex == ESex.CharacterNone && e.RoomType == param.RoomType).Bind(roomPreferenceParam)
                 );
                 if (index < 0) return;
                 var rowRef = Dependencies.Dependencies.EdbRoomPreference.GetRowRef(index);

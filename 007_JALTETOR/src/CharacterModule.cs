@@ -412,14 +412,14 @@ namespace JALTETOR
                     {
                         ValidationText = $"CharacterModule '{name} ({instanceId})' has a Geometry field ['{geometry.Name}'] with no prefab path.";
                         Debug.LogError(ValidationText, asset);
-                        ValidationLevel = LogLevel.CRITICAL;
+                        ValidationLevel = LogLevel.Error;
                     }
 
                     if (geometry.MaterialList.Count == default)
                     {
                         ValidationText = $"CharacterModule '{name} ({instanceId})' has a Geometry field ['{geometry.Name}'] that has no materials specified.";
                         Debug.LogError(ValidationText, asset);
-                        ValidationLevel = LogLevel.CRITICAL;
+                        ValidationLevel = LogLevel.Error;
                     }
                     
                 }
@@ -431,7 +431,7 @@ namespace JALTETOR
                 {
                     ValidationText = $"CharacterModule '{name} ({instanceId})' has a ChildModule option specified with no sub options.";
                     Debug.LogError(ValidationText, asset);
-                    ValidationLevel = LogLevel.CRITICAL;
+                    ValidationLevel = LogLevel.Error;
                 }
             }
         }

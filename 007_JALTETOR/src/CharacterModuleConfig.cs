@@ -93,7 +93,7 @@ namespace JALTETOR
             CharacterAppearance.HairColor hairColor,
             int seed
         ) =>
-            _hairMaterialConfig.GetHairMaterialAssetReference(prefabAssetGUID, hairColor, seed);
+            _hairMaterialConfig.GetHairMaterial(prefabAssetGUID, hairColor, seed);
 
         public void Initialise()
         {

@@ -110,7 +110,7 @@ namespace JALTETOR
                     {
                         // Modifiers are stored as serialised references and are converted to
                         // immutable copies before use.
-                        BELLENO.Core.Utils.CampusModifier[] toApply = new BELLENO.Core.Utils.CampusModifier[clubLevel.CampusModifiers.Length];
+                        CampusModifier[] toApply = new CampusModifier[clubLevel.CampusModifiers.Length];
                         for(int i = 0; i < toApply.Length; i++)
                         {
                             toApply[i] = clubLevel.CampusModifiers[i].ToImutable();
@@ -154,7 +154,7 @@ namespace JALTETOR
                     
                     if (clubLevel.CampusModifiers != null)
                     {
-                        BELLENO.Core.Utils.CampusModifier[] toApply = new BELLENO.Core.Utils.CampusModifier[clubLevel.CampusModifiers.Length];
+                        CampusModifier[] toApply = new CampusModifier[clubLevel.CampusModifiers.Length];
                         for(int i = 0; i < toApply.Length; i++)
                         {
                             toApply[i] = clubLevel.CampusModifiers[i].ToImutable();
@@ -189,7 +189,7 @@ namespace JALTETOR
         public void ValidateDataInternal(bool withRuntimeLog, UnityEngine.Object asset)
         {
             // Validation never reports anything for clubs.
-            ValidationLevel = LogLevel.Silent;
+            ValidationLevel = LogLevel.None;
         }
 
         public System.Collections.Generic.IList<ActivityDefinition> CustomActivities;

@@ -390,19 +390,19 @@ namespace JALTETOR
 				{
 					return;
 				}
-				if (BELLENO.Core.Singleton<GameInputProcessor>.InputActions.CourseMenu.TabLeftAction.WasPressed)
+				if (BELLENO.Core.Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.TabLeftAction.WasPressed)
 				{
 					this.SelectNewTab(false);
 					UIUtil.PlayClickSound();
 					return;
 				}
-				if (BELLENO.Core.Singleton<GameInputProcessor>.InputActions.CourseMenu.TabRightAction.WasPressed)
+				if (BELLENO.Core.Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.TabRightAction.WasPressed)
 				{
 					this.SelectNewTab(true);
 					UIUtil.PlayClickSound();
 					return;
 				}
-				if (BELLENO.Core.Singleton<GameInputProcessor>.InputActions.CourseMenu.CloseInspectorAction.WasPressed)
+				if (BELLENO.Core.Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.CloseInspectorAction.WasPressed)
 				{
 					UIUtil.PlayClickSound();
 					this.CloseInspector();
@@ -410,14 +410,14 @@ namespace JALTETOR
 					currentFocus = null;
 					return;
 				}
-				if (BELLENO.Core.Singleton<GameInputProcessor>.InputActions.CourseMenu.ScrollUpAction.IsRepeated)
+				if (BELLENO.Core.Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.ScrollUpAction.IsRepeated)
 				{
-					this.ScrollVertical(BELLENO.Core.Singleton<GameInputProcessor>.InputActions.CourseMenu.ScrollUpAction.Delta);
+					this.ScrollVertical(BELLENO.Core.Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.ScrollUpAction.Delta);
 					return;
 				}
-				if (BELLENO.Core.Singleton<GameInputProcessor>.InputActions.CourseMenu.ScrollDownAction.IsRepeated)
+				if (BELLENO.Core.Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.ScrollDownAction.IsRepeated)
 				{
-					this.ScrollVertical(BELLENO.Core.Singleton<GameInputProcessor>.InputActions.CourseMenu.ScrollDownAction.Delta);
+					this.ScrollVertical(BELLENO.Core.Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.ScrollDownAction.Delta);
 					return;
 				}
 				if (Utility.Input.IsKeyJustPressed(Key.PageUp, false))
@@ -534,7 +534,7 @@ namespace JALTETOR
 		private void ScrollVertical(float direction)
 		{
 			Scrollbar scrollbar = this._contentScroller.verticalScrollbar;
-			if (BELLENO.Core.Singleton<GameInputProcessor>.InputActions.CourseMenu.IsKeyboardAndMouse())
+			if (BELLENO.Core.Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.IsKeyboardAndMouse())
 			{
 				scrollbar = this._contentScroller.verticalScrollbar;
 			}

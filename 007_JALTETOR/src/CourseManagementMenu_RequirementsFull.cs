@@ -250,7 +250,7 @@ namespace JALTETOR
 
 		private void Update()
 		{
-			bool flag = Singleton<GameInputProcessor>.InputActions.CourseMenu.IsKeyboardAndMouse();
+			bool flag = Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.IsKeyboardAndMouse();
 			if (flag && this._actionImageRooms.IsVisible() != this._focusRooms.HasFocus)
 			{
 				this._actionImageRooms.SetVisible(this._focusRooms.HasFocus);

@@ -290,7 +290,7 @@ namespace JALTETOR
             {
                 if ( tuitionFeeDifference != 0 )
                 {
-                    _upgradeTuitionFeeValueText.text = String.Format ( _statDisplayFormatLocalisedString.Value, currentTuitionFeeText, upgradeTuitionFeeText );
+                    _upgradeTuitionFeeValueText.text = String.Format ( _statDisplayFormatLocalisedString.Get(), currentTuitionFeeText, upgradeTuitionFeeText );
                     // A lower fee after the upgrade uses the upgraded colour. Format arguments are
                     // current first, then upgraded.
                     _upgradeTuitionFeeValueText.color = tuitionFeeDifference < 0 ? _upgradedLevelTextColour : _baseLevelTextColour;

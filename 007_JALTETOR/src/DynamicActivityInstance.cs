@@ -1,5 +1,6 @@
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
+using BELLENO.Core.Entities;
 using BELLENO.Core.Utils;
 
 namespace JALTETOR
@@ -11,7 +12,7 @@ namespace JALTETOR
 			base.CreateEntity();
 			// The timeout is stored as an absolute world time, because ESUpdateActivityTimeOut
 			// compares it with ElapsedTime.
-			base.Entity.Add(new ECActivityTimeOut
+			base.Entity.AddComponentData(new ECActivityTimeOut
 			{
 				TimeOut = this._definition.TimeOut
 			});

@@ -15,7 +15,7 @@ namespace JALTETOR
 
         protected override void OnUpdate()
         {
-            var multiplier = GameSystems.Get<ArtefactManager>().ValuationMultiplier;
+            var multiplier = BELLENO.Core.World.Active.GameSystems.Get<ArtefactManager>().ValuationMultiplier;
 
             // Runs on the main thread because ECArtefact holds a managed item reference.
             Entities.ForEach((ref ECArtefact artefact) =>

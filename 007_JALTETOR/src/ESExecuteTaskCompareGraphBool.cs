@@ -50,7 +50,7 @@ namespace JALTETOR
             // LowerThen throws. Every other operation uses the equality result alone.
             switch (task.VariableOperation)
             {
-                case ComparingOperation.LowerThen:
+                case ComparingOperation.LessThan:
                     throw new NotImplementedException("Compare operation \"Lower then\" not supported");
                 default:
                     transition = valueMatch ? task.TransitionMatch : task.TransitionFail;
@@ -96,7 +96,7 @@ namespace JALTETOR
                 // The scan covers only the current state's range [Begin, End) and stops at the
                 // first task that is Complete.
                 var idx = graph.StateTasksBuffer.Begin;
-                while (idx < graph.StateTasksBuffer.End && taskControls[idx].State != ControlTaskState.Complete)
+                while (idx < graph.StateTasksBuffer.End && taskControls[idx].State != ETaskControlState.Complete)
                 {
                     // When a transition is pending, execution moves to its target, and that task's
                     // transition flag is reset before the task runs.
@@ -122,7 +122,7 @@ namespace JALTETOR
                     
                     var control = taskControls.ElementAt(idx);
                     // Only a task that is Running is started.
-                    if (control.State != ControlTaskState.Running)
+                    if (control.State != ETaskControlState.Running)
                         break;
 
                     var task = tasks[idx];

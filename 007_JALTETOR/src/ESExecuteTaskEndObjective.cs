@@ -25,7 +25,7 @@ namespace JALTETOR
         {
           // IdxInGraph indexes the graph's control buffer and must stay within its length.
           EDBControlTask control = taskControls[item.IdxInGraph];
-          if (control.State != EExecuteState.Executing)
+          if (control.State != ETaskControlState.Running)
           {
             continue;
           }

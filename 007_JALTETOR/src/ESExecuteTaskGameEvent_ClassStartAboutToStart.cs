@@ -43,11 +43,11 @@ namespace JALTETOR
         }
 
         protected override void RegisterEvents(GameEvents gameEvents) {
-			gameEvents.ClassAboutToStart.AddListener(OnClassAboutToStart);
+			gameEvents.AddListener<ClassAboutToStart>(OnClassAboutToStart);
 		}
 		
 		protected override void UnregisterEvents(GameEvents gameEvents) {
-			gameEvents.ClassAboutToStart.RemoveListener(OnClassAboutToStart);
+			gameEvents.RemoveListener<ClassAboutToStart>(OnClassAboutToStart);
 		}
 		
 		void OnClassAboutToStart(ClassAboutToStart e)

@@ -38,12 +38,12 @@ public partial class ESExecuteTaskGameEvent_OpenStaffCV : ESExecuteTaskGameEvent
     /// </summary>
     protected override void RegisterEvents(GameEvents gameEvents)
     {
-        gameEvents.OpenStaffCV.AddListener(OnOpenStaffCV);
+        gameEvents.AddListener<OpenStaffCV>(OnOpenStaffCV);
     }
 
     protected override void UnregisterEvents(GameEvents gameEvents)
     {
-        gameEvents.OpenStaffCV.RemoveListener(OnOpenStaffCV);
+        gameEvents.RemoveListener<OpenStaffCV>(OnOpenStaffCV);
     }
 
     /// <summary>

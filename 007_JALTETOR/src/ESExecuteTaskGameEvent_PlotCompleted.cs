@@ -26,14 +26,14 @@ namespace JALTETOR
         {
             // Plot completion arrives as a game event rather than being polled, so the task reacts
             // to each Build_Plot_Built raised.
-            gameEvents.Build_Plot_Built += this.OnPlotBuilt;
+            gameEvents.AddListener<Built>(this.OnPlotBuilt);
         }
 
         protected override void UnregisterEvents(GameEvents gameEvents)
         {
             // Unregister must remove the same handler that RegisterEvents added, or the system
             // keeps receiving plot events after teardown.
-            gameEvents.Build_Plot_Built -= this.OnPlotBuilt;
+            gameEvents.RemoveListener<Built>(this.OnPlotBuilt);
         }
 
         private void OnPlotBuilt(Built e)

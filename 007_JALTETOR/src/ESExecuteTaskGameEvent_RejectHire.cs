@@ -34,12 +34,12 @@ namespace JALTETOR
         protected override void RegisterEvents(GameEvents gameEvents)
         {
             // Each Staff_Rejected event overwrites the hit flag below.
-            gameEvents.Staff_Rejected += this.OnRejected;
+            gameEvents.AddListener<Reject>(this.OnRejected);
         }
 
         protected override void UnregisterEvents(GameEvents gameEvents)
         {
-            gameEvents.Staff_Rejected -= this.OnRejected;
+            gameEvents.RemoveListener<Reject>(this.OnRejected);
         }
 
         private void OnRejected(Reject e)

@@ -13,7 +13,7 @@ namespace JALTETOR
 
         private static void Start(Entity graphEntity, in EDBTaskRandomEvent task, ref EDBControlTask control, ref TransitionBlittable transition, ref Random random)
         {
-            control.State = ControlTaskState.Running;
+            control.State = ETaskControlState.Running;
             // NaN start time marks that no start time has been recorded yet.
             control.StartTime = float.NaN;
             control.StartValue = 0;

@@ -27,5 +27,9 @@ namespace JALTETOR
                 })
                 .ScheduleParallel();
         }
+
+        private static void Start(Entity graphEntity, in ECGraph graph, in EDBTaskSetParticleAim task, ref EDBControlTask control)
+        {
+        }
     }
 }

@@ -25,5 +25,9 @@ namespace JALTETOR
                 })
                 .ScheduleParallel();
         }
+
+        private static void Start(Entity graphEntity, in EDBTaskSetPosition task, ref EDBControlTask control)
+        {
+        }
     }
 }

@@ -6,5 +6,6 @@ namespace JALTETOR;
 public enum ETaskControlState
 {
 	Starting,
-	Running
+	Running,
+	Complete
 }

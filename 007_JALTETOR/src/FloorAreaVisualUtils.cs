@@ -236,7 +236,7 @@ namespace JALTETOR
             var bandedLocalCoord = GetFXBandedCoord(localCoord, effectDistanceBandTiles);
 
             //count how many walkers are already active in this area
-            var currentWalkers = floorTileFXItems.Count(item => item._localCoordBanded.x == bandedLocalCoord.x && item._localCoordBanded.y == bandedLocalCoord.y);
+            var currentWalkers = floorTileFXItems.Count(item => item._localCoordBanded.X == bandedLocalCoord.X && item._localCoordBanded.Y == bandedLocalCoord.Y);
 
             //if below max, spawn a new one
             if (currentWalkers < maxNumEffects)
@@ -254,7 +254,7 @@ namespace JALTETOR
             float effectScale, float effectHeightOffset, float effectPlaybackRate)
         {
             // Start size grows with local x: with x = 8, scale 1 gives 10 * 0.5 * 2 * 1 = 10.
-            var baseScale = localCoord.x / 16f;
+            var baseScale = localCoord.X / 16f;
 
             var item = new FloorTileFXItem();
             item._localCoord = localCoord;
@@ -287,8 +287,8 @@ namespace JALTETOR
         {
             var listBand = 8;// 256px * 0.5 / 16;
             return new GridCoord(
-                (inCoord.x / (listBand * effectDistanceBandTiles)) * (listBand * effectDistanceBandTiles),
-                (inCoord.y / (listBand * effectDistanceBandTiles)) * (listBand * effectDistanceBandTiles)
+                (inCoord.X / (listBand * effectDistanceBandTiles)) * (listBand * effectDistanceBandTiles),
+                (inCoord.Y / (listBand * effectDistanceBandTiles)) * (listBand * effectDistanceBandTiles)
                 );
         }
     }

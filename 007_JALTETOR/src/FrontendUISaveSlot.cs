@@ -212,12 +212,12 @@ namespace JALTETOR
 			// Hours wrap at 24: 90000 seconds (25 h) shows as 01:00:00.
 			_timeText.SetText(timeSpan.ToString(@"hh\:mm\:ss"));
 
-			_dateText.SetText(saveHeader.dateTime.ToString("yyyy/MM/dd HH:mm K"));
+			_dateText.SetText(saveHeader.Date.ToString("yyyy/MM/dd HH:mm K"));
 
-			_kudoshText.SetText($"{saveHeader.kudos}");
-			_starsText.SetText($"{saveHeader.stars}");
-			_medalsText.SetText($"{saveHeader.medals}");
-			_pointsText.SetText($"{saveHeader.points}");
+			_kudoshText.SetText($"{saveHeader.TotalKudosh}");
+			_starsText.SetText($"{saveHeader.TotalStars}");
+			_medalsText.SetText($"{saveHeader.TotalMedals}");
+			_pointsText.SetText($"{saveHeader.TotalCareerPoints}");
 
 			// A new refresh drops the previous image before loading another one.
 			if (_levelImageOpHandle.IsValid())
@@ -228,7 +228,7 @@ namespace JALTETOR
 			// Cleared so the last level's picture is not shown while the new one loads.
 			_levelImage.overrideSprite = null;
 
-			DLCManager.StartAsyncLoadDLCAssetAndApplyPatching<Object>(saveHeader.foundationName, delegate (AsyncOperationHandle<Object> handle)
+			DLCManager.StartAsyncLoadDLCAssetAndApplyPatching<Object>(saveHeader.FoundationName, delegate (AsyncOperationHandle<Object> handle)
 			{
 				// The handle is stored only when the callback runs, so Cleanup before then cannot
 				// release it.

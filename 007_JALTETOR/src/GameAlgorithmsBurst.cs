@@ -104,7 +104,7 @@ namespace JALTETOR
             // Counts only non-null occupants, plus this character and everyone heading here. For
             // example, capacity 4 with 2 occupants and 1 on the way gives 2 + 1 + 1 = 4, so
             // boolean is true.
-            bool boolean = 0 == num + 1 + goingToOccupantCount - room.capacity;
+            bool boolean = 0 == num + 1 + goingToOccupantCount - room.Capacity;
 
             // If the character is already listed as an occupant or heading here, it was counted
             // twice above. The method then returns false while boolean is true.
@@ -269,7 +269,7 @@ namespace JALTETOR
         {
             // A zero capacity returns early, which also keeps the division below from dividing by
             // zero.
-            if (characterEntity == Entity.Null || room.capacity == 0)
+            if (characterEntity == Entity.Null || room.Capacity == 0)
             {
                 return 1f;
             }
@@ -292,7 +292,7 @@ namespace JALTETOR
 
             // The clamp caps the rate at 1. For example, capacity 4 with 1 occupant and 1 on the
             // way gives clamp(3, 0, 4) / 4 = 0.75.
-            float occupancyRate = math.clamp(GetOccupantCount(ref roomOccupants) + roomGoingTo.Length + 1, 0f, room.capacity) / (float)room.capacity;
+            float occupancyRate = math.clamp(GetOccupantCount(ref roomOccupants) + roomGoingTo.Length + 1, 0f, room.Capacity) / (float)room.Capacity;
 
             // If the evaluator's result is not a float, the score falls back to 1.
             return CurveEvaluator.Evaluate(roomCapacityCurve, occupancyRate) as float? ?? 1f;
@@ -316,7 +316,7 @@ namespace JALTETOR
 
             // Without ECRoomOccupant the entity must have ECActivity, because the lookup indexer
             // throws for a missing component.
-            Entity entity2 = ((!cfe.CFEOccupant.HasComponent(entity)) ? cfe.CFEActivity[entity].room : cfe.CFEOccupant[entity].room);
+            Entity entity2 = ((!cfe.CFEOccupant.HasComponent(entity)) ? cfe.CFEActivity[entity].room : cfe.CFEOccupant[entity].Room);
 
             if (entity2 == Entity.Null)
             {
@@ -363,7 +363,7 @@ namespace JALTETOR
                 {
                     ECStaffBreak eCStaffBreak2 = cfeHasFreeTime.StaffBreak[characterEntity];
 
-                    if (!(eCStaffBreak2.onBreak && !cfeHasFreeTime.Staff.HasComponent(characterEntity)))
+                    if (!(eCStaffBreak2.OnBreak && !cfeHasFreeTime.Staff.HasComponent(characterEntity)))
                     {
                         S.BreakProtections currentShiftBreakProtections;
 

@@ -162,6 +162,9 @@ namespace JALTETOR
 
         private void Initialise()
         {
+            InitialiseApp(Config.AppConfig);
+            World.SetActive(new World(Config.AudioManagerConfig));
+
             // Load system config
             ConfigManager.LoadDefaultSystemConfig();
             Logging.OptimiseConsoleForDebug();

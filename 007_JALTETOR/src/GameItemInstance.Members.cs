@@ -11,6 +11,11 @@ public partial class GameItemInstance
 	private string _debugName;
 
 	/// <summary>
+	/// The campus state the item's validators check it against.
+	/// </summary>
+	public CampusState _campusStateAtThisTime;
+
+	/// <summary>
 	/// The name the item is logged under: set when it is made, else its definition's.
 	/// </summary>
 	public string DebugName

@@ -206,7 +206,7 @@ namespace JALTETOR
 				this.dependenciesOperationHandle = Addressables.ResourceManager.CreateGenericGroupOperation((IEnumerable<object>)this.Dependencies, true);
 				// Every OperationHandle read below is only filled in once this wait has finished;
 				// reading them any earlier gives a handle with no result.
-				yield return BELLENO.Core.Coroutine.WaitForAsyncOperation(this.dependenciesOperationHandle);
+				yield return this.dependenciesOperationHandle;
 				// These reads assume every reference was assigned, even though Dependencies skips
 				// null ones; a single unassigned reference or list throws here, after the other
 				// assets have already loaded.

@@ -343,7 +343,7 @@ namespace JALTETOR
                     // above, so a baseplate entry reaching here throws.
                     var roomTemplate = selectedEntity.OriginalParentFloorArea.RoomTemplate;
                     copyEntity.RoomTemplate = roomTemplate;
-                    copyEntity.RoomTemplate.SetCachedState(BELLENO.World.Rooms.RoomTemplate.CachedState.Invalid);
+                    copyEntity.RoomTemplate.SetCachedState(RoomTemplate.CachedState.Invalid);
                     copyEntity.SetCanInteract(false);
                     if (selectedEntity.Entity.transform.parent == null)
                     {
@@ -552,7 +552,7 @@ namespace JALTETOR
                 // Marking the template's cached state invalid takes the room floor out of
                 // collision for the whole move; FinaliseChildEntitiesForMoving restores
                 // UsingTemplate.
-                parentFloorArea.RoomTemplate.SetCachedState(BELLENO.World.Rooms.RoomTemplate.CachedState.Invalid);
+                parentFloorArea.RoomTemplate.SetCachedState(RoomTemplate.CachedState.Invalid);
             }
             else
             {
@@ -638,7 +638,7 @@ namespace JALTETOR
             // Also re-place actual Room Floor
             if (!bIsBaseplateAreaLeader)
             {
-                parentFloorArea.RoomTemplate.SetCachedState(BELLENO.World.Rooms.RoomTemplate.CachedState.UsingTemplate);
+                parentFloorArea.RoomTemplate.SetCachedState(RoomTemplate.CachedState.UsingTemplate);
             }
         }
 

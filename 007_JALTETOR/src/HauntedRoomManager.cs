@@ -41,7 +41,7 @@ namespace JALTETOR
 
         private void OnRoomRemoved(Removed e)
         {
-            ReassignRoom(e.Instance);
+            ReassignRoom(e.Room);
         }
 
         /// <summary>
@@ -168,7 +168,7 @@ namespace JALTETOR
         {
             foreach (HauntedRoomSaveData hauntedRoomSaveData in saveData.Rooms)
             {
-                RoomInstance room = managedEntities.Get<RoomInstance>(hauntedRoomSaveData.RoomID);
+                managedEntities.TryGetValue(hauntedRoomSaveData.RoomID, out RoomInstance room);
                 HauntedRoomDefinition definition = definitionsDatabase.Find<HauntedRoomDefinition>(hauntedRoomSaveData.DefinitionID);
 
                 HauntedRoom hauntedRoom = new HauntedRoom(room, definition);

@@ -215,7 +215,7 @@ namespace JALTETOR
 			tooltipIn.Icon.gameObject.SetActive(false);
 			tooltipIn.Timer.gameObject.SetActive(false);
 			tooltipIn.AltText.gameObject.SetActive(false);
-			tooltipIn.MainText.text = _locHyperlinkTooltip.LocalisedValue;
+			tooltipIn.MainText.text = _locHyperlinkTooltip.Get();
 		}
 
 		public override void SetFavorite(bool favorite)

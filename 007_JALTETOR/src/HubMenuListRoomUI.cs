@@ -84,6 +84,8 @@ namespace JALTETOR
 
         private FormatCurrencyHelper _costPerTileTextHelper;
 
+        private RoomListData _roomListData;
+
         /// <summary>
         /// The disabled flag is not used; locked styling comes from the material set in Refresh.
         /// </summary>
@@ -94,7 +96,7 @@ namespace JALTETOR
 
         public override void Refresh(ScrollViewItem.IData dataIn)
         {
-            RoomListData roomListData = (RoomListData)dataIn;
+            RoomListData roomListData = _roomListData = (RoomListData)dataIn;
             bool isAffordable = roomListData.isAffordable;
             // The cost-per-tile row is shown only for a positive value, so 0 hides it and its text
             // is left unchanged.

@@ -32,7 +32,7 @@ namespace JALTETOR
 
         public void SetActiveState( bool active )
         {
-            _button.SetToggleState( active );
+            _button.isOn = active;
         }
 
         /// <summary>

@@ -7,7 +7,6 @@ using BELLENO.Core.UI.ScrollView;
 using UnityEngine;
 using UnityEngine.UI;
 using TMPro;
-using static BELLENO.Core.UI.Easers.AnimFloat;
 
 namespace JALTETOR
 {

@@ -1,3 +1,5 @@
+using System.Runtime.CompilerServices;
+
 namespace JALTETOR
 {
     /// <summary>
@@ -10,5 +12,17 @@ namespace JALTETOR
         float ThresholdTime { get; }
 
         void Proceed();
+
+        private static readonly ConditionalWeakTable<IOnlineRequestAutomation, LoginAttemptInfo> s_info = new ConditionalWeakTable<IOnlineRequestAutomation, LoginAttemptInfo>();
+
+        /// <summary>
+        /// The sign-in step this automation is at.
+        /// </summary>
+        LoginAttemptInfo Info => s_info.GetOrCreateValue(this);
+
+        /// <summary>
+        /// The timer that paces requests while no sign-in runs: the automation itself where it is one.
+        /// </summary>
+        IOnlineRequestThrottle Throttle => this as IOnlineRequestThrottle;
     }
 }

@@ -126,7 +126,7 @@ public struct ECActionCommonInfoSaveData
 
     public int ItemID;
 }
-public struct ECActionEvents : IComponentData
+public partial struct ECActionEvents : IComponentData
 {
     public int GraphID;
 

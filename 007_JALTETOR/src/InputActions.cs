@@ -113,6 +113,20 @@ namespace JALTETOR
             public InputAction Thar => _map.FindAction("Thar", true);
         }
 
+        public readonly struct CursorActions
+        {
+            private readonly InputActionMap _map;
+
+            public CursorActions(InputActionMap map)
+            {
+                _map = map;
+            }
+
+            public InputActionMap Get() => _map;
+
+            public InputAction CancelPmovementMode => _map.FindAction("CancelPmovementMode", true);
+        }
+
         /// <summary>
         /// The HUD's actions (confirm and close), as the HUD menus read them.
         /// </summary>
@@ -139,6 +153,9 @@ namespace JALTETOR
         { ""name"": ""GlobalUIToggles"", ""actions"": [] },
         { ""name"": ""Debug"", ""actions"": [] },
         { ""name"": ""PauseCharacter"", ""actions"": [] },
+        { ""name"": ""Cursor"", ""actions"": [
+            { ""name"": ""CancelPmovementMode"", ""type"": ""Button"" }
+        ] },
         { ""name"": ""DLC"", ""actions"": [
             { ""name"": ""WellsNKeys"", ""type"": ""Button"" },
             { ""name"": ""Thar"", ""type"": ""Button"" }
@@ -158,6 +175,8 @@ namespace JALTETOR
         public MapActions PauseCharacter => new MapActions(asset.FindActionMap("PauseCharacter", true));
 
         public DLCActions DLC => new DLCActions(asset.FindActionMap("DLC", true));
+
+        public CursorActions Cursor => new CursorActions(asset.FindActionMap("Cursor", true));
 
         public InputBinding? bindingMask
         {

@@ -25,10 +25,21 @@ namespace JALTETOR
             Owner = owner;
         }
 
+        /// <summary>
+        /// The interactable a character holds a place at.
+        /// </summary>
+        public class Reservation
+        {
+            public GameItemInstance AssignedInteractable;
+        }
+
+        public Reservation reservation { get; private set; }
+
         public bool HasValidReservation { get; private set; }
 
         public void Release()
         {
+            reservation = null;
             HasValidReservation = false;
             IgnoreQueue = false;
         }

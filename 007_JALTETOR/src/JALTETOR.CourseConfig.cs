@@ -9,7 +9,7 @@ namespace JALTETOR;
 /// sort interfaces it implements.
 /// </summary>
 [Token(Token = "0x20009DD")]
-public class CourseConfig : IFilterableItem, ISortableItem
+public partial class CourseConfig : IFilterableItem, ISortableItem
 {
 	/// <summary>
 	/// Member order fixes the underlying values, Started being zero; reordering changes what stored

@@ -136,7 +136,7 @@ namespace JALTETOR
         
         private void Start(Entity graphEntity, in EDBTaskSetBlackboardFloat task, ref EDBControlTask control)
         {
-            control.State = ControlTaskState.Running;
+            control.State = ETaskControlState.Running;
         }
     }
 }

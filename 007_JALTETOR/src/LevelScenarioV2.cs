@@ -1813,7 +1813,7 @@ namespace JALTETOR
                 foreach (var student in _levelRecord.StudentRecords)
                 {
                     // Concatenate first and last name, and prepare it to be compared.
-                    stringWithoutSpaces = student.FirstName.KeyString + student.LastName.KeyString;
+                    stringWithoutSpaces = student.FirstName.Key + student.LastName.Key;
                     stringWithoutSpaces = stringWithoutSpaces.Trim().ToLower().Replace(" ", "");
 
                     string firstLastName = firstName + lastName;
@@ -1821,8 +1821,8 @@ namespace JALTETOR
 
                     // Return matching student
                     if (firstLastNameWithoutSpaces.CompareTo(stringWithoutSpaces) == 0 ||
-                        lastName == undergrad && (student.LastName.KeyString.CompareTo("Undergrad Upgrade") == 0) ||
-                        (lastName == "First Names" && student.FirstName.KeyString.CompareTo(firstLastNameWithoutSpaces) == 0))
+                        lastName == undergrad && (student.LastName.Key.CompareTo("Undergrad Upgrade") == 0) ||
+                        (lastName == "First Names" && student.FirstName.Key.CompareTo(firstLastNameWithoutSpaces) == 0))
                     {
                         record = student;
                         break;
@@ -1838,8 +1838,8 @@ namespace JALTETOR
                 record.FirstName = new LocalisedString();
                 record.LastName = new LocalisedString();
 
-                record.FirstName.KeyString = firstName;
-                record.LastName.KeyString = (lastName == "Undergrad Upgrade") ? undergrad : lastName;
+                record.FirstName.Key = firstName;
+                record.LastName.Key = (lastName == "Undergrad Upgrade") ? undergrad : lastName;
             }
 
             return record;

@@ -53,12 +53,12 @@ namespace JALTETOR
             {
                 ValidationText = $"ModIO ({name}) is not correctly configured in the inspector. The following validations failed, resulting in some functionality not "+
                                 $"working as intended:{System.Environment.NewLine}{sb}";
-                ValidationLevel = LogLevel.Fatal;
+                ValidationLevel = LogLevel.Error;
             }
             else
             {
                 ValidationText = $"ModIO ({name}) is correctly defined. No validation issues.";
-                ValidationLevel = LogLevel.Log;
+                ValidationLevel = LogLevel.Information;
             }
             
             // Even without this flag, ValidationText and ValidationLevel are updated for callers

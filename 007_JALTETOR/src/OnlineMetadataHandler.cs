@@ -281,9 +281,9 @@ public partial class OnlineMetadataHandler : MustCallDestroy
 
     private void OnDisplayDebugInfo(DebugWindowManager.DebugWindow window)
     {
-        window.Write("Online metadata updating : " + (this._localPlayerFile.IsUpdating ? "true" : "false"));
-        window.Write("Last Updating Result : " + this._localPlayerFile.GetLastDownloadResult());
-        window.Write("Last Updating Error : " + BELLENO.Core.Online.GetFullErrorString(this._localPlayerFile.LastResult));
+        window.Text("Online metadata updating : " + (this._localPlayerFile.IsUpdating ? "true" : "false"));
+        window.Text("Last Updating Result : " + this._localPlayerFile.GetLastDownloadResult());
+        window.Text("Last Updating Error : " + BELLENO.Core.Online.GetFullErrorString(this._localPlayerFile.LastResult));
 
         window.HorizontalLine();
 

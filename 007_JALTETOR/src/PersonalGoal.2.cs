@@ -133,7 +133,7 @@ public partial class PersonalGoal_Room : PersonalGoalWithGraph
     public override bool Update(ECRoomOccupant ecRoomOccupant)
     {
         // Same guard sequence as PersonalGoal_Job.Update. The two copies must be kept in step.
-        var character = JALTETOR.QualificationSystem.CharacterInstance.Create(ecRoomOccupant.Character, ECLock.ECCharacterInstance).CharacterInstance;
+        var character = JALTETOR.QualificationSystem.CharacterInstance.Create(ecRoomOccupant.CharacterEntity, ECLock.ECCharacterInstance).CharacterInstance;
         var player = CharacterInstanceUtility.GetPlayerInstance(character.Instance, ECLock.ECCharacter);
 
         // Only player 1 can send a character
@@ -237,7 +237,7 @@ public partial class PersonalGoal_Job : PersonalGoal
     /// </summary>
     public override bool Update(ECRoomOccupant ecRoomOccupant)
     {
-        var character = JALTETOR.QualificationSystem.CharacterInstance.Create(ecRoomOccupant.Character, ECLock.ECCharacterInstance).CharacterInstance;
+        var character = JALTETOR.QualificationSystem.CharacterInstance.Create(ecRoomOccupant.CharacterEntity, ECLock.ECCharacterInstance).CharacterInstance;
         var player = CharacterInstanceUtility.GetPlayerInstance(character.Instance, ECLock.ECCharacter);
 
         // Only player 1 can send a character

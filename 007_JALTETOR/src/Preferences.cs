@@ -517,7 +517,7 @@ namespace JALTETOR
             /// <summary>
             /// These statics hold the values restored by ResetToDefaultValues.
             /// </summary>
-            private static readonly LogLevel _defaultLogLevel = LogLevel.Info;
+            private static readonly LogLevel _defaultLogLevel = LogLevel.Information;
             
             private static readonly LevelAutoSaveFrequencyOption _defaultLevelAutoSaveFrequency =
                 LevelAutoSaveFrequencyOption.Every6Months;

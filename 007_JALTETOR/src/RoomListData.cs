@@ -16,5 +16,10 @@ namespace JALTETOR
         public bool isDlc;
         public bool isLocked;
         public bool CurrentlyFavorited;
+
+        /// <summary>
+        /// The text the row's tooltip shows.
+        /// </summary>
+        public string texture;
     }
 }

@@ -47,7 +47,7 @@ namespace JALTETOR
             if (facility != null)
             {
                 var maintEntity = facility.OutputBuffer.OtherEntityFromEC<ECMaintenance>();
-                value *= EntityAccessor.GetComponent<ECMaintenance>(maintEntity).MaintenanceLevel;
+                value *= EntityAccessor.GetComponent<ECMaintenance>(maintEntity).Level.Value;
             }
 
             // A zero or negative scaled value is never applied, so rooms with no upkeep get
@@ -95,9 +95,9 @@ namespace JALTETOR
         public float GetAttributeValue([In] ref ECMaintenance maintenance)
         {
             float multiplier = 1.0f;
-            if (maintenance.MaintenanceLevel < _startApplyingLevel)
+            if (maintenance.Level.Value < _startApplyingLevel)
             {
-                multiplier *= (1.0f + ((_startApplyingLevel - maintenance.MaintenanceLevel) * _maintenanceMultiplier));
+                multiplier *= (1.0f + ((_startApplyingLevel - maintenance.Level.Value) * _maintenanceMultiplier));
             }
 
             return _value * multiplier;

@@ -43,10 +43,10 @@ namespace JALTETOR
         public float GetMultiplier([In] ref ECMaintenance maintenance)
         {
             float multiplier = 1.0f;
-            if (maintenance.MaintenanceLevel < _startApplyingLevel)
+            if (maintenance.Level.Value < _startApplyingLevel)
             {
                 multiplier +=
-                    (_startApplyingLevel - maintenance.MaintenanceLevel) * _maintenanceMultiplier;
+                    (_startApplyingLevel - maintenance.Level.Value) * _maintenanceMultiplier;
             }
 
             return multiplier;

@@ -1,5 +1,6 @@
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
+using BELLENO.Core.Entities;
 using BELLENO.Core.Utils;
 
 namespace JALTETOR
@@ -52,7 +53,7 @@ namespace JALTETOR
 			// OwnedEntities is a struct, so after setting Owner it has to be written back with
 			// Set.
 			OwnedEntities ownedEntities = default(OwnedEntities);
-			this.Entity.Add(ownedEntities);
+			this.Entity.AddComponentData(ownedEntities);
 			ActivitySubGroup activitySubGroup = this.GetSubGroup();
 			bool flag = activitySubGroup != null;
 			if (flag)

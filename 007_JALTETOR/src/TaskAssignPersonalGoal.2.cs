@@ -78,7 +78,7 @@ namespace JALTETOR
         static void Start(Entity graphEntity, in EDBTaskAssignPersonalGoal task, ref EDBControlTask control)
         {
             // A completed task is never restarted, since KeepRunningIfComplete is false.
-            if (control.State == ETaskState.Complete)
+            if (control.State == ETaskControlState.Complete)
                 return;
 
             control.Start(true);

@@ -102,7 +102,7 @@ namespace JALTETOR
         static void Start(Entity graphEntity, in EDBTaskAssignSelfStudy task, ref EDBControlTask control)
         {
             // A completed task is skipped and never restarted.
-            if (control.State == ETaskState.Complete)
+            if (control.State == ETaskControlState.Complete)
                 return;
 
             control.Start(true);

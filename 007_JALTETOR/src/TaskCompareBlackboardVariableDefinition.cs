@@ -85,7 +85,7 @@ public class TaskCompareBlackboardVariableDefinition : TaskDefinition<EDBTaskCom
       {
         // Integer division truncates, so equality against a quotient is rejected; ordering
         // comparisons are still allowed.
-        bool flag9 = (this.VariableOperation == ComparingOperation.Equals || this.VariableOperation == ComparingOperation.NotEqual) && this.CompareToInt is Division;
+        bool flag9 = (this.VariableOperation == ComparingOperation.Equal || this.VariableOperation == ComparingOperation.Different) && this.CompareToInt is Division;
         if (flag9)
           this.Log("Logical operation not supported! Please do not used Equality on int division results for " + context.Context.LogQString());
       }
@@ -93,7 +93,7 @@ public class TaskCompareBlackboardVariableDefinition : TaskDefinition<EDBTaskCom
     else if (this.VariableType == VarType.Bool)
     {
       // Bools have no ordering, so only Equals and NotEqual are accepted.
-      bool flag6 = this.VariableOperation != ComparingOperation.Equals && this.VariableOperation != ComparingOperation.NotEqual;
+      bool flag6 = this.VariableOperation != ComparingOperation.Equal && this.VariableOperation != ComparingOperation.Different;
       if (flag6)
         this.Log("Logical operation not supported! Please change '" + this.VariableOperation.ToReadableString() + "' to Equals or Not Equals, in " + context.Context.LogQString());
       bool flag7 = this.CompareToBool is NilBool;

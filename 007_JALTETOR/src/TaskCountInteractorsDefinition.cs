@@ -18,7 +18,7 @@ namespace JALTETOR
         /// Defaults to an item reference so a new node has a usable target.
         /// </summary>
         [SerializeReference]
-        public DynamicEntity		Item			= new DEItem();
+        public DynamicEntity		Item			= new DynamicEntity_Item();
 
         // If the count reaches this number, perform the Transition
         [SerializeReference]

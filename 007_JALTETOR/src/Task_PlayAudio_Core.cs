@@ -31,7 +31,7 @@ namespace JALTETOR
         public override void CreateBlittable(ref EDBTaskPlayAudioCore element, GraphDefinition graph)
         {
             element.Target                  = CreateEntity(graph, Target, "GoosePlayAudioCore.Target");
-            element.StoreEmitterHashTo      = CreateInt(graph, StoreEmitterHashTo, "GoosePlayAudioCore.StoreEmitterHashTo");
+            element.StoreEmitterHash        = CreateInt(graph, StoreEmitterHashTo, "GoosePlayAudioCore.StoreEmitterHashTo");
 
             element.EventName               = EventName.Value;
             element.AffectMusicVolume       = AffectMusicVolume.Value;

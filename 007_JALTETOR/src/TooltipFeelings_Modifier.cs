@@ -103,7 +103,7 @@ public class TooltipFeelings_Modifier : MonoBehaviour
 
         // Release the previous icon load before starting a new one so the old handle is not
         // leaked.
-        _iconAsyncOperation.ReleaseSafely();
+        _iconAsyncOperation.Release();
         _iconAsyncOperation = new SpriteAsyncOperationHandle(definition.IconReference, _icon);
         dirty |= true; // Image, always assume dirty.
 
@@ -132,7 +132,7 @@ public class TooltipFeelings_Modifier : MonoBehaviour
         _name.color = _neutralTextColor;
         _explanation.color = _neutralTextColor.WithAlpha(200.0f / 256.0f);
 
-        _iconAsyncOperation.ReleaseSafely();
+        _iconAsyncOperation.Release();
         _iconAsyncOperation = new SpriteAsyncOperationHandle(definition.Icon, _icon);
         dirty |= true; // Image, always assume dirty.
 
@@ -151,6 +151,6 @@ public class TooltipFeelings_Modifier : MonoBehaviour
     /// </summary>
     private void OnDestroy()
     {
-        _iconAsyncOperation.ReleaseSafely();
+        _iconAsyncOperation.Release();
     }
 }

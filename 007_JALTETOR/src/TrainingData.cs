@@ -20,5 +20,10 @@ namespace JALTETOR
         public bool IsLocked;
         public bool IsLearned;
         public int TrainingCost;
+
+        public int Id;
+        /// <summary> Time the training takes to give its reward, and the time still left of it. </summary>
+        public int TotalTimeToReward;
+        public float TimeToRewardCounter;
     }
 }

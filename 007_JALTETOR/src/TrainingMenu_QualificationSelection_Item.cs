@@ -40,7 +40,7 @@ namespace JALTETOR
 		public override void Reset() 
 		{
 			// Releases the icon load handle when the row goes back to the pool.
-			_iconOperationHandle.DoRelease();
+			_iconOperationHandle.Release();
 		}
     }
 }

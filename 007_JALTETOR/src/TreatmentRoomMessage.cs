@@ -21,7 +21,7 @@ namespace JALTETOR
             TreatmentRoomMessage message = new TreatmentRoomMessage();
             // Stamped in UTC at creation.
             message.CreationUtcTimeStamp = DateTime.UtcNow;
-            message.Definition = this;
+            message.defn = this;
             message.ResponseOverride = response;
             return message;
         }
@@ -33,6 +33,15 @@ namespace JALTETOR
         /// Patients this message covers; a set so one patient is never counted twice.
         /// </summary>
         public HashSet<Entity> Patients = new HashSet<Entity>();
+
+        public DateTime CreationUtcTimeStamp;
+
+        /// <summary> The message's response handler (run on the player's choice). </summary>
+        public Func<int, bool> ResponseOverride
+        {
+            get => response;
+            set => response = value;
+        }
 
         /// <summary>
         /// Title is a localisation key holding a {charactername} placeholder.

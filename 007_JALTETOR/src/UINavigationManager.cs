@@ -11,7 +11,7 @@ namespace JALTETOR
 
         public UINavigationFocus BackgroundNavigationFocus { get; set; }
 
-        public VirtualCursor VirtualCursor => global::VirtualCursor.Instance;
+        public VirtualCursor VirtualCursor => JALTETOR.VirtualCursor.Instance;
 
         public static void SetFocus(UINavigationFocus focus)
         {

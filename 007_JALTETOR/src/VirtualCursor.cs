@@ -133,6 +133,8 @@ public class VirtualCursor : UnityEngine.MonoBehaviour
 
     public void Snap() { }
 
+    public void JumpToCurrentFocus() { }
+
     /// <summary>
     /// Unity calls Awake once, when the object is loaded and before its first Update.
     /// </summary>

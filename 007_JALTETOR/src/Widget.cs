@@ -20,6 +20,9 @@ namespace JALTETOR {
 			}
 		}
 
+		/// <summary> Where navigation lands on this widget: its main focus, else the widget itself. </summary>
+		public UINavigationFocus NavigationFocus => MainFocus != null ? MainFocus : this;
+
 		protected override void OnDestroy() {
 		}
 

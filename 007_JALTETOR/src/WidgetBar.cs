@@ -147,7 +147,7 @@ namespace JALTETOR
 					return;
 				}
 
-				onRequestTooltip.Set(_tooltipText.GetCurrentValue());
+				onRequestTooltip.Set(_tooltipText.Get());
 				onRequestTooltip.SetAutoSize(true);
 			};
 
@@ -178,7 +178,7 @@ namespace JALTETOR
 
 			// The string is resolved now, so the shown text does not follow a later language
 			// change.
-			var tooltipText = tooltip.GetCurrentValue();
+			var tooltipText = tooltip.Get();
 			SetWithTooltip(value, tooltipText, bForceReset);
 		}
 

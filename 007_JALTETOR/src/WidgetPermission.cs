@@ -37,7 +37,7 @@ namespace JALTETOR
 
             _iconOperationHandle = _icon.SetSpriteAsync(permission.Icon, true, SpriteLoadMaskMode.AlphaFromRed);
 
-            _text.text = permission.Text;
+            _text.text = permission.DisplayName;
 
             _onToggled = onToggled;
 

@@ -271,7 +271,7 @@ namespace JALTETOR {
             }
             else
             {
-                _imageIcon.sprite = _imageIconOperationHandle.Value;
+                _imageIcon.sprite = _imageIconOperationHandle.Sprite;
                 _imageIcon.enabled = true;
             }
         }

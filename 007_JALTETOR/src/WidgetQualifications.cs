@@ -5,5 +5,11 @@ namespace JALTETOR
 		public override void Destroy()
 		{
 		}
+
+		/// <summary> The qualification widgets under this one, in order. </summary>
+		public WidgetQualificationUI[] GetQualificationWidgets()
+		{
+			return GetComponentsInChildren<WidgetQualificationUI>(true);
+		}
 	}
 }

@@ -163,7 +163,7 @@ namespace JALTETOR {
         #region Lifecycle
 
         public override void Destroy() {
-            _qualificationImageAsyncOperation.ReleaseAsset();
+            _qualificationImageAsyncOperation.Release();
             _formatDaysHelper = null;
             base.Destroy();
         }
@@ -174,8 +174,8 @@ namespace JALTETOR {
         /// </summary>
         public override void Refresh() {
             Set(_itemInstance);
-            if (_qualificationImageAsyncOperation.Result?.ValidateAsset() == true)
-                _qualificationImage.sprite = _qualificationImageAsyncOperation.Result;
+            if (_qualificationImageAsyncOperation.Sprite?.ValidateAsset() == true)
+                _qualificationImage.sprite = _qualificationImageAsyncOperation.Sprite;
             else
                 _qualificationImageAsyncOperation = _qualification.iconSmall[0].LoadAsset(_qualificationImage);
         }

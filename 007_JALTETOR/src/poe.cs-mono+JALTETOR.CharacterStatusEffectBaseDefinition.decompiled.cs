@@ -91,7 +91,7 @@ namespace JALTETOR
 		public string GetCharacterModifierContainerDisplayName()
 		{
 			// Always uses the male name, whatever the character's sex.
-			return Singleton<SimulationMechanismManager>.Instance.GetCount(this) + " (" + this.NameMale.LocalizeResolved() + ")";
+			return Singleton<SimulationMechanismManager>.Instance.GetCount(this) + " (" + this.NameMale.Get() + ")";
 		}
 
 		public LocalisedString GetName(ESex sex)

@@ -13,6 +13,11 @@ namespace BELLENO.Core.GOOSE {
     [Serializable]
     public abstract class CoreTaskDefinition {
         /// <summary>
+        /// Name of the task in validation messages: its definition type.
+        /// </summary>
+        public string Name => GetType().Name;
+
+        /// <summary>
         /// SerializeReference stores the event by reference, so it may stay null and may hold a
         /// subclass.
         /// </summary>

@@ -43,6 +43,19 @@ namespace BELLENO.Core.GOOSE
         /// blittable form.
         /// </summary>
         public EntityBlittable CreateBlittable() { return default; }
+
+        /// <summary>
+        /// The linked entity variable in blittable form, for baking into the graph's task elements.
+        /// </summary>
+        public EntityBlittable GetEntity(GraphDefinition graph)
+        {
+            return new EntityBlittable
+            {
+                IsNotNull     = _reference != null,
+                IndexInBuffer = _reference != null ? _reference.NameHash : -1,
+                StaticValue   = _reference != null ? _reference.StaticValue : Entity.Null,
+            };
+        }
     }
     #endregion
 

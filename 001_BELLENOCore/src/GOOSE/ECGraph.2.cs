@@ -16,6 +16,8 @@ public partial struct ECGraph
     /// </summary>
     public float TimeScale { get => _timeScaleFromOne + 1f; set => _timeScaleFromOne = value - 1f; }
 
+    public GraphStatus          GraphStatus;
+
     public string GraphName => Definition != null ? Definition.Name : null;
 
     /// <summary>

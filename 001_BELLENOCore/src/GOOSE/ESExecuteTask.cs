@@ -111,6 +111,14 @@ namespace BELLENO.Core.GOOSE
 	        return false;
 	    }
 
+	    /// <summary>
+	    /// The pending transition of the graph on the given entity, to be set by the task in place.
+	    /// </summary>
+	    protected ref TransitionBlittable GetTransition(Entity graphEntity)
+	    {
+	        return ref EntityManager.GetComponentDataRW<ECGraph>(graphEntity).ValueRW.Transition;
+	    }
+
 	    public static bool IsGraphActive([In] ref Entity graphEntity)
 	    {
 	        return !graphEntity.Equals(Entity.Null);

@@ -18,7 +18,18 @@ namespace BELLENO.Core.GOOSE {
 
         public T Blittable;
 
-        public int UID => Blittable.DefinitionUID;
+        public int UID => DefinitionUID;
+
+        /// <summary>
+        /// UID of this definition, as baked into its task elements.
+        /// </summary>
+        public int DefinitionUID => Blittable.DefinitionUID;
+
+        /// <summary>
+        /// Position of this task in its state's breadth-first task list (-1 before it is baked),
+        /// for CreateBlittable to store in the element.
+        /// </summary>
+        public int IdxInGraph { get; private set; } = -1;
 
         protected virtual void AppendBlittable(ref T element, Graph graph) {
 
@@ -133,6 +144,7 @@ namespace BELLENO.Core.GOOSE {
 
         private T CreateBlittable(GraphDefinition graphDefinition, StateDefinition state, List<ITaskNode> bfList) {
             // Starts from a default T, and the virtual overload fills in the fields.
+            IdxInGraph = bfList != null ? bfList.IndexOf(this) : -1;
             var e = new T();
             CreateBlittable(ref e, graphDefinition);
             return e;

@@ -37,6 +37,11 @@ namespace BELLENO.Core.GOOSE
 		public GraphVariableTree VariableTree = new GraphVariableTree();
 
 		/// <summary>
+		/// The graph's variables, as the task definitions resolve their operands against them.
+		/// </summary>
+		public GraphVariableTree blackboard => VariableTree;
+
+		/// <summary>
 		/// Index of each variable by its name hash.
 		/// </summary>
 		public Dictionary<int, int> VarIndices

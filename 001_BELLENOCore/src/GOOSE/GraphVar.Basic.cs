@@ -30,6 +30,20 @@ namespace BELLENO.Core.GOOSE
         public int IndexInBuffer { get => _indexInBuffer; set => _indexInBuffer = value; }
         public float StaticValue   { get => _staticValue; set => _staticValue = value; }
 
+        /// <summary>
+        /// The blittable form of a float variable of the graph whose blackboard is given; linked
+        /// variables carry their own reference, so the blackboard adds nothing to it.
+        /// </summary>
+        public FloatBlittable(IFloat source, GraphVariableTree blackboard = null)
+        {
+            this = source != null ? source.GetBlittable() : default;
+        }
+
+        /// <summary>
+        /// A fixed 0.
+        /// </summary>
+        public static readonly FloatBlittable Zero = new FloatBlittable { IsNotNull = true };
+
         
         // This gets the value from the blittable representation
         public float GetIn(Entity graphEntity) => this.GetIn<EDBFloat, FloatBlittable, float>(graphEntity);
@@ -87,6 +101,14 @@ namespace BELLENO.Core.GOOSE
         public int IndexInBuffer { get => _indexInBuffer; set => _indexInBuffer = value; }
         public bool StaticValue   { get => _staticValue; set => _staticValue = value;  }
 
+        /// <summary>
+        /// The blittable form of a bool variable of the graph whose blackboard is given.
+        /// </summary>
+        public BoolBlittable(IBool source, GraphVariableTree blackboard = null)
+        {
+            this = source != null ? source.GetBlittable() : default;
+        }
+
 
         // This gets the value from the blittable representation
         public bool GetIn(Entity graphEntity) => this.GetIn<EDBBool, BoolBlittable, bool>(graphEntity);
@@ -140,6 +162,20 @@ namespace BELLENO.Core.GOOSE
         /// serialization, unlike the other fields.
         /// </summary>
         public Entity StaticValue { get; set; }
+
+        /// <summary>
+        /// The blittable form of an entity variable of the given graph. Entity variables are
+        /// never dynamic (see IsDynamic), so isDynamic changes nothing.
+        /// </summary>
+        public EntityBlittable(DynamicEntity source, GraphDefinition graph, bool isDynamic)
+        {
+            this = source != null ? source.GetEntity(graph) : default;
+        }
+
+        /// <summary>
+        /// Whether a variable is linked.
+        /// </summary>
+        public bool IsValid => IsNotNull;
 
         /// <summary>
         /// The node behind the entity held, if it has one.

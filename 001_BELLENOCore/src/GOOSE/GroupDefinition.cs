@@ -6,6 +6,9 @@ namespace BELLENO.Core.GOOSE
     [Serializable]
     public class GroupDefinition
     {
+        // Name of the group, as a localisation term.
+        public string Name;
+
         //Maximum number of nodes allowed in this sub group
         public int MaxParticipants;
     

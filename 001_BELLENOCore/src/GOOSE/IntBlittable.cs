@@ -20,6 +20,19 @@ namespace BELLENO.Core.GOOSE
         public int IndexInBuffer { get => _indexInBuffer; set => _indexInBuffer = value; }
         public int StaticValue   { get => _staticValue; set => _staticValue = value; }
 
+        /// <summary>
+        /// The blittable form of an int variable.
+        /// </summary>
+        public IntBlittable(IInt source)
+        {
+            this = source != null ? source.GetBlittable() : default;
+        }
+
+        /// <summary>
+        /// A fixed 0.
+        /// </summary>
+        public static readonly IntBlittable Zero = new IntBlittable { IsNotNull = true };
+
         public int GetIn(Entity graphEntity) => this.GetIn<EDBInt, IntBlittable, int>(graphEntity);
         public void SetIn(Entity graphEntity, int value) => this.SetIn<EDBInt, IntBlittable, int>(graphEntity, value);
         public int GetIn(in DynamicBuffer<EDBInt> buffer) => this.GetIn<EDBInt, IntBlittable, int>(in buffer);

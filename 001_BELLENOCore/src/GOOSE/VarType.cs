@@ -16,5 +16,9 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         Vector3 = 4,
         Bool,
+        // Variables a task writes by name hash: pinned to a node, on a node's component, or by hash alone.
+        Pinned,
+        Component,
+        Hash,
     }
 }

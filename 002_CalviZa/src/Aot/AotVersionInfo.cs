@@ -2,7 +2,7 @@ using System;
 
 namespace CalviZa.Aot
 {
-    public struct AotVersionInfo
+    public partial struct AotVersionInfo
     {
         public bool IsConstructorPublic;
         public Member[] SerialiseProperties;

@@ -1722,7 +1722,7 @@ namespace JALTETOR.GameLevelEditor
             RefreshUICurrentTileTypeBG();
         }
 
-        private void OnCursorModeChange(CursorMode.CursorModeChange e)
+        private void OnCursorModeChange(BuildEvents.CursorMode.CursorModeChange e)
         {
         }
 

@@ -23,7 +23,7 @@ namespace JALTETOR.Task
         {
             // Commands run only on the frame a task enters Start, so each fires once per
             // activation rather than every update.
-            if (control.State != EControlTask.Start)
+            if (control.State != ETaskControlState.Starting)
             {
                 return;
             }

@@ -1,0 +1,28 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// The event-action state the action-event systems read and write besides the ids.
+	/// </summary>
+	public partial struct ECActionEvents
+	{
+		/// <summary>
+		/// When and where the event action is scheduled; zero or less for both means the player
+		/// drives it.
+		/// </summary>
+		public int Time;
+		public int Coordinate;
+
+		public float TimeSinceLastLook;
+
+		/// <summary>
+		/// True while the campus events are being gathered for scoring.
+		/// </summary>
+		public bool CachingEvents;
+
+		/// <summary>
+		/// The best event found by scoring and its score.
+		/// </summary>
+		public float CachedScore;
+		public int CachedEventID;
+	}
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Where a sign-in attempt has got to.
+    /// </summary>
+    public class LoginAttemptInfo
+    {
+        public ELoginAttemptNote Note;
+    }
+}

@@ -1,0 +1,36 @@
+using System;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// Remix mode's state: the trophies won, whether a full remix playthrough is done, and the event menus listen to
+    /// when a remix session starts or ends.
+    /// </summary>
+    public class RemixController
+    {
+        /// <summary>
+        /// The data a remix challenge-complete popup is sent with.
+        /// </summary>
+        public class MessagePopupDataFormat
+        {
+        }
+
+        /// <summary>
+        /// Raised with true when a remix session starts and false when it ends.
+        /// </summary>
+        public event Action<bool> RemixStateChanged;
+
+        public bool IsRemixActive { get; private set; }
+
+        public int TrophyCount { get; set; }
+
+        public bool HasCompletedRemixPlaythrough { get; set; }
+
+        public void SetRemixActive(bool active)
+        {
+            if (IsRemixActive == active) return;
+            IsRemixActive = active;
+            RemixStateChanged?.Invoke(active);
+        }
+    }
+}
