@@ -26,5 +26,9 @@ namespace BELLENO.Core
 		IPlatformDirectoryInfo GetSubDirectory(string name);
 
 		IPlatformDirectoryInfo[] GetDirectories();
+
+		IPlatformDirectoryInfo Combine(string name) => GetSubDirectory(name);
+
+		IPlatformFileInfo ToFileInfo() => GetParent().GetFile(GetName());
 	}
 }

@@ -26,5 +26,7 @@ namespace BELLENO.Core
 		void Rename(string newName);
 
 		long GetSize();
+
+		string FullName => GetDebugName();
 	}
 }

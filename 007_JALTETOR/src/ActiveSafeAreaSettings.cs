@@ -16,7 +16,7 @@ public partial class ActiveSafeAreaSettings
         // Once a platform override is set, it always takes precedence. The setter writes to local
         // preferences, which this getter never reads back.
         get { return _safeAreaOverridden ? _platformSafeAreaOverride : ShellScene.Instance.SafeAreaScalePolling; }
-        set { _localPreferences.video.safeArea = value; }
+        set { _localPreferences.Video.SafeArea = value; }
     }
     
     public SettingLocation SafeAreaSettingLocation

@@ -29,6 +29,14 @@ namespace JALTETOR
         /// Maps the 0..100 scale to 0..1; for example a value of 75 gives 0.75.
         /// </summary>
         public float NeedsValue => Value / 100f;
+        public NormalisedValue Normalise => new NormalisedValue(NeedsValue);
+
+        public readonly struct NormalisedValue
+        {
+            public readonly float Value;
+            public NormalisedValue(float value) { Value = value; }
+            public float Clamp01 => UnityEngine.Mathf.Clamp01(Value);
+        }
 
         [CreateProperty]
         public float LastValue { get; set; }
@@ -45,6 +53,11 @@ namespace JALTETOR
             Value = value;
             ChangeOverTime = changeOverTime;
         }
+
+        /// <summary>
+        /// A value with no change over time, as components are first filled in.
+        /// </summary>
+        public static implicit operator AttributeValue(float value) => new AttributeValue(value, 0f);
 
         public AttributeValue(AttributeDefinition definition) : this()
         {

@@ -67,9 +67,9 @@ namespace JALTETOR
 
                     switch (taskControls.ElementAt(graph.CurrentTaskIndex).State)
                     {
-                        case EControlTaskState.ToBeStarted:
-                        case EControlTaskState.Failed:
-                            taskControls.ElementAt(graph.CurrentTaskIndex).State = EControlTaskState.Complete;
+                        case ETaskControlState.Starting:
+                        case ETaskControlState.Failed:
+                            taskControls.ElementAt(graph.CurrentTaskIndex).State = ETaskControlState.Complete;
                             break;
                     }
                 }).Run();
@@ -99,7 +99,7 @@ namespace JALTETOR
             if (_eventHit)
             {
                 _eventHit = false;
-                control.State = EControlTaskState.Complete;
+                control.State = ETaskControlState.Complete;
             }
         }
 

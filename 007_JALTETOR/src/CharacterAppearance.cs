@@ -27,6 +27,17 @@ namespace JALTETOR
         /// <summary>
         /// Every hair colour, in enum order, without COUNT.
         /// </summary>
+        public int CharacterRow;
+        public float RangeOfActivity;
+
+        public CharacterAppearance() { }
+
+        public CharacterAppearance(int characterRow, float rangeOfActivity)
+        {
+            CharacterRow = characterRow;
+            RangeOfActivity = rangeOfActivity;
+        }
+
         public static readonly HairColor[] HairColorArray = Array.FindAll((HairColor[])Enum.GetValues(typeof(HairColor)), c => c != HairColor.COUNT);
     }
 }

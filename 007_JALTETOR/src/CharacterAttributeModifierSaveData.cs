@@ -7,5 +7,7 @@ namespace JALTETOR
             /// </summary>
             public float Time;
             public int   ContainerID;
+            public string name;
+            public int   value;
     }
 }

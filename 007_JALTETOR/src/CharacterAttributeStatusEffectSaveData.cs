@@ -9,5 +9,7 @@ namespace JALTETOR
 	{
             public int ActiveHealthStatusEffect;
             public List<int[]>  ActiveStatusEffectsIndices;
+            public string name;
+            public float  timeRemaining;
     }
 }

@@ -13,5 +13,7 @@ namespace JALTETOR
             /// a load.
             /// </summary>
             public float LastValue;
+            // The one slot the save formatter reads and writes.
+            public int value;
 	}
 }

@@ -283,14 +283,14 @@ namespace JALTETOR
                 action.StopActionOnArrival = true;
                 Activities.SetCurrentAction(action);
 
-            } else if (room.State != EState.Unloaded)
+            } else if (room.RoomLoaded != RoomInstance.RoomLoadedState.Unloaded)
             {
                 // Sit and wait, once the room is unloaded we can then 
                 Thread rtThread = null;
                 rtThread = new Thread(
                     () =>
                     {
-                        while (room.State != EState.Unloaded)
+                        while (room.RoomLoaded != RoomInstance.RoomLoadedState.Unloaded)
                             rtThread.Sleep(1.0f);
                         Program.CallBlockOnThread(JobQueueId.LOGIC, "TeleportOutOfRoom", new Trace(),
                                 (param, entities) =>
@@ -337,7 +337,7 @@ namespace JALTETOR
         /// </summary>
         public void ModifyRoomPreference(RoomType roomType, float preference)
         {
-            roomPreferenceParam.RoomType = (int)roomType;
+            roomPreferenceParam.RoomType = roomType.ID;
             var index = Dependencies.Dependencies.EdbRoomPreference.GetIndex(
                 new Func<RoomPreferenceParam, EDBRoomPreference, bool>((param, e) => e.Sex == Sex && e.RoomType == param.RoomType).Bind(roomPreferenceParam)
             );
@@ -375,7 +375,7 @@ namespace JALTETOR
         {
             // Uses Unity's object truthiness, so a destroyed room counts as not queuing. Returns
             // -1 when the character is not in any queue.
-            if (QueuingAtRoom)
+            if (QueuingAtRoom != null)
             {
                 return QueuingAtRoom.GetPositionInQueue(this);
             }

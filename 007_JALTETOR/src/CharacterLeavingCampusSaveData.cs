@@ -13,5 +13,7 @@ namespace JALTETOR
     public struct CharacterLeavingCampusSaveData
     {
         public ECLeavingCampus.EReason Reason;
+        public bool didLeaveCampus;
+        public int leftChapter;
     }
 }

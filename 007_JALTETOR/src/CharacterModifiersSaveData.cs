@@ -21,5 +21,6 @@ namespace JALTETOR
         public float TotalPatientTreatmentPoints;
         public float TotalPastoralCarePoints;
         public CharacterAttributeModifierSaveData[] AttributeModifiers;
+        public CharacterAttributeModifierSaveData[] modifiers;
     }
 }

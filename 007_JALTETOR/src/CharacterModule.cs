@@ -397,7 +397,7 @@ namespace JALTETOR
         {
             // This placeholder text stays in the message when the asset is not an ObjectWithID.
             var instanceId = "Technically this will never be absent under this scenario.";
-            var objectWithID = asset as ObjectWithID;
+            var objectWithID = asset as ScriptableObjectWithID;
             if (objectWithID)
                 instanceId = objectWithID.GUID;
 

@@ -137,7 +137,7 @@ namespace JALTETOR
         }
 
         #region Synching With User Data
-        UserProfileSaveDataHandler UserProfileSaveDataHandler => JALTETORGlobalState.Instance.SaveDataManager.UserProfileSaveDataHandler;
+        UserProfileSaveDataHandler UserProfileSaveDataHandler => UserProfileSaveDataHandler.Instance;
         /// <summary>
         /// Yields null when the handler or its profile data is not yet present, so callers must
         /// allow for a missing profile.

@@ -136,8 +136,8 @@ namespace JALTETOR
                 {
                     return 1;
                 }
-                val = course1.Course.CourseConfig.PositionIndexInMenu.
-                    CompareTo(course2.Course.CourseConfig.PositionIndexInMenu);
+                val = course1.Course.PositionIndexInMenu.
+                    CompareTo(course2.Course.PositionIndexInMenu);
             }
             return val;
         }

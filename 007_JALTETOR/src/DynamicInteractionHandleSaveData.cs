@@ -23,5 +23,12 @@ namespace JALTETOR
 		public List<int> HandledInteractions;
 
 		public List<int> LockedDoors;
+
+		public DynamicInteractionHandleSaveData(List<int> handledInteractions, List<int> lockedDoors)
+		{
+			this = default;
+			HandledInteractions = handledInteractions;
+			LockedDoors = lockedDoors;
+		}
 	}
 }

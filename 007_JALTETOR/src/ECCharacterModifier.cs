@@ -70,7 +70,7 @@ namespace JALTETOR
 
         protected override void OnCreate()
         {
-            _barrier = this.GetGlobal().commandBuffer;
+            _barrier = World.GetOrCreateSystem<EndSimulationEntityCommandBufferSystem>();
             _query = GetEntityQuery(ComponentType.ReadOnly<T>(), ComponentType.ReadWrite<ECCharacterAttributes>());
             // The system skips updates while no entity carries both T and the attributes.
             RequireForUpdate(_query);

@@ -66,7 +66,7 @@ namespace JALTETOR
             // An empty name is logged as an error against the graph.
             if (VariableName.IsEmpty(context))
             {
-                LogError("Blackboard Variable Name cannot be empty.", context.Graph);
+                ValidationUtils.LogError(context, state, "Blackboard Variable Name cannot be empty.", withRuntimeLog);
             }
         }
     }

@@ -23,4 +23,9 @@ public struct ECStaff : IComponentData
 	public float PersonalGoalsRating;
 
 	public int JobID;
+
+	/// <summary>
+	/// The protections from breaks that the staff member's current shift carries.
+	/// </summary>
+	public JALTETOR.Save.BreakProtections currentShiftBreakProtections;
 }

@@ -21,4 +21,17 @@ public struct ECStaffBreak : IComponentData
 	public float TimeBreakStarted;
 
 	public float TimeBreakEnded;
+
+	/// <summary>
+	/// The kind of break in progress (Null when none) and the share of it still to run.
+	/// </summary>
+	public Type current;
+	public float percentLeft;
+
+	public enum Type
+	{
+		Null,
+		Short,
+		Long
+	}
 }

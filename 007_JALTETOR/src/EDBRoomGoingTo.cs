@@ -12,4 +12,6 @@ public struct EDBRoomGoingTo : IBufferElementData
 	public Entity Entity;
 
 	public bool CountTowardCapacity;
+
+	public static implicit operator Entity(EDBRoomGoingTo goingTo) => goingTo.Entity;
 }

@@ -22,4 +22,6 @@ public struct EDBRoomOccupant : IBufferElementData
 	public bool IsReservedForEvent;
 	public bool IsLongTermReserved;
 	public bool IsShowingEvent;
+
+	public static implicit operator Entity(EDBRoomOccupant occupant) => occupant.Entity;
 }

@@ -64,7 +64,7 @@ namespace JALTETOR
             base.ValidateDataInternal(context, state, withRuntimeLog);
 
             // Only the character slot is checked; any StaffType value passes.
-            Assert.IsNotNull(StoreCharacterTo, key + " - StoreCharacterTo is not Valid");
+            Assert.IsNotNull(StoreCharacterTo, Name + " - StoreCharacterTo is not Valid");
         }
 
         #endregion

@@ -75,7 +75,7 @@ namespace JALTETOR
 				element.TargetNode = Target.GetEntity(graph);
 				// Variables are looked up at runtime by this hash of the name, so renaming the
 				// name changes which variable is written.
-				element.VariableHash = Name.GetValueHash();
+				element.VariableHash = Name.RuntimeHash;
 
 				if (_isInt)
 				{
@@ -104,7 +104,7 @@ namespace JALTETOR
 			{
 				element.Type = VarType.Component;
 				element.TargetNode = Target.GetEntity(graph);
-				element.VariableHash = Name.GetValueHash();
+				element.VariableHash = Name.RuntimeHash;
 				
 				if (_isInt)
 				{
@@ -131,7 +131,7 @@ namespace JALTETOR
 			{
 				element.Type = VarType.Hash;
 				element.TargetNode = Target.GetEntity(graph);
-				element.VariableHash = Name.GetValueHash();
+				element.VariableHash = Name.RuntimeHash;
 
 				if (_isInt)
 				{

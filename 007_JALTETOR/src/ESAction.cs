@@ -67,6 +67,14 @@ namespace JALTETOR
 		{
 			return false;
 		}
+
+		/// <summary>
+		/// The character that the action runs on.
+		/// </summary>
+		protected static Entity GetCharacterEntity(in ECAction action, ref ComponentDataFromEntity<ECGraph> graphs, ref ComponentDataFromEntity<ECGraphComplete> graphCompletes)
+		{
+			return action.CharacterEntity;
+		}
 		
 		/// <summary>
 		/// Takes a command buffer, so the restart is deferred until that buffer plays back.

@@ -22,7 +22,7 @@ namespace JALTETOR
         .ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskStartPlotPing> tasks) =>
         {
           // Task and control buffers share the graph's current index and must stay aligned.
-          Start(graphEntity, tasks[graph.CurrentTaskArrayIndex], ref taskControls.ElementAt(graph.CurrentTaskArrayIndex));
+          Start(graphEntity, tasks[graph.CurrentTaskIndex], ref taskControls.ElementAt(graph.CurrentTaskIndex));
         })
         .WithoutBurst()
         .Run();
@@ -37,7 +37,7 @@ namespace JALTETOR
       if (control.IsActive)
       {
         control.IsActive = false;
-        control.IsComplete = true;
+        control.IsCompleted = true;
       }
     }
   }

@@ -27,4 +27,11 @@ public partial class ESExecuteTaskTriggerAnimExit : ESExecuteTask<EDBTaskTrigger
 	private static void Start(Entity graphEntity, ref EDBTaskTriggerAnimExit task, ref EDBControlTask control, ref TransitionBlittable transition)
 	{
 	}
+
+	/// <summary>
+	/// Empty body, as Start.
+	/// </summary>
+	private static void Tick(Entity graphEntity, in ECGraph graph, ref EDBTaskTriggerAnimExit task, ref EDBControlTask control, ref TransitionBlittable transition)
+	{
+	}
 }

@@ -18,5 +18,12 @@ namespace JALTETOR
 				}
 			}).Run();
 		}
+
+		/// <summary>
+		/// Empty body: the file holds no per-tick work for this task.
+		/// </summary>
+		private static void Tick(Entity graphEntity, ECGraph graph, ref EDBTaskTriggerClubXP task, ref EDBControlTask control, Unity.Collections.NativeArray<EDBFloat> variables, ref TransitionBlittable transition)
+		{
+		}
 	}
 }

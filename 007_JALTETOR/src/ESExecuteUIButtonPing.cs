@@ -25,7 +25,7 @@ namespace JALTETOR
                 {
                     // Only the graph's current task index is read; the same index is used for both
                     // buffers, so they must stay parallel.
-                    Start(graphEntity, tasks[graph.CurrentTaskArrayIndex], ref taskControls.ElementAt(graph.CurrentTaskArrayIndex));
+                    Start(graphEntity, tasks[graph.CurrentTaskIndex], ref taskControls.ElementAt(graph.CurrentTaskIndex));
                 })
                 .WithoutBurst()
                 .Run();
@@ -38,7 +38,7 @@ namespace JALTETOR
             if (control.IsActive)
             {
                 control.IsActive = false;
-                control.IsComplete = true;
+                control.IsCompleted = true;
 
                 BELLENO.Game.UI.UIButtonGraph.AddPing();
             }

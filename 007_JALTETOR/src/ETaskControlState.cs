@@ -7,5 +7,6 @@ public enum ETaskControlState
 {
 	Starting,
 	Running,
-	Complete
+	Complete,
+	Failed
 }

@@ -7,7 +7,6 @@ using Unity.Mathematics;
 using UnityEngine;
 using UnityEngine.InputSystem;
 using UnityEngine.UI;
-using DLCManager = BELLENO.Core.DLC.DLCManager;
 using Random = UnityEngine.Random;
 
 namespace JALTETOR

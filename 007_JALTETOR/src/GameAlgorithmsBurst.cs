@@ -295,7 +295,7 @@ namespace JALTETOR
             float occupancyRate = math.clamp(GetOccupantCount(ref roomOccupants) + roomGoingTo.Length + 1, 0f, room.Capacity) / (float)room.Capacity;
 
             // If the evaluator's result is not a float, the score falls back to 1.
-            return CurveEvaluator.Evaluate(roomCapacityCurve, occupancyRate) as float? ?? 1f;
+            return SimpleCurveEvaluatorExtensions.Evaluate(roomCapacityCurve, occupancyRate) as float? ?? 1f;
         }
 
         /// <summary>
@@ -316,7 +316,7 @@ namespace JALTETOR
 
             // Without ECRoomOccupant the entity must have ECActivity, because the lookup indexer
             // throws for a missing component.
-            Entity entity2 = ((!cfe.CFEOccupant.HasComponent(entity)) ? cfe.CFEActivity[entity].room : cfe.CFEOccupant[entity].Room);
+            Entity entity2 = ((!cfe.CFEOccupant.HasComponent(entity)) ? cfe.CFEActivity[entity].Room : cfe.CFEOccupant[entity].Room);
 
             if (entity2 == Entity.Null)
             {

@@ -1,3 +1,4 @@
+using BELLENO.Core.Utils;
 using UnityEngine;
 
 namespace JALTETOR;
@@ -60,4 +61,52 @@ public partial class GameItemInstance
 	/// True for an item that advertises; it counts as advertising whatever its watcher's type.
 	/// </summary>
 	public bool IsAdvertising { get; set; }
+
+	private GameItemEntity _entityEntity;
+
+	/// <summary>
+	/// The item's simulation-side state.
+	/// </summary>
+	public GameItemEntity EntityEntity => _entityEntity ??= new GameItemEntity(this);
+
+	/// <summary>
+	/// The index of the item's current upgrade.
+	/// </summary>
+	public int ItemState { get; set; }
+
+	/// <summary>
+	/// The item's child items.
+	/// </summary>
+	public BELLENOList<GameItemInstance> ItemList => _itemListCache;
+
+	/// <summary>
+	/// Gives the item the entity the simulation made for it.
+	/// </summary>
+	internal void AssignEntity(Unity.Entities.Entity entity) => Entity = entity;
+
+	/// <summary>
+	/// The upgrade whose variant the item shows, or -1 for the one its state gives.
+	/// </summary>
+	public int UpgradeVariantIndex { get; set; } = -1;
+
+	/// <summary>
+	/// Called after the item's position was moved on a later frame.
+	/// </summary>
+	public System.Action onDelayedPositionUpdate;
+
+	/// <summary>
+	/// The interactions made for each parent table, kept to be reused when the upgrade changes back.
+	/// </summary>
+	private readonly System.Collections.Generic.Dictionary<TagInteractionTable, GameItemInteractions> CachedInteractionsByParentUpgrades = new System.Collections.Generic.Dictionary<TagInteractionTable, GameItemInteractions>();
+
+	private static void ReleaseOperationHandle(UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationHandle<GameObject> handle)
+	{
+		if (handle.IsValid())
+			UnityEngine.AddressableAssets.Addressables.Release(handle);
+	}
+
+	/// <summary>
+	/// A new instance of a validator template, so that data gathered while validating stays with this item.
+	/// </summary>
+	private static ItemValidator RecreateItemValidator(ItemValidator template) => UnityEngine.Object.Instantiate(template);
 }

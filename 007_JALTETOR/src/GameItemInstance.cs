@@ -13,6 +13,7 @@ using BELLENO.Core.Utils;
 using Unity.Collections;
 using Unity.Entities;
 using Unity.Mathematics;
+using Unity.Transforms;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using UnityEngine.Assertions;
@@ -104,6 +105,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		set => _localPosition = value;
 	}
 	public Vector3 Position => WorldPosition;
+	public Vector3 GetPosition() => Position;
 	public Vector3 WorldPosition
 	{
 		get => _worldPosition;
@@ -711,7 +713,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		GameObjectTransform.SetParent(GetFloorAreaTransform());
 
 		Visual = GameObject.AddComponent<GameItemVisual>();
-		Visual.ParentItem = this;
+		Visual.Item = this;
 	}
 
 	/// <summary>

@@ -869,4 +869,22 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 			Collider = colliderComponent;
 		}
 	}
+
+	public int CustomisationSwatchIndex;
+
+	public Animator DoorController;
+
+	public bool IsCollidableAllowed;
+
+	public Transform TriggerCollider;
+
+	public Transform MainPrefabRootTransform;
+
+	public Animator MainPrefabAnimator;
+
+	public bool HasRelevanceForVisualisation
+	{
+		get => _lastVisualisationInstanceParams.Relevance;
+		set => _lastVisualisationInstanceParams.Relevance = value;
+	}
 }

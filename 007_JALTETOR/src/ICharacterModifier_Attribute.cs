@@ -23,5 +23,15 @@ namespace JALTETOR
         /// Takes the attributes read-only by reference, which avoids copying the struct per call.
         /// </summary>
         float GetMultiplier(in ECCharacterAttributes attributes);
+
+        /// <summary>
+        /// Adds the modifier's amount to the attribute it acts on.
+        /// </summary>
+        void Apply(ref ECCharacterAttributes attributes) => GetValue(ref attributes).Modify(Amount);
+
+        /// <summary>
+        /// The time the modifier expires at; negative for one that never does.
+        /// </summary>
+        float TimeInfo => EndTime;
     }
 }

@@ -16,5 +16,10 @@ namespace JALTETOR
         /// Level filters are returned separately from the general filter list.
         /// </summary>
         ItemLevelFilter[] GetLevelFilters();
+
+        /// <summary>
+        /// The id the favourites list stores: the definition's ID where the item has one.
+        /// </summary>
+        int GetFavoriteId() => this is BELLENO.Core.Serialisation.IObjectWithID withId ? withId.ID : 0;
     }
 }

@@ -1,4 +1,5 @@
 using Unity.Entities;
+using System.Collections.Generic;
 
 namespace JALTETOR
 {
@@ -31,7 +32,8 @@ public enum EAttribute
     Social,
     Health,
     Sober,
-    Fun
+    Fun,
+    Target
 }
 
 public enum EBlueprintFloorAreaType
@@ -115,6 +117,11 @@ public struct ECActionCommonInfo : IComponentData
     public bool DebugUsesItem;
 
     public Entity Item;
+
+    // Per-location entry of the save form (ECActionCommonInfoSaveData.Locations).
+    public struct SaveData
+    {
+    }
 }
 /// <summary>
 /// Save form of ECActionCommonInfo: Entity handles are replaced by integer IDs for storage, and
@@ -125,6 +132,14 @@ public struct ECActionCommonInfoSaveData
     public int RoomID;
 
     public int ItemID;
+
+    public Dictionary<int, ECActionCommonInfo.SaveData> Locations;
+
+    public ECActionCommonInfoSaveData(Dictionary<int, ECActionCommonInfo.SaveData> locations)
+    {
+        this = default;
+        Locations = locations;
+    }
 }
 public partial struct ECActionEvents : IComponentData
 {
@@ -243,6 +258,9 @@ public struct ECActionLearn : IComponentData
 }
 public struct ECActionMedicalCare : IComponentData
 {
+    // Success threshold the action was started with; compared with the patient's current one.
+    public float successValueMin;
+
     public int RoomID;
 
     public int LastRoomID;

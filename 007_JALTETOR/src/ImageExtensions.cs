@@ -44,6 +44,10 @@ public static class ImageExtensions
 		}
 	}
 
+	public static SpriteAsyncOperationHandle LoadAsset(this AssetReferenceT<Sprite> sprite, Image image) => image.LoadSpriteAsync(sprite);
+
+	public static SpriteAsyncOperationHandle LoadAsset<T>(this AssetReferenceT<Sprite> sprite, Image image) => image.LoadSpriteAsync(sprite);
+
 	public static SpriteAsyncOperationHandle LoadSpriteAsync(this Image image, AssetReferenceT<Sprite> sprite)
 	{
 		if (!sprite.RuntimeKeyIsValid())

@@ -246,6 +246,7 @@ namespace JALTETOR {
         YearEnd = 0,
         AfterTraining = 1,
         Never = 2,
+        EveryMonth = 3,
     }
 
     public enum ESelectionType {
@@ -256,6 +257,7 @@ namespace JALTETOR {
     public enum ESex {
         Male = 0,
         Female = 1,
+        CharacterNone = 2,
     }
 
     public enum ESpawnSpace {

@@ -485,6 +485,23 @@ public struct SubGoal_CampusEventCrowdSizeSaveData : ISubGoalSaveData
 	[Token(Token = "0x40055A1")]
 	[FieldOffset(Offset = "0x0")]
 	public int CrowdSize;
+
+	// Slots the save formatter writes.
+	public double VersionNumber;
+
+	public JALTETOR.SetTimelineState.IState EventState;
+
+	public int CurrentCrowdSize;
+
+	public SubGoalCrowdSize CrowdSizes;
+
+	public bool AchievedBaseTargetLastState;
+
+	public bool AchievedBonusTargetLastState;
+
+	public class SubGoalCrowdSize
+	{
+	}
 }
 
 /// <summary>
@@ -505,6 +522,13 @@ public struct SubGoal_CampusMaintenanceSaveData : ISubGoalSaveData
 	[Token(Token = "0x40055AE")]
 	[FieldOffset(Offset = "0x8")]
 	public int CurrentPercent;
+
+	// Slots the save formatter writes.
+	public double VersionNumber;
+
+	public JALTETOR.SetTimelineState.IState GoalState;
+
+	public bool AchievedGoalLastState;
 }
 
 [Token(Token = "0x200150A")]
@@ -513,6 +537,21 @@ public struct SubGoal_CatchGhostSaveData : ISubGoalSaveData
 	[Token(Token = "0x40055B8")]
 	[FieldOffset(Offset = "0x0")]
 	public int CurrentCount;
+
+	// Slots the save formatter writes.
+	public double VersionNumber;
+
+	public JALTETOR.SetTimelineState.IState CatchGhostState;
+
+	public int CompleteGoalModifier;
+
+	public int CompleteGoalModifierLastState;
+
+	public int CompletedModifier;
+
+	public int CompletedModifierLastState;
+
+	public bool Completed;
 }
 
 [Token(Token = "0x2001510")]
@@ -521,6 +560,13 @@ public struct SubGoal_ClubMembersLevelUpSaveData : ISubGoalSaveData
 	[Token(Token = "0x40055C5")]
 	[FieldOffset(Offset = "0x0")]
 	public int CurrentCount;
+
+	// Slots the save formatter writes.
+	public double VersionNumber;
+
+	public JALTETOR.SetTimelineState.IState LevelUpGoalState;
+
+	public bool AchievedGoalLastState;
 }
 
 /// <summary>
@@ -537,6 +583,17 @@ public struct SubGoal_ClubMembersSaveData : ISubGoalSaveData
 	[Token(Token = "0x40055BF")]
 	[FieldOffset(Offset = "0x4")]
 	public int CurrentCount;
+
+	// Slots the save formatter writes.
+	public double VersionNumber;
+
+	public JALTETOR.SetTimelineState.IState TotalClubMembersState;
+
+	public int? TotalClubMembersLastState;
+
+	public string NewClubMemberProgress;
+
+	public int TotalClubMembers;
 }
 
 /// <summary>
@@ -552,6 +609,13 @@ public struct SubGoal_ClubPrestigeLevelSaveData : ISubGoalSaveData
 	[Token(Token = "0x40055CC")]
 	[FieldOffset(Offset = "0x4")]
 	public float CurrentLevel;
+
+	// Slots the save formatter writes.
+	public double VersionNumber;
+
+	public JALTETOR.SetTimelineState.IState PrestigeLevelState;
+
+	public bool AchievedGoalLastState;
 }
 
 [Token(Token = "0x2001516")]

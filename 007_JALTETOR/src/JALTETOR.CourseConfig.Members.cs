@@ -10,6 +10,7 @@ namespace JALTETOR;
 public partial class CourseConfig
 {
 	public int CourseID;
+	public int PositionIndexInMenu;
 	public string name;
 	public string courseNameKey;
 	public int sharedKeyID;

@@ -41,7 +41,7 @@ namespace JALTETOR
                     EDBControlTask item = controls[c];
                     // Only queued controls are considered, so a control that has already left the
                     // Queued state is never started again by this system.
-                    if (item.State != EDBControlTask.Status.Queued)
+                    if (item.Status != EDBControlTask.NotOpened)
                     {
                         continue;
                     }
@@ -50,7 +50,7 @@ namespace JALTETOR
                     // several elements share an index, the first one wins.
                     for (int i = 0; i < span2.Length; i++)
                     {
-                        if (span2[i].IdxInGraph == item.IdxInGraphDefinition)
+                        if (span2[i].IdxInGraph == item.IdxInGraph)
                         {
                             flag = true;
                             task = span2[i];
@@ -129,7 +129,7 @@ namespace JALTETOR
                 for (int c = 0; c < controls.Length; c++)
                 {
                     EDBControlTask item = controls[c];
-                    if (item.State != EDBControlTask.Status.Queued)
+                    if (item.Status != EDBControlTask.NotOpened)
                     {
                         continue;
                     }
@@ -138,7 +138,7 @@ namespace JALTETOR
                     {
                         // Same pairing rule as the audio system: the first element whose
                         // IdxInGraph matches is used, and unmatched controls stay queued.
-                        if (span2[i].IdxInGraph == item.IdxInGraphDefinition)
+                        if (span2[i].IdxInGraph == item.IdxInGraph)
                         {
                             flag = true;
                             task = span2[i];

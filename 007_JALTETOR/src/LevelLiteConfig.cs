@@ -32,7 +32,7 @@ namespace JALTETOR
         public bool IsReleased;
 
         // The DLC that the level is tied to (or none). Used to check if a player has access to a level or not
-        public DLCName DLCRequirement = DLCName.None;
+        public DLCName DLCRequirement = DLCName.Base;
 
         // Screen-shot of the level when fully progressed (or over progressed)
         public AssetReferenceT<Sprite> LevelScreenshot;

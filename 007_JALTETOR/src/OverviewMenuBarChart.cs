@@ -38,6 +38,8 @@ namespace JALTETOR
         /// </summary>
         public int DataMaxValue;
         public List<BarData> BarData;
+        public float Value;
+        public float ValueToDisplayMultiplier;
         public int Index => 0;
     }
     /// <summary>

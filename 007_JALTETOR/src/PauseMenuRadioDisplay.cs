@@ -28,13 +28,13 @@ public class PauseMenuRadioDisplay : MonoBehaviour
         _radio = Radio.BOOTSTRAP;
         if (_radio != null)
         {
-            _radio.OnMusicStartedEvent += OnMusicStarted;
-            var trackPair = _radio.NowPlayingMusic;
+            _radio.OnMusicStarted += OnMusicStarted;
+            var trackPair = _radio.CurrentMusic;
             // Shows the track already playing on open, since the event only fires for later
             // tracks.
-            if (trackPair.Item1 != null)
+            if (trackPair != null)
             {
-                SetMusicInfo(trackPair.Item1);
+                SetMusicInfo(trackPair);
             }
         }
     }
@@ -45,7 +45,7 @@ public class PauseMenuRadioDisplay : MonoBehaviour
         {
             // Unsubscribing matches the OnEnable subscription so a disabled panel gets no track
             // updates.
-            _radio.OnMusicStartedEvent -= OnMusicStarted;
+            _radio.OnMusicStarted -= OnMusicStarted;
         }
     }
 
@@ -60,10 +60,18 @@ public class PauseMenuRadioDisplay : MonoBehaviour
         // Releases the previous art before loading new art; the first call releases a default
         // handle.
         _operation.Release();
-        _musicTitleText.text = _current.Title;
-        _artistNameText.text = _current.Artist;
+        _musicTitleText.text = _current.SongName;
+        _artistNameText.text = _current.ArtistName;
         // The handle arrives via callback, so it is only released on the next track change, not on
         // disable.
-        this.SetImageFromBundle(_current.Art, operation => { _operation = operation; }, "Panel-39");
+        this.SetImageFromBundle(_current.AlbumArt, operation => { _operation = operation; }, "Panel-39");
+    }
+
+    /// <summary>
+    /// Loads the art into the art image and hands the load's handle to onLoaded.
+    /// </summary>
+    private void SetImageFromBundle(UnityEngine.AddressableAssets.AssetReferenceSprite art, System.Action<SpriteAsyncOperationHandle> onLoaded, string panelName)
+    {
+        onLoaded(_musicArtImage.LoadSpriteAsync(art));
     }
 }

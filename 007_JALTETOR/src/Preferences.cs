@@ -7,6 +7,7 @@ using BELLENO.Core;
 using BELLENO.Core.Logging;
 using CalviZa;
 using Newtonsoft.Json.Linq;
+using UnityEngine.InputSystem;
 using Object = System.Object;
 using Type = System.Type;
 namespace JALTETOR
@@ -79,7 +80,7 @@ namespace JALTETOR
             try
             {
                 IPlatformFileInfo file = PreferencesFilePath;
-                if (file.Exists)
+                if (file.Exists())
                 {
                     // The path is read through File directly, so the platform file info is only
                     // used here for its existence check and full name.
@@ -964,7 +965,7 @@ namespace JALTETOR
             {
                 // A mod item is identified by its ModItemId, so two configs with the same id count
                 // as one favourite.
-                long modId = modConfig.GetUserData().ModItemId;
+                long modId = modConfig.ItemModID;
                 if (!_favoriteModItems.Contains(modId))
                 {
                     _favoriteModItems.Add(modId);
@@ -995,7 +996,7 @@ namespace JALTETOR
             /// <param name="modConfig"></param>
             public void RemoveFavoriteModItem(ItemModConfig modConfig)
             {
-                long modId = modConfig.GetUserData().ModItemId;
+                long modId = modConfig.ItemModID;
                 if (_favoriteModItems.Contains(modId))
                 {
                     _favoriteModItems.Remove(modId);

@@ -30,8 +30,14 @@ namespace JALTETOR {
 		public Action<RadioDJDefinition, RadioShowDefinition> OnShowStarted;
 		public Action<MusicDefinition> OnMusicStarted;
 		public MusicDefinition CurrentMusic;
+		/// <summary>
+		/// The radio last created, for UI that shows what it plays.
+		/// </summary>
+		public static Radio BOOTSTRAP { get; private set; }
 
-		public override void Destroy() { }
+		public Radio() { BOOTSTRAP = this; }
+
+		public override void Destroy() { if (BOOTSTRAP == this) BOOTSTRAP = null; }
 		public void OnUpdate() { }
 		public void SkipCurrentSong() { }
 		/// <summary>

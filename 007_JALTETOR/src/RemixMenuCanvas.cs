@@ -1,4 +1,5 @@
 using System;
+using BELLENO.Core;
 using BELLENO.Core.UI;
 using UnityEngine;
 
@@ -9,11 +10,11 @@ public partial class RemixMenuCanvas : MonoBehaviour
 
     private void OnEnable()
     {
-        // Exceptions from Singletons.Get are swallowed, so enabling this canvas before the
+        // Exceptions from Singleton.Get are swallowed, so enabling this canvas before the
         // RemixController exists just skips the subscription.
         try
         {           
-            Singletons.Get<RemixController>().RemixStateChanged += OnRemixStateChanged;
+            Singleton.Get<RemixController>().RemixStateChanged += OnRemixStateChanged;
         }
         catch (Exception)
         {
@@ -25,7 +26,7 @@ public partial class RemixMenuCanvas : MonoBehaviour
         // Swallowed the same way, so disabling during teardown never throws.
         try
         {
-            Singletons.Get<RemixController>().RemixStateChanged -= OnRemixStateChanged;
+            Singleton.Get<RemixController>().RemixStateChanged -= OnRemixStateChanged;
             
         }
         catch (Exception)

@@ -13,9 +13,9 @@ public class TaskGameEvent_PlotCompleted : TaskGameEvent_Base<EDBTaskGameEvent_P
         base.ValidateDataInternal(context, state, withRuntimeLog);
 
         // Room zero is accepted; only negative values are rejected.
-        if (Value.Room < 0)
+        if (Data.Room < 0)
         {
-            AddValidationError($"{name}: Room must be greater or equal 0", context, state, withRuntimeLog);
+            RaiseValidation($"{Name}: Room must be greater or equal 0", context, state, withRuntimeLog, BELLENO.Core.Logging.LogLevel.Error);
         }
     }
 }

@@ -19,7 +19,7 @@ namespace JALTETOR
 		/// </summary>
 		public override void CreateBlittable(ref EDBTaskGetAverageAcademicScore element, GraphDefinition graph)
 		{
-			this.AddValueSetter<FloatBlittable>(ref element.StoreTo, this.StoreTo, graph);
+			ActivityUtils.BlittableHelpers.ProcessDynamicFloat(this.StoreTo, ref element.StoreTo, graph);
 		}
 		
 		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)

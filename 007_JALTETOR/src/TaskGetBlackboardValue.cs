@@ -102,10 +102,10 @@ namespace JALTETOR
             element = new EDBTaskGetBlackboardVariable()
             {
                 DefinitionUID = DefinitionUID,
-                IdxInGraph = IndexInGraph,
+                IdxInGraph = IdxInGraph,
                 Type = Type,
                 Target = Target.CreateBlittable(),
-                VariableHash = Name.Hash,
+                VariableHash = Name.RuntimeHash,
                 StoreToInt = _isInt ? StoreToInt.CreateBlittable() : new IntBlittable(),
                 StoreToFloat = _isFloat ? StoreToFloat.CreateBlittable() : new FloatBlittable(),
                 StoreToVector3 = _isVector3 ? StoreToVector3.CreateBlittable() : new Vector3Blittable(),

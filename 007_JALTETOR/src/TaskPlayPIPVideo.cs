@@ -33,7 +33,7 @@ namespace JALTETOR
             // An unset clip is reported as a graph error during validation rather than failing at
             // play time.
             if (Clip.IsNullOrEmpty())
-                context.LogError($"{name}.{nameof(TaskPlayPIPVideo)}.{nameof(Clip)} cannot be null");
+                context.LogError($"{Name}.{nameof(TaskPlayPIPVideo)}.{nameof(Clip)} cannot be null");
         }
     }
     

@@ -24,6 +24,9 @@ namespace JALTETOR
         /// </summary>
         private float updateTimer;
         public bool KeepRunningIfComplete => false;
+        // Range of child indices the executing system picks from, both ends included.
+        public int MinChild;
+        public int MaxChild;
         [Unity.Properties.CreateProperty] public int DefinitionUID { get => definitionUID; set => definitionUID = value; }
         [Unity.Properties.CreateProperty] public int IdxInGraph { get => idxInGraph; set => idxInGraph = value; }
         [Unity.Properties.CreateProperty] public float UpdateTimer { get => updateTimer; set => updateTimer = value; }

@@ -4,6 +4,7 @@ using TMPro;
 using BELLENO.Core.Addressables;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI.LayoutGroup;
+using BELLENO.Core.Utils;
 using UnityEngine.UI;
 
 namespace JALTETOR;
@@ -104,7 +105,7 @@ public class TooltipFeelings_Modifier : MonoBehaviour
         // Release the previous icon load before starting a new one so the old handle is not
         // leaked.
         _iconAsyncOperation.Release();
-        _iconAsyncOperation = new SpriteAsyncOperationHandle(definition.IconReference, _icon);
+        _iconAsyncOperation = new SpriteAsyncOperationHandle(definition.TooltipIconReference, _icon);
         dirty |= true; // Image, always assume dirty.
 
         _layoutGroup.MarkDirty();
@@ -118,8 +119,8 @@ public class TooltipFeelings_Modifier : MonoBehaviour
 
         var description = sex switch
         {
-            ESex.Male => definition.ExplanationMale,
-            ESex.Female => definition.ExplanationFemale,
+            ESex.Male => definition.DescriptionMale,
+            ESex.Female => definition.DescriptionFemale,
             _ => throw new ArgumentOutOfRangeException(nameof(sex), sex, null)
         };
 

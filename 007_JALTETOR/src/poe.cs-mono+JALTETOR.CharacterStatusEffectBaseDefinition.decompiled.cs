@@ -21,6 +21,14 @@ namespace JALTETOR
 
 		public AssetReferenceAtlasedSprite TooltipIconReference;
 
+		public LocalisedString EffectMale;
+
+		public LocalisedString EffectFemale;
+
+		public Severity Severity;
+
+		public string DisplayName => NameMale;
+
 		public bool RemoveWhenInterrupted;
 
 		public bool DisplayInHUD;

@@ -42,7 +42,7 @@ namespace JALTETOR
 			{
 				// The care icon comes from the lite definition, separate from the base TooltipIcon
 				// fields.
-				return this._liteDefinition.Icon;
+				return this._liteDefinition.IconReference;
 			}
 		}
 

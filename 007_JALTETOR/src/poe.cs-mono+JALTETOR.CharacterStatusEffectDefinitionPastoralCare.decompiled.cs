@@ -43,7 +43,7 @@ namespace JALTETOR
 			{
 				// The care icon comes from the lite definition, not from TooltipIcon or
 				// TooltipIconReference.
-				return this._liteDefinition.Icon;
+				return this._liteDefinition.IconReference;
 			}
 		}
 

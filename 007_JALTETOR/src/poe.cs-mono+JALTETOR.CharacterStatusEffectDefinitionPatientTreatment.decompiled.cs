@@ -43,7 +43,7 @@ namespace JALTETOR
 			{
 				// The icon is read from the lite definition, which must be assigned before this is
 				// used.
-				return this._liteDefinition.Icon;
+				return this._liteDefinition.IconReference;
 			}
 		}
 

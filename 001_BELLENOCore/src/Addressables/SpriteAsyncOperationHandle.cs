@@ -69,6 +69,16 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
     }
 
     /// <summary>
+    /// Starts loading the sprite into the image.
+    /// </summary>
+    public SpriteAsyncOperationHandle(AssetReferenceT<Sprite> assetReference, UnityEngine.UI.Image image) : this()
+    {
+        Reset(image, assetReference);
+    }
+
+    public static implicit operator AsyncOperationHandle(SpriteAsyncOperationHandle handle) => handle.m_InternalOp;
+
+    /// <summary>
     /// Keeps a coroutine waiting while the load runs.
     /// </summary>
     public bool MoveNext()
@@ -78,6 +88,28 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
 
     public void Reset()
     {
+    }
+
+    /// <summary>
+    /// Releases the current load and loads the sprite into the image; a null image or reference only releases.
+    /// </summary>
+    public void Reset(UnityEngine.UI.Image image, AssetReferenceT<Sprite> sprite)
+    {
+        Release();
+        this = default;
+        if (image == null || sprite == null || !sprite.RuntimeKeyIsValid())
+            return;
+        m_assetReference = sprite;
+        m_InternalOp = sprite.LoadAssetAsync();
+        Action<AsyncOperationHandle<Sprite>> apply = op =>
+        {
+            if (image != null && op.Status == AsyncOperationStatus.Succeeded)
+                image.sprite = op.Result;
+        };
+        if (m_InternalOp.IsDone)
+            apply(m_InternalOp);
+        else
+            m_InternalOp.Completed += apply;
     }
 
     public bool Equals(SpriteAsyncOperationHandle other)

@@ -213,6 +213,25 @@ namespace BELLENO.Core.Entities
             component = default;
             return false;
         }
+
+        public static RefRW<T> GetComponentRW<T>(this Entity entity)
+            where T : struct, IComponentData
+        {
+            return Active.GetComponentDataRW<T>(entity);
+        }
+
+        public static bool TryGetComponentRW<T>(this Entity entity, out RefRW<T> component)
+            where T : struct, IComponentData
+        {
+            if (Active.Exists(entity) && Active.HasComponent<T>(entity))
+            {
+                component = Active.GetComponentDataRW<T>(entity);
+                return true;
+            }
+
+            component = default;
+            return false;
+        }
         /// <summary>
         /// Same upsert as AddComponentDataSafe.
         /// </summary>

@@ -26,6 +26,11 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public int Index;
 
+        /// <summary>
+        /// Index of this task's own element in the graph's task data buffer.
+        /// </summary>
+        public int IdxInGOOSEDataBuffer;
+
         public StateResult Result;
         public TransitionBlittable Transition;
 

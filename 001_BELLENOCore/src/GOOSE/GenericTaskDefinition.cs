@@ -111,6 +111,19 @@ namespace BELLENO.Core.GOOSE {
         public virtual void CreateBlittable(ref T element, GraphDefinition graphDefinition) {
 
         }
+
+        /// <summary>
+        /// The entity variable of the definition in blittable form, for the runtime element.
+        /// </summary>
+        protected static EntityBlittable Runtime_CreateBlittable(DynamicEntity source, GraphDefinition graph) => source.GetEntity(graph);
+
+        /// <summary>
+        /// Writes the entity variable's blittable form into target; an unset variable leaves it as it is.
+        /// </summary>
+        protected static void GetEntityBlittable(ref EntityBlittable target, GraphDefinition graph, DynamicEntity source) {
+            if (source != null)
+                target = source.GetEntity(graph);
+        }
         
         /// <summary>
         /// Rebuilds every node of this same T in bfList, then this one. It always returns true.

@@ -134,6 +134,21 @@ namespace BELLENO.Core.GOOSE
 		{
 		}
 
+		/// <summary>
+		/// Records a validation error of this graph and writes it to the log.
+		/// </summary>
+		public void LogError(string message)
+		{
+			ValidationText = message;
+			ValidationLevel = LogLevel.Error;
+			Debug.LogError($"{DebugName}: {message}");
+		}
+
+		/// <summary>
+		/// Records a validation error that the given task definition found.
+		/// </summary>
+		public void RegisterError(object source, string message) => LogError($"{source?.GetType().Name} {message}");
+
 		bool CheckBlittableMismatch()
 		{
 			bool foundBlittableMismatch = false;

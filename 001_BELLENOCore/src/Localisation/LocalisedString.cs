@@ -38,6 +38,16 @@ namespace BELLENO.Core.Localisation
 
         public string Key { get => _key; set => _key = value; }
 
+        /// <summary>
+        /// Sets the value that fills "{[name]}" in the text.
+        /// </summary>
+        public void SetParameter(string name, string value)
+        {
+            if (_parameters == null)
+                _parameters = new Dictionary<string, string>();
+            _parameters[name] = value;
+        }
+
         public string Term => _key;
 
         /// <summary>
@@ -76,6 +86,8 @@ namespace BELLENO.Core.Localisation
         public string GetTranslation() => GetLocalisedString();
 
         public string GetLocalisedValue() => GetLocalisedString();
+
+        public string GetTranslatedString() => GetLocalisedString();
 
         public override string ToString() => GetLocalisedString();
 

@@ -281,6 +281,8 @@ namespace BELLENO.Core.Logging
             Name = name;
         }
 
+        public static implicit operator LogChannel(string name) => new LogChannel(name);
+
         public override int GetHashCode()
         {
             return Name != null ? Name.GetHashCode() : 0;

@@ -21,6 +21,10 @@ namespace BELLENO.Core.Serialisation
                 this._id = value;
             }
         }
+        /// <summary>
+        /// The ID as text, for messages that name the asset.
+        /// </summary>
+        public string GUID => _id.ToString();
         public static string LookupAssetName(int id)
         {
             return null;

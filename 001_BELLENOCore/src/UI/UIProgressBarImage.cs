@@ -64,6 +64,10 @@ namespace BELLENO.Core.UI
         /// Reads and writes _FillAmount by name on the per-instance material. This throws before
         /// the first OnEnable, when the material is still null.
         /// </summary>
+        public float Value { get; set; }
+        public float CurrentValue { get; set; }
+        public float PreviousValue { get; set; }
+        public float PreviousValueAlpha { get; set; }
         public float ProgressBarFillAmount { get { return this._progressBarMaterial.GetFloat("_FillAmount"); } set { this._progressBarMaterial.SetFloat("_FillAmount", value); } }
 
         /// <summary>

@@ -4,6 +4,15 @@ namespace BELLENO.Core.Utils
 {
     public static class ColorUtils
     {
+        /// <summary>
+        /// The same colour with its alpha replaced.
+        /// </summary>
+        public static Color WithAlpha(this Color color, float alpha)
+        {
+            color.a = alpha;
+            return color;
+        }
+
         static int Bit(int a, int b)
         {
             return (a & (1 << b)) >> b;

@@ -46,5 +46,24 @@ namespace BELLENO.Core
                 (enumerator as System.IDisposable)?.Dispose();
             }
         }
+
+        /// <summary>
+        /// Picks one element at random, each with a chance in proportion to the weight the selector gives it;
+        /// default for an empty list.
+        /// </summary>
+        public static T GetRandomIndexOnWeights<T>(this List<T> list, System.Func<T, float> selector)
+        {
+            var total = 0f;
+            foreach (var item in list)
+                total += selector(item);
+            var pick = UnityEngine.Random.value * total;
+            foreach (var item in list)
+            {
+                pick -= selector(item);
+                if (pick <= 0f)
+                    return item;
+            }
+            return list.Count > 0 ? list[list.Count - 1] : default;
+        }
     }
 }

@@ -221,6 +221,8 @@ namespace UnityEngine.AddressableAssets
 
         public static bool ReleaseInstance(AsyncOperationHandle handle)
         {
+            if (!handle.IsValid())
+                return false;
             handle.Release();
             return true;
         }

@@ -1,0 +1,10 @@
+namespace JALTETOR;
+
+/// <summary>
+/// How an item's visual is culled.
+/// </summary>
+public enum ECullingType
+{
+	Room,
+	StaticLongDistance,
+}

@@ -1,0 +1,13 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The running game's mode and loading state.
+/// </summary>
+public static class GameState
+{
+	public static EGameMode GameMode { get; set; }
+	public static bool IsLoadingLevelState { get; set; }
+	public static PauseMenuManager PauseMenuManager { get; set; }
+
+	public static bool IsBuildModeOn() => GameMode == EGameMode.Create;
+}
