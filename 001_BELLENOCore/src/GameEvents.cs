@@ -54,6 +54,22 @@ namespace BELLENO.Core
         public GameEvents UI => this;
 
         /// <summary>
+        /// An item is about to be removed from the world.
+        /// </summary>
+        public struct ItemPreRemoved : IGameEvent
+        {
+            public Entities.ManagedEntity item;
+        }
+
+        /// <summary>
+        /// An item has been destroyed.
+        /// </summary>
+        public struct ItemDestroyed : IGameEvent
+        {
+            public Entities.ManagedEntity item;
+        }
+
+        /// <summary>
         /// Calls the listeners of the event's runtime type; returns whether any listened.
         /// </summary>
         public bool TriggerEvent(IGameEvent gameEvent)

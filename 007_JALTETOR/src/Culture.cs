@@ -3,13 +3,13 @@ using System.Globalization;
 namespace JALTETOR
 {
     /// <summary>
-    /// The culture the game runs in, as text for diagnostics.
+    /// The culture the game runs under, as shown in debug traces.
     /// </summary>
     public static class Culture
     {
         public static string DebugString(bool verbose)
         {
-            CultureInfo culture = CultureInfo.CurrentCulture;
+            var culture = CultureInfo.CurrentCulture;
             return verbose ? $"{culture.Name} ({culture.DisplayName})" : culture.Name;
         }
     }

@@ -962,5 +962,35 @@ namespace JALTETOR
 			}
 			return list;
 		}
+
+		/// <summary>
+		/// The box around all of the item's bounds, in the item's space.
+		/// </summary>
+		public Bounds Combined
+		{
+			get
+			{
+				CheckCacheBounds();
+				Bounds combined = default(Bounds);
+				if (_bounds == null || _bounds.Length == 0)
+				{
+					return combined;
+				}
+				combined = _bounds[0].Bounds;
+				for (int i = 1; i < _bounds.Length; i++)
+				{
+					combined.Encapsulate(_bounds[i].Bounds);
+				}
+				return combined;
+			}
+		}
+
+		public Vector3 Size => Combined.size;
+
+		public Vector3 Center => Combined.center;
+
+		public Vector3 Min => Combined.min;
+
+		public Vector3 Max => Combined.max;
 	}
 }

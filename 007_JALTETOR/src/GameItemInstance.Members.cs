@@ -109,4 +109,14 @@ public partial class GameItemInstance
 	/// A new instance of a validator template, so that data gathered while validating stays with this item.
 	/// </summary>
 	private static ItemValidator RecreateItemValidator(ItemValidator template) => UnityEngine.Object.Instantiate(template);
+
+	/// <summary>
+	/// The receiver of the item's animation events.
+	/// </summary>
+	public ItemAnimationEvents AnimationController => AnimationEvents;
+
+	/// <summary>
+	/// Whether the item's precise collider is used for hits.
+	/// </summary>
+	public bool IsPrecisionComponentActive { get; set; }
 }

@@ -210,7 +210,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 
 		if (ManagedEntities.Entities.TryGetValue(GameObjectTransform.gameObject, out ManagedEntity e))
 		{
-			GameLogger.Error(ELogType.GameProperties, $"MANAGEDENTITIES HAS ITEM ALREADY MARKED {e.DebugName}");
+			GameLogger.Error(ELogType.GameProperties, $"MANAGEDENTITIES HAS ITEM ALREADY MARKED {e.DebugString}");
 		}
 
 		ManagedEntities.Entities[GameObjectTransform.gameObject] = this;
@@ -2110,7 +2110,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 						list.TryAdd(characterInstance.Node);
 						break;
 					default:
-						UnityEngine.Debug.LogError($"Unable to determine ManagedEntity type for {managedEntity.DebugName} - EntityType == {managedEntity.EntityType}");
+						UnityEngine.Debug.LogError($"Unable to determine ManagedEntity type for {managedEntity.DebugString} - EntityType == {managedEntity.EntityType}");
 						break;
 				}
 			}

@@ -39,6 +39,11 @@ namespace JALTETOR
 
         public LogLevel ValidationLevel { get; set; }
 
+        /// <summary>
+        /// The sound played when the upgrade is placed.
+        /// </summary>
+        public string PlaceSFX;
+
         public bool ImprovesTraining
         {
             get

@@ -874,6 +874,8 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 
 	public Animator DoorController;
 
+	public FadeFoldController FoldController;
+
 	public bool IsCollidableAllowed;
 
 	public Transform TriggerCollider;

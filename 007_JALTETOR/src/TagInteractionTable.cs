@@ -10,5 +10,8 @@ namespace JALTETOR
     {
         /// <summary> The table this one extends, or null for a base table. </summary>
         public TagInteractionTable Source;
+
+        /// <summary> The name the table is looked up and logged by. </summary>
+        public string InternalName;
     }
 }

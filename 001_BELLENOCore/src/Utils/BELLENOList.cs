@@ -142,6 +142,19 @@ namespace BELLENO.Core.Utils
             return _size == 0 ? default(T) : _items[UnityEngine.Random.Range(0, _size)];
         }
 
+        /// <summary>
+        /// The items written one a line, each as the given function writes it.
+        /// </summary>
+        public string Serialise(Func<T, string> toString)
+        {
+            var builder = new System.Text.StringBuilder();
+            for (int i = 0; i < _size; i++)
+            {
+                builder.AppendLine(toString(_items[i]));
+            }
+            return builder.ToString();
+        }
+
         public bool Remove(T item)
         {
             int index = IndexOf(item);

@@ -1,0 +1,21 @@
+using System.Collections.Generic;
+using BELLENO.Core.Entities;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// The floor area of a room.
+    /// </summary>
+    public class RoomAreaInstance : FloorAreaInstance
+    {
+        public RoomAreaInstance(EManagedEntityContext context = EManagedEntityContext.Level, int? savedID = default)
+            : base(context, savedID)
+        {
+        }
+
+        /// <summary>
+        /// The items in the room.
+        /// </summary>
+        public List<GameItemInstance> ItemList => ItemInstances;
+    }
+}
