@@ -1,6 +1,7 @@
 using BELLENO.Core;
 using BELLENO.Core.GOOSE;
 using Unity.Entities;
+using ExecutionState = JALTETOR.ETaskControlState;
 
 namespace JALTETOR
 {
@@ -13,9 +14,52 @@ namespace JALTETOR
         /// </summary>
         protected bool _hasTriggered = false;
 
+        /// <summary>
+        /// UID of the definition of the task being ticked, taken from the task at each Tick.
+        /// </summary>
+        protected int DefinitionUID { get; private set; }
+
+        protected static bool Running(ETaskControlState state) => state == ETaskControlState.Running;
+
+        protected static bool Complete(ETaskControlState state) => state == ETaskControlState.Complete;
+
+        /// <summary>
+        /// Hands the transition of the tick to the control; an invalid one leaves it alone.
+        /// </summary>
+        protected static void UpdateTask(ref EDBControlTask control, TransitionBlittable transition)
+        {
+            if (!transition.IsInvalid)
+                control.Transition = transition;
+        }
+
+        protected static void SetTransition(Entity graphEntity, ref ECGraph graph, TransitionBlittable transition)
+        {
+            SetTransition(ref transition, ref graph);
+        }
+
+        /// <summary>
+        /// Delay, in seconds, before the timer-driven tick of the tasks runs.
+        /// </summary>
+        protected float EntityTimerWait { get; private set; }
+
+        protected void SetEntityTimer(float wait)
+        {
+            EntityTimerWait = wait;
+        }
+
         protected abstract void RegisterEvents(GameEvents gameEvents);
 
         protected abstract void UnregisterEvents(GameEvents gameEvents);
+
+        protected static void RegisterEvent<E>(GameEvents gameEvents, System.Action<E> listener) where E : IGameEvent
+        {
+            gameEvents.AddListener(listener);
+        }
+
+        protected static void UnregisterEvent<E>(GameEvents gameEvents, System.Action<E> listener) where E : IGameEvent
+        {
+            gameEvents.RemoveListener(listener);
+        }
 
         protected void Trigger()
         {
@@ -58,6 +102,7 @@ namespace JALTETOR
         {
             // Syncs control with the flag: a triggered task that is not running starts, and a
             // running task no longer triggered goes back to Undefined.
+            DefinitionUID = task.DefinitionUID;
             if (Running(control.State) != task.Triggered)
             {
                 if (task.Triggered)

@@ -49,7 +49,7 @@ namespace JALTETOR
 			// Consumed here so one build event completes the step once; a second completion needs
 			// a new event.
 			_eventHit = false;
-			control.Completed = true;
+			control.IsCompleted = true;
 		}
 
 		protected override void RegisterEvents(GameEvents gameEvents)
@@ -65,7 +65,7 @@ namespace JALTETOR
 		private void OnCompleteBuild(BuildEvents.Build.CompleteBuild e)
 		{
 			// Only the latest build's room is kept; earlier events before a tick are overwritten.
-			_roomDefinition = e.RoomDefinition;
+			_roomDefinition = e.BuiltRoomDefinition;
 			_eventHit = true;
 		}
 
@@ -79,7 +79,7 @@ namespace JALTETOR
 				EDBTaskGameEvent_CompleteBuild task = tasks[i];
 				EDBControlTask control = taskControls[i];
 				TransitionBlittable transition = default(TransitionBlittable);
-				TickTask(graphEntity, ref task, ref control, ref transition);
+				Tick(graphEntity, ref task, ref control, ref transition);
 				// Elements are copied out of the buffers, so the edited copies must be written
 				// back or the tick's changes are lost.
 				tasks[i] = task;

@@ -53,7 +53,7 @@ namespace JALTETOR
 				EDBTaskGameEvent_CutsceneFinished task = tasks[i];
 				EDBControlTask control = taskControls[i];
 				TransitionBlittable transition = default(TransitionBlittable);
-				TickTask(graphEntity, ref task, ref control, ref transition);
+				Tick(graphEntity, ref task, ref control, ref transition);
 				// Buffer elements are value copies; writing them back keeps changes made by
 				// TickTask.
 				tasks[i] = task;

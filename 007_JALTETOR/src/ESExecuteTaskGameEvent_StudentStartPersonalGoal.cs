@@ -30,7 +30,7 @@ public class ESExecuteTaskGameEvent_StudentStartPersonalGoal : ESExecuteTaskGame
         public void Execute(ArchetypeChunk chunk, int chunkIndex, int firstEntityIndex)
         {
             ref ArchetypeChunk chunk2 = ref chunk;
-            LambdaParameterValueProviders.Runtimes runtimes = _runtimes->PrepareToExecuteOnEntitiesInMethod(ref chunk2, chunkIndex, firstEntityIndex);
+            LambdaParameterValueProviders.Runtimes runtimes = _lambdaParameterValueProviders.PrepareToExecuteOnEntitiesInMethod(ref chunk2, chunkIndex, firstEntityIndex);
             IterateEntities(ref chunk2, ref runtimes);
         }
 

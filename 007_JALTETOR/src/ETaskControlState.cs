@@ -8,5 +8,7 @@ public enum ETaskControlState
 	Starting,
 	Running,
 	Complete,
-	Failed
+	Failed,
+	// Not running: the state a task goes back to when its trigger clears.
+	Undefined
 }

@@ -92,5 +92,10 @@ namespace JALTETOR
         {
             return ItemCategories != null && Array.IndexOf(ItemCategories, category) >= 0;
         }
+
+        /// <summary>
+        /// The ID of the player-made mod the item is built from (its ItemModConfig.ItemModID); 0 for none.
+        /// </summary>
+        public long ModData;
     }
 }

@@ -119,4 +119,125 @@ public partial class GameItemInstance
 	/// Whether the item's precise collider is used for hits.
 	/// </summary>
 	public bool IsPrecisionComponentActive { get; set; }
+
+	/// <summary>
+	/// The interactions the item offers, by the index of their table entry.
+	/// </summary>
+	public InteractionList Interactions { get; } = new InteractionList();
+
+	/// <summary>
+	/// The item's interactions: listed by table index, and made valid or invalid with the item.
+	/// </summary>
+	public sealed class InteractionList : System.Collections.Generic.IEnumerable<InteractionInstance>
+	{
+		private readonly System.Collections.Generic.List<System.Collections.Generic.List<InteractionInstance>> _byIndex = new System.Collections.Generic.List<System.Collections.Generic.List<InteractionInstance>>();
+
+		public void Add(int index, InteractionInstance interaction)
+		{
+			while (_byIndex.Count <= index)
+				_byIndex.Add(new System.Collections.Generic.List<InteractionInstance>());
+			_byIndex[index].Add(interaction);
+		}
+
+		/// <summary>
+		/// The interactions that link the item to items outside it.
+		/// </summary>
+		public System.Collections.Generic.List<InteractionInstance> ExternalLinkInteractions { get; } = new System.Collections.Generic.List<InteractionInstance>();
+
+		public System.Collections.Generic.IEnumerable<InteractionInstance> ListByIndex(int index) =>
+			index >= 0 && index < _byIndex.Count ? _byIndex[index] : System.Linq.Enumerable.Empty<InteractionInstance>();
+
+		public void SetAllValid(bool valid)
+		{
+			foreach (InteractionInstance interaction in this)
+				interaction.IsValid = valid;
+		}
+
+		public void SetAllValidNoEvents(bool valid)
+		{
+			foreach (InteractionInstance interaction in this)
+				interaction.IsValid = valid;
+		}
+
+		public System.Collections.Generic.IEnumerator<InteractionInstance> GetEnumerator()
+		{
+			foreach (System.Collections.Generic.List<InteractionInstance> list in _byIndex)
+				foreach (InteractionInstance interaction in list)
+					yield return interaction;
+		}
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+	}
+
+	/// <summary>
+	/// The groups an item's interactions are registered under.
+	/// </summary>
+	public enum InteractionGroups
+	{
+		Item,
+	}
+
+	private readonly System.Collections.Generic.HashSet<InteractionGroups> _registeredInteractionGroups = new System.Collections.Generic.HashSet<InteractionGroups>();
+
+	/// <summary>
+	/// The item's activity container while its activities are registered.
+	/// </summary>
+	public ActivityContainer RegisteredActivities { get; private set; }
+
+	private void Register_Activities(ActivityContainer activities) => RegisteredActivities = activities;
+
+	private void Deregister_Activities(ActivityContainer activities)
+	{
+		if (RegisteredActivities == activities)
+			RegisteredActivities = null;
+	}
+
+	private void Register_Interactions(InteractionGroups group) => _registeredInteractionGroups.Add(group);
+
+	private void Deregister_Interactions(InteractionGroups group) => _registeredInteractionGroups.Remove(group);
+
+	/// <summary>
+	/// Runs the item's validators at its position and marks it (and its interactions) valid or not.
+	/// </summary>
+	public void UpdateItemValidity()
+	{
+		var result = new ItemValidationManagerResult();
+		SetValid(PerformAllItemValidation(ref result, LocalPosition, false), InvalidReasonDisplay);
+	}
+
+	/// <summary>
+	/// Called after the item's local position was changed: moves its game object and interactions with it.
+	/// </summary>
+	public void LocalPositionUpdated()
+	{
+		SyncInteractionsECTransformsWithLocators();
+	}
+
+	/// <summary>
+	/// The offset from the item's own floor area to the floor area its game object sits under (none if the same).
+	/// </summary>
+	private Vector3 GetOffsetForFloorAreaAndLocalPosition(FloorAreaInstance visualFloorArea)
+	{
+		if (visualFloorArea == null || FloorArea == null || visualFloorArea == FloorArea)
+			return Vector3.zero;
+		Unity.Mathematics.float3 offset = visualFloorArea.WorldOrigin - FloorArea.WorldOrigin;
+		return new Vector3(offset.x, offset.y, offset.z);
+	}
+
+	/// <summary>
+	/// Re-checks the item and its child items against the floor area they are now on.
+	/// </summary>
+	private void UpdateItemAndChildStateForFloorArea()
+	{
+		UpdateItemValidity();
+		foreach (GameItemInstance childItem in _itemListCache)
+			childItem.UpdateItemAndChildStateForFloorArea();
+	}
+
+	/// <summary>
+	/// Applies the maintenance cost of a destroyed item to the staff jobs; the file shows no cost to apply.
+	/// </summary>
+	private void ApplyMaintenanceImpactToJobs()
+	{
+	}
 }

@@ -376,7 +376,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		{
 			foreach (EDBItemInstanceChildInteractions itemInstanceChildInteractions in Definition.Interactions.ItemParentLinkInteractions)
 			{
-				foreach (InteractionType interactionInstance in Interactions.ListByIndex(itemInstanceChildInteractions.ChildInteractionIndex))
+				foreach (InteractionInstance interactionInstance in Interactions.ListByIndex(itemInstanceChildInteractions.ChildInteractionIndex))
 				{
 					foreach (InteractionLocatorData interaction in itemInstanceChildInteractions.LocatorData)
 					{
@@ -392,7 +392,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		{
 			foreach (EDBItemInstanceChildInteractions itemInstanceChildInteractions2 in Definition.ServiceInteractions.ItemParentLinkInteractions)
 			{
-				foreach (InteractionType interactionInstance2 in Interactions.ListByIndex(itemInstanceChildInteractions2.ChildInteractionIndex))
+				foreach (InteractionInstance interactionInstance2 in Interactions.ListByIndex(itemInstanceChildInteractions2.ChildInteractionIndex))
 				{
 					foreach (InteractionLocatorData interaction2 in itemInstanceChildInteractions2.LocatorData)
 					{
@@ -2104,7 +2104,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 				switch (managedEntity)
 				{
 					case GameItemInstance gameItemInstance:
-						list.TryAdd(gameItemInstance.Interactions.ExternalLinkInteractions.FirstOrDefault<InteractionType>().ActorNodeSingle);
+						list.TryAdd(gameItemInstance.Interactions.ExternalLinkInteractions.FirstOrDefault<InteractionInstance>().ActorNodeSingle);
 						break;
 					case CharacterInstance characterInstance:
 						list.TryAdd(characterInstance.Node);

@@ -884,6 +884,18 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 
 	public Animator MainPrefabAnimator;
 
+	/// <summary>
+	/// The load of the item's main prefab; not valid until one was started.
+	/// </summary>
+	public AsyncOperationHandle<GameObject> MainPrefabOperation;
+
+	public bool IsMainPrefabOperationNull => !MainPrefabOperation.IsValid();
+
+	/// <summary>
+	/// Destroys the visual's game object.
+	/// </summary>
+	public void Destroy() => UnityEngine.Object.Destroy(gameObject);
+
 	public bool HasRelevanceForVisualisation
 	{
 		get => _lastVisualisationInstanceParams.Relevance;

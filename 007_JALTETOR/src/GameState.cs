@@ -5,6 +5,8 @@ namespace JALTETOR;
 /// </summary>
 public static class GameState
 {
+	public const EBaseState Tutorial = EBaseState.Tutorial;
+	
 	public static EGameMode GameMode { get; set; }
 	public static bool IsLoadingLevelState { get; set; }
 	public static PauseMenuManager PauseMenuManager { get; set; }

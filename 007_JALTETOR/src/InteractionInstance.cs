@@ -10,6 +10,51 @@ namespace JALTETOR
 
         public bool IsDoorLinkInteraction;
 
+        /// <summary>
+        /// Whether the interaction may be used: set with its item's validity.
+        /// </summary>
+        public bool IsValid { get; set; }
+
+        /// <summary>
+        /// The node of the one actor running the interaction, if any.
+        /// </summary>
+        public BELLENO.Core.GOOSE.Node ActorNodeSingle { get; set; }
+
+        private InteractionValidators _validators;
+
+        /// <summary>
+        /// The validators the interaction is checked with.
+        /// </summary>
+        public InteractionValidators Validators => _validators ??= new InteractionValidators(this);
+
+        /// <summary>
+        /// An interaction's validators: those that apply within a scope, and the validator objects by type.
+        /// </summary>
+        public sealed class InteractionValidators
+        {
+            private readonly InteractionInstance _owner;
+            private readonly System.Collections.Generic.List<object> _validators = new System.Collections.Generic.List<object>();
+
+            public InteractionValidators(InteractionInstance owner) => _owner = owner;
+
+            public System.Collections.Generic.List<EDBValidatorScope> ValidatorsWithScope { get; } = new System.Collections.Generic.List<EDBValidatorScope>();
+
+            public void AddValidator(object validator) => _validators.Add(validator);
+
+            public T GetValidator<T>() where T : class
+            {
+                foreach (object validator in _validators)
+                    if (validator is T found)
+                        return found;
+                return null;
+            }
+
+            /// <summary>
+            /// Whether the interaction is valid, and so open to the character.
+            /// </summary>
+            public bool ValidAndAvailable(Unity.Entities.Entity character) => _owner.IsValid;
+        }
+
         public void EndExecute(float time, bool success)
         {
         }

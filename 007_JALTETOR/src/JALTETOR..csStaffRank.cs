@@ -8,6 +8,10 @@ namespace JALTETOR
     [SerializableAttribute]
     public class StaffRank
     {
+        public EStaffRank Rank;
+        
+        public bool IsRank(EStaffRank rank) => Rank == rank;
+        
         [TokenAttribute(Token = "0x400261F")]
         [FieldOffsetAttribute(Offset = "0x10")]
         public int NextLevel;

@@ -315,5 +315,7 @@ namespace JALTETOR {
         Janitor = 1,
         Assistant = 2,
         Max = 3,
+        Student = 4,
+        LectureAssistant = 5,
     }
 }

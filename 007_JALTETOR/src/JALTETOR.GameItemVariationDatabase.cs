@@ -45,6 +45,23 @@ namespace JALTETOR
 			return default(List<GameItemVariationDefinition>);
 		}
 
+		private static readonly Dictionary<long, GameItemVariationDatabase> _byModID = new Dictionary<long, GameItemVariationDatabase>();
+
+		/// <summary>
+		/// Sets the variation database used for the items of a mod (0: the base game's).
+		/// </summary>
+		public static void Register(long modData, GameItemVariationDatabase database) => _byModID[modData] = database;
+
+		/// <summary>
+		/// The variation database for the items of a mod, or null if none was registered.
+		/// </summary>
+		public static GameItemVariationDatabase Get(long modData) => _byModID.TryGetValue(modData, out GameItemVariationDatabase database) ? database : null;
+
+		/// <summary>
+		/// The number of model variations the database holds.
+		/// </summary>
+		public int GetModelsCount() => Count;
+
 		protected override void GenerateDictionary()
 		{
 		}

@@ -18,6 +18,8 @@ namespace JALTETOR
     /// </summary>
     public class QualificationDefinition : ScriptableObjectWithID, ICharacterModifierContainer, IHasLiteDefinition, IValidateData
     {
+        public int Trait;
+        
         // Fields
         [SerializeField]
         private QualificationLiteDefinition _liteDefinition;
@@ -228,6 +230,11 @@ namespace JALTETOR
     /// </summary>
     public class Qualifications
     {
+        public EStaffRank CurrentRank { get; set; }
+        public QualificationInstance GetQualificationInstance(QualificationDefinition definition) => default(QualificationInstance);
+        public void CheckForRankUp()
+        {
+        }
         // Fields
         public const int Max = 3;
         private List<Qualification> _qualifications;

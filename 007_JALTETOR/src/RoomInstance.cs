@@ -12,6 +12,38 @@ namespace JALTETOR
     /// </summary>
     public class RoomInstance
     {
+        public class ZoningInfo
+        {
+            public Unity.Entities.Entity Zone;
+        }
+
+        public class RoomingInfo
+        {
+            public Unity.Entities.Entity Room;
+
+            public struct CleaningCost
+            {
+                public float Time;
+            }
+
+            public CleaningCost ComputeCleaningCost(Unity.Entities.Entity room) => default(CleaningCost);
+        }
+
+        /// <summary>
+        /// The entities that make up the room, first one leading.
+        /// </summary>
+        public class EntityGroup
+        {
+            public readonly System.Collections.Generic.List<Unity.Entities.Entity> Entities = new System.Collections.Generic.List<Unity.Entities.Entity>();
+
+            public Unity.Entities.Entity GetEntityInGroup(int index) => Entities[index];
+        }
+
+        public ZoningInfo Zoning { get; } = new ZoningInfo();
+        public RoomingInfo Rooming { get; } = new RoomingInfo();
+        public EntityGroup Group { get; } = new EntityGroup();
+        public System.Collections.Generic.List<BWEntitySegment> BWEntitySegments { get; } = new System.Collections.Generic.List<BWEntitySegment>();
+
         public enum RoomOperationalState
         {
             Open,

@@ -12,6 +12,8 @@ namespace JALTETOR
     /// </summary>
     public class StaffInstance : CharacterInstance, IFilterableItem, ISortableItem
     {
+        public StaffContext Context { get; set; } = new StaffContext();
+        public EStaffAvailability CurrentAvailability { get; set; }
         /// <summary>
         /// Keyed by int with a bool per key, so lookups must handle a missing key as well as false.
         /// </summary>

@@ -16,6 +16,8 @@ namespace JALTETOR;
 /// </summary>
 public abstract class StaffJobDefinition : ScriptableObjectWithID, IHasLiteDefinition, IValidateData, ISerializationCallbackReceiver
 {
+	public System.Collections.Generic.List<JobTag> Tags = new System.Collections.Generic.List<JobTag>();
+	
 	[SerializeField]
 	private StaffJobLiteDefinition _liteDefinition;
 

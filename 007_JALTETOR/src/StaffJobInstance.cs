@@ -360,7 +360,7 @@ namespace JALTETOR
 				}
 				else
 				{
-					Path path = Pathfinding.Instance.GetPath(staff.InTransitionTo, this, staff.StaffType);
+					Pathfinding.Path path = Pathfinding.Instance.GetPath(staff.InTransitionTo, this, staff.StaffType);
 					if (!path.IsValid())
 					{
 						position = staff.Physics.Position;

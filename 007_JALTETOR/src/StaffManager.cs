@@ -8,6 +8,10 @@ namespace JALTETOR;
 /// </summary>
 public class StaffManager
 {
+	private static readonly TraitStaffMatch _traitStaffMatch = new TraitStaffMatch();
+	
+	public static TraitStaffMatch GetTraitStaffMatch() => _traitStaffMatch;
+	
 	public static StaffManager Instance { get; set; }
 
 	public static bool Exists => Instance != null;

@@ -18,6 +18,13 @@ public partial struct ECGraph
 
     public GraphStatus          GraphStatus;
 
+    public bool IsRunning => GraphStatus == GraphStatus.Running;
+
+    /// <summary>
+    /// Set while the graph is being reset: task systems then skip handing on their transitions.
+    /// </summary>
+    public bool                 IsResettingMode;
+
     public string GraphName => Definition != null ? Definition.Name : null;
 
     /// <summary>

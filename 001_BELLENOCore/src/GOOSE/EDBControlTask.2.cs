@@ -76,6 +76,28 @@ namespace BELLENO.Core.GOOSE
             TickCount = 0;
         }
 
+        /// <summary>
+        /// Starts the task of the given definition in the given world; it is running from now on.
+        /// </summary>
+        public void Start(int definitionUID, Unity.Entities.World world)
+        {
+            UID = definitionUID;
+            Start(true);
+            State = JALTETOR.ETaskControlState.Running;
+        }
+
+        /// <summary>
+        /// Puts the task in the given run state; Completed closes it successfully.
+        /// </summary>
+        public void RunState(JALTETOR.TaskRunState runState)
+        {
+            if (runState == JALTETOR.TaskRunState.Completed)
+            {
+                Status = TaskStatus.Success;
+                State = JALTETOR.ETaskControlState.Complete;
+            }
+        }
+
         public void Abort()
         {
             Status = TaskStatus.Fail;

@@ -74,6 +74,32 @@ public class FloorAreaInstance : ManagedEntity
     public int? BlueprintID { get; set; }
     public FloorAreaLayout Layout { get; set; }
 
+    /// <summary>
+    /// The area's properties: their definitions by index, and the property flags they give the area.
+    /// </summary>
+    public PropertyList Properties { get; } = new PropertyList();
+
+    public PropertyList GetFloorAreaProperties() => Properties;
+
+    public sealed class PropertyList
+    {
+        public List<EDBFloorAreaPropertyDefinition> Data { get; } = new List<EDBFloorAreaPropertyDefinition>();
+        public HashSet<EFloorAreaProperty> Flags { get; } = new HashSet<EFloorAreaProperty>();
+        public int Count => Data.Count;
+        public EDBFloorAreaPropertyDefinition ListByIndex(int index) => Data[index];
+        public bool HasAnyProperty(EFloorAreaProperty property) => Flags.Contains(property);
+    }
+
+    /// <summary>
+    /// The collision layer the area's items are on.
+    /// </summary>
+    public ECollisionLayer GetCollisionLayer(GameItemInstance item) => ECollisionLayer.MiddleLayer;
+
+    /// <summary>
+    /// The transform an item's visual is parented to on this area.
+    /// </summary>
+    public Transform GetVisualTransformFloorArea(GameItemInstance item) => transform;
+
     public bool AllowRebake { get; set; }
     public bool CountsAgainstBudget { get; protected set; }
     public bool HasPendingVisuals { get; protected set; }

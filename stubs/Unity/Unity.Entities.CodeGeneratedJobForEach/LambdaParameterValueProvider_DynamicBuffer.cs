@@ -5,7 +5,7 @@ namespace Unity.Entities.CodeGeneratedJobForEach
     {
         BufferTypeHandle<T> m_TypeHandle;
 
-        public void ScheduleTimeInitialize(ComponentSystemBase jobComponentSystem, bool isReadOnly) => m_TypeHandle = jobComponentSystem.GetBufferTypeHandle<T>(isReadOnly);
+        public void ScheduleTimeInitialize(ComponentSystemBase jobComponentSystem, bool isReadOnly = false) => m_TypeHandle = jobComponentSystem.GetBufferTypeHandle<T>(isReadOnly);
 
         public Runtime PrepareToExecuteOnEntitiesInMethod(ref ArchetypeChunk p, int chunkIndex, int firstEntityIndex) => new Runtime { _accessor = p.GetBufferAccessor(m_TypeHandle) };
 

@@ -7,7 +7,7 @@ namespace Unity.Entities.CodeGeneratedJobForEach
     {
         ComponentTypeHandle<T> m_TypeHandle;
 
-        public void ScheduleTimeInitialize(ComponentSystemBase jobComponentSystem, bool isReadOnly) => m_TypeHandle = jobComponentSystem.GetComponentTypeHandle<T>(isReadOnly);
+        public void ScheduleTimeInitialize(ComponentSystemBase jobComponentSystem, bool isReadOnly = false) => m_TypeHandle = jobComponentSystem.GetComponentTypeHandle<T>(isReadOnly);
 
         /// <summary>The chunk's values of T; writes through For(i) are stored back when the chunk is done.</summary>
         public Runtime PrepareToExecuteOnEntitiesInMethod(ref ArchetypeChunk p, int chunkIndex, int firstEntityIndex) => new Runtime { _array = p.GetNativeArray(m_TypeHandle) };

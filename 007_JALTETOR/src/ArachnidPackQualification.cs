@@ -1,0 +1,5 @@
+namespace JALTETOR;
+
+public class ArachnidPackQualification : QualificationDefinition
+{
+}

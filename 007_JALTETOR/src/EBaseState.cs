@@ -1,0 +1,7 @@
+namespace JALTETOR;
+
+public enum EBaseState
+{
+	Running,
+	Tutorial
+}

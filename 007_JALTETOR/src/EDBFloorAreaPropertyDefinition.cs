@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// One property a floor area has, by the index of the machine component type it applies.
+/// </summary>
+public class EDBFloorAreaPropertyDefinition
+{
+	public int ComponentTypeIndex;
+}

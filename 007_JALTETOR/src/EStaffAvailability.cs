@@ -1,0 +1,7 @@
+namespace JALTETOR;
+
+public enum EStaffAvailability
+{
+	Available,
+	SickLeave
+}

@@ -1,0 +1,7 @@
+using Unity.Entities;
+
+namespace JALTETOR;
+
+public struct IdentityComponent : IComponentData
+{
+}

@@ -1,0 +1,6 @@
+namespace JALTETOR;
+
+public enum JobTag
+{
+	AllStaff
+}

@@ -1,0 +1,8 @@
+using Unity.Entities;
+
+namespace JALTETOR;
+
+public struct MachineComponent : IComponentData
+{
+	public int Amount;
+}

@@ -1,0 +1,8 @@
+using Unity.Entities;
+
+namespace JALTETOR;
+
+public struct ZoneStateComponent : IComponentData
+{
+	public EZoneState ZoneState;
+}
