@@ -11,8 +11,6 @@ namespace JALTETOR
 		public int Destroy;
 
 		public AttributeValue Level;
-		/// <summary>The current maintenance level, as a plain value.</summary>
-		public float MaintenanceLevel => Level.Value;
 
 		public float PreviousValue;
 

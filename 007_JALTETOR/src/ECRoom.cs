@@ -15,7 +15,6 @@ namespace JALTETOR
         public float UpdateTimer { get; set; }
         public Entity FloorArea;
         public int Capacity;
-        public int capacity => Capacity;
         public float EnvironmentRatingAttractiveness;
         public float EnvironmentRatingTemperature;
         public float EnvironmentRatingHygiene;

@@ -16,9 +16,7 @@ namespace JALTETOR
         public BELLENO.Core.Grid.GridCoord GridCoord;
         public RoomType currentRoomType;
 
-        public Entity room => Room;
         public Entity Value => Room;
-        public Entity Character => CharacterEntity;
 
         /// <summary>
         /// Unlike GetRoomIn, this does no existence or null checks on Room.

@@ -8,7 +8,6 @@ namespace JALTETOR;
 public struct EDBRoomPreference : IBufferElementData
 {
 	public int RoomType;
-	public int RoomPreference => RoomType;
 
 	public float Preference;
 
