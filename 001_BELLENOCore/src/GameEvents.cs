@@ -7,11 +7,16 @@ namespace BELLENO.Core
     /// The game's event hub: listeners subscribe by event type, and a triggered event reaches every
     /// listener of its exact type, in the order they were added.
     /// </summary>
-    public class GameEvents
+    public partial class GameEvents
     {
         private static GameEvents _instance;
 
         public static GameEvents Instance => _instance ??= new GameEvents();
+
+        /// <summary>
+        /// Set while the landscaping materials are being downloaded.
+        /// </summary>
+        public bool IsDownloadingLandscapingMaterials { get; set; }
 
         public static GameEvents instance => Instance;
 

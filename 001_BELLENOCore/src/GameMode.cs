@@ -25,6 +25,17 @@ namespace BELLENO.Core
         public virtual bool IsOnlineEnabled => false;
         public virtual bool IsLeaderboardsEnabled => false;
 
+        /// <summary>
+        /// Raised when the app has made the config of the next game mode, before its mode is
+        /// instantiated.
+        /// </summary>
+        public static event System.Action<GameModeConfig> Created;
+
+        public static void NotifyCreated(GameModeConfig config)
+        {
+            Created?.Invoke(config);
+        }
+
         public void Init(GameModeConfig config, bool appDestroyed)
         {
             GameModeConfig = config;

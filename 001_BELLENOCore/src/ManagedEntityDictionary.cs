@@ -22,5 +22,22 @@ namespace BELLENO.Core
             foundEntityAsT = null;
             return false;
         }
+
+        /// <summary>
+        /// The object saved under the ID, or null.
+        /// </summary>
+        public ManagedEntity this[int savedID] => TryGetValue(savedID, out ManagedEntity saved) ? saved : null;
+
+        /// <summary>
+        /// The managed entity whose entity the saved key names, or null.
+        /// </summary>
+        public ManagedEntity FindManaged(JALTETOR.EntityKey key)
+        {
+            if (_dictionary != null)
+                foreach (ManagedEntity managed in _dictionary.Values)
+                    if (managed.Entity == key.Entity)
+                        return managed;
+            return null;
+        }
     }
 }

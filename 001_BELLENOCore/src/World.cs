@@ -36,6 +36,15 @@ namespace BELLENO.Core
         /// </summary>
         public bool LevelIsLoaded { get; set; }
 
+        /// <summary>
+        /// Whether the active world is still loading its level.
+        /// </summary>
+        public static bool IsLoading => Active != null && !Active.LevelIsLoaded;
+
+        private JALTETOR.ProgressionTree _progressionTree;
+
+        public JALTETOR.ProgressionTree GetProgressionTree() => _progressionTree ??= new JALTETOR.ProgressionTree();
+
         public World(AudioManagerConfig audioManagerConfig)
         {
             // Set up ECS manager, need to do this early so debug systems have a context to be attached to

@@ -72,6 +72,11 @@ namespace BELLENO.Core
         public override bool SupportsPreferencesPriorToLogin => false;
         public override bool UsingSteam => true;
 
+        /// <summary>
+        /// Whether the set-up of a player new to the store is still running; none runs here.
+        /// </summary>
+        public bool IsNewPlayerUpdating => false;
+
         public override void Update()
         {
             base.Update();

@@ -36,6 +36,8 @@ namespace BELLENO.Core
 
 		public Stream OpenRead() { return new MemoryStream(Load(), false); }
 
+		public Stream OpenWrite() { return new WriteOnCloseStream(Write); }
+
 		public string ReadAllText()
 		{
 			using (StreamReader reader = new StreamReader(OpenRead(), Encoding.UTF8)) return reader.ReadToEnd();

@@ -28,6 +28,8 @@ namespace BELLENO.Core
 
 		public Stream OpenRead() { return File.OpenRead(_path); }
 
+		public Stream OpenWrite() { return File.Open(_path, FileMode.Create, FileAccess.Write); }
+
 		public string ReadAllText() { return File.ReadAllText(_path); }
 
 		public void WriteAllText(string contents) { File.WriteAllText(_path, contents); }

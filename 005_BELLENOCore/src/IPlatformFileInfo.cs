@@ -15,6 +15,11 @@ namespace BELLENO.Core
 
 		Stream OpenRead();
 
+		/// <summary>
+		/// A stream that writes the file anew (its old content is dropped).
+		/// </summary>
+		Stream OpenWrite();
+
 		string ReadAllText();
 
 		void WriteAllText(string contents);

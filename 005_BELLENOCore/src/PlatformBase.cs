@@ -85,7 +85,35 @@ namespace BELLENO.Core
 			if (_instance != null) return;
 			_instance = new T();
 			_instance.InitialiseInternal();
+			IPlatformAccount account = _instance.Account;
+			if (account != null)
+			{
+				account.OnUserLoggedIn += ReadyEvent.Invoke;
+				account.OnFriendsListUpdated += FriendsListUpdatedEvent.Invoke;
+			}
 		}
+
+		/// <summary>
+		/// True once the platform exists and its user is logged on.
+		/// </summary>
+		public static bool IsReady => _instance != null && _instance.Account != null && _instance.Account.IsLoggedOn();
+
+		/// <summary>
+		/// Raised when the platform's user logs in, i.e. when the platform becomes ready.
+		/// </summary>
+		public static readonly BELLENOEvent ReadyEvent = new BELLENOEvent();
+
+		/// <summary>
+		/// Raised when the platform's friends list changes.
+		/// </summary>
+		public static readonly BELLENOEvent FriendsListUpdatedEvent = new BELLENOEvent();
+
+		/// <summary>
+		/// Whether cloud saves and purchases are ready; null on a platform that does not define it.
+		/// </summary>
+		public static bool? CloudSavesReady { get; set; }
+
+		public static bool? MicrotransactionsReady { get; set; }
 
 		public virtual string TitleID { get { return _titleID; } }
 
@@ -121,6 +149,11 @@ namespace BELLENO.Core
 		public virtual bool SupportsDyingMessages { get { return false; } }
 
 		public virtual bool SupportsDLCVersionQueries { get { return false; } }
+
+		/// <summary>
+		/// Whether the platform shows its own spinner while the game saves.
+		/// </summary>
+		public virtual bool DisplaySavingSpinner { get { return false; } }
 
 		/// <summary>
 		/// The private setter means only this class changes it. Subclasses and callers can only

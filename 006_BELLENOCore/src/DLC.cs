@@ -48,6 +48,8 @@ namespace BELLENO.Core
         XboxDLCConfig Xbox { get; }
         PlaystationDLCConfig Playstation { get; }
         SwitchDLCConfig Switch { get; }
+        /// <summary> Opens the add-on's store page; none unless the config names one. </summary>
+        ProductStorePage ProductStorePageOpenPlatformPrefab => null;
     }
     /// <summary>
     /// The numeric values are used as the ints in requiredDLCs, so renumbering changes which

@@ -13,5 +13,17 @@ namespace JALTETOR
         public bool AdjustableInteractable;
 
         public AcademicActivityType academicActivityType;
+
+        public int ID;
+
+        /// <summary>
+        /// The teacher assigned to the activity, or null while none is.
+        /// </summary>
+        public StaffInstance Teacher;
+
+        /// <summary>
+        /// The subject's name with its prefix, as the timetable shows it.
+        /// </summary>
+        public string PrefixedSubject;
     }
 }

@@ -28,6 +28,11 @@ namespace JALTETOR
 
 		public string	Name => null;
 
+		/// <summary>
+		/// The entity manager of the world the action entities live in.
+		/// </summary>
+		protected EntityManager	_entityAccess => World.DefaultGameObjectInjectionWorld.EntityManager;
+
 		protected abstract ActionType	Type { get; }
 
 		public override string ToString()
@@ -47,6 +52,26 @@ namespace JALTETOR
 			EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
 			actionEntity = entityManager.CreateEntity();
 			entityManager.AddComponentData(actionEntity, component);
+		}
+
+		/// <summary>
+		/// Creates the action with the duration range and the animation state it plays.
+		/// </summary>
+		protected void Create(Entity actionEntity, Entity characterEntity, float minDuration, float maxDuration, string animationStatePath)
+		{
+		}
+
+		/// <summary>
+		/// Saves the common action data (the score); false when the entity holds no action.
+		/// </summary>
+		public static bool Save(Entity actionEntity, ref float score)
+		{
+			if (!World.DefaultGameObjectInjectionWorld.EntityManager.TryGetComponentData(actionEntity, out ECAction action))
+			{
+				return false;
+			}
+			score = action.Score;
+			return true;
 		}
 	}
 }

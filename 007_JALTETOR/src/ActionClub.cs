@@ -37,7 +37,7 @@ namespace JALTETOR
 				return result;
 			}
 			ECActionClub ecaction;
-			SystemBase.Game.EntityWorld.EntityManager.TryGetComponent<ECActionClub>(actionEntity, out ecaction);
+			Game.Instance.EntityWorld.EntityManager.TryGetComponentData<ECActionClub>(actionEntity, out ecaction);
 			int result2;
 			// Activity IDs that are not integer strings are saved as 0.
 			if (int.TryParse(ecaction.ActivityID.Value, out result2))
@@ -53,15 +53,15 @@ namespace JALTETOR
 		public static void Load(Entity character, in ActionClub.SaveData saveData, CharacterActionLoadContext context, out Entity actionEntity)
 		{
 			actionEntity = default(Entity);
-			EntityManager entityManager = SystemBase.Game.EntityWorld.EntityManager;
-			ECAction component = new ECAction(ActionType.Club, AIManager.GetAIDefinition(ActionClubScore.AI_DEFINITION_PATH), default(BlobAssetOptional<GameClockTime>), 0f, default(BlobAssetOptional<BlendInBake>), false);
+			EntityManager entityManager = Game.Instance.EntityWorld.EntityManager;
+			ECAction component = new ECAction(ActionType.Club, AIManager.GetAIDefinition(ECActionClubScore.AI_DEFINITION_PATH), default(BlobAssetOptional<GameClockTime>), 0f, default(BlobAssetOptional<BlendInBake>), false);
 			component.Score = saveData.Score;
 			// The saved activity ID is overwritten below once the room is found; if no room
 			// matches RoomID, no entity is created and actionEntity stays default.
 			ECActionClub component2 = new ECActionClub(default(ECActionState), default(CharacterUID), saveData.ClubID, RoomUID.UNKNOWN, PersistentAIID.UNKNOWN, saveData.ActivityID.ToString(), default(UniqueActionContext), 0U);
-			ClubDefinition clubDefinition = SystemBase.Game.ClubManager.GetClubDefinition(component2.ClubUID);
-			IList<RoomInstance> roomList = SystemBase.Game.Rooms.GetRoomList();
-			CharacterUID characterUID = SystemBase.Game.Characters.GetCharacterInstanceComponentData(character).CharacterUID;
+			ClubDefinition clubDefinition = Game.Instance.ClubManager.GetClubDefinition(component2.ClubUID);
+			IList<RoomInstance> roomList = Game.Instance.Rooms.GetRoomList();
+			CharacterUID characterUID = Game.Instance.Characters.GetCharacterInstanceComponentData(character).CharacterUID;
 			int count = roomList.Count;
 			for (int i = 0; i < count; i++)
 			{
@@ -75,16 +75,16 @@ namespace JALTETOR
 						ActivityInstance activityInstance = roomInstance.ActivityInstance;
 						if (activityInstance != null)
 						{
-							component2.ActivityID = activityInstance.Id;
+							component2.ActivityID = activityInstance.ID;
 						}
 						else
 						{
-							component2.ActivityID = clubDefinition.GetDefaultActivityOfClub(roomInstance, SystemBase.Game.Characters.GetCharacterInstanceObject(characterUID));
+							component2.ActivityID = clubDefinition.GetDefaultActivityOfClub(roomInstance, Game.Instance.Characters.GetCharacterInstanceObject(characterUID));
 						}
-						component2.ActivityOwnerUID = SystemBase.Game.ActivityOwners.GetUIDForActivityOwner(roomInstance);
+						component2.ActivityOwnerUID = Game.Instance.ActivityOwners.GetUIDForActivityOwner(roomInstance);
 						ActivityDefinition activityDefinition = clubDefinition.GetActivityDefinition(component2.ActivityID);
-						EntityArchetype type = clubDefinition.LogicType ?? ActionClubScore.DEFAULT_LOGIC_ENTITIES_ARCHETYPE;
-						ClubMembership actualClub = SystemBase.Game.ClubManager.GetActualClub(characterUID, component2.ClubUID);
+						EntityArchetype type = clubDefinition.LogicType ?? ECActionClubScore.DEFAULT_LOGIC_ENTITIES_ARCHETYPE;
+						ClubMembership actualClub = Game.Instance.ClubManager.GetActualClub(characterUID, component2.ClubUID);
 						// Base priority is 2 plus the rank clamped to 0..500, for example rank 8
 						// gives 10.
 						int num = 2 + Mathf.Clamp(actualClub.Rank, 0, 500);
@@ -110,7 +110,7 @@ namespace JALTETOR
 						// Negative curve results are clamped to 0; for example rank 4 gives
 						// round(6 * 100) = 600.
 						num = Mathf.RoundToInt((float)num * Mathf.Max(0f, (float)expression));
-						ClubManager.WritePriority(ref component.Time.Active, component2.UniqueActionContext, SystemBase.Game.DateTimeManager.GameTime, (uint)num, (uint)clubDefinition.HighPriorityMaxWindow, false);
+						ClubManager.WritePriority(ref component.Time.Active, component2.UniqueActionContext, BELLENO.Global.World.ClockTime, (uint)num, (uint)clubDefinition.HighPriorityMaxWindow, false);
 						actionEntity = entityManager.CreateEntity(type);
 						// Related components are added before the SetComponentData calls, which
 						// require those components to exist on the entity.

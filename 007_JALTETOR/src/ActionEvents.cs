@@ -55,7 +55,7 @@ public class ActionEvents : ActionBase
 		if (value.CachedEventID != -1 && value.CachedEvents[value.CachedEventID].TryGetAsAcademicEvent(out var academicEventInstance))
 		{
 			result.GraphID = academicEventInstance.Graph;
-			result.ActivityID = academicEventInstance.Activity;
+			result.ActivityID = academicEventInstance.Activity?.ID ?? -1;
 		}
 		return result;
 	}
@@ -75,8 +75,8 @@ public class ActionEvents : ActionBase
 		dBEActionEvents.SpectatorRoomDistance_Curve = _World.Instance.GetActionEvents()._spectatorRoomDistanceCurve;
 		ECActionEvents value = new ECActionEvents
 		{
-			RoomPrestige_Curve = _World.Instance.GetActionEvents()._roomPrestigeCurve,
-			SpectatorRoomDistance_Curve = _World.Instance.GetActionEvents()._spectatorRoomDistanceCurve,
+			RoomPrestigeCurve = _World.Instance.GetActionEvents()._roomPrestigeCurve,
+			SpectatorRoomDistanceCurve = _World.Instance.GetActionEvents()._spectatorRoomDistanceCurve,
 			CachedScore = saveData.Score
 		};
 		ECActionStatus value2 = default(ECActionStatus);

@@ -60,11 +60,10 @@ namespace JALTETOR
 				componentDataArray.Dispose();
 			}
 			actionEntity = entity;
-			Unity.Entities.World world = SingletonGameState.World;
+			Unity.Entities.World world = StateManager.GetWorld();
 			EntityManager entityManager = world.EntityManager;
-			EntityManagerOperations entityManagerOperations = new EntityManagerOperations(entityManager);
 			// Restores the saved score onto whichever entity was reused or created.
-			entityManagerOperations.AddComponentData<ECActionMicroBehaviourScore>(actionEntity, new ECActionMicroBehaviourScore
+			entityManager.AddComponentData<ECActionMicroBehaviourScore>(actionEntity, new ECActionMicroBehaviourScore
 			{
 				value = saveData.Score
 			});

@@ -17,7 +17,7 @@ public class ActiveLanguageSettings : MustCallDestroy
                 return Preferences.LanguagePreferences.Language.NotSet;
             }
 
-            return _preferences.language.guiLanguage;
+            return _preferences.Language.SelectedLanguage;
         }
         set
         {
@@ -29,7 +29,7 @@ public class ActiveLanguageSettings : MustCallDestroy
             // The previous value is read before writing, so the audio flag and the event only fire
             // on a real change.
             var currentLanguage = CurrentLanguage;
-            _preferences.language.guiLanguage = value;
+            _preferences.Language.SelectedLanguage = value;
             if (CurrentLanguage == currentLanguage)
             {
                 return;
@@ -46,7 +46,7 @@ public class ActiveLanguageSettings : MustCallDestroy
     
     public Preferences.LanguagePreferences.AudioLanguage CurrentAudioLanguage
     {
-        get { return _preferences == null ? Preferences.LanguagePreferences.AudioLanguage.NotSet : _preferences.language.guiAudioLanguage; }
+        get { return _preferences == null ? Preferences.LanguagePreferences.AudioLanguage.NotSet : _preferences.Language.SelectedAudioLanguage; }
     }
     
     public void ApplyPreferences(Preferences preferences)
@@ -126,8 +126,8 @@ public class ActiveLanguageSettings : MustCallDestroy
 
         // Both fields are cleared first. The startup logic then sees a not-set language and
         // assigns the platform one.
-        _preferences.language.guiLanguage = Preferences.LanguagePreferences.Language.NotSet;
-        _preferences.language.guiAudioLanguage = Preferences.LanguagePreferences.AudioLanguage.NotSet;
+        _preferences.Language.SelectedLanguage = Preferences.LanguagePreferences.Language.NotSet;
+        _preferences.Language.SelectedAudioLanguage = Preferences.LanguagePreferences.AudioLanguage.NotSet;
         var currentLanguage = CurrentLanguage;
         ApplyCorrectLanguageAtStartup();
         // The comparison is against NotSet, so the event fires whenever a language gets assigned.
@@ -147,7 +147,7 @@ public class ActiveLanguageSettings : MustCallDestroy
 
         CurrentLanguage = language;
         // The flag is set even when the language did not change.
-        _preferences.language.customLanguageSet = true;
+        _preferences.Language.customLanguageSet = true;
     }
     
     private void SetCurrentAudioLanguage_Internal(Preferences.LanguagePreferences.AudioLanguage audioLanguage)
@@ -157,7 +157,7 @@ public class ActiveLanguageSettings : MustCallDestroy
             return;
         }
 
-        _preferences.language.guiAudioLanguage = audioLanguage;
+        _preferences.Language.SelectedAudioLanguage = audioLanguage;
         // The flag depends on the interface language, not on the audio language just stored.
         ActiveAudioSettings.IsB3Language = CurrentLanguage == Preferences.LanguagePreferences.Language.Russian;
     }
@@ -212,7 +212,7 @@ public class ActiveLanguageSettings : MustCallDestroy
             }
             case "zh-CN":
             {
-                language = Preferences.LanguagePreferences.Language.SimplifiedChineese;
+                language = Preferences.LanguagePreferences.Language.SimplifiedChinese;
                 return true;
             }
             case "ko-KR":

@@ -23,31 +23,31 @@ namespace JALTETOR
         /// Unlike most setters here, VSync and FramerateLimit only store the value; nothing takes
         /// effect until ApplyCurrentSettings or ClearFramerateOverride runs.
         /// </summary>
-        public LocalPreferences.VideoPreferences.VSyncMode VSync { get => _localPreferences.Video.VSyncMethod; set => _localPreferences.Video.VSyncMethod = value; }
-        public int FramerateLimit { get => _localPreferences.Video.FrameRateLimit; set => _localPreferences.Video.FrameRateLimit = value; }
-        public LocalPreferences.VideoPreferences.ShadowQualityMode ShadowQuality { get => _localPreferences.Video.ShadowQualityMode; set { _localPreferences.Video.ShadowQualityMode = value; SetShadowQuality_Internal(value); } }
-        public LocalPreferences.VideoPreferences.TextureQualityMode TextureQuality { get => _localPreferences.Video.TextureQualityMode; set { _localPreferences.Video.TextureQualityMode = value; SetTextureQuality_Internal(value); } }
+        public LocalPreferences.VideoPreferences.VSyncMode VSync { get => _localPreferences.Video.VSync; set => _localPreferences.Video.VSync = value; }
+        public int FramerateLimit { get => _localPreferences.Video.FramerateLimit; set => _localPreferences.Video.FramerateLimit = value; }
+        public LocalPreferences.VideoPreferences.ShadowQualityMode ShadowQuality { get => _localPreferences.Video.QualityPreferences.ShadowQuality; set { _localPreferences.Video.QualityPreferences.ShadowQuality = value; SetShadowQuality_Internal(value); } }
+        public LocalPreferences.VideoPreferences.TextureQualityMode TextureQuality { get => _localPreferences.Video.QualityPreferences.TextureQuality; set { _localPreferences.Video.QualityPreferences.TextureQuality = value; SetTextureQuality_Internal(value); } }
         /// <summary>
         /// Write-only: it applies the mode without storing it in preferences, so
         /// ApplyQualitySettings later restores the stored PostProcessingQualityMode.
         /// </summary>
         public LocalPreferences.VideoPreferences.PostProcessingQualityMode PostProcessingQuality { set => SetPostProcessingQuality_Internal(value); }
-        public LocalPreferences.VideoPreferences.AmbientOcclusionMode AmbientOcclusionMode => _localPreferences.Video.AmbientOcclusionMode;
-        public LocalPreferences.VideoPreferences.AmbientOcclusionQualityMode AmbientOcclusionQualityMode => _localPreferences.Video.AmbientOcclusionQualityMode;
-        public LocalPreferences.VideoPreferences.AntiAliasingMode AntiAliasing => _localPreferences.Video.AntiAliasingMode;
-        public LocalPreferences.VideoPreferences.AntiAliasingQualityMode AntiAliasingQuality => _localPreferences.Video.AntiAliasingQualityMode;
-        public LocalPreferences.VideoPreferences.AnimationSkinningQualityMode AnimationSkinningQuality => _localPreferences.Video.AnimationSkinningQualityMode;
+        public LocalPreferences.VideoPreferences.AmbientOcclusionMode AmbientOcclusionMode => _localPreferences.Video.QualityPreferences.AmbientOcclusionMode;
+        public LocalPreferences.VideoPreferences.AmbientOcclusionQualityMode AmbientOcclusionQualityMode => _localPreferences.Video.QualityPreferences.AmbientOcclusionQualityMode;
+        public LocalPreferences.VideoPreferences.AntiAliasingMode AntiAliasing => _localPreferences.Video.QualityPreferences.AntiAliasing;
+        public LocalPreferences.VideoPreferences.AntiAliasingQualityMode AntiAliasingQuality => _localPreferences.Video.QualityPreferences.AntiAliasingQuality;
+        public LocalPreferences.VideoPreferences.AnimationSkinningQualityMode AnimationSkinningQuality => _localPreferences.Video.QualityPreferences.AnimationSkinningQualityMode;
         public bool HasLocalPreferences => _localPreferences != null;
-        public float RenderScale { get => _localPreferences.Video.RenderScale; set { _localPreferences.Video.RenderScale = value; SetRenderScale_Internal(value); } }
-        public int MSAACount { get => _localPreferences.Video.MSAACount; set { _localPreferences.Video.MSAACount = value; SetMSAACount_Internal(value); } }
-        public bool Bloom { get => _localPreferences.Video.Bloom; set { _localPreferences.Video.Bloom = value; SetBloomState_Internal(value); } }
-        public bool DepthOfField { get => _localPreferences.Video.DepthOfField; set { _localPreferences.Video.DepthOfField = value; SetDepthOfFieldState_Internal(value); } }
-        public bool AnisoFiltering { get => _localPreferences.Video.AnisoFiltering; set { _localPreferences.Video.AnisoFiltering = value; SetAnisoFiltering_Internal(value); } }
+        public float RenderScale { get => _localPreferences.Video.QualityPreferences.RenderScale; set { _localPreferences.Video.QualityPreferences.RenderScale = value; SetRenderScale_Internal(value); } }
+        public int MSAACount { get => _localPreferences.Video.QualityPreferences.MSAACount; set { _localPreferences.Video.QualityPreferences.MSAACount = value; SetMSAACount_Internal(value); } }
+        public bool Bloom { get => _localPreferences.Video.QualityPreferences.Bloom; set { _localPreferences.Video.QualityPreferences.Bloom = value; SetBloomState_Internal(value); } }
+        public bool DepthOfField { get => _localPreferences.Video.QualityPreferences.DepthOfField; set { _localPreferences.Video.QualityPreferences.DepthOfField = value; SetDepthOfFieldState_Internal(value); } }
+        public bool AnisoFiltering { get => _localPreferences.Video.QualityPreferences.AnisoFiltering; set { _localPreferences.Video.QualityPreferences.AnisoFiltering = value; SetAnisoFiltering_Internal(value); } }
         /// <summary>
         /// Stored only; nothing in this class applies it.
         /// </summary>
-        public float CharacterCullBias { get => _localPreferences.Video.CullBias_Hint; set => _localPreferences.Video.CullBias_Hint = value; }
-        public float GlobalLODBias { get => _localPreferences.Video.GlobalLODBias; set { _localPreferences.Video.GlobalLODBias = value; SetLODBias_Internal(value); } }
+        public float CharacterCullBias { get => _localPreferences.Video.QualityPreferences.CharacterCullBias; set => _localPreferences.Video.QualityPreferences.CharacterCullBias = value; }
+        public float GlobalLODBias { get => _localPreferences.Video.QualityPreferences.GlobalLODBias; set { _localPreferences.Video.QualityPreferences.GlobalLODBias = value; SetLODBias_Internal(value); } }
         public float MaxCameraZoomScalar => _videoSettingsConfig.MaxCameraZoomScalar;
 
         private LocalPreferences _localPreferences;
@@ -93,23 +93,23 @@ namespace JALTETOR
         }
         public void SetAmbientOcclusion(LocalPreferences.VideoPreferences.AmbientOcclusionMode mode, LocalPreferences.VideoPreferences.AmbientOcclusionQualityMode quality)
         {
-            _localPreferences.Video.AmbientOcclusionMode = mode;
-            _localPreferences.Video.AmbientOcclusionQualityMode = quality;
+            _localPreferences.Video.QualityPreferences.AmbientOcclusionMode = mode;
+            _localPreferences.Video.QualityPreferences.AmbientOcclusionQualityMode = quality;
 
             SetAmbientOcclusion_Internal(_videoSettingsConfig, _HBAOFeature, _SSAOFeature, AmbientOcclusionMode, AmbientOcclusionQualityMode, DisableAO);
         }
 
         public void SetAntiAliasing(LocalPreferences.VideoPreferences.AntiAliasingMode antiAliasingMode, LocalPreferences.VideoPreferences.AntiAliasingQualityMode antiAliasingQuality)
         {
-            _localPreferences.Video.AntiAliasingMode = antiAliasingMode;
-            _localPreferences.Video.AntiAliasingQualityMode = antiAliasingQuality;
+            _localPreferences.Video.QualityPreferences.AntiAliasing = antiAliasingMode;
+            _localPreferences.Video.QualityPreferences.AntiAliasingQuality = antiAliasingQuality;
 
             SetAntiAliasing_Internal(AntiAliasing, AntiAliasingQuality);
         }
 
         public void SetAnimationSkinningQuality(LocalPreferences.VideoPreferences.AnimationSkinningQualityMode animationSkinningQualityMode)
         {
-            _localPreferences.Video.AnimationSkinningQualityMode = animationSkinningQualityMode;
+            _localPreferences.Video.QualityPreferences.AnimationSkinningQualityMode = animationSkinningQualityMode;
             SetAnimationSkinningQuality_Internal(animationSkinningQualityMode);
         }
 
@@ -204,15 +204,15 @@ namespace JALTETOR
 
         public static void ApplyQualitySettings(LocalPreferences localPreferences, VideoSettingsConfig videoSettingsConfig, HBAORenderFeature hbaoFeature, ScreenSpaceAmbientOcclusion ssaoFeature)
         {
-            var prefs = localPreferences.Video;
+            var prefs = localPreferences.Video.QualityPreferences;
 
-            SetShadowQuality_Internal(prefs.ShadowQualityMode);
-            SetTextureQuality_Internal(prefs.TextureQualityMode);
-            SetPostProcessingQuality_Internal(prefs.PostProcessingQualityMode);
+            SetShadowQuality_Internal(prefs.ShadowQuality);
+            SetTextureQuality_Internal(prefs.TextureQuality);
+            SetPostProcessingQuality_Internal(prefs.PostProcessingQuality);
             // Passes false for forceDisableAO, since a static caller has no DisableAO flag;
             // instance callers follow up with RefreshAmbientOcclusion.
             SetAmbientOcclusion_Internal(videoSettingsConfig, hbaoFeature, ssaoFeature, prefs.AmbientOcclusionMode, prefs.AmbientOcclusionQualityMode, false);
-            SetAntiAliasing_Internal(prefs.AntiAliasingMode, prefs.AntiAliasingQualityMode);
+            SetAntiAliasing_Internal(prefs.AntiAliasing, prefs.AntiAliasingQuality);
             SetAnimationSkinningQuality_Internal(prefs.AnimationSkinningQualityMode);
             SetRenderScale_Internal(prefs.RenderScale);
             SetMSAACount_Internal(prefs.MSAACount);
@@ -232,10 +232,10 @@ namespace JALTETOR
             // govern pacing.
             switch (vsyncMode)
             {
-                case LocalPreferences.VideoPreferences.VSyncMode.EveryVBlank:
+                case LocalPreferences.VideoPreferences.VSyncMode.EveryFrame:
                     QualitySettings.vSyncCount = 1;
                     break;
-                case LocalPreferences.VideoPreferences.VSyncMode.EverySecondVBlank:
+                case LocalPreferences.VideoPreferences.VSyncMode.EverySecondFrame:
                     QualitySettings.vSyncCount = 2;
                     break;
                 default:
@@ -305,7 +305,7 @@ namespace JALTETOR
             // AO is enabled only when it is not forced off and neither the mode nor the quality is
             // Off. Then at most one of HBAO and SSAO is activated, matching the mode.
             bool enableAO = !forceDisableAO
-                && mode != LocalPreferences.VideoPreferences.AmbientOcclusionMode.Off
+                && mode != LocalPreferences.VideoPreferences.AmbientOcclusionMode.None
                 && quality != LocalPreferences.VideoPreferences.AmbientOcclusionQualityMode.Off;
 
             // A missing feature is skipped quietly, so the other feature is still updated.

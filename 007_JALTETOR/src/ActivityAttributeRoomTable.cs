@@ -107,11 +107,11 @@ public class ActivityAttributeRoomTable
 			}
 			_dictionary.Add(masterPlotFloorArea, masterScores);
 		}
-		int count = BELLENO.Global.World.Areas.ByArea.Count;
+		int count = CampusState.Get().FloorAreas.Count;
 		for (int l = 0; l < count; l++)
 		{
-			AreaInstance areaInstance = BELLENO.Global.World.Areas.ByArea.ItemAt(l);
-			if (!(areaInstance is FloorAreaInstance floorAreaInstance) || !floorAreaInstance.ownerArea.Contains(masterPlotFloorArea.areaIndex.AreaPosition))
+			FloorAreaInstance areaInstance = CampusState.Get().FloorAreas[l];
+			if (!(areaInstance is FloorAreaInstance floorAreaInstance) || !floorAreaInstance.Bounds.Contains(masterPlotFloorArea.Position))
 			{
 				continue;
 			}

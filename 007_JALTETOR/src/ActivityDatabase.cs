@@ -22,6 +22,11 @@ public class ActivityDatabase : StaticGameSystem<ActivityDatabase>, IGameSystem
 
 	public readonly CharacterModifier_AttributeScoresDefinitionTable AttributeScoresDefinitions = new CharacterModifier_AttributeScoresDefinitionTable();
 
+	public ActivityDatabase()
+	{
+		AddListeners();
+	}
+
 	public override void Destroy()
 	{
 		RemoveListeners();
@@ -101,24 +106,22 @@ public class ActivityDatabase : StaticGameSystem<ActivityDatabase>, IGameSystem
 
 	private void AddListeners()
 	{
-		BuildEvents.Build.Plot.Merged.RegisterDiscard(OnPlotsMerged);
+		GameEvents.Instance.AddListener<BuildEvents.Build.Plot.Merged>(OnPlotsMerged);
 	}
 
 	private void RemoveListeners()
 	{
-		BuildEvents.Build.Plot.Merged.Unregister(OnPlotsMerged);
+		GameEvents.Instance.RemoveListener<BuildEvents.Build.Plot.Merged>(OnPlotsMerged);
 	}
 
 	/// <summary>
-	/// Both plots' floor areas are looked up from their grid indexes before any table rekeys, so
+	/// Both plots' floor areas are taken from the event before any table rekeys, so
 	/// every table sees the same pair of areas.
 	/// </summary>
 	private void OnPlotsMerged(BuildEvents.Build.Plot.Merged e)
 	{
-		Plot masterPlot = e.masterPlot;
-		Plot otherPlot = e.otherPlot;
-		FloorAreaInstance masterPlotFloorArea = BELLENO.Global.World.Areas.GetFloorArea(masterPlot.gridIndex.Floor, masterPlot.gridIndex);
-		FloorAreaInstance otherPlotFloorArea = BELLENO.Global.World.Areas.GetFloorArea(otherPlot.gridIndex.Floor, otherPlot.gridIndex);
+		FloorAreaInstance masterPlotFloorArea = e.MasterPlot;
+		FloorAreaInstance otherPlotFloorArea = e.OtherPlot;
 		ByRoom.OnPlotsMerged(masterPlotFloorArea, otherPlotFloorArea);
 		ByPlot.OnPlotsMerged(masterPlotFloorArea, otherPlotFloorArea);
 		ByAttributeByRoom.OnPlotsMerged(masterPlotFloorArea, otherPlotFloorArea);

@@ -39,5 +39,6 @@ namespace JALTETOR
 		public void AddComponents(ActivityInstance arg0) { }
 		public void Apply() { }
 		public int MaxInstances;
+		public string ToStringNameId() => $"{Name} ({ID})";
 	}
 }

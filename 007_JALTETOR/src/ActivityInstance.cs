@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using BELLENO.Core;
+using BELLENO.Core.DebugScreens;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Utils;
 using UnityEngine;
@@ -76,7 +77,7 @@ public abstract class ActivityInstance : Group
 		stringBuilder.Append(")");
 		// The pooled builder is returned only after ToString, since its contents are reused.
 		DebugUtils.DebugLogLink(window, prefix, stringBuilder.ToString(), suffix, DebugActiveTagWindow.CLASS_IDENTIFIER);
-		StringBuilderPool.Return(stringBuilder);
+		StringBuilderPool.Release(stringBuilder);
 		GOOSEObjectDebug.DisplayGOOSEObjectThisPropertyFields(window, "  ", this);
 		Owner.DisplayDebugLink(window, "  Owner: ", "");
 		Actor actor = BELLENO.Global.AI.ActorByName(Definition.ID);
@@ -144,11 +145,11 @@ public abstract class ActivityInstance : Group
 			return false;
 		}
 		actor.Tree.Tags.Add(Instance_Standard.Identifier, this, actor.defaultOwnershipCategory, -1f);
-		if (actor.Entity.SharedComponents.Character.Base.Instance is ICharacter character)
+		if (actor is CharacterInstance character)
 		{
-			character.CharacterModifiers.VariableSnapshots.AddDefaultAttributeModifier(Instance_Standard.Identifier, this);
+			character.Modifiers.VariableSnapshots.AddDefaultAttributeModifier(Instance_Standard.Identifier, this);
 		}
-		Apply(actor);
+		base.AddParticipant(actor, useGroupGraph);
 		// The first activity joined becomes the main participant; later ones do not replace it.
 		if (actor.MainParticipant == null)
 		{
@@ -167,15 +168,15 @@ public abstract class ActivityInstance : Group
 		{
 			return false;
 		}
-		Remove(actor);
+		base.RemoveParticipant(actor);
 		if (actor.MainParticipant != null && actor.MainParticipant.TryGetTarget(out var target) && target == this)
 		{
 			actor.MainParticipant = null;
 		}
 		actor.Tree.Tags.Remove(Instance_Standard.Identifier, this);
-		if (actor.Entity.SharedComponents.Character.Base.Instance is ICharacter character)
+		if (actor is CharacterInstance character)
 		{
-			character.CharacterModifiers.VariableSnapshots.RemoveAttributeModifier(Instance_Standard.Identifier, this);
+			character.Modifiers.VariableSnapshots.RemoveAttributeModifier(Instance_Standard.Identifier, this);
 		}
 		return true;
 	}

@@ -41,6 +41,8 @@ public class ActivityOwnerTable
 		_dictionary.Clear();
 	}
 
+	public PersistentAIID GetUIDForActivityOwner(object owner) => PersistentAIID.UNKNOWN;
+
 	public Dictionary<IActivityOwner, NameActivityTable>.Enumerator GetEnumerator()
 	{
 		return _dictionary.GetEnumerator();

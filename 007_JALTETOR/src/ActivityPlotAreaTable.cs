@@ -13,6 +13,22 @@ public class ActivityPlotAreaTable
 
 	private readonly int EMPTY_HASH = string.Empty.GetHashCode();
 
+	/// <summary>
+	/// Cells along each side of a plot's grid.
+	/// </summary>
+	private const int DefaultPlotGridSize = 64;
+
+	/// <summary>
+	/// The plot-local cell under a world position, held inside the plot's grid.
+	/// </summary>
+	private static GridCoord ToPlotGridIndex(FloorAreaInstance plot, UnityEngine.Vector3 worldPosition)
+	{
+		float cellSize = plot.cellSize > 0f ? plot.cellSize : 1f;
+		int x = (int)System.Math.Floor((worldPosition.x - plot.WorldOrigin.x) / cellSize);
+		int y = (int)System.Math.Floor((worldPosition.z - plot.WorldOrigin.z) / cellSize);
+		return new GridCoord(System.Math.Clamp(x, 0, DefaultPlotGridSize - 1), System.Math.Clamp(y, 0, DefaultPlotGridSize - 1));
+	}
+
 	public void Add(ActivityInstance activity)
 	{
 		if (activity.Owner is IAreaOwner { CurrentAreas: var currentAreas })
@@ -21,16 +37,16 @@ public class ActivityPlotAreaTable
 			{
 				FloorAreaInstance floorAreaInstance = currentAreas[i];
 				// Only plot-type areas are indexed here; other current areas are ignored.
-				if (floorAreaInstance.areaIndex.AreaType == AreaType.Plot)
+				if (floorAreaInstance is FloorAreaPlotInstance)
 				{
 					if (!_dictionary.TryGetValue(floorAreaInstance, out var value))
 					{
 						// Grids are sized by DefaultPlotGridSize, so a merged plot uses the same
 						// grid dimensions.
-						value = new GridListArray<ActivityInstance>(BELLENO.Global.World.Areas.DefaultPlotGridSize);
+						value = new GridListArray<ActivityInstance>(DefaultPlotGridSize);
 						_dictionary.Add(floorAreaInstance, value);
 					}
-					GridIndex gridIndex = BELLENO.Global.World.Areas.ToPlotGridIndex(floorAreaInstance.areaIndex.AreaPosition, activity.WorldStartPosition);
+					GridCoord gridIndex = ToPlotGridIndex(floorAreaInstance, activity.WorldStartPosition);
 					if (!value.TryGet(gridIndex, out var activities))
 					{
 						activities = new List<ActivityInstance>();
@@ -49,9 +65,9 @@ public class ActivityPlotAreaTable
 			for (int i = 0; i < currentAreas.Count; i++)
 			{
 				FloorAreaInstance floorAreaInstance = currentAreas[i];
-				if (floorAreaInstance.areaIndex.AreaType == AreaType.Plot && _dictionary.TryGetValue(floorAreaInstance, out var value))
+				if (floorAreaInstance is FloorAreaPlotInstance && _dictionary.TryGetValue(floorAreaInstance, out var value))
 				{
-					GridIndex gridIndex = BELLENO.Global.World.Areas.ToPlotGridIndex(floorAreaInstance.areaIndex.AreaPosition, activity.WorldStartPosition);
+					GridCoord gridIndex = ToPlotGridIndex(floorAreaInstance, activity.WorldStartPosition);
 					if (value.TryGet(gridIndex, out var activities))
 					{
 						// Emptied cell lists and plot grids are left in place.
@@ -83,7 +99,7 @@ public class ActivityPlotAreaTable
 			GridListArray<ActivityInstance>.Enumerator enumerator = value.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				KeyValuePair<GridIndex, List<ActivityInstance>> current = enumerator.Current;
+				KeyValuePair<GridCoord, List<ActivityInstance>> current = enumerator.Current;
 				List<ActivityInstance> activities = current.Value;
 				for (int i = 0; i < activities.Count; i++)
 				{
@@ -99,11 +115,11 @@ public class ActivityPlotAreaTable
 		// The master grid is emptied and refilled from the shared AreaQuery buffer, which is
 		// cleared at the end for the next user.
 		masterGrid.Clear();
-		int count = BELLENO.Global.World.Areas.ByArea.Count;
+		int count = CampusState.Get().FloorAreas.Count;
 		for (int j = 0; j < count; j++)
 		{
-			AreaInstance areaInstance = BELLENO.Global.World.Areas.ByArea.ItemAt(j);
-			if (areaInstance is FloorAreaInstance floorAreaInstance && floorAreaInstance.ownerArea.Contains(masterPlotFloorArea.areaIndex.AreaPosition))
+			FloorAreaInstance areaInstance = CampusState.Get().FloorAreas[j];
+			if (areaInstance is FloorAreaInstance floorAreaInstance && floorAreaInstance.Bounds.Contains(masterPlotFloorArea.Position))
 			{
 				masterGrid.Find(-1, ref AreaQuery.activityInstances);
 			}

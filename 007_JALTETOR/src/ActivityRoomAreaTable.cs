@@ -94,11 +94,11 @@ public class ActivityRoomAreaTable
 		if (_dictionary.TryGetValue(masterPlotFloorArea, out var masterTable))
 		{
 			masterTable.Clear();
-			int count = BELLENO.Global.World.Areas.ByArea.Count;
+			int count = CampusState.Get().FloorAreas.Count;
 			for (int j = 0; j < count; j++)
 			{
-				AreaInstance areaInstance = BELLENO.Global.World.Areas.ByArea.ItemAt(j);
-				if (areaInstance is FloorAreaInstance floorAreaInstance && floorAreaInstance.ownerArea.Contains(masterPlotFloorArea.areaIndex.AreaPosition))
+				FloorAreaInstance areaInstance = CampusState.Get().FloorAreas[j];
+				if (areaInstance is FloorAreaInstance floorAreaInstance && floorAreaInstance.Bounds.Contains(masterPlotFloorArea.Position))
 				{
 					masterTable.Find(-1, ref AreaQuery.activityInstances);
 				}

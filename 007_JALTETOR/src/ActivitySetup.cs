@@ -13,6 +13,9 @@ namespace JALTETOR
         [Serializable]
         public struct Definition
         {
+            public ActivityDefinition Activity;
+
+            public ActivityInstance ScriptedActivity;
         }
 
         public readonly Definition Data;

@@ -12,6 +12,20 @@ namespace JALTETOR
     public static class ActivityUtils
     {
         /// <summary>
+        /// Moves the task's control into the new execution state: Created is Starting, Running is
+        /// Ticking, and Invalid fails the task.
+        /// </summary>
+        public static void BroadcastTaskState(Unity.Entities.Entity graphEntity, ref EDBControlTask control, ECGraph graph, TaskExecutionState from, TaskExecutionState to)
+        {
+            control.Status = to switch
+            {
+                TaskExecutionState.Created => TaskStatus.Starting,
+                TaskExecutionState.Running => TaskStatus.Ticking,
+                _ => TaskStatus.Fail,
+            };
+        }
+
+        /// <summary>
         /// Writes a definition's graph variable into the blittable field of the element being baked.
         /// An unset variable leaves the field as it is.
         /// </summary>

@@ -9,6 +9,8 @@ namespace JALTETOR
     {
         protected AdvisorTriggerDefinition m_triggerTypeDefinition;
 
+        protected Level Level;
+
         public virtual string GetSummary(out AssetReferenceAtlasedSprite icon)
         {
             icon = null;

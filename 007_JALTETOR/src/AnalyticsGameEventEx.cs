@@ -54,24 +54,24 @@ namespace JALTETOR
             {
                 if (addYear)
                 {
-                    gameEvent.Add("Year", timeline.Values.AcademicYear);
+                    gameEvent.Add("Year", timeline.Year);
                 }
 
                 if (addMonths)
                 {
-                    gameEvent.Add("Month", timeline.Values.CurrentMonth);
+                    gameEvent.Add("Month", timeline.Month);
                 }
 
                 if (addPeriods)
                 {
-                    gameEvent.Add("Period", timeline.Values.CurrentPeriod);
+                    gameEvent.Add("Period", timeline.Period);
                 }
 
                 if (addDays)
                 {
 
                     // Fixed yyyy-MM-dd keeps the date string the same across locales.
-                    gameEvent.Add("Date", timeline.Values.CurrentDate.ToString("yyyy-MM-dd"));
+                    gameEvent.Add("Date", $"{timeline.Year:D4}-{timeline.Month:D2}-{timeline.Day:D2}");
                 }
             }
 

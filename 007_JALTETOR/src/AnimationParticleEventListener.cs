@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
+using BELLENO.Core;
 using BELLENO.Core.Animation;
 using BELLENO.Core.Utils;
 using UnityEngine;
@@ -93,7 +94,7 @@ namespace JALTETOR
             {
                 GameObject effect = this._activeEffects[i].Item1;
                 UE.Debug.Log("Return to Pool: " + effect.name, effect);
-                UE.Debug.Log(effect.name + " kills all " + effect.GetPath(default(TreeTraverseReversePathBuilder)), effect);
+                UE.Debug.Log(effect.name + " kills all " + SimpleGameObjectPath.GetPath(effect.transform), effect);
                 effect.ReturnToPool();
                 this._activeEffects.RemoveAt(i);
             }

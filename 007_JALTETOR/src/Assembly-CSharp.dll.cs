@@ -593,6 +593,23 @@ namespace JALTETOR
 	[Token(Token = "0x2001CCD")]
 	public class TileAttributeArray : BELLENO.Core.Grid.GridArray<TileAttribute>
 	{
+		/// <summary> The model of each wall tile, by index; empty unless given at construction. </summary>
+		private readonly byte[] _tileModels = new byte[0];
+
+		public TileAttributeArray()
+		{
+		}
+
+		public TileAttributeArray(byte[] tileModels, int count)
+		{
+			_tileModels = tileModels;
+			TileModelCount = count;
+		}
+
+		public int TileModelCount { get; }
+
+		public byte GetTileModel(int index) => _tileModels[index];
+
 		// Methods
 		[Token(Token = "0x6008FB8"), Address(RVA = "0xD13D20", Offset = "0xD12720", VA = "0x180D13D20")]
 		public void SetAttribute(int x, int y, TileAttribute attribute)

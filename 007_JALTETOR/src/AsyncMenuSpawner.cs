@@ -55,5 +55,13 @@ namespace JALTETOR
         }
 
         public void SpawnMenu() { }
+
+        /// <summary>
+        /// Starts loading the menu prefab; the handle can be yielded on until it is loaded.
+        /// </summary>
+        public UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationHandle<GameObject> LoadAssetAsync()
+        {
+            return Addressables.LoadAssetAsync<GameObject>(GetPrefabAssetReference());
+        }
     }
 }

@@ -16,11 +16,11 @@ namespace JALTETOR
         /// </summary>
         public static void SetData(this IAttributeMap map, FloorAreaInstance floorArea, bool indoorTilesOnly, float value)
         {
-            for (int xIndex = 0; xIndex < floorArea.Tiles.Width; ++xIndex)
+            for (int xIndex = 0; xIndex < floorArea.RoomTiles.Width; ++xIndex)
             {
-                for (int zIndex = 0; zIndex < floorArea.Tiles.Height; ++zIndex)
+                for (int zIndex = 0; zIndex < floorArea.RoomTiles.Height; ++zIndex)
                 {
-                    if (!indoorTilesOnly || floorArea.Tiles.GetData(xIndex, zIndex))
+                    if (!indoorTilesOnly || floorArea.RoomTiles.GetData(xIndex, zIndex))
                     {
                         Vector3 worldTilePosition = floorArea.TileIndexToWorldPoint(xIndex, zIndex);
                         map.WriteValueToWorldPoint(worldTilePosition, value);

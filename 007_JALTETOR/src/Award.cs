@@ -53,5 +53,6 @@ namespace JALTETOR
         public void GiveRewards() { }
         public void IncrementCount() { }
         public bool PrerequisitesPass() => default;
+        public int GetDefID() => ID;
     }
 }

@@ -4,7 +4,6 @@ using System.Linq;
 using UnityEngine;
 using BELLENO.Core;
 using BELLENO.Core.Utils;
-using Awards = BELLENO.Core.Localisation.LocalisationKeysInternal.Awards;
 
 namespace JALTETOR;
 

@@ -204,6 +204,31 @@ namespace JALTETOR {
 		public int TriggerWarningCount; // 0x38
 		public MessagePopupDefinition WarningMessage; // 0x40
 		public ItemSpawnLimitCategory[] Categories; // 0x48
+
+		private Dictionary<ItemSpawnLimitCategory, int> _countMaxLimits;
+
+		/// <summary>
+		/// Each category's MaxCount, by category; built from Categories on first use.
+		/// </summary>
+		public Dictionary<ItemSpawnLimitCategory, int> CountMaxLimits
+		{
+			get
+			{
+				if (_countMaxLimits == null)
+				{
+					_countMaxLimits = new Dictionary<ItemSpawnLimitCategory, int>();
+					if (Categories != null)
+					{
+						foreach (ItemSpawnLimitCategory category in Categories)
+						{
+							if (category != null)
+								_countMaxLimits[category] = category.MaxCount;
+						}
+					}
+				}
+				return _countMaxLimits;
+			}
+		}
 	}
 	// Namespace: JALTETOR
 	public struct ItemUpgradeSaveData
@@ -298,7 +323,9 @@ namespace JALTETOR {
 			IsDigSite = 1024,
 		}
 
-		public void ResetSizeAndAnchorUsingAnchorDelta(BELLENO.Core.Grid.GridCoord arg0, int arg1, int arg2) { }
+		public LandscapeCellAttributeMap() { }
+
+		public LandscapeCellAttributeMap(BELLENO.Core.Grid.GridCoord min, BELLENO.Core.Grid.GridCoord max) : base(min, max) { }
 	}
 	// Namespace: JALTETOR
 	public struct LandscapeNavSourceMeshInfo

@@ -46,17 +46,17 @@ namespace JALTETOR
 
         private void CreateEntity()
         {
-            // InstantiateSync is called on the asset reference itself; if the key is invalid,
+            // The instance is made synchronously from the asset reference itself; if the key is invalid,
             // GameObject stays null and Update reports the bookworm as finished at once.
             var definitionAssetAddress = Definition.PrefabRef;
 
             if (!Definition.PrefabRef.RuntimeKeyIsValid())
             {
-                Debug.LogError($"Bookworm prefab key is invalid at deffering id '{Definition.DefinitionID}' asset will be missing");
+                Debug.LogError($"Bookworm prefab key is invalid at deffering id '{Definition.ID}' asset will be missing");
             }
             else
             {
-                var spawnedObject = definitionAssetAddress.InstantiateSync();
+                var spawnedObject = definitionAssetAddress.InstantiateAsync().WaitForCompletion();
                 if (spawnedObject == null)
                 {
                     Debug.LogError($"Bookworm prefab '{Definition.name}' on path '{definitionAssetAddress.ToString()}' failed to spawn");
@@ -75,7 +75,7 @@ namespace JALTETOR
             if (GameObject != null)
             {
                 _transform = GameObject.transform;
-                GameObject.SetLayer(Layers.Interactable);
+                GameLayers.SetLayerRecursively(GameObject, GameLayers.LayerType.Interactable);
 
                 // The animator is optional here, but Update calls it without a null check once a
                 // timer runs out.
@@ -243,7 +243,7 @@ namespace JALTETOR
             // campus event.
             if (Prerequisite.DoesMeetRequirements(Definition.Prerequisites))
             {
-                Reward.DispatchRewards(Definition.Rewards);
+                RewardUtils.GiveAllRewards(Definition.Rewards, Entity);
 
                 if (Game.Logs.CheckVerbosity(LogCategories.Bookworm, LogLevel.Verbose))
                 {
@@ -253,7 +253,7 @@ namespace JALTETOR
                 if (Definition.ContributeToAchievemnets)
                 {
                     Game.Logs.LogMessage(LogCategories.CampusEvents, LogLevel.Verbose, this, "Bookworm captured");
-                    CampusEvents.CampusEventManager.AddCampusEvent(new CharacterEvents.Bookworm.Captured());
+                    GameEvents.Instance.TriggerEvent(new CharacterEvents.Bookworm.Captured());
                 }
             }
 

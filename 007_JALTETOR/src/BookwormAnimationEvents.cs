@@ -12,6 +12,17 @@ namespace JALTETOR
     {
         private readonly Bookworm _bookworm;
         private readonly AnimationEventListener _animationEventListener;
+
+        /// <summary>
+        /// Listens to the animator's object, adding a listener there when it has none.
+        /// </summary>
+        public BookwormAnimationEvents(Bookworm bookworm, Animator animator)
+        {
+            _bookworm = bookworm;
+            if (!animator.gameObject.TryGetComponent(out _animationEventListener))
+                _animationEventListener = animator.gameObject.AddComponent<AnimationEventListener>();
+            RegisterEvents();
+        }
         
         /// <summary>
         /// Registers an animation event listener for each animation event

@@ -20,6 +20,19 @@ namespace JALTETOR
 {
 	public class BuildMenuUI : AnimatedMenuBase
 	{
+		/// <summary>
+		/// The build menu as the level UI hides it.
+		/// </summary>
+		public BuildMenuUI menu => this;
+
+		public void Hide(bool instant)
+		{
+			if (instant)
+				CloseMenuImmediately();
+			else
+				CloseMenu();
+		}
+
 		private const string ButtonCompletePingName = "BuildButtonPing";
 
 		[SerializeField]
@@ -378,13 +391,13 @@ namespace JALTETOR
 				// twice the idle-camera timeout, a ping is placed on the button.
 				if (CursorModeRoomBuild.ActiveBuildRoomValidation)
 				{
-					_isBuildCompletableCurrent = _buttonComplete.IsInteractable();
+					_isBuildCompletableCurrent = _buttonComplete.interactable;
 
 					// Only a change from not completable to completable starts the delay; losing
 					// completability leaves the delayed flag unchanged.
-					if (_buttonComplete.IsInteractable() != _isBuildCompletable)
+					if (_buttonComplete.interactable != _isBuildCompletable)
 					{
-						if (_buttonComplete.IsInteractable())
+						if (_buttonComplete.interactable)
 						{
 							_isBuildCompletableDelayed = true;
 						}

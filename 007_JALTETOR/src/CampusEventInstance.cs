@@ -12,6 +12,22 @@ namespace JALTETOR
         /// </summary>
         public Entity Entity { get; private set; }
 
+        /// <summary>
+        /// The room the event takes place in.
+        /// </summary>
+        public int RoomID { get; set; } = -1;
+
+        /// <summary>
+        /// The score the event last got for a character choosing what to attend.
+        /// </summary>
+        public float Score { get; set; }
+
+        public bool TryGetAsAcademicEvent(out AcademicEventInstance academicEvent)
+        {
+            academicEvent = this as AcademicEventInstance;
+            return academicEvent != null;
+        }
+
         public bool IsValidForStudent(StudentInstance student)
         {
             return student != null;

@@ -279,7 +279,7 @@ namespace JALTETOR
             }
             else
             {
-                BELLENODebug.LogWarning($"Attempted to set the screenshot texture on Room {this._parentHub.CurrentRoom.name}, but the Screenshot texture is not available.");
+                BELLENODebug.LogWarning($"Attempted to set the screenshot texture on Room {this._parentHub.CurrentRoom.RoomName}, but the Screenshot texture is not available.");
                 this._selectedRoomRawImage.gameObject.SetActive(false);
             }
 

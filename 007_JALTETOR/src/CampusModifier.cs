@@ -12,5 +12,10 @@ namespace JALTETOR
     {
         public abstract void Apply(StudentInstance student);
         public abstract void Remove(StudentInstance student);
+
+        /// <summary>
+        /// A copy of this modifier, so the serialised one is never changed by its use.
+        /// </summary>
+        public CampusModifier ToImutable() => (CampusModifier)MemberwiseClone();
     }
 }

@@ -13,17 +13,39 @@ namespace JALTETOR
 
         private DefinitionsDatabase _definitionsDatabase;
 
+        public CampusStateAssets CampusStateAssets { get; set; } = new CampusStateAssets();
+
         public readonly List<FloorAreaInstance> FloorAreas = new List<FloorAreaInstance>();
 
         public readonly List<RoomInstance> Rooms = new List<RoomInstance>();
+
+        private CampusRoomManager _roomManager;
+
+        public CampusRoomManager RoomManager => _roomManager ??= new CampusRoomManager(this);
+
+        public CampusItemManager ItemManager { get; } = new CampusItemManager();
 
         public readonly List<StaffInstance> StaffInstances = new List<StaffInstance>();
 
         public readonly List<StudentInstance> StudentInstances = new List<StudentInstance>();
 
+        /// <summary>
+        /// The campus's bounds as last built; the map shaders start from its corner.
+        /// </summary>
+        public UnityEngine.Bounds LatestBound;
+
+        public readonly System.Runtime.CompilerServices.StrongBox<Campus> CurrentCampus = new System.Runtime.CompilerServices.StrongBox<Campus>();
+
+        public readonly System.Runtime.CompilerServices.StrongBox<CampusPeriod> CurrentPeriod = new System.Runtime.CompilerServices.StrongBox<CampusPeriod>();
+
         public static CampusState Get()
         {
             return _instance;
+        }
+
+        public IList<RoomInstance> GetRoomList()
+        {
+            return Rooms;
         }
 
         public DefinitionsDatabase GetDefinitionDatabase()
@@ -34,6 +56,12 @@ namespace JALTETOR
         public UnityEngine.Vector3 _PlotInstantiationWorldOffset;
         public bool allowPlotBuildDurationScaling;
         public int CampusRating;
+        public BlueprintMode InputMode;
+        public bool RotationMode;
+        public BlueprintMode GetInputMode() => InputMode;
+        public Blueprint Blueprint = new Blueprint();
+        public Blueprint GetBlueprint() => Blueprint;
+        public bool IsRotationMode() => RotationMode;
         public void DeregisterOnCampusStateChange(object arg0, object arg1) { }
         public void DestroyFloorAreaExceptDefaultLand() { }
         public LevelEditorPlotLayer FindLevelEditorPlotLayerForPlotUniqueID(int arg0, EPlotLayer arg1) => default;
@@ -47,6 +75,11 @@ namespace JALTETOR
         public UnityEngine.Vector3 GetTerrainSurfacePointWorldSpace_RatOptional(UnityEngine.Vector3 arg0) => default;
         public FloorAreaPlotInstance InstantiateFloorAreaPlot(RoomDefinition arg0, int arg1, object arg2, UnityEngine.Bounds arg3, object arg4, object arg5, FloorAreaInstance.SizeMode arg6, bool arg7, bool arg8, bool arg9, string arg10) => default;
         public LandscapingConfig Landscaping;
+        public GameLevelEditor.LevelEditorConfig LevelEditorConfig;
+        public ObjectiveManager ObjectiveManager { get; } = new ObjectiveManager();
+        public AudioAmbienceMap AmbienceGridData;
+        public FloorAreaInstance _RootDefaultLand;
+        public SpawnableCharacterReference NewSpawnableCharacterReference() => new SpawnableCharacterReference();
         public void ModifyTerrainState(object arg0, bool arg1) { }
         public int PlayingInstancesAtThisStateCount;
         public void RegisterOnCampusStateChange(object arg0, object arg1) { }

@@ -69,7 +69,7 @@ namespace JALTETOR
         }
     }
 
-    public class ESExecuteTaskGameEvent_Timeline : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_Timeline, TaskGameEvent_Timeline>
+    public partial class ESExecuteTaskGameEvent_Timeline : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_Timeline, TaskGameEvent_Timeline>
     {
         // Contexts
         int _period;

@@ -5,6 +5,15 @@ using I2.Loc;
 
 namespace JALTETOR 
 {
+    /// <summary>
+    /// One rank's badge of a career goal: its status, and whether it shows as pinned.
+    /// </summary>
+    public class CareerGoalBadge
+    {
+        public CareerGoalBadgeStatus Status;
+        public bool IsPinned;
+    }
+
     public enum CareerGoalBadgeStatus
     {
         Incomplete,

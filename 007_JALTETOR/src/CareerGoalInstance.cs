@@ -21,7 +21,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 	public bool Pinned { get; private set; }
 
 	public readonly List<CareerGoalObjectiveInstance>[] Objectives;
-	public CareerGoalBadgeStatus[] BadgeStatuses;
+	public CareerGoalBadge[] BadgeStatuses;
 
 	#region Event Callbacks
 	public System.Action OnActiveGoalRankChanged;

@@ -25,6 +25,8 @@ public class CareerGoalObjectiveInstance : Objective
 
 	public override bool HasVisibleSubGoals => false;
 
+	public bool IsComplete() => Status == ObjectiveStatus.Completed;
+
 	protected override void Complete(ObjectiveCompletion completionType) { }
 
 	public void SetVisibility(bool isVisible)

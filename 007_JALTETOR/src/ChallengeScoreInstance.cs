@@ -24,5 +24,15 @@ namespace JALTETOR
         protected override string MessageImpl => Description;
 
         protected override string ProgressMessageImpl => Score.ToString();
+
+        /// <summary>
+        /// The UI that shows this score, while one does.
+        /// </summary>
+        public object UI { get; set; }
+
+        /// <summary>
+        /// Whether the score can still be earned in the territory: not without one.
+        /// </summary>
+        protected bool CanBeEarned(TerritoryManager.Territory territory) => territory != null;
     }
 }

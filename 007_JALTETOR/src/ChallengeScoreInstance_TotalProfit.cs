@@ -28,10 +28,7 @@ public class ChallengeScoreInstance_TotalProfit : ChallengeScoreInstance<Challen
     /// </summary>
     private void OnMonthEnd()
     {
-        var eventLog = World.DefaultGameObjectInjectionWorld
-            .EntityManager.World
-            .GetExistingSystemManaged<FinanceManager>()
-            .EventLog;
+        var eventLog = FinanceManager.Instance.EventLog;
         foreach (EventLog.FinanceEntry item in eventLog)
         {
             OnMoneyIn(item.amount, item.type);
@@ -44,7 +41,7 @@ public class ChallengeScoreInstance_TotalProfit : ChallengeScoreInstance<Challen
     /// </summary>
     private void OnMoneyIn(long amount, FinanceManager.BudgetType budgetType)
     {
-        if (budgetType == FinanceManager.BudgetType.BUDGET_TUITION_RENT)
+        if (budgetType == FinanceManager.BudgetType.TuitionFees || budgetType == FinanceManager.BudgetType.Rent)
         {
             OnMoneyInMonthly(amount);
         }

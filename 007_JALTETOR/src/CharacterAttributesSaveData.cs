@@ -18,5 +18,20 @@ namespace JALTETOR
             public CharacterAttributeValueSaveData Sober;
             public float                           EnergyMultiplier;
             public float                           FunModifierMultiplier;
+            /// <summary>
+            /// The fields the save data formatter reads and writes.
+            /// </summary>
+            public int                             energy;
+            public int                             maxEnergy;
+            public float                           energyRegen;
+            public float                           energyActivation;
+            public int                             health;
+            public int                             maxHealth;
+            public float                           healthRegen;
+            public int                             stamina;
+            public int                             maxStamina;
+            public float                           staminaRegen;
+            public float                           staminaActivation;
+            public CharacterAttributeStatusEffectSaveData[] statusEffects;
 	}
 }

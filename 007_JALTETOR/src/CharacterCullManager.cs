@@ -59,6 +59,6 @@ namespace JALTETOR
         {
         }
 
-        public bool IsActive(StudentInstance arg0) => default;
+        public bool IsActive(CharacterInstance arg0) => default;
     }
 }

@@ -32,6 +32,8 @@ namespace JALTETOR
     /// </summary>
     public abstract class CharacterInstance: Actor, IActivityOwner, ISortableItem, IStatusIconEmitter
     {
+        public readonly CharacterBehaviourStack CurrentBehaviourStack = new CharacterBehaviourStack();
+
         void CreateRoomPreferences(RoomPreference[] roomPreferences)
         {
             // roomPreferenceParam is static and shared by every character. It is only a scratch
@@ -77,6 +79,11 @@ namespace JALTETOR
 
         public Transform Transform { get; private set; }
         public GameObject GameObject { get; private set; }
+
+        /// <summary>
+        /// The component of type T on the character's game object, or null.
+        /// </summary>
+        public T GetComponent<T>() where T : Component => GameObject != null ? GameObject.GetComponent<T>() : null;
         public GameObject Model { get; private set; }
         public CharacterComponent CharacterComponent { get; private set; }
         public NavMeshAgentWrapper NavAgent { get; private set; }
@@ -96,6 +103,7 @@ namespace JALTETOR
         public abstract CharacterDefinition CharacterDefinition { get; }
         public float NavSpeedMultiplier;
         public bool EnableStateIcons = false;
+        public bool IsInInventory;
         public InteractionController InteractionController { get; set; }
         public bool Departed { get; set; } = false;
         public float TimeCreated { get; private set; }
@@ -489,7 +497,33 @@ namespace JALTETOR
             public int RoomType;
         }
 
-        public void CarryItem(GameItemInstance arg0) { }
+        /// <summary>
+        /// Each carried item with the character carrying it.
+        /// </summary>
+        public static readonly Dictionary<GameItemInstance, CharacterInstance> CarriedItems = new Dictionary<GameItemInstance, CharacterInstance>();
+        public void CarryItem(GameItemInstance arg0) { CarriedItems[arg0] = this; }
+        public void DropItem()
+        {
+            foreach (var pair in CarriedItems.Where(p => p.Value == this).ToList())
+                CarriedItems.Remove(pair.Key);
+        }
+        public Node Node => this;
+        /// <summary>
+        /// The origin of the room the character is in (zero when in none).
+        /// </summary>
+        public float3 RoomOrigin => RoomIn != null ? RoomIn.Origin : float3.zero;
+        public CharacterStateComponent CharacterStateComponent = new CharacterStateComponent();
+        /// <summary>
+        /// The character's state entity, and the entity manager its components are read through.
+        /// </summary>
+        public Entity Self => CharacterStateComponent.Self;
+        protected Unity.Entities.EntityManager table => Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
+        public void AddNewCharacterTrait(CharacterTraitDefinition definition, CharacterTrait.Source source)
+        {
+            Traits ??= new CharacterTraits();
+            Traits.Add(new CharacterTrait { TraitDefinition = definition, TraitSource = source });
+        }
+        public void RemoveCharacterTrait(CharacterTrait trait) => Traits?.Remove(trait);
         public Entity CharacterEntity;
         public EHighlightState CurrentHighlight;
         public float DateTimeTotalTime;

@@ -23,5 +23,17 @@ namespace JALTETOR
         /// Kept alongside InteractionID so the previous interaction survives a save and load.
         /// </summary>
         public int LastInteractionID;
+        /// <summary>
+        /// The fields the save data formatter reads and writes.
+        /// </summary>
+        public bool interactionComplete;
+        public int personality;
+        public int loyalty;
+        public int betrayal;
+        public int truth;
+        public int trouble;
+        public int fighter;
+        public int gambler;
+        public int money;
     }
 }

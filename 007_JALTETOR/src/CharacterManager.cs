@@ -24,5 +24,10 @@ namespace JALTETOR
         public readonly BELLENOList<StaffInstance> Janitors = new BELLENOList<StaffInstance>();
 
         public readonly BELLENOList<StaffInstance> Assistants = new BELLENOList<StaffInstance>();
+
+        public readonly CustomerManager Customers = new CustomerManager();
+
+        public ECCharacter GetCharacterInstanceComponentData(Unity.Entities.Entity character) => Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<ECCharacter>(character);
+        public CharacterInstance GetCharacterInstanceObject(CharacterUID characterUID) => default;
     }
 }

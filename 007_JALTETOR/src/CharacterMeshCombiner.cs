@@ -235,4 +235,6 @@ public class CharacterMeshCombiner : MustCallDestroy
 	}
 
 	public void Initialise(CharacterMeshCombinerConfig arg0) { }
+
+	public void Update() { }
 }

@@ -289,5 +289,19 @@ namespace JALTETOR
             instance.localPosition = prefab.localPosition;
             instance.localRotation = prefab.localRotation;
         }
+
+        public const string HeadSocketName = "HeadSocket";
+
+        public const string HipsName = "HipsSocket";
+
+        public static Transform GetHips(this Animator animator) => animator.GetBoneTransform(HumanBodyBones.Hips);
+
+        public static TResult[] Map<T, TResult>(this T[] source, Func<T, TResult> selector)
+        {
+            var result = new TResult[source.Length];
+            for (var i = 0; i < source.Length; ++i)
+                result[i] = selector(source[i]);
+            return result;
+        }
     }
 }

@@ -520,7 +520,7 @@ namespace JALTETOR
 					continue;
 				}
 
-				if ((room.RoomDefinition.FilterEnum & roomBadFilter) != 0)
+				if ((room.Definition.FilterEnum & roomBadFilter) != 0)
 				{
 					continue;
 				}
@@ -533,17 +533,17 @@ namespace JALTETOR
 					_roomIcons.Remove(instance);
 				}
 
-				if ((room.RoomDefinition.FilterEnum & roomGoodFilter) != 0)
+				if ((room.Definition.FilterEnum & roomGoodFilter) != 0)
 				{
 					var icon = _iconPrefabPool.Get<OverlayIcon>();
 					// Reduce scale of non-Clinic icons
 					var iconScale = roomIconScale;
-					if (room.RoomDefinition.HealthcareRoomType != EHealthcareRoomType.Clinic)
+					if (room.Definition.HealthcareRoomType != EHealthcareRoomType.Clinic)
 					{
 						// Storage icons are drawn at 0.4 and exam-room icons at 0.5 of the room
 						// scale; any other non-clinic type keeps 1.
-						var reduction = room.RoomDefinition.HealthcareRoomType == EHealthcareRoomType.Storage ? 0.4f :
-							room.RoomDefinition.HealthcareRoomType == EHealthcareRoomType.ExamRoom ? 0.5f : 1f;
+						var reduction = room.Definition.HealthcareRoomType == EHealthcareRoomType.Storage ? 0.4f :
+							room.Definition.HealthcareRoomType == EHealthcareRoomType.ExamRoom ? 0.5f : 1f;
 						iconScale = roomIconScale * reduction;
 					}
 
@@ -552,7 +552,7 @@ namespace JALTETOR
 					icon.transform.position = room.FloorAreaPlot.PlotBounds.Bounds.center;
 					// The lookup throws if no foreground material has been cached for this
 					// definition.
-					icon.IconRenderer.material = _roomFGMaterials[room.RoomDefinition];
+					icon.IconRenderer.material = _roomFGMaterials[room.Definition];
 					_roomIcons.Add(new DataIconInstance<RoomInstance>()
 					{
 						DataInstance = room,
@@ -719,7 +719,7 @@ namespace JALTETOR
 				// A bought plot loses its icon and gets no overlay. A plot that can be bought uses
 				// the plot icon, a plot that is only available uses the buy icon, and any other
 				// plot gets nothing.
-				if (plot.IsBought)
+				if (plot.IsOwnedByPlayer)
 				{
 					if (FindDataInstance(plot, _plotIcons, out var inst))
 					{
@@ -944,7 +944,7 @@ namespace JALTETOR
 			}
 			else
 			{
-				_iconPrefabPool = new PrefabPool(gameObject.transform, _config._iconPrefab,
+				_iconPrefabPool = new PrefabPool(gameObject.transform, _config._iconPrefab.gameObject,
 					new ByPassGameObjectDestroy(), _config.IconPoolSize);
 			}
 

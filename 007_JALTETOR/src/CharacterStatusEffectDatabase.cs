@@ -7,5 +7,12 @@ namespace JALTETOR
     /// </summary>
     public class CharacterStatusEffectDatabase : DefinitionDatabase<CharacterStatusEffectDefinition>
     {
+        /// <summary>
+        /// The effects a student gets at the end of a class, by how well they scored.
+        /// </summary>
+        public CharacterStatusEffectBaseDefinition AchievedGreat;
+        public CharacterStatusEffectBaseDefinition AchievedGood;
+        public CharacterStatusEffectBaseDefinition AchievedOk;
+        public CharacterStatusEffectBaseDefinition AchievedBad;
     }
 }

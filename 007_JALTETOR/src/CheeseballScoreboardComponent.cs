@@ -1,4 +1,5 @@
 using BELLENO.Core;
+using BELLENO.Core.Logging;
 using UnityEngine;
 using System.Collections.Generic;
 

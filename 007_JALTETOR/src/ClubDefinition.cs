@@ -20,6 +20,8 @@ namespace JALTETOR
         private ClubLiteDefinition _liteDefinition;
         public LocalisedString Name => _liteDefinition.LocalisedName;
         public AssetReferenceAtlasedSprite Icon => _liteDefinition.IconReference;
+
+        public AssetReferenceAtlasedSprite GetIconSprite() => Icon;
         
         /// <seealso cref="ClubLiteDefinition.DisplayName"/>
         public string DisplayName => _liteDefinition.DisplayName;
@@ -99,7 +101,7 @@ namespace JALTETOR
                         {
                             // Skips perks the student already has, so calling this twice adds no
                             // duplicate traits.
-                            if (!student.CharacterTraits.Contains(perk))
+                            if (!student.Traits.Contains(perk))
                             {
                                 student.AddNewCharacterTrait(perk, CharacterTrait.Source.SpawnTime);
                             }
@@ -137,14 +139,14 @@ namespace JALTETOR
                     {
                         // Copies the traits to an array first, because the list is changed while
                         // it is looped over.
-                        CharacterTrait[] traits = student.CharacterTraits.ToArray();
+                        CharacterTrait[] traits = student.Traits.ToArray();
                         foreach (CharacterTraitDefinition perk in clubLevel.Perks)
                         {
                             foreach (CharacterTrait trait in traits)
                             {
                                 // Only traits whose source is XP are removed, while ApplyPerks
                                 // adds its traits with the SpawnTime source.
-                                if (trait.Source == CharacterTrait.Source.XP && trait.TraitDefinition == perk)
+                                if (trait.TraitSource == CharacterTrait.Source.XP && trait.TraitDefinition == perk)
                                 {
                                     student.RemoveCharacterTrait(trait);
                                 }
@@ -169,15 +171,15 @@ namespace JALTETOR
         
         public void ApplyEndEffects(CharacterInstance character)
         {
-            CharacterStatusEffectsDatabase db = GameData.Instance.Database.CharacterStatusEffectsDatabase;
+            CharacterStatusEffectDatabase db = GameData.Instance.Database.CharacterStatusEffectsDatabase;
             // The effects are added hidden and with no duration set. EndStatusEffects must not be
             // null.
-            DynamicBuffer<StatusEffect> effectBuffer = EntityManager.EnsureHasComponent<StatusEffect>(character.CharacterStateComponent.Self);
+            DynamicBuffer<StatusEffect> effectBuffer = BELLENO.Core.Entities.EntityManager.EnsureHasComponent<StatusEffect>(character.CharacterStateComponent.Self);
             foreach (int effectID in EndStatusEffects)
             {
                 effectBuffer.Add(new StatusEffect
                 {
-                    Definition = db.Collection.GetByKey(effectID),
+                    Definition = db.Find(effectID),
                     Applier = character.CharacterStateComponent.Self,
                     IsVisible = false,
                 });
@@ -195,5 +197,10 @@ namespace JALTETOR
         public System.Collections.Generic.IList<ActivityDefinition> CustomActivities;
         public ActivityDefinition GetActivityDefinition(object arg0) => default;
         public ClubDefinition.ClubLevel GetLevelDefinition(object arg0) => default;
+        public int HighPriorityMaxWindow;
+        public EntityArchetype? LogicType;
+        public PlayfulSystems.Expressive.Expression CurveExpression;
+        public ActivityID GetDefaultActivityOfClub(RoomInstance arg0, CharacterInstance arg1) => default;
+        public ActivityID GetUnknownRoomActivityID() => default;
     }
 }

@@ -7,6 +7,12 @@ namespace JALTETOR
     /// </summary>
     public class ClubMembership
     {
+        public enum Role
+        {
+            Member,
+            Mole
+        }
+
         public ClubDefinition Club;
         public Entity Member;
 
@@ -23,5 +29,9 @@ namespace JALTETOR
         }
 
         public int Rank;
+
+        public int ClubUID => Club.ID;
+
+        public UniqueActionContext UniqueActionContext;
     }
 }

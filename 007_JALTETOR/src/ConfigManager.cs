@@ -14,6 +14,8 @@ namespace JALTETOR
     {
         private static readonly Dictionary<Type, Object> _configs = new Dictionary<Type, Object>();
 
+        public static FrontEndConfig FrontEndConfig => GetConfig<FrontEndConfig>();
+
         public static T GetConfig<T>() where T : Object
         {
             return _configs.TryGetValue(typeof(T), out Object config) ? (T)config : null;

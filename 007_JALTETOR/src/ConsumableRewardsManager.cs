@@ -26,6 +26,26 @@ namespace JALTETOR
         
         public event Action<ConsumableRewardName> OnRewardConsumed;
 
+        /// <summary>
+        /// Reward ids from here on are the game's own; those below come from the online service.
+        /// </summary>
+        public const int CONSUMABLE_REWARD_CUSTOM_ID_MIN = 1000;
+
+        /// <summary>
+        /// The rewards that can be given, None left out (each may be given again, so can_uncollect
+        /// changes nothing here).
+        /// </summary>
+        public List<ConsumableRewardName> GetConsumableRewardsNames(bool can_uncollect)
+        {
+            List<ConsumableRewardName> names = new List<ConsumableRewardName>();
+            foreach (ConsumableRewardName name in RewardNames)
+            {
+                if (name != ConsumableRewardName.None)
+                    names.Add(name);
+            }
+            return names;
+        }
+
         public void OnPostGameAppLogin()
         {
 		}

@@ -1,10 +1,13 @@
+using BELLENO.Core.GOOSE;
+
 namespace JALTETOR
 {
     /// <summary>
-    /// The outcome a running task control reports; Unknown until it finishes.
+    /// The outcomes a running task control reports, as the control's StateResult; Unknown until it
+    /// finishes.
     /// </summary>
-    public enum ControlResultState
+    public static class ControlResultState
     {
-        Unknown,
+        public const StateResult Unknown = StateResult.None;
     }
 }

@@ -7,5 +7,9 @@ namespace JALTETOR
     /// </summary>
     public class CoroutineHelper : MonoBehaviour
     {
+        private void Awake()
+        {
+            BELLENO.Core.Singleton.Set(this);
+        }
     }
 }

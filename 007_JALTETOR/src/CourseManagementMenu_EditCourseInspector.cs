@@ -8,7 +8,7 @@ using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
-using Localiser = BELLENO.Core.Localisation.Localiser;
+using Localiser = BELLENO.Core.Localisation.LocalisationManager;
 
 namespace JALTETOR
 {
@@ -216,11 +216,11 @@ namespace JALTETOR
             _courseInfoTab.Focus.Event_GainedFocus      += () => ActivateTab(ETabState.CourseInfo);
             _courseInfoTab.Focus.Event_Select           += () => ActivateTab(ETabState.CourseInfo);
 
-            _studentIntakeTab.Button.onClick.AddListener(() =>  ActivateTab(ETabState.StudentIntake));
-            _requirementsTab.Button.onClick.AddListener(() =>   ActivateTab(ETabState.Requirements));
-            _studentInfoTab.Button.onClick.AddListener(() =>    ActivateTab(ETabState.StudentInfo));
-            _courseOverviewTab.Button.onClick.AddListener(() => ActivateTab(ETabState.CourseOverview));
-            _courseInfoTab.Button.onClick.AddListener(() =>     ActivateTab(ETabState.CourseInfo));
+            _studentIntakeTab.onClick.AddListener(() =>  ActivateTab(ETabState.StudentIntake));
+            _requirementsTab.onClick.AddListener(() =>   ActivateTab(ETabState.Requirements));
+            _studentInfoTab.onClick.AddListener(() =>    ActivateTab(ETabState.StudentInfo));
+            _courseOverviewTab.onClick.AddListener(() => ActivateTab(ETabState.CourseOverview));
+            _courseInfoTab.onClick.AddListener(() =>     ActivateTab(ETabState.CourseInfo));
         }
 
         private void SetupData()
@@ -784,12 +784,12 @@ namespace JALTETOR
         private void UpdateApplicationsTooltip(TooltipWithTitle tooltip)
         {
             var localisation = Registry.Get<Localiser>();
-            tooltip.Title.SetString(localisation.GetTermTranslation("TT_FinanceMenu_Applications_Title"));
+            tooltip.Title.SetString(localisation.GetLocalisedString("TT_FinanceMenu_Applications_Title"));
             // These tooltip updates assume the spawned tooltip is a TooltipWithTitle with enough
             // entries in Widgets; a different type makes tooltip null here.
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = 
                 "<b>" + _temporaryApplicantValue +
-                "</b> " + localisation.GetTermTranslation("TT_CourseList_Applications");
+                "</b> " + localisation.GetLocalisedString("TT_CourseList_Applications");
         }
         
         private void UpdateStudentIntakeTooltip(TooltipWithTitle tooltip)
@@ -831,10 +831,10 @@ namespace JALTETOR
         private void UpdateTuitionFeesTooltip(TooltipWithTitle tooltip)
         {
             var localisation = Registry.Get<Localiser>();
-            tooltip.Title.SetString(localisation.GetTermTranslation("TT_FinanceMenu_Price_Title"));
+            tooltip.Title.SetString(localisation.GetLocalisedString("TT_FinanceMenu_Price_Title"));
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = "<b>" 
                                                                          + _temporaryFeeValue.ToString("C0") + 
-                                                                         "</b> " + localisation.GetTermTranslation("TT_CourseList_Cost");
+                                                                         "</b> " + localisation.GetLocalisedString("TT_CourseList_Cost");
         }
 
         /// <summary>
@@ -843,11 +843,11 @@ namespace JALTETOR
         private static void UpdateLearningRateTooltip(TooltipWithTitle tooltip)
         {
             var localisation = Registry.Get<Localiser>();
-            tooltip.Title.SetString(localisation.GetTermTranslation("TT_CourseList_LearningRateTitle")); 
+            tooltip.Title.SetString(localisation.GetLocalisedString("TT_CourseList_LearningRateTitle")); 
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text =
-                localisation.GetTermTranslation("TT_CourseList_LearningRateExample1");
+                localisation.GetLocalisedString("TT_CourseList_LearningRateExample1");
             tooltip.Widgets[1].GetComponentInChildren<TMP_Text>().text =
-                localisation.GetTermTranslation("TT_CourseList_LearningRateExample2");
+                localisation.GetLocalisedString("TT_CourseList_LearningRateExample2");
         }
     }
 }

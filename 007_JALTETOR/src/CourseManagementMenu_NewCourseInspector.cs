@@ -196,7 +196,7 @@ namespace JALTETOR
 
 		private void OnDestroy()
 		{
-			if (this._courseIconOperationHandle.IsValid)
+			if (this._courseIconOperationHandle.IsValid())
 			{
 				this._courseIconOperationHandle.Release();
 			}
@@ -282,8 +282,9 @@ namespace JALTETOR
 			// The new handle replaces _courseIconOperationHandle without releasing the previous
 			// one, so only the last handle is released in OnDestroy.
 			BELLENO.Core.Addressables.SpriteAsyncOperationHandle spriteAsyncOperationHandle = referenceFromText.LoadAsyncSafely(iconTexture);
-			spriteAsyncOperationHandle.Completed += delegate(BELLENO.Core.Addressables.SpriteAsyncOperationHandle op)
+			spriteAsyncOperationHandle.Completed += delegate(UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationHandle<Sprite> operation)
 			{
+				BELLENO.Core.Addressables.SpriteAsyncOperationHandle op = spriteAsyncOperationHandle;
 				// On a failed load the image keeps whatever sprite and enabled state it had
 				// before.
 				if (op.Valid)
@@ -593,7 +594,7 @@ namespace JALTETOR
 				if (!list.Contains(selfStudyBuilding2))
 				{
 					list.Add(selfStudyBuilding2);
-					WidgetCourseRequirement.Data data;
+					WidgetCourseRequirement.Data data = new WidgetCourseRequirement.Data();
 					data.icon = selfStudyBuilding.IconReferenceSafe;
 					data.name = selfStudyBuilding.RoomName.GetTranslation();
 					data.count = 1;
@@ -608,7 +609,7 @@ namespace JALTETOR
 					{
 						list.Add(roomDefinition);
 						RoomConfig roomConfig = roomDefinition.GetRooms().First<RuntimeRoomConfig>();
-						WidgetCourseRequirement.Data data2;
+						WidgetCourseRequirement.Data data2 = new WidgetCourseRequirement.Data();
 						data2.icon = roomConfig.FacilityDefinition.IconReferenceSafe;
 						data2.name = roomConfig.RoomName.GetTranslation();
 						data2.count = 1;
@@ -624,7 +625,7 @@ namespace JALTETOR
 					{
 						StaffConfig teacher = enumerator3.Current;
 						int num = UIUtil.GetStaffInSchool(teacher.Profession.QualificationRequirement);
-						WidgetCourseRequirement.Data data3;
+						WidgetCourseRequirement.Data data3 = new WidgetCourseRequirement.Data();
 						data3.icon = teacher.Profession.IconReferenceSafe;
 						data3.name = teacher.Profession.ProfessionRole.GetTranslation();
 						// Shows at least 1 even when the school has no staff with this
@@ -642,7 +643,7 @@ namespace JALTETOR
 			foreach (RoomDefinition roomDefinition2 in list)
 			{
 				RoomConfig roomConfig2 = roomDefinition2.GetRooms().First<RuntimeRoomConfig>();
-				WidgetCourseRequirement.Data data4;
+				WidgetCourseRequirement.Data data4 = new WidgetCourseRequirement.Data();
 				data4.icon = roomConfig2.FacilityDefinition.IconReferenceSafe;
 				data4.name = roomConfig2.RoomName.GetTranslation();
 				data4.count = 1;

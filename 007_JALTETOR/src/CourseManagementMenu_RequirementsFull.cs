@@ -181,7 +181,7 @@ namespace JALTETOR
 			for (int i = 0; i < this._imageOperationHandles.Count; i++)
 			{
 				SpriteAsyncOperationHandle spriteAsyncOperationHandle = this._imageOperationHandles[i];
-				if (spriteAsyncOperationHandle.IsValid)
+				if (spriteAsyncOperationHandle.IsValid())
 				{
 					spriteAsyncOperationHandle.Release();
 				}
@@ -224,8 +224,9 @@ namespace JALTETOR
 			// no sprite.
 			component.icon.enabled = false;
 			SpriteAsyncOperationHandle item = icon.LoadAsyncSafely(string.Empty);
-			item.Completed += delegate(SpriteAsyncOperationHandle handle)
+			item.Completed += delegate(UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationHandle<Sprite> operation)
 			{
+				SpriteAsyncOperationHandle handle = item;
 				if (handle.Valid)
 				{
 					component.icon.enabled = true;

@@ -353,7 +353,7 @@ namespace JALTETOR
 
             // The layout is rebuilt at once so TopLayoutTransform has its final position before
             // the panel is placed under it.
-            _upgradePanelLayoutGroup.RefreshLayoutImmediate();
+            _upgradePanelLayoutGroup.Rebuild();
 
             if ( _upgradePanelLayoutGroup.TopLayoutTransform != null )
             {
@@ -409,7 +409,7 @@ namespace JALTETOR
 
                 // Up exits the panel from the edit or level buttons or from inside the upgrade
                 // panel. Down opens it only from the edit or level buttons.
-                bool inputUp   = currentFocus == _editButton || currentFocus == _incrementLevelButton || currentFocus == _decrementLevelButton || currentFocus.IsChildOf( _upgradePanelLayoutGroup.rectTransform );
+                bool inputUp   = currentFocus == _editButton || currentFocus == _incrementLevelButton || currentFocus == _decrementLevelButton || currentFocus.IsChildOf( _upgradePanelLayoutGroup.transform );
                 bool inputDown = currentFocus == _editButton || currentFocus == _incrementLevelButton || currentFocus == _decrementLevelButton;
                 bool inputHandled = false;
 
@@ -437,7 +437,7 @@ namespace JALTETOR
                 }
 
                 // If anything but an upgrade button is focused, any down only valid input is to open the upgrade info panel from previous block
-                if ( inputHandled || !currentFocus.IsChildOf( _upgradePanelLayoutGroup.rectTransform ) )
+                if ( inputHandled || !currentFocus.IsChildOf( _upgradePanelLayoutGroup.transform ) )
                 {
                     if ( ACInput.DoubleClickOrHeldInput( ReInput.mapping.GetAction( "UI_Up" ).id ) || ACInput.DoubleClickOrHeldInput( ReInput.mapping.GetAction( "UI_Down" ).id ) )
                     {
@@ -504,7 +504,7 @@ namespace JALTETOR
             }
 
             // If focus moves away from the course and its upgrade panel, hide the panel
-            if ( currentFocus != _editButton && currentFocus != _decrementLevelButton && currentFocus != _incrementLevelButton && !currentFocus.IsChildOf( _upgradePanelLayoutGroup.rectTransform ) )
+            if ( currentFocus != _editButton && currentFocus != _decrementLevelButton && currentFocus != _incrementLevelButton && !currentFocus.IsChildOf( _upgradePanelLayoutGroup.transform ) )
             {
                 OnPressUpgradeFocus();
             }

@@ -8,6 +8,8 @@ namespace JALTETOR
     /// </summary>
     public class CursorManager : MonoBehaviour
     {
+        public readonly CursorInstructionsPanel Instructions = new CursorInstructionsPanel();
+
         public enum CursorType
         {
             None
@@ -32,6 +34,43 @@ namespace JALTETOR
         public ManagedEntity GetFocussedManagedEntity()
         {
             return _focussedEntity;
+        }
+
+        /// <summary>
+        /// While set, a mouse press does not make the active cursor mode exit.
+        /// </summary>
+        public bool SuppressMouseDownExit;
+
+        /// <summary>
+        /// Leaves the active cursor mode.
+        /// </summary>
+        public void ExitCursorState()
+        {
+            CursorMode current = Current;
+            Current = null;
+            SuppressMouseDownExit = false;
+            current?.OnBecomeInactive();
+        }
+
+        /// <summary>
+        /// The point of the ground plane (y = 0) under the mouse, whatever the cursor is over;
+        /// false when there is no camera or the ray misses the plane.
+        /// </summary>
+        public bool TryUpdateCursorPositionWorld_Always(out Vector3 worldPosition)
+        {
+            worldPosition = default;
+            Camera camera = Camera.main;
+            if (camera == null)
+            {
+                return false;
+            }
+            Ray ray = camera.ScreenPointToRay(Input.mousePosition);
+            if (!new Plane(Vector3.up, Vector3.zero).Raycast(ray, out float enter))
+            {
+                return false;
+            }
+            worldPosition = ray.GetPoint(enter);
+            return true;
         }
     }
 }

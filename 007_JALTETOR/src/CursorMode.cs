@@ -9,6 +9,8 @@ namespace JALTETOR
     {
         protected virtual bool UsesCursorPlacementMode => false;
 
+        protected CursorManager _cursorManager;
+
         public virtual void OnBecomeActive()
         {
         }

@@ -2106,5 +2106,24 @@ namespace JALTETOR
         public static bool RequestSetupComplete() => default;
         public static bool SetPendingActionIfPossible(bool arg0, bool arg1, bool arg2) => default;
         public bool Valid;
+        /// <summary>
+        /// The cursor object shown while building; null while none is shown.
+        /// </summary>
+        public GameObject Cursor;
+        /// <summary>
+        /// The tooltip keys of the room being built, shown by RoomBuildCursorInfoMenu.
+        /// </summary>
+        public class RoomBuildData
+        {
+            public string ToolTipValid;
+            public string ToolTipInvalid;
+            public string[] ToolTipInvalidPlace;
+            public string[] ToolTipInvalidDelete;
+            public string ToolTipNotEnoughCells;
+            public string ToolTipMandatory;
+            public int nValidCellCountForMandatoryObject;
+        }
+        private RoomBuildData _roomBuildData;
+        public RoomBuildData GetRoomBuildData() => _roomBuildData;
     }
 }

@@ -8,7 +8,7 @@ namespace JALTETOR
 {
 	// Token: 0x02000A0B RID: 2571
 	[Token(Token = "0x2000A0B")]
-	public class CutsceneDefinition : MonoBehaviour
+	public partial class CutsceneDefinition : MonoBehaviour
 	{
 		// Token: 0x0400282D RID: 10285
 		[Token(Token = "0x400282D")]
@@ -28,7 +28,7 @@ namespace JALTETOR
 		// Token: 0x02000A0C RID: 2572
 		[Token(Token = "0x2000A0C")]
 		[Serializable]
-		public class CameraCut
+		public partial class CameraCut
 		{
 			// Token: 0x04002830 RID: 10288
 			[Token(Token = "0x4002830")]

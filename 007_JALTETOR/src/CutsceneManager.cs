@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using BELLENO.Core;
 using BELLENO.Core.Audio;
+using BELLENO.Core.Input;
 using UnityEngine;
 using UnityEngine.UI;
 using static BELLENO.Core.Audio.AudioPublic;
@@ -107,13 +108,13 @@ public class CutsceneManager : IGameSystemUpdate
     public CutsceneManagerSaveData Save()
     {
         CutsceneManagerSaveData saveData;
-        saveData.HasPlayedIntroCutscene = _hasPlayedIntro;
+        saveData.HasPlayedIntro = _hasPlayedIntro;
         return saveData;
     }
 
     public void RestoreFromSave(in CutsceneManagerSaveData saveData)
     {
-        _hasPlayedIntro = saveData.HasPlayedIntroCutscene;
+        _hasPlayedIntro = saveData.HasPlayedIntro;
     }
 
     /// <summary>

@@ -10,7 +10,5 @@ namespace JALTETOR
 		[Token(Token = "0x4006194")]
 		[FieldOffset(Offset = "0x0")]
 		public bool HasPlayedIntro;
-
-		public bool HasPlayedIntroCutscene;
 	}
 }

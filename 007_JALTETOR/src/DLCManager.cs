@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using BELLENO.Core;
 using UnityEngine;
+using UnityEngine.AddressableAssets;
+using UnityEngine.ResourceManagement.AsyncOperations;
 
 namespace JALTETOR;
 
@@ -30,6 +32,11 @@ public class DLCManager : MonoBehaviour
 	/// True while the manager loads add-on content; menus wait for it.
 	/// </summary>
 	public bool IsBusy { get; protected set; }
+
+	/// <summary>
+	/// Minutes the student has spent in the add-on's walk list; no add-on content tracks any here.
+	/// </summary>
+	public static float TotalTimeInWalkList(StudentInstance student) => 0f;
 
 	public bool TryGetDLCConfig(DLCName dlc, out IDLCConfig dlcConfig)
 	{
@@ -125,5 +132,24 @@ public class DLCManager : MonoBehaviour
 			if (IsDLCInstalled(dlc))
 				hash = hash * 31 + (int)dlc;
 		return hash;
+	}
+
+	/// <summary>
+	/// Loads the asset of that name and hands its handle to onLoaded once the load is done.
+	/// </summary>
+	public static void StartAsyncLoadDLCAssetAndApplyPatching<T>(string assetName, Action<AsyncOperationHandle<T>> onLoaded)
+	{
+		AsyncOperationHandle<T> handle = Addressables.LoadAssetAsync<T>(assetName);
+		handle.Completed += onLoaded;
+	}
+
+	/// <summary>
+	/// The loaded object of type T with that name, or null when none is loaded.
+	/// </summary>
+	public static T FindResource<T>(string name) where T : UnityEngine.Object
+	{
+		if (name == null)
+			return null;
+		return Resources.FindObjectsOfTypeAll<T>().FirstOrDefault(x => x != null && x.name == name);
 	}
 }

@@ -13,8 +13,8 @@ public abstract class DepartureMethod
 {
   public readonly Entity Entity;
   public readonly DepartureMethodDefinition Definition;
-  protected readonly HashSet<CharacterInstance> _characters;
-  protected readonly HashSet<CharacterInstance> _departing;
+  protected readonly HashSet<CharacterInstance> _characters = new();
+  protected readonly HashSet<CharacterInstance> _departing = new();
   public bool IsEnabled;
 
   /// <summary>

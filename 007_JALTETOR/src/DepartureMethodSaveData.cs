@@ -33,5 +33,7 @@ namespace JALTETOR
 		public int ItemEntityIndex;
 
 		public int DefinitionID;
+
+		public LookupArray<CharacterInstance, DepartureCharacterSaveData>.KeyValue[] CharacterSaveData;
 	}
 }

@@ -46,7 +46,7 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
     {
       DepartureMethod method = _methods[index];
       
-      if (item.entity.Equals(method.Entity))
+      if (item.Entity.Equals(method.Entity))
       {
         method.IsEnabled = bEnable;
         // Disabled methods are removed from the list; unlike arrivals, nothing is destroyed.
@@ -101,13 +101,13 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
       }
       // The definition comes from a method already in the list for this entity, so loading relies
       // on the methods having been set up beforehand.
-      DepartureMethodDefinition methodByItemId = _methods.Find(x => x.Entity.Equals(managed.entity))?.Definition;
+      DepartureMethodDefinition methodByItemId = _methods.Find(x => x.Entity.Equals(managed.Entity))?.Definition;
       if (methodByItemId == null)
       {
         Mod.Error($"Unable to find departure method <color=white>{method.ItemID}</color>");
       } else
       {
-        DepartureMethod method1 = methodByItemId.Create(managed.entity);
+        DepartureMethod method1 = methodByItemId.Create(managed.Entity);
         method1.Definition.DefinitionID = method.DefinitionID;
         method1.Load(in method, managedEntities);
         AddMethod(method1);
@@ -140,9 +140,9 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
     }
   }
 
-  private void OnItemDestroy(BuildEvents.Build.GameItem.Destroy e) => RemoveMethod(e.instance.entity);
+  private void OnItemDestroy(BuildEvents.Build.GameItem.Destroy e) => RemoveMethod(e.Item.Entity);
 
-  private void OnItemRemoved(BuildEvents.Build.GameItem.Removed e) => RemoveMethod(e.instance.entity);
+  private void OnItemRemoved(BuildEvents.Build.GameItem.Removed e) => RemoveMethod(e.Item.Entity);
 
   private DepartureMethod GetDepartureMethodByItemID(int itemID)
   {

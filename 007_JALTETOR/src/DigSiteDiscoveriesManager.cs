@@ -63,7 +63,7 @@ public class DigSiteDiscoveriesManager : MustCallDestroy, IGameSystemUpdate
             {
                 // Each saved room id must be present in the room map; rooms whose manager fails to
                 // initialize are skipped and their data is dropped.
-                if (!GetOrCreateRoomManager(World.RoomMap[digSiteRoom.roomId],
+                if (!GetOrCreateRoomManager(managedEntities.TryGetValue(digSiteRoom.roomId, out RoomInstance savedRoom) ? savedRoom : null,
                         out DigSiteDiscoveriesRoomManager discoveriesRoomMgr))
                 {
                     continue;
@@ -143,7 +143,7 @@ public class DigSiteDiscoveriesManager : MustCallDestroy, IGameSystemUpdate
             }
             else
             {
-                Debug.LogError($"Failed to Initialize RoomManager for {digSiteRoom.roomConfig.name}");
+                Debug.LogError($"Failed to Initialize RoomManager for {digSiteRoom.Definition.name}");
                 outRoomMgr = null;
 
                 return false;

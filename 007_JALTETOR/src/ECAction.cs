@@ -78,6 +78,21 @@ namespace JALTETOR
 
 		public int MasterPlanIntention;
 
+		/// <summary>
+		/// Active holds the priority that ClubManager.WritePriority writes.
+		/// </summary>
+		public ActionTime Time;
+
+		public struct ActionTime
+		{
+			public uint Active;
+		}
+
+		public ECAction(ActionType type, BELLENO.Core.GOOSE.GraphDefinition aiDefinition, BlobAssetOptional<GameClockTime> duration, float score, BlobAssetOptional<BlendInBake> blendIn, bool isCurrentResult)
+		{
+			Type = type;
+		}
+
 		[Il2CppDummyDll.Token(Token = "0x600409C")]
 		[Il2CppDummyDll.Address(RVA = "0xE35330", Offset = "0xE33D30", VA = "0x180E35330")]
 		public void Failed()

@@ -24,5 +24,10 @@ namespace JALTETOR
 		/// </summary>
 		public float CachedScore;
 		public int CachedEventID;
+
+		/// <summary>
+		/// The campus events gathered for scoring; CachedEventID indexes into them.
+		/// </summary>
+		public NativeSlice<CampusEventInstance> CachedEvents;
 	}
 }

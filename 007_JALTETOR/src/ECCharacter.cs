@@ -12,6 +12,8 @@ namespace JALTETOR
 		[Il2CppDummyDll.FieldOffset(Offset = "0x0")]
 		public float TimeOfArrival;
 
+		public CharacterUID CharacterUID;
+
 		/// <summary>
 		/// Backed by the private updateTimer field; the getter and setter fill the IComponentTimer
 		/// interface slots.

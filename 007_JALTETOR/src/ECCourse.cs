@@ -21,5 +21,10 @@ namespace JALTETOR
         public int                         CurrentYear;
         public int                         NumYears;
         public CourseAssessmentScoring     CourseAssessmentScoring;
+
+        /// <summary>
+        /// The kind of course, as its definition's CourseType.
+        /// </summary>
+        public ECourseType                 Type;
     }
 }

@@ -473,7 +473,7 @@ namespace JALTETOR
                 // avoidance magnitude. The velocity blends toward that target at 10 per second.
                 // For example, at a deltaTime of 0.016 this keeps 84% of the old horizontal
                 // velocity.
-                var forwards = JALTETOR.Math.ForwardsFromAngleAxis2(Rotation);
+                var forwards = Math.ForwardsFromAngleAxis2(Rotation);
                 var speed = NavMeshAgent_speed + math.length(avoidanceForce);
                 var targetVelocity = forwards * speed;
                 var acc = 10.0f; // How fast we want to stop / or that we can accelerate to get back on track;
@@ -543,8 +543,8 @@ namespace JALTETOR
         private void UpdateRotation()
         {
             // If the agent is not rotatable, then the final velocity direction will be used when not navigating to a room.
-            var forwards = JALTETOR.Math.ForwardsFromAngleAxis2(Rotation);
-            var rotationVelocity = JALTETOR.Math.AngleAxis2FromForwardsXZ(Velocity);
+            var forwards = Math.ForwardsFromAngleAxis2(Rotation);
+            var rotationVelocity = Math.AngleAxis2FromForwardsXZ(Velocity);
             var deltaAngle = rotationVelocity - Rotation;
             var forwardDotVelocity = math.dot(forwards, Velocity);
             // Turning fully onto the velocity heading happens in both branches. The branch only
@@ -570,7 +570,7 @@ namespace JALTETOR
                 var rotationMatters = IsRotationValid && NavMeshAgent_remainingDistance <= ArrivalTime;
                 if (rotationMatters)
                 {
-                    TimeToRotate = JALTETOR.Math.RotationArrivalTime(Rotation, EndRotation);
+                    TimeToRotate = Math.RotationArrivalTime(Rotation, EndRotation);
                     // Stores the distance at which the final approach began. The t below is
                     // measured against it.
                     ArrivalTime = NavMeshAgent_remainingDistance;
@@ -592,7 +592,7 @@ namespace JALTETOR
 
                     if (EndRotation != Rotation)
                     {
-                        Rotation = JALTETOR.Math.NLerpAngleAxis2(Rotation, EndRotation, t);
+                        Rotation = Math.NLerpAngleAxis2(Rotation, EndRotation, t);
                         Dirty |= NavPathDirty.Velocity | NavPathDirty.Rotation;
                     }
 

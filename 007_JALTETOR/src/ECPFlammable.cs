@@ -7,7 +7,7 @@ namespace JALTETOR
 {
 	// Token: 0x02000E39 RID: 3641
 	[Token(Token = "0x2000E39")]
-	public class ECPFlammable : IComponentProxy, IStaffJobComponent
+	public partial class ECPFlammable : IComponentProxy, IStaffJobComponent
 	{
 		// Token: 0x17000979 RID: 2425
 		// (get) Token: 0x06004264 RID: 16996 RVA: 0x00007DCDC0 File Offset: 0x007DB7C0

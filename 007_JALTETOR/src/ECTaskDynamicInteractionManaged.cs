@@ -1,5 +1,6 @@
 using Unity.Entities;
 using UnityEngine;
+using BELLENO.Core.GOOSE;
 
 namespace JALTETOR;
 
@@ -14,4 +15,18 @@ public class ECTaskDynamicInteractionManaged : IComponentData
 	public DynamicInteractionHandle Handle;
 
 	public bool Triggered;
+
+	/// <summary>
+	/// The control entry the interaction runs for, its state, the actor interaction in progress,
+	/// the actors waiting to join and the manager's id for the request.
+	/// </summary>
+	public int idxControlTask;
+
+	public EActorActivityInteractionState interactionState;
+
+	public (Actor Actor, EActorActivityInteractionType Type) actorInteraction;
+
+	public System.Collections.Generic.List<Actor> joiningActors = new System.Collections.Generic.List<Actor>();
+
+	public int requestId;
 }

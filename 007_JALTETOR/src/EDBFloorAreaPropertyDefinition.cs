@@ -6,4 +6,9 @@ namespace JALTETOR;
 public class EDBFloorAreaPropertyDefinition
 {
 	public int ComponentTypeIndex;
+
+	/// <summary>
+	/// Whether the property is applied when the room's modifiers are.
+	/// </summary>
+	public bool ProcessOnRoomModifier;
 }

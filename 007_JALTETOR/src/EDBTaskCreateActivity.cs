@@ -136,7 +136,7 @@ namespace JALTETOR
 
             void ChangeExecutionState(Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskCreateActivity> tasks)
             {
-                TransitionBlittable transition = graph.Graph;
+                TransitionBlittable transition = graph.Transition;
                 // Only the first task element and the first control element are used for each
                 // graph entity.
                 Start(graphEntity, in graph, tasks[0], ref taskControls.ElementAt(0), ref transition);

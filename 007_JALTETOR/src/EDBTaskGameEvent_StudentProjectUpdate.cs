@@ -14,7 +14,7 @@ namespace JALTETOR;
 /// the record stays blittable.
 /// </summary>
 [Serializable]
-public struct EDBTaskGameEvent_StudentProjectUpdate : IEDBTaskGameEvent_Base, ITaskComponent, IBufferElementData, IComponentTimer
+public partial struct EDBTaskGameEvent_StudentProjectUpdate : IEDBTaskGameEvent_Base, ITaskComponent, IBufferElementData, IComponentTimer
 {
     public int Stage;
     public int StudentProjectDefinition;
@@ -30,6 +30,11 @@ public struct EDBTaskGameEvent_StudentProjectUpdate : IEDBTaskGameEvent_Base, IT
     public bool Triggered { get; set; }
     [field: SerializeField]
     public TransitionBlittable TransitionWhenTrue { get; set; }
+
+    /// <summary>
+    /// Where the task stands: waiting for its stage, or completed.
+    /// </summary>
+    public TaskState State;
 }
 [Serializable]
 public class TaskGameEvent_StudentProjectUpdate : TaskGameEvent_Base<EDBTaskGameEvent_StudentProjectUpdate>

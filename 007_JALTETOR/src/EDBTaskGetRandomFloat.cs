@@ -85,10 +85,10 @@ namespace JALTETOR
 		private static void Start(Entity graphEntity, in EDBTaskGetRandomFloat task, ref EDBControlTask control, ref Random randomSeed)
 		{
 			control.Abort();
-			Debug.Log("RANDOM FLOAT " + task.MinFloat.Value + ", " + task.MaxFloat.Value);
+			Debug.Log("RANDOM FLOAT " + task.MinFloat.StaticValue + ", " + task.MaxFloat.StaticValue);
 			// NextFloat returns a value from min up to, but excluding, max: min 2, max 5 gives a
 			// value in [2, 5).
-			SetDynamicFloat<ESDBFloat>.Execute(graphEntity, in task, randomSeed.NextFloat(task.MinFloat.Value, task.MaxFloat.Value));
+			task.StoreToFloat.SetIn(graphEntity, randomSeed.NextFloat(task.MinFloat.StaticValue, task.MaxFloat.StaticValue));
 		}
 	}
 }

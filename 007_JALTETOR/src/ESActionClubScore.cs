@@ -133,7 +133,7 @@ namespace JALTETOR
 											ActivityInstance activityInstance = roomInstance.ActivityInstance;
 											if (activityInstance != null)
 											{
-												actionData.ActivityID = activityInstance.Id;
+												actionData.ActivityID = activityInstance.ID;
 											}
 											else
 											{

@@ -43,15 +43,15 @@ namespace JALTETOR
 		{
 			// Indexing cfeAttributes throws if the resolved target has no ECCharacterAttributes
 			// component.
-			var targetEntity = AIGraphUtilities.FindTargetEntity(task.TargetName, graphEntity, entityVars);
+			var targetEntity = AIGraphUtilities.FindTargetEntity(task.Target, graphEntity, entityVars);
 			var cfeAttribute = cfeAttributes[targetEntity];
 		
-			var attributeValue = AIGraphUtilities.GetTargetValueNumeric(task.AttributeName, cfeAttribute, entityVars);
+			var attributeValue = AIGraphUtilities.GetTargetValueNumeric(task.Type, cfeAttribute, entityVars);
 
 			var transitionVariable = AIGraphUtilities.GetTransitionVariable(task.TransitionTarget);
 			// Passes when the value equals the threshold: attribute 5 against a threshold of 5
 			// sets the flag true.
-			transition[transitionVariable] = (attributeValue >= task.AttributeValue);
+			transition[transitionVariable] = (attributeValue >= task.Value);
 		}
 
 

@@ -44,8 +44,8 @@ namespace JALTETOR
         {
             // Both operands are read from the same variables buffer, so literal values and
             // blackboard variables compare the same way.
-            var valueMatch = task.Source.GetBoolValue(ref variables).Equals(
-                task.CompareTo.GetBoolValue(ref variables));
+            var valueMatch = task.Source.GetIn(in variables).Equals(
+                task.CompareTo.GetIn(in variables));
             
             // LowerThen throws. Every other operation uses the equality result alone.
             switch (task.VariableOperation)
@@ -59,8 +59,8 @@ namespace JALTETOR
 
             // T_run_out is true only when the chosen transition targets a task. For example,
             // values that match with TransitionMatch.Task == -1 give false.
-            control.T_run_out = (valueMatch && task.TransitionMatch.Task != -1) ||
-                                (!valueMatch && task.TransitionFail.Task != -1);
+            control.T_run_out = (valueMatch && task.TransitionMatch.StateToIndex != -1) ||
+                                (!valueMatch && task.TransitionFail.StateToIndex != -1);
         }
         
         protected override void OnCreateForCompiler()
@@ -90,7 +90,7 @@ namespace JALTETOR
                 in DynamicBuffer<EDBTaskCompareGraphBool> tasks)
             {
                 // Disabled graphs keep their task state untouched.
-                if (!graph.Enabled)
+                if (!graph.IsActive)
                     return;
 
                 // The scan covers only the current state's range [Begin, End) and stops at the
@@ -128,7 +128,7 @@ namespace JALTETOR
                     var task = tasks[idx];
                     // control is a local copy, so the write-back on the next line is required or
                     // the change to T_run_out is lost.
-                    Start(graphEntity, task, ref control, ref graph.PendingTransition, ref variables);
+                    Start(graphEntity, task, ref control, ref graph.Transition, ref variables);
                     taskControls[idx] = control;
 
                     // At most one task is started per graph per update.

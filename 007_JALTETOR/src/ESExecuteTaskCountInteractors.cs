@@ -19,7 +19,7 @@ namespace JALTETOR
         {
             base.Entities.ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskCountInteractors> tasks) =>
             {
-                TransitionBlittable transition = graph.Graph;
+                TransitionBlittable transition = graph.Transition;
                 // Only the first task element and the first control element are used for each
                 // graph entity.
                 ESExecuteTaskCountInteractors.Tick(graphEntity, tasks[0], ref taskControls.ElementAt(0), ref transition);

@@ -29,7 +29,7 @@ namespace JALTETOR
           {
             continue;
           }
-          Entity objective = item.ObjectiveInstance.ToEntity(graphEntity, EntityManager);
+          Entity objective = item.ObjectiveInstance.GetIn(graphEntity);
           // Tasks with an unset, destroyed or non-class objective are skipped.
           if (objective == Entity.Null || !EntityManager.Exists(objective) || !EntityManager.HasComponent<EDBClassObjective>(objective))
           {

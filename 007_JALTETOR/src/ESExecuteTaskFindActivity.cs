@@ -39,7 +39,7 @@ namespace JALTETOR
 			{
 				// Keeps the task index and sets the started flag before any search, so it is set
 				// even when nothing matches.
-				control=new EDBControlTask(control.taskIndex, true);
+				control=new EDBControlTask(control.Index, true);
 				if (task.Search==NodeSearch.CurrentActivityGraph)
 				{
 					// The search starts from the absolute subgraph that contains the active scene
@@ -132,18 +132,18 @@ namespace JALTETOR
 			// With no resolved target entity, nothing is written, but the generation check still
 			// decides the result.
 			EntityBlittable entityBlittable=task.StoreActivityTo.ResolveStatic();
-			if (entityBlittable.Entity!=Unity.Entities.Entity.Null)
+			if (entityBlittable.StaticValue!=Unity.Entities.Entity.Null)
 			{
 				BlackboardRef cFBBlackboardReference=currentActivity.GetCFBBlackboardReference();
 				if (!cFBBlackboardReference.IsNull)
 				{
 					// The value is stored under the first authoring entity of the blackboard.
-					cFBBlackboardReference.Get<BlackboardEntityData>().SetBlackboardEntityValue(entityBlittable.Entity, cFBBlackboardReference.Get<BBAuthoringEntities>()[0]);
+					cFBBlackboardReference.Get<BlackboardEntityData>().SetBlackboardEntityValue(entityBlittable.StaticValue, cFBBlackboardReference.Get<BBAuthoringEntities>()[0]);
 				}
 				else
 				{
 					// With no blackboard, the owner's transform data takes the entity instead.
-					activity.GetOwnerEntity().Get<TransformData>().SetTransformValue(entityBlittable.Entity);
+					activity.GetOwnerEntity().Get<TransformData>().SetTransformValue(entityBlittable.StaticValue);
 				}
 			}
 			// True only when the generation id is nonzero.

@@ -43,8 +43,8 @@ namespace JALTETOR
 					{
 						// The campus and the start position are both read from the StoreTo entity,
 						// and the chosen area is written back into that same field.
-						var campus = GetComponent<CampusState>(task.StoreFloorAreaTo.entity);
-						var position = transformComponents[task.StoreFloorAreaTo.entity].value.position;
+						var campus = GetComponent<CampusState>(task.StoreFloorAreaTo.StaticValue);
+						var position = transformComponents[task.StoreFloorAreaTo.StaticValue].value.position;
 						Start(graphEntity, ref graph, ref task, ref control, campus, position, roomFromEntity);
 						taskControls[i] = control;
 					}
@@ -58,14 +58,14 @@ namespace JALTETOR
 			{
 			case SelectMethod.FirstAvailable:
 			{
-				for (int i = 0; i < campus.areas.Count; i++)
+				for (int i = 0; i < campus.FloorAreas.Count; i++)
 				{
-					FloorAreaInstance areaInstance = campus.areas[i];
+					FloorAreaInstance areaInstance = campus.FloorAreas[i];
 					// An area with no can-enter component counts as enterable, and only an
 					// explicit false from the component excludes it.
 					if (!cfeEnterRoom.HasComponent(areaInstance.Entity) || cfeEnterRoom.GetComponentDataFromEntity<ECCanEnterRoom>()[areaInstance.Entity])
 					{
-						task.StoreFloorAreaTo.entity = areaInstance.Entity;
+						task.StoreFloorAreaTo.StaticValue = areaInstance.Entity;
 						control.Result = BELLENO.Core.GOOSE.StateResult.FinishedWithSuccess;
 						// This break leaves only the loop, so the first match wins and the outer
 						// break ends the case.
@@ -82,9 +82,9 @@ namespace JALTETOR
 			case SelectMethod.GooseCheck:
 			{
 				_cacheAreas.Clear();
-				for (int i = 0; i < campus.areas.Count; i++)
+				for (int i = 0; i < campus.FloorAreas.Count; i++)
 				{
-					FloorAreaInstance areaInstance = campus.areas[i];
+					FloorAreaInstance areaInstance = campus.FloorAreas[i];
 					if (!cfeEnterRoom.HasComponent(areaInstance.Entity) || cfeEnterRoom.GetComponentDataFromEntity<ECCanEnterRoom>()[areaInstance.Entity])
 					{
 						_cacheAreas.Add(areaInstance);
@@ -95,7 +95,7 @@ namespace JALTETOR
 				FloorAreaInstance instance = GetInstance(task.Method, position);
 				if (instance != null)
 				{
-					task.StoreFloorAreaTo.entity = instance.Entity;
+					task.StoreFloorAreaTo.StaticValue = instance.Entity;
 					control.Result = BELLENO.Core.GOOSE.StateResult.FinishedWithSuccess;
 				}
 				break;

@@ -32,6 +32,18 @@ namespace JALTETOR
                 control.Transition = transition;
         }
 
+        /// <summary>
+        /// Takes the transition the control already holds, if it leads somewhere; returns whether
+        /// it did.
+        /// </summary>
+        protected static bool OverrideTransitionIfNeeded(ref EDBControlTask control, ref TransitionBlittable transition)
+        {
+            if (control.Transition.IsInvalid)
+                return false;
+            transition = control.Transition;
+            return true;
+        }
+
         protected static void SetTransition(Entity graphEntity, ref ECGraph graph, TransitionBlittable transition)
         {
             SetTransition(ref transition, ref graph);

@@ -11,7 +11,7 @@ namespace JALTETOR
     public partial class ESExecuteTaskGameEvent_StudentProjectUpdate :
     ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_StudentProjectUpdate, TaskGameEvent_StudentProjectUpdate>
     {
-        private struct StageInfo
+        internal struct StageInfo
         {
             public int Stage;
             public StudentProjectDefinition Definition;
@@ -113,7 +113,7 @@ namespace JALTETOR
                         // current state even when its status is Completed.
                         if (!control.KeepRunningIfComplete && control.Status == (byte)ETaskStatus.Completed)
                         {
-                            control.State = (byte)TaskState.Completed;
+                            control.State = (ETaskControlState)TaskState.Completed;
                         }
                         // Task and control are struct copies; writing them back is what persists
                         // the tick's changes.

@@ -12,7 +12,7 @@ namespace JALTETOR
 		/// </summary>
 		protected override void UpdateAll()
 		{
-			ArtefactManager artefactManager = this.GameState.Singleton.Managers.artefactManager;
+			ArtefactManager artefactManager = BELLENO.Core.World.Active.GameSystems.Get<ArtefactManager>();
 			bool hasNoManager = artefactManager == null;
 			if (!hasNoManager)
 			{

@@ -38,7 +38,7 @@ namespace JALTETOR
 					{
 						this._joins.Add(new ESExecuteTaskGetGroup.DelayedJoin
 						{
-							Actor = delayedGroupCreate.StoreCreated.Value,
+							Actor = delayedGroupCreate.StoreCreated.Component.Node,
 							Group = item.Group
 						});
 					}
@@ -92,7 +92,7 @@ namespace JALTETOR
 										this._creates.Add(new ESExecuteTaskGetGroup.DelayedGroupCreate
 										{
 											Definition = activitySubGroupDefinition,
-											Parent = entityBlittable.Value,
+											Parent = entityBlittable.Component.Node,
 											Creator = task.Receiver.Value,
 											AssociatedItem = task.Item,
 											Join = true,
@@ -197,7 +197,7 @@ namespace JALTETOR
 		private void Start(Entity graphEntity, [In] ref EDBTaskGetGroup task, ref EDBControlTask control, ref TransitionBlittable transition)
 		{
 			// The task counts as completed only when it was cancelled.
-			control.Completed = control.Cancelled;
+			control.IsCompleted = control.Cancelled;
 		}
 
 		private class DelayedGroupCreate

@@ -67,7 +67,7 @@ namespace JALTETOR
 		private static void Start(Entity graphEntity, [In] ref EDBTaskGetInteractionPosition task, ref EDBControlTask control)
 		{
 			// The task counts as completed only when it was cancelled.
-			control.Completed = control.Cancelled;
+			control.IsCompleted = control.Cancelled;
 		}
 	}
 }

@@ -75,9 +75,9 @@ namespace JALTETOR
             // Ratio falls back to 0.5 when no float variable is bound. With source (0,0,0), target
             // (10,0,0) and ratio 0.5, the stored point is (5,0,0).
             float ratio = GetValueFromVariableFloat(task.Ratio, 0.5f, graph.floatVars);
-            if (cfeNavPath.HasComponent(task.TargetEntity.EntityVariableValue))
+            if (cfeNavPath.HasComponent(task.TargetEntity.StaticValue))
             {
-                ECNavPath eCNavPath = cfeNavPath[task.TargetEntity.EntityVariableValue];
+                ECNavPath eCNavPath = cfeNavPath[task.TargetEntity.StaticValue];
                 NativeList<float3> path = eCNavPath.Path;
 
                 if (!path.IsCreated || path.Length == 0)

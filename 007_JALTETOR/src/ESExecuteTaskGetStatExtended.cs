@@ -25,10 +25,10 @@ public partial class ESExecuteTaskGetStatExtended : ESExecuteTask<EDBTaskGetStat
 				if (eDBControlTask.Status - TaskExecutionState.Created <= 1 || eDBControlTask.Status - TaskExecutionState.Invalid <= 1)
 				{
 					// Start moves the control from Created to Running and broadcasts the change.
-					ESExecuteTaskGetStatExtended.Start(graphEntity, graph, tasks[eDBControlTask.IdxTask], ref eDBControlTask);
+					ESExecuteTaskGetStatExtended.Start(graphEntity, graph, tasks[eDBControlTask.Index], ref eDBControlTask);
 				}
 				// Update runs for every entry, including ones just started in this pass.
-				ESExecuteTaskGetStatExtended.Update(graphEntity, graph, tasks[eDBControlTask.IdxTask], ref eDBControlTask);
+				ESExecuteTaskGetStatExtended.Update(graphEntity, graph, tasks[eDBControlTask.Index], ref eDBControlTask);
 				// The control is a copy, so it is written back to apply the changes.
 				taskControls[i] = eDBControlTask;
 			}
@@ -38,5 +38,9 @@ public partial class ESExecuteTaskGetStatExtended : ESExecuteTask<EDBTaskGetStat
 	private static void Start(Entity graphEntity, in ECGraph ecGraph, in EDBTaskGetStatExtended task, ref EDBControlTask control)
 	{
 		ActivityUtils.BroadcastTaskState(graphEntity, ref control, ecGraph, TaskExecutionState.Created, TaskExecutionState.Running);
+	}
+
+	private static void Update(Entity graphEntity, in ECGraph ecGraph, in EDBTaskGetStatExtended task, ref EDBControlTask control)
+	{
 	}
 }

@@ -70,6 +70,15 @@ namespace JALTETOR
 		}
 
 		/// <summary>
+		/// Sets the system up for its task buffer: it runs only while some graph holds one.
+		/// </summary>
+		private void Create<TTask>()
+		{
+			base.OnCreate();
+			RequireForUpdate<TTask>();
+		}
+
+		/// <summary>
 		/// Pairs a source node with a target node so the call can be made after processing ends.
 		/// </summary>
 		private struct DeferredCall

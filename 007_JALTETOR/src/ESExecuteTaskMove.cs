@@ -118,8 +118,8 @@ namespace JALTETOR
                     var entityVars = entityVars4[index];
                     // The move-task and control buffers are both indexed by graph.Index, so each
                     // needs an element at that index or the read fails.
-                    var moveTask    = task[graph.Index];
-                    var taskControl = control[graph.Index];
+                    var moveTask    = task[graph.CurrentTaskIndex];
+                    var taskControl = control[graph.CurrentTaskIndex];
                     ESExecuteTaskMove.Start(entity,
                                             ref moveTask,
                                             ref taskControl,
@@ -133,8 +133,8 @@ namespace JALTETOR
                                             ref this.Transforms);
                     // Buffer elements and the graph are structs read by value, so changes made
                     // through ref only take effect once they are written back here.
-                    task[graph.Index] = moveTask;
-                    control[graph.Index] = taskControl;
+                    task[graph.CurrentTaskIndex] = moveTask;
+                    control[graph.CurrentTaskIndex] = taskControl;
                     graphs4[index] = graph;
                 }
                 // This is a separate pass, so every entity in the chunk is started before any is
@@ -150,8 +150,8 @@ namespace JALTETOR
                     var vectorVars = vectorVars4[index];
                     var floatVars  = floatVars4[index];
                     var entityVars = entityVars4[index];
-                    var moveTask    = task[graph.Index];
-                    var taskControl = control[graph.Index];
+                    var moveTask    = task[graph.CurrentTaskIndex];
+                    var taskControl = control[graph.CurrentTaskIndex];
                     ESExecuteTaskMove.Tick(entity,
                                            in graph,
                                            ref moveTask,
@@ -169,8 +169,8 @@ namespace JALTETOR
                                            ref this.Transforms,
                                            ref this.RoomFromEntity,
                                            ref this.CanUseRoomData);
-                    task[graph.Index] = moveTask;
-                    control[graph.Index] = taskControl;
+                    task[graph.CurrentTaskIndex] = moveTask;
+                    control[graph.CurrentTaskIndex] = taskControl;
                     graphs4[index] = graph;
                 }
             }
@@ -243,7 +243,7 @@ namespace JALTETOR
             // records which graph slot finished.
             if (task.IsComplete || graph.Node.Graph.Status.StatusType == ENodeStatus.Success)
             {
-                control.CompleteIndex = graph.Index;
+                control.CompleteIndex = graph.CurrentTaskIndex;
                 control.Index = 1;
                 return;
             }
@@ -254,7 +254,7 @@ namespace JALTETOR
                 // of finishing, and the variable buffers are passed on to Abort.
                 if (graph.Node.Graph.Status.CanTask(task.TaskNode) is false)
                 {
-                    control.CompleteIndex = graph.Index;
+                    control.CompleteIndex = graph.CurrentTaskIndex;
                     control.Abort(graphEntity, vectorVars, floatVars, entityVars);
                     return;
                 }
@@ -273,7 +273,7 @@ namespace JALTETOR
                 }
                 else
                 {
-                    control.CompleteIndex = graph.Index;
+                    control.CompleteIndex = graph.CurrentTaskIndex;
                     control.Abort(graphEntity, vectorVars, floatVars, entityVars);
                     return;
                 }
@@ -282,12 +282,12 @@ namespace JALTETOR
             // finished.
             if (moved)
             {
-                control.IsFinished = false;
+                control.IsCompleted = false;
                 control.Index = 2;
             }
             else
             {
-                control.IsFinished = true;
+                control.IsCompleted = true;
             }
         }
 

@@ -37,7 +37,7 @@ namespace JALTETOR
                 // Only the graph's current task, at graph.idxTask, is ticked; its control entry is
                 // passed by reference so state changes land in the buffer.
                 Tick(graphEntity, in graph, dynamicInteractionManager, dynamicInteraction,
-                     tasks[graph.idxTask], ref taskControls.ElementAt(graph.idxTask), ref graph.transition);
+                     tasks[graph.CurrentTaskIndex], ref taskControls.ElementAt(graph.CurrentTaskIndex), ref graph.Transition);
             }).WithoutBurst().Run();
         }
 
@@ -57,7 +57,7 @@ namespace JALTETOR
             control.state                       = ETaskStateFlags.Running;
             // Records which control entry this interaction belongs to, and clears any state left
             // from an earlier run of the same component.
-            dynamicInteraction.idxControlTask   = ecGraph.idxTask;
+            dynamicInteraction.idxControlTask   = ecGraph.CurrentTaskIndex;
             dynamicInteraction.interactionState = EActorActivityInteractionState.None;
             dynamicInteraction.actorInteraction = default;
 

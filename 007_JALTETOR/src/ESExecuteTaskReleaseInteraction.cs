@@ -98,7 +98,7 @@ namespace JALTETOR
                         // handles a missing Social, and the second phase checks for Social again.
                         if (task.ExitGraph)
                         {
-                            Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.ControlsIdx).ControlData);
+                            Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.ControlsIdx));
                             DeferredRelease item = new DeferredRelease()
                             {
                                 Character = task.Character.Entity,
@@ -140,7 +140,7 @@ namespace JALTETOR
                             {
                                 task.LogWithTime(character: char2.GUIDName, msg: "Release task had both exit graph and exit social group false");
                             }
-                            taskControls.ElementAt(task.ControlsIdx).ControlData.EndExecute(World.Time, success: true);
+                            taskControls.ElementAt(task.ControlsIdx).EndExecute(World.Time, success: true);
                             continue;
                         }
 

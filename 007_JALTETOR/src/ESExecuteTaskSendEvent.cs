@@ -36,7 +36,7 @@ namespace JALTETOR
                             continue;
                         }
                         taskControls[task.IdxInGraph] = taskControls[task.IdxInGraph].DeferExecute(graph.TimeScale);
-                        Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.IdxInGraph).ControlData);
+                        Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.IdxInGraph));
                     }
                 }).WithoutBurst().Run();
         }

@@ -73,7 +73,7 @@ namespace JALTETOR
         {
             // Completion is set before the write, so the step counts as finished even if the
             // variable lookup or write fails afterwards.
-            control.IsComplete = true;
+            control.IsCompleted = true;
 
             ref var variable = ref GraphVariables.GetVariable(graphEntity, task.VariableHash);
             // Copied to a local because task is an in parameter and SetIntTo needs a writable ref.

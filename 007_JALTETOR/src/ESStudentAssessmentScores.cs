@@ -72,7 +72,7 @@ namespace JALTETOR
 				timeOnCourseSecs = num2;
 				// The medical-consultation factor runs from 0.5 with no visits to 1.0 once the
 				// divider is reached.
-				float num9 = (timeInMedicalConsultationFactor = (ecStudent.TimeInMedicalConsultation / xPConstants.TimeInMedicalConsultationDivider).Clamp(0f, 1f) * 0.5f + 0.5f);
+				float num9 = (timeInMedicalConsultationFactor = Mathf.Clamp(ecStudent.TimeInMedicalConsultation / xPConstants.TimeInMedicalConsultationDivider, 0f, 1f) * 0.5f + 0.5f);
 				// Time on course counts only once it reaches TimeOnCourse1; below that the factor
 				// is zero.
 				float num10 = (timeOnCourseFactor = ((!((bool)ecStudent.TimeOnCourseComponent && ecStudent.TimeOnCourse >= xPConstants.TimeOnCourse1)) ? 0f : 1f));

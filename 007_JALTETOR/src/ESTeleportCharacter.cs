@@ -137,7 +137,7 @@ namespace JALTETOR
           JALTETOR.ESTeleportCharacter._cacheCharactersToTeleport.Clear();
           if (searchInRoom)
           {
-            ((TeamControllerBase) Common.GetEntityController(teamEntity, World.DefaultGameObjectInjectionWorld.EntityManager)).GetCharactersInRoom(room, JALTETOR.ESTeleportCharacter._cacheCharactersToTeleport);
+            ((TeamControllerBase) Common.GetEntityController(teamEntity, Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager)).GetCharactersInRoom(room, JALTETOR.ESTeleportCharacter._cacheCharactersToTeleport);
           }
           foreach (Entity teleportCharacter in JALTETOR.ESTeleportCharacter._cacheCharactersToTeleport)
             JALTETOR.ESTeleportCharacter.StartTeleport(teleportCharacter, room.Position);
@@ -151,7 +151,7 @@ namespace JALTETOR
     /// </summary>
     public static void StartTeleport(Entity characterEntity, float3 destination)
     {
-      EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
+      EntityManager entityManager = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
       if (entityManager.HasComponent<ECGoalAgent>(characterEntity))
       {
         entityManager.SetComponentData<ECGoalAgent>(characterEntity, default(ECGoalAgent));
@@ -194,7 +194,7 @@ namespace JALTETOR
           }
           // The agent is rebuilt from the current elapsed time, discarding its previous plan
           // state.
-          entityManager1.SetComponentData<ECActionAgentWithGOAP>(characterEntity, new ECActionAgentWithGOAP((float) World.DefaultGameObjectInjectionWorld.Time.ElapsedTime));
+          entityManager1.SetComponentData<ECActionAgentWithGOAP>(characterEntity, new ECActionAgentWithGOAP((float) Unity.Entities.World.DefaultGameObjectInjectionWorld.Time.ElapsedTime));
         }
         if (entityManager1.HasComponent<PathfindAgent>(characterEntity))
           entityManager1.SetComponentData<PathfindAgent>(characterEntity, PathfindAgent.Default);
@@ -214,7 +214,7 @@ namespace JALTETOR
               ActionHashCode = goalValueOpt.Value
             });
           }
-          entityManager1.SetComponentData<ECActionGoalAgentWithGOAP>(characterEntity, new ECActionGoalAgentWithGOAP((float) World.DefaultGameObjectInjectionWorld.Time.ElapsedTime));
+          entityManager1.SetComponentData<ECActionGoalAgentWithGOAP>(characterEntity, new ECActionGoalAgentWithGOAP((float) Unity.Entities.World.DefaultGameObjectInjectionWorld.Time.ElapsedTime));
         }
         entityManager1.ManagedTransformAccessStore.Get<CharacterControlGameObjectComponent>(characterEntity)?.RootMotionHandler.inAir.SetAndBroadcast(true);
       }
@@ -226,16 +226,16 @@ namespace JALTETOR
     /// </summary>
     private static void EndTeleport(Entity characterEntity)
     {
-      if (World.DefaultGameObjectInjectionWorld.EntityManager.HasComponent<ECTeleportCharacter>(characterEntity))
-        World.DefaultGameObjectInjectionWorld.EntityManager.RemoveComponent<ECTeleportCharacter>(characterEntity);
-      EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
+      if (Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.HasComponent<ECTeleportCharacter>(characterEntity))
+        Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.RemoveComponent<ECTeleportCharacter>(characterEntity);
+      EntityManager entityManager = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
       if (entityManager.HasComponent<ECGoalAgent>(characterEntity))
       {
         entityManager.SetComponentData<ECGoalAgent>(characterEntity, default(ECGoalAgent));
       }
       else
       {
-        CharacterController characterController = World.DefaultGameObjectInjectionWorld.EntityManager.ManagedTransformAccessStore.Get<GOETransform>(characterEntity)?.CharacterController;
+        CharacterController characterController = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.ManagedTransformAccessStore.Get<GOETransform>(characterEntity)?.CharacterController;
         if (characterController == null)
           return;
         EntityManager entityManager1 = characterController.EntityManager;
@@ -243,7 +243,7 @@ namespace JALTETOR
         {
           ECActionAgentWithGOAP componentData = entityManager1.GetComponentData<ECActionAgentWithGOAP>(characterEntity);
           ECTransform componentData1 = entityManager1.GetComponentData<ECTransform>(characterEntity);
-          float elapsedTime = (float) World.DefaultGameObjectInjectionWorld.Time.ElapsedTime;
+          float elapsedTime = (float) Unity.Entities.World.DefaultGameObjectInjectionWorld.Time.ElapsedTime;
           // Pointing the path at the current position with forceUpdatePath makes the agent replan
           // from where it landed.
           componentData.pathDestination = componentData1.Position;
@@ -263,7 +263,7 @@ namespace JALTETOR
         {
           ECActionGoalAgentWithGOAP componentData = entityManager1.GetComponentData<ECActionGoalAgentWithGOAP>(characterEntity);
           ECTransform componentData2 = entityManager1.GetComponentData<ECTransform>(characterEntity);
-          float elapsedTime = (float) World.DefaultGameObjectInjectionWorld.Time.ElapsedTime;
+          float elapsedTime = (float) Unity.Entities.World.DefaultGameObjectInjectionWorld.Time.ElapsedTime;
           componentData.pathDestination = componentData2.Position;
           componentData.pathRequestTime = elapsedTime;
           componentData.pathStuckTimestamp = elapsedTime;

@@ -48,6 +48,7 @@ public class EnvironmentAttributeConfig : ScriptableObjectWithID
 		public EAttribute? StudentHygieneAttribute;
 		public EAttribute? StaffTemperatureAttribute;
 		public EAttribute? StudentTemperatureAttribute;
+		public List<StaffJobCheck> RelevantJobs = new List<StaffJobCheck>();
 		public EAttribute? StaffMaintenanceAttribute;
 
 		public EnvironmentAttributeVisualisation.AttributeVisualisationMode Mode;
@@ -75,7 +76,7 @@ public class EnvironmentAttributeConfig : ScriptableObjectWithID
 		public float CharactersAttributeMax;
 	}
 
-	public LocalisedString SandboxConfigTitle = new(new()
+	public LocalisedString SandboxConfigTitle = new(new LocalisedTerm()
 	{
 		Term = "sandbox/environment_attribute_config_title",
 		Reference = "3e1d34/e30d37",

@@ -106,7 +106,7 @@ namespace JALTETOR
         /// </summary>
         public override void Destroy()
         {
-            _gameEvents.cursor.onHover.RemoveListenerAfterEvent(OnCursorHover);
+            _gameEvents.RemoveListener<BuildEvents.Cursor.Hover>(OnCursorHover);
             _worldTextureMap.Destroy();
             _worldTextureMap = null;
             
@@ -305,12 +305,13 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Static, and it reaches the live system through Instances, so it only works while that
-        /// instance and its config exist.
+        /// Static, and it reaches the live system through the active world's game systems, so it
+        /// only works while that instance and its config exist.
         /// </summary>
         public static void ResetVisualisationsShaderGlobals()
         {
-            Shader.SetGlobalTexture(Instances.EnvironmentAttributeVisualisation._parameterCharacterVisGradientTexID, Instances.EnvironmentAttributeVisualisation._config.CharacterGradientTexture.Asset as Texture2D);
+            EnvironmentAttributeVisualisation instance = BELLENO.Core.World.Active.GameSystems.Get<EnvironmentAttributeVisualisation>();
+            Shader.SetGlobalTexture(instance._parameterCharacterVisGradientTexID, instance._config.CharacterGradientTexture.Asset as Texture2D);
         }
 
         /// <summary>
@@ -412,7 +413,7 @@ namespace JALTETOR
 
         private void OnCursorHover(BuildEvents.Cursor.Hover e)
         {
-            UpdateRoomPrestigeStatusIcons(e.Item != null);
+            UpdateRoomPrestigeStatusIcons(e.Selected != null);
         }
 
         /// <summary>

@@ -16,6 +16,11 @@ namespace JALTETOR
 	{
 		public long Balance { get; private set; }
 
+		/// <summary>
+		/// The money paid in and out this month, oldest first.
+		/// </summary>
+		public readonly List<global::JALTETOR.EventLog.FinanceEntry> EventLog = new List<global::JALTETOR.EventLog.FinanceEntry>();
+
 		public long YearlyProfit
 		{
 			get
@@ -422,6 +427,20 @@ namespace JALTETOR
 			public long OtherIn;
 
 			public long OtherOut;
+
+			/// <summary> Revenue taken from visitors (NPCs) this month. </summary>
+			public long NPCRevenue;
+
+			public long ManualBungleProfit;
+
+			public long StoreProfit;
+
+			public long AvgNormalHoldableUnitValue;
+
+			public long EstimatedBungleProfit;
+
+			/// <summary> Forecast profit for the coming months, the latest last. </summary>
+			public System.Collections.Generic.List<long> Forecast;
 		}
 
 		public struct YearlySummary

@@ -18,6 +18,19 @@ namespace JALTETOR
 	/// </summary>
 	public class FinanceUI : MenuBase
 	{
+		/// <summary>
+		/// Whether the finance panel is open; SetActive opens or closes it.
+		/// </summary>
+		public bool? IsActive => IsOpen;
+
+		public void SetActive(bool state)
+		{
+			if (state)
+				OpenMenu();
+			else
+				CloseMenu();
+		}
+
 		#region --- Serialized ---
 
 		[SerializeField]

@@ -14,6 +14,14 @@ namespace JALTETOR
 
 			// Token: 0x040029DF RID: 10719
 			public bool ItemInTreatmentRoom;
+
+			/// <summary> The item that exploded and its flammable component. </summary>
+			public GameItemInstance EntityItemComponent;
+
+			public ECPFlammable FlammableComponent;
+
+			/// <summary> The chance, 0 to 1, that the explosion leaves wreckage. </summary>
+			public float WreckageChance;
 		}
 
 		// Token: 0x02000A51 RID: 2641
@@ -24,6 +32,21 @@ namespace JALTETOR
 
 			// Token: 0x040029DD RID: 10717
 			public Entity Staff;
+
+			public GameItemInstance EntityItemComponent;
+
+			public ECPFlammable FlammableComponent;
+
+			public Extinguished()
+			{
+			}
+
+			public Extinguished(Entity entity, GameItemInstance item, ECPFlammable flammableComponent)
+			{
+				Entity = entity;
+				EntityItemComponent = item;
+				FlammableComponent = flammableComponent;
+			}
 		}
 
 		// Token: 0x02000A50 RID: 2640
@@ -34,6 +57,33 @@ namespace JALTETOR
 
 			// Token: 0x040029DB RID: 10715
 			public bool ShouldAnnounce;
+
+			public GameItemInstance EntityItemComponent;
+
+			public ECPFlammable FlammableComponent;
+
+			/// <summary> How the item caught fire. </summary>
+			public FireType FireType;
+
+			/// <summary> The indices of the delayed use effects this fire cancels. </summary>
+			public System.Collections.Generic.List<int> CancelledEffects { get; } = new System.Collections.Generic.List<int>();
+
+			public OnFire()
+			{
+			}
+
+			public OnFire(Entity entity, GameItemInstance item, ECPFlammable flammableComponent, FireType fireType)
+			{
+				Entity = entity;
+				EntityItemComponent = item;
+				FlammableComponent = flammableComponent;
+				FireType = fireType;
+			}
+
+			public void Cancel(int index)
+			{
+				CancelledEffects.Add(index);
+			}
 		}
 	}
 }

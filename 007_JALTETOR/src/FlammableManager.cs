@@ -9,6 +9,7 @@ using I2.Loc;
 using BELLENO.Core;
 using BELLENO.Core.Audio;
 using BELLENO.Core.Entities;
+using BELLENO.Core.Logging;
 using BELLENO.Core.Utils;
 using JALTETOR.StaffJobEvents;
 using BELLENO.Core.Input;
@@ -355,7 +356,7 @@ namespace JALTETOR
 					// An instance with no VFX parameters cannot be registered, so it is destroyed
 					// after 2 seconds instead of staying in the scene.
 					UnityEngine.Object.Destroy(handle.Result, 2f);
-					Log.Warn($"No VFX Parameter component was found for {handle.Result.name}, destroying after delay of 2 seconds");
+					Log.Warning($"No VFX Parameter component was found for {handle.Result.name}, destroying after delay of 2 seconds");
 				}
 			};
 		}

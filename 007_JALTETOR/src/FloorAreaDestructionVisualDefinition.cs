@@ -18,4 +18,7 @@ public class FloorAreaDestructionVisualDefinition : global::BELLENO.Core.Seriali
 	[Il2CppDummyDll.TokenAttribute(Token = "0x40089A7")]
 	[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x28")]
 	public global::JALTETOR.WallVisualData PendingDestructionInternalWallVisual;
+
+	/// <summary> The materials walls awaiting demolition are drawn with. </summary>
+	public Material[] _pendingMaterialSet;
 }

@@ -5,5 +5,7 @@ namespace JALTETOR
     /// </summary>
     public class FloorAreaPlotDefinition : FloorAreaDefinition
     {
+        /// <summary> The kinds this plot is, for filtering. </summary>
+        public FloorAreaPlot.Filter Filter;
     }
 }

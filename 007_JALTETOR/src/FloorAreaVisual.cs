@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BELLENO.Core.Utils;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
@@ -189,6 +190,33 @@ namespace JALTETOR
 		public virtual Material GetInternalWallMaterial()
 		{
 			return null;
+		}
+
+		/// <summary>
+		/// The volume that blocks characters from the area while it is built.
+		/// </summary>
+		public GameObject BlockerVolume;
+
+		/// <summary>
+		/// The parent of the area's trigger volumes.
+		/// </summary>
+		public GameObject TriggerVolumesParent;
+
+		/// <summary>
+		/// The area's terrain model.
+		/// </summary>
+		public FloorAreaModel Model;
+
+		/// <summary>
+		/// True while the floor area or the visual's container is gone.
+		/// </summary>
+		protected bool IsMissingDependencies()
+		{
+			return FloorArea == null || Container == null;
+		}
+
+		protected void RebuildFloorMeshRendererPass(List<FloorTileFXItem> floorTileFXItems, char[,] processedFloorSubTiles)
+		{
 		}
 	}
 }

@@ -7,7 +7,7 @@ using UnityEngine.ResourceManagement.AsyncOperations;
 
 namespace JALTETOR
 {
-	public class FloorAreaVisualBuilding : FloorAreaVisual
+	public partial class FloorAreaVisualBuilding : FloorAreaVisual
 	{
 		private FloorAreaVisualDefinitionBuilding Definition
 		{

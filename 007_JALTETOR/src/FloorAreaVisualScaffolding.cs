@@ -17,6 +17,11 @@ namespace JALTETOR
         public WallMeshRenderer InternalWallMeshScaffolding => _internalWallMeshScaffolding;
         public WallMeshRenderer ExternalWallMeshScaffolding => _externalWallMeshScaffolding;
 
+        /// <summary> The scaffolding's object: the container of its inside walls. </summary>
+        public GameObject gameObject => _wallsInternalScaffoldingContainer;
+
+        public static implicit operator bool(FloorAreaVisualScaffolding scaffolding) => scaffolding is not null;
+
         private MaterialMap _effectMaterialMap;
 
         private WallMeshRenderer _internalWallMeshScaffolding = null;

@@ -15,5 +15,10 @@ public enum FloorAreaWallEffectType
 	[Il2CppDummyDll.TokenAttribute(Token = "0x4008A53")]
 	PlotBuildUp,
 	[Il2CppDummyDll.TokenAttribute(Token = "0x4008A54")]
-	PlotBuildDown
+	PlotBuildDown,
+	Construction,
+	Destruction,
+	PlotBuild,
+	Converge,
+	Grow
 }

@@ -17,6 +17,11 @@ namespace JALTETOR
         public ParticleSystem _particleSystem;
         public GridCoord _localCoord;
         public GridCoord _localCoordBanded;
+        public int index;
+        public float elapsedT;
+        public float pendingT;
+        public Vector3 positionParticleEffect;
+        public Vector3 positionShockwaveEffect;
 
         public void Destroy()
         {

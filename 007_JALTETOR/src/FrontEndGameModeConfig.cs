@@ -12,6 +12,20 @@ namespace JALTETOR
         /// </summary>
         public static bool Initialized { get; private set; }
 
+        /// <summary>
+        /// The front end's variation to start with (FrontEndConfig.StartupVariation).
+        /// </summary>
+        public int StartupVariation { get; }
+
+        public FrontEndGameModeConfig()
+        {
+        }
+
+        public FrontEndGameModeConfig(int startupVariation)
+        {
+            StartupVariation = startupVariation;
+        }
+
         public static void Initialize()
         {
             Initialized = true;

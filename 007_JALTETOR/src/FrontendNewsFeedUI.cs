@@ -18,6 +18,9 @@ namespace JALTETOR
 	[RequireComponent(typeof(FrontendNewsFeedUIActionButtonControls), typeof(Animator), typeof(FrontendNewsFeedUIPageWidget))]
 	public class FrontendNewsFeedUI : MonoBehaviour
 	{
+		/// <summary> The front end this news feed is shown in. </summary>
+		public FrontendUI frontend;
+
 		private class NewsData
 		{
 			public bool isReady => false;

@@ -9,4 +9,6 @@ using UnityEngine.UI;
 [RequireComponent(typeof(Image), typeof(InputSystemUIInputModule))]
 public partial class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
 {
+    /// <summary> The news feed this button belongs to. </summary>
+    private JALTETOR.FrontendNewsFeedUI GetNewsFeedUI() => GetComponentInParent<JALTETOR.FrontendNewsFeedUI>();
 }

@@ -79,10 +79,10 @@ public partial class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
     
     public bool isButtonActive 
     {
-        get { return _uiButton.IsActive; }
+        get { return _uiButton.IsActive(); }
         set
         {
-            _uiButton.IsActive = value;
+            _uiButton.enabled = value;
         }
     }
     
@@ -98,7 +98,7 @@ public partial class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
     {
         if(_uiButton != null)
         {
-            _uiButton.AddOnConfirmListener(OnButtonClicked);
+            _uiButton.OnClick.AddListener(OnButtonClicked);
         }
     }
     
@@ -108,7 +108,7 @@ public partial class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
         // The DLC branch wins whenever a DLC name is set, even if a URL is also set.
         if(actionDLCName != null)
         {
-            DLCManager dlcManager = DLCManager.BOOTSTRAP;
+            JALTETOR.DLCManager dlcManager = JALTETOR.DLCManager.BOOTSTRAP;
             if(dlcManager != null)
             {
                 IDLCConfig dlcConfig;

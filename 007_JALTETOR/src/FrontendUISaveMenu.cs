@@ -28,6 +28,12 @@ namespace JALTETOR
 		[SerializeField]
 		private List<HubMenuInputPrompt.PromptData> _inputPrompts;
 
+		/// <summary>
+		/// The menu's contents; missing once the menu has been torn down.
+		/// </summary>
+		[SerializeField]
+		private GameObject _contents;
+
 		protected FrontendUI _parentMenu;
 
 		public abstract int GetNumberOfExistingSlots();

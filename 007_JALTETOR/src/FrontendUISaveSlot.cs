@@ -5,7 +5,6 @@ using BELLENO.Core.UI;
 using Unity.Mathematics;
 using UnityEngine;
 using UnityEngine.UI;
-using DLCManager = BELLENO.Core.DLC.DLCManager;
 using UnityEngine.Rendering.Universal;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using Random = UnityEngine.Random;
@@ -104,13 +103,13 @@ namespace JALTETOR
 		{
 			_loadScreen = loadScreen;
 			_slotIndex = slotIndex;
-			_mainButton.NavigationUp = upNavigation;
-			_mainButton.NavigationDown = downNavigation;
-			_startNewGameButton.NavigationUp = upNavigation;
-			_startNewGameButton.NavigationDown = downNavigation;
+			_mainButton.SetNavigationOnUp(upNavigation);
+			_mainButton.SetNavigationOnDown(downNavigation);
+			_startNewGameButton.SetNavigationOnUp(upNavigation);
+			_startNewGameButton.SetNavigationOnDown(downNavigation);
 			// Reads leftSlot and rightSlot before the null checks below, so both must be set.
-			_deleteButton.NavigationUp = leftSlot.ActiveUpperButton;
-			_deleteButton.NavigationDown = rightSlot.ActiveLowerButton;
+			_deleteButton.SetNavigationOnUp(leftSlot.ActiveUpperButton);
+			_deleteButton.SetNavigationOnDown(rightSlot.ActiveLowerButton);
 
 			if (leftSlot)
 			{
@@ -141,14 +140,14 @@ namespace JALTETOR
 			{
 				_leftSlot._rightSlot = this;
 
-				_deleteButton.NavigationUp = _leftSlot.ActiveUpperButton;
+				_deleteButton.SetNavigationOnUp(_leftSlot.ActiveUpperButton);
 			}
 
 			if (_rightSlot)
 			{
 				_rightSlot._leftSlot = this;
 
-				_deleteButton.NavigationDown = _rightSlot.ActiveLowerButton;
+				_deleteButton.SetNavigationOnDown(_rightSlot.ActiveLowerButton);
 			}
 		}
 
@@ -159,7 +158,7 @@ namespace JALTETOR
 			_activeContainer.SetActive(false);
 
 			// The error icon is hidden only on platforms that show a saving spinner.
-			if (NativePlatform.Instance.DisplaySavingSpinner)
+			if (BELLENO.Core.Platform.Instance.DisplaySavingSpinner)
 			{
 				_saveErrorIcon.SetActive(false);
 			}
@@ -204,9 +203,9 @@ namespace JALTETOR
 		private void RefreshSlotInfo(MetagameSaveHeader saveHeader, bool showButtonsContainer)
 		{
 			_currentHeader = saveHeader;
-			_titleText.SetText(saveHeader.playerName);
+			_titleText.SetText(saveHeader.FoundationName);
 			// Level name is looked up in the save's own language, not the current UI language.
-			_currentLevelText.SetText(ScriptLocalization.FromLanguageCode(saveHeader.languageCode).Get(saveHeader.levelIdSTID));
+			_currentLevelText.SetText(ScriptLocalization.FromLanguageCode(saveHeader.languageCode).Get(saveHeader.LastPlayedLevelLocTerm));
 
 			var timeSpan = TimeSpan.FromSeconds(saveHeader.totalTime);
 			// Hours wrap at 24: 90000 seconds (25 h) shows as 01:00:00.

@@ -12,7 +12,7 @@ namespace JALTETOR
 	/// Start screen: waits for a key, starts loading the title level and logs in, then closes once
 	/// a token exists.
 	/// </summary>
-	public class FrontendUIStartScreen : MenuBase
+	public partial class FrontendUIStartScreen : MenuBase
 	{
 		public GameObject _anyKeyController;
 		public GameObject _anyKeyKBM;
@@ -113,6 +113,6 @@ namespace JALTETOR
 			yield break;
 		}
 
-		private static bool SkipFrontend() => EventSystem.GetCurrentBootStateType().IsSubtypeOf(typeof(IBootState_FullLoad)) == false;
+		private static bool SkipFrontend() => InstanceFinder.EventSystem.GetCurrentBootStateType().IsSubtypeOf(typeof(IBootState_FullLoad)) == false;
 	}
 }

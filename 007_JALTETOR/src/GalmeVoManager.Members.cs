@@ -13,6 +13,52 @@ namespace JALTETOR
 
         public bool enabled = true;
 
+        /// <summary>
+        /// True when the game runs inside the developers' browser tool; logins then ask for the Dev role.
+        /// </summary>
+        public bool browserMode;
+
         public bool InternalTesterMode { get; set; }
+
+        /// <summary>
+        /// Run when the online rooms can be joined; cleared when the status screen lets go of the manager.
+        /// </summary>
+        public System.Action OnRoomsReadyToBeJoined;
+
+        /// <summary>
+        /// Logs out, stopping any login under way, and waits a frame for the UI to catch up.
+        /// </summary>
+        public System.Collections.IEnumerator ForceLogout()
+        {
+            StopCurrentCoroutine();
+            Logout();
+            yield return null;
+        }
+
+        /// <summary>
+        /// After a fatal online error: stops any login under way and goes offline.
+        /// </summary>
+        public void FatalErrorReset()
+        {
+            StopCurrentCoroutine();
+            state = State.Offline;
+        }
+
+        /// <summary>
+        /// Lets go of the behaviour the coroutines run on and of the room callback (the editor's reload).
+        /// </summary>
+        public void EditorRelease()
+        {
+            StopCurrentCoroutine();
+            OnRoomsReadyToBeJoined = null;
+            _behaviourToRunCoroutinesOn = null;
+        }
+
+        private void StopCurrentCoroutine()
+        {
+            if (_behaviourToRunCoroutinesOn != null && _currCoroutineEnumerator != null)
+                _behaviourToRunCoroutinesOn.StopCoroutine(_currCoroutineEnumerator);
+            _currCoroutineEnumerator = null;
+        }
     }
 }

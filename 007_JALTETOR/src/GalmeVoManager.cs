@@ -28,7 +28,10 @@ namespace JALTETOR
             Offline,
             LoggingIn,
             Online,
-            None
+            None,
+            CheckForUpdate,
+            PostLogin,
+            CreateRoom
         }
         public GalmeVo.GetUserDataRequest.SuccessResponse UserData => _userData;
 
@@ -58,7 +61,7 @@ namespace JALTETOR
         
         private UnlockablesManager UnlockablesManager => GalmeVoManager.Instance.Parent.UnlockablesManager;
         private ConsumableRewardsManager ConsumableRewardsManager => GalmeVoManager.Instance.Parent.ConsumableRewardsManager;
-        private AnalyticsManager AnalyticsManager => GalmeVoManager.Instance.Parent.analyticsManager;
+        private AnalyticsManager AnalyticsManager => GalmeVoManager.Instance.Parent.AnalyticsManager;
 
         public int UserId => _userId;
 
@@ -76,7 +79,7 @@ namespace JALTETOR
             set => preferences.userToken.SetValue(value);
         }
         
-        private LocalPreferences.GalmeVoPreferences preferences => GalmeVoManager.Instance.Parent.Preferences;
+        private LocalPreferences.GalmeVoPreferences preferences => GalmeVoManager.Instance.Parent.Preferences.GalmeVo;
 
         public bool IsBusy => _state == State.LoggingIn;
         /// <summary>
@@ -104,11 +107,11 @@ namespace JALTETOR
         #region BELLENO.Core.Utils.MustCallDestroy implementations
 
         /// <summary>
-        /// Safe to call more than once, because later calls return at the HasBeenDestroyed check.
+        /// Safe to call more than once, because later calls return at the IsDestroyed check.
         /// </summary>
         public override void Destroy()
         {
-            if (HasBeenDestroyed)
+            if (IsDestroyed)
             {
                 return;
             }
@@ -532,7 +535,7 @@ namespace JALTETOR
                 // If we have exceeded maximum uses for the given item do not provided the ability 
                 // for it to be used. In theory this should be an edge case where the player does not
                 // dispose of a reward prior to starting a new multibucks consuming - ie. Adverts.
-                bool hasGivenReward = TryGiveConsumableReward(consumableRewardName, is_consumed: isMaxed);
+                bool hasGivenReward = TryGiveConsumableReward(consumableRewardName.Value, is_consumed: isMaxed);
             }
         }
         
@@ -607,7 +610,7 @@ namespace JALTETOR
         {
             // Ids below the custom minimum belong to g2g. Custom rewards are refused by
             // TryGiveConsumableReward.
-            return rewardName.Id < ConsumableRewardsManager.CONSUMABLE_REWARD_CUSTOM_ID_MIN;
+            return (int)rewardName < ConsumableRewardsManager.CONSUMABLE_REWARD_CUSTOM_ID_MIN;
         }
         
         private bool TryGiveConsumableReward(ConsumableRewardName consumableRewardName, bool is_consumed)

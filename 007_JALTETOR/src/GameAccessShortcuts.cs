@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using BELLENO.Core;
 using BELLENO.Core.Entities;
+using BELLENO.Core.Logging;
 using UnityConsole;
 using UnityEngine;
 
@@ -58,10 +59,10 @@ namespace JALTETOR
                     LocationNodeEntity locationNodeEntity = castMembers[index]?.Pin?.LocationNodeEntity;
                     if (locationNodeEntity != null)
                     {
-                        RoomDefinition roomDefinition_ = locationNodeEntity.RoomInstance.RoomDefinition;
+                        RoomDefinition roomDefinition_ = locationNodeEntity.RoomInstance.Definition;
                         // Only a match on Room adds the member; those with no location node or
                         // room are skipped.
-                        if (roomDefinition_?.Room == roomDefinition.Room)
+                        if (roomDefinition_?.Type == roomDefinition.Type)
                         {
                             availableEntities.Add(castMembers[index]);
                             continue;

@@ -1,5 +1,10 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using BELLENO.Core;
+using UnityConsole;
+using UnityEngine.AddressableAssets;
+using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine;
 using UnityEngine.InputSystem;
 
@@ -151,6 +156,116 @@ namespace JALTETOR
         {
             Application.Quit();
         }
+
+        /// <summary>
+        /// The game session that is running now, and the one being replaced while a new game mode is created.
+        /// </summary>
+        private static GameSession s_currentSession;
+        private static GameSession s_oldSession;
+
+        /// <summary>
+        /// The splash screen of the loading screen, kept when the loading screen is handed over.
+        /// Until then it is an empty splash object of its own, so the start hooks run the same way.
+        /// </summary>
+        private static AppSplashConfig s_loadedAppSplashConfig;
+        private static AppSplashConfig s_appSplashConfig
+        {
+            get
+            {
+                if (s_loadedAppSplashConfig == null)
+                    s_loadedAppSplashConfig = new GameObject("App Splash").AddComponent<AppSplashConfig>();
+                return s_loadedAppSplashConfig;
+            }
+            set => s_loadedAppSplashConfig = value;
+        }
+        private AppSplashConfig appSplashConfig => s_appSplashConfig;
+
+        /// <summary>
+        /// Seconds to wait for the online services before the connecting message is dropped.
+        /// </summary>
+        private const float ConnectTimeoutSeconds = 30f;
+
+        /// <summary>
+        /// The queue that runs actions and coroutines on the main thread at the app's next update.
+        /// </summary>
+        private static ApprunloopUtils.ActionQueue GetApprunloop()
+        {
+            return ApprunloopUtils.MainThreadActionQueue;
+        }
+
+        private static float GetApprunloopConnectTimeout()
+        {
+            return ConnectTimeoutSeconds;
+        }
+
+        /// <summary>
+        /// Leaves the reporting state for the front end once the run loop is ready.
+        /// </summary>
+        private void ExitApprunloop()
+        {
+            s_oldAppState = s_currentAppState;
+            s_currentAppState = s_frontEndState;
+        }
+
+        private void connectTimeout()
+        {
+            HideConnectingMessage();
+        }
+
+        /// <summary>
+        /// Where the last login came from: Steam, the only sign-in this build has.
+        /// </summary>
+        private static string GetLastLoginSource()
+        {
+            return nameof(Steam);
+        }
+
+        /// <summary>
+        /// Shows a message holding one localised text; onClosed runs when it is closed.
+        /// </summary>
+        private MessagePopup ShowSimpleMessage(string locKey, Action onClosed)
+        {
+            return MessageQueue.ShowMessage(new MessageData(locKey), _ => onClosed?.Invoke());
+        }
+
+        /// <summary>
+        /// Tells the game mode of the session being replaced that it is gone.
+        /// </summary>
+        private void NotifyDestroyed(GameModeConfig gameModeConfig)
+        {
+            if (s_oldSession != null && s_oldSession.GameModeConfig == gameModeConfig)
+                s_oldSession.Destroyed = true;
+        }
+
+        private delegate void AssetLoaded<T>(ref AsyncOperationHandle<T> handle, T asset);
+
+        /// <summary>
+        /// Loads an addressable asset, waits for it and hands it with its handle to onLoaded.
+        /// </summary>
+        private IEnumerator LoadAssetTask<T>(AssetReferenceT<T> assetRef, AssetLoaded<T> onLoaded) where T : UnityEngine.Object
+        {
+            var handle = Addressables.LoadAssetAsync<T>(assetRef);
+            yield return handle;
+            onLoaded(ref handle, handle.Result);
+        }
+
+        /// <summary>
+        /// Routes the runtime console's commands through the given implementation.
+        /// </summary>
+        private void OverrideConsoleImpl(UnityConsoleImplementation consoleImplementation)
+        {
+            _consoleImplementation = consoleImplementation;
+        }
+
+        private UnityConsoleImplementation _consoleImplementation;
+
+        /// <summary>
+        /// The preferences kept on this machine, loaded (or made) the first time they are asked for.
+        /// </summary>
+        public LocalPreferences Preferences => _localPreferences ??= LocalPreferences.LoadOrCreateNew();
+        private LocalPreferences _localPreferences;
+
+        private GameObject UIRoot => _uiScaleManager != null ? _uiScaleManager.gameObject : gameObject;
 
         /// <summary>
         /// Runs the after-start hooks that Initialise queued, once Unity starts the app.

@@ -207,7 +207,7 @@ namespace JALTETOR
                 // Override online component managers
                 DLCManager.Instance = new SteamDLCManager();
 
-                StorageHandler.RegisterOverride(new SteamCloudStorageHandler());
+                StorageHandler.RegisterOverride(new SteamworksStorage());
 
                 AccessTools.Initialize();
 
@@ -227,6 +227,7 @@ namespace JALTETOR
 
         public override void PassLoadingScreen(ref AsyncOperationHandle<GameObject> assetRef, GameObject loadingScreen)
         {
+            s_appSplashConfig = loadingScreen.GetComponentInChildren<AppSplashConfig>();
             base.PassLoadingScreen(ref assetRef, loadingScreen.GetComponentInChildren<AppSplashConfig>().gameObject);
         }
 
@@ -269,6 +270,7 @@ namespace JALTETOR
             }
 
             InputActions = new InputActions();
+            BELLENOInput.sActionHandles = InputActions;
             InputActions.GlobalCombat.SetCallbacks(InputDevicesManager.inOutOfFocusActions);
             InputActions.GlobalUIToggles.SetCallbacks(InputDevicesManager.inOutOfFocusActions);
 
@@ -316,7 +318,7 @@ namespace JALTETOR
                 yield return null;
             }
 
-            SetGameMode(new LevelGameModeConfig());
+            SetNextGameMode(new LevelGameModeConfig());
             GameUtils.SetupNewLevel(saveFile, levelConfig);
             PauseMenuScreen.Open();
             MessageQueue.PurgeMessageQueueOfData();
@@ -324,7 +326,7 @@ namespace JALTETOR
 
         public override void OnGameModeLoadFailure()
         {
-            SetGameMode(new FrontEndGameModeConfig());
+            SetNextGameMode(new FrontEndGameModeConfig());
         }
 
         protected override void OnPostLogin()
@@ -345,7 +347,7 @@ namespace JALTETOR
             InitialiseUserProfile();
             InitialisePreferences();
             _inputChangeUI = new InputDevicesChangeObserver();
-            DebugWindowManager.Instance.SetupWindows();
+            DebugWindowManager.SetupWindows();
 
             FrontEnd.Setup();
             yield return null;
@@ -387,7 +389,7 @@ namespace JALTETOR
                 s_currentAppState = s_frontEndState;
             }
 
-            MessageQueue.ClearData();
+            MessageQueue.Clear();
         }
 
         protected override void Update()
@@ -401,7 +403,7 @@ namespace JALTETOR
 
             using (_MessageQueue_Update_Marker.Auto())
             {
-                MessageQueue.Update();
+                MessageQueue.OnUpdate();
             }
 
             using (_InputDeviceFilterManager_Update_Marker.Auto())
@@ -543,7 +545,7 @@ namespace JALTETOR
         {
             EnableCameraControls(false);
 
-            SetGameMode(new FrontEndGameModeConfig(ConfigManager.FrontEndConfig.StartupVariation));
+            SetNextGameMode(new FrontEndGameModeConfig(ConfigManager.FrontEndConfig.StartupVariation));
 
             PasswordMenuScreen.CurrentPasswordIndex = 0;
 
@@ -720,7 +722,7 @@ namespace JALTETOR
             // We are quitting, so don't let popup appear.
             if (shutdown) return;
 
-            var msg = Platform.Current.GetUserChangedMessage(GetLastLoginSource());
+            var msg = Platform.Instance.GetUserChangedMessage(GetLastLoginSource());
 
             if (!msg.showMessage)
             {
@@ -731,7 +733,7 @@ namespace JALTETOR
 
         private void OnUserLoggedInAgain()
         {
-            appStateAlreadySwitched = Platform.Current.OnUserLoggedInAgain();
+            appStateAlreadySwitched = Platform.Instance.OnUserLoggedInAgain();
 
             if (appStateAlreadySwitched.switched)
             {
@@ -826,17 +828,17 @@ namespace JALTETOR
 
         public void SetRichPresence_InLevel(LevelConfig levelConfig)
         {
-            Platform.Current.SetRichPresence_InLevel(levelConfig, GetTargetCheckpointMetadata());
+            Platform.Instance.RichPresence.SetRichPresence(RichPresenceIdentifier.InLevel);
         }
 
         public void SetRichPresence_InMainMenu()
         {
-            Platform.Current.SetRichPresence_InMainMenu();
+            Platform.Instance.RichPresence.SetRichPresence(RichPresenceIdentifier.InMainMenu);
         }
 
         public void SetRichPresence_InCountyMap()
         {
-            Platform.Current.SetRichPresence_InCountyMap();
+            Platform.Instance.RichPresence.SetRichPresence(RichPresenceIdentifier.InCountyMap);
         }
 
         private void UpdateAltHeld()
@@ -953,7 +955,7 @@ namespace JALTETOR
 
             RegisterCommand("fadetoblack", (_1) =>
             {
-                appSplashConfig.Hide(() => appStateAlreadySwitched = Platform.Current.ExitApplicationState());
+                appSplashConfig.Hide(() => appStateAlreadySwitched = Platform.Instance.ExitApplicationState());
                 return new ConsoleCommandResult();
             });
 
@@ -1068,19 +1070,19 @@ namespace JALTETOR
 
             if (string.Compare(args[0], "high", ignoreCase: true) == 0)
             {
-                Platform.Current.SetPerformanceMode(DeviceProfile.MainScreenResolution, PerformanceMode.High);
+                Platform.Instance.SetPerformanceMode(DeviceProfile.MainScreenResolution, PerformanceMode.High);
                 return new ConsoleCommandResult("Performance mode set to high.");
             }
 
             if (string.Compare(args[0], "medium", ignoreCase: true) == 0 || string.Compare(args[0], "mid", ignoreCase: true) == 0)
             {
-                Platform.Current.SetPerformanceMode(DeviceProfile.MainScreenResolution, PerformanceMode.Mid);
+                Platform.Instance.SetPerformanceMode(DeviceProfile.MainScreenResolution, PerformanceMode.Mid);
                 return new ConsoleCommandResult("Performance mode set to medium.");
             }
 
             if (string.Compare(args[0], "low", ignoreCase: true) == 0)
             {
-                Platform.Current.SetPerformanceMode(DeviceProfile.MainScreenResolution, PerformanceMode.Low);
+                Platform.Instance.SetPerformanceMode(DeviceProfile.MainScreenResolution, PerformanceMode.Low);
                 return new ConsoleCommandResult("Performance mode set to low.");
             }
 
@@ -1131,7 +1133,7 @@ namespace JALTETOR
 
         private ConsoleCommandResult Debug_SetDLCAvailable(params string[] args)
         {
-            DLCManager.Instance.SetDebugDLCAvailable(DLCName.Vanilla);
+            DLCManager.Instance.SetDebugDLCAvailable(DLCName.Base);
             return new ConsoleCommandResult("Make DLC available ONLY Vanilla");
         }
 
@@ -1570,7 +1572,7 @@ namespace JALTETOR
 
         private void OnDrawGizmos()
         {
-            DebugWindowManager.Instance.DrawGizmos();
+            DebugWindowManager.DrawGizmos();
         }
 
         private static void DisplayAINodes(DebugWindowManager.DebugWindow window)

@@ -22,13 +22,13 @@ namespace JALTETOR
             var facilitator = GameFacilitator.instance;
             // The feature is checked once, when the blittable is built, not on every frame, so a
             // feature enabled or disabled later does not change a graph that is already built.
-            var value = facilitator.HasFeatureID(Feature.FeatureID);
+            var value = facilitator.HasFeatureID(Feature);
             // Only the branch that matches the feature state keeps its transition; the other
-            // becomes NoTransition, so exactly one outcome survives into the runtime data.
+            // becomes Null, so exactly one outcome survives into the runtime data.
             if (!value)
-                element.TransitionTrue = TransitionBlittable.NoTransition;
+                element.TransitionTrue = TransitionBlittable.Null;
             else
-                element.TransitionFalse = TransitionBlittable.NoTransition;
+                element.TransitionFalse = TransitionBlittable.Null;
 
         }
 
@@ -62,17 +62,17 @@ namespace JALTETOR
             // This decides the branch by reading which transition CreateBlittable cleared. If
             // TransitionTrue was authored as NoTransition, the false branch is taken even when the
             // feature is enabled.
-            var value = !task.TransitionTrue.Equals(TransitionBlittable.NoTransition);
+            var value = !task.TransitionTrue.Equals(TransitionBlittable.Null);
             
             if (value)
             {
                 // Outcome index 0 reports the true branch and 1 reports the false branch, so the
                 // two calls must stay paired with the transition chosen below.
-                TPComponentGraphUtils.EntityTaskOnComplete(graphEntity, control.StateTaskUID, task.IdxInGraph, 0);
+                TPComponentGraphUtils.EntityTaskOnComplete(graphEntity, control.UID, task.IdxInGraph, 0);
             }
             else
             {
-                TPComponentGraphUtils.EntityTaskOnComplete(graphEntity, control.StateTaskUID, task.IdxInGraph, 1);
+                TPComponentGraphUtils.EntityTaskOnComplete(graphEntity, control.UID, task.IdxInGraph, 1);
             }
 
             transition = value ? task.TransitionTrue : task.TransitionFalse;

@@ -80,6 +80,8 @@ namespace JALTETOR
 			EnableGhostTutorial,
 			EnableFiresTutorial,
 			EnableHelipadTutorial,
+			Overlays,
+			UnlockPins,
 			Max
 		}
 

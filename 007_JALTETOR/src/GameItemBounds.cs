@@ -122,6 +122,21 @@ namespace JALTETOR
 
 		public float WallWidth { get; private set; }
 
+		public GameItemBounds(GameItemInstance item)
+		{
+			_item = item;
+		}
+
+		/// <summary>
+		/// The map tiles of bounds outside play mode, when no floor map is loaded.
+		/// </summary>
+		private static class File
+		{
+			public static HashSet<GridCoord> GetWallWidthMapTilesWithin(ItemBounds[] bounds) => CLib.FloorMapTiles.TilesWithin(bounds);
+
+			public static HashSet<GridCoord> GetOccupiedMapTilesWithin(ItemBounds[] bounds) => CLib.FloorMapTiles.TilesWithin(bounds);
+		}
+
 		private GameObject ReferenceGameObject
 		{
 			get
@@ -984,6 +999,8 @@ namespace JALTETOR
 				return combined;
 			}
 		}
+
+		public Bounds ToBounds() => Combined;
 
 		public Vector3 Size => Combined.size;
 

@@ -20,7 +20,18 @@ namespace JALTETOR
         /// </summary>
         public class Exclusion : GameItemBuildBoundsComponent
         {
+            /// <summary>
+            /// The off-mesh pattern the excluded area is marked with.
+            /// </summary>
+            public OffMeshPattern OffMesh;
+
+            public OffMeshPattern GetOffMesh() => OffMesh;
         }
+
+        /// <summary>
+        /// The mesh whose bounds give the build bounds.
+        /// </summary>
+        public Mesh Mesh;
 
         public bool Skip;
 

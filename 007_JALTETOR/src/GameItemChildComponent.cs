@@ -22,4 +22,11 @@ public class GameItemChildComponent : UnityEngine.MonoBehaviour
 	[Il2CppDummyDll.TokenAttribute(Token = "0x4002AB0")]
 	[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x1C")]
 	public int Definition;
+
+	/// <summary>
+	/// Which of the item's child variants this component shows.
+	/// </summary>
+	public byte ChildItemIndex { get; private set; }
+
+	public void SetChildItemIndex(byte index) => ChildItemIndex = index;
 }

@@ -16,9 +16,54 @@ namespace JALTETOR
         public string Name;
 
         /// <summary>
+        /// The short description the item's tooltip shows.
+        /// </summary>
+        public BELLENO.Core.Localisation.LocalisedString DescriptionShort;
+
+        /// <summary>
+        /// Set when the item is unlocked by completing challenges rather than bought.
+        /// </summary>
+        public bool LockedByChallenges;
+
+        /// <summary>
+        /// The kind of customisation the item belongs to.
+        /// </summary>
+        public string Type;
+
+        public bool IsOwned(UserState state) => state != null && state.OwnedItems.Contains(this);
+
+        public bool IsEquiped(UserState state) => state != null && state.EquippedItems.Contains(this);
+
+        public bool IsPlaced(UserState state) => state != null && state.PlacedItems.Contains(this);
+
+        public bool IsLocked(UserState state) => !IsAlwaysUnlocked && !IsOwned(state);
+
+        public bool LockedBehindChallenges(UserState state) => LockedByChallenges && IsLocked(state);
+
+        /// <summary>
         /// The item-only categories this item belongs to.
         /// </summary>
         public EDBItemOnlyCategory[] ItemCategories = Array.Empty<EDBItemOnlyCategory>();
+
+        /// <summary>
+        /// The id of the build category the item is listed under.
+        /// </summary>
+        public string CategoryId;
+
+        /// <summary>
+        /// The localisation key of the name the item is shown by.
+        /// </summary>
+        public string DisplayName => Name;
+
+        /// <summary>
+        /// The item list filters the item is shown under.
+        /// </summary>
+        public List<ItemsListFilterBase> Filters = new List<ItemsListFilterBase>();
+
+        /// <summary>
+        /// The tags of the item.
+        /// </summary>
+        public ItemTagSet ItemTags = new ItemTagSet();
 
         /// <summary>
         /// The tag interactions of the item, or null when it has none.
@@ -97,5 +142,127 @@ namespace JALTETOR
         /// The ID of the player-made mod the item is built from (its ItemModConfig.ItemModID); 0 for none.
         /// </summary>
         public long ModData;
+
+        /// <summary>
+        /// Whether the item carries a linked visualisation that its mod config keeps per item.
+        /// </summary>
+        public LinkedVisualisationDefinition LinkedVisualisation = new LinkedVisualisationDefinition();
+
+        /// <summary>
+        /// The object asset the item is made from, or null.
+        /// </summary>
+        public ObjectDefinition Object;
+
+        /// <summary>
+        /// The projects area the item belongs to, or null when it belongs to none.
+        /// </summary>
+        public ProjectsAreaMembership PartOfProjectsArea;
+
+        /// <summary>
+        /// How the item's prop is culled.
+        /// </summary>
+        public PropDefinition Prop = new PropDefinition();
+
+        /// <summary>
+        /// The service interactions of the item, or null when it has none.
+        /// </summary>
+        public TagInteractionTable ServiceInteractions;
+
+        /// <summary>
+        /// The grid the item unlocks once placed, or null.
+        /// </summary>
+        public UnlockGridActionDefinition UnlockGridAction;
+
+        /// <summary>
+        /// The visual variants of the item.
+        /// </summary>
+        public GameItemVariantDefinitionsGroup VariantDefinitionsGroup = new GameItemVariantDefinitionsGroup();
+
+        /// <summary>
+        /// The entity that stands for this definition in the simulation.
+        /// </summary>
+        public Unity.Entities.Entity StoredEntity;
+
+        /// <summary>
+        /// Whether the item is a crafting machine.
+        /// </summary>
+        public bool IsCraftingMachine;
+
+        /// <summary>
+        /// Whether instances of the item are written to level saves.
+        /// </summary>
+        public bool SaveData = true;
+
+        /// <summary>
+        /// The item's footprint in tiles (x by y).
+        /// </summary>
+        public Vector2Int Size = Vector2Int.one;
+
+        /// <summary>
+        /// The prefab of the item's in-game model.
+        /// </summary>
+        public AssetReferenceT<GameObject> GameModelPrefab;
+
+        [Serializable]
+        public class LinkedVisualisationDefinition
+        {
+            public bool HasVisualisation;
+        }
+
+        [Serializable]
+        public class ObjectDefinition : ScriptableObject
+        {
+            public ObjectModData ModData = new ObjectModData();
+        }
+
+        [Serializable]
+        public class ObjectModData
+        {
+            /// <summary>
+            /// The full type name of the object's main asset.
+            /// </summary>
+            public string mainAssetType;
+        }
+
+        [Serializable]
+        public class ProjectsAreaMembership
+        {
+            public ProjectsAreaGameProperties GameProperties = new ProjectsAreaGameProperties();
+        }
+
+        [Serializable]
+        public class ProjectsAreaGameProperties
+        {
+            public GridPropertyDefinition GridProperty = new GridPropertyDefinition();
+        }
+
+        [Serializable]
+        public class GridPropertyDefinition
+        {
+            public GridPropertySet Properties = new GridPropertySet();
+        }
+
+        [Serializable]
+        public class GridPropertySet
+        {
+            public EGridProperties Flags;
+
+            public bool HasAnyProperty(EGridProperties properties) => (Flags & properties) != 0;
+        }
+
+        [Serializable]
+        public class PropDefinition
+        {
+            public ECullingType Culling;
+        }
+
+        [Serializable]
+        public class UnlockGridActionDefinition
+        {
+            /// <summary>
+            /// The floor area the unlock applies to: the area the item is placed in.
+            /// </summary>
+            public FloorAreaInstance AreaOfInterest;
+        }
     }
 }

@@ -37,9 +37,42 @@ public class GameItemEntity
 	public int CharacterInteractingCount { get; set; }
 	public bool IsCharacterInteractingCountGreaterThanZero => CharacterInteractingCount > 0;
 
+	/// <summary>
+	/// True for the entity of an interaction that belongs to a child item.
+	/// </summary>
+	public bool IsChildItemInteraction { get; set; }
+
 	public void RemoveFollowingWaypoint(Entity waypoint) => FollowingWaypoints.Remove(waypoint);
 
-	public bool HasComponentData<T>() where T : struct, IComponentData => Entity.HasComponent<T>();
+	/// <summary>
+	/// The animation variables last applied to the item and its cluster.
+	/// </summary>
+	public Dictionary<string, float> AnimationVariables { get; } = new Dictionary<string, float>();
+
+	/// <summary>
+	/// Applies the variable changes to the item (and, unless told to skip them, its child items).
+	/// </summary>
+	public void SafeClusterApplyVariableChangeEvent(type_VariableData variableData, bool skipChildren)
+	{
+		if (IsNull)
+		{
+			return;
+		}
+		foreach (KeyValuePair<string, float> pair in variableData.Values)
+		{
+			AnimationVariables[pair.Key] = pair.Value;
+		}
+		if (skipChildren)
+		{
+			return;
+		}
+		foreach (GameItemEntity child in ItemsChildren)
+		{
+			child.SafeClusterApplyVariableChangeEvent(variableData, true);
+		}
+	}
+
+	public bool HasComponentData<T>() where T : struct => !IsNull && BELLENO.Core.Entities.EntityManager.Active.HasComponent<T>(Entity);
 
 	public void WriteComponentData<T>(T data) where T : struct, IComponentData => Entity.AddComponentDataSafe(data);
 

@@ -16,6 +16,10 @@ public partial class GameItemInstance
 	/// </summary>
 	public CampusState _campusStateAtThisTime;
 
+	public readonly GameItemAttribute Attribute = new GameItemAttribute();
+
+	public readonly System.Collections.Generic.List<CharacterModifier> CharacterModifiers = new System.Collections.Generic.List<CharacterModifier>();
+
 	/// <summary>
 	/// The name the item is logged under: set when it is made, else its definition's.
 	/// </summary>
@@ -144,6 +148,11 @@ public partial class GameItemInstance
 		/// </summary>
 		public System.Collections.Generic.List<InteractionInstance> ExternalLinkInteractions { get; } = new System.Collections.Generic.List<InteractionInstance>();
 
+		/// <summary>
+		/// The GOOSE node shown for each interaction in the debug views, by interaction name.
+		/// </summary>
+		public System.Collections.Generic.Dictionary<string, BELLENO.Core.GOOSE.Node> InteractionListDebugToGOOSE { get; } = new System.Collections.Generic.Dictionary<string, BELLENO.Core.GOOSE.Node>();
+
 		public System.Collections.Generic.IEnumerable<InteractionInstance> ListByIndex(int index) =>
 			index >= 0 && index < _byIndex.Count ? _byIndex[index] : System.Linq.Enumerable.Empty<InteractionInstance>();
 
@@ -240,4 +249,311 @@ public partial class GameItemInstance
 	private void ApplyMaintenanceImpactToJobs()
 	{
 	}
+
+	/// <summary>
+	/// Told when an item registers: the UI refreshes the entries the predicate picks.
+	/// </summary>
+	public static System.Action<System.Predicate<RegistrationEntry>> onRegistered;
+
+	/// <summary>
+	/// What the UI's item entries are matched on when an item registers.
+	/// </summary>
+	public struct RegistrationEntry
+	{
+		public Unity.Entities.Entity ItemDefinitionData;
+		public bool GameItemIsCraftingMachine;
+	}
+
+	/// <summary>
+	/// The item definitions that saved references are looked up in.
+	/// </summary>
+	public sealed class AssetDatabase
+	{
+		public static BELLENO.Core.Serialisation.DefinitionDatabase<GameItemDefinition> GameItemDefinitions;
+
+		public T GetAsset<T>(long id) where T : GameItemDefinition =>
+			GameItemDefinitions != null && GameItemDefinitions.TryGetValue(id, out GameItemDefinition definition) ? definition as T : null;
+	}
+
+	private static readonly AssetDatabase _assetDatabase = new AssetDatabase();
+
+	private static AssetDatabase GetDatabase() => _assetDatabase;
+
+	/// <summary>
+	/// Whether the item may be picked as a navigation waypoint.
+	/// </summary>
+	public sealed class ValidationComponent
+	{
+		public bool SelectableForNavigationWaypoints = true;
+	}
+
+	private readonly ValidationComponent _validationComponent = new ValidationComponent();
+
+	public ValidationComponent GetValidationComponent() => _validationComponent;
+
+	/// <summary>
+	/// The interaction of the item that is closest to its parent, with the building locators it holds.
+	/// </summary>
+	public ParentLinkInteraction ClosestInteractionToParent { get; } = new ParentLinkInteraction();
+
+	public sealed class ParentLinkInteraction
+	{
+		public System.Collections.Generic.List<LocatorGroup> Locators = new System.Collections.Generic.List<LocatorGroup> { new LocatorGroup() };
+	}
+
+	public sealed class LocatorGroup
+	{
+		public System.Collections.Generic.List<BuildingLocator> Locators = new System.Collections.Generic.List<BuildingLocator> { null };
+	}
+
+	/// <summary>
+	/// A locator on a building, and the item whose action it belongs to.
+	/// </summary>
+	public class BuildingLocator : MonoBehaviour
+	{
+		public GameItemInstance BuildingLocatorAction;
+	}
+
+	/// <summary>
+	/// True when the entity passes the filter: any entity but the filter's own owner.
+	/// </summary>
+	public bool FindFilterData<TData, TKey>(TKey key, EManagedEntityType entityType, TKey owner, EInteractionSharingLimitation limitation, BELLENO.Core.GOOSE.TargetFilterOptions filterOptions)
+	{
+		return !System.Collections.Generic.EqualityComparer<TKey>.Default.Equals(key, owner);
+	}
+
+	private SocialGroup _socialGroup;
+
+	/// <summary>
+	/// The entities that use the item together.
+	/// </summary>
+	public SocialGroup SocialGroup => _socialGroup ??= new SocialGroup().SetOwner(this);
+
+	/// <summary>
+	/// The build grid of the item's floor area.
+	/// </summary>
+	public GridData GridData => FloorArea != null ? FloorArea.GridData : null;
+
+	/// <summary>
+	/// The GOOSE node that stands for the item in node searches; null until a graph binds one.
+	/// </summary>
+	public BELLENO.Core.GOOSE.Node Node { get; set; }
+
+	/// <summary>
+	/// Node searches treat an item as the node that stands for it.
+	/// </summary>
+	public static implicit operator BELLENO.Core.GOOSE.Node(GameItemInstance item) => item?.Node;
+
+	/// <summary>
+	/// True for an item that exists and has not been destroyed.
+	/// </summary>
+	public static implicit operator bool(GameItemInstance item) => !(item is null) && !item.IsDestroyed;
+
+	public GameItemDefinition _gameItemDefinition => Definition;
+	public GameItemFlags _flags => Definition._flags;
+	public Quaternion _rotation => Rotation;
+	public GameItemBounds _bounds => Bounds;
+	public float _TransformationRotation => LocalRotation;
+	public Vector3 _TargetPosition2 { get; set; }
+	public int[] _GeneralParamsInt { get; set; } = new int[1];
+	public FloorAreaInstance _LinkedUnattachedSubroomTemporary { get; set; }
+	/// <summary>
+	/// The sub-room (floor area) a loaded item is to hold, until it is handed to the room's
+	/// sub-room receiver.
+	/// </summary>
+	public FloorAreaInstance _DesiredSubRoom { get; set; }
+	/// <summary>
+	/// The entity asset the item is made from.
+	/// </summary>
+	public GameItemAssetReference EntityAssetRef { get; set; }
+	/// <summary>
+	/// The item itself as the base item the level scenario initialises.
+	/// </summary>
+	public GameItemInstance _BaseItem => this;
+	public int _InventoryIndexRelativeToParent { get; set; }
+	/// <summary>
+	/// The world position the item had when it was first placed.
+	/// </summary>
+	public Vector3 ItemFirstPosition { get; private set; }
+	/// <summary>
+	/// Places a spawned item: from its local position in its floor area, or at a world position.
+	/// </summary>
+	public void InitialiseItemLocalSpace()
+	{
+		WorldPosition = FloorArea != null ? FloorArea.Position + LocalPosition : LocalPosition;
+		ItemFirstPosition = WorldPosition;
+	}
+	public void InitialiseItem(Vector3 worldPosition)
+	{
+		WorldPosition = worldPosition;
+		ItemFirstPosition = worldPosition;
+	}
+	public GameObject _Target => GameObject;
+	public GameObject GameObjectInstance => GameObject;
+	public Unity.Entities.Entity entity => Entity;
+	public Unity.Entities.Entity SupplyChainEntity => Entity;
+	public int Id => Definition.ID;
+	public string itemTypeID => Definition.InternalName;
+	public EPlotLayer PlotLayer => PlotLayerCreatedIn;
+	public BELLENO.Core.Grid.GridDirection Direction => GridRotation;
+	public BELLENO.Core.Grid.GridDirection GetDirection() => GridRotation;
+	public CampusState GetCampusStateForItem() => _campusStateAtThisTime;
+	public string GetItemName() => DebugName;
+	public bool Valid => IsValid;
+	public EItemType Type { get; set; }
+	public EHighlightState CurrentHighlight { get; set; }
+	public bool CursorModeSelectSelectable { get; set; }
+	public bool CursorModeSelectSelected { get; set; }
+	public bool HasThinking { get; set; }
+	public Vector3 Offset { get; set; }
+	public bool IsClass { get; set; }
+	public bool IsPlaceable { get; set; } = true;
+	public BELLENO.Core.GOOSE.Node OwnerNode { get; set; }
+	public string PurchasedState => HasBeenPurchased ? "Owned" : "Unowned";
+	public bool ReferenceVisualPresent => Visual != null && Visual.MainPrefabRootTransform != null;
+	public bool CollidesWithNavMesh() => Definition._flags.CanHaveNavObstacle;
+	public bool HasCustomisation() => Definition.Customisation?.Palette != null && Definition.Customisation.Palette.PaletteList.Count > 0;
+
+	public enum EWardBedAssignment { None, Patient, Staff, Student }
+
+	public EWardBedAssignment WardBed { get; set; }
+
+	/// <summary>
+	/// The item's extent on the ground plane.
+	/// </summary>
+	public Rect RectXZ => Rect.MinMaxRect(Bounds.Min.x, Bounds.Min.z, Bounds.Max.x, Bounds.Max.z);
+
+	private bool _navObjectsActive;
+
+	public bool AreNavObjectsActive() => _navObjectsActive;
+
+	public void SetNavObjectsActive(bool active) => _navObjectsActive = active;
+
+	/// <summary>
+	/// The local nav bounds of the item's obstacles; only those that affect navigation unless all are asked for.
+	/// </summary>
+	public System.Collections.Generic.List<Bounds> GetNavObstacleNavBounds(bool includeAll)
+	{
+		var result = new System.Collections.Generic.List<Bounds>();
+		if (Bounds.LocalNavBounds == null)
+			return result;
+		foreach (GameItemBounds.ItemBounds navBounds in Bounds.LocalNavBounds)
+			if (navBounds != null && (includeAll || navBounds.AffectsNav))
+				result.Add(navBounds.Bounds);
+		return result;
+	}
+
+	public GameObject GetBIMObject(int level, bool testFullyVisible) => Visual != null ? Visual.gameObject : null;
+
+	public GameObject GetBoundsDebugObject() => Visual != null && Visual.BoundsVisual != null ? Visual.BoundsVisual.gameObject : null;
+
+	public void DestroyGameObject()
+	{
+		if (GameObject != null)
+			UnityEngine.Object.Destroy(GameObject);
+	}
+
+	/// <summary>
+	/// Removes the item from the world and destroys it.
+	/// </summary>
+	public void TryRemoveAndDestroy()
+	{
+		if (IsDestroyed)
+			return;
+		SetToDiscard();
+		Destroy();
+	}
+
+	/// <summary>
+	/// The grab points currently holding the item, by grab point ID.
+	/// </summary>
+	public System.Collections.Generic.HashSet<int> Grabbing { get; } = new System.Collections.Generic.HashSet<int>();
+
+	public void AddGrabbing(int grabPointId) => Grabbing.Add(grabPointId);
+
+	public void RemoveGrabbing(int grabPointId) => Grabbing.Remove(grabPointId);
+
+	/// <summary>
+	/// Whether the item is claimed, and whether the claim is exclusive.
+	/// </summary>
+	public bool IsClaimed { get; private set; }
+	public bool IsClaimedExclusively { get; private set; }
+
+	public void TryClaim(bool claim, bool exclusive)
+	{
+		if (IsClaimed && IsClaimedExclusively)
+			return;
+		IsClaimed = claim;
+		IsClaimedExclusively = claim && exclusive;
+	}
+
+	public void TryUnclaim()
+	{
+		IsClaimed = false;
+		IsClaimedExclusively = false;
+	}
+
+	public System.Collections.Generic.List<ActivitySubGroup> SubGroups { get; } = new System.Collections.Generic.List<ActivitySubGroup>();
+
+	public void RegisterSubGroup(ActivitySubGroup subGroup)
+	{
+		if (!SubGroups.Contains(subGroup))
+			SubGroups.Add(subGroup);
+	}
+
+	/// <summary>
+	/// The material put over every room part the item belongs to (null for none).
+	/// </summary>
+	public Material WholeRoomMaterial { get; private set; }
+
+	public void SetWholeRoomMaterial(Material material) => WholeRoomMaterial = material;
+
+	/// <summary>
+	/// A component of the item's entity.
+	/// </summary>
+	public T GetComponent<T>() where T : struct, Unity.Entities.IComponentData => BELLENO.Core.Entities.EntityManager.Active.GetComponentData<T>(Entity);
+
+	/// <summary>
+	/// The grab point extendable component on the item's game object, or null.
+	/// </summary>
+	public GrabPointExtendableComponent GrabPointExtendableComponent => GameObject != null ? GameObject.GetComponent<GrabPointExtendableComponent>() : null;
+
+	/// <summary>
+	/// What the item's bounds are built from: whether it is procedural, and its slope, if any.
+	/// </summary>
+	public sealed class ItemData
+	{
+		public bool ProceduralItem;
+
+		public object SlopeData;
+	}
+
+	public ItemData Data { get; } = new ItemData();
+
+	private readonly FloorAreaPlotItem _plotItem = new FloorAreaPlotItem();
+
+	/// <summary>
+	/// What the item's plot knows of it.
+	/// </summary>
+	public FloorAreaPlotItem GetPlotItem() => _plotItem;
+
+	/// <summary>
+	/// What selling the item gives back: its price, times the sell multiplier when that is allowed.
+	/// </summary>
+	public int GetRefundCost(bool allowSellMultiplier, float sellMultiplier, int upgradeLevel, int upgradeCount)
+	{
+		float refund = Cost;
+		if (allowSellMultiplier)
+			refund *= sellMultiplier;
+		return Mathf.RoundToInt(refund);
+	}
+
+	public GameItemProperties ItemProperties { get; } = new GameItemProperties();
+
+	public Vector3 BottomCenterPosition => WorldPosition;
+
+	public T DefinitionOf<T>() where T : class => Definition as T;
+
+	/// <summary> Whether something at the position blocks the item; nothing is recorded as blocking yet. </summary>
+	public bool IsObstructed(Vector3 position) => false;
 }

@@ -172,7 +172,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 	private AsyncOperationHandle<GameObject> _customizationOperation;
 	private List<AsyncOperationHandle> _modOperations = new List<AsyncOperationHandle>();
 	
-	private BELLENOList<GameItemInstance> _itemListCache;
+	private BELLENOList<GameItemInstance> _itemListCache = new BELLENOList<GameItemInstance>();
 	public Action<Entity> OnSocialGroupAdd;
 	public Action<Entity> OnSocialGroupRemove;
 	public Action<bool> OnItemUseRefresh;
@@ -671,7 +671,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 	
 	public bool PerformAllItemValidation(ref ItemValidationManagerResult result, Vector3 validationPosition, bool bPositionAmendingValidatorsOnly)
 	{
-		return !ItemValidationManager.Instance || ItemValidationManager.Instance.TryExecuteItemValidation(this, ref result, validationPosition, bPositionAmendingValidatorsOnly);
+		return ItemValidationManager.Instance == null || ItemValidationManager.Instance.TryExecuteItemValidation(this, ref result, validationPosition, bPositionAmendingValidatorsOnly);
 	}
 
 	public void GetAllValidators(ref List<ItemValidator> validators)
@@ -1032,7 +1032,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 	{
 		if (ProceduralBuilder == null)
 		{
-			ProceduralBuilder = GameObject.AddComponent<GameItemProceduralBuilder>();
+			ProceduralBuilder = new GameItemProceduralBuilder();
 			ProceduralBuilder.Visual = Visual;
 		}
 		else GameLogger.Error($"Trying to re-create procedural builder for {DebugName}");
@@ -1623,7 +1623,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		FloorArea.ItemsOfStaffSpots.Remove(Entity);
 		FloorArea.ItemsOfJobType.Remove(Entity);
 		ManagedEntities.Entities.Remove(GameObject);
-		BuildEvents.RunEvent(new GridScanningRequired(EntityEntity));
+		EntityEvent<GridScanningRequired>.Dispatch(new GridScanningRequired(EntityEntity));
 	}
 
 	/// <summary>
@@ -1673,7 +1673,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 	public void StartCarrying(CharacterInstance carrier)
 	{
 		carrier.CarryItem(this);
-		SetFloorArea(carrier.GetLocation().Entity.FloorArea.Reference);
+		SetFloorArea(carrier.FloorArea);
 		StopMoving();
 		EntityEntity.Carrier = carrier.Entity;
 	}
@@ -1748,7 +1748,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		}
 		else
 		{
-			items = ParentItem.ItemList;
+			items = new List<GameItemInstance>(ParentItem.ItemList);
 		}
 
 		foreach (GameItemInstance item in items)
@@ -2042,13 +2042,13 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			BELLENOList<Node> childList = children;
 			DataUtils.ForEachData(Definition.InteractionSets, delegate(ActivitySetup.Definition data)
 			{
-				if (data.Activity.BaseName.Contains("Socket") && childList.TryAdd(data.ScriptedActivity))
+				if (data.Activity.Name.Contains("Socket") && childList.TryAdd(data.ScriptedActivity))
 				{
 					UnityEngine.Debug.LogWarning($"Child added to {DebugName}");
 				}
 
 				if ((filterOptions.NodeName == "Player" || filterOptions.NodeName == "MissionManager") &&
-				    data.ScriptedActivity.ListName.Contains("Dispenser"))
+				    data.ScriptedActivity.Name.Contains("Dispenser"))
 				{
 					childList.TryAdd(data.ScriptedActivity);
 				}
@@ -2178,18 +2178,18 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 	/// <param name="managedEntities"></param>
 	public void RestoreSocialGroupFromSave(in ItemSocialGroupSaveData groupData, ManagedEntityDictionary managedEntities)
 	{
-		base.AddSocialGroup(managedEntities[groupData.Entity], groupData).SetOwner(this);
+		base.AddSocialGroup(managedEntities[groupData.ID], groupData).SetOwner(this);
 	}
 
 	public void RestoreLinkFromSave(in ItemLinkSaveData data, ManagedEntityDictionary managedEntities)
 	{
-		UnityEngine.Debug.Log(DebugName + " restoring link from save for " + managedEntities[data.LinkedItem].DebugName);
+		UnityEngine.Debug.Log(DebugName + " restoring link from save for " + managedEntities[data.LinkedItem].DebugString);
 		base.AddLink(managedEntities[data.LinkedItem], in data).SetOwner(this);
 	}
 
 	public float3 GetStatusIconPosition()
 	{
-		return WorldPosition + ((Definition.StatusIconsOffset != null) ? Definition.StatusIconsOffset.Position : new float3(0.0f, 2.0f, 0.0f));
+		return (float3)WorldPosition + ((Definition.StatusIconsOffset != null) ? Definition.StatusIconsOffset.Position : new float3(0.0f, 2.0f, 0.0f));
 	}
 	
 	public bool IsStatusIconEmitterVisible()

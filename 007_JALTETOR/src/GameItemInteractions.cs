@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace JALTETOR
@@ -8,6 +9,17 @@ namespace JALTETOR
     public class GameItemInteractions : MonoBehaviour
     {
         public bool IsNull => this == null;
+
+        /// <summary>
+        /// The saved state of the item's interactions.
+        /// </summary>
+        public SaveData ItemInteractionsSave = new SaveData();
+
+        [System.Serializable]
+        public class SaveData
+        {
+            public List<ItemInteractionsData> ItemInteractionsData = new List<ItemInteractionsData>();
+        }
 
         public void Destroy()
         {

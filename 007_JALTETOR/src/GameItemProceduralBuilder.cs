@@ -17,6 +17,12 @@ namespace JALTETOR
 
         public Vector3 PositionB { get; }
 
+        public GameItemVisual Visual { get; set; }
+
+        public Vector3 WaypointPositionA { get; set; }
+
+        public Vector3 WaypointPositionB { get; set; }
+
         public ProceduralConnectionNetwork Network
         {
             get

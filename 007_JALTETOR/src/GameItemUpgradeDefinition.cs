@@ -13,7 +13,7 @@ namespace JALTETOR
     /// Upgrade data for a game item: cost, points, prestige, maintenance and training multipliers,
     /// a staff job and room modifiers, plus a lite record for display.
     /// </summary>
-    public class GameItemUpgradeDefinition : ScriptableObjectWithID, IUnlockable, IObjectWithID, IHasLiteDefinition, IValidateData
+    public class GameItemUpgradeDefinition : ScriptableObjectWithID, IUnlockable, IObjectWithID, IHasLiteDefinition, IValidateData, DynamicEDBScope
     {
         public LocalisedString Name { get; }
 

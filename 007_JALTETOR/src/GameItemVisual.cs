@@ -901,4 +901,81 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 		get => _lastVisualisationInstanceParams.Relevance;
 		set => _lastVisualisationInstanceParams.Relevance = value;
 	}
+
+	/// <summary>
+	/// The door trigger and hit volumes of a door item's visual.
+	/// </summary>
+	public DoorCollisionHit TriggerDoorCollisionHit = new DoorCollisionHit();
+
+	/// <summary>
+	/// The values the environment attribute visualisation shows on this item.
+	/// </summary>
+	public VisualisationDataValue[] VisualisationDataValues = Array.Empty<VisualisationDataValue>();
+
+	/// <summary>
+	/// Takes the instantiated visual object as this visual's main prefab.
+	/// </summary>
+	public void SetVisualObject(GameObject visualObject, ItemModConfig modConfig)
+	{
+		if (visualObject == null)
+		{
+			return;
+		}
+		visualObject.transform.SetParent(transform, false);
+		MainPrefabRootTransform = visualObject.transform;
+		MainPrefabAnimator = visualObject.GetComponentInChildren<Animator>();
+	}
+
+	public class DoorCollisionHit
+	{
+		public GameObject TriggerVolumeRoot;
+
+		public Transform HitVolume;
+
+		public Transform AnimatorTransform;
+
+		public void SetupDoorTriggerVolume(GameObject visualObject) => TriggerVolumeRoot = visualObject;
+
+		public void SetupDoorHitVolume(Transform hitVolume, Transform animatorTransform)
+		{
+			HitVolume = hitVolume;
+			AnimatorTransform = animatorTransform;
+		}
+	}
+
+	[Serializable]
+	public class VisualisationDataValue
+	{
+		public VisualisationValue Value = new VisualisationValue();
+	}
+
+	/// <summary>
+	/// A value shown by the visualisation, kept as its fraction of the range it was given.
+	/// </summary>
+	[Serializable]
+	public class VisualisationValue
+	{
+		public GameItemInstance Item;
+
+		public float Value;
+
+		public float Min;
+
+		public float Max;
+
+		public float Normalised => Max > Min ? Mathf.Clamp01((Value - Min) / (Max - Min)) : 0f;
+
+		public void Set(GameItemInstance item, float value, float min, float max)
+		{
+			Item = item;
+			Set(value, min, max);
+		}
+
+		public void Set(float value, float min, float max)
+		{
+			Value = value;
+			Min = min;
+			Max = max;
+		}
+	}
 }

@@ -12,6 +12,7 @@ public static class GameLayers
 		GameObjectVisual = 8,
 		GameItemUpperVisual = 9,
 		GameItemLowerVisual = 10,
+		Interactable = 11,
 	}
 
 	public const int GameObjectVisual = (int)LayerType.GameObjectVisual;

@@ -46,7 +46,7 @@ namespace JALTETOR
             foreach (GameItemDefinition item in items)
             {
                 // Each handle is neither stored nor released in this method.
-                AsyncOperationHandle<GameObject> handle = item.GameModelPrefab.LoadAssetAsync();
+                AsyncOperationHandle<GameObject> handle = item.PrefabReference.LoadAssetAsync();
 
                 while (handle.IsDone == false)
                     yield return null;
@@ -72,7 +72,7 @@ namespace JALTETOR
             
             if (Config.GameItemList != null)
             {
-                foreach (var definition in Config.GameItemList.GameItemDefinitions)
+                foreach (var definition in Config.GameItemList.Items)
                     items.Add(definition);
             }
             

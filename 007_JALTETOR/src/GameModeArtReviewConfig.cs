@@ -19,12 +19,19 @@ namespace JALTETOR
         public SceneField Scene;
         public TopDownCameraLogicConfig CameraConfig { get; private set; }
         /// <summary>
-        /// Builds a new one-element list on every read, so callers can't add to a list this config
-        /// keeps.
+        /// Builds a new list of the database's item lists on every read, so callers can't add to a
+        /// list this config keeps.
         /// </summary>
-        public List<GameItemList> ItemLists => new List<GameItemList> { GameItemDatabase };
+        public List<GameItemList> ItemLists => new List<GameItemList>(GameItemDatabase.Lists);
         public float ItemSpacingInMeters;
         public GameItemDatabase GameItemDatabase { get; private set; }
+
+        /// <summary>
+        /// The items, track lists and pickupable nodes to review (any may be left empty).
+        /// </summary>
+        public GameItemList GameItemList;
+        public List<TrackListList> TrackListList;
+        public PickupableNodeList PickupableNodeList;
 
         [SerializeField] private AssetReferenceT<GameItemDatabase> _gameItemDatabase;
         [SerializeField] private AssetReferenceT<TopDownCameraLogicConfig> _cameraConfig;

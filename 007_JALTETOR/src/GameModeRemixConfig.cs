@@ -8,5 +8,10 @@ namespace JALTETOR
     public class GameModeRemixConfig : GameModeConfig
     {
         public int LevelCount;
+
+        /// <summary>
+        /// The remix challenge campaign this mode plays, by its name.
+        /// </summary>
+        public System.Collections.Generic.KeyValuePair<string, GameSession.Campaign> RemixChallengeCampaignConfig;
     }
 }

@@ -26,6 +26,9 @@ namespace JALTETOR
     /// </summary>
     public int NewPausePointYear;
     public float NewPausePointPeriod;
+    public int Month;
+    public int Day;
+    public bool pausedOnError;
   }
 
   /// <summary>

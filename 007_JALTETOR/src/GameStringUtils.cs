@@ -5,6 +5,22 @@ namespace JALTETOR
 {
 	public static class GameStringUtils
 	{
+		/// <summary>
+		/// True for a null or empty text, or one of white space only.
+		/// </summary>
+		public static bool IsNullOrBlank(this string text)
+		{
+			return string.IsNullOrWhiteSpace(text);
+		}
+
+		/// <summary>
+		/// The words joined into one text, separated by the separator (a space by default).
+		/// </summary>
+		public static string Join(this IEnumerable<string> words, string separator = " ")
+		{
+			return string.Join(separator, words);
+		}
+
 		public static string FormatYear(int year, bool shorthand = false)
 		{
 			// Shorthand keeps two digits of the year past 2000, e.g. 2024 gives "24"; years before

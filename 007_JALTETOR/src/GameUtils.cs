@@ -59,5 +59,21 @@ namespace JALTETOR
 		{
 			return 0f;
 		}
+
+		/// <summary>
+		/// The number with its thousands separated by commas, e.g. 1234567 gives "1,234,567".
+		/// </summary>
+		public static string InsertDigitSeparators(long value)
+		{
+			return value.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture);
+		}
+
+		/// <summary>
+		/// Marks a level as loading from the given save (or fresh when the save is null).
+		/// </summary>
+		public static void SetupNewLevel(JALTETOR.Save.SaveFileHeader saveFile, LevelConfig levelConfig)
+		{
+			GameState.IsLoadingLevelState = levelConfig != null || saveFile != null;
+		}
 	}
 }

@@ -461,7 +461,7 @@ namespace JALTETOR
 		{
 			// Returns the variable's entity only when it is a game item. Anything else yields
 			// Null.
-			Entity itemVariable = entityVars[itemVar.Destination].Entity;
+			Entity itemVariable = entityVars[itemVar.IndexInBuffer].Value;
 
 			Entity itemEntity = Entity.Null;
 			//source might be a weapon or, if not, could be location based (which would get the carrier, which we could then use to find the carried item)

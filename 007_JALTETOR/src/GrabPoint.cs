@@ -248,5 +248,45 @@ namespace JALTETOR
                     localTransform.Position = _position;
             }
         }
+
+        /// <summary>
+        /// The selectable targets of the grab point's entity, while it has one.
+        /// </summary>
+        public System.Collections.Generic.List<ISelectableTargetData> ECSelectableComponent { get; } = new System.Collections.Generic.List<ISelectableTargetData>();
+
+        /// <summary>
+        /// The transform values of the grab point's entity.
+        /// </summary>
+        public System.Collections.Generic.List<IComponentValueLookup> ECTransformCollection { get; } = new System.Collections.Generic.List<IComponentValueLookup>();
+
+        /// <summary>
+        /// The item the grab point stands on: the extendable item it belongs to.
+        /// </summary>
+        public GameItemInstance OccupantGameItemInstance => _extendableGameItem;
+
+        public GrabPointExtendableComponent ExtendableGrabPointComponent { get; set; }
+
+        private void CreateECSelectable()
+        {
+            ECSelectableComponent.Clear();
+            ECSelectableComponent.Add(new SelectableTargetData());
+            ECTransformCollection.Clear();
+            ECTransformCollection.Add(new LocalTransform { Position = _position });
+        }
+
+        private void DestroyECSelectable()
+        {
+            ECSelectableComponent.Clear();
+            ECTransformCollection.Clear();
+        }
+
+        /// <summary>
+        /// Starts the next drag from the grab point's current distance.
+        /// </summary>
+        public void ResetDragStartGrabPointCurrentDistance()
+        {
+            _absVisualOffset = 0f;
+            _absDistanceVisual = _absDistance;
+        }
     }
 }

@@ -37,4 +37,20 @@ public class GrabPointConfig : global::BELLENO.Core.Serialisation.ScriptableObje
 	[Il2CppDummyDll.TokenAttribute(Token = "0x4002C37")]
 	[Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x38")]
 	public float MaxStretchScale;
+
+	/// <summary>
+	/// How the grab point is shown.
+	/// </summary>
+	public GrabPointVisualType visualType;
+
+	public GrabPointStats stats = new GrabPointStats();
+
+	[System.Serializable]
+	public class GrabPointStats
+	{
+		/// <summary>
+		/// The material change the grab point visual starts with.
+		/// </summary>
+		public string defaultMaterialChangeKey;
+	}
 }

@@ -33,6 +33,9 @@ public class GrabPointExtendableComponent : MonoBehaviour, IValidateData {
 	/// </summary>
 	public const float cVisualDistanceMargin = 0.5f;
 	public GrabPointConfig GrabPointConfig;
+	public BuildPlotInformation StartBuildPlot { get; set; }
+	public GrabPointExtendableGameItemVisual ExtendingObject { get; set; }
+	public object ParentObject { get; set; }
 	public int MaxItemsPerSide;
 	public int InitialItemsPerSide;
 	/// <summary>
@@ -138,6 +141,13 @@ public class GrabPointExtendableComponent : MonoBehaviour, IValidateData {
 	public float GetCurrentDraggingPointDistance() => default;
 	public void OnDragStart(GrabPoint grabPoint) { }
 	public void OnDragEnd() { }
+	public void OnGrabPointExtendableDestroyed() { }
+	public void OnAddedForPlacement() { }
+	public void OnItemCopiedFromDrag(GameItemInstance copiedFromItem) { }
+	public void RestoreChildFromSave(GameItemInstance childItem, int childIndex) { }
+	public void OnParentAndChildrenRestoredFromSaveData() { }
+	public void SetFromSerializationData(int generalIntParam) { }
+	public int GetPartsCost() => default;
 	public void OnDragging(float distanceInMetres) { }
 	public void OnDragAccept() { }
 	public void OnDragAcceptLastValid(float lastValidDistanceInMetres) { }

@@ -16,6 +16,12 @@ namespace JALTETOR
         }
 
         public GameObject MainPrefab;
+        public Vector3 TargetWorldPosition { get; private set; }
+
+        public void SetTargetWorldPositionImmediate(Vector3 worldPosition)
+        {
+            TargetWorldPosition = worldPosition;
+        }
     }
     /// <summary>
     /// Extension helpers that forward lifecycle, save and cost calls to an item's

@@ -19,7 +19,7 @@ namespace JALTETOR
     {
         public class SelectedEntityInfo
         {
-            public ManagedEntity Entity = null;
+            public GameItemInstance Entity = null;
             public LevelEditorPlotItemLayerVisual HighlightVisual = null;
             public DragSelectItemVisual HighlightVisual2 = null;
             public Vector3 Offset = new Vector3();
@@ -30,7 +30,7 @@ namespace JALTETOR
 
         private List<SelectedEntityInfo> _selectedEntities;
 
-        private ManagedEntity _groupLeader;
+        private GameItemInstance _groupLeader;
         private bool _bSelectionMoving;
         private List<FloorAreaInstance> _blueprintFoorAreas; // Floor areas in the current level editor blueprint room. Used when adjusting entity position
 
@@ -59,11 +59,11 @@ namespace JALTETOR
             ClearAllSelectedEntities();
         }
 
-        public bool IsGroupSelectionAllowedForEntity(ManagedEntity entity)
+        public bool IsGroupSelectionAllowedForEntity(GameItemInstance entity)
         {
-            return (entity != null && ( entity.GetItemDefinition().CategoryId == "CATEGORY_ROOM_WALL"
-                                     || entity.GetItemDefinition().CategoryId == "CATEGORY_ROOM_FLOOR"
-                                     || entity.GetItemDefinition().CategoryId == "CATEGORY_ROOM_CEILING"));
+            return (entity != null && ( entity.Definition.CategoryId == "CATEGORY_ROOM_WALL"
+                                     || entity.Definition.CategoryId == "CATEGORY_ROOM_FLOOR"
+                                     || entity.Definition.CategoryId == "CATEGORY_ROOM_CEILING"));
         }
 
         public void Update()
@@ -77,7 +77,7 @@ namespace JALTETOR
             }
         }
 
-        public void OnPlaceEntityStart(ManagedEntity entity)
+        public void OnPlaceEntityStart(GameItemInstance entity)
         {
             // A group move only starts when the placed entity is already selected together with at
             // least one other entity; a single selection is left to normal placement.
@@ -96,7 +96,7 @@ namespace JALTETOR
             _bSelectionMoving = true;
         }
 
-        public void OnPlaceEntityStartCopy(ManagedEntity oldLeaderEntity, ManagedEntity newLeaderEntity)
+        public void OnPlaceEntityStartCopy(GameItemInstance oldLeaderEntity, GameItemInstance newLeaderEntity)
         {
             if (!IsEntitySelected(oldLeaderEntity) || _selectedEntities.Count <= 1)
             {
@@ -117,7 +117,7 @@ namespace JALTETOR
             _bSelectionMoving = true;
         }
 
-        public void OnPlaceEntityPlaced(ManagedEntity entity)
+        public void OnPlaceEntityPlaced(GameItemInstance entity)
         {
             if (_bGroupLeaderMoving && entity == _groupLeader)
             {
@@ -164,9 +164,9 @@ namespace JALTETOR
             return _selectedEntities.Count;
         }
 
-        public List<ManagedEntity> GetSelectedEntities()
+        public List<GameItemInstance> GetSelectedEntities()
         {
-            var selectedEntities = new List<ManagedEntity>();
+            var selectedEntities = new List<GameItemInstance>();
             foreach (var selectedItem in _selectedEntities)
             {
                 selectedEntities.Add(selectedItem.Entity);
@@ -206,7 +206,7 @@ namespace JALTETOR
 
         private void OnToggleGroupSelection(ToggleGroupSelection e)
         {
-            var entity = _cursorManager.GetFocussedManagedEntity();
+            var entity = _cursorManager.GetFocussedManagedEntity() as GameItemInstance;
             if (IsGroupSelectionAllowedForEntity(entity))
             {
                 if (IsEntitySelected(entity))
@@ -224,7 +224,7 @@ namespace JALTETOR
         {
             ClearAllSelectedEntities();
 
-            var entity = _cursorManager.GetFocussedManagedEntity();
+            var entity = _cursorManager.GetFocussedManagedEntity() as GameItemInstance;
             if (IsGroupSelectionAllowedForEntity(entity))
             {
                 SelectEntity(entity, true);
@@ -242,12 +242,12 @@ namespace JALTETOR
         {
         }
 
-        private bool IsEntitySelected(ManagedEntity entity)
+        private bool IsEntitySelected(GameItemInstance entity)
         {
             return (entity != null && GetSelectedEntityInfo(entity) != null);
         }
 
-        private SelectedEntityInfo GetSelectedEntityInfo(ManagedEntity entity)
+        private SelectedEntityInfo GetSelectedEntityInfo(GameItemInstance entity)
         {
             if(entity == null)
             {
@@ -265,7 +265,7 @@ namespace JALTETOR
             return null;
         }
 
-        private void SelectEntity(ManagedEntity entity, bool bSelected)
+        private void SelectEntity(GameItemInstance entity, bool bSelected)
         {
             if (bSelected)
             {
@@ -304,9 +304,9 @@ namespace JALTETOR
             _bGroupLeaderMoving = false;
         }
 
-        private List<ManagedEntity> CopyNonLeaderSelectedEntities()
+        private List<GameItemInstance> CopyNonLeaderSelectedEntities()
         {
-            var copiedEntities = new List<ManagedEntity>();
+            var copiedEntities = new List<GameItemInstance>();
 
             bool bGroupLeaderCopied = false;
             var editedEntities = _campusState.GetBlueprint().GetEditedEntities();
@@ -322,7 +322,7 @@ namespace JALTETOR
                 else
                 {
                     // Copy entity
-                    var entityDefinition = selectedEntity.Entity.GetItemDefinition();
+                    var entityDefinition = selectedEntity.Entity.Definition;
                     var copyEntity = _campusState.GetBlueprint().CreateEntity(entityDefinition);
 
                     bool bResult = BELLENO.Core.Utils.ReflectionUtils.CopyProperties(selectedEntity.Entity, copyEntity);
@@ -393,7 +393,7 @@ namespace JALTETOR
             return copiedEntities;
         }
 
-        private SelectedEntityInfo CreateSelectedEntityInfo(ManagedEntity entity)
+        private SelectedEntityInfo CreateSelectedEntityInfo(GameItemInstance entity)
         {
             BELLENO.Core.Utils.DebugUtils.Assert(GetSelectedEntityInfo(entity) == null);
 
@@ -420,11 +420,11 @@ namespace JALTETOR
             entityInfo.HighlightVisual2.OnDestroy();
         }
 
-        private void OnEntitySelected(ManagedEntity entity, bool bSelected)
+        private void OnEntitySelected(GameItemInstance entity, bool bSelected)
         {
         }
 
-        private void SetupGroupLeader(ManagedEntity entity)
+        private void SetupGroupLeader(GameItemInstance entity)
         {
             _groupLeader = entity;
             _groupLeaderPreviousPosition = _groupLeader.transform.position;
@@ -718,8 +718,8 @@ namespace JALTETOR
                     // Doors and windows inside a floor area keep their rotation; the rotation keys
                     // are ignored for them.
                     bool bFixedRotation = leaderSelectedEntityInfo.OriginalParentFloorArea != null &&
-                                          (_groupLeader.GetItemDefinition().CategoryId == "CATEGORY_ROOM_DOOR" ||
-                                           _groupLeader.GetItemDefinition().CategoryId == "CATEGORY_ROOM_WINDOW");
+                                          (_groupLeader.Definition.CategoryId == "CATEGORY_ROOM_DOOR" ||
+                                           _groupLeader.Definition.CategoryId == "CATEGORY_ROOM_WINDOW");
 
                     if (!bFixedRotation)
                     {
@@ -797,7 +797,7 @@ namespace JALTETOR
 
                 // If Blueprint does NOT allow Blueprint Doors and this is not a WALL PIECES being placed in a DOOR MOUNT, Invalidate all of Blueprint Door's validation data
                 bool bCurrentlyPlacingWallPieceIntoDoorMount = (roomTemplate.GetParent()?.GetRoomType() == RoomType.DOOR_MOUNT &&
-                                         entityInfo.Entity.GetItemDefinition().CategoryId == "UTILITIES_WALL_MODULAR_LIFT_MODULE");
+                                         entityInfo.Entity.Definition.CategoryId == "UTILITIES_WALL_MODULAR_LIFT_MODULE");
 
                 // Door cap invalidation only runs when the level allows doors or a lift module is
                 // going into a door mount; otherwise this entity's own result stands.
@@ -808,16 +808,16 @@ namespace JALTETOR
 
                 var rootEntity = roomTemplate.GetParentRootItem();
                 Debug.Assert(rootEntity != null);
-                if (rootEntity.GetItemDefinition().CategoryId != "CATEGORY_ROOM_DOOR")
+                if (rootEntity.Definition.CategoryId != "CATEGORY_ROOM_DOOR")
                 {
                     continue;
                 }
 
-                var entityDoorRoomInstance = rootEntity.GetComponent<DoorRoomInstance>();
+                var entityDoorRoomInstance = rootEntity.ParentRoom as DoorRoomInstance;
                 Debug.Assert(entityDoorRoomInstance != null);
                 // Every other populated door of this category in the blueprint is marked
                 // Invalid_BlueprintDoorCap through a StartPlace/EndPlace pair.
-                var blueprintDoorRoomInstances = _campusState.GetBlueprint().GetAllInstancesOfDefinition(entityInfo.Entity.GetItemDefinition().CategoryId + ".Populated", true);
+                var blueprintDoorRoomInstances = _campusState.GetBlueprint().GetAllInstancesOfDefinition(entityInfo.Entity.Definition.CategoryId + ".Populated", true);
                 foreach (var blueprintRoomInstanceInterface in blueprintDoorRoomInstances)
                 {
                     var blueprintDoorRoomInstance = blueprintRoomInstanceInterface as DoorRoomInstance;
@@ -878,7 +878,7 @@ namespace JALTETOR
             }
         }
 
-        private bool GetEntityPositionData(ManagedEntity entity, out Transform transform, out Vector3 worldPosition, out float worldRotationY)
+        private bool GetEntityPositionData(GameItemInstance entity, out Transform transform, out Vector3 worldPosition, out float worldRotationY)
         {
             transform = entity.transform;
             worldPosition = transform.position;
@@ -894,7 +894,7 @@ namespace JALTETOR
             return true;
         }
 
-        private Vector3 GetEntityPosition(ManagedEntity entity)
+        private Vector3 GetEntityPosition(GameItemInstance entity)
         {
             return entity.transform.position;
         }
@@ -928,7 +928,7 @@ namespace JALTETOR
                     Debug.Assert(childEntities.Count > 0);
                     for (var i = 0; i < childEntities.Count; ++i)
                     {
-                        var childEntity = childEntities[i] as ManagedEntity;
+                        var childEntity = childEntities[i] as GameItemInstance;
                         if (childEntity == null)
                         {
                             continue;

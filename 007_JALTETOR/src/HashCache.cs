@@ -11,6 +11,7 @@ namespace JALTETOR
         public static readonly int LightingParameters = Shader.PropertyToID("_LightingParameters");
         public static readonly int LightingRoomFalloffVars = Shader.PropertyToID("_LightingRoomFalloffVars");
         public static readonly int LightingRoomFalloffColor = Shader.PropertyToID("_LightingRoomFalloffColor");
+        public static readonly int ColorPrimary = Shader.PropertyToID("_ColorPrimary");
         public static readonly int LightingSHAr = Shader.PropertyToID("_LightingSHAr");
         public static readonly int LightingSHAg = Shader.PropertyToID("_LightingSHAg");
         public static readonly int LightingSHAb = Shader.PropertyToID("_LightingSHAb");

@@ -27,6 +27,13 @@ namespace JALTETOR
             /// </summary>
             private static readonly AnimationCurve _damper = AnimationCurve.EaseInOut(0.0f, 1.0f, 1.0f, 0.0f);
 
+            private HauntedEffect_ItemShake _definition => Definition<HauntedEffect_ItemShake>();
+
+            public InstanceShake(HauntedEffect_ItemShake definition, RoomInstance room, HauntedEffect.SaveData saveData)
+                : base(definition, room, saveData)
+            {
+            }
+
             public override void Update()
             {
                 // Start shaking
@@ -83,7 +90,7 @@ namespace JALTETOR
                     // Revert position
                     if (shake.Time > shake.Duration)
                     {
-                        item.Key.Position = shake.OriginalPosition;
+                        item.Key.WorldPosition = shake.OriginalPosition;
                         item.Key.Rotation = shake.OriginalRotation;
                         remove.Add(item.Key);
                         continue;
@@ -91,7 +98,7 @@ namespace JALTETOR
                     
                     // Offsets are applied to the stored pose, not the current one, so they never
                     // accumulate between frames.
-                    item.Key.Position = shake.OriginalPosition + ShakePosition(shake.Time, shake.Offset, shake.Duration, _definition._shakeSpeed, _definition._shakePositionMagnitude);
+                    item.Key.WorldPosition = shake.OriginalPosition + ShakePosition(shake.Time, shake.Offset, shake.Duration, _definition._shakeSpeed, _definition._shakePositionMagnitude);
                     item.Key.Rotation = shake.OriginalRotation * ShakeRotation(shake.Time, shake.Offset, shake.Duration, _definition._shakeSpeed, _definition._shakeRotationMagnitude);
                 }
                 
@@ -125,7 +132,7 @@ namespace JALTETOR
                 // emptied.
                 foreach (var item in _items)
                 {
-                    item.Key.Position = item.Value.OriginalPosition;
+                    item.Key.WorldPosition = item.Value.OriginalPosition;
                     item.Key.Rotation = item.Value.OriginalRotation;
                 }
                 _items.Clear();
@@ -136,7 +143,7 @@ namespace JALTETOR
             /// <summary>
             /// A removed item is dropped from the set so it is never moved again.
             /// </summary>
-            private void OnItemRemoved(JALTETOR.BuildEvents.Build.GameItem.Removed e) => _items.Remove(e.GameItem);
+            private void OnItemRemoved(JALTETOR.BuildEvents.Build.GameItem.Removed e) => _items.Remove(e.Item);
             
             private class SaveDataItemShake : HauntedEffect.SaveData
             {

@@ -8,6 +8,29 @@ namespace JALTETOR
     /// </summary>
     public partial class HauntedRoom
     {
+        public int roomID => Room != null ? Room.ID : -1;
+
+        /// <summary>
+        /// How fast, per second, the haunting changes the mood (happiness) of a character in the room:
+        /// the sum of the definition's happiness rates.
+        /// </summary>
+        public float BonusHaunting
+        {
+            get
+            {
+                float rate = 0f;
+                if (Definition != null && Definition.CharacterAttributes != null)
+                {
+                    foreach (HauntedRoomDefinition.EffectedAttribute attribute in Definition.CharacterAttributes)
+                    {
+                        if (attribute != null && attribute.Attribute == EAttribute.Happiness)
+                            rate += attribute.Rate;
+                    }
+                }
+                return rate;
+            }
+        }
+
         public HauntedRoom(RoomInstance room, HauntedRoomDefinition definition)
         {
             Room = room;

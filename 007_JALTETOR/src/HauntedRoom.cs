@@ -77,7 +77,7 @@ namespace JALTETOR
             {
                 // Every affected character is made visible again.
                 foreach (var character in _charactersEffected)
-                    character.IsVisible = true;
+                    character.SetVisible(true);
             }
         }
         public void Save(ref HauntedRoomSaveData saveData)
@@ -114,12 +114,12 @@ namespace JALTETOR
 
                 // A character still inside this room, found by comparing XZ origins, is made to
                 // leave it first.
-                if (t.HasRoom && math.all(t.RoomOrigin.XZ() == Room.Origin.XZ()))
+                if (t.HasRoom && math.all(t.RoomOrigin.xz == Room.Origin.xz))
                 {
                     Scene.ExitRoom(Room, t);
                 }
                 
-                t.IsVisible = true;
+                t.SetVisible(true);
                 _charactersToRemove.Add(t);
             }
 

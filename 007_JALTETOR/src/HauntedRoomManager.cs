@@ -16,6 +16,37 @@ namespace JALTETOR
         private Dictionary<RoomInstance, HauntedRoom> _hauntedRooms = new Dictionary<RoomInstance, HauntedRoom>();
         private List<RoomInstance> _cacheRooms = new List<RoomInstance>();
 
+        /// <summary>
+        /// The manager of the running level, set when it is made and cleared when it is destroyed.
+        /// </summary>
+        public static HauntedRoomManager I { get; private set; }
+
+        public ICollection<HauntedRoom> hauntings => _hauntedRooms.Values;
+
+        public HauntedRoomManager()
+        {
+            I = this;
+        }
+
+        /// <summary>
+        /// True when the room with the id is haunted; every character standing in a haunted room is
+        /// affected by it.
+        /// </summary>
+        public bool IsRoomHaunted(int roomId, ECCharacterAttributes.CharacterId characterId, out HauntedRoom hauntedRoom)
+        {
+            foreach (KeyValuePair<RoomInstance, HauntedRoom> pair in _hauntedRooms)
+            {
+                if (pair.Key != null && pair.Key.ID == roomId)
+                {
+                    hauntedRoom = pair.Value;
+                    return true;
+                }
+            }
+
+            hauntedRoom = null;
+            return false;
+        }
+
         public void OnUpdate()
         {
             foreach (HauntedRoom hauntedRoom in _hauntedRooms.Values)
@@ -32,6 +63,9 @@ namespace JALTETOR
             }
 
             _hauntedRooms.Clear();
+
+            if (I == this)
+                I = null;
         }
 
         private void OnRoomClose(Close e)

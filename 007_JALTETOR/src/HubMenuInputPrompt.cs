@@ -9,7 +9,7 @@ namespace JALTETOR
     /// The row of input prompts at the bottom of a hub menu: shows the prompts it is given and runs a
     /// confirm/cancel prompt, reporting the result to the caller.
     /// </summary>
-    public class HubMenuInputPrompt : MonoBehaviour
+    public partial class HubMenuInputPrompt : MonoBehaviour
     {
         public enum EButtonType
         {
@@ -22,7 +22,7 @@ namespace JALTETOR
         /// and highlighted.
         /// </summary>
         [Serializable]
-        public class PromptData
+        public partial class PromptData
         {
             public InputAction InputAction;
 
@@ -31,6 +31,15 @@ namespace JALTETOR
             public bool IsShown = true;
 
             public bool IsHighlighted;
+
+            /// <summary>
+            /// The texts of a confirmation that the prompt asks for.
+            /// </summary>
+            public BELLENO.Core.Localisation.LocalisedString Heading;
+
+            public BELLENO.Core.Localisation.LocalisedString Button_Accept;
+
+            public BELLENO.Core.Localisation.LocalisedString WarningText;
 
             public void SetText(string text)
             {
@@ -58,6 +67,9 @@ namespace JALTETOR
         [Serializable]
         public class PromptDataTwoBindings : PromptData
         {
+            public PromptData Bind1;
+
+            public PromptData Bind2;
         }
 
         [SerializeField]

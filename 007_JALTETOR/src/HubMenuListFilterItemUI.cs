@@ -16,6 +16,8 @@ namespace JALTETOR
 
         private HubMenuListSortFilterUI _focusListener;
 
+        public ItemsListFilterBase Filter => _filter;
+
         public void Set(ItemsListFilterBase filter, bool enabled, Action<bool> onToggled)
         {
             _filter = filter;

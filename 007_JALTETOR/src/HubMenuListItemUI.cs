@@ -8,7 +8,7 @@ using UnityEngine.ResourceManagement.AsyncOperations;
 
 namespace JALTETOR
 {
-	public class HubMenuListItemUI : HubMenuScrollViewItemUI
+	public partial class HubMenuListItemUI : HubMenuScrollViewItemUI
 	{
 		[SerializeField] protected TMP_Text TitleText;
 		[SerializeField] protected TMP_Text CostText;
@@ -204,7 +204,7 @@ namespace JALTETOR
 			tooltipIn.Timer.gameObject.SetActive(false);
 			tooltipIn.AltText.gameObject.SetActive(false);
 			var definition = (Data as GameItemViewItem)!.ItemDefinition as GameItemDefinition;
-			tooltipIn.MainText.text = definition!.Name.LocalisedValue;
+			tooltipIn.MainText.text = definition!.Name;
 			tooltipIn.AltText.text = definition.DescriptionShort.LocalisedValue;
 		}
 

@@ -75,6 +75,8 @@ namespace JALTETOR
 
         private RoomTemplate _templateToDelete;
 
+        private RoomsMenu.RoomTemplateData _roomListData;
+
         private SpriteAsyncOperationHandle _iconOperationHandle;
 
         private FormatCurrencyHelper _costTextHelper;
@@ -94,6 +96,7 @@ namespace JALTETOR
         {
             // The cast throws if the list hands this entry data of another type.
             RoomsMenu.RoomTemplateData roomTemplateData = (RoomsMenu.RoomTemplateData)dataIn;
+            _roomListData = roomTemplateData;
             bool isAffordable = roomTemplateData.isAffordable;
             TitleText.SetText(roomTemplateData.name);
             _costTextHelper.Set(roomTemplateData.cost);
@@ -170,12 +173,12 @@ namespace JALTETOR
             outMessageDef = _deletePromptDefinition;
             // The body is filled only while the text is empty, so the first room name inserted
             // stays for later prompts from this entry.
-            if (string.IsNullOrEmpty(outMessageDef.Message.text.StringToTranslate))
+            if (string.IsNullOrEmpty(outMessageDef.bodyText))
             {
                 // Replaces the %room_name% placeholder in the localized body with the template's
                 // name.
                 string value = ScriptLocalization.MenuRoom.RoomDeletePromptBody.StringToTranslate.Replace("%room_name%", _templateToDelete.Data.Name);
-                outMessageDef.Message.text.StringToTranslate = value;
+                outMessageDef.bodyText = value;
             }
         }
 
@@ -211,7 +214,7 @@ namespace JALTETOR
         {
             if (!ReferenceEquals(_deletePromptMessage, null))
             {
-                _deletePromptMessage.Close();
+                _deletePromptMessage.Dismiss();
             }
             ResponseType responseType = (ResponseType)response;
             // On confirm the template is marked deleted and true is returned; the message

@@ -19,7 +19,8 @@ namespace JALTETOR
                 Level,
                 Cost,
                 Time,
-                Status
+                Status,
+                Salary
             }
 
             public Type SortType;
@@ -40,6 +41,10 @@ namespace JALTETOR
         public class ItemSorterData
         {
             public bool Active;
+
+            public bool Inverted;
+
+            public HubMenuListSortFilterUI.Logic Logic;
         }
 
         public ItemListSorter[] AvailableSorter = Array.Empty<ItemListSorter>();
@@ -79,6 +84,42 @@ namespace JALTETOR
         {
             SortSetting setting = _sortSettings.Find(s => s.SortType == sortType);
             return setting != null && setting.IsAsc;
+        }
+
+        /// <summary>
+        /// Turns on the offered sorter with the key and sets the direction it sorts in; an unknown
+        /// key changes nothing.
+        /// </summary>
+        public void SetItemSorter(string key, HubMenuListSortFilterUI.SortFilter direction, bool initialising = false)
+        {
+            ItemSorterData data = FindSorterData(key);
+            if (data == null)
+                return;
+            data.Active = true;
+            data.Inverted = direction == HubMenuListSortFilterUI.SortFilter.Inverted;
+        }
+
+        public void EnableSorter(string key, HubMenuListSortFilterUI.Logic logic = HubMenuListSortFilterUI.Logic.And, bool initialising = false)
+        {
+            ItemSorterData data = FindSorterData(key);
+            if (data == null)
+                return;
+            data.Active = true;
+            data.Logic = logic;
+        }
+
+        public void DisableSorter(string key, bool initialising = false)
+        {
+            ItemSorterData data = FindSorterData(key);
+            if (data != null)
+                data.Active = false;
+        }
+
+        private ItemSorterData FindSorterData(string key)
+        {
+            RefreshState();
+            int index = Array.FindIndex(AvailableSorter, sorter => sorter != null && sorter.Key == key);
+            return index >= 0 ? _itemSorterData[index] : null;
         }
 
         public void SetSubFilter(ItemsListFilterBase subFilter, bool enable)

@@ -280,7 +280,7 @@ namespace JALTETOR
                 {
                     if (MenuController.Instance.CurrentInputDevice is InputDeviceMobile)
                     {
-                        _buttonOpenSorting.CloseState();
+                        _buttonOpenSorting.ResetState();
                         // _sortCycleIndex indexes _sorterUIs, so it must be below the number of
                         // built sorter rows.
                         _buttonOpenSorting.Set(_sorterUIs[_sortCycleIndex].Sorter.NiceName, false);
@@ -348,6 +348,8 @@ namespace JALTETOR
             _buttonOpenSorting.Set(_sorterUIs[_sortCycleIndex].Sorter.NiceName, false);
             RefreshState();
             UpdateItemSorterHeaderButtons();
+            OnFilterResetEvent?.Invoke();
+            OnSortFilterResetEvent?.Invoke();
         }
 
         private void OnToggleFilter()
@@ -631,6 +633,7 @@ namespace JALTETOR
         {
             _sortFilter.RefreshState();
             UpdateResetIconState();
+            SortFilterChanged?.Invoke();
         }
 
         /// <summary>
@@ -649,7 +652,7 @@ namespace JALTETOR
                     // Sorters that need DLC which is not installed are skipped, so they never
                     // count against the default state.
                     if ( !string.IsNullOrEmpty( _sortFilter.AvailableSorter[i].RequiredDlc ) && 
-                        !DLCManager.IsDLCInstalled( _sortFilter.AvailableSorter[i].RequiredDlc ) )
+                        !(Enum.TryParse(_sortFilter.AvailableSorter[i].RequiredDlc, true, out BELLENO.Core.DLCName requiredDlc) && DLCManager.IsDLCInstalled(requiredDlc)) )
                     {
                         continue;
                     }

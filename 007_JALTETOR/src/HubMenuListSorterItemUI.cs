@@ -14,6 +14,16 @@ namespace JALTETOR
 
         public ItemListSorter Sorter{ get; private set; }
 
+        private HubMenuListSortFilterUI _focusListener;
+
+        /// <summary>
+        /// The panel the row belongs to.
+        /// </summary>
+        public void RegisterFocusListener(HubMenuListSortFilterUI focusListener)
+        {
+            _focusListener = focusListener;
+        }
+
         /// <summary>
         /// The active state is applied before the listener is set, so the initial state is set
         /// without going through the click action.

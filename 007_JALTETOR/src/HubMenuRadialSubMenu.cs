@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using I2.Loc;
 using BELLENO.Core;
+using static BELLENO.Core.PlatformUtils;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using UnityEngine;
@@ -269,7 +270,7 @@ namespace JALTETOR
 
 		private void UpdateBrushToolState()
 		{
-			DLCContent content = SingletonBehaviour<DLCManager>.Instance.GetContent("xl_maps");
+			DLCContent content = DLCManager.Instance.GetContent("xl_maps");
 			if (content != null)
 			{
 				// Brush sizes are locked unless the "xl_maps" content is purchased or dev mode is
@@ -300,7 +301,7 @@ namespace JALTETOR
 					radialSubMenuButton.ButtonRect.localScale = Vector3.one * Mathf.Lerp(this._horizontalToolFadedOutScale, 1f, delta);
 					radialSubMenuButton2.ButtonRect.localScale = Vector3.one * Mathf.Lerp(this._horizontalToolFadedOutScale, 1f, delta);
 				}
-				DLCContent content = SingletonBehaviour<DLCManager>.Instance.GetContent("xl_maps");
+				DLCContent content = DLCManager.Instance.GetContent("xl_maps");
 				if (content != null && !content.IsPurchased() && !Settings.Cheats.DevMode)
 				{
 					// The second button of each pair is dimmed to 75% alpha while the content is

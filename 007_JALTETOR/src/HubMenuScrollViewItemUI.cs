@@ -23,6 +23,23 @@ namespace JALTETOR
 
 		public abstract void SetFavorite(bool favorite);
 
+		/// <summary>
+		/// True while this row has the list's focus; it then shows the button's highlight.
+		/// </summary>
+		public bool IsFocused { get; private set; }
+
+		public virtual void SetIsFocused(bool focused)
+		{
+			IsFocused = focused;
+			if (Button != null)
+			{
+				if (focused)
+					Button.Highlight();
+				else
+					Button.Unhighlight();
+			}
+		}
+
 		protected static void SetIconVisible(GameObject icon, bool visible)
 		{
 			// Activation is only changed when it differs, so repeated calls do not toggle the

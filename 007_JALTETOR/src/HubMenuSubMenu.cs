@@ -16,7 +16,7 @@ namespace JALTETOR
         public class SideBarFilterData
         {
             public UITab DefaultSelectedTab;
-            public ItemsListFilter CategoryFilter;
+            public HubMenuListSortFilter CategoryFilter;
             public UITab[] EnabledFilterTabs;
         }
 
@@ -35,6 +35,7 @@ namespace JALTETOR
         [SerializeField] protected GameObject _noItemsText;
         [SerializeField] protected HubMenuInputPrompt _inputPrompt;
         [SerializeField] protected List<HubMenuInputPrompt.PromptData> _promptData;
+        [SerializeField] private UIButton _buttonBack;
 
         protected HubMenuListSortFilter _sortFilter;
         protected ManagedEntity _selectedEntity;
@@ -47,6 +48,7 @@ namespace JALTETOR
         protected bool _resetFocus = false;
         protected bool _setFocusToStart;
         private HUDManager _hudManager;
+        private UINavigationFocusSet _currentFocus => UINavigationManager.Instance.UiFocusSet;
         protected HubMenuListSortFilterUI _activeFilterUI;
 
         public UITab[] CategoryTabs
@@ -125,7 +127,7 @@ namespace JALTETOR
 
             if (_buttonBack != null)
             {
-                _buttonBack.SetInteractive(true);
+                _buttonBack.SetInteractable(true);
             }
 
             _hudManager = HUDManager.IfExists;
@@ -269,7 +271,7 @@ namespace JALTETOR
             {
                 for (int it = 0; it < _promptData.Count; ++it)
                 {
-                    _promptData[it].Prompt = enable;
+                    _promptData[it].IsShown = enable;
                 }
             }
 
@@ -310,6 +312,27 @@ namespace JALTETOR
         {
             CloseMenuInner();
             base.CloseMenu(requestFrom);
+            Action<IHUDElement> onClosed = _onClosed;
+            _onClosed = null;
+            onClosed?.Invoke(requestFrom);
+        }
+
+        /// <summary>
+        /// The panel of the hub tab that opens this submenu.
+        /// </summary>
+        [SerializeField] private SelectableButton _selectablePanel;
+
+        public SelectableButton SelectablePanel => _selectablePanel;
+
+        private Action<IHUDElement> _onClosed;
+
+        /// <summary>
+        /// Shows or hides the submenu; onClosed runs once when it is next closed.
+        /// </summary>
+        public void SetVisible(bool visible, bool animate, Action<IHUDElement> onClosed)
+        {
+            _onClosed = onClosed;
+            SetVisible(visible);
         }
 
         /// <summary>
@@ -397,12 +420,12 @@ namespace JALTETOR
             {
                 if (_activeFilterUI == _sortFilterUI.CurrentFilterUI)
                 {
-                    _sortFilter = this._sortFilterUI.SortFilter;
+                    _sortFilter = this._sortFilterUI.CurrentSortFilter;
                 }
             }
             else
             {
-                _sortFilter = this._sortFilterUI.SortFilter;
+                _sortFilter = this._sortFilterUI.CurrentSortFilter;
             }
 
             OnSortFilterChanged();
@@ -512,7 +535,7 @@ namespace JALTETOR
                             HubMenuListSortFilter sortFilter = filterUI.SortFilter;
                             if (sortFilter != null)
                             {
-                                tab.SetInteractive(sortFilter.isInteractable);
+                                tab.interactable = sortFilter.isInteractable;
                                 tab.gameObject.SetActive(sortFilter.isVisible);
                             }
                         }
@@ -581,7 +604,7 @@ namespace JALTETOR
                                     // keyboard. The field is updated only when Show returns true,
                                     // so a cancelled keyboard leaves the text unchanged.
                                     if(Settings.PlatformID != PlatformIDs.nx)
-                                        _inputSearch.ActivateInputField(true);
+                                        _inputSearch.ActivateInputField();
                                     else
                                     {
                                         if (SystemKeyboard.Show(_inputSearch.text, out string str))
@@ -601,8 +624,8 @@ namespace JALTETOR
         {
             if (button != null)
             {
-                button.SetInteractive(bEnabled);
-                button.SetSelected(bSelected);
+                button.SetInteractable(bEnabled);
+                button.SetButtonStatus(false, bSelected);
             }
         }
 

@@ -19,6 +19,39 @@ namespace JALTETOR
 		/// </summary>
 		public bool IsVisible { get; private set; }
 
+		/// <summary>
+		/// The submenu the tab opens.
+		/// </summary>
+		public HubMenuUI.ESubMenu associatedSubMenu;
+
+		/// <summary>
+		/// The key prompt shown on the tab now, and whether prompts are shown.
+		/// </summary>
+		public Image currentKeyIcon;
+
+		public GameObject KeyIcon { get; private set; }
+
+		public bool IsHotkeyVisible { get; private set; }
+
+		public bool IsSelected { get; private set; }
+
+		public void SetKeyIcon(GameObject keyIcon)
+		{
+			KeyIcon = keyIcon;
+		}
+
+		public void SetHotkeyVisibility(bool visible)
+		{
+			IsHotkeyVisible = visible;
+			if (KeyIcon != null)
+				KeyIcon.SetActive(visible);
+		}
+
+		public void SetState(bool selected)
+		{
+			IsSelected = selected;
+		}
+
 		[SerializeField]
 		private UIButton _button;
 

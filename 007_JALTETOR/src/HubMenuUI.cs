@@ -12,6 +12,7 @@ using BELLENO;
 using BELLENO.Core;
 using BELLENO.Core.UI;
 using BELLENO.Core.Entities;
+using BELLENO.Core.Input;
 using static BELLENO.Core.PlatformUtils;
 
 using JALTETOR.UI;
@@ -28,8 +29,22 @@ using UnityEngine.Assertions;
 
 namespace JALTETOR
 {
-	public class HubMenuUI : MenuBase
+	public partial class HubMenuUI : MenuBase
 	{
+		/// <summary>
+		/// The hub menu as the quick buttons drive it; submitting opens it.
+		/// </summary>
+		public HubMenuUI menu => this;
+
+		public void TriggerSubmit() => OpenMenu();
+
+		/// <summary>
+		/// Whether the career button is enabled: the career hub is reachable from a level.
+		/// </summary>
+		public bool CareerButtonEnabled { get; private set; }
+
+		public void UpdateCareerButtonState() => CareerButtonEnabled = !Game.IsMainMenu;
+
 		/// <summary>
 		/// The numeric values index _subMenus directly in GetSubMenu and ToggleSubMenu, and
 		/// next/previous tab hotkeys add or subtract one from them, so reordering or renumbering
@@ -191,9 +206,21 @@ namespace JALTETOR
 
 		public void Setup()
 		{
-			_buttonPause.SetIsOn(false);
+			_buttonPause.isOn = false;
 			_buttonOptionCollection.ReEnableOptions();
 			_buttonStaffJobAssignment.gameObject.SetActive(HUDManager.Instance.OverlayMenu2D.IsStaffJobsEnabled);
+		}
+
+		/// <summary>
+		/// Told by a child panel (the visualisations panel) when it is shown or hidden and when its
+		/// focus changes; the hub keeps no state of its own for them.
+		/// </summary>
+		public void OnChildUIVisibilityChanged(bool visible)
+		{
+		}
+
+		public void OnChildUIFocusChanged(UINavigationFocus focus)
+		{
 		}
 
 		public override void OpenMenu()
@@ -298,7 +325,7 @@ namespace JALTETOR
 				}
 				else
 				{
-					_buttonPause.SetIsOn(!_buttonPause.IsOn);
+					_buttonPause.isOn = !_buttonPause.isOn;
 				}
 			}
 
@@ -338,7 +365,7 @@ namespace JALTETOR
 				var newValue = !GamepadHasFocus;
 				SetGamepadFocus(newValue);
 
-				_buttonHire.IsSelected = false;
+				_buttonHire.isOn = false;
 			}
 
 			//skip to the next tab
@@ -827,7 +854,7 @@ namespace JALTETOR
 					subMenu == ESubMenu.RoomCustomisation ||
 					subMenu == ESubMenu.StudentCustomisation;
 
-				if (isKbmOnlyMenu && SettingsManager.Instance.RetrieveSetting(GameSetting.ShowHUD, 0) == 0)
+				if (isKbmOnlyMenu && SettingsManager.Instance.RetrieveSetting(SettingName.ShowHUD, 0) == 0)
 				{
 					_hudManager.SetHUDVisibility(true);
 				}
@@ -926,7 +953,7 @@ namespace JALTETOR
 					// The overlay button is disabled for gamepad and enabled again for keyboard
 					// and mouse.
 					SetButtonEnabled(ESubMenu.Overlay, false);
-					_buttonHire.IsSelected = false;
+					_buttonHire.isOn = false;
 					break;
 				case ControllerType.KeyboardMouse:
 					GamepadHasFocus = false;
@@ -1078,7 +1105,7 @@ namespace JALTETOR
 		public void SetMenuVisibility(bool visible, bool ignoreKBMCheck = false)
 		{
 			// Without ignoreKBMCheck the visibility only changes while ShowHUD is 1.
-			if (SettingsManager.Instance.RetrieveSetting(GameSetting.ShowHUD, 0) == 1 || ignoreKBMCheck == true)
+			if (SettingsManager.Instance.RetrieveSetting(SettingName.ShowHUD, 0) == 1 || ignoreKBMCheck == true)
 			{
 				gameObject.SetActive(visible);
 			}
@@ -1131,11 +1158,11 @@ namespace JALTETOR
 		{
 			if (start)
 			{
-				pingComponent.Start();
+				pingComponent.StartPing();
 			}
 			else
 			{
-				pingComponent.Stop();
+				pingComponent.StopPing();
 			}
 		}
 
@@ -1146,11 +1173,11 @@ namespace JALTETOR
 			{
 				// Arrivals only ping while the game timer runs; otherwise any running ping is
 				// stopped.
-				_pingPersonnelTab.Start();
+				_pingPersonnelTab.StartPing();
 			}
 			else
 			{
-				_pingPersonnelTab.Stop();
+				_pingPersonnelTab.StopPing();
 			}
 		}
 
@@ -1158,11 +1185,11 @@ namespace JALTETOR
 		{
 			if (WorldManager.Instance.GameTimerRunning)
 			{
-				_pingPersonnelTab.Start();
+				_pingPersonnelTab.StartPing();
 			}
 			else
 			{
-				_pingPersonnelTab.Stop();
+				_pingPersonnelTab.StopPing();
 			}
 		}
 

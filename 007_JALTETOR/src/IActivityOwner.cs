@@ -71,4 +71,9 @@ public interface IActivityOwner
 		get;
 	}
 
+	/// <summary>
+	/// Draws a link to the owner in a debug window.
+	/// </summary>
+	void DisplayDebugLink(global::BELLENO.Core.Utils.DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "");
+
 }

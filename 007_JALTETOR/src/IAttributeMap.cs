@@ -37,4 +37,45 @@ public interface IAttributeMap
 		get;
 	}
 
+	/// <summary>
+	/// World units along one side of a map cell: a grid cell.
+	/// </summary>
+	public const float GRID_SIZE = GridCoord.CellSize;
+
+	/// <summary>
+	/// The map's cells in world grid coordinates: origin and min are both the cell at RootOffset.
+	/// </summary>
+	CellBounds GridBounds => new CellBounds
+	{
+		origin = new global::UnityEngine.Vector2Int(RootOffset.X, RootOffset.Y),
+		min = new global::UnityEngine.Vector2Int(RootOffset.X, RootOffset.Y),
+	};
+
+	/// <summary>
+	/// Values are stored row by row: index = y * Width + x, in cells from RootOffset.
+	/// </summary>
+	float ReadValueFromIndex(int index) => Values[index];
+
+	/// <summary>
+	/// Writes the cell at a world grid coordinate; a coordinate off the map is ignored.
+	/// </summary>
+	void WriteValueToGridCoord(GridCoord coord, float value)
+	{
+		int x = coord.X - RootOffset.X;
+		int y = coord.Y - RootOffset.Y;
+		if (x >= 0 && y >= 0 && x < Width && y < Height)
+			Values[y * Width + x] = value;
+	}
+
+	void WriteValueToWorldPoint(global::UnityEngine.Vector3 worldPoint, float value)
+	{
+		WriteValueToGridCoord(new GridCoord((int)System.Math.Floor(worldPoint.x / GRID_SIZE), (int)System.Math.Floor(worldPoint.z / GRID_SIZE)), value);
+	}
+
+	public struct CellBounds
+	{
+		public global::UnityEngine.Vector2Int origin;
+		public global::UnityEngine.Vector2Int min;
+	}
+
 }

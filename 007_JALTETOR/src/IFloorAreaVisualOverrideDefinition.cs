@@ -2,6 +2,7 @@ namespace JALTETOR
 {
     using UnityEngine;
     using UnityEngine.AddressableAssets;
+    using UnityEngine.ResourceManagement.AsyncOperations;
 
     /// <summary>
     /// A floor visual override that can be unlocked, identified, sorted and filtered.
@@ -34,5 +35,23 @@ namespace JALTETOR
         /// Exposed as a long, unlike the int ID in lite definitions.
         /// </summary>
         long DefinitionID { get; }
+
+        /// <summary> Whether the texture source is used: the other choice to the material. </summary>
+        bool UseTexture => !UseMaterial;
+
+        /// <summary> The area definition this override is for; none unless the override names one. </summary>
+        FloorAreaVisualDefinition AreaType => null;
+
+        /// <summary> The picture shown for this override on wall items; none unless the override has one. </summary>
+        Texture Icon => null;
+
+        AsyncOperationHandle<Texture2D> GetTexturePreview(int index) => GetTexture().LoadAssetAsync<Texture2D>();
+
+        AsyncOperationHandle<Material> GetMaterialPreview() => GetMaterial().LoadAssetAsync<Material>();
+
+        /// <summary> Frees what the override loaded to show it as an item. </summary>
+        void ReleaseItemAssets()
+        {
+        }
     }
 }

@@ -15,6 +15,11 @@ namespace JALTETOR
         bool AllowCameraControlsOnFocus { get; }
 
         /// <summary>
+        /// Whether the overlay's world icons stay shown while this element has focus.
+        /// </summary>
+        bool DisplayInOverlay => false;
+
+        /// <summary>
         /// Lets an element refuse close requests coming from particular other elements.
         /// </summary>
         bool IgnoreCloseRequestFrom(IHUDElement element);

@@ -14,5 +14,17 @@ namespace JALTETOR
 
         /// Gets the name of the status icon in the style atlas.
         string GetStatusIconName();
+
+        /// Gets the object the emitter stands for (the character or room it is on); the emitter
+        /// itself unless it says otherwise.
+        object Bound => this;
+
+        /// Gets the object the icon focuses on when acted on: the bound object.
+        object _focusObject => Bound;
+
+        T GetFocusObject<T>() where T : class => _focusObject as T;
+
+        /// Gets whether a character can walk to the focus object; true unless the emitter knows otherwise.
+        bool CanPathfindToFocusObject() => true;
     }
 }

@@ -12,6 +12,7 @@ namespace JALTETOR
     public interface ISubGoal
     {
         Action OnStatusChange { get; set; }
+        SubGoalDefinition Definition { get; }
         void Start(Entity owner);
         void Undiscover();
         void Discover();

@@ -152,7 +152,7 @@ namespace JALTETOR
             _defaultIndirectLightingIntensity = lightingConfig.IndirectLightIntensity;
             _defaultCameraFOV = lightingConfig.CameraFOV;
             _defaultAOIntensity = lightingConfig.AmbientOcclusionDirectLightingStrength;
-            _defaultShadowStrength = lightingConfig.ShadowStrength;
+            _defaultShadowStrength = lightingConfig.shadowStrength;
             _lightingConfig = lightingConfig;
             _camera = camera;
 
@@ -464,12 +464,12 @@ namespace JALTETOR
             _lightingConfig.IndirectLightIntensity = lightingConfig.IndirectLightIntensity;
             _lightingConfig.IndirectAmbientLightColour = lightingConfig.IndirectAmbientLightColour;
             _lightingConfig.AmbientOcclusionDirectLightingStrength = lightingConfig.AmbientOcclusionDirectLightingStrength;
-            _lightingConfig.ShadowStrength = lightingConfig.ShadowStrength;
+            _lightingConfig.shadowStrength = lightingConfig.shadowStrength;
             _lightingConfig.MainLightShadows = lightingConfig.MainLightShadows;
 
             // FOV and AO are read back from the live camera and HBAO settings, not from a config.
             _sliderCameraFOV.value = _camera.fieldOfView;
-            _sliderShadowStrengthIntensity.value = _lightingConfig.ShadowStrength;
+            _sliderShadowStrengthIntensity.value = _lightingConfig.shadowStrength;
             _sliderLightIntensity.value = _lightingConfig.LightIntensity;
             _sliderIndirectLightIntensity.value = _lightingConfig.IndirectLightIntensity;
             _sliderAOIntensity.value = _hbao.settings.directLightingStrength;
@@ -639,7 +639,7 @@ namespace JALTETOR
 
         private void OnShadowStrengthChanged_Inner(float intensity)
         {
-            _lightingConfig.ShadowStrength = intensity;
+            _lightingConfig.shadowStrength = intensity;
             _lightingConfig.SetLighting(_camera.gameObject);
             OnShadowIntensityChanged?.Invoke(intensity);
         }
@@ -757,7 +757,7 @@ namespace JALTETOR
             OnIndirectIntensityChanged_Inner(_lightingConfig.IndirectLightIntensity);
             OnCameraFOVChanged_Inner(_lightingConfig.CameraFOV);
             OnAOIntensityChanged_Inner(_lightingConfig.AmbientOcclusionDirectLightingStrength);
-            OnShadowStrengthChanged_Inner(_lightingConfig.ShadowStrength);
+            OnShadowStrengthChanged_Inner(_lightingConfig.shadowStrength);
             OnRenderShadowsChanged_Inner(_camera.GetUniversalAdditionalCameraData().renderShadows);
 
             OnReset?.Invoke();

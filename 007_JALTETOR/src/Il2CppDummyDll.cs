@@ -33,7 +33,10 @@ public enum EAttribute
     Health,
     Sober,
     Fun,
-    Target
+    Target,
+    AttractiveToSubject,
+    MaintainEquipment,
+    AdjustWeather
 }
 
 public enum EBlueprintFloorAreaType
@@ -78,8 +81,24 @@ public enum EBuffType
 {
     RoomTreatmentPower,
     IllnessTreatmentPower,
+    ChemicalUsageRate,
+    NoResearchingFromAllConsumptions,
+    CaffeineReductionRate,
+    CuriosityApproachMotivationIncreaseRate,
+    CuriosityNoiseBoostRate,
+    ExtroversionApproachMotivationIncreaseRate,
+    ExtroversionChatProximityIncreaseRate,
+    ConformityApproachMotivationIncreaseRate,
+    ConformityGroupingProximityIncreaseRate,
+    GenuinenessApproachMotivationIncreaseRate,
+    GenuinenessSlownessGracePeriodIncreaseRate,
+    CleanlinessApproachMotivationIncreaseRate,
+    CleanlinessBinProximityIncreaseRate,
+    VampireIncreaseRate,
+    ReceivedVampiricEffectIncreaseRate,
+    NavigationNoiseTolerance,
     /// <summary>
-    /// NumTypes comes after the real buff kinds, so its value equals their count (2 here); new
+    /// NumTypes comes after the real buff kinds, so its value equals their count; new
     /// kinds must go before it.
     /// </summary>
     NumTypes
@@ -109,6 +128,29 @@ public class ECActionClub : IComponentData
     public bool IsResetting;
 
     public bool ShouldReceiveEndEffect;
+
+    public CharacterUID CharacterUID;
+    public int ClubUID;
+    public RoomUID RoomUID;
+    public PersistentAIID ActivityOwnerUID;
+    public ActivityID ActivityID;
+    public UniqueActionContext UniqueActionContext;
+    public int Rank;
+
+    public ECActionClub()
+    {
+    }
+
+    public ECActionClub(ECActionState state, CharacterUID characterUID, int clubUID, RoomUID roomUID, PersistentAIID activityOwnerUID, ActivityID activityID, UniqueActionContext uniqueActionContext, uint rank)
+    {
+        CharacterUID = characterUID;
+        ClubUID = clubUID;
+        RoomUID = roomUID;
+        ActivityOwnerUID = activityOwnerUID;
+        ActivityID = activityID;
+        UniqueActionContext = uniqueActionContext;
+        Rank = (int)rank;
+    }
 }
 public struct ECActionCommonInfo : IComponentData
 {

@@ -123,6 +123,7 @@ namespace JALTETOR
 		Update_12 = 54,
 		[global::Il2CppDummyDll.TokenAttribute(Token = "0x400373D")]
 		JingleJams_2024 = 55,
+		PELTENIACOUNTY_ITEM_DENIM = 56,
 	}
 
 	[global::Il2CppDummyDll.TokenAttribute(Token = "0x2000D2A")]
@@ -236,6 +237,21 @@ namespace JALTETOR
 
 		[global::Il2CppDummyDll.TokenAttribute(Token = "0x4005F0B"), global::Il2CppDummyDll.FieldOffsetAttribute(Offset = "0x70")]
 		public float SSAORadius_High;
+
+		/// <summary>
+		/// The most the camera may zoom out, as a multiple of its default distance.
+		/// </summary>
+		public float MaxCameraZoomScalar = 1f;
+
+		/// <summary>
+		/// HBAO runs at the High and VeryHigh levels, SSAO at the others.
+		/// </summary>
+		public void SetQualityLevel(QualityLevels.QualityLevel level, HBAORenderFeature hbaoFeature, UnityEngine.Rendering.Universal.ScreenSpaceAmbientOcclusion ssaoFeature)
+		{
+			bool useHBAO = level == QualityLevels.QualityLevel.High || level == QualityLevels.QualityLevel.VeryHigh;
+			hbaoFeature?.SetActive(useHBAO);
+			ssaoFeature?.SetActive(!useHBAO);
+		}
 	}
 
 	[global::Il2CppDummyDll.TokenAttribute(Token = "0x20009C8")]
@@ -258,6 +274,14 @@ namespace JALTETOR
 		/// </summary>
 		[global::Il2CppDummyDll.TokenAttribute(Token = "0x4002697"), global::Il2CppDummyDll.FieldOffsetAttribute(Offset = "0xC")]
 		public bool HasBeenEvicted;
+
+		public VisitorSaveData(VisitorInstance visitor)
+		{
+			ID = visitor.Definition != null ? visitor.Definition.ID : 0;
+			ChallengeID = 0;
+			LastLogicGraphID = visitor.LastLogicGraph != null ? visitor.LastLogicGraph.ID : 0;
+			HasBeenEvicted = visitor.HasBeenEvicted;
+		}
 	}
 
 	[global::Il2CppDummyDll.TokenAttribute(Token = "0x2001CDE")]

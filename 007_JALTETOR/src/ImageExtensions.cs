@@ -36,6 +36,17 @@ public static class ImageExtensions
 		return new SpriteAsyncOperationHandle(asyncOperationHandle);
 	}
 
+	/// <summary>
+	/// Starts the load of the sprite; an invalid reference starts none and gives a handle with
+	/// nothing to release.
+	/// </summary>
+	public static SpriteAsyncOperationHandle LoadAsyncSafely(this AssetReferenceT<Sprite> sprite, string context)
+	{
+		if (sprite == null || !sprite.RuntimeKeyIsValid())
+			return SpriteAsyncOperationHandle.DUMMY;
+		return new SpriteAsyncOperationHandle(sprite, sprite.LoadAssetAsync());
+	}
+
 	private static void SetSprite(SpriteRenderer spriteRenderer, AsyncOperationHandle<Sprite> operation)
 	{
 		if (!(spriteRenderer == null) && operation.Status == AsyncOperationStatus.Succeeded)
@@ -45,6 +56,29 @@ public static class ImageExtensions
 	}
 
 	public static SpriteAsyncOperationHandle LoadAsset(this AssetReferenceT<Sprite> sprite, Image image) => image.LoadSpriteAsync(sprite);
+
+	/// <summary>
+	/// Loads the sprite stored under the key and hands it, with the key, to the callback once the
+	/// load succeeds; the caller decides what the image shows.
+	/// </summary>
+	public static void LoadAssetAsync(this Image image, string key, AssetLoadedCallback<Sprite> callback)
+	{
+		if (string.IsNullOrEmpty(key))
+			return;
+		AsyncOperationHandle<Sprite> asyncOperationHandle = Addressables.LoadAssetAsync<Sprite>(key);
+		if (!asyncOperationHandle.IsDone)
+		{
+			asyncOperationHandle.Completed += delegate(AsyncOperationHandle<Sprite> op)
+			{
+				if (image != null && op.Status == AsyncOperationStatus.Succeeded)
+					callback?.Invoke(op.Result, key);
+			};
+		}
+		else if (image != null && asyncOperationHandle.Status == AsyncOperationStatus.Succeeded)
+		{
+			callback?.Invoke(asyncOperationHandle.Result, key);
+		}
+	}
 
 	public static SpriteAsyncOperationHandle LoadAsset<T>(this AssetReferenceT<Sprite> sprite, Image image) => image.LoadSpriteAsync(sprite);
 

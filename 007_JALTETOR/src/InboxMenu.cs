@@ -28,7 +28,7 @@ namespace JALTETOR
 			// has a current filter.
 			this.SetCurrentState(4);
 			this._inputSearch.onValueChanged.AddListener(new UnityAction<string>(this.OnSearchChanged));
-			this._buttonClearSearch.OnPressed.AddListener(new Action(this.OnClearSearch));
+			this._buttonClearSearch.OnClick.AddListener(new Action(this.OnClearSearch));
 			for (int j = 0; j < this._messageUIs.Length; j++)
 			{
 				InboxMessageUI messageUI = this._messageUIs[j];
@@ -419,7 +419,7 @@ namespace JALTETOR
 		public void OnItemCreated(ScrollViewItem item)
 		{
 			InboxMenuMessageItem inboxMenuMessageItem = item as InboxMenuMessageItem;
-			inboxMenuMessageItem.Button.OnPressed.AddListener(new Action(delegate
+			inboxMenuMessageItem.Button.OnClick.AddListener(new Action(delegate
 			{
 				this.OnItemClicked(inboxMenuMessageItem.Data);
 			}));

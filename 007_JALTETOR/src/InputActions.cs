@@ -113,6 +113,44 @@ namespace JALTETOR
             public InputAction Thar => _map.FindAction("Thar", true);
         }
 
+        public readonly struct UIActions
+        {
+            private readonly InputActionMap _map;
+
+            public UIActions(InputActionMap map)
+            {
+                _map = map;
+            }
+
+            public InputActionMap Get() => _map;
+
+            public InputAction Scroll => _map.FindAction("Scroll", true);
+
+            public InputAction Submit => _map.FindAction("Submit", true);
+
+            public InputAction ButtonSouth => _map.FindAction("ButtonSouth", true);
+
+            public InputAction Back => _map.FindAction("Back", true);
+        }
+
+        public readonly struct SandboxActions
+        {
+            private readonly InputActionMap _map;
+
+            public SandboxActions(InputActionMap map)
+            {
+                _map = map;
+            }
+
+            public InputActionMap Get() => _map;
+
+            public InputAction TabBumper => _map.FindAction("TabBumper", true);
+
+            public InputAction DeleteSandbox => _map.FindAction("DeleteSandbox", true);
+
+            public InputAction CreateSandbox => _map.FindAction("CreateSandbox", true);
+        }
+
         public readonly struct CursorActions
         {
             private readonly InputActionMap _map;
@@ -159,6 +197,42 @@ namespace JALTETOR
         { ""name"": ""DLC"", ""actions"": [
             { ""name"": ""WellsNKeys"", ""type"": ""Button"" },
             { ""name"": ""Thar"", ""type"": ""Button"" }
+        ] },
+        { ""name"": ""UI"", ""actions"": [
+            { ""name"": ""Scroll"", ""type"": ""Value"" },
+            { ""name"": ""Submit"", ""type"": ""Button"" },
+            { ""name"": ""ButtonSouth"", ""type"": ""Button"" },
+            { ""name"": ""Back"", ""type"": ""Button"" }
+        ] },
+        { ""name"": ""Sandbox"", ""actions"": [
+            { ""name"": ""TabBumper"", ""type"": ""Button"" },
+            { ""name"": ""DeleteSandbox"", ""type"": ""Button"" },
+            { ""name"": ""CreateSandbox"", ""type"": ""Button"" }
+        ] },
+        { ""name"": ""Visualisations"", ""actions"": [
+            { ""name"": ""AttractivenessToggle"", ""type"": ""Button"" },
+            { ""name"": ""TemperatureToggle"", ""type"": ""Button"" },
+            { ""name"": ""HygieneToggle"", ""type"": ""Button"" },
+            { ""name"": ""RoomMaintenanceToggle"", ""type"": ""Button"" },
+            { ""name"": ""RoomPrestigeToggle"", ""type"": ""Button"" },
+            { ""name"": ""RoomUpgradesToggle"", ""type"": ""Button"" },
+            { ""name"": ""HappinessToggle"", ""type"": ""Button"" },
+            { ""name"": ""EnergyDrainToggle"", ""type"": ""Button"" },
+            { ""name"": ""FoodHungerToggle"", ""type"": ""Button"" },
+            { ""name"": ""DrinkThirstToggle"", ""type"": ""Button"" },
+            { ""name"": ""ToiletComfortToggle"", ""type"": ""Button"" },
+            { ""name"": ""HealthToggle"", ""type"": ""Button"" },
+            { ""name"": ""SocialToggle"", ""type"": ""Button"" },
+            { ""name"": ""AssessmentScoreToggle"", ""type"": ""Button"" }
+        ] },
+        { ""name"": ""Camera"", ""actions"": [
+            { ""name"": ""Zoom"", ""type"": ""Value"" },
+            { ""name"": ""Ctrl"", ""type"": ""Button"" },
+            { ""name"": ""Alt"", ""type"": ""Button"" },
+            { ""name"": ""RotateCamera"", ""type"": ""Button"" },
+            { ""name"": ""RotateCameraAxis"", ""type"": ""Value"" },
+            { ""name"": ""RotateCameraPitch"", ""type"": ""Button"" },
+            { ""name"": ""RotateCameraPitchAxis"", ""type"": ""Value"" }
         ] }
     ]
 }");
@@ -177,6 +251,34 @@ namespace JALTETOR
         public DLCActions DLC => new DLCActions(asset.FindActionMap("DLC", true));
 
         public CursorActions Cursor => new CursorActions(asset.FindActionMap("Cursor", true));
+
+        public UIActions UI => new UIActions(asset.FindActionMap("UI", true));
+
+        public SandboxActions Sandbox => new SandboxActions(asset.FindActionMap("Sandbox", true));
+
+        public HUDActions HUD { get; } = new HUDActions();
+
+        /// <summary>
+        /// The camera controls as the camera reads them each frame: the zoom wheel, the modifier
+        /// keys, and the rotate and pitch drags with their axes.
+        /// </summary>
+        public float Zoom => asset.FindAction("Camera/Zoom", true).ReadValue<float>();
+
+        public bool Ctrl => asset.FindAction("Camera/Ctrl", true).IsPressed();
+
+        public bool Alt => asset.FindAction("Camera/Alt", true).IsPressed();
+
+        public bool StartedRotateCamera => asset.FindAction("Camera/RotateCamera", true).WasPressedThisFrame();
+
+        public bool EndedRotateCamera => asset.FindAction("Camera/RotateCamera", true).WasReleasedThisFrame();
+
+        public UnityEngine.Vector2 RotateCameraAxis => asset.FindAction("Camera/RotateCameraAxis", true).ReadValue<UnityEngine.Vector2>();
+
+        public bool StartedRotateCameraPitch => asset.FindAction("Camera/RotateCameraPitch", true).WasPressedThisFrame();
+
+        public bool EndedRotateCameraPitch => asset.FindAction("Camera/RotateCameraPitch", true).WasReleasedThisFrame();
+
+        public UnityEngine.Vector2 RotateCameraPitchAxis => asset.FindAction("Camera/RotateCameraPitchAxis", true).ReadValue<UnityEngine.Vector2>();
 
         public InputBinding? bindingMask
         {

@@ -96,6 +96,43 @@ namespace JALTETOR
         }
 
         protected virtual InspectorTab GetDefaultTab() => null;
+
+        /// <summary> A focus moved inside one of this menu's tabs: the menu takes it as its own focus. </summary>
+        public void OnTabFocusChanged(UINavigationFocus focus) => SetFocus(focus);
+
+        /// <summary> Shows or hides every input prompt of the menu at once. </summary>
+        private void UpdateVisibleActionImages(bool visible)
+        {
+            _titlePlatformImage.Show(visible);
+            _scrollContentPlatformImage.Show(visible);
+            _buttonsPlatformImage.Show(visible);
+
+            foreach (var actionImage in _scrollbarActionImages)
+                actionImage.Show(visible);
+
+            _closeInputPrompt.Show(visible);
+            _previousTabInputFilter.Show(visible);
+            _nextTabInputFilter.Show(visible);
+        }
+
+        /// <summary> Sets the label of the tab at the index (ignored when there is no such tab). </summary>
+        public void SetTabText(int tabIndex, string text)
+        {
+            if (tabIndex < 0 || tabIndex >= _tabs.Length || _tabs[tabIndex].Tab == null)
+                return;
+
+            var label = _tabs[tabIndex].Tab.GetComponentInChildren<TMP_Text>(true);
+
+            if (label != null)
+                label.text = text;
+        }
+
+        /// <summary> Hands the focus back to the HUD's main panel. </summary>
+        private void FocusOnMainPanel()
+        {
+            if (UINavigationManager.Instance != null)
+                UINavigationManager.SetFocus(UINavigationManager.Instance.BackgroundNavigationFocus);
+        }
         
         public virtual void Inspect(ManagedEntity entity)
         {
@@ -291,10 +328,10 @@ namespace JALTETOR
 
                                 if (targetIndex != -1)
                                 {
-                                    _visibleButtons[targetIndex].NavigationComponent.SetFocus();
+                                    _visibleButtons[targetIndex].SetFocus();
 
                                     if (!EventSystemExtended.IsLocked)
-                                        _visibleButtons[targetIndex].NavigationComponent.InvokeFocusOut();
+                                        _visibleButtons[targetIndex].InvokeFocusOut();
 
                                     // Stops after the first focused button, so one press moves
                                     // focus exactly once.
@@ -320,10 +357,10 @@ namespace JALTETOR
 
                                 if (targetIndex != -1)
                                 {
-                                    _visibleButtons[targetIndex].NavigationComponent.SetFocus();
+                                    _visibleButtons[targetIndex].SetFocus();
 
                                     if (!EventSystemExtended.IsLocked)
-                                        _visibleButtons[targetIndex].NavigationComponent.InvokeFocusOut();
+                                        _visibleButtons[targetIndex].InvokeFocusOut();
 
                                     break;
                                 }
@@ -337,10 +374,10 @@ namespace JALTETOR
 
                                 if (targetIndex != -1)
                                 {
-                                    _visibleButtons[targetIndex].NavigationComponent.SetFocus();
+                                    _visibleButtons[targetIndex].SetFocus();
 
                                     if (!EventSystemExtended.IsLocked)
-                                        _visibleButtons[targetIndex].NavigationComponent.InvokeFocusOut();
+                                        _visibleButtons[targetIndex].InvokeFocusOut();
 
                                     break;
                                 }
@@ -528,11 +565,11 @@ namespace JALTETOR
                 // Removing before adding keeps one subscription per button when navigation is set
                 // up more than once. It works because the handler is a static method, so both
                 // delegates compare equal.
-                button.NavigationComponent.FocusInCallback -= OnNavigationFocusChanged;
-                button.NavigationComponent.FocusInCallback += OnNavigationFocusChanged;
+                button.FocusInCallback -= OnNavigationFocusChanged;
+                button.FocusInCallback += OnNavigationFocusChanged;
 
-                button.NavigationComponent.FocusOutCallback -= OnNavigationFocusChanged;
-                button.NavigationComponent.FocusOutCallback += OnNavigationFocusChanged;
+                button.FocusOutCallback -= OnNavigationFocusChanged;
+                button.FocusOutCallback += OnNavigationFocusChanged;
 
                 // Grid position of button i, row-major. With 3 per row, i = 4 gives x = 1 and y =
                 // 1.
@@ -712,13 +749,13 @@ namespace JALTETOR
                 {
                     UIButton previousButton = _visibleButtons[previousIndex];
 
-                    if (previousButton.NavigationComponent != null)
+                    if (previousButton != null)
                     {
                         // A zero offset means no other visible slot was found in the row. It is
                         // replaced by 1 so the neighbour still moves one step.
-                        previousButton.NavigationComponent.LeftColumnNavOffset = leftOffset == 0 ? 1 : leftOffset;
+                        previousButton.LeftColumnNavOffset = leftOffset == 0 ? 1 : leftOffset;
 
-                        previousButton.NavigationComponent.RightColumnNavOffset = rightOffset == 0 ? (i == end ? 0 : 1) : (leftOffset == 0 ? 1 : leftOffset);
+                        previousButton.RightColumnNavOffset = rightOffset == 0 ? (i == end ? 0 : 1) : (leftOffset == 0 ? 1 : leftOffset);
                     }
                 }
 
@@ -730,11 +767,11 @@ namespace JALTETOR
                 {
                     UIButton nextButton = _visibleButtons[nextIndex];
 
-                    if (nextButton.NavigationComponent != null)
+                    if (nextButton != null)
                     {
-                        nextButton.NavigationComponent.RightColumnNavOffset = rightOffset == 0 ? 1 : rightOffset;
+                        nextButton.RightColumnNavOffset = rightOffset == 0 ? 1 : rightOffset;
 
-                        nextButton.NavigationComponent.LeftColumnNavOffset = leftOffset == 0 ? (i == 0 ? 0 : 1) : (rightOffset == 0 ? 1 : rightOffset);
+                        nextButton.LeftColumnNavOffset = leftOffset == 0 ? (i == 0 ? 0 : 1) : (rightOffset == 0 ? 1 : rightOffset);
                     }
                 }
 
@@ -748,16 +785,16 @@ namespace JALTETOR
                 
                     if (y == 0 && i != 0)
                     {
-                        centerButton.NavigationComponent.DownPriorityTarget = button.NavigationComponent;
-                        centerButton.NavigationComponent.DownPriorityTarget.DownPriorityTarget = centerButton.NavigationComponent;
+                        centerButton.DownPriorityTarget = button;
+                        centerButton.DownPriorityTarget.DownPriorityTarget = centerButton;
                         
-                        centerButton.NavigationComponent.DownPriorityTarget.UpPriorityTarget = centerButton.NavigationComponent.DownPriorityTarget;
+                        centerButton.DownPriorityTarget.UpPriorityTarget = centerButton.DownPriorityTarget;
                     }
                 }
                 
                 // Manage vertical offset
-                button.NavigationComponent.UpColumnNavOffset = horzButtonAbove;
-                button.NavigationComponent.DownColumnNavOffset = horzButtonBelow;
+                button.UpColumnNavOffset = horzButtonAbove;
+                button.DownColumnNavOffset = horzButtonBelow;
             }
         }
 

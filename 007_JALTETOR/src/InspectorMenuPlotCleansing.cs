@@ -188,8 +188,8 @@ namespace JALTETOR
 
 				// Listeners are cleared first so repeated refreshes never register the click
 				// handler twice.
-				_buttonPinWeakness.OnSelected.RemoveAllListeners();
-				_buttonPinWeakness.OnSelected.AddListener( OnClickPinWeakness );
+				_buttonPinWeakness.OnClick.RemoveAllListeners();
+				_buttonPinWeakness.OnClick.AddListener( OnClickPinWeakness );
 			}
 
 			else if ( _buttonPinWeakness.ContainsFocus( SystemManager.Data.Current?.CurrentSelected ) )

@@ -78,9 +78,9 @@ namespace JALTETOR
 
 			if ( _buttonStart != null )
 			{
-				_buttonStart.OnSelected.RemoveAllListeners();
+				_buttonStart.OnClick.RemoveAllListeners();
 				// OnStart is read at click time, so handlers assigned after Setup still run.
-				_buttonStart.OnSelected.AddListener( () => OnStart?.Invoke() );
+				_buttonStart.OnClick.AddListener( () => OnStart?.Invoke() );
 
 				_buttonStart.SetText( Localisation.Instance.GetText( "Objectives_ViewObjectives" ) );
 

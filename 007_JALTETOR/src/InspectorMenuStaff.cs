@@ -623,7 +623,7 @@ namespace JALTETOR
 		public override void UpdateInput()
 		{
 			base.UpdateInput();
-			bool flag = this._buttonRename.IsSelected && this._inputName.gameObject.activeInHierarchy && Input.GetButtonDown("Cancel");
+			bool flag = this._buttonRename.isOn && this._inputName.gameObject.activeInHierarchy && Input.GetButtonDown("Cancel");
 			if (flag)
 			{
 				this.EndRename();

@@ -35,6 +35,17 @@ namespace JALTETOR
         protected InspectorMenu _inspectorMenu;
 
         private int _rebuildLayout;
+
+        protected readonly InspectorContext _context = new InspectorContext();
+
+        protected readonly GameData _dataManager = new GameData();
+
+        /// <summary> The game's data as the pages look it up. </summary>
+        public class GameData
+        {
+            /// <summary> The running instance of a game system that exists once. </summary>
+            public T GetSingleton<T>() where T : BELLENO.Core.StaticGameSystem<T> => BELLENO.Core.StaticGameSystem<T>.Instance;
+        }
         
         private void Awake()
         {
@@ -66,6 +77,7 @@ namespace JALTETOR
         protected void Instance_Initialise(ManagedEntity managedEntity)
         {
             _hasOverriddenInitialFocus = false;
+            _context.FacilityManager.CurrentRoom = (managedEntity as FloorAreaInstance)?.Room;
             
             if (_scrollRect)
                 _scrollRect.content.localPosition = Vector3.zero;
@@ -122,7 +134,7 @@ namespace JALTETOR
         protected virtual void Update()
         {
             UpdateCachedScrollPosition();
-            UpdateScroll(0, Focus, out _);
+            UpdateScroll(0, CurrentFocus, out _);
             
             if (_rebuildLayout > 0)
             {
@@ -142,7 +154,7 @@ namespace JALTETOR
             _contentRectTransform.gameObject.SetActive(false);
             _contentRectTransform.gameObject.SetActive(true);
 
-            _widgetLayoutGroup.RebuildLayout();
+            _widgetLayoutGroup.Rebuild();
         }
 
         public ScrollRect GetScrollRect()
@@ -167,19 +179,19 @@ namespace JALTETOR
             if (_scrollRect == null || _scrollRect.content == null)
                 return;
 
-            if (Focus == null || !Focus.transform.IsChildOf(transform))
+            if (CurrentFocus == null || !CurrentFocus.transform.IsChildOf(transform))
                 return;
 
             var mouseScroll = RewiredInput.MousePlayer.GetAxis(RewiredConsts.Action.MouseWheel);
 
             mouseScroll *= Core.GameSettings.Input.ScrollSpeed;
             
-            UpdateScroll(mouseScroll, Focus, out var newFocus);
+            UpdateScroll(mouseScroll, CurrentFocus, out var newFocus);
             
             SetFocus(newFocus);
         }
 
-        private bool UpdateScroll(float scrollValue, UINavigationFocus currentFocus, out UINavigationFocus newFocus)
+        public bool UpdateScroll(float scrollValue, UINavigationFocus currentFocus, out UINavigationFocus newFocus)
         {
             newFocus = currentFocus;
 
@@ -272,6 +284,87 @@ namespace JALTETOR
                 return;
 
             UINavigationManager.SetFocus(focus);
+        }
+
+        /// <summary> Destroys a widget the page spawned (the registry has already let go of it). </summary>
+        protected void RemoveChild(Widget widget)
+        {
+            if (widget != null)
+                Destroy(widget.gameObject);
+        }
+
+        /// <summary>
+        /// After a scroll, moves the focus to the first widget that is now inside the viewport;
+        /// false when none is.
+        /// </summary>
+        protected bool RobustlyUpdateFocus()
+        {
+            foreach (var widget in _widgets.Children)
+            {
+                var focus = widget.NavigationFocus;
+
+                if (focus != null && focus.IsTargetInView(_viewport))
+                {
+                    UINavigationManager.SetFocus(focus);
+                    return true;
+                }
+            }
+
+            return false;
+        }
+
+        /// <summary> Adds a new element of type T to the page's content. </summary>
+        protected T AddElement<T>() where T : Component
+        {
+            var element = new GameObject(typeof(T).Name).AddComponent<T>();
+            element.transform.SetParent(_rootContent ? _rootContent : transform, false);
+            return element;
+        }
+
+        /// <summary> Adds a satisfaction bar with its icon and tooltip; a thermal bar also shows the temperature. </summary>
+        protected void AddBar(JALTETOR.UI.UIConfig uiConfig, float value, Sprite sprite, LocalisedString tooltip, bool forceReset, int temperature, bool thermal)
+        {
+            if (thermal)
+                AddElement<WidgetThermalComfortBar>().SetWithTooltip(value, temperature, sprite, tooltip);
+            else
+                AddElement<WidgetBarWithIcon>().SetWithTooltip(value, sprite, tooltip, forceReset);
+        }
+
+        /// <summary> Removes every element added to the page's content. </summary>
+        protected void ClearAllElements()
+        {
+            Transform root = _rootContent ? _rootContent : transform;
+            for (int i = root.childCount - 1; i >= 0; i--)
+                UnityEngine.Object.Destroy(root.GetChild(i).gameObject);
+        }
+
+        /// <summary> Sets the label of the menu's tab at the index. </summary>
+        protected void _SetTabText(int tabIndex, string text)
+        {
+            if (_inspectorMenu != null)
+                _inspectorMenu.SetTabText(tabIndex, text);
+        }
+
+        /// <summary> Opens the inspector on the managed entity behind the entity, through open. </summary>
+        protected void _OpenInspector(Unity.Entities.Entity entity, Action<ManagedEntity> open)
+        {
+            if (entity.TryGetManagedRef(out ManagedEntity managedEntity))
+                open(managedEntity);
+        }
+
+        protected T GetCurrentInspected<T>(ManagedEntity managedEntity) where T : ManagedEntity => managedEntity as T;
+
+        /// <summary> Moves the element to the top of the page. </summary>
+        protected void NextFirst<T>(T element) where T : Component => element.transform.SetAsFirstSibling();
+
+        public bool HasFocusableWidgets() => _widgets != null && _widgets.Children.Exists(widget => widget != null && widget.NavigationFocus != null);
+
+        protected virtual void Refresh(bool updateScrollPosition)
+        {
+            if (updateScrollPosition)
+                UpdateCachedScrollPosition();
+
+            RebuildLayout();
         }
     }
 }

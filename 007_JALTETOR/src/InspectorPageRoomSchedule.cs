@@ -34,7 +34,7 @@ namespace JALTETOR
       base.Refresh(updateScrollPositon);
       
       // The tab text is rebuilt on every refresh, after the base class has refreshed the schedule.
-      _SetTabText(0, "Schedule\n"+_locRooms.GetLocalisedValue());
+      _SetTabText(0, "Schedule\n"+_locRooms.GetLocalisedString());
     }
 
     // -------------------------------------------------- Protected Functions -------------------------------------------------

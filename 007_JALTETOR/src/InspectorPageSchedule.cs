@@ -33,6 +33,9 @@ namespace JALTETOR
 		[SerializeField]
 		private LocalisedString _locYear;
 
+		[SerializeField]
+		protected LocalisedString _locRooms;
+
 		protected virtual void Refresh(bool updateScrollPositon)
 		{
 		}

@@ -55,6 +55,29 @@ namespace JALTETOR
             public bool ValidAndAvailable(Unity.Entities.Entity character) => _owner.IsValid;
         }
 
+        /// <summary> The item entity whose buffers hold the interaction's character references. </summary>
+        public GameItemEntity EntityEntity { get; set; }
+
+        /// <summary> The entity the interaction search finds the interaction by; null entity when unsearchable. </summary>
+        public GameItemEntity SearchableEntity { get; set; }
+
+        /// <summary> The locator's cached position, recomputed after its item moves. </summary>
+        public LocatorPosition LocatorPositionData { get; } = new LocatorPosition();
+
+        public sealed class LocatorPosition
+        {
+            /// <summary> Whether the cached position still matches the item's transform. </summary>
+            public bool IsValid { get; private set; }
+
+            public EObjectTransformChangedType LastChange { get; private set; }
+
+            public void Invalidate(EObjectTransformChangedType changeType)
+            {
+                IsValid = false;
+                LastChange = changeType;
+            }
+        }
+
         public void EndExecute(float time, bool success)
         {
         }

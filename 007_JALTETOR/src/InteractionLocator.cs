@@ -6,5 +6,7 @@ namespace JALTETOR
     /// </summary>
     public class InteractionLocator
     {
+        /// <summary> The item the locator belongs to. </summary>
+        public GameItemInstance ParentItem { get; set; }
     }
 }

@@ -17,5 +17,12 @@ namespace JALTETOR
         /// </summary>
         public int ID;
         public bool BookedByRelationship;
+        /// <summary>
+        /// The sub-asset the interaction's position is restored from (Undefined for none), the
+        /// locator's index on it (-1 for none) and the locator it names.
+        /// </summary>
+        public EObjectType RestorationPositionSubAssetType;
+        public int InteractionLocatorIndex;
+        public InteractionLocatorReference InteractionLocatorReference;
     }
 }

@@ -46,6 +46,11 @@ public class ItemAttributeMap : MustCallDestroy, IAttributeMap
     public int Height => _height;
     public GridCoord RootOffset => _rootOffset;
 
+    /// <summary>
+    /// The map's overall attribute sum from its last update.
+    /// </summary>
+    public float LastOverallSum { get; private set; }
+
     public override void Destroy()
     {
     }

@@ -10,5 +10,13 @@ namespace JALTETOR
         public void ApplyNewCustomisationVariant(ItemLegacyAnimationComponent variantAnimation)
         {
         }
+
+        /// <summary>
+        /// Sets the animation's transform history; false when there is none to set.
+        /// </summary>
+        public bool TrySetTransformHistory()
+        {
+            return false;
+        }
     }
 }

@@ -14,5 +14,9 @@ namespace JALTETOR
         /// </summary>
         public int MasterID;
         public int[] MinionIDs;
+        /// <summary>
+        /// The saved ID of the item this one is linked to.
+        /// </summary>
+        public int LinkedItem;
     }
 }

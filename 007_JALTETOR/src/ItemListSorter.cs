@@ -27,6 +27,24 @@ namespace JALTETOR
         public UIButton HeaderButton;
 
         /// <summary>
+        /// The sorter's key, by which the sort filter enables, disables and orders it.
+        /// </summary>
+        public string Key = string.Empty;
+
+        /// <summary>
+        /// How the list starts: sorted inverted, with this sorter enabled, or with it disabled.
+        /// </summary>
+        public bool Invert;
+        public bool Enable;
+        public bool DisableOnInit;
+
+        /// <summary>
+        /// The DLC and the entitlement the sorter needs to be offered (empty for none).
+        /// </summary>
+        public string RequiredDlc = string.Empty;
+        public string RequiredEntitlement = string.Empty;
+
+        /// <summary>
         /// Returns below zero, zero or above zero, as for a comparer, for ordering two items.
         /// </summary>
         public abstract int Compare(ISortableItem item1, ISortableItem item2);

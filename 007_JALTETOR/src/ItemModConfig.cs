@@ -62,5 +62,17 @@ namespace JALTETOR
         /// </summary>
         [NonSerialized]
         public bool ModConfigProcessed = false; //Whether the config file has been loaded and processed.
+
+        /// <summary>
+        /// The mod's linked-visualisation settings by item definition ID; one is marked dirty when an
+        /// item of that definition is created, so it is rebuilt.
+        /// </summary>
+        [NonSerialized]
+        public Dictionary<int, LinkedVisualisationConfig> linkedVisualisationsConfigs = new Dictionary<int, LinkedVisualisationConfig>();
+
+        public class LinkedVisualisationConfig
+        {
+            public bool isDirty;
+        }
     }
 }

@@ -50,6 +50,60 @@ namespace JALTETOR
 
   public class ItemValidationManager : MustCallDestroy, IGameSystem
   {
+    /// <summary>
+    /// The validation manager of the running game, set when it is created.
+    /// </summary>
+    public static ItemValidationManager Instance { get; private set; }
+
+    public ItemValidationManager()
+    {
+      Instance = this;
+    }
+
+    /// <summary>
+    /// The items being validated, and what validation did with them.
+    /// </summary>
+    public List<GameItemInstance> AllItemInstances { get; set; } = new List<GameItemInstance>();
+
+    public class AddRemoveItemTargetOutcome
+    {
+      public bool ShouldRemove;
+    }
+
+    public class AddRemoveItemResultItemOutcomeRemove
+    {
+      public GameItemInstance GameItemInstance;
+    }
+
+    public List<AddRemoveItemResultItemOutcomeRemove> RemovedItems { get; } = new List<AddRemoveItemResultItemOutcomeRemove>();
+
+    /// <summary>
+    /// Records an item that validation removes.
+    /// </summary>
+    public void AddRemoveItemResult(AddRemoveItemTargetOutcome outcome, AddRemoveItemResultItemOutcomeRemove removal)
+    {
+      if (outcome.ShouldRemove)
+      {
+        RemovedItems.Add(removal);
+        AllItemInstances.Remove(removal.GameItemInstance);
+      }
+    }
+
+    /// <summary>
+    /// Items are validated only while a validation manager runs.
+    /// </summary>
+    public static bool ShouldItemPerformValidation(GameItemInstance item) => item != null && Instance != null;
+
+    /// <summary>
+    /// Validates and applies (all validators, or only the position-amending ones); true when the
+    /// item is valid.
+    /// </summary>
+    public bool TryExecuteItemValidation(GameItemInstance item, ref ItemValidationManagerResult result, Vector3 validationPosition, bool bPositionAmendingValidatorsOnly)
+    {
+      result = bPositionAmendingValidatorsOnly ? this.ValidatePositionAmendingValidatorsOnly(item, validationPosition) : this.Validate(item, validationPosition);
+      return result != null && result._bValid;
+    }
+
     public Vector3 ValidationPosition { get; private set; }
 
     /// <summary>

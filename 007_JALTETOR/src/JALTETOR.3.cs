@@ -14,6 +14,8 @@ namespace JALTETOR {
 		[Il2CppDummyDll.AddressAttribute(RVA = "0xF67DB0", Offset = "0xF667B0", VA = "0x180F67DB0")]
 		public void Set() { }
 
+		public void Set(TimetableWidgetData data) { }
+
 		/// <summary>
 		/// Overrides the base widget's Destroy, which the table marks as slot 63. WidgetUpgrade
 		/// overrides the same slot.

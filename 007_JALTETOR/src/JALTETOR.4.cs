@@ -162,6 +162,16 @@ namespace JALTETOR {
         Built = 2,
         BuiltUp = 3,
         NumLayers = 4,
+        BeachSea = 5,
+        Sand = 6,
+        Path = 7,
+        Foliage = 8,
+        // The level editor's names for the layers by number key.
+        Layer0 = Base,
+        Layer1 = Unbuilt,
+        Layer2 = Built,
+        Layer3 = BuiltUp,
+        Layer4 = NumLayers,
     }
 
     public enum EPlotState {
@@ -169,6 +179,8 @@ namespace JALTETOR {
         Unbuilt = 0,
         Building = 1,
         Built = 2,
+        ConstructionPlanned = 3,
+        ConstructionUnderway = 4,
     }
 
     /// <summary>
@@ -182,6 +194,10 @@ namespace JALTETOR {
         Unbuildable = 2,
         NoNavigation = 3,
         NumTypes = 4,
+        kNoMovementWallMaterial = 5,
+        kOuterEdgeFloorTile = 6,
+        kSubtraction = 7,
+        Wall = 8,
     }
 
     /// <summary>
@@ -252,6 +268,8 @@ namespace JALTETOR {
     public enum ESelectionType {
         All = 0,
         Selection = 1,
+        Range = 2,
+        SingleItem = 3,
     }
 
     public enum ESex {
@@ -317,5 +335,7 @@ namespace JALTETOR {
         Max = 3,
         Student = 4,
         LectureAssistant = 5,
+        HeadOfGrade = 6,
+        HeadOfDepartment = 7,
     }
 }

@@ -17,6 +17,16 @@ public class CampusEventLiteDefinition : ScriptableObjectWithID, IEquatable<Camp
 
   public AssetReferenceAtlasedSprite IconReference;
 
+  /// <summary>
+  /// Text shown when the event is unlocked; empty to show the name instead.
+  /// </summary>
+  public LocalisedString UnlockDescription;
+
+  /// <summary>
+  /// The lite event's type, by which the campus unlocks it: its definition id.
+  /// </summary>
+  public int EventLiteType => DefinitionID;
+
   public int CostBase;
 
   public string DisplayName { get => null; }

@@ -62,6 +62,14 @@ namespace JALTETOR
 		/// </summary>
 		public int GetModelsCount() => Count;
 
+		/// <summary>
+		/// The optional model objects spawned for the item's variations, in model order.
+		/// </summary>
+		public List<GameObject> GetOptionalModels(GameItemInstance item)
+		{
+			return new List<GameObject>();
+		}
+
 		protected override void GenerateDictionary()
 		{
 		}

@@ -52,7 +52,7 @@ public class TaskMoveDefinition : TaskDefinition<EDBTaskMove>
 		// check.
 		if (Pos.ValueType == ValueType.Static)
 		{
-			element.PositionValue = ((StaticVector3)Pos).Value;
+			element.PositionValue = ((StaticVector3)Pos).Get();
 			return;
 		}
 		if (Pos.ValueType == ValueType.Dynamic)

@@ -236,7 +236,7 @@ namespace JALTETOR
       ref TransitionBlittable transition,
       Random random)
     {
-      task.IdxInGraph = control.IdxInArray;
+      task.IdxInGraph = control.IdxInGraph;
       // The variant ID is read once at start, so later changes to its source do not affect this
       // playback.
       AnimIntParamBlittable.Snapshot instant = task.AnimOptionalID.GetInstant(graphEntity);

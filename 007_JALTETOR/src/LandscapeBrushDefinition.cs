@@ -76,6 +76,18 @@ public class LandscapeBrushDefinition : ScriptableObjectWithID, IKudoshUnlockabl
   public string PlacementSingleAudioEventName;
 
   /// <summary>
+  /// The brush layer this brush paints into.
+  /// </summary>
+  public int Layer;
+
+  /// <summary>
+  /// When the splat tool shows the brush's interior while placing.
+  /// </summary>
+  public LandscapeBrushShowSplatMode ShowSplatPlaceMode;
+
+  public string Name => name;
+
+  /// <summary>
   /// Empty as shown. Attributes is NonSerialized, so it is not saved with the asset and has to be
   /// assigned at runtime.
   /// </summary>

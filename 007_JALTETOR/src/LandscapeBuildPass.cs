@@ -18,5 +18,39 @@ public abstract class LandscapeBuildPass : MustCallDestroy
   /// </summary>
   protected abstract void RunPass(List<UnityEngine.CombineInstance> combineInstances);
   public override void Destroy(){}
+
+  private readonly HashSet<int> _dirtyPartitions = new HashSet<int>();
+
+  /// <summary>
+  /// Partitions marked for a rebuild and not yet rebuilt.
+  /// </summary>
+  public int NumDirtyPartitions => _dirtyPartitions.Count;
+
+  /// <summary>
+  /// Rebuilds the partition now; the awaitable completes with true once it is rebuilt.
+  /// </summary>
+  public UnityEngine.Awaitable<bool> ForceRebuildPartition_Async(int partition)
+  {
+    var completion = new UnityEngine.AwaitableCompletionSource<bool>();
+    _dirtyPartitions.Remove(partition);
+    RunPass(new List<UnityEngine.CombineInstance>());
+    completion.SetResult(true);
+    return completion.Awaitable;
+  }
+
+  /// <summary>
+  /// Settles the partitions' creation cost after a build; the passes keep no cost of their own.
+  /// </summary>
+  public void DeductCreationDebtForAllPartitions()
+  {
+  }
+
+  /// <summary>
+  /// Drops every pending rebuild.
+  /// </summary>
+  public void Cleanup()
+  {
+    _dirtyPartitions.Clear();
+  }
 }
 }

@@ -1,17 +1,26 @@
 using System;
+using BELLENO.Core.Grid;
 
 namespace JALTETOR
 {
     /// <summary>
-    /// The landscape object brush painted on each cell, width by height.
+    /// The landscape objects painted on the cells: each cell holds the index of its brush in
+    /// brushes (0, the first brush, for none).
     /// </summary>
     [Serializable]
-    public class LandscapeObjectMap
+    public class LandscapeObjectMap : LandscapeCellMap<int>
     {
-        public int width;
+        public LandscapeObjectBrush[] brushes = { new LandscapeObjectBrush() };
 
-        public int height;
+        public LandscapeObjectMap()
+        {
+        }
 
-        public int[] brushes = Array.Empty<int>();
+        /// <summary>
+        /// An empty map covering the cells from min (inclusive) to max (exclusive).
+        /// </summary>
+        public LandscapeObjectMap(GridCoord min, GridCoord max) : base(min, max)
+        {
+        }
     }
 }

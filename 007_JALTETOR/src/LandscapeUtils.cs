@@ -339,19 +339,19 @@ namespace JALTETOR
             Vector3 perpDir = Vector3.Cross(quadNormal, direction).normalized;
             Vector3 widthDir = perpDir * (lineWidth * 0.5f);
 
-            meshStreams.verts[vIndex++] = pointA - widthDir;
-            meshStreams.verts[vIndex++] = pointB - widthDir;
-            meshStreams.verts[vIndex++] = pointA + widthDir;
-            meshStreams.verts[vIndex++] = pointB + widthDir;
+            meshStreams.Vertexes[vIndex++] = pointA - widthDir;
+            meshStreams.Vertexes[vIndex++] = pointB - widthDir;
+            meshStreams.Vertexes[vIndex++] = pointA + widthDir;
+            meshStreams.Vertexes[vIndex++] = pointB + widthDir;
 
             // The vertices are laid out around +Y, but the normals stored point along -Y.
             quadNormal *= -1f;
-            meshStreams.normals[vIndex - 4] = quadNormal;
-            meshStreams.normals[vIndex - 3] = quadNormal;
-            meshStreams.normals[vIndex - 2] = quadNormal;
-            meshStreams.normals[vIndex - 1] = quadNormal;
+            meshStreams.Normals[vIndex - 4] = quadNormal;
+            meshStreams.Normals[vIndex - 3] = quadNormal;
+            meshStreams.Normals[vIndex - 2] = quadNormal;
+            meshStreams.Normals[vIndex - 1] = quadNormal;
 
-            ModifyTri(ref meshStreams.tris, (ushort)tIndex, (ushort)(vIndex - 4));
+            ModifyTri(ref meshStreams.Tris, (ushort)tIndex, (ushort)(vIndex - 4));
         }
 
         // Snap to the nearest tile vertex, even if raycasting to a cell.
@@ -528,7 +528,7 @@ namespace JALTETOR
             CellInfo cell;
             // Subtracting 0.5 before rounding turns the half-cell-shifted origin back into the
             // index of the cell it lies in.
-            cell.Cell.cell = new Vector2Int(Mathf.RoundToInt(origin.z - 0.5f), Mathf.RoundToInt(origin.x - 0.5f));
+            cell.Cell = new GridCoord(Mathf.RoundToInt(origin.z - 0.5f), Mathf.RoundToInt(origin.x - 0.5f));
             cell.Rotation = Rotation.Clockwise90;
             RaycastFloorAreaHit hit;
             hit.sourceCoords = new RaycastCoords(new Vector3Int(Mathf.RoundToInt(origin.z), 0, Mathf.RoundToInt(origin.x)), 0);
@@ -586,10 +586,10 @@ namespace JALTETOR
 
         public static void Union(FloorAreaPlotInstance plotA, FloorAreaPlotInstance plotB, out TerrainMap newTerrainMap, out LandscapeObjectMap newObjectMap, out LandscapeCellAttributeMap newAttributeMap, out LandscapeRandomMap newRandomMap)
         {
-            Union(plotA.AnchorCell, plotB.AnchorCell,
-                plotA.Width, plotA.Height,
-                plotB.Width, plotB.Height,
-                plotA.Landscape, plotB.Landscape,
+            Union(plotA.Anchor, plotB.Anchor,
+                plotA.PlotSize.x, plotA.PlotSize.y,
+                plotB.PlotSize.x, plotB.PlotSize.y,
+                plotA.GetLandscapeConfigForCurrentLayer().Landscape, plotB.GetLandscapeConfigForCurrentLayer().Landscape,
                 out newTerrainMap,
                 out newObjectMap,
                 out newAttributeMap,

@@ -104,5 +104,86 @@ namespace JALTETOR
 		public float LineDragMaxPitch;
 
 		public AssetReferenceT<Material> LandscapeDebugMaterial;
+
+		/// <summary>
+		/// The shader of the landscape's mega material, and the sky cubemap it reflects.
+		/// </summary>
+		public Shader MegaMaterialShader;
+
+		public Texture SkyCubemapTexture;
+
+		/// <summary>
+		/// An asset reference the landscape build looks up by name (a material or texture name).
+		/// </summary>
+		[System.Serializable]
+		public class NamedAssetReference
+		{
+			public string Name;
+			public AssetReference Reference;
+		}
+
+		public List<NamedAssetReference> NamedAssetReferences = new List<NamedAssetReference>();
+
+		/// <summary>
+		/// The terrain states a landscaping item can switch on for the campus.
+		/// </summary>
+		public enum TerrainState
+		{
+			None,
+		}
+
+		/// <summary>
+		/// A landscaping floor: the indices its bit flags give (what the floor connects to).
+		/// </summary>
+		[System.Serializable]
+		public class Entry
+		{
+			[System.Serializable]
+			public class BitFlags
+			{
+				public MLandscaping.FloorConnectsTo FloorConnectsToIndices;
+			}
+
+			public BitFlags BitFlagIndices = new BitFlags();
+		}
+
+		public List<Entry> LandscapeFloorEntries = new List<Entry>();
+
+		public Shader MegaShader() => MegaMaterialShader;
+
+		public Texture SkyCubemap() => SkyCubemapTexture;
+
+		/// <summary>
+		/// The first terrain brush: the brush the landscape starts with when it has none.
+		/// </summary>
+		public LandscapeBrushDefinition BrushDefinitionDefault()
+		{
+			return BrushesTerrain != null && BrushesTerrain.Count > 0 ? BrushesTerrain[0] : null;
+		}
+
+		/// <summary>
+		/// The reference stored under the name, or an empty reference (whose key is not valid).
+		/// </summary>
+		public AssetReference GetAssetReferenceT<T>(string name) where T : Object
+		{
+			foreach (NamedAssetReference entry in NamedAssetReferences)
+			{
+				if (entry.Name == name && entry.Reference != null)
+					return entry.Reference;
+			}
+			return new AssetReference();
+		}
+
+		/// <summary>
+		/// The references whose names start with the prefix, in config order.
+		/// </summary>
+		public IEnumerable<AssetReferenceT<T>> GetAssetReferences<T>(string prefix) where T : Object
+		{
+			foreach (NamedAssetReference entry in NamedAssetReferences)
+			{
+				if (entry.Name != null && entry.Name.StartsWith(prefix) && entry.Reference != null)
+					yield return new AssetReferenceT<T>(entry.Reference.AssetGUID);
+			}
+		}
 	}
 }

@@ -92,7 +92,7 @@ namespace JALTETOR
 
 			_leaderboardUIScoreDisplay.Set(data.ScoreType, data.Score);
 			// A row without platform info passes null to the avatar image.
-			_avatarImage.Set(data.PlayerInfo?.GetAvatar);
+			_avatarImage.Set(data.PlayerInfo?.DisplayIcon);
 			_rivalImage.sprite = data.RivalIcon;
 			// Even indexes are Light and odd ones Dark, so rows stripe: 0 light, 1 dark, 2 light.
 			ColourVariation = data.Index % 2 == 0 ? EColourVariation.Light : EColourVariation.Dark;

@@ -19,6 +19,11 @@ namespace JALTETOR
 	/// </summary>
 	public class LevelConfig : MonoBehaviour
 	{
+		/// <summary>
+		/// What this level is on the metagame map.
+		/// </summary>
+		public MetamapItemType type;
+
 		public string DebugName
 		{
 			get
@@ -753,6 +758,11 @@ namespace JALTETOR
 		public int PlotCount;
 
 		public AssetReferenceT<Sprite> SandboxLevelScreenshot;
+
+		/// <summary> Whether the level must be bought before it is played, and what offers it for sale. </summary>
+		public bool RequiresPurchase;
+
+		public PurchaseController PurchaseController;
 
 		public AssetReferenceT<Sprite> SandboxLevelContainerScreenshot;
 

@@ -30,9 +30,24 @@ namespace JALTETOR
 
         public bool CopyPasteLayerObjects { get; set; }
 
+        public ELevelEditorActivationItemIndex ActivationItemIndex { get; set; }
+
+        public AudioAmbience.EPlotAudioAmbienceType CurrentAudioAmbience { get; set; }
+
+        public LevelEditorPlotVisibilityConfig PlotVisualsVisibilityConfig { get; } = new LevelEditorPlotVisibilityConfig();
+
         public bool ExtendedCameraIsEnabled { get; set; }
 
         public string NewScenarioName { get; set; }
+
+        public bool HasScenarioBeenLoadedThisSession { get; set; }
+
+        public LevelEditorSaveAndLoadUI SaveAndLoadUI { get; }
+
+        public LevelEditorInstance()
+        {
+            SaveAndLoadUI = new LevelEditorSaveAndLoadUI { LevelEditorInstance = this };
+        }
 
         public bool IsGameplayPlaying() => Status == EStatus.Gameplay;
 

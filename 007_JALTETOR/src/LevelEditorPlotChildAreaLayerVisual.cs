@@ -36,6 +36,34 @@ namespace JALTETOR
             return true;
         }
 
+        private bool _hasLayerIndicators;
+
+        /// <summary>
+        /// The indicators show the layer the child area is on; they are kept up to date each frame.
+        /// </summary>
+        public bool HasLayerIndicators => _hasLayerIndicators;
+
+        public void Update()
+        {
+            if (_hasLayerIndicators && PlotLayer == EPlotLayer.None)
+                _hasLayerIndicators = false;
+        }
+
+        public void AddLayerChildAreaIndicators()
+        {
+            _hasLayerIndicators = PlotLayer != EPlotLayer.None;
+        }
+
+        /// <summary>
+        /// Removes the indicators; true when there were any.
+        /// </summary>
+        public bool RemoveAllLayerIndicators()
+        {
+            bool hadIndicators = _hasLayerIndicators;
+            _hasLayerIndicators = false;
+            return hadIndicators;
+        }
+
         public void OnPlotMoved()
         {
         }

@@ -57,6 +57,34 @@ namespace JALTETOR
         {
         }
 
+        private bool _hasLayerIndicators;
+
+        /// <summary>
+        /// The indicators show the layer the item is on; they are kept up to date each frame.
+        /// </summary>
+        public bool HasLayerIndicators => _hasLayerIndicators;
+
+        public void Update()
+        {
+            if (_hasLayerIndicators && PlotLayer == EPlotLayer.None)
+                _hasLayerIndicators = false;
+        }
+
+        public void AddLayerItemIndicators()
+        {
+            _hasLayerIndicators = PlotLayer != EPlotLayer.None;
+        }
+
+        /// <summary>
+        /// Removes the indicators; true when there were any.
+        /// </summary>
+        public bool RemoveAllLayerIndicators()
+        {
+            bool hadIndicators = _hasLayerIndicators;
+            _hasLayerIndicators = false;
+            return hadIndicators;
+        }
+
         public void Destroy()
         {
             Object.Destroy(gameObject);

@@ -17,6 +17,11 @@ namespace JALTETOR
     public partial class LevelManager : StaticGameSystem<LevelManager>, IGameSystem
     {
         /// <summary>
+        /// Whether a campus is loaded and being played.
+        /// </summary>
+        public bool IsInCampus => CampusState.Get() != null;
+
+        /// <summary>
         /// The current level.
         /// </summary>
         private Level _level;
@@ -84,6 +89,11 @@ namespace JALTETOR
         public LevelState State { get; private set; }
 
         public Level Level => _level;
+
+        /// <summary>
+        /// True while no level is loaded, as in the main menu.
+        /// </summary>
+        public static bool InMainMenu => Instance == null || Instance.Level == null;
 
         /// <summary>
         /// Null when no level is active, rather than throwing.

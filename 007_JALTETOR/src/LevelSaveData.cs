@@ -176,6 +176,31 @@ public struct LevelSaveData
 
     public float ClassOutcomeScore;
     public int ClassOutcomeModule;
+
+    /// <summary>
+    /// Save blocks that level systems keep under their own type (e.g. the dig site discoveries).
+    /// </summary>
+    public List<object> Events;
+
+    /// <summary>
+    /// The saved depth the level's floors reach.
+    /// </summary>
+    public float FloorDistance;
+
+    public bool TryGetEvent<T>(out T saveEvent) where T : class
+    {
+        saveEvent = null;
+        if (Events != null)
+            foreach (object e in Events)
+                if (e is T found)
+                {
+                    saveEvent = found;
+                    break;
+                }
+        return saveEvent != null;
+    }
+
+    public int FlooredFloorDistance() => Mathf.FloorToInt(FloorDistance);
     public CampusOverviewStatsManager.YearlyStatsStorage YearlyStats;
 
     public int PlotBuildOrderID;
@@ -223,7 +248,9 @@ public enum LevelStarRank
     None,
     OneStar,
     TwoStars,
-    ThreeStars
+    ThreeStars,
+    // Not yet playable: the level select hides its star row.
+    Locked
 }
 
 /// <summary>

@@ -60,6 +60,14 @@ namespace JALTETOR
         [Serializable]
         public class TerrainIntArray : SerializableArray2D<int>
         {
+            public TerrainIntArray()
+            {
+            }
+
+            public TerrainIntArray(Array values) : base((int[,])values)
+            {
+            }
+
             public void ResetAll(int value)
             {
                 ArrayUtilities.ResetAll(_arrayer, value);
@@ -69,6 +77,14 @@ namespace JALTETOR
         [Serializable]
         public class TerrainAttributeArray : SerializableArray2D<LandscapeCellAttributeMap.Attributes>
         {
+            public TerrainAttributeArray()
+            {
+            }
+
+            public TerrainAttributeArray(Array values) : base((LandscapeCellAttributeMap.Attributes[,])values)
+            {
+            }
+
             public void ResetAll(LandscapeCellAttributeMap.Attributes value)
             {
                 ArrayUtilities.ResetAll(_arrayer, value);
@@ -397,8 +413,8 @@ namespace JALTETOR
             public bool _isLoading;
             public string _scenarioName;
             public CampusState _campusState;
-            public IDefinitionAssetDatabase<RoomDefinition> _roomDefinitionDatabase;
-            public IDefinitionAssetDatabase<GameItemDefinition> _gameItemDefinitionDatabase;
+            public DefinitionsDatabase _roomDefinitionDatabase;
+            public DefinitionsDatabase _gameItemDefinitionDatabase;
             public LandscapingConfig _levelLandscapeConfig;
             public List<RoomRecord> _roomRecords;
             public List<RoomInstance> _loadedRoomInstances;
@@ -410,12 +426,12 @@ namespace JALTETOR
 
             public RoomDefinition GetRoomDefinitionFromID(int definitionID)
             {
-                return _roomDefinitionDatabase.DefinitionFromIdentifier(definitionID);
+                return (RoomDefinition)_roomDefinitionDatabase.DefinitionFromIdentifier(definitionID);
             }
 
             public GameItemDefinition GetItemDefinitionFromID(long definitionID)
             {
-                return _gameItemDefinitionDatabase.DefinitionFromIdentifier(definitionID);
+                return (GameItemDefinition)_gameItemDefinitionDatabase.DefinitionFromIdentifier(definitionID);
             }
 
             public RoomRecord GetRoomRecordFromID(int roomID)
@@ -450,8 +466,8 @@ namespace JALTETOR
         // Coroutine creation
         public IEnumerator ApplyToLevelAsync()
         {
-            Room.EnableAsyncTileMeshing = false;
-            Room.AsyncMeshingActive = true;
+            RoomInstance.EnableAsyncTileMeshing = false;
+            RoomInstance.AsyncMeshingActive = true;
 
             PhotonMetrics.EventStart("LevelScenarioV1_ApplyToLevelAsync");
 
@@ -515,7 +531,7 @@ namespace JALTETOR
         public void ApplyToLevel()
         {
             // Disable async tile meshing
-            Room.EnableAsyncTileMeshing = false;
+            RoomInstance.EnableAsyncTileMeshing = false;
 
             PhotonMetrics.EventStart("LevelScenarioV1_ApplyToLevel");
 
@@ -572,7 +588,7 @@ namespace JALTETOR
             // scan native navmesh
             NavigationSystem.NavMeshSystem.UpdateScene();
 
-            Room.EnableAsyncTileMeshing = false;
+            RoomInstance.EnableAsyncTileMeshing = false;
 
             PhotonMetrics.EventEnd("LevelScenarioV1_ApplyToLevel");
         }
@@ -732,7 +748,7 @@ namespace JALTETOR
             // keep the save segment ID intact when applying, so the same index can be used to load the correct landscape etc.
             string serializedPersistentName = FloorAreaPlotInstance.SerializePlotIDAndName(savedFloorAreaID != null ? savedFloorAreaID.GetValueOrDefault() : plotAdminId, originalPlotRecord.PersistentName);
 
-            FloorAreaPlotInstance plotAreaPlot = CampusState.Get().InstantiateFloorAreaPlot(originalPlotRecord.Definition, plotAdminId, GridCoord.Zero(), plotBounds, EPlotState.ConstructionPlanned, originalPlotRecord.Definition.Size, FloorAreaInstance.SizeMode.Tiles, false, false, bSetTileData, serializedPersistentName);
+            FloorAreaPlotInstance plotAreaPlot = CampusState.Get().InstantiateFloorAreaPlot(originalPlotRecord.Definition, plotAdminId, GridCoord.zero, plotBounds, EPlotState.ConstructionPlanned, originalPlotRecord.Definition.Size, FloorAreaInstance.SizeMode.Tiles, false, false, bSetTileData, serializedPersistentName);
 
             GameDebug.Assert(plotAreaPlot != null, "Failed to instantiate Plot instance " + plotAdminId);
 
@@ -823,7 +839,7 @@ namespace JALTETOR
                 // set up old level editor handles after loading
                 LevelEditorManager levelEditorManager = LevelEditorManager.Get();
 
-                Game game = Game.Get();
+                Game game = Game.Instance;
 
                 // only for the editor - ensure base layer handles are set up correctly
                 if (plotLayer == EPlotLayer.Base && !game.IsGameWorldMode())
@@ -867,7 +883,7 @@ namespace JALTETOR
             floor.IndexOfPlotRecordInLevelScenario = plot.IndexOfPlotRecordInLevelScenario;
 
             // grow the plot to match the record
-            TileArray plotTiles = plot.GetPlotRecordTiles();
+            GridArray<bool> plotTiles = plot.GetPlotRecordTiles();
             floor.CopyRoomRecordTilesToPlotRecordTiles(plotTiles);
 
             // NOTE: Need to do this after all plots are created at least as we need to go look at the other plots...
@@ -888,7 +904,7 @@ namespace JALTETOR
             floor.SetPlotState(EPlotState.Built);
 
             // add the room and floor area of the room to the level scenario context so we can validate items
-            context._loadedRoomInstances.Add(floor);
+            context._loadedRoomInstances.Add(floor.Room);
 
             yield return null;
         }
@@ -943,7 +959,7 @@ namespace JALTETOR
             floor.SetPlotState(EPlotState.Built);
 
             // add the room and floor area of the room to the level scenario context so we can validate items
-            context._loadedRoomInstances.Add(floor);
+            context._loadedRoomInstances.Add(floor.Room);
 
             // recursively instantiate any child rooms
             foreach (int childRoomRecordID in roomRecord.ChildRoomRecordIDs)
@@ -980,13 +996,13 @@ namespace JALTETOR
         {
             foreach (PlotActivationItemRecord plotActivationItemRecord in plotActivationItemRecords)
             {
-                GameItem gameItem = plot.SpawnCubicleStartingSlotItemFromDefinition((GameItemDefinition)CampusState.Get().GetDefinitionDatabase().DefinitionFromIdentifier(plotActivationItemRecord.DefinitionID), EPlotLayer.Base, plotActivationItemRecord.WorldPosition);
+                GameItemInstance gameItem = plot.SpawnCubicleStartingSlotItemFromDefinition((GameItemDefinition)CampusState.Get().GetDefinitionDatabase().DefinitionFromIdentifier(plotActivationItemRecord.DefinitionID), EPlotLayer.Base, plotActivationItemRecord.WorldPosition);
             }
         }
 
         public static void UpdatePlotsActivationItemsStatus(LevelScenarioContext context)
         {
-            foreach (FloorAreaInstance floor in Floor.FloorAreaInstances)
+            foreach (FloorAreaInstance floor in CampusState.Get().FloorAreas)
             {
                 floor.FindAllPlotActivationItems();
 
@@ -1053,7 +1069,7 @@ namespace JALTETOR
                                                         {
                                                             TileArray otherRoomRecordTiles = context._roomRecords[otherPlotRecord.PlotLayerRecords[plotLayerOther].RoomRecordID].Tiles;
 
-                                                            if (Room.AreConnectingAndNotPhysicallyConnected(roomRecordTiles, otherRoomRecordTiles))
+                                                            if (RoomInstance.AreConnectingAndNotPhysicallyConnected(roomRecordTiles, otherRoomRecordTiles))
                                                             {
                                                                 if (landscapegFloorBaseData.BitFlagIndices.FloorConnectsToIndices == MLandscaping.FloorConnectsTo.CorridorOrSubRoom)
                                                                 {
@@ -1061,9 +1077,9 @@ namespace JALTETOR
                                                                     Debug.Log("Set plot blocker ...");
                                                                     foreach (GridCoord gridCoord in otherRoomRecordTiles.ActiveIn2DArray)
                                                                     {
-                                                                        if (otherPlotRecord.TileTypes[gridCoord.x, gridCoord.z] == ETileType.Wall)
+                                                                        if (otherPlotRecord.TileTypes[gridCoord.X, gridCoord.Y] == EPlotTileType.Wall)
                                                                         {
-                                                                            otherRoomRecordTiles[gridCoord.x, gridCoord.z] = false;
+                                                                            otherRoomRecordTiles[gridCoord.X, gridCoord.Y] = false;
                                                                         }
                                                                     }
 
@@ -1130,7 +1146,7 @@ namespace JALTETOR
                 RuntimeInstantiatePlotLandscapeItems(plotLayerRecord.LandscapeRecord, plot, plotLayer);
 
                 // in the editor, base layer handles need setting up after loading
-                if (plotLayer == EPlotLayer.Base && !Game.Get().IsGameWorldMode())
+                if (plotLayer == EPlotLayer.Base && !Game.Instance.IsGameWorldMode())
                 {
                     LevelEditorManager.Get().CreateOldLevelEditorHandles(plot);
                 }
@@ -1180,7 +1196,7 @@ namespace JALTETOR
             floor.SetPlotState(EPlotState.Built);
 
             // keep track of the room so its items can be validated
-            context.AddLoadedRoomInstance(floor);
+            context.AddLoadedRoomInstance(floor.Room);
         }
 
         static void RuntimeInstantiateRoom(LevelScenarioContext context, RoomRecord roomRecord, FloorAreaInstance parentFloorArea)
@@ -1224,7 +1240,7 @@ namespace JALTETOR
 
             floor.SetPlotState(EPlotState.Built);
 
-            context.AddLoadedRoomInstance(floor);
+            context.AddLoadedRoomInstance(floor.Room);
 
             // child rooms are created below this one
             foreach (int childRoomRecordID in roomRecord.ChildRoomRecordIDs)
@@ -1323,9 +1339,9 @@ namespace JALTETOR
             Vector3 position = floorArea.ConvertLocalCoordinatesToWorldCoordinates(localPosition1);
 
             // add to a slot
-            GameDebug.Assert((floorArea.PlotLayer < EPlotLayer.Max) && (floorArea.PlotLayer >= EPlotLayer.Base), "!!");
+            GameDebug.Assert((floorArea.PlotLayer < EPlotLayer.NumLayers) && (floorArea.PlotLayer >= EPlotLayer.Base), "!!");
 
-            GameItem gameItem = floorArea.AddToParentSlot(definition, hasCustomisationsCheck > 0, hasControllerSlotFlagCheck > 0, position, localRotation, space, out int unusedParentSlotIndex, out bool createdGameItem, customisationSwatchIndex, false);
+            GameItemInstance gameItem = floorArea.AddToParentSlot(definition, hasCustomisationsCheck > 0, hasControllerSlotFlagCheck > 0, position, localRotation, space, out int unusedParentSlotIndex, out bool createdGameItem, customisationSwatchIndex, false);
 
             if (createdGameItem && gameItem != null && gameItem._BaseItem != null)
             {
@@ -1346,11 +1362,11 @@ namespace JALTETOR
             {
                 EPlotLayer floorPlotLayer = floorArea.PlotLayer;
 
-                GameDebug.Assert((floorPlotLayer < EPlotLayer.Max) && (floorPlotLayer >= EPlotLayer.Base), "!!");
+                GameDebug.Assert((floorPlotLayer < EPlotLayer.NumLayers) && (floorPlotLayer >= EPlotLayer.Base), "!!");
 
                 if (issubRoomReceiverCheck > 0)
                 {
-                    Room levelOwnedRoomWithFloorArea = floorArea.GetLevelOwnedRoomWithFloorArea();
+                    RoomInstance levelOwnedRoomWithFloorArea = floorArea.GetLevelOwnedRoomWithFloorArea();
 
                     // in occasional circumstances (dismantling a room) we can get a null return
                     if (levelOwnedRoomWithFloorArea != null)
@@ -1367,7 +1383,7 @@ namespace JALTETOR
                                 gameItem._LinkedUnattachedSubroomTemporary = gameItem._DesiredSubRoom;
 
                                 // the item may not be initialised yet, so set the owner here
-                                gameItem._DesiredSubRoom.SetOwningItem((BaseItem)gameItem._BaseItem);
+                                gameItem._DesiredSubRoom.SetOwningItem((GameItemInstance)gameItem._BaseItem);
                             }
                         }
                         else
@@ -1389,7 +1405,7 @@ namespace JALTETOR
         static void RuntimeInstantiatePlotLandscapeItems(LandscapeRecord landscapeRecord, FloorAreaPlotInstance plot, EPlotLayer plotLayer, bool bAdditive = false)
         {
             // loop through landscaping data
-            Landscape landscape = plot;
+            Landscape landscape = plot.GetLandscapeConfigForCurrentLayer().Landscape;
 
             if (!bAdditive)
             {
@@ -1457,7 +1473,7 @@ namespace JALTETOR
         {
             ItemValidationManager validationManager = new ItemValidationManager
             {
-                AllItemInstances = new List<BaseItem>()
+                AllItemInstances = new List<GameItemInstance>()
             };
 
             // for each floor area, validate items
@@ -1472,7 +1488,7 @@ namespace JALTETOR
             // then validate our items
             for (int i = 0; i < floorArea.AllItemInstances.Count; i++)
             {
-                BaseItem itemInstance = (BaseItem)floorArea.AllItemInstances[i];
+                GameItemInstance itemInstance = (GameItemInstance)floorArea.AllItemInstances[i];
 
                 ItemValidationManager.AddRemoveItemTargetOutcome addRemoveItemTargetOutcome = MInventory.ItemAddRemoveOutcomeValueSwitch(validationManager, itemInstance, floorArea, itemInstance._InventoryIndexRelativeToParent);
 
@@ -1663,7 +1679,7 @@ namespace JALTETOR
         {
             foreach (PlotRecord plotRecord in record.PlotRecords)
             {
-                plotRecord.DefinitionID = plotRecord.Definition.Id;
+                plotRecord.DefinitionID = plotRecord.Definition.ID;
 
                 foreach (PlotLayerRecord plotLayerRecord in plotRecord.PlotLayerRecords)
                 {
@@ -1678,7 +1694,7 @@ namespace JALTETOR
 
         void LevelRecordConversion_DefinitionIDUsage_RoomRecord(LevelScenarioContext context, RoomRecord roomRecord)
         {
-            roomRecord.DefinitionID = roomRecord.Definition.Id;
+            roomRecord.DefinitionID = roomRecord.Definition.ID;
 
             foreach (ItemRecord itemRecord in roomRecord.ItemRecords)
             {
@@ -1939,7 +1955,7 @@ namespace JALTETOR
 
             LevelScenarioContext context = new LevelScenarioContext();
 
-            context._gameItemDefinitionDatabase = NameManager.Get().DefinitionDatabase;
+            context._gameItemDefinitionDatabase = CampusState.Get().GetDefinitionDatabase();
             context._levelLandscapeConfig = CampusState.Get().Landscaping;
             context._scenarioName = null;
             context._loadedRoomInstances = new List<RoomInstance>();
@@ -2031,7 +2047,7 @@ namespace JALTETOR
             plotRecord.PersistentName = plot.PersistentName;
 
             plotRecord.Definition = (RoomDefinition)plot.RoomDefinition;
-            plotRecord.DefinitionID = plot.RoomDefinition.Id;
+            plotRecord.DefinitionID = plot.RoomDefinition.ID;
 
             plotRecord.BuildUsesScaffolding = plot.BuildUsesScaffolding;
             plotRecord.BuildCost = plot.GetBuildCost();
@@ -2205,10 +2221,10 @@ namespace JALTETOR
             // store the unique id of the room so we can restore it all later in the right order
             record.UniqueID = context._roomRecords.Count;
 
-            record.DefinitionID = floorArea.RoomDefinition.Id;
+            record.DefinitionID = floorArea.RoomDefinition.ID;
             record.WorldPosition = floorArea.Position;
 
-            record.Anchor = floorArea.GridArray._Anchor;
+            record.Anchor = floorArea.Anchor;
 
             record.Tiles = new TileArray(tiles);
 
@@ -2549,7 +2565,7 @@ namespace JALTETOR
                 // set up old level editor handles after loading
                 LevelEditorManager levelEditorManager = LevelEditorManager.Get();
 
-                Game game = Game.Get();
+                Game game = Game.Instance;
 
                 // only for the editor - ensure base layer handles are set up correctly
                 if (plotLayer == EPlotLayer.Base && !game.IsGameWorldMode())
@@ -2622,7 +2638,7 @@ namespace JALTETOR
         static void EditorInstantiatePlotLayerLandscapeItems(LevelScenarioContext context, LandscapeRecord landscapeRecord, FloorAreaPlotInstance plot, EPlotLayer plotLayer)
         {
             // the plot carries the landscape for its layers
-            Landscape landscape = plot;
+            Landscape landscape = plot.GetLandscapeConfigForCurrentLayer().Landscape;
 
             EditorInstantiateLandscapeItems(context, landscapeRecord, landscape, plot, plotLayer);
         }

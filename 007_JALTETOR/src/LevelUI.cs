@@ -5,6 +5,7 @@ using I2.Loc;
 using JALTETOR.UI;
 using BELLENO.Core;
 using BELLENO.Core.UI;
+using BELLENO.Core.Input;
 using BELLENO.Game;
 using UnityEngine;
 using UnityEngine.InputSystem.UI;
@@ -394,7 +395,7 @@ namespace JALTETOR
 				}
 			}
 			Animator.SetBool("TimelineVisible", visible);
-			TimelineUI.SetVisible(visible);
+			if (visible) TimelineUI.OpenMenu(); else TimelineUI.CloseMenu();
 			// Hiding closes the inspector, its power panel and finance. Showing restores the
 			// inspector only if the inspector manager still reports a menu open.
 			if (!visible)

@@ -73,7 +73,7 @@ namespace JALTETOR
 			LightingRig lightingRig = new LightingRig(this._lightingManagerConfig, config, rigController);
 			// The lighting map is filled from the current campus state before cubemaps load, so a
 			// new rig already has per-tile data when activated.
-			lightingRig.BuildLightingMap(BaseSingleton<JALTETOR.Campus.Manager.CampusManager>.Instance.State);
+			lightingRig.BuildLightingMap(BaseSingleton<CampusManager>.Instance.State);
 			lightingRig.BuildCubemapArray();
 			return lightingRig;
 		}

@@ -21,5 +21,11 @@ namespace JALTETOR
         /// The colour (xyz) and intensity (w) of the flash at the end of the tutorial.
         /// </summary>
         public Vector4 tutorialOutroFlashColor;
+
+        /// <summary>
+        /// The colour temperature of the additional light, scaled by the directional light's
+        /// intensity.
+        /// </summary>
+        public Color LTCGI_AdditionalLightColorTemperature = Color.white;
     }
 }

@@ -49,7 +49,7 @@ namespace JALTETOR
 			// their build completes or is refreshed.
 			foreach (FloorAreaInstance floorAreaInstance in this._campusState.FloorAreas)
 			{
-				if (!floorAreaInstance.HasPendingVisuals && floorAreaInstance.Room == e.Room)
+				if (!floorAreaInstance.HasPendingVisuals && floorAreaInstance.Room == e.FloorArea.Room)
 				{
 					this.SplatFloorArea(floorAreaInstance, -1);
 				}
@@ -93,12 +93,12 @@ namespace JALTETOR
 
 		private void OnFloorAreaMoved(BuildEvents.Build.FloorArea.Moved e)
 		{
-			this.OnFloorAreaMovedGeneral(e.FloorAreaOld, e.FloorAreaNew);
+			this.OnFloorAreaMovedGeneral(e.OldParentFloorArea, e.NewParentFloorArea);
 		}
 
 		private void OnFloorAreaBeingMoved(BeingMoved e)
 		{
-			this.OnFloorAreaMovedGeneral(e.FloorAreaOld, e.FloorAreaNew);
+			this.OnFloorAreaMovedGeneral(e.OldParentFloorArea, e.NewParentFloorArea);
 		}
 
 		private void OnFloorAreaMovedGeneral(FloorAreaInstance floorAreaOld, FloorAreaInstance floorAreaNew)

@@ -10,6 +10,6 @@ namespace JALTETOR
     {
         public int EnvironmentID = -1;
 
-        public Component Provider;
+        public LightingOverrideProvider Provider;
     }
 }

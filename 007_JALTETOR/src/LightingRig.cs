@@ -89,7 +89,7 @@ namespace JALTETOR
 			LightingEnvironmentConfigList environments = this._lightingConfig.Environments;
 			if (!forceUpdate)
 			{
-				CampusCameraView campusCameraView = BaseSingleton<JALTETOR.Campus.Manager.CampusManager>.Instance.CampusCameraView;
+				CampusCameraView campusCameraView = BaseSingleton<CampusManager>.Instance.CampusCameraView;
 				if (campusCameraView.CloseRoomLighting != null)
 				{
 					environments = new LightingEnvironmentConfigList
@@ -102,9 +102,9 @@ namespace JALTETOR
 			// The additional light is cleared each tick and restored only when the config manager
 			// has loaded a lighting config.
 			this._additionalLight = null;
-			if (BaseSingleton<JALTETOR.ConfigManager.ConfigManager>.Instance != null && BaseSingleton<JALTETOR.ConfigManager.ConfigManager>.Instance.IsLoaded && !(BaseSingleton<JALTETOR.ConfigManager.ConfigManager>.Instance.CampusManagerConfig == null) && !(BaseSingleton<JALTETOR.ConfigManager.ConfigManager>.Instance.CampusManagerConfig.LightingConfig == null))
+			if (ConfigManager.GetConfig<CampusManagerConfig>() != null && !(ConfigManager.GetConfig<CampusManagerConfig>().LightingConfig == null))
 			{
-				environments = BaseSingleton<JALTETOR.ConfigManager.ConfigManager>.Instance.CampusManagerConfig.LightingConfig.Environments;
+				environments = ConfigManager.GetConfig<CampusManagerConfig>().LightingConfig.Environments;
 				this._additionalLight = this._additionalLightDefault;
 				// Both rig lights are reset to a 60 degree pitch whenever a loaded config is
 				// present.
@@ -226,7 +226,7 @@ namespace JALTETOR
 
 		public void Activate()
 		{
-			this.ExteriorRendererFeature.isActive = true;
+			this.ExteriorRendererFeature.SetActive(true);
 			this._ambientOcclusionFeature.isActive = true;
 		}
 
@@ -268,7 +268,7 @@ namespace JALTETOR
 			Volume volume = PlatformSystems.Volume;
 			if (this._campusState == null)
 			{
-				this._campusState = BaseSingleton<JALTETOR.Campus.Manager.CampusManager>.Instance.State;
+				this._campusState = BaseSingleton<CampusManager>.Instance.State;
 			}
 			// Environment IDs at or above kCubemapCaptureLightingCount use the shared override
 			// probe's volume.
@@ -298,7 +298,7 @@ namespace JALTETOR
 								{
 									CubemapCapturePostProcessingInjection[] array = new CubemapCapturePostProcessingInjection[]
 									{
-										volume2.GetFunction<CubemapCapturePostProcessingInjection>()
+										volume2.GetComponent<CubemapCapturePostProcessingInjection>()
 									};
 									foreach (CubemapCapturePostProcessingInjection cubemapCapturePostProcessingInjection in array)
 									{

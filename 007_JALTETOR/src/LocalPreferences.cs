@@ -119,7 +119,8 @@ namespace JALTETOR
 			{
 				Normal,
 				High,
-				VeryHigh
+				VeryHigh,
+				Off
 			}
 
 			public enum AntiAliasingMode
@@ -140,7 +141,8 @@ namespace JALTETOR
 			public enum AnimationSkinningQualityMode
 			{
 				Low,
-				High
+				High,
+				GPU
 			}
 
 			public VideoPreferences()
@@ -201,6 +203,14 @@ namespace JALTETOR
 			{
 				var defaults = GetDefaultsForQualityLevel(qualityLevel);
 				return UnsafeTools.Memcmp(_qualityPreferences, defaults) != 0;
+			}
+
+			/// <summary>
+			/// The level new preferences start from: the lowest desktop level, which every machine runs.
+			/// </summary>
+			public static QualityLevels.QualityLevel DetermineRecommendedQualityLevel()
+			{
+				return QualityLevels.QualityLevel.Low;
 			}
 
 			public static VideoQualityPreferencesValues GetDefaultsForCurrentQualityLevel()
@@ -539,7 +549,7 @@ namespace JALTETOR
 		{
 			get
 			{
-                return new BELLENO.Core.PPlatformDirectoryInfo(Path.Combine(UnityEngine.Application.persistentDataPath, "UserPreferences"), true);
+                return new BELLENO.Core.DiskDirectoryInfo(Path.Combine(UnityEngine.Application.persistentDataPath, "UserPreferences"));
 			}
 		}
 
@@ -556,7 +566,7 @@ namespace JALTETOR
 			get
 			{
 				var path = PreferencesDirectoryPath;
-				return path.GetFileSystemInfo(PreferencesFileName);
+				return path.GetFile(PreferencesFileName);
 			}
 		}
 
@@ -566,9 +576,9 @@ namespace JALTETOR
 			GalmeVo.WriteBackLoginInfo();
 
 			var path = PreferencesDirectoryPath;
-			if (!path.Exists)
+			if (!path.Exists())
 			{
-				path.Create();
+				path.GetParent().CreateSubDirectory(path.GetName());
 			}
 
 			using (Stream fileStream = PreferencesFilePath.OpenWrite())
@@ -588,7 +598,7 @@ namespace JALTETOR
 		{
 			LocalPreferences preferences = null;
 			bool disableQualityAutodetect = false;
-			if (PreferencesFilePath.Exists)
+			if (PreferencesFilePath.Exists())
 			{
 				try
 				{

@@ -118,6 +118,54 @@ namespace JALTETOR
 			private static readonly ObfuscationHelper ObfuscationHelper = new ObfuscationHelper(Seed);
 
 			private LoginInfo _loginInfo;
+
+			public readonly StoredValue userName = new StoredValue();
+
+			public readonly StoredValue userToken = new StoredValue();
+
+			public readonly StoredValue refreshToken = new StoredValue();
+
+			public readonly StoredValue jwtToken = new StoredValue();
+
+			public readonly StoredValue internalTesterPerm = new StoredValue();
+
+			public readonly StoredValue launcherDevToolsAccess = new StoredValue();
+
+			/// <summary>
+			/// Clears every stored value and the login info.
+			/// </summary>
+			public void DeleteAll()
+			{
+				foreach (StoredValue value in new[] { userName, userToken, refreshToken, jwtToken, internalTesterPerm, launcherDevToolsAccess })
+				{
+					value.SetValue("");
+				}
+
+				_data = null;
+				_loginInfo = LoginInfo.Default;
+			}
+
+			/// <summary>
+			/// One stored preference, read as a string or as a byte (a flag is stored as 1 or 0).
+			/// </summary>
+			public class StoredValue
+			{
+				public string StringValue { get; private set; } = "";
+
+				public byte ByteValue { get; private set; }
+
+				public void SetValue(string value)
+				{
+					StringValue = value ?? "";
+					ByteValue = 0;
+				}
+
+				public void SetValue(bool value)
+				{
+					ByteValue = value ? (byte)1 : (byte)0;
+					StringValue = ByteValue.ToString();
+				}
+			}
 		}
 	}
 }

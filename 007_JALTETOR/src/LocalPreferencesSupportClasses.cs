@@ -5,6 +5,8 @@ namespace JALTETOR
 {
     public partial class LocalPreferences
     {
+        private static int CreateHashSeed(string name) => BELLENO.Core.GOOSE.StringHashExtensions.GetStableHash(name);
+
         private class ObfuscationHelper
         {
             public ObfuscationHelper(int seed)

@@ -20,5 +20,13 @@ namespace JALTETOR
 		public bool IsRunning;
 
 		public bool IsValid;
+
+		public int CourseReputationRequired;
+
+		public string LocName;
+
+		public string LocProgress;
+
+		public string LocProgressReport;
 	}
 }

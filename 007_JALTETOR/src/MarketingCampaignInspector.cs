@@ -24,15 +24,15 @@ namespace JALTETOR
 		/// </summary>
 		public void Init(Action<bool> onStart, Action<MarketingCampaignInspector> onClose)
 		{
-			this._buttonClose.OnPressed = delegate()
+			this._buttonClose.SetListener(delegate()
 			{
 				onClose(this);
-			};
-			this._buttonStart.OnPressed = delegate()
+			});
+			this._buttonStart.SetListener(delegate()
 			{
 				// The toggle's value is read when Start is pressed, not when it changes.
 				onStart(this._toggleRepeat.isOn);
-			};
+			});
 			this._toggleRepeat.interactable = false;
 		}
 

@@ -69,6 +69,20 @@ namespace JALTETOR
 		{
 		}
 
+		/// <summary>
+		/// Starts a campaign of the data in the room, in place of any running there.
+		/// </summary>
+		public void StartCampaign(RoomInstance room, MarketingCampaignData data)
+		{
+			room.ActiveMarketingCampaign = new MarketingCampaign { MarketingCampaignDefinition = data.Campaign, Data = data };
+		}
+
+		public void CancelActiveCampaign(RoomInstance room)
+		{
+			room.ActiveMarketingCampaign = null;
+			CampaignCancelled?.Invoke(room);
+		}
+
 		public MarketingCampaign GetActiveCampaign(RoomInstance room)
 		{
 			return null;

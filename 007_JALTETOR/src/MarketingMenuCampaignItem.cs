@@ -36,7 +36,7 @@ namespace JALTETOR
 			this._button.Set();
 			// The null entry shows the active icon. The repeat icon shows only for repeating
 			// campaigns that are not selected.
-			bool flag6 = (this._data as MarketingCampaignData).Campaign == null;
+			bool flag6 = (this.Data as MarketingCampaignData).Campaign == null;
 			if (flag6)
 			{
 				bool flag7 = !this._rootIconActive.gameObject.activeSelf;
@@ -57,7 +57,7 @@ namespace JALTETOR
 				{
 					this._rootIconActive.gameObject.SetActive(false);
 				}
-				bool flag4 = (this._data as MarketingCampaignData).Campaign.RepeatBatch && !(this._data as MarketingCampaignData).IsSelected;
+				bool flag4 = (this.Data as MarketingCampaignData).Campaign.RepeatBatch && !(this.Data as MarketingCampaignData).IsSelected;
 				if (flag4)
 				{
 					bool flag5 = !this._rootIconRepeat.gameObject.activeSelf;
@@ -75,7 +75,7 @@ namespace JALTETOR
 					}
 				}
 			}
-			bool flag8 = (this._data as MarketingCampaignData).Campaign == null;
+			bool flag8 = (this.Data as MarketingCampaignData).Campaign == null;
 			if (flag8)
 			{
 				// The null entry has no icon and uses the selected text colour.
@@ -89,16 +89,16 @@ namespace JALTETOR
 				// The previous icon load handle is destroyed before a new one is started for the
 				// first reward's icon, so RewardDetails must not be empty.
 				UnityEngine.Object.Destroy(this._iconOperationHandle.gameObject);
-				this._iconOperationHandle = new SpriteAsyncOperationHandle((this._data as MarketingCampaignData).Campaign.Definition.RewardDetails[0].Icon, this._icon);
-				this._textName.text = HubMenuListSortFilterDataHelper.GetLocalisedProjectName(LocalisationStrings.Track.marketing, (this._data as MarketingCampaignData).Campaign, (this._data as MarketingCampaignData).Campaign.Level);
-				bool isSelected = (this._data as MarketingCampaignData).IsSelected;
+				this._iconOperationHandle = new SpriteAsyncOperationHandle((this.Data as MarketingCampaignData).Campaign.Definition.RewardDetails[0].Icon, this._icon);
+				this._textName.text = HubMenuListSortFilterDataHelper.GetLocalisedProjectName(LocalisationStrings.Track.marketing, (this.Data as MarketingCampaignData).Campaign, (this.Data as MarketingCampaignData).Campaign.Level);
+				bool isSelected = (this.Data as MarketingCampaignData).IsSelected;
 				if (isSelected)
 				{
 					this._button.SetTextColours(this._colorButtonTextSelected);
 				}
 				else
 				{
-					bool isRunning = (this._data as MarketingCampaignData).IsRunning;
+					bool isRunning = (this.Data as MarketingCampaignData).IsRunning;
 					if (isRunning)
 					{
 						this._button.SetTextColours(this._colorButtonTextLocked);
@@ -107,7 +107,7 @@ namespace JALTETOR
 					{
 						// Running and inactive campaigns share the locked colour. Only active ones
 						// that are not running use the normal colour.
-						bool flag9 = !(this._data as MarketingCampaignData).IsActive;
+						bool flag9 = !(this.Data as MarketingCampaignData).IsActive;
 						if (flag9)
 						{
 							this._button.SetTextColours(this._colorButtonTextLocked);

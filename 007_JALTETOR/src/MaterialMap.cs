@@ -19,6 +19,21 @@ namespace JALTETOR
         private Dictionary<Material, List<Material>> forwardMap = new Dictionary<Material, List<Material>>();
         private Dictionary<List<Material>, Material> reverseMap = new Dictionary<List<Material>, Material>();
 
+        /// <summary> The render queue the mapped effect materials are drawn in. </summary>
+        public int RenderQueue { get; set; }
+
+        /// <summary> The floor's processed sub-tiles, one char per sub-tile. </summary>
+        public char[,] SubTileIndexMap { get; set; }
+
+        /// <summary> The sub-tile value at the tile's x and z; '\0' outside the map. </summary>
+        public char EvaluateTile(char[,] subTiles, Vector3Int tilePosition)
+        {
+            if (subTiles == null || tilePosition.x < 0 || tilePosition.z < 0
+                || tilePosition.x >= subTiles.GetLength(0) || tilePosition.z >= subTiles.GetLength(1))
+                return '\0';
+            return subTiles[tilePosition.x, tilePosition.z];
+        }
+
         public void Add(Material a, Material b)
         {
             if (forwardMap.TryGetValue(a, out var materialsB))

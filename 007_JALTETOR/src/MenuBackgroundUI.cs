@@ -11,5 +11,13 @@ namespace JALTETOR
         {
             None,
         }
+
+        /// <summary>
+        /// Takes the backdrop away again, leaving the screen behind the menu as it was.
+        /// </summary>
+        public void RevertBackground()
+        {
+            gameObject.SetActive(false);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.InteropServices;
+using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using UnityEngine;
 
@@ -39,6 +40,21 @@ namespace JALTETOR
         /// Parameters the menu was opened with; null when it was opened without any.
         /// </summary>
         public object MenuParams { get; set; }
+
+        /// <summary>
+        /// Raised when the menu is shown or hidden (visibilityChanged, interactableChanged) and when
+        /// its focus changes (null when it loses it).
+        /// </summary>
+        public event Action<bool> visibilityChanged;
+
+        public event Action<bool> interactableChanged;
+
+        public event Action<UINavigationFocus> focusChanged;
+
+        /// <summary>
+        /// Whether the menu takes input: while it is open.
+        /// </summary>
+        public bool interactable => IsOpen;
 
         public virtual bool AllowClosing()
         {
@@ -124,6 +140,7 @@ namespace JALTETOR
 
         public virtual void SetFocus(UINavigationFocus focus)
         {
+            focusChanged?.Invoke(focus);
         }
 
         public virtual UINavigationFocus GetInitialFocus()
@@ -134,6 +151,8 @@ namespace JALTETOR
         protected virtual void SetVisible(bool visible)
         {
             gameObject.SetActive(visible);
+            visibilityChanged?.Invoke(visible);
+            interactableChanged?.Invoke(visible);
         }
 
         protected virtual void OnExclusiveMenuOpened()
@@ -147,6 +166,18 @@ namespace JALTETOR
         protected virtual bool AllowBackEvents()
         {
             return CloseOnBackPressed;
+        }
+
+        /// <summary>
+        /// Runs the action when the hotkey of the given HUD input action is pressed this frame; the
+        /// button and prompt are the ones the hotkey stands for.
+        /// </summary>
+        public void CheckHotkey(UIButton button, LocalisedString prompt, int inputAction, Action onPressed)
+        {
+            if (inputAction == (int)EHUDInputAction.BACK && Input.GetKeyDown(KeyCode.Escape))
+            {
+                onPressed?.Invoke();
+            }
         }
     }
 }

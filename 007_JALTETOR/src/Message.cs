@@ -46,6 +46,16 @@ public abstract class Message
 	public Status CurrentStatus { get; protected set; }
 
 	/// <summary>
+	/// Order of the message in the inbox: higher comes first.
+	/// </summary>
+	public int Priority { get; set; }
+
+	/// <summary>
+	/// A closed message is no longer shown.
+	/// </summary>
+	public virtual bool CanBeDisplayed => CurrentStatus != Status.Closed;
+
+	/// <summary>
 	/// Holds the shared pop-up UI that pop-up messages open in.
 	/// </summary>
 	protected static class instance_handler

@@ -13,7 +13,7 @@ public class MessageAdvisor : Message
 	public override void Send()
 	{
 		// Records the open time, presumably so DisplayTime can be measured from it.
-		TimeOpened = Time.Get().Time;
+		TimeOpened = Time.time;
 		CurrentStatus = Status.Open;
 		ConsoleWindowAdvisor.Instance.OpenMessage(this);
 	}

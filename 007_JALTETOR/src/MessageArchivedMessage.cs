@@ -1,4 +1,5 @@
 using System.Linq;
+using BELLENO.Core;
 
 namespace JALTETOR;
 
@@ -10,7 +11,7 @@ public class MessageArchivedMessage : MessageInbox
 	{
 		// When the phone window or inbox view is missing, the inbox steps are skipped but the
 		// choice still returns true.
-		ConsoleWindowPhone window = LazySingleton<ConsoleController>.Instance.GetWindow<ConsoleWindowPhone>(EConsoleWindowName.Phone);
+		ConsoleWindowPhone window = Singleton<ConsoleController>.Instance.GetWindow<ConsoleWindowPhone>(EConsoleWindowName.Phone);
 		ConsoleViewInbox consoleViewInbox = ((window != null) ? window.FindView<ConsoleViewInbox>(EConsoleViewID.Inbox, false, string.Empty) : null);
 		if (consoleViewInbox != null)
 		{

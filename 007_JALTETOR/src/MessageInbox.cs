@@ -61,6 +61,34 @@ namespace JALTETOR
 
         public string Body => Definition != null && Definition.Text != null ? Definition.Text.ToString() : null;
 
+        private static int s_lastID;
+
+        /// <summary>
+        /// Tells inbox messages apart: each message made gets the next number.
+        /// </summary>
+        public int ID { get; } = ++s_lastID;
+
+        /// <summary>
+        /// The large icon of the message's type, as the inbox tray shows it.
+        /// </summary>
+        public Sprite MessageTypeIconLarge { get; set; }
+
+        /// <summary>
+        /// Asset name of the message's type icon, as the archive loads it.
+        /// </summary>
+        public string IconType { get; set; }
+
+        /// <summary>
+        /// Dismisses the message unless it is closed already.
+        /// </summary>
+        public void Try_Dismiss()
+        {
+            if (CurrentStatus == Status.Closed)
+                return;
+            Dismiss();
+            MarkAsClosed();
+        }
+
         public void MarkAsSeen()
         {
             HasBeenRead = true;

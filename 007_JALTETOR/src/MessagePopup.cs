@@ -1,7 +1,9 @@
 using UnityEngine;
 using JALTETOR.UI;
 using System;
+using System.Collections.Generic;
 using BELLENO.Core;
+using BELLENO.Core.Localisation;
 using Unity.Entities;
 
 namespace JALTETOR
@@ -61,6 +63,73 @@ namespace JALTETOR
         /// </summary>
         [NonSerialized]
         public AsyncMenuHandle MessagePopupUIAysncHandle;
+
+        /// <summary>
+        /// Data handed to the pop-up menu that shows the message.
+        /// </summary>
+        public object Data { get; set; }
+
+        /// <summary>
+        /// Kept in the queue across a change between menus and level.
+        /// </summary>
+        public bool persist { get; set; }
+
+        public bool InEvent => (defn as MessagePopup2ButtonDefinition)?.InEvent ?? false;
+
+        public bool PersistDuringLoad => defn != null && defn.ShouldPersist;
+
+        public bool IsComplete => CurrentStatus == Status.Closed;
+
+        /// <summary>
+        /// Takes the definition with its persist flag and response.
+        /// </summary>
+        public void SetDefinition(MessagePopupDefinition definition)
+        {
+            defn = definition;
+            persist = definition.persist;
+            response = definition.Response;
+        }
+
+        public bool HasResponse()
+        {
+            return response != null;
+        }
+
+        public void HandleResponse(int choice)
+        {
+            response(choice);
+        }
+
+        /// <summary>
+        /// Called once the message is the one on screen: it is open and its UI is shown.
+        /// </summary>
+        public void PostShow()
+        {
+            CurrentStatus = Status.Open;
+            if (UIInstance != null)
+            {
+                UIInstance.gameObject.SetActive(true);
+                (defn as MessagePopup2ButtonDefinition)?.customizeWidgetCallback?.Invoke(UIInstance);
+            }
+        }
+
+        public void Unshow()
+        {
+            if (UIInstance != null)
+            {
+                UIInstance.gameObject.SetActive(false);
+            }
+        }
+
+        public void ForceHide()
+        {
+            Unshow();
+            MarkAsClosed();
+        }
+
+        public void OnUpdate()
+        {
+        }
     }
     /// <summary>
     /// Holds all the config for a displaying a MessagePopup, including background and dialog prefabs.
@@ -75,6 +144,58 @@ namespace JALTETOR
         /// </summary>
         public bool Modal = true;
         public bool PauseGame = true;
+        public string headerText;
+        public string bodyText;
+        public LocalisedString button1text;
+        public LocalisedString button2text;
+        public LocalisedString button3text;
+        public int popupPriority;
+        public int popUpType;
+        public bool persist;
+        public bool pauseOverride;
+
+        /// <summary>
+        /// Where the popup comes from, which buttons it offers and where it is placed.
+        /// </summary>
+        public Transform Source;
+        public MessageTypes Type;
+        public PopupAnchor Anchor;
+
+        /// <summary>
+        /// Called with the index of the button the player picked.
+        /// </summary>
+        [NonSerialized]
+        public Func<int, bool> Response;
+
+        public MessagePopupDefinition()
+        {
+        }
+
+        public MessagePopupDefinition(Func<int, bool> response)
+        {
+            Response = response;
+        }
+
+        public void SetDefaultChoice(int choice)
+        {
+            DefaultChoice = choice;
+        }
+
+        /// <summary>
+        /// A pop-up showing the message whose confirm choice runs the action; the pop-up closes on
+        /// confirm only when closeOnConfirm is set.
+        /// </summary>
+        public static MessagePopupDefinition GetConfirmationPopupDefinition(string message, Action onConfirm, bool closeOnConfirm = true, bool disableAction = false)
+        {
+            return new MessagePopupDefinition(choice =>
+            {
+                onConfirm?.Invoke();
+                return closeOnConfirm;
+            })
+            {
+                bodyText = message
+            };
+        }
         public MessagePopupUI DialogPrefab = null;
         public AsyncMessagePopupUI AysncDialogPrefab = default;
 
@@ -120,6 +241,75 @@ namespace JALTETOR
     {
         public CharacterInstance Character = null;
         public string Description;
+        public bool InEvent;
+        public bool doPauseGame;
+        public bool isCentered;
+        public bool allowBackButton;
+        public string middleButtonText;
+        public LocalisedString middleSubtext;
+        public Dictionary<string, string> button1SuffixParams;
+        public StaffInstance Profile;
+        public ResearchProject Research;
+        public ResearchProjectDefinition ResearchDefinition;
+        public MarketingCampaign Campaign;
+        public RoomInstance Room;
+
+        /// <summary>
+        /// Shown in place of this message once it is closed.
+        /// </summary>
+        [NonSerialized]
+        public MessagePopup popup2Definition;
+
+        /// <summary>
+        /// The message of the event that this one was opened from.
+        /// </summary>
+        [NonSerialized]
+        public MessagePopup eventMainPopup;
+
+        [NonSerialized]
+        public Action<MessagePopupUI> customizeWidgetCallback;
+
+        public MessagePopup2ButtonDefinition()
+        {
+        }
+
+        public MessagePopup2ButtonDefinition(Func<int, bool> response)
+            : base(response)
+        {
+        }
+
+        public void SetPopup2Definition(MessagePopup2ButtonDefinition definition)
+        {
+            popup2Definition = new MessagePopup();
+            popup2Definition.SetDefinition(definition);
+        }
+
+        public void AddImageProfile(CharacterInstance character)
+        {
+            Character = character;
+        }
+
+        public void AddProfile(StaffInstance staff)
+        {
+            Profile = staff;
+            Character = staff;
+        }
+
+        public void AddResearch(ResearchProject project, ResearchProjectDefinition projectDefinition)
+        {
+            Research = project;
+            ResearchDefinition = projectDefinition;
+        }
+
+        public void AddCampaign(MarketingCampaign campaign)
+        {
+            Campaign = campaign;
+        }
+
+        public void AddRoom(RoomInstance room)
+        {
+            Room = room;
+        }
 
         /// <summary>
         /// Response receives the index of the button the player picked; returning true marks the

@@ -30,6 +30,25 @@ public class MessagePopupUI : AnimatedMenuBase
     protected MessagePopup _messagePopup;
 
     /// <summary>
+    /// The animator trigger that plays the pop-up's closing animation.
+    /// </summary>
+    public const string PARAM_CLOSE = "Close";
+
+    [SerializeField]
+    protected Animator _animator;
+
+    /// <summary>
+    /// The backdrop shown behind the pop-up.
+    /// </summary>
+    [SerializeField]
+    protected MenuBackgroundUI BackgroundFade;
+
+    /// <summary>
+    /// Set once closing has begun, so a second close request is ignored.
+    /// </summary>
+    protected bool isClosing;
+
+    /// <summary>
     /// Holds the async load for the title icon, one handle per image, so each load can be tracked
     /// apart from the others.
     /// </summary>
@@ -67,6 +86,21 @@ public class MessagePopupUI : AnimatedMenuBase
         OpenMenu();
     }
 
+    /// <summary>
+    /// Sets the label of a button of the pop-up; index 0 is the continue button.
+    /// </summary>
+    public virtual void SetButtonText(int index, string text)
+    {
+        if (index == 0 && _continueButton != null)
+        {
+            TMP_Text label = _continueButton.GetComponentInChildren<TMP_Text>();
+            if (label != null)
+            {
+                label.text = text;
+            }
+        }
+    }
+
     protected override void Update()
     {
     }
@@ -85,6 +119,25 @@ public class MessagePopupUI : AnimatedMenuBase
 
     public override void UpdateInput()
     {
+    }
+
+    /// <summary>
+    /// Closes the pop-up when the close input is performed.
+    /// </summary>
+    protected void OnBellenoInputUICloseMenuHandle(UnityEngine.InputSystem.InputAction.CallbackContext context)
+    {
+        CloseMenu();
+    }
+
+    /// <summary>
+    /// Removes the listeners added to the pop-up's continue button.
+    /// </summary>
+    protected void CleanListeners()
+    {
+        if (_continueButton != null)
+        {
+            _continueButton.OnClick.RemoveAllListeners();
+        }
     }
 
     public MessagePopupUI()

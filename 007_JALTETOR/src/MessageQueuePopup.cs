@@ -46,6 +46,80 @@ namespace JALTETOR
 		public MessageQueuePopupConfig Config { get; }
 
 		/// <summary>
+		/// The queue the game made at start, for the callers that have no reference to it.
+		/// </summary>
+		public static MessageQueuePopup CurrentMessageQueue { get; private set; }
+
+		/// <summary>
+		/// Name of the sound effect played when the open messages are hidden.
+		/// </summary>
+		public static string SoundEffectHideMessage { get; set; }
+
+		private MessageQueuePopup()
+		{
+			_messagesInLevel = new List<MessagePopup>();
+			_messagesOutOfLevel = new List<MessagePopup>();
+		}
+
+		/// <summary>
+		/// Makes the queue and makes it the current one.
+		/// </summary>
+		public static MessageQueuePopup Create()
+		{
+			CurrentMessageQueue = new MessageQueuePopup();
+			return CurrentMessageQueue;
+		}
+
+		public static bool IsPopupOpen()
+		{
+			return CurrentMessageQueue != null && CurrentMessageQueue.HasCurrentMessage;
+		}
+
+		public bool HasVisibleMessages()
+		{
+			return _currentMessage != null && _currentMessage.UIInstance != null && _currentMessage.UIInstance.gameObject.activeSelf;
+		}
+
+		/// <summary>
+		/// Hides the message on screen and every queued one.
+		/// </summary>
+		public void HideAllMessage()
+		{
+			_currentMessage?.Unshow();
+			foreach (MessagePopup message in Messages)
+				message.Unshow();
+		}
+
+		/// <summary>
+		/// Queues a one-button message for the data; the data's own callback and onSelected run
+		/// when the player answers it.
+		/// </summary>
+		public MessagePopup ShowMessage(MessageData data, Action<MessageData> onSelected = null)
+		{
+			MessagePopup2ButtonDefinition definition = new MessagePopup2ButtonDefinition(delegate (int choice)
+			{
+				data.OnSelected?.Invoke(data);
+				onSelected?.Invoke(data);
+				return true;
+			});
+			definition.headerText = new LocalisedString(data.LocKey);
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(definition);
+			message.Data = data;
+			Push(message);
+			return message;
+		}
+
+		/// <summary>
+		/// Drops the queued messages that were made from message data.
+		/// </summary>
+		public void PurgeMessageQueueOfData()
+		{
+			foreach (MessagePopup message in Messages.Where(x => x.Data is MessageData && x != _currentMessage).ToList())
+				Pop(message);
+		}
+
+		/// <summary>
 		/// Switches between the gameplay and menu queues and moves messages across. Calling it with
 		/// the current state logs an error and changes nothing.
 		/// </summary>
@@ -70,7 +144,7 @@ namespace JALTETOR
 					if (!message.persist)
 					{
 						message.persist = true;
-						var widget = message.widget;
+						var widget = message.UIInstance;
 						widget.transform.SetParent(_canvasTransform, false);
 						OnOpenMessage?.Invoke(message);
 					}
@@ -81,17 +155,17 @@ namespace JALTETOR
 				_messagesInLevel.AddRange(_messagesOutOfLevel.Where(x => !x.persist));
 				_messagesOutOfLevel.RemoveAll(x => !x.persist);
 				MessagePopup widget2 = _currentMessage;
-				// TransferPersistentMessages reads _currentMessage.widget, so it only runs when
+				// TransferPersistentMessages reads _currentMessage.UIInstance, so it only runs when
 				// there is a current message and that message has a widget.
-				if (((widget2 != null) ? widget2.widget : null) != null)
+				if (((widget2 != null) ? widget2.UIInstance : null) != null)
 					TransferPersistentMessages();
 
 				// SafeAreaPersistent and the EnableSafeArea calls are used on every path here, so
 				// any widget for a two-button message must be a SafeAreaPersistent; otherwise
 				// widgetSafeArea is null and the call throws.
-				if (_currentMessage?.definition is MessagePopup2ButtonDefinition messagePopup2ButtonDef)
+				if (_currentMessage?.Definition is MessagePopup2ButtonDefinition messagePopup2ButtonDef)
 				{
-					SafeAreaPersistent widgetSafeArea = _currentMessage.widget as SafeAreaPersistent;
+					SafeAreaPersistent widgetSafeArea = _currentMessage.UIInstance as SafeAreaPersistent;
 					widgetSafeArea.EnableSafeArea(widgetSafeArea.GetComponentInChildren<CurrencyDisplay>(), false);
 					widgetSafeArea.EnableSafeArea(widgetSafeArea.GetComponentInChildren<PopupNotificationChained>(), false);
 				}
@@ -108,14 +182,14 @@ namespace JALTETOR
 				// eventMainPopup is queued for the menu.
 				if (_currentMessage.InEvent)
 				{
-					var widget = UnityEngine.Object.Instantiate(_currentMessage.widget.gameObject).GetComponent<MessagePopupWidget>();
+					var widget = UnityEngine.Object.Instantiate(_currentMessage.UIInstance.gameObject).GetComponent<MessagePopupUI>();
 					widget.transform.SetParent(_canvasTransform, false);
 					MessagePopup messagePopup = new MessagePopup();
 					messagePopup.SetDefinition(new MessagePopup2ButtonDefinition(CloseEventEdits));
-					messagePopup.SetWidget(widget);
+					messagePopup.UIInstance = widget;
 					messagePopup.PostShow();
 
-					MessagePopup2ButtonDefinition messagePopup2ButtonDef = _currentMessage.definition as MessagePopup2ButtonDefinition;
+					MessagePopup2ButtonDefinition messagePopup2ButtonDef = _currentMessage.Definition as MessagePopup2ButtonDefinition;
 					if (messagePopup2ButtonDef != null)
 						_messagesOutOfLevel.Add(messagePopup2ButtonDef.eventMainPopup);
 
@@ -164,8 +238,8 @@ namespace JALTETOR
 						if (r2.InEvent)
 						{
 							MessagePopup message = r2;
-							GameObject obj = UnityEngine.Object.Instantiate(_currentMessage.widget.gameObject);
-							MessagePopupWidget messagePopupWidget = obj.GetComponent<MessagePopupWidget>();
+							GameObject obj = UnityEngine.Object.Instantiate(_currentMessage.UIInstance.gameObject);
+							MessagePopupUI messagePopupWidget = obj.GetComponent<MessagePopupUI>();
 							// This SetParent call omits the worldPositionStays=false argument used
 							// elsewhere, so the clone keeps its world position instead of its
 							// local layout.
@@ -177,10 +251,10 @@ namespace JALTETOR
 									message.HandleResponse(x);
 								return true;
 							}));
-							r2.SetWidget(messagePopupWidget);
+							r2.UIInstance = messagePopupWidget;
 							r2.PostShow();
 
-							MessagePopup2ButtonDefinition messagePopup2ButtonDef = _currentMessage.definition as MessagePopup2ButtonDefinition;
+							MessagePopup2ButtonDefinition messagePopup2ButtonDef = _currentMessage.Definition as MessagePopup2ButtonDefinition;
 							// When the current message is InEvent and a
 							// MessagePopup2ButtonDefinition, this appends eventMainPopup to the
 							// list being walked. Adding at the end does not disturb the backward
@@ -199,7 +273,7 @@ namespace JALTETOR
 					else
 					{
 						r2.persist = true;
-						var widget = r2.widget;
+						var widget = r2.UIInstance;
 						widget.transform.SetParent(_canvasTransform, false);
 						_messagesInLevel.Insert(0, r2);
 						OnOpenMessage?.Invoke(r2);
@@ -233,7 +307,7 @@ namespace JALTETOR
 						// For a carried message, close is reported before the clone is made and
 						// opened. The clone's widget is not stored on the message.
 						OnCloseMessage?.Invoke(message);
-						var widget = UnityEngine.Object.Instantiate(message.widget.gameObject).GetComponent<MessagePopupWidget>();
+						var widget = UnityEngine.Object.Instantiate(message.UIInstance.gameObject).GetComponent<MessagePopupUI>();
 						widget.transform.SetParent(_canvasTransform, false);
 						OnOpenMessage?.Invoke(message);
 					}
@@ -244,18 +318,18 @@ namespace JALTETOR
 				// The current message is handled last, after the queues have been rebalanced, so
 				// TransferPersistentMessages sees the final menu queue.
 				MessagePopup widget2 = _currentMessage;
-				if (((widget2 != null) ? widget2.widget : null) != null)
+				if (((widget2 != null) ? widget2.UIInstance : null) != null)
 					TransferPersistentMessages();
 
-				if (_currentMessage?.definition is MessagePopup2ButtonDefinition messagePopup2ButtonDef)
+				if (_currentMessage?.Definition is MessagePopup2ButtonDefinition messagePopup2ButtonDef)
 				{
-					SafeAreaPersistent widgetSafeArea = _currentMessage.widget as SafeAreaPersistent;
+					SafeAreaPersistent widgetSafeArea = _currentMessage.UIInstance as SafeAreaPersistent;
 					widgetSafeArea.EnableSafeArea(widgetSafeArea.GetComponentInChildren<CurrencyDisplay>(), false);
 					widgetSafeArea.EnableSafeArea(widgetSafeArea.GetComponentInChildren<PopupNotificationChained>(), false);
 				}
-				else if (_currentMessage?.definition is MessagePopupQuitDefinition messagePopupQuitDef)
+				else if (_currentMessage?.Definition is MessagePopupQuitDefinition messagePopupQuitDef)
 				{
-					SafeAreaPersistent widgetSafeArea = _currentMessage.widget as SafeAreaPersistent;
+					SafeAreaPersistent widgetSafeArea = _currentMessage.UIInstance as SafeAreaPersistent;
 					widgetSafeArea.EnableSafeArea(widgetSafeArea.GetComponentInChildren<PopupNotificationChained>(), false);
 				}
 
@@ -270,7 +344,7 @@ namespace JALTETOR
 					if (!message.PersistDuringLoad)
 					{
 						message.persist = true;
-						var widget = message.widget;
+						var widget = message.UIInstance;
 						widget.transform.SetParent(_canvasTransform, false);
 						OnOpenMessage?.Invoke(message);
 					}
@@ -279,18 +353,18 @@ namespace JALTETOR
 				_messagesOutOfLevel.RemoveAll(x => !x.persist);
 
 				MessagePopup widget2 = _currentMessage;
-				if (((widget2 != null) ? widget2.widget : null) != null)
+				if (((widget2 != null) ? widget2.UIInstance : null) != null)
 					TransferPersistentMessages();
 
-				if (_currentMessage?.definition is MessagePopup2ButtonDefinition messagePopup2ButtonMsg)
+				if (_currentMessage?.Definition is MessagePopup2ButtonDefinition messagePopup2ButtonMsg)
 				{
-					SafeAreaPersistent widgetSafeArea = _currentMessage.widget as SafeAreaPersistent;
+					SafeAreaPersistent widgetSafeArea = _currentMessage.UIInstance as SafeAreaPersistent;
 					widgetSafeArea.EnableSafeArea(widgetSafeArea.GetComponentInChildren<CurrencyDisplay>(), false);
 					widgetSafeArea.EnableSafeArea(widgetSafeArea.GetComponentInChildren<PopupNotificationChained>(), false);
 				}
-				else if (_currentMessage?.definition is MessagePopupQuitDefinition messagePopupQuitDef)
+				else if (_currentMessage?.Definition is MessagePopupQuitDefinition messagePopupQuitDef)
 				{
-					SafeAreaPersistent widgetSafeArea = _currentMessage.widget as SafeAreaPersistent;
+					SafeAreaPersistent widgetSafeArea = _currentMessage.UIInstance as SafeAreaPersistent;
 					widgetSafeArea.EnableSafeArea(widgetSafeArea.GetComponentInChildren<PopupNotificationChained>(), false);
 				}
 
@@ -307,6 +381,15 @@ namespace JALTETOR
 		private void ClearCurrentMessage()
 		{
 			_currentMessage = null;
+		}
+
+		/// <summary>
+		/// The answer of the pop-up that stands in for an event's message once the level is left:
+		/// any choice closes it.
+		/// </summary>
+		private bool CloseEventEdits(int choice)
+		{
+			return true;
 		}
 
 		/// <summary>
@@ -337,7 +420,7 @@ namespace JALTETOR
 		/// </summary>
 		public void Push(MessagePopup message)
 		{
-			if (Messages.Exists(x => x.definition.headerText == message.definition.headerText && x.definition.bodyText == message.definition.bodyText))
+			if (Messages.Exists(x => x.Definition.headerText == message.Definition.headerText && x.Definition.bodyText == message.Definition.bodyText))
 			{
 				Debug.LogError("Popup with the same title and body was already pushed! Popping new message.");
 				return;
@@ -365,14 +448,14 @@ namespace JALTETOR
 		/// </summary>
 		public void PushPriority(MessagePopup message)
 		{
-			int num = Messages.FindIndex((MessagePopup x) => x.definition.popupPriority == message.definition.popupPriority);
+			int num = Messages.FindIndex((MessagePopup x) => x.Definition.popupPriority == message.Definition.popupPriority);
 			if (num >= 0)
 			{
 				Messages.Insert(num + 1, message);
 			}
 			else
 			{
-				num = Messages.FindIndex((MessagePopup x) => x.definition.popupPriority < message.definition.popupPriority);
+				num = Messages.FindIndex((MessagePopup x) => x.Definition.popupPriority < message.Definition.popupPriority);
 				if (num >= 0)
 				{
 					Messages.Insert(num, message);
@@ -395,12 +478,12 @@ namespace JALTETOR
 		{
 			MessagePopup messagePopup = Messages.FirstOrDefault(delegate(MessagePopup x)
 			{
-				if (x.definition.headerText == message.definition.headerText && x.definition.bodyText == message.definition.bodyText)
+				if (x.Definition.headerText == message.Definition.headerText && x.Definition.bodyText == message.Definition.bodyText)
 				{
 					return true;
 				}
-				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition = x.definition as MessagePopup2ButtonDefinition;
-				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition2 = message.definition as MessagePopup2ButtonDefinition;
+				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition = x.Definition as MessagePopup2ButtonDefinition;
+				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition2 = message.Definition as MessagePopup2ButtonDefinition;
 				return ((messagePopup2ButtonDefinition?.headerText == messagePopup2ButtonDefinition2?.headerText) && (messagePopup2ButtonDefinition?.bodyText == messagePopup2ButtonDefinition2?.bodyText)) && (messagePopup2ButtonDefinition?.button1text.Text() == messagePopup2ButtonDefinition2?.button1text.Text());
 			});
 			if (messagePopup != null)
@@ -445,12 +528,12 @@ namespace JALTETOR
 			{
 				OnCloseMessage?.Invoke(message);
 				_currentMessage = null;
-				if (!(message.definition is MessagePopup2ButtonDefinition item))
+				if (!(message.Definition is MessagePopup2ButtonDefinition item))
 					return;
 				// _currentMessage was just set to null, so this is always null and the comparison
 				// always differs. Any non-null popup2Definition therefore always becomes the new
 				// current message.
-				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition = _currentMessage?.definition as MessagePopup2ButtonDefinition;
+				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition = _currentMessage?.Definition as MessagePopup2ButtonDefinition;
 				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition2 = item;
 				if ((!(messagePopup2ButtonDefinition?.headerText == messagePopup2ButtonDefinition2?.headerText) || !(messagePopup2ButtonDefinition?.bodyText == messagePopup2ButtonDefinition2?.bodyText) || !(messagePopup2ButtonDefinition?.button1text.Text() == messagePopup2ButtonDefinition2?.button1text.Text())) && messagePopup2ButtonDefinition2?.popup2Definition != null)
 				{
@@ -462,11 +545,11 @@ namespace JALTETOR
 			else
 			{
 				message.Unshow();
-				MessagePopup2ButtonDefinition item2 = message.definition as MessagePopup2ButtonDefinition;
+				MessagePopup2ButtonDefinition item2 = message.Definition as MessagePopup2ButtonDefinition;
 				// When a queued message is the follow-up of the current two-button dialog, and the
 				// current message is in turn this message's own follow-up, the current slot is
 				// cleared without raising OnCloseMessage.
-				if (item2 != null && _currentMessage?.definition is MessagePopup2ButtonDefinition messagePopup2ButtonDefinition3 && messagePopup2ButtonDefinition3.popup2Definition == message && _currentMessage == item2.popup2Definition)
+				if (item2 != null && _currentMessage?.Definition is MessagePopup2ButtonDefinition messagePopup2ButtonDefinition3 && messagePopup2ButtonDefinition3.popup2Definition == message && _currentMessage == item2.popup2Definition)
 				{
 					ClearCurrentMessage();
 				}
@@ -514,8 +597,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.SetDefaultChoice(defaultChoice);
 			messagePopup2ButtonDefinition.pauseOverride = pauseOverride;
 			messagePopup2ButtonDefinition.persist = persist;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			if (showImmediately)
 				PushFirst(message);
 			else
@@ -533,8 +616,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button3text = button3text;
 			messagePopup2ButtonDefinition.SetDefaultChoice(defaultChoice);
 			messagePopup2ButtonDefinition.pauseOverride = pauseOverride;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -556,8 +639,8 @@ namespace JALTETOR
 				messagePopup2ButtonDefinition.AddImageProfile(character);
 			else if (!string.IsNullOrEmpty(description))
 				messagePopup2ButtonDefinition.middleButtonText = description;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -579,8 +662,8 @@ namespace JALTETOR
 				}
 			};
 			messagePopup2ButtonDefinition.isCentered = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -592,8 +675,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/ConfirmDelete");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
 			messagePopup2ButtonDefinition.isCentered = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -613,8 +696,8 @@ namespace JALTETOR
 				}
 			};
 			messagePopup2ButtonDefinition.isCentered = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -634,8 +717,8 @@ namespace JALTETOR
 				}
 			};
 			messagePopup2ButtonDefinition.isCentered = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -648,8 +731,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/ConfirmCancel");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
 			messagePopup2ButtonDefinition.allowBackButton = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -663,8 +746,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
 			messagePopup2ButtonDefinition.allowBackButton = true;
 			messagePopup2ButtonDefinition.isCentered = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 			return message;
 		}
@@ -678,8 +761,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/RejectResearchProjectConfirm");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
 			messagePopup2ButtonDefinition.allowBackButton = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -692,8 +775,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/ConfirmCancel");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
 			messagePopup2ButtonDefinition.allowBackButton = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 			return message;
 		}
@@ -709,12 +792,12 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.isCentered = true;
 			// Sets the button text at widget time, falling back to a fixed literal when
 			// localisation has not loaded yet.
-			messagePopup2ButtonDefinition.customizeWidgetCallback = delegate (MessagePopupWidget widget)
+			messagePopup2ButtonDefinition.customizeWidgetCallback = delegate (MessagePopupUI widget)
 			{
 				widget.SetButtonText(0, LocalisationSystem.IsLocLoaded ? messagePopup2ButtonDefinition.button1text.Text() : "OKAY");
 			};
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			// Goes to the front of the queue, past the duplicate check.
 			PushFirst(message);
 		}
@@ -736,8 +819,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
 			messagePopup2ButtonDefinition.allowBackButton = true;
 			messagePopup2ButtonDefinition.isCentered = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -752,8 +835,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.allowBackButton = true;
 			messagePopup2ButtonDefinition.isCentered = true;
 			messagePopup2ButtonDefinition.middleButtonText = new LocalisedString("UI/Popups/Popup2Button/SellRoomTip");
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -779,8 +862,8 @@ namespace JALTETOR
 				response(choice);
 				return true;
 			}));
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -797,8 +880,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.allowBackButton = true;
 			messagePopup2ButtonDefinition.isCentered = true;
 			messagePopup2ButtonDefinition.middleSubtext = new LocalisedString("UI/Popups/Popup2Button/SellWarning");
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -811,8 +894,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/OverwriteSave");
 			messagePopup2ButtonDefinition.middleSubtext = new LocalisedString("UI/Popups/Popup2Button/OverwriteSaveBodySub");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -825,8 +908,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/DeleteSaveConfirm");
 			messagePopup2ButtonDefinition.middleSubtext = new LocalisedString("UI/Popups/Popup2Button/DeleteSaveBodySub");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -839,8 +922,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/DeleteSaveConfirm");
 			messagePopup2ButtonDefinition.middleSubtext = new LocalisedString("UI/Popups/Popup2Button/CorruptSandboxSaveBodySub");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -873,8 +956,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button1text = new LocalisedString("UI/Popups/Popup2Button/LetsTryIt");
 			messagePopup2ButtonDefinition.allowBackButton = false;
 			messagePopup2ButtonDefinition.isCentered = true;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -889,8 +972,8 @@ namespace JALTETOR
 			quitWithButtonsDefinition.button3text = button3text;
 			quitWithButtonsDefinition.SetDefaultChoice(defaultChoice);
 			quitWithButtonsDefinition.pauseOverride = pauseOverride;
-			Message message = new Message();
-			message.definition = quitWithButtonsDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(quitWithButtonsDefinition);
 			Push(message);
 		}
 
@@ -904,8 +987,8 @@ namespace JALTETOR
 			quitWithButtonsDefinition.button3text = button3text;
 			quitWithButtonsDefinition.SetDefaultChoice(defaultChoice);
 			quitWithButtonsDefinition.pauseOverride = pauseOverride;
-			Message message = new Message();
-			message.definition = quitWithButtonsDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(quitWithButtonsDefinition);
 			Push(message);
 		}
 
@@ -919,8 +1002,8 @@ namespace JALTETOR
 			quitWithButtonsDefinition.button3text = button3text;
 			quitWithButtonsDefinition.SetDefaultChoice(defaultChoice);
 			quitWithButtonsDefinition.pauseOverride = pauseOverride;
-			Message message = new Message();
-			message.definition = quitWithButtonsDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(quitWithButtonsDefinition);
 			Push(message);
 		}
 
@@ -939,8 +1022,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.SetDefaultChoice(defaultChoice);
 			messagePopup2ButtonDefinition.pauseOverride = pauseOverride;
 			messagePopup2ButtonDefinition.popUpType = generalDef.popUpType;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 
@@ -955,8 +1038,8 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.SetDefaultChoice(defaultChoice);
 			messagePopup2ButtonDefinition.pauseOverride = pauseOverride;
 			messagePopup2ButtonDefinition.popUpType = generalDef.popUpType;
-			Message message = new Message();
-			message.definition = messagePopup2ButtonDefinition;
+			MessagePopup message = new MessagePopup();
+			message.SetDefinition(messagePopup2ButtonDefinition);
 			Push(message);
 		}
 	}

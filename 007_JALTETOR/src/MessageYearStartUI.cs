@@ -30,7 +30,7 @@ namespace JALTETOR
 			isClosing = true;
 			// Unsubscribing here keeps the close input from calling back into a popup that is
 			// already animating out.
-			BELLENOInput.sActionHandles.Ui.Close.performed -= OnBellenoInputUICloseMenuHandle;
+			BELLENOInput.sActionHandles.HUD.close.performed -= OnBellenoInputUICloseMenuHandle;
 			base.BackgroundFade.RevertBackground();
 			_animator.SetTrigger(MessagePopupUI.PARAM_CLOSE);
 			base.CleanListeners();

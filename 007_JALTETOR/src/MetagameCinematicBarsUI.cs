@@ -22,6 +22,14 @@ namespace JALTETOR
 		private float _topBarHeight;
 		private float _bottomBarHeight;
 		public bool IsVisible { get; set; }
+
+		/// <summary>
+		/// Shows or hides the bars; Update animates them towards IsVisible.
+		/// </summary>
+		public void StartAnimation(bool show)
+		{
+			IsVisible = show;
+		}
 		private void Awake()
 		{
 		}

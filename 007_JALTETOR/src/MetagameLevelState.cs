@@ -15,5 +15,8 @@ namespace JALTETOR
         public LevelStarRank StarRankReplay;
 
         public bool CutsceneHasPlayed;
+
+        /// <summary> The state given for a level that has none. </summary>
+        public static readonly MetagameLevelState Invalid = new MetagameLevelState();
     }
 }

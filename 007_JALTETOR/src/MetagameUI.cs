@@ -17,7 +17,7 @@ using Random = UnityEngine.Random;
 
 namespace JALTETOR
 {
-	public class MetagameUI : MenuBase
+	public partial class MetagameUI : MenuBase
 	{
 		private static readonly int kEnable;
 

@@ -165,7 +165,7 @@ public class NavMeshAgentWrapper : MonoBehaviour
 
 	public float RemainingDistance => Agent.remainingDistance;
 
-	public float Speed => Agent.speed;
+	public float Speed { get => Agent.speed; set => Agent.speed = value; }
 
 	public bool PathPending => Agent.pathPending;
 
@@ -173,7 +173,7 @@ public class NavMeshAgentWrapper : MonoBehaviour
 
 	public float StoppingDistance => Agent.stoppingDistance;
 
-	public ObstacleAvoidanceType AvoidanceType => Agent.obstacleAvoidanceType;
+	public ObstacleAvoidanceType AvoidanceType { get => Agent.obstacleAvoidanceType; set => Agent.obstacleAvoidanceType = value; }
 
 	public NavMeshPathStatus PathStatus => Agent.pathStatus;
 

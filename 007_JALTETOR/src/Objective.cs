@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using JALTETOR;
 using BELLENO.Core;
+using BELLENO.Core.Entities;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Localisation;
 using Unity.Entities;
@@ -278,7 +279,7 @@ namespace JALTETOR
 
 		private void GiveRewards()
 		{
-			Game.Game game = Game.Game.Instance;
+			Game game = Game.Instance;
 			// When there is no game instance, no rewards are given and no messages are sent.
 			if (!game)
 			{
@@ -324,7 +325,7 @@ namespace JALTETOR
 		private IEnumerator DelaySendRewardNotification(Message rewardMessage, WaitForSecondsRealtime waitTime)
 		{
 			yield return waitTime;
-			Game.Game game = Game.Game.Instance;
+			Game game = Game.Instance;
 			if (game)
 			{
 				game.InboxManager.AddMessage(rewardMessage);
@@ -377,9 +378,11 @@ namespace JALTETOR
 		{
 			result = new ObjectiveSaveData
 			{
-				DefinitionId = Definition.Id,
-				Status = (sbyte)Completion,
-				IsAccepted = false
+				DefinitionID = Definition.ID,
+				Status = Status,
+				Completion = Completion,
+				IsAccepted = false,
+				SubGoals = new List<ISubGoalSaveData>()
 			};
 			foreach (ISubGoal subGoal in SubGoals)
 			{
@@ -387,13 +390,60 @@ namespace JALTETOR
 				subGoalSaveData.DefinitionId = subGoal.Definition.Id;
 				subGoalSaveData.Status = (sbyte)subGoal.Completion;
 				SubGoalSaveData item = subGoalSaveData;
-				// This assumes the SubGoals list on the save data has already been created.
 				result.SubGoals.Add(item);
 			}
 		}
 
 		public virtual void OnUISelect()
 		{
+		}
+
+		private static readonly HashSet<Type> DiscoveredEntityTypes = new HashSet<Type>();
+
+		/// <summary>
+		/// Records that an objective of this type has been seen.
+		/// </summary>
+		private void AddToDiscoveredEntityTypes()
+		{
+			DiscoveredEntityTypes.Add(GetType());
+		}
+
+		private void Discover(SubGoal target)
+		{
+			target.Discover();
+		}
+
+		private void PublishEvent<T>(T gameEvent) where T : IGameEvent
+		{
+			EventBus.Publish(gameEvent);
+		}
+
+		/// <summary>
+		/// Starts the sub-goals held under this objective.
+		/// </summary>
+		private void StartChildren()
+		{
+			foreach (Node child in ChildrenNodes)
+			{
+				if (child is SubGoal subGoal)
+				{
+					subGoal.Start();
+				}
+			}
+		}
+
+		/// <summary>
+		/// Detaches the sub-goals held under this objective from their owners.
+		/// </summary>
+		private void EndChildren()
+		{
+			foreach (Node child in ChildrenNodes)
+			{
+				if (child is SubGoal subGoal)
+				{
+					subGoal.DetachFromEntity();
+				}
+			}
 		}
 	}
 }

@@ -68,6 +68,17 @@ namespace JALTETOR
 
 		public bool ShowRewardsInTooltip;
 
+		public ObjectiveTooltipFetcher TooltipFetcher;
+
+		public ObjectiveSuccessNotification SuccessNotification;
+
+		/// <summary>
+		/// Rewardable when it has a container for at least one way of ending.
+		/// </summary>
+		public bool IsRewardable => AbandonRewards != null || FailRewards != null || CompletionRewards != null;
+
+		public ObjectiveRewardTable RewardTable => new ObjectiveRewardTable(this);
+
 		/// <summary>
 		/// Localised name. A set, translated term returns its text directly; a null or empty term
 		/// falls back to a key derived from the asset name, and a bad or untranslated term reuses
@@ -114,6 +125,18 @@ namespace JALTETOR
 		}
 
 		protected virtual bool UseDefaultRewards => true;
+
+		public ObjectiveDefinition()
+		{
+		}
+
+		/// <summary>
+		/// A definition for an objective's entity, as the end-objective task requests it; the
+		/// entity carries no definition data, so it starts empty.
+		/// </summary>
+		public ObjectiveDefinition(Unity.Entities.Entity objective, Unity.Entities.EntityManager entityManager)
+		{
+		}
 
 		public override string ToString()
 		{

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using BELLENO.Core.GOOSE;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
@@ -42,11 +43,12 @@ namespace JALTETOR
         public ObjectiveStatus Status;
         public ObjectiveCompletion Completion;
         public bool IsVisible;
+        public bool IsAccepted;
         public SubGoalBaseSaveData[] SubGoalsBase;
         /// <summary>
         /// Interface-typed entries need a serializer that records the concrete type of each item.
         /// </summary>
-        public ISubGoalSaveData[] SubGoals;
+        public List<ISubGoalSaveData> SubGoals;
         public ChallengeSaveData ChallengeData;
     }
 

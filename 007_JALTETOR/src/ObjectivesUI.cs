@@ -20,6 +20,20 @@ namespace JALTETOR;
 
 public class ObjectivesUI : AnimatedMenuBase
 {
+    /// <summary>
+    /// Raised when every campus goal is complete.
+    /// </summary>
+    public event Action OnAllCampusGoalsComplete;
+
+    public bool ContinueButtonShown { get; private set; }
+
+    public void ShowContinueButton() => ContinueButtonShown = true;
+
+    /// <summary>
+    /// The timeline came back into view: the objectives show again.
+    /// </summary>
+    public void OnTimelineSetVisible() => OpenMenu();
+
     [Serializable]
     private class FocusChangeImage
     {

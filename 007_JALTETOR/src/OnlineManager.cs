@@ -57,6 +57,61 @@ public class OnlineManager : MustCallDestroy
 		get;
 	}
 
+	/// <summary>
+	/// Whether the online services are reached: Offline until Initialise or ManuallyLogin starts
+	/// them.
+	/// </summary>
+	public ConnectivityState ConnectivityState { get; private set; }
+
+	/// <summary>
+	/// Raised with the new state each time the connectivity state changes.
+	/// </summary>
+	public event Action<ConnectivityState> OnConnectivityStateChanged;
+
+	private void SetConnectivityState(ConnectivityState state)
+	{
+		if (ConnectivityState == state)
+		{
+			return;
+		}
+		ConnectivityState = state;
+		OnConnectivityStateChanged?.Invoke(state);
+	}
+
+	/// <summary>
+	/// Starts the online services again at the player's request.
+	/// </summary>
+	public void ManuallyLogin()
+	{
+		Initialise();
+	}
+
+	public void ShutDown()
+	{
+		SetConnectivityState(ConnectivityState.Offline);
+	}
+
+	/// <summary>
+	/// The behaviour given is the one the online coroutines run on.
+	/// </summary>
+	public OnlineManager(MonoBehaviour behaviourToRunCoroutinesOn)
+	{
+		BehaviourToRunCoroutinesOn = behaviourToRunCoroutinesOn;
+	}
+
+	/// <summary>
+	/// Starts the online services: the PlayFab set-up runs as a coroutine on the behaviour.
+	/// </summary>
+	public void Initialise()
+	{
+		SetConnectivityState(ConnectivityState.InProgress);
+		IEnumerator initPlayFab = OnlineManagerInitPlayFab(GetPlayFabConfig(Config));
+		if (initPlayFab != null && BehaviourToRunCoroutinesOn != null)
+		{
+			BehaviourToRunCoroutinesOn.StartCoroutine(initPlayFab);
+		}
+	}
+
 	private static PlayFabManager PlayFabInstance
 	{
 		get

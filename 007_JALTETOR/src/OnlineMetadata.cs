@@ -14,9 +14,14 @@ namespace JALTETOR;
 /// </summary>
 public class OnlineMetadata
 {
+	/// <summary>
+	/// The name of the online file the metadata is stored in.
+	/// </summary>
+	public const string FILENAME = nameof(OnlineFileName.Metadata);
+
 	public OnlineHeader Header;
 
-	public OnlineMetadataBody Body;
+	public OnlineMetadataBody Body = new OnlineMetadataBody();
 
 	/// <summary>
 	/// Kept out of the serialized bytes. It must stay a field, because NonSerialized cannot be

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using BELLENO.Core;
 
 namespace JALTETOR;
 
@@ -15,7 +16,7 @@ public class OnlineMetadataBody : IOnlineMetadataBody
     public int LastLvl;
     public bool Visibility;
 
-    public List<OnlineMetadataUniversity> Univs;
+    public List<OnlineMetadataUniversity> Univs = new List<OnlineMetadataUniversity>();
     public OnlineMetadataMetagame Metagame;
 
     public OnlineMetadataRemix Remix;
@@ -109,7 +110,7 @@ public class OnlineMetadataBody : IOnlineMetadataBody
                     }
                     else
                     {
-                        BELLENOLog.Debug("Online filter request failed!");
+                        UnityEngine.Debug.Log("Online filter request failed!");
                     }
 
                     callback(true);

@@ -13,6 +13,17 @@ public partial class OnlineMetadataHandler : MustCallDestroy
 {
     private static bool _debugToggle = false;
 
+    /// <summary>
+    /// True once the first download of the local player's file is done; data files wait for it
+    /// before they download.
+    /// </summary>
+    public static bool InitialDownloadCompleted { get; private set; }
+
+    /// <summary>
+    /// Raised when the first download is done, with whether the download should be forced.
+    /// </summary>
+    public static event Action<bool> OnInitialDownloadCompleted;
+
 
     public Action OnLatestData;
 
@@ -20,12 +31,13 @@ public partial class OnlineMetadataHandler : MustCallDestroy
     private Coroutine _getLatestCoroutine;
     private readonly OnlineFileDownloadHelper _fileDownloadHelper;
     public OnlineMetadata LocalPlayerData { get; private set; }
-    public readonly Dictionary<OnlinePlayerID, OnlineMetadata> FriendsData;
+    public readonly Dictionary<OnlinePlayerID, OnlineMetadata> FriendsData = new Dictionary<OnlinePlayerID, OnlineMetadata>();
     private BaseOnlineDataFile _localPlayerFile;
     private List<BaseOnlineDataFile> _friendsFiles;
 
     private bool _establishedFriendsUpdatedAction = false;
     private bool _subscribedToPreferencesEvents = false;
+    private bool subscribedGameEvents;
 
     public string FileName => OnlineMetadata.FILENAME;
 
@@ -59,7 +71,7 @@ public partial class OnlineMetadataHandler : MustCallDestroy
 
     public override void Destroy()
     {
-        BELLENOLog.Debug("Destroy OnlineMetadataHandler");
+        UnityEngine.Debug.Log("Destroy OnlineMetadataHandler");
 
         if (this._getLatestCoroutine != null)
         {
@@ -69,7 +81,7 @@ public partial class OnlineMetadataHandler : MustCallDestroy
 
         this.UnSubscribeToGameEvents();
 
-        BELLENOPlatform.FriendsListUpdatedEvent.Unsubscribe(this.OnFriendsListUpdated);
+        Platform.FriendsListUpdatedEvent.Unsubscribe(this.OnFriendsListUpdated);
 
         this._establishedFriendsUpdatedAction = false;
 
@@ -87,8 +99,8 @@ public partial class OnlineMetadataHandler : MustCallDestroy
     private IEnumerator OnlineMetadataHandlerGetInitialDataCoroutine()
     {
         // The local profile must load first; the friends fetch then raises OnLatestData.
-        yield return this.StartCoroutine(this.GetLocalPlayerLatestDataCoroutine());
-        yield return this.StartCoroutine(this.GetFriendsLatestDataCoroutine());
+        yield return Mono.StartCoroutine(this.GetLocalPlayerLatestDataCoroutine());
+        yield return Mono.StartCoroutine(this.GetFriendsLatestDataCoroutine());
 
         this.subscribedGameEvents = true;
     }
@@ -114,9 +126,9 @@ public partial class OnlineMetadataHandler : MustCallDestroy
         this.LocalPlayerData = this._localPlayerFile.Deserialize<OnlineMetadata>(out _);
         // Keeps the stored last level at least as high as the local score, uploading only when it
         // grows.
-        if (this.GetLocalPlayerLevelScore() > this.LocalPlayerData.LastCampusLevel)
+        if (this.GetLocalPlayerLevelScore() > this.LocalPlayerData.Body.LastLvl)
         {
-            this.LocalPlayerData.LastCampusLevel = this.GetLocalPlayerLevelScore();
+            this.LocalPlayerData.Body.LastLvl = this.GetLocalPlayerLevelScore();
             this._localPlayerFile.ForceUpload();
         }
     }
@@ -174,23 +186,23 @@ public partial class OnlineMetadataHandler : MustCallDestroy
 
         BELLENOEvent.DisplayDebugInfo.Subscribe(this.OnDisplayDebugInfo);
 
-        if (C.CampusMode)
+        if (!Game.IsMainMenu)
         {
-            LoadAndRestoredFromSave.Instance.Subscribe(this.OnLevelLoadedAndRestoredFromSave);
-            AcademicYearEnd.Instance.Subscribe(this.OnYearEnd);
+            GameEvents.Instance.AddListener<LoadAndRestoredFromSave>(this.OnLevelLoadedAndRestoredFromSave);
+            GameEvents.Instance.AddListener<AcademicYearEnd>(this.OnYearEnd);
         }
-        if (BELLENO.Core.Platform.BELLENOPlatform.IsReady)
+        if (Platform.IsReady)
         {
             this.SubscribeToPreferencesEvents();
         }
         else
         {
             // Preferences events are only subscribed once the platform is ready.
-            BELLENO.Core.Platform.BELLENOPlatform.BELLENOPlatformReadyEvent.Subscribe(this.SubscribeToPreferencesEvents);
+            Platform.ReadyEvent.Subscribe(this.SubscribeToPreferencesEvents);
         }
 
         this._establishedFriendsUpdatedAction = true;
-        BELLENO.Core.Platform.BELLENOPlatform.FriendsListUpdatedEvent.Subscribe(this.OnFriendsListUpdated);
+        Platform.FriendsListUpdatedEvent.Subscribe(this.OnFriendsListUpdated);
     }
 
     public void UnSubscribeToGameEvents()
@@ -200,15 +212,15 @@ public partial class OnlineMetadataHandler : MustCallDestroy
             return;
         }
 
-        if (C.CampusMode)
+        if (!Game.IsMainMenu)
         {
-            LoadAndRestoredFromSave.Instance.Unsubscribe(this.OnLevelLoadedAndRestoredFromSave);
-            AcademicYearEnd.Instance.Unsubscribe(this.OnYearEnd);
+            GameEvents.Instance.RemoveListener<LoadAndRestoredFromSave>(this.OnLevelLoadedAndRestoredFromSave);
+            GameEvents.Instance.RemoveListener<AcademicYearEnd>(this.OnYearEnd);
         }
 
         if (this._establishedFriendsUpdatedAction)
         {
-            BELLENO.Core.Platform.BELLENOPlatform.FriendsListUpdatedEvent.Unsubscribe(this.OnFriendsListUpdated);
+            Platform.FriendsListUpdatedEvent.Unsubscribe(this.OnFriendsListUpdated);
             this._establishedFriendsUpdatedAction = false;
         }
     }
@@ -230,20 +242,20 @@ public partial class OnlineMetadataHandler : MustCallDestroy
     public void UpdateAndUpload()
     {
         // Without local data or a loaded campus there is nothing to upload.
-        if (this.LocalPlayerData == null || C.LevelName == null || C.CampusData == null)
+        if (this.LocalPlayerData == null || LevelManager.Instance?.LevelConfig == null)
         {
             return;
         }
 
-        this.LocalPlayerData.OnlineVisibility = Preferences.OnlineVisibility.Get;
+        this.LocalPlayerData.Body.Visibility = Preferences.OnlineVisibility.Get;
 
-        LevelLiteConfig level = C.CampusData.CampusLevelLite;
+        LevelLiteConfig level = LevelManager.Instance.LevelConfig.LiteConfig;
         if (level == null)
         {
             return;
         }
 
-        OnlineMetadataUniversity uniData = this.LocalPlayerData.Univs
+        OnlineMetadataUniversity uniData = this.LocalPlayerData.Body.Univs
             .Find((OnlineMetadataUniversity x) => x.LevelID == level.LevelID);
 
         if (uniData != null)
@@ -253,13 +265,13 @@ public partial class OnlineMetadataHandler : MustCallDestroy
         else
         {
             // The first upload for a campus adds its entry; later ones refresh it in place.
-            this.LocalPlayerData.Univs.Add(new(level));
+            this.LocalPlayerData.Body.Univs.Add(new(level));
         }
 
-        this.LocalPlayerData.LastCampusLevel = level.LevelID;
+        this.LocalPlayerData.Body.LastLvl = level.LevelID;
 
         // Metagame stats are recalculated from all universities after this campus changes.
-        this.LocalPlayerData.Metagame.Update(this.LocalPlayerData.Univs);
+        this.LocalPlayerData.Body.Metagame.Update(this.LocalPlayerData.Body.Univs);
 
         this._localPlayerFile.ForceUpload();
     }
@@ -272,8 +284,8 @@ public partial class OnlineMetadataHandler : MustCallDestroy
         }
 
         // The remix block is created only when the first challenge score arrives.
-        this.LocalPlayerData.Remix ??= new();
-        this.LocalPlayerData.Remix.Update(saveData,
+        this.LocalPlayerData.Body.Remix ??= new();
+        this.LocalPlayerData.Body.Remix.Update(saveData,
             ChallengeModeSave.CurrentCompletionInfo.completedContinents);
 
         this._localPlayerFile.ForceUpload();
@@ -297,9 +309,53 @@ public partial class OnlineMetadataHandler : MustCallDestroy
             () =>
             {
                 // Debug only: wipes the metagame stats and uploads the empty result.
-                this.LocalPlayerData.Metagame = new();
+                this.LocalPlayerData.Body.Metagame = new();
                 this._localPlayerFile.ForceUpload();
             },
             "Clear Local Meta");
+    }
+
+    /// <summary>
+    /// Opens the local player's file and starts its download.
+    /// </summary>
+    private void InitLocalFile()
+    {
+        this._localPlayerFile = new PlayFabDataFile();
+        this._localPlayerFile.Init(this.FileName, Platform.Instance.Account.GetLocalPlayerID());
+        this._localPlayerFile.Download();
+    }
+
+    /// <summary>
+    /// Opens one file for each other player the platform knows of and starts their downloads.
+    /// </summary>
+    private void InitFriendsFiles()
+    {
+        this._friendsFiles = new List<BaseOnlineDataFile>();
+        Dictionary<OnlinePlayerID, IPlatformPlayerInfo> players = Platform.Instance?.Account?.GetAllPlayerInfos();
+        if (players == null)
+        {
+            return;
+        }
+
+        foreach (IPlatformPlayerInfo player in players.Values)
+        {
+            if (player.IsLocalPlayer)
+            {
+                continue;
+            }
+
+            PlayFabDataFile file = new PlayFabDataFile();
+            file.Init(this.FileName, player.PlayerID);
+            file.Download();
+            this._friendsFiles.Add(file);
+        }
+    }
+
+    /// <summary>
+    /// The level of the campus being played, or 0 when none is.
+    /// </summary>
+    private int GetLocalPlayerLevelScore()
+    {
+        return LevelManager.Instance?.LevelConfig?.LiteConfig?.LevelID ?? 0;
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BELLENO.Core.Serialisation;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -42,11 +43,47 @@ namespace JALTETOR
         /// the original stays intact.
         /// </summary>
         public string CensoredFoundationName;
+        /// <summary>
+        /// Names of the custom theme, weather and balloon the player made, empty when none.
+        /// </summary>
+        public string CustomThemeName;
+        public string CustomWeatherName;
+        public string CustomBalloonName;
+        /// <summary>
+        /// Totals over the player's universities, as the leaderboards rank them.
+        /// </summary>
+        public int HappyCouples;
+        public float Beauty;
+        public int Populace;
+        public float Reputation;
+
+        /// <summary>
+        /// Totals rebuilt from the universities alone: their stars and their students.
+        /// </summary>
+        public OnlineMetadataMetagame(List<OnlineMetadataUniversity> univs) : this()
+        {
+            Update(univs);
+        }
+
+        public void Update(List<OnlineMetadataUniversity> univs)
+        {
+            Stars = 0;
+            Populace = 0;
+            foreach (OnlineMetadataUniversity univ in univs)
+            {
+                Stars += univ.StarCount;
+                Populace += univ.StudentCount;
+            }
+        }
     }
 
-    public struct OnlineMetadataUniversity
+    public class OnlineMetadataUniversity
     {
         public int Id;
+        /// <summary>
+        /// The level the university was played on.
+        /// </summary>
+        public int LevelID;
         public float Happiness;
         public int Level;
         public float PassRate;
@@ -63,11 +100,53 @@ namespace JALTETOR
         public long Cash;
         public OnlineCourseData[] CoursesData;
         public float XPProgress;
+
+        public OnlineMetadataUniversity()
+        {
+        }
+
+        public OnlineMetadataUniversity(LevelLiteConfig level)
+        {
+            LevelID = level.LevelID;
+        }
+
+        /// <summary>
+        /// Refreshes the university's figures from the campus being played; this build has no
+        /// campus figures to read, so the entry keeps what it holds.
+        /// </summary>
+        public void Update()
+        {
+        }
     }
 
-    public struct OnlineMetadataRemix
+    public class OnlineMetadataRemix
     {
         public OnlineRemixData[] Data;
+        /// <summary>
+        /// The player's name and continent, as shown with the remix scores.
+        /// </summary>
+        public string Username;
+        public string ContinentName;
+        /// <summary>
+        /// How many continents the player has completed, as last reported.
+        /// </summary>
+        public int CompletedContinents;
+
+        /// <summary>
+        /// Takes the best score of each challenge from the save and the completed continent count.
+        /// </summary>
+        public void Update(ChallengeModeScoreSaveData saveData, int completedContinents)
+        {
+            CompletedContinents = completedContinents;
+            if (saveData?.Scores == null)
+                return;
+            List<OnlineRemixData> data = new List<OnlineRemixData>();
+            foreach (KeyValuePair<int, ChallengeModeScore> score in saveData.Scores)
+            {
+                data.Add(new OnlineRemixData { RemixLevelID = score.Key, Score = score.Value.Score });
+            }
+            Data = data.ToArray();
+        }
     }
 
     /// <summary>

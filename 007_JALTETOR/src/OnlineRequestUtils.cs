@@ -1,4 +1,5 @@
 using UnityEngine;
+using BELLENO.Core;
 
 namespace JALTETOR;
 
@@ -46,15 +47,15 @@ public static class OnlineRequestUtils
         {
             case ELoginAttemptNote.WelcomeBack:
                 {
-                    if (!BELLENOPlatform.IsReady)
+                    if (!Platform.IsReady)
                     {
                         break;
                     }
 
-                    if (BELLENOPlatform.PlatformID == PlatformID.Standalone)
+                    if (Platform.Instance.UsingSteam)
                     {
                         // On Steam the step waits while new-player setup is still updating.
-                        if ((BELLENOPlatform.Instance as BELLENO.Core.Platform.Standalone.Steamworks.Platform).IsNewPlayerUpdating)
+                        if ((Platform.Instance as Platform).IsNewPlayerUpdating)
                         {
                             break;
                         }
@@ -65,7 +66,7 @@ public static class OnlineRequestUtils
                 }
             case ELoginAttemptNote.CheckConnectivity:
                 {
-                    if (BELLENOPlatform.IsReady)
+                    if (Platform.IsReady)
                     {
                         automation.Info.Note = ELoginAttemptNote.GetAllInitialData;
                     }
@@ -82,18 +83,18 @@ public static class OnlineRequestUtils
                     ready = ready && UASPlayerStats.FileLoaded;
                     ready = ready && EventManager.HasLogonInitalized;
 
-                    ready = ready && BELLENOPlatform.IsReady;
+                    ready = ready && Platform.IsReady;
 
 
                     // may be defined differently between platforms
-                    if (BELLENOPlatform.CloudSavesReady != null)
+                    if (Platform.CloudSavesReady != null)
                     {
-                        ready = ready && (bool)BELLENOPlatform.CloudSavesReady;
+                        ready = ready && (bool)Platform.CloudSavesReady;
                     }
 
-                    if (BELLENOPlatform.MicrotransactionsReady != null)
+                    if (Platform.MicrotransactionsReady != null)
                     {
-                        ready = ready && (bool)BELLENOPlatform.MicrotransactionsReady;
+                        ready = ready && (bool)Platform.MicrotransactionsReady;
                     }
 
                     if (ready)

@@ -21,7 +21,7 @@ namespace JALTETOR
 		{
 			_teacherSlider = AddSalarySlider("Teacher Salary", EStaffType.Teacher, DataStore<CampusPolicies>.Data.Teacher.Value);
 			_janitorSlider = AddSalarySlider("Janitor Salary", EStaffType.Janitor, DataStore<CampusPolicies>.Data.Janitor.Value);
-			_assistantSlider = AddSalarySlider("Admin Salary", EStaffType.Secretary, DataStore<CampusPolicies>.Data.Assistant.Value);
+			_assistantSlider = AddSalarySlider("Admin Salary", EStaffType.Assistant, DataStore<CampusPolicies>.Data.Assistant.Value);
 		}
 
 		private void OnDisable()

@@ -10,7 +10,7 @@ using static UnityEngine.Debug;
 
 namespace JALTETOR
 {
-	public class OverviewMenu_ClubsInspector : MonoBehaviour
+	public partial class OverviewMenu_ClubsInspector : MonoBehaviour
 	{
 		/// <summary>
 		/// The hash is computed once and shared, so SetTrigger avoids hashing the string on each
@@ -47,25 +47,25 @@ namespace JALTETOR
 
 		public void Set(int clubDefinitionID)
 		{
-			ClubDefinition clubDefinition = DataStore<ClubDefinition_DataStore, SchoolData>.Data.Get(clubDefinitionID);
+			ClubDefinition clubDefinition = ClubManager.Instance.GetClubDefinition(clubDefinitionID);
 
-			AddressableLoader.LoadSpriteAsync(clubDefinition.IconSprite, out _iconOperationHandle).Set(_icon);
+			_iconOperationHandle = _icon.LoadSpriteAsync(clubDefinition.Icon, _iconOperationHandle);
 
 			// When the perk sprite is missing or its key is not valid, the perk icon is hidden and
 			// no load is started. _iconPerkOperationHandle then stays as it was.
-			if (clubDefinition.PerkIconSprite == null || clubDefinition.PerkIconSprite.RuntimeKeyIsValid() == false)
+			if (clubDefinition.PerkIconReference == null || clubDefinition.PerkIconReference.RuntimeKeyIsValid() == false)
 			{
 				_iconPerk.gameObject.SetActive(false);
 			}
 			else
 			{
 				_iconPerk.gameObject.SetActive(true);
-				AddressableLoader.LoadSpriteAsync(clubDefinition.PerkIconSprite, out _iconPerkOperationHandle).Set(_iconPerk);
+				_iconPerkOperationHandle = _iconPerk.LoadSpriteAsync(clubDefinition.PerkIconReference, _iconPerkOperationHandle);
 			}
 
 			_textName.text = clubDefinition.DisplayName.ToString();
-			_textDescription.text = clubDefinition.DescriptionLong.ToString();
-			_textPerk.text = clubDefinition.Perk.ToString();
+			_textDescription.text = clubDefinition.Description.ToString();
+			_textPerk.text = clubDefinition.PerkName.ToString();
 		}
 
 		public void Show()

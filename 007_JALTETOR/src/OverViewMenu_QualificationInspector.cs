@@ -10,7 +10,7 @@ using Text = TMPro.TMP_Text;
 
 namespace JALTETOR
 {
-	public class OverviewMenu_QualificationInspector : MonoBehaviour, IScrollViewContentDataProvider
+	public partial class OverviewMenu_QualificationInspector : MonoBehaviour, IScrollViewContentDataProvider
 	{
 		private static readonly int ParamClose = Animator.StringToHash("Close");
 
@@ -35,7 +35,19 @@ namespace JALTETOR
 		private List<OverviewMenu_QualificationInspector_StaffRow.Data> _data;
 		private SpriteAsyncOperationHandle _iconOperationHandle;
 
-		public UINavigationFocus InitialFocus => _backButton.NavigationFocus;
+		/// <summary>
+		/// The texts the inspector shows.
+		/// </summary>
+		[System.Serializable]
+		public class ViewData
+		{
+			public LocalisedString Close;
+		}
+
+		[SerializeField]
+		private ViewData _ViewData;
+
+		public UINavigationFocus InitialFocus => _backButton;
 
 		/// <summary>
 		/// The inspector supplies its own rows to the scroll view. It must be registered before the
@@ -57,11 +69,11 @@ namespace JALTETOR
 		{
 			_parentMenu = parentMenu;
 
-			AddressableLoader.LoadSpriteAsync(qualificationDefinition.IconSprite, out _iconOperationHandle).Set(_icon);
+			_iconOperationHandle = _icon.LoadSpriteAsync(qualificationDefinition.Icon, _iconOperationHandle);
 
 		    _textName.text = qualificationDefinition.DisplayName.ToString();
 		    _textDescription.text = qualificationDefinition.DescriptionLong.ToString();
-		    _textFlavorText.text = qualificationDefinition.DescriptionShort.ToString();
+		    _textFlavorText.text = qualificationDefinition.ShortDescriptionDisplay.ToString();
 
 		    _data = new List<OverviewMenu_QualificationInspector_StaffRow.Data>();
 		    for (int i = 0; i < staffList.Count; i++)
@@ -73,7 +85,7 @@ namespace JALTETOR
 
 				_data.Add(new OverviewMenu_QualificationInspector_StaffRow.Data
 				{
-					StaffInstance = staffList[i],
+					Staff = staffList[i],
 					QualificationLevel = staffList[i].Qualifications.GetLevel(qualificationDefinition.ID),
 					IsHead = staffList[i].StaffType == EStaffType.HeadOfGrade || staffList[i].StaffType == EStaffType.HeadOfDepartment
 				});
@@ -94,7 +106,7 @@ namespace JALTETOR
 					return a.QualificationLevel > b.QualificationLevel ? -1 : 1;
 				}
 
-				return a.StaffInstance.FirstName.CompareTo(b.StaffInstance.FirstName);
+				return a.Staff.FirstName.CompareTo(b.Staff.FirstName);
 			});
         }
 

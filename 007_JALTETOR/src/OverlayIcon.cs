@@ -20,6 +20,23 @@ namespace JALTETOR
 		[SerializeField]
 		private MeshFilter _foregroundFilter;
 
+		[SerializeField]
+		private SpriteRenderer _iconRenderer;
+
+		public OverlayIconList _overlayIconList = new OverlayIconList();
+
+		public SpriteRenderer IconRenderer => _iconRenderer;
+
+		/// <summary>
+		/// How many slots the icon's view spans.
+		/// </summary>
+		public int Fov { get; private set; }
+
+		public void SetFOV(int fov)
+		{
+			Fov = fov;
+		}
+
 		public void Display(Material foregroundMaterial, Material backgroundMaterial, Vector3 position, Mesh mesh)
 		{
 		}

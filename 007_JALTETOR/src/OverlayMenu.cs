@@ -21,10 +21,17 @@ namespace JALTETOR;
 /// Overlay sub-menu of the hub menu. It keeps the tab filter, the world icon manager and the scroll
 /// list in step, and refreshes the list on student movement, pickups and plot changes.
 /// </summary>
-public class OverlayMenu : HubMenuSubMenu
+public partial class OverlayMenu : HubMenuSubMenu
 {
     public override bool AllowCameraControlsOnFocus => false;
     public override HubMenuUI.ESubMenu Type => HubMenuUI.ESubMenu.Overlay;
+
+    /// <summary>
+    /// Which overlay features the level turns on.
+    /// </summary>
+    public bool IsStaffJobsEnabled { get; set; } = true;
+    public bool IsStaffTrainingEnabled { get; set; } = true;
+    public bool IsAreaMappingEnabled { get; set; } = true;
 
     [SerializeField]
     private OverlayListItem _prefabItem;
@@ -100,18 +107,18 @@ public class OverlayMenu : HubMenuSubMenu
         if (!Graph.Root.Focused)
             return;
 
-        if (InputDispatcher.Pressed(InputAction.ToggleOverlay))
+        if (InputManager.ToggleOverlay.WasPressedThisFrame)
         {
             // The same key both opens and closes the overlay. When the overlay already has focus
             // it closes the whole hub menu, not just this sub-menu.
             if (Graph.Root.Focus is OverlayMenu)
-                UIManager.CloseMenu(UIManager.HubMenu);
+                UIManager.Instance.CloseMenu(UIManager.HubMenu);
             else
                 UIManager.SelectSubMenu(HubMenuUI.ESubMenu.Overlay, null);
 
             // The press is suppressed after it is handled, so no other listener acts on the same
             // frame's toggle.
-            InputDispatcher.SuppressInput(InputAction.ToggleOverlay);
+            InputManager.ToggleOverlay.WasPressedThisFrame = false;
         }
     }
 
@@ -147,36 +154,36 @@ public class OverlayMenu : HubMenuSubMenu
 
         // Every listener added here must have a matching removal in UnregisterEvents. Otherwise a
         // closed or destroyed menu would still refresh on these events.
-        EventBus.Student.EnteredBuilding.AddListener(RefreshData);
-        EventBus.Student.EnteredKiosk.AddListener(RefreshData);
-        EventBus.Student.EnteredLectureHall.AddListener(RefreshData);
-        EventBus.Student.EnteredCanteen.AddListener(RefreshData);
-        EventBus.Student.ExitedBuilding.AddListener(RefreshData);
-        EventBus.Student.ExitedKiosk.AddListener(RefreshData);
-        EventBus.Student.ExitedLectureHall.AddListener(RefreshData);
-        EventBus.Student.ExitedCanteen.AddListener(RefreshData);
+        EventBus.AddListener<CharacterEvents.Student.EnteredBuilding>(RefreshData);
+        EventBus.AddListener<CharacterEvents.Student.EnteredKiosk>(RefreshData);
+        EventBus.AddListener<CharacterEvents.Student.EnteredLectureHall>(RefreshData);
+        EventBus.AddListener<CharacterEvents.Student.EnteredCanteen>(RefreshData);
+        EventBus.AddListener<CharacterEvents.Student.ExitedBuilding>(RefreshData);
+        EventBus.AddListener<CharacterEvents.Student.ExitedKiosk>(RefreshData);
+        EventBus.AddListener<CharacterEvents.Student.ExitedLectureHall>(RefreshData);
+        EventBus.AddListener<CharacterEvents.Student.ExitedCanteen>(RefreshData);
 
-        EventBus.Build.Plot.StateChange.AddListener(OnPlotStateChanged);
-        EventBus.Staff.Pickup.AddListener(OnPickup);
-        EventBus.Build.GameItem.PickedUp.AddListener(OnGameItemPickedUp);
-        EventBus.CursorMode.CursorModeChange.AddListener(OnCursorModeChange);
+        EventBus.AddListener<BuildEvents.Build.Plot.StateChange>(OnPlotStateChanged);
+        EventBus.AddListener<CharacterEvents.Staff.Pickup>(OnPickup);
+        EventBus.AddListener<BuildEvents.Build.GameItem.PickedUp>(OnGameItemPickedUp);
+        EventBus.AddListener<BuildEvents.CursorMode.CursorModeChange>(OnCursorModeChange);
     }
 
     protected override void UnregisterEvents()
     {
-        EventBus.Student.EnteredBuilding.RemoveListener(RefreshData);
-        EventBus.Student.EnteredKiosk.RemoveListener(RefreshData);
-        EventBus.Student.EnteredLectureHall.RemoveListener(RefreshData);
-        EventBus.Student.EnteredCanteen.RemoveListener(RefreshData);
-        EventBus.Student.ExitedBuilding.RemoveListener(RefreshData);
-        EventBus.Student.ExitedKiosk.RemoveListener(RefreshData);
-        EventBus.Student.ExitedLectureHall.RemoveListener(RefreshData);
-        EventBus.Student.ExitedCanteen.RemoveListener(RefreshData);
+        EventBus.RemoveListener<CharacterEvents.Student.EnteredBuilding>(RefreshData);
+        EventBus.RemoveListener<CharacterEvents.Student.EnteredKiosk>(RefreshData);
+        EventBus.RemoveListener<CharacterEvents.Student.EnteredLectureHall>(RefreshData);
+        EventBus.RemoveListener<CharacterEvents.Student.EnteredCanteen>(RefreshData);
+        EventBus.RemoveListener<CharacterEvents.Student.ExitedBuilding>(RefreshData);
+        EventBus.RemoveListener<CharacterEvents.Student.ExitedKiosk>(RefreshData);
+        EventBus.RemoveListener<CharacterEvents.Student.ExitedLectureHall>(RefreshData);
+        EventBus.RemoveListener<CharacterEvents.Student.ExitedCanteen>(RefreshData);
 
-        EventBus.Build.Plot.StateChange.RemoveListener(OnPlotStateChanged);
-        EventBus.Staff.Pickup.RemoveListener(OnPickup);
-        EventBus.Build.GameItem.PickedUp.RemoveListener(OnGameItemPickedUp);
-        EventBus.CursorMode.CursorModeChange.RemoveListener(OnCursorModeChange);
+        EventBus.RemoveListener<BuildEvents.Build.Plot.StateChange>(OnPlotStateChanged);
+        EventBus.RemoveListener<CharacterEvents.Staff.Pickup>(OnPickup);
+        EventBus.RemoveListener<BuildEvents.Build.GameItem.PickedUp>(OnGameItemPickedUp);
+        EventBus.RemoveListener<BuildEvents.CursorMode.CursorModeChange>(OnCursorModeChange);
 
         // The base unregister runs last, mirroring RegisterEvents, where the base runs first.
         base.UnregisterEvents();
@@ -320,7 +327,7 @@ public class OverlayMenu : HubMenuSubMenu
         SetTabStates(tab);
 
         // The title copies the tab's own label, so renaming a tab renames the heading too.
-        _textTabTitle.text = tab.Text.text;
+        _textTabTitle.text = tab.TitleLabel.text;
     }
 
     private void SetTabStates(UITab tab)
@@ -366,10 +373,10 @@ public class OverlayMenu : HubMenuSubMenu
 
     private void FindFocusInRefreshedData()
     {
-        int scrollViewItemCount = ScrollViewItemCount;
+        int scrollViewItemCount = _scrollViewContent.ItemCount;
         for (int i = 0; i < scrollViewItemCount; i++)
         {
-            ScrollViewItem item = GetScrollViewItem(i);
+            ScrollViewItem item = _scrollViewContent.GetChild(i);
 
             // This compares references, so only the same data instance restores focus. An equal
             // but newly built entry will not match.
@@ -385,7 +392,7 @@ public class OverlayMenu : HubMenuSubMenu
 
     private void FocusOnNewTabData()
     {
-        OverlayListItem item = GetScrollViewItem(0) as OverlayListItem;
+        OverlayListItem item = _scrollViewContent.GetChild(0) as OverlayListItem;
         // This uses Unity's object truthiness. An empty list or a destroyed item gives false, and
         // nothing is focused.
         if (item)
@@ -480,21 +487,21 @@ public class OverlayMenu : HubMenuSubMenu
     private void GetStudentData(List<ScrollViewItem.IData> data, ref int rowIndex)
     {
         CharacterOverlayIconManager.OverlayData overlayData;
-        StudentEntity student;
+        StudentInstance student;
 
         int studentIconsCount = _iconManager.StudentOverlayIconsCount;
         for (int i = 0; i < studentIconsCount; i++)
         {
             overlayData = _iconManager.GetStudentOverlayData(i);
-            student = overlayData.Character as StudentEntity;
+            student = overlayData.Character as StudentInstance;
 
             // Characters still held in the inventory are left out of the list. This cast assumes
-            // every student icon wraps a StudentEntity. Any other type gives null here.
+            // every student icon wraps a StudentInstance. Any other type gives null here.
             if (!student.IsInInventory)
             {
                 data.Add(new OverlayListItemData
                 {
-                    CharacterData = student.CharacterData,
+                    CharacterData = student.CharacterDefinition,
                     Row = rowIndex,
                     Entity = student
                 });
@@ -509,19 +516,19 @@ public class OverlayMenu : HubMenuSubMenu
     private void GetStaffData(List<ScrollViewItem.IData> data, ref int rowIndex)
     {
         CharacterOverlayIconManager.OverlayData overlayData;
-        StaffEntity staff;
+        StaffInstance staff;
 
         int staffIconsCount = _iconManager.StaffOverlayIconsCount;
         for (int i = 0; i < staffIconsCount; i++)
         {
             overlayData = _iconManager.GetStaffOverlayData(i);
-            staff = overlayData.Character as StaffEntity;
+            staff = overlayData.Character as StaffInstance;
 
             if (!staff.IsInInventory)
             {
                 data.Add(new OverlayListItemData
                 {
-                    CharacterData = staff.CharacterData,
+                    CharacterData = staff.CharacterDefinition,
                     Row = rowIndex,
                     Entity = staff
                 });
@@ -542,9 +549,9 @@ public class OverlayMenu : HubMenuSubMenu
 
             data.Add(new OverlayListItemData
             {
-                CharacterData = overlayData.Character.CharacterData,
+                CharacterData = overlayData.Character.CharacterDefinition,
                 Row = rowIndex,
-                Entity = overlayData.Character as StaffEntity
+                Entity = overlayData.Character as StaffInstance
             });
 
             rowIndex++;
@@ -564,9 +571,9 @@ public class OverlayMenu : HubMenuSubMenu
             {
                 data.Add(new OverlayListItemData
                 {
-                    CharacterData = overlayData.Character.CharacterData,
+                    CharacterData = overlayData.Character.CharacterDefinition,
                     Row = rowIndex,
-                    Entity = overlayData.Character as StaffEntity
+                    Entity = overlayData.Character as StaffInstance
                 });
 
                 rowIndex++;
@@ -587,9 +594,9 @@ public class OverlayMenu : HubMenuSubMenu
             {
                 data.Add(new OverlayListItemData
                 {
-                    CharacterData = overlayData.Character.CharacterData,
+                    CharacterData = overlayData.Character.CharacterDefinition,
                     Row = rowIndex,
-                    Entity = overlayData.Character as StaffEntity
+                    Entity = overlayData.Character as StaffInstance
                 });
 
                 rowIndex++;
@@ -670,7 +677,7 @@ public class OverlayMenu : HubMenuSubMenu
         // Entering the OSD cursor mode while a resident or staff member is the active character
         // opens the overlay on the Staff tab. This is not forced, so if the filter is already
         // Staff the list is not rebuilt.
-        if (e.BuildMode == ECursorMode.Osd && entity && entity.Is(EEntityType.Resident | EEntityType.Staff))
+        if (e.BuildMode == ECursorMode.Osd && ManagedEntity.Exists(entity) && entity.Is(EEntityType.Resident | EEntityType.Staff))
         {
             OnEnter(HubMenuUI.ESubMenu.Overlay);
             OnFilterStaff();

@@ -21,6 +21,65 @@ namespace JALTETOR
 		WaitForSecondsRealtime _preWait;
 		float _timeToAnimate;
 
+		/// <summary>
+		/// Placeholder values for the distribution bars, one per bucket, until real values are read.
+		/// </summary>
+		public static readonly float[] DummyData = new float[7];
+
+		int _count;
+		int _max;
+
+		/// <summary>
+		/// A status level brought into 0..1 for the distribution buckets.
+		/// </summary>
+		public static float DataNormalise(float level)
+		{
+			return Mathf.Clamp01(level);
+		}
+
+		/// <summary>
+		/// Shows the count against the bar's maximum.
+		/// </summary>
+		public void Setup(int count)
+		{
+			_count = count;
+			RefreshCount();
+		}
+
+		public void SetMax(int max)
+		{
+			_max = max;
+			RefreshCount();
+		}
+
+		void RefreshCount()
+		{
+			if (_countLabel != null)
+				_countLabel.text = _count.ToString("D");
+			InitialiseFillAmount(_max > 0 ? _count / (float)_max : 0f);
+		}
+
+		/// <summary>
+		/// Animates the fill from empty up to the amount.
+		/// </summary>
+		public void Fill(float amount, float timeToAnimate)
+		{
+			_fillAmount = amount;
+			_timeToAnimate = timeToAnimate;
+			StartAnimation(0);
+		}
+
+		/// <summary>
+		/// Sets the fill at once, stopping any running animation.
+		/// </summary>
+		public void InitialiseFillAmount(float amount)
+		{
+			StopAnimation();
+			_fillAmount = amount;
+			foreach (var image in _fillImages)
+				image.fillAmount = amount;
+		}
+
 		void OnDestroy()
 		{
 			StopAnimation();

@@ -19,7 +19,7 @@ namespace JALTETOR
         public void ShortcutPressed() { }
     }
 
-    public class OverviewHubMenu : AnimatedMenuBase, IElementWithShortcut
+    public partial class OverviewHubMenu : AnimatedMenuBase, IElementWithShortcut
     {
         /// <summary>
         /// One value per overview page and tab pair; SelectTab takes one of these, so adding a page

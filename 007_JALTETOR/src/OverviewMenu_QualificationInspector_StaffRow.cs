@@ -46,6 +46,12 @@ namespace JALTETOR
 			public QualificationDefinition Qualification;
 			public StaffInstance Staff;
 			public float XP;
+			/// <summary>
+			/// The staff member's level in the qualification, and whether they head a grade or
+			/// department; the rows are sorted on both.
+			/// </summary>
+			public int QualificationLevel;
+			public bool IsHead;
 		}
 	}
 }

@@ -14,7 +14,7 @@ namespace JALTETOR
     /// qualification rows to the scroll view as their data provider. Every page switch or filter
     /// change rebuilds the shown data through RefreshData.
     /// </summary>
-    public class OverviewStaffMenu : OverviewSubMenu, IScrollViewContentDataProvider
+    public partial class OverviewStaffMenu : OverviewSubMenu, IScrollViewContentDataProvider
     {
         private enum EState
         {
@@ -210,7 +210,7 @@ namespace JALTETOR
             {
                 // Bars start empty and white until a page fills and colours them.
                 distributionBar.InitialiseFillAmount(0.0f);
-                distributionBar.InitialiseFillColour(Color.white);
+                distributionBar.SetColour(Color.white);
             }
             
             // The animator starts disabled. While it is disabled it does not evaluate the triggers
@@ -313,7 +313,7 @@ namespace JALTETOR
         {
             // Marks the scroll view for refocusing on the next Setup and selects it now.
             _focusStaffScrollView = true;
-            _scrollViewContent.scrollView.Select();
+            _scrollViewContent.SelectLastKnownItem();
         }
 
         private void OnSelectSummary()
@@ -433,7 +433,7 @@ namespace JALTETOR
                     Color originalColour = Color.white;
                     foreach (OverviewBar distributionBar in _distributionBars)
                     {
-                        distributionBar.SetFillColor(originalColour);
+                        distributionBar.SetColour(originalColour);
                         // Each bar is 80% of the previous colour: white, then 0.8, 0.64, 0.512 and
                         // so on. Unity's Color multiply also scales alpha, so later bars grow more
                         // transparent as well as darker.
@@ -537,7 +537,7 @@ namespace JALTETOR
                         {
                             fillColour = OverviewUtils.GetDistributionColour(distIndex);
                         }
-                        distributionBar.SetFillColor(fillColour);
+                        distributionBar.SetColour(fillColour);
                     }
                     
                     for (var index = 0; index < _distributionBars.Count; index++)
@@ -783,7 +783,7 @@ namespace JALTETOR
                     if (_qualificationData.Count > 1)
                     {
                         //Sort data.
-                        _qualificationData.Sort((a, b) => b.count.CompareTo(a.count));
+                        _qualificationData.Sort((a, b) => b.QualificationStaffCount.CompareTo(a.QualificationStaffCount));
                     }
                     
                     // Plays the scroll-in animation with its sound before the provider swaps in
@@ -792,8 +792,8 @@ namespace JALTETOR
                     _scrollViewContent.OverrideDataProvider(this);
                     // Removing before adding keeps exactly one subscription, however many times
                     // the Skills page is refreshed.
-                    _scrollViewContent.scrollView.onDataItemsRefreshed -= OnItemsRefreshed;
-                    _scrollViewContent.scrollView.onDataItemsRefreshed += OnItemsRefreshed;
+                    _scrollViewContent.OnItemsRefreshed -= OnItemsRefreshed;
+                    _scrollViewContent.OnItemsRefreshed += OnItemsRefreshed;
 
                     // The bars are recoloured and refilled here, after the buckets are filled for
                     // this refresh.

@@ -11,9 +11,9 @@ namespace JALTETOR {
     /// List entry for one staff qualification, or for none, with its icon, name and a bar of how
     /// many staff hold it.
     /// </summary>
-    public class OverviewStaffQualification : ScrollViewItem {
+    public partial class OverviewStaffQualification : ScrollViewItem {
         [Serializable]
-        public class Data : ScrollViewItem.IData {
+        public partial class Data : ScrollViewItem.IData {
             /// <summary>
             /// Number of staff holding this qualification; the bar shows it against BarMaxValue.
             /// </summary>

@@ -13,9 +13,9 @@ namespace JALTETOR {
     /// Implementation of an overview item displaying a student club,
     /// if there is one, and the amount of students who are members of it
     /// </summary>
-    public class OverviewStudentClub : ScrollViewItem {
+    public partial class OverviewStudentClub : ScrollViewItem {
         [Serializable]
-        public class Data : ScrollViewItem.IData {
+        public partial class Data : ScrollViewItem.IData {
             /// <summary>
             /// Number of member students; the bar shows it against BarMaxValue.
             /// </summary>

@@ -11,7 +11,7 @@ using UnityEngine.UI;
 
 namespace JALTETOR
 {
-	public class OverviewStudentMenu : OverviewSubMenu, IScrollViewContentDataProvider
+	public partial class OverviewStudentMenu : OverviewSubMenu, IScrollViewContentDataProvider
 	{
 		private enum EState
 		{
@@ -265,21 +265,21 @@ namespace JALTETOR
 			switch (_currentState)
 			{
 				case EState.Summary:
-					if (!_summaryButton.IsSelected())
+					if (!_summaryButton.isOn)
 					{
 						OnSelectSummary();
 					}
 					currentFocus = _initialFocusSummary;
 					break;
 				case EState.Status:
-					if (!_statusButton.IsSelected())
+					if (!_statusButton.isOn)
 					{
 						OnSelectStatus();
 					}
 					currentFocus = _initialFocusStatus;
 					break;
 				case EState.Clubs:
-					if (!_clubsButton.IsSelected())
+					if (!_clubsButton.isOn)
 					{
 						OnSelectClubs();
 					}
@@ -289,14 +289,14 @@ namespace JALTETOR
 					currentFocus = _clubScrollViewContent.GetScrollRect().GetComponent<UINavigationFocus>();
 					break;
 				case EState.RelationshipTypes:
-					if (!_relationshipTypesButton.IsSelected())
+					if (!_relationshipTypesButton.isOn)
 					{
 						OnSelectRelationshipTypes();
 					}
 					currentFocus = _initialFocusRelationshipTypes;
 					break;
 				case EState.RelationshipAmounts:
-					if (!_relationshipAmountsButton.IsSelected())
+					if (!_relationshipAmountsButton.isOn)
 					{
 						OnSelectRelationshipAmounts();
 					}

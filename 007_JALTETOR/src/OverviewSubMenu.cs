@@ -25,11 +25,13 @@ namespace JALTETOR {
         public List<HubMenuInputPrompt.PromptData> PagePromptData => _pagePromptData;
 
 
-        public abstract void Setup();
+        public virtual void Setup() {
+        }
         public virtual void Activate() {
         }
 
-        public abstract void Deactivate();
+        public virtual void Deactivate() {
+        }
 
         public virtual void UpdateInput(ref UINavigationFocus currentFocus) {
         }

@@ -13,7 +13,7 @@ namespace JALTETOR {
     /// Pause menu whose buttons are wired on every open and unwired on every close, so listeners
     /// never pile up across repeated opens.
     /// </summary>
-    public class PauseMenu : AnimatedMenuBase {
+    public partial class PauseMenu : AnimatedMenuBase {
 
         /// <summary>
         /// Sent when the player asks, from the pause menu, to leave the level for the metagame map.
@@ -36,7 +36,7 @@ namespace JALTETOR {
             /// </summary>
             public void Setup(UnityEngine.Events.UnityAction listener, bool isMetamap, bool isRemix, bool isSandbox) {
                 Button.Interactable = false;
-                Button.OnClick.AddListener(listener);
+                Button.OnClick.AddListener(listener.Invoke);
                 Button.gameObject.SetActive((ShowInMetamap && isMetamap) || (ShowInLevel && !isMetamap) || (ShowInRemix && isRemix) || (ShowInSandbox && isSandbox));
             }
 
@@ -232,11 +232,11 @@ namespace JALTETOR {
             // Eight or nine visible buttons give small spacing, exactly seven gives medium, and
             // six or fewer give large.
             if (activeButtonsCount > 7) {
-                _buttonsLayoutGroup.Spacing = _smallScalingSpacing;
+                _buttonsLayoutGroup.MinimumSpacing = _smallScalingSpacing;
             } else if (activeButtonsCount > 6){
-                _buttonsLayoutGroup.Spacing = _mediumScalingSpacing;
+                _buttonsLayoutGroup.MinimumSpacing = _mediumScalingSpacing;
             } else {
-                _buttonsLayoutGroup.Spacing = _largeScalingSpacing;
+                _buttonsLayoutGroup.MinimumSpacing = _largeScalingSpacing;
             }
         }
 
@@ -317,7 +317,7 @@ namespace JALTETOR {
             CrossmediaUI.OpenMenu<PhotoModeMenu>(menuTransform => {
                 // Marks this menu closed without a close call, so button listeners and the
                 // save-event subscription stay in place while photo mode is shown.
-                _isOpen = false;
+                IsOpen = false;
                 OnExitMenu();
                 _inputPrompt.gameObject.SetActive(false);
                 PhotoModeMenu photoModeMenu = menuTransform.GetComponentInChildren<PhotoModeMenu>(true);
@@ -333,7 +333,7 @@ namespace JALTETOR {
 
         void OpenRadio() {
             CrossmediaUI.OpenMenu<RadioMenu>(menuTransform => {
-                _isOpen = false;
+                IsOpen = false;
                 OnExitMenu();
                 _inputPrompt.gameObject.SetActive(false);
                 // Blocks raycasts through the radio group while the radio menu is up; this is
@@ -349,7 +349,7 @@ namespace JALTETOR {
         }
 
         void RestartLevel() {
-            QuestionPopup popup = Instantiate(PrefabManager.Instance.QuestionPopupSmall);
+            QuestionPopup popup = Instantiate(PrefabManager.Prefab.QuestionPopupSmall);
             popup.Open(LocalisationSystem.GetLocalisedValue("PauseMenu_Restart"), LocalisationSystem.GetLocalisedValue("MENU_POPUP_RESTART_COST"), OnRestartLevelOptionSelected, transform);
         }
 

@@ -12,7 +12,7 @@ using UnityEngine.UI;
 namespace JALTETOR
 {
 	[RequireComponent(typeof(Animator))]
-	public class PelteNiaCountyStatusUI : MonoBehaviour
+	public partial class PelteNiaCountyStatusUI : MonoBehaviour
 	{
 		// Serialized Fields
 
@@ -63,14 +63,14 @@ namespace JALTETOR
 
 		// Properties
 		GalmeVoManager g2g { get { return Singleton.Get<GalmeVoManager>(); } }
-		LocalPreferences.PelteNiaCountyPreferences preferences { get { return LocalPreferences.PelteNiaCounty; } }
+		LocalPreferences.PelteNiaCountyPreferences preferences { get { return Singleton.Get<LocalPreferences>().PelteNiaCounty; } }
 
 		UIState uiState { get => _uiState; set { _uiState = value; _stateEntryFrameCount = Time.frameCount; } }
 		int stateFrameCount { get { return Time.frameCount - _stateEntryFrameCount; } }
 		UserProfileSaveDataHandler userProfileSaveDataHandler { get { return UserProfileSaveDataHandler.Instance; } }
 		PelteNiaCountyUserProfileData pelteNiaCountyUserProfileData { get { return userProfileSaveDataHandler.PelteNiaCounty; } }
 
-		bool hasSeenJALTETORBlurb { get => userProfileSaveDataHandler.PelteNiaCounty.HasSeenJALTETORBlurb; set => userProfileSaveDataHandler.PelteNiaCounty.HasSeenJALTETORBlurb = value; }
+		bool hasSeenJALTETORBlurb { get => userProfileSaveDataHandler.PelteNiaCounty.hasSeenJALTETORBlurb; set => userProfileSaveDataHandler.PelteNiaCounty.hasSeenJALTETORBlurb = value; }
 		IEnumerable<UnlockableName> notifiedUnlockableNames { get => userProfileSaveDataHandler.PelteNiaCounty.NotifiedUnlockableNames; }
 
 		public void Setup()
@@ -146,7 +146,7 @@ namespace JALTETOR
 
 		void RemoveG2GEventListeners()
 		{
-			var onlineManager = Singleton.GetOrNull<OnlineManager>();
+			var onlineManager = Singleton.Get<OnlineManager>();
 			if (onlineManager != null)
 			{
 				onlineManager.OnConnectivityStateChanged -= OnConnectivityStateChanged;
@@ -168,7 +168,7 @@ namespace JALTETOR
 				case UIState.Hiding: Update_ShownMoveToHiding(); break;
 
 				default:
-					LogTool.Assert(false, LogChannel.Gameplay, "Invalid UIState: " + uiState);
+					LogTool.Assert(false, BELLENO.Core.Logging.LogChannel.Gameplay, "Invalid UIState: " + uiState);
 					break;
 			}
 		}
@@ -189,7 +189,7 @@ namespace JALTETOR
 
 		void Update_Hidden()
 		{
-			if (g2g.State == GalmeVoManager.State.JoinRoom) // We've gotten everything we need to let the user know that we're at the top screen at the moment.
+			if (g2g.state == GalmeVoManager.State.Online) // We've gotten everything we need to let the user know that we're at the top screen at the moment.
 			{
 				AnimatorShow = true;
 
@@ -251,7 +251,7 @@ namespace JALTETOR
 
 			if (!hasSeenJALTETORBlurb)
 			{
-				if (g2g.State == GalmeVoManager.State.Disconnected)
+				if (g2g.state == GalmeVoManager.State.Offline)
 				{
 					_actionButtonUI.onClick.Invoke();
 				}
@@ -282,7 +282,7 @@ namespace JALTETOR
 
 		bool AnimatorShow { get => _animator.GetBool(_animatorShowId); set => _animator.SetBool(_animatorShowId, value); }
 
-		GalmeVoManager.State g2gState { get { return Singleton.Get<GalmeVoManager>().State; } }
+		GalmeVoManager.State g2gState { get { return Singleton.Get<GalmeVoManager>().state; } }
 
 		LocalizedString statusText
 		{
@@ -290,15 +290,15 @@ namespace JALTETOR
 			{
 				switch (g2gState)
 				{
-					case GalmeVoManager.State.Disconnected: return _offlineString;
+					case GalmeVoManager.State.Offline: return _offlineString;
 					case GalmeVoManager.State.CheckForUpdate: return _connectingString;
-					case GalmeVoManager.State.Login: return _connectingString;
+					case GalmeVoManager.State.LoggingIn: return _connectingString;
 					case GalmeVoManager.State.PostLogin: return _connectingString;
 					case GalmeVoManager.State.CreateRoom: return _connectingString;
-					case GalmeVoManager.State.JoinRoom: return _onlineString;
+					case GalmeVoManager.State.Online: return _onlineString;
 					default:
 #if UNITY_EDITOR
-                    LogTool.Assert(false, LogChannel.Gameplay, "Invalid G2G state");
+                    LogTool.Assert(false, BELLENO.Core.Logging.LogChannel.Gameplay, "Invalid G2G state");
 #endif
 						return _offlineString;
 				}
@@ -311,15 +311,15 @@ namespace JALTETOR
 			{
 				switch (g2gState)
 				{
-					case GalmeVoManager.State.Disconnected: return _statusLightColorOffline;
+					case GalmeVoManager.State.Offline: return _statusLightColorOffline;
 					case GalmeVoManager.State.CheckForUpdate: return _statusLightColorConnecting;
-					case GalmeVoManager.State.Login: return _statusLightColorConnecting;
+					case GalmeVoManager.State.LoggingIn: return _statusLightColorConnecting;
 					case GalmeVoManager.State.PostLogin: return _statusLightColorConnecting;
 					case GalmeVoManager.State.CreateRoom: return _statusLightColorConnecting;
-					case GalmeVoManager.State.JoinRoom: return _statusLightColorOnline;
+					case GalmeVoManager.State.Online: return _statusLightColorOnline;
 					default:
 #if UNITY_EDITOR
-                    LogTool.Assert(false, LogChannel.Gameplay, "Invalid G2G state");
+                    LogTool.Assert(false, BELLENO.Core.Logging.LogChannel.Gameplay, "Invalid G2G state");
 #endif
 						return _statusLightColorOffline;
 				}
@@ -332,15 +332,15 @@ namespace JALTETOR
 			{
 				switch (g2gState)
 				{
-					case GalmeVoManager.State.Disconnected: return _loginString;
+					case GalmeVoManager.State.Offline: return _loginString;
 					case GalmeVoManager.State.CheckForUpdate: return _cancelString;
-					case GalmeVoManager.State.Login: return _cancelString;
+					case GalmeVoManager.State.LoggingIn: return _cancelString;
 					case GalmeVoManager.State.PostLogin: return _cancelString;
 					case GalmeVoManager.State.CreateRoom: return _cancelString;
-					case GalmeVoManager.State.JoinRoom: return _logoutString;
+					case GalmeVoManager.State.Online: return _logoutString;
 					default:
 #if UNITY_EDITOR
-                    LogTool.Assert(false, LogChannel.Gameplay, "Invalid G2G state");
+                    LogTool.Assert(false, BELLENO.Core.Logging.LogChannel.Gameplay, "Invalid G2G state");
 #endif
 						return _loginString;
 				}
@@ -355,7 +355,7 @@ namespace JALTETOR
 
 				_textBodyUI.text = pelteNiaCountyUserProfileData.TextBody;
 
-				if (g2gState == GalmeVoManager.State.JoinRoom)
+				if (g2gState == GalmeVoManager.State.Online)
 				{
 					if (pelteNiaCountyUserProfileData.RevivePrompt)
 					{
@@ -412,21 +412,21 @@ namespace JALTETOR
 
 			switch (g2gState)
 			{
-				case GalmeVoManager.State.Disconnected:
+				case GalmeVoManager.State.Offline:
 					DoLoginAction();
 					onlineManager.ManuallyLogin();
 					StartCoroutine(HandleConnectionRequest());
 					break;
 
 				case GalmeVoManager.State.CheckForUpdate: break;
-				case GalmeVoManager.State.Login: break;
+				case GalmeVoManager.State.LoggingIn: break;
 				case GalmeVoManager.State.CreateRoom: break;
 				case GalmeVoManager.State.PostLogin: break;
-				case GalmeVoManager.State.JoinRoom:
+				case GalmeVoManager.State.Online:
 					DoLogoutAction();
 					break;
 				default:
-					LogTool.Assert(false, LogChannel.Gameplay, "Invalid G2G state");
+					LogTool.Assert(false, BELLENO.Core.Logging.LogChannel.Gameplay, "Invalid G2G state");
 					break;
 			}
 		}

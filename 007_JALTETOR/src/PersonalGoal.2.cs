@@ -86,7 +86,7 @@ public partial class PersonalGoal_Room : PersonalGoalWithGraph
             var target = Entity.Null;
             foreach (var v in valid)
             {
-                var position = character.WorldPosition;
+                var position = character.Position;
                 var distance = CharacterInstanceUtility.CalculatePathDistance(character.Instance, v, position);
                 player.ActivityLogger.LogSafe($"[{nameof(PersonalGoal_Room)}] {character.Name} distance from {ECLock.ECRoom[v].SafeUINameText(v)} is {distance} (out of {valid.Count} rooms)");
                 // A strict less-than means the first room reached wins a tie.

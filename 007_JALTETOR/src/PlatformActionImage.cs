@@ -26,5 +26,17 @@ namespace BELLENO.Game
         {
             SetVisible(show);
         }
+
+        /// <summary>
+        /// Goes back to the image's own action and clears the image shown; the image has nothing to
+        /// change back or clear beyond what it shows.
+        /// </summary>
+        public void RevertAction()
+        {
+        }
+
+        public void ResetImage()
+        {
+        }
     }
 }

@@ -3,7 +3,7 @@ namespace JALTETOR
     /// <summary>
     /// Performance settings per platform.
     /// </summary>
-    public class PlatformPerformanceConfigDictionary
+    public class PlatformPerformanceConfigDictionary : System.Collections.Generic.Dictionary<PlatformTag, PlatformPerformanceConfig>
     {
     }
 }

@@ -30,7 +30,7 @@ public class PlayFabDataFile : BaseOnlineDataFile
         this._filename = filename;
         this._fieldKey = filename;
 
-        this._playerInfo = BELLENOPlatform.Instance.InfoFromID(playerID);
+        this._playerInfo = Platform.Instance.Account.GetPlayerInfo(playerID);
         this._playerID = playerID;
     }
 
@@ -155,7 +155,7 @@ public class PlayFabDataFile : BaseOnlineDataFile
         Online.GetCloudSave(this._playerID, this._fieldKey, this,
             (_filename, _obj) => ((PlayFabDataFile)_obj).OnDownloadCompleted(_obj, DownloadResult.DownloadSuccess, OnlineResult.Success),
             (_filename, _obj, _result, _onlineResult) => ((PlayFabDataFile)_obj).OnDownloadCompleted(_obj, _result, _onlineResult),
-            this._playerInfo.IsLocal || forceTry // take a best effort at downloading other
+            this._playerInfo.IsLocalPlayer || forceTry // take a best effort at downloading other
                                                  // player's data
             );
 

@@ -19,6 +19,27 @@ namespace JALTETOR
     public class Preferences
     {
         /// <summary>
+        /// Raised with the new value when the player changes whether others see them online.
+        /// </summary>
+        public static readonly BELLENOEvent<bool> InGameOnlineVisibilityChangeEvent = new BELLENOEvent<bool>();
+
+        /// <summary>
+        /// Whether other players may see this player's online data; on until the player turns it off.
+        /// </summary>
+        public static class OnlineVisibility
+        {
+            public static bool Get { get; private set; } = true;
+
+            public static void Set(bool visible)
+            {
+                if (Get == visible)
+                    return;
+                Get = visible;
+                InGameOnlineVisibilityChangeEvent.Invoke(visible);
+            }
+        }
+
+        /// <summary>
         /// Settings relating to game controls.
         /// </summary>
         [SerialisedProperty]
@@ -1142,12 +1163,14 @@ namespace JALTETOR
                 /// keeps a placeholder at slot 6 to keep later entries aligned. For example, Korean
                 /// is 9 and maps to "KO".
                 /// </summary>
+                NotSet      = -1,
                 English     = 0,
                 French      = 1,
                 Italian     = 2,
                 German      = 3,
                 Spanish     = 4,
                 Polish      = 5,
+                Russian     = 6,
                 SimplifiedChinese = 7,
                 TraditionalChinese = 8,
                 Korean = 9,
@@ -1190,6 +1213,7 @@ namespace JALTETOR
                 "EN",
                 "GE",
                 "MA",
+                "RU",
             };
 
             /// <summary>
@@ -1211,12 +1235,22 @@ namespace JALTETOR
                 /// Mandarin accents.
                 /// </summary>
                 Mandarin,
+
+                /// <summary>
+                /// Russian voices.
+                /// </summary>
+                Russian,
         
                 /// <summary>
-                /// AudioLanguageCode is indexed by these values in order, so its three entries must
+                /// AudioLanguageCode is indexed by these values in order, so its entries must
                 /// stay in step with this enum.
                 /// </summary>
                 Count,
+
+                /// <summary>
+                /// No audio language chosen yet.
+                /// </summary>
+                NotSet = -1,
             }
             
             /// <summary>
@@ -1234,6 +1268,12 @@ namespace JALTETOR
             
             [SerialisedProperty]
             private Language _expectedPlatformLanguage;
+
+            /// <summary>
+            /// Set once the user picks a language, rather than the platform one being applied.
+            /// </summary>
+            [SerialisedProperty]
+            public bool customLanguageSet;
 
             /// <summary>
             /// Only English, German and the two Chinese variants have their own audio, and every

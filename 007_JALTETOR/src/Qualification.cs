@@ -26,6 +26,39 @@ namespace JALTETOR
         public LocalisedString FlavorText;
 
         /// <summary>
+        /// The long description, shown in the qualification's inspector.
+        /// </summary>
+        public LocalisedString DescriptionLong;
+
+        /// <summary>
+        /// The kind of staff work the qualification is for.
+        /// </summary>
+        public QualificationSkillClass skillClass;
+
+        /// <summary>
+        /// The level this qualification stands for, and the level a trainee must reach first.
+        /// </summary>
+        public int Level;
+        public int LevelReq;
+        public bool HasSkill;
+
+        /// <summary>
+        /// The staff role the qualification belongs to; training pages are matched on it.
+        /// </summary>
+        public int Role;
+
+        /// <summary>
+        /// The localisation terms of the qualification's name and of its level.
+        /// </summary>
+        public string NameKey;
+        public string LevelKey;
+
+        public string GetFlavorText()
+        {
+            return FlavorText != null ? FlavorText.GetLocalisedString() : string.Empty;
+        }
+
+        /// <summary>
         /// Kept private and serialized. Outside code reads it through ShortDescriptionDisplay.
         /// </summary>
         [SerializeField]
@@ -35,6 +68,9 @@ namespace JALTETOR
         public LocalisedString SkillText;
         public Sprite IconFlat;
         public AssetReferenceAtlasedSprite IconFlatReference;
+        public AssetReferenceAtlasedSprite IconReferenceSafe => IconFlatReference ?? new AssetReferenceAtlasedSprite();
+        public LocalisedString ProfessionRole { get; set; } = new LocalisedString();
+        public QualificationDefinition QualificationRequirement => this;
         public Sprite ScreenshotImage;
         public AssetReferenceAtlasedSprite ScreenshotImageReference;
         public StaffDefinition[] StaffTypes;
@@ -211,6 +247,19 @@ namespace JALTETOR
         public XPLevel XP;
         public QualificationDefinition Definition;
         public bool LevelledUpThisYear;
+        public bool IsConsumable;
+        public EQualificationAttributes[] Attributes;
+
+        // Term keys of the definition's texts, and its icon; null without a definition.
+        public string DisplayName => Definition?.NameKey;
+        public string DisplayDesc1 => Definition?.DescriptionLong?.Term;
+        public string DisplayDesc2 => Definition?.FlavorText?.Term;
+        public AssetReferenceAtlasedSprite DisplayIcon => Definition?.IconFlatReference;
+
+        public bool HasAttribute(EQualificationAttributes attribute)
+        {
+            return Attributes != null && Array.IndexOf(Attributes, attribute) >= 0;
+        }
 
         // Methods
 
@@ -289,6 +338,19 @@ namespace JALTETOR
         public XPLevel GetXP(QualificationDefinition definition)
         {
             return default(XPLevel);
+        }
+
+        /// <summary>
+        /// The level reached in the qualification with the id.
+        /// </summary>
+        public int GetLevel(int id)
+        {
+            return GetXP(id).Level;
+        }
+
+        public bool Contains(QualificationDefinition definition)
+        {
+            return definition != null && HasQualification(definition.ID);
         }
 
         public bool HasQualification(int id)

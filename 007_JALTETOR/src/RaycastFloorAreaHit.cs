@@ -36,9 +36,16 @@ public struct RaycastFloorAreaHit
 	public Vector3 adjacentNormal;
 
 	/// <summary>
-	/// Per axis, whether the adjacent cell lies off the grid.
+	/// Per side, whether the adjacent cell lies off the grid.
 	/// </summary>
-	public Unity.Mathematics.bool3 adjacentOffGrid;
+	public Unity.Mathematics.bool4 adjacentOffGrid;
+
+	/// <summary>
+	/// The cell the ray picked, and the cell next to it that it points at.
+	/// </summary>
+	public RaycastCoords sourceCoords;
+
+	public RaycastCoords adjacentCoords;
 
 	public bool isOffRoadTarget;
 }

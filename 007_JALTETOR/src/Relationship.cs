@@ -18,10 +18,10 @@ public class Relationship
     
     public RelationshipSaveData Save() => new()
     {
-        Type = Type,
+        RelationType = Type,
         Student1ID = Student1.StudentID,
         Student2ID = Student2.StudentID,
-        XP = XP.TotalXPPoints
+        XPLevel = new XPLevelSaveData { Level = XP.Level, XP = XP.TotalXPPoints }
     };
 
     public StudentInstance GetPartner(StudentInstance studentInstance)
@@ -40,19 +40,19 @@ public class Relationship
     /// Cooldown ends 120 to 600 game minutes from now, since the lerp scales 120 by a random factor
     /// from 1 to 5. For example, a random value of 0.5 gives 120 * 3 = 360 minutes.
     /// </summary>
-    public void StartCooldown() => _cooldownTime = (float)(RelationshipsSystem.GameTimeMinutes + 120.0 * Mathf.Lerp(1.0f, 5f, UnityEngine.Random.value));
+    public void StartCooldown() => _cooldownTime = (float)(RelationshipManager.GameTimeMinutes + 120.0 * Mathf.Lerp(1.0f, 5f, UnityEngine.Random.value));
 
     /// <summary>
     /// The cooldown stays active while the stored end time is later than the current game time.
     /// Before StartCooldown is first called, the end time is 0.
     /// </summary>
-    public bool IsCoolingDown() => _cooldownTime > (double)RelationshipsSystem.GameTimeMinutes;
+    public bool IsCoolingDown() => _cooldownTime > (double)RelationshipManager.GameTimeMinutes;
 
     private static bool RomanticallyCompatible(StudentInstance student1, StudentInstance student2)
     {
-        var sexualPreference = student1.GetTrait(EExpoLogType.Sexuality).As<SexualPreferencesTrait>();
-        var otherSexualPreference = student2.GetTrait(EExpoLogType.Sexuality).As<SexualPreferencesTrait>();
-        return sexualPreference.Preferences.Compatible(in otherSexualPreference.Preferences);
+        var sexualPreference = student1.SexualPreference;
+        var otherSexualPreference = student2.SexualPreference;
+        return sexualPreference.Compatible(in otherSexualPreference);
     }
 
     public bool CanFormRomanticRelationship()
@@ -61,7 +61,7 @@ public class Relationship
         // configured exclusive romance cap, it is at least the minimum romantic level, and the
         // Rival flag is not set.
         return RomanticallyCompatible(Student1, Student2) &&
-               (int)Type < GameplaySystem.Game.Config.Relationships.RomanceableLevelsExclusive &&
+               (int)Type < RelationshipManager.Instance.Config.RomanceableLevelsExclusive &&
                (int)Type >= _minimumRomanticLevel && !Type.HasFlag(ERelationType.Rival);
     }
 
@@ -93,7 +93,7 @@ public class Relationship
         // is found, the item never counts against a cap.
         if (item.Type != EItemType.Collectible)
         {
-            var list = new System.Collections.Generic.List<GameItem>();
+            var list = new System.Collections.Generic.List<GameItemInstance>();
             item.GetAllChildItems(ref list);
             foreach (var gameItem in list)
             {

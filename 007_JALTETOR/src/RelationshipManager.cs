@@ -24,6 +24,11 @@ namespace JALTETOR
     {
         public RelationshipsConfig Config { get; }
 
+        /// <summary>
+        /// Game time in minutes, as relationship cooldowns count it.
+        /// </summary>
+        public static double GameTimeMinutes => Time.timeAsDouble / 60.0;
+
         private List<Relationship> _relationships;
         private Dictionary<int, List<GameItemDefinition>> _definitionsPlatonic;
         private Dictionary<int, List<GameItemDefinition>> _definitionsRomantic;

@@ -41,4 +41,27 @@ public class RelationshipsConfig : ScriptableObjectWithID
 	public AssetReferenceAtlasedSprite PlatonicIconReference; // 0x78
 	public AssetReferenceAtlasedSprite RomanticIconReference; // 0x80
 	public LocalisedString[] RomanticRequestFlavourQuotes; // 0x88
+
+	/// <summary>
+	/// Relation types below this value can still turn romantic.
+	/// </summary>
+	public int RomanceableLevelsExclusive;
+
+	/// <summary>
+	/// The meetup items of the level that matches the relation type; empty when no level does.
+	/// </summary>
+	public int[] GetPairsWithRelationType(ERelationType relationType)
+	{
+		foreach (RelationshipLevel[] levels in new[] { PlatonicLevels, RomanticLevels })
+		{
+			if (levels == null)
+				continue;
+			foreach (RelationshipLevel level in levels)
+			{
+				if (level != null && level.LevelType.ToString() == relationType.ToString())
+					return level.MeetupItems ?? System.Array.Empty<int>();
+			}
+		}
+		return System.Array.Empty<int>();
+	}
 }

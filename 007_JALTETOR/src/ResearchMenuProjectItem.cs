@@ -18,7 +18,7 @@ namespace JALTETOR
 	{
 		public new UIButton Button { get { return _button; } }
 
-		public override UINavigationFocus NavigationFocus { get { return _button.NavigationFocus; } }
+		public override UINavigationFocus NavigationFocus { get { return _button; } }
 
 		/// <summary>
 		/// Back to the placeholder state: only the default root visible and the button disabled, so
@@ -31,7 +31,7 @@ namespace JALTETOR
 			_rootInProgress.SetActive(false);
 			_rootNotStarted.SetActive(false);
 
-			_button.IsInteractable = false;
+			_button.Interactable = false;
 		}
 
 		/// <summary>
@@ -72,7 +72,7 @@ namespace JALTETOR
 
 			// Removed before the optional re-add so a reused row never stacks the ping-stop
 			// handler on OnSelect.
-			_button.OnSelect.SafeRemoveListener(_ping.ForceStop);
+			_button.OnSelect.SafeRemoveListener(_ping.StopPing);
 
 			_rootDefault.SetActive(false);
 			_rootNewProject.SetActive(isNewProject);
@@ -81,7 +81,7 @@ namespace JALTETOR
 
 			if (isNewProject)
 			{
-				_button.OnSelect.SafeAddListener(_ping.ForceStop);
+				_button.OnSelect.SafeAddListener(_ping.StopPing);
 				_ping.gameObject.SetActive(true);
 			}
 			else
@@ -89,7 +89,7 @@ namespace JALTETOR
 				_ping.gameObject.SetActive(false);
 			}
 
-			_button.IsInteractable = true;
+			_button.Interactable = true;
 			_definition = _project.RecipeDefinition;
 
 			if (_definition != null)
@@ -104,7 +104,7 @@ namespace JALTETOR
 				ColorBlock colors = _button.Component.colors;
 
 				// Any type other than COMMERCIAL gets the academic colours.
-				if (_project.RecipeDefinition.ProjectType == EResearchProjectType.COMMERCIAL)
+				if (_project.RecipeDefinition.ProjectType == EResearchProjectType.Commercial)
 				{
 					colors.normalColor = _colorCommercialIdle;
 					colors.highlightedColor = _colorCommercialHover;
@@ -135,9 +135,9 @@ namespace JALTETOR
 		{
 			switch (type)
 			{
-				case EResearchProjectType.ACADEMIC:
+				case EResearchProjectType.Academic:
 					return _colorAcademicHover;
-				case EResearchProjectType.COMMERCIAL:
+				case EResearchProjectType.Commercial:
 					return _colorCommercialHover;
 				default:
 					return default(Color);
@@ -148,9 +148,9 @@ namespace JALTETOR
 		{
 			switch (type)
 			{
-				case EResearchProjectType.ACADEMIC:
+				case EResearchProjectType.Academic:
 					return _colorAcademicIdle;
-				case EResearchProjectType.COMMERCIAL:
+				case EResearchProjectType.Commercial:
 					return _colorCommercialIdle;
 				default:
 					return default(Color);

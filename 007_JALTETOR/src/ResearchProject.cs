@@ -45,4 +45,19 @@ public class ResearchProject : ISortableItem
 	/// Progress as a whole percentage, e.g. "40%".
 	/// </summary>
 	public string ProgressPercentage => $"{(int)System.Math.Round(Progress * 100f)}%";
+
+	/// <summary>
+	/// The fee to start the project.
+	/// </summary>
+	public int GettingStartedCost;
+
+	/// <summary>
+	/// Kudos still to earn before the project finishes.
+	/// </summary>
+	public int KudosToFinish;
+
+	/// <summary>
+	/// The items the project needs.
+	/// </summary>
+	public System.Collections.Generic.List<ItemBlock> Requirements = new System.Collections.Generic.List<ItemBlock>();
 }

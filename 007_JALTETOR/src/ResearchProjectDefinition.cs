@@ -15,6 +15,11 @@ namespace JALTETOR
         public int TimeRequired;
 
         /// <summary>
+        /// The perks an academic project can unlock.
+        /// </summary>
+        public PerkDefinition[] UnlockableRewards;
+
+        /// <summary>
         /// Localisation term of the project's name.
         /// </summary>
         public string ItemName;

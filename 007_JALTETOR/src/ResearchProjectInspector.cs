@@ -34,9 +34,9 @@ namespace JALTETOR
 		{
 			_onClose = onClose;
 
-			_buttonStart.IsSelected = false;
-			_buttonsStart.IsSelected = false;
-			_buttonsReject.IsSelected = false;
+			_buttonStart.isOn = false;
+			_buttonsStart.isOn = false;
+			_buttonsReject.isOn = false;
 
 			_buttonStart.OnClick.AddListenerOnce(onStart);
 			_buttonsStart.OnClick.AddListenerOnce(onStart);
@@ -108,23 +108,23 @@ namespace JALTETOR
 						{
 							System.Diagnostics.Debug.Assert(isSelected);
 
-							if (projectDefinition.ProjectType == EResearchProjectType.COMMERCIAL)
+							if (projectDefinition.ProjectType == EResearchProjectType.Commercial)
 								_buttonStart.SetInteractiveDescription("${UI/ResearchProject/LaunchTooltip}");
-							else if (projectDefinition.ProjectType == EResearchProjectType.ACADEMIC)
+							else if (projectDefinition.ProjectType == EResearchProjectType.Academic)
 								_buttonStart.SetInteractiveDescription("${UI/ResearchProject/GreenlightTooltip}");
 						}
 					);
 
-					_rootCommercial.SetActive(projectDefinition.ProjectType == EResearchProjectType.COMMERCIAL);
-					_rootMedical.SetActive(projectDefinition.ProjectType == EResearchProjectType.ACADEMIC);
+					_rootCommercial.SetActive(projectDefinition.ProjectType == EResearchProjectType.Commercial);
+					_rootMedical.SetActive(projectDefinition.ProjectType == EResearchProjectType.Academic);
 					// Scrolling is enabled for commercial projects, or for academic ones that have
 					// at least one unlockable reward.
-					_scrollRect.vertical = projectDefinition.ProjectType == EResearchProjectType.COMMERCIAL || (projectDefinition.UnlockableRewards != null && projectDefinition.UnlockableRewards.Length > 0);
+					_scrollRect.vertical = projectDefinition.ProjectType == EResearchProjectType.Commercial || (projectDefinition.UnlockableRewards != null && projectDefinition.UnlockableRewards.Length > 0);
 
 					ColorBlock colors = _imageGreenlightBG.GetComponent<Button>().colors;
-					if (projectDefinition.ProjectType == EResearchProjectType.COMMERCIAL)
+					if (projectDefinition.ProjectType == EResearchProjectType.Commercial)
 						colors.normalColor = new Color(27 / 255f, 64 / 255f, 107 / 255f, 1f);
-					else if (projectDefinition.ProjectType == EResearchProjectType.ACADEMIC)
+					else if (projectDefinition.ProjectType == EResearchProjectType.Academic)
 						colors.normalColor = new Color(107 / 255f, 26 / 255f, 65 / 255f, 1f);
 
 					_imageGreenlightBG.GetComponent<Button>().colors = colors;
@@ -144,7 +144,7 @@ namespace JALTETOR
 			{
 				// Only an in-progress academic description is formatted, with KudosToFinish as its
 				// argument; other descriptions keep the plain translation.
-				if (projectDefinition.ProjectType == EResearchProjectType.ACADEMIC && project.Status == EResearchProjectStatus.InProgress)
+				if (projectDefinition.ProjectType == EResearchProjectType.Academic && project.Status == EResearchProjectStatus.InProgress)
 					_textDescription.text = string.Format(translatedString, project.KudosToFinish);
 			});
 
@@ -157,7 +157,7 @@ namespace JALTETOR
 
 			_formatDaysHelper.FormatText(_textResearchTime, projectDefinition.TimeRequired);
 
-			if (projectDefinition.ProjectType == EResearchProjectType.COMMERCIAL)
+			if (projectDefinition.ProjectType == EResearchProjectType.Commercial)
 			{
 				_rootIconCash.SetActive(true);
 				_rootIconKudosh.SetActive(false);
@@ -191,7 +191,7 @@ namespace JALTETOR
 		{
 			_rewards.Clear();
 
-			bool commercial = definition.ProjectType == EResearchProjectType.COMMERCIAL;
+			bool commercial = definition.ProjectType == EResearchProjectType.Commercial;
 
 			if (commercial)
 			{

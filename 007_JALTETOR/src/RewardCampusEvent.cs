@@ -10,7 +10,7 @@ namespace JALTETOR
 	/// <summary>
 	/// Unlocks a campus event. Unapply locks it again, so both must resolve the same event type.
 	/// </summary>
-	public class RewardCampusEvent : IRewardUnlockItem, IReward
+	public partial class RewardCampusEvent : IRewardUnlockItem, IReward
 	{
 		[SerializeField]
 		private bool _displayInHUD = false;
@@ -31,9 +31,9 @@ namespace JALTETOR
 		/// <summary>
 		/// Icon and text read _campusEvent without a null check, so the event must be assigned.
 		/// </summary>
-		public AssetReferenceAtlasedSprite Icon => _campusEvent.Icon;
+		public AssetReferenceAtlasedSprite Icon => _campusEvent.IconReference;
 
-		public string DisplayText => _campusEvent.Title.GetText();
+		public string DisplayText => _campusEvent.LocalisedName.GetText();
 
 		public string TypeText => "Campus Event";
 
@@ -48,7 +48,7 @@ namespace JALTETOR
 				AssetReferenceAtlasedSprite icon = Icon;
 				// Empty unlock description falls back to the event title so the popup body is
 				// never blank.
-				string text = (_campusEvent.UnlockDescription.IsEmpty ? _campusEvent.Title.GetText() : _campusEvent.UnlockDescription.GetText());
+				string text = (_campusEvent.UnlockDescription.IsEmpty ? _campusEvent.LocalisedName.GetText() : _campusEvent.UnlockDescription.GetText());
 				string unlockedTitle = GetUnlockedTitle();
 				UnlockableType type = UnlockableType.CampusEvent;
 				// The popup action opens the tablet on the calendar tab, where the new event
@@ -79,7 +79,7 @@ namespace JALTETOR
 
 		public AssetReferenceAtlasedSprite GetUnlockedIcon()
 		{
-			return _campusEvent.Icon;
+			return _campusEvent.IconReference;
 		}
 
 		/// <summary>
@@ -96,7 +96,7 @@ namespace JALTETOR
 			{
 				return _campusEvent.UnlockDescription.GetText();
 			}
-			return _campusEvent.Title.GetText();
+			return _campusEvent.LocalisedName.GetText();
 		}
 
 		public string GetUnlockedAction()

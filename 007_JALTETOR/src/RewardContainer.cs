@@ -38,7 +38,7 @@ namespace JALTETOR
         [SerializeField]
         private AssetReferenceT<AnimationClip> AdvisorAnimation;
         
-        public IReward[] Rewards { get; }
+        public IReward[] Rewards => _rewards;
         public bool DelayRewardNotification { get; }
         public float NotificationDelayTimeSeconds { get; }
         
@@ -57,6 +57,21 @@ namespace JALTETOR
         public Message CreateNotifOrInvoke(Objective objective = null, List<IReward> rewards = null, Func<int, bool> response = null) => default;
         
         public virtual void GiveAllRewards() { }
+
+        /// <summary>
+        /// Appends the given rewards to the container's own.
+        /// </summary>
+        public void AddReward(IReward[] rewards)
+        {
+            var list = new List<IReward>(_rewards ?? Array.Empty<IReward>());
+            list.AddRange(rewards);
+            _rewards = list.ToArray();
+        }
+
+        /// <summary>
+        /// The rewards the container hands out.
+        /// </summary>
+        public IReward[] GetWeightedRewards() => _rewards;
         
         /// <summary>
         /// When a list is passed as awarded, it collects the rewards that were actually handed out.

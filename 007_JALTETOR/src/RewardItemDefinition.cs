@@ -20,6 +20,21 @@ namespace JALTETOR
         /// An empty or unset list means there are no items to grant.
         /// </summary>
         public List<GameItemLiteDefinition> Items = default;
+
+        /// <summary>
+        /// How the reward is shown in the UI: the link to its localised name.
+        /// </summary>
+        public class ViewData
+        {
+            public ViewLink Link = new ViewLink();
+        }
+
+        public class ViewLink
+        {
+            public LocalisedString LocalisedString;
+        }
+
+        public ViewData UIViewData = new ViewData();
         
         public AssetReferenceAtlasedSprite Icon { get; }
         public string DisplayText { get; }

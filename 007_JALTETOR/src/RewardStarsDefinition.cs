@@ -38,25 +38,25 @@ public class RewardStarsDefinition : IReward
 
     public AssetReferenceAtlasedSprite Icon => null;
 
-    public string DisplayText => BELLENO.Core.Localisation.Loc.Instance.Rewards.Controls.LevelStatsKey.Localize();
+    public string DisplayText => I2.Loc.ScriptLocalization.Get("Rewards/Controls/LevelStatsKey");
 
     /// <summary> The string to display in the HUD when this reward is awarded </summary>
-    public string TypeText => BELLENO.Core.Localisation.Loc.Instance.Rewards.Controls.LevelStatsKeyType.Localize();
+    public string TypeText => I2.Loc.ScriptLocalization.Get("Rewards/Controls/LevelStatsKeyType");
 
     /// <inheritdoc />
     public bool Apply(Entity giver, Metagame metagame, bool showUnlockNotification)
     {
         // A rank of One or lower is refused once Two or Three is already unlocked; a higher rank
         // is always passed on.
-        if (_starReward <= LevelStarRank.One)
+        if (_starReward <= LevelStarRank.OneStar)
         {
-            LevelStarRank unlockedStarRank = DescentLevelComponent.GetUnlockedStarRank(metagame);
-            if (unlockedStarRank == LevelStarRank.Two)
+            LevelStarRank unlockedStarRank = metagame.UnlockedStarRank;
+            if (unlockedStarRank == LevelStarRank.TwoStars)
             {
                 return false;
             }
 
-            if (unlockedStarRank == LevelStarRank.Three)
+            if (unlockedStarRank == LevelStarRank.ThreeStars)
             {
                 return false;
             }

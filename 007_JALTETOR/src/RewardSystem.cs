@@ -12,5 +12,12 @@ namespace JALTETOR
 		public void ChallengePointsAdded(string reason, int points)
 		{
 		}
+
+		/// <summary>
+		/// Shows the popup for an unlocked reward; onAction runs from its action button.
+		/// </summary>
+		public void DisplayRewardUnlockPopup(object source, UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite icon, string title, string text, UnlockableType type, object data, System.Action onAction)
+		{
+		}
 	}
 }

@@ -276,21 +276,21 @@ public static class RoomAlgorithms
 	/// </summary>
 	public static int GetCostPerCell(RoomDefinition roomDefinition, BuildLogicConfig buildLogicConfig)
 	{
-		return roomDefinition.CostPerCell + roomDefinition.DefinitionID * buildLogicConfig.CostPerDefinitionIDPerCell;
+		return roomDefinition.CostPerCell + roomDefinition.ID * buildLogicConfig.CostPerDefinitionIDPerCell;
 	}
 
 	public static int GetAdditionalCostPerCell(RoomDefinition roomDefinition, BuildLogicConfig buildLogicConfig)
 	{
 		// Additional cost grows by a fifth of the per-ID cost. Example: per-ID 7 gives
 		// round(1.4)=1 per ID.
-		return roomDefinition.AdditionalCostPerCell + roomDefinition.DefinitionID * Mathf.RoundToInt((float)buildLogicConfig.CostPerDefinitionIDPerCell * 0.2f);
+		return roomDefinition.AdditionalCostPerCell + roomDefinition.ID * Mathf.RoundToInt((float)buildLogicConfig.CostPerDefinitionIDPerCell * 0.2f);
 	}
 
 	public static int GetNumCellsThresholdForAdditionalCost(RoomDefinition roomDefinition, BuildLogicConfig buildLogicConfig)
 	{
 		// Threshold grows by four times the per-ID capacity. Example: per-ID 2 and ID 3 add 24
 		// cells.
-		return roomDefinition.NumCellsThresholdForAdditionalCost + roomDefinition.DefinitionID * Mathf.RoundToInt((float)buildLogicConfig.ItemCapacityPerDefinitionID * 4f);
+		return roomDefinition.NumCellsThresholdForAdditionalCost + roomDefinition.ID * Mathf.RoundToInt((float)buildLogicConfig.ItemCapacityPerDefinitionID * 4f);
 	}
 
 	/// <summary>

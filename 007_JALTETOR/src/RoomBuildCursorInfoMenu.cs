@@ -86,7 +86,7 @@ namespace JALTETOR
 			{
 				// Header is the valid or the invalid-place tooltip, depending on the cursor's
 				// current validity.
-				string line = I2.Loc.LocalizationManager.GetTranslation(_cursorMode.Valid ? collection.ToolTipValid : collection.ToolTipInvalidPlace);
+				string line = I2.Loc.LocalizationManager.GetTranslation(_cursorMode.Valid ? collection.ToolTipValid : collection.ToolTipInvalid);
 				int infoLength = collection.ToolTipInvalidPlace.Length;
 				// The placement branches also need _timeInvalid below _invalidTime. Otherwise the
 				// fallback lines show.

@@ -13,6 +13,22 @@ namespace JALTETOR;
 
 public class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlockable, IObjectWithID, IFilterableItem, ISortableItem, IHasLiteDefinition, IValidateData
 {
+	/// <summary> Kinds of room, combined as flags to pick rooms out of a list. </summary>
+	[System.Flags]
+	public enum Filter
+	{
+		None = 0,
+		DepositExit = 1 << 0,
+		TechRoom = 1 << 1,
+		ExtraRoom = 1 << 2,
+		Playroom = 1 << 3
+	}
+
+	/// <summary> The kinds this room is, for filtering. </summary>
+	public Filter FilterEnum;
+
+	public EHealthcareRoomType HealthcareRoomType;
+
 	public RoomLiteDefinition LiteDefinition
 	{
 		get
@@ -22,6 +38,10 @@ public class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlockable, 
 	}
 
 	public LocalisedString LocalisedName { get; }
+
+	public LocalisedString RoomName => LocalisedName;
+
+	public FacilityDefinition Facility { get; set; }
 
 	public AssetReferenceAtlasedSprite Icon { get; }
 
@@ -263,6 +283,11 @@ public class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlockable, 
 
 	public int[] CantPlaceInRoomTypes;
 
+	/// <summary>
+	/// The room types this room can be built inside, as self-study looks for a place to put it.
+	/// </summary>
+	public List<RoomType> ValidParentRoomTypes = new List<RoomType>();
+
 	public bool AllowCourseSelection;
 
 	public bool HidePermissionsInHUD;
@@ -329,4 +354,20 @@ public class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlockable, 
 	public string TannoyMaintenanceAudioEvent;
 
 	private int _totalCost;
+
+	/// <summary>
+	/// Whether plots of this room are kept in saves; non-saveable plots are rebuilt from the
+	/// level scenario on every load.
+	/// </summary>
+	public bool IsSaveable = true;
+
+	/// <summary>
+	/// The level definition file a room needs loaded with it, or null.
+	/// </summary>
+	public string RequiredRoomsLevelDefinitionInclusionFilename;
+
+	/// <summary>
+	/// The room's size in cells, its minimum cell size.
+	/// </summary>
+	public Vector2Int Size => new Vector2Int(MinCellSizeX, MinCellSizeY);
 }

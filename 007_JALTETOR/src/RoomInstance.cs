@@ -39,6 +39,9 @@ namespace JALTETOR
             public Unity.Entities.Entity GetEntityInGroup(int index) => Entities[index];
         }
 
+        /// <summary> The plot the room stands on. </summary>
+        public FloorAreaPlotInstance FloorAreaPlot { get; set; }
+
         public ZoningInfo Zoning { get; } = new ZoningInfo();
         public RoomingInfo Rooming { get; } = new RoomingInfo();
         public EntityGroup Group { get; } = new EntityGroup();
@@ -114,6 +117,46 @@ namespace JALTETOR
         }
 
         /// <summary>
+        /// Whether room tile meshes are built over several frames, and whether such a build runs.
+        /// </summary>
+        public static bool EnableAsyncTileMeshing;
+
+        public static bool AsyncMeshingActive;
+
+        /// <summary>
+        /// True when some tile of one array is next to (not on) a tile of the other and no tile
+        /// is in both.
+        /// </summary>
+        public static bool AreConnectingAndNotPhysicallyConnected(TileArray tilesA, TileArray tilesB)
+        {
+            bool touching = false;
+            foreach (BELLENO.Core.Grid.GridCoord a in tilesA.ActiveIn2DArray)
+            {
+                foreach (BELLENO.Core.Grid.GridCoord b in tilesB.ActiveIn2DArray)
+                {
+                    if (a == b)
+                        return false;
+                    if (System.Math.Abs(a.X - b.X) + System.Math.Abs(a.Y - b.Y) == 1)
+                        touching = true;
+                }
+            }
+            return touching;
+        }
+
+        /// <summary>
+        /// The room's first item of the given kind, or null.
+        /// </summary>
+        public T FindRoomItemOfType<T>() where T : class
+        {
+            foreach (object item in GetContents())
+            {
+                if (item is T found)
+                    return found;
+            }
+            return null;
+        }
+
+        /// <summary>
         /// Rooms of the given type, in the order they were made.
         /// </summary>
         public static IEnumerable<RoomInstance> GetInstancesOfType(RoomType roomType)
@@ -123,18 +166,65 @@ namespace JALTETOR
 
         public int ID { get; set; }
 
+        public RoomUID UID => new RoomUID { RoomNumber = ID };
+
         public RoomRatingData RoomData { get; } = new RoomRatingData();
 
         public RoomRandom Random { get; } = new RoomRandom();
 
         public RoomDefinition Definition { get; set; }
 
+        public RoomConfig Config => new RoomConfig { RoomDefinition = Definition };
+
         /// <summary>
         /// ID of the room's type, as the RoomType assets number them.
         /// </summary>
         public int RoomType => Definition != null && Definition.Type != null ? Definition.Type.ID : 0;
 
+        /// <summary>
+        /// The room's type, as its definition gives it.
+        /// </summary>
+        public RoomType Type => Definition != null ? Definition.Type : null;
+
+        public RoomType GetRoomType() => Type;
+
+        public string RoomName { get; set; }
+
+        public BELLENO.Core.Localisation.LocalisedString LocalisedRoomName { get; set; }
+
+        public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite RoomIconAsset { get; set; }
+
+        public UnityEngine.Texture ScreenshotTexture { get; set; }
+
+        public bool RoomSelected { get; set; }
+
+        /// <summary>
+        /// The room's prestige level, and the queue length the people waiting accept.
+        /// </summary>
+        public int _prestigeLevel;
+
+        public int _patienceLimit;
+
+        public int FacilityID { get; set; }
+
+        /// <summary>
+        /// The grid cell at the centre of the room, packed into one number.
+        /// </summary>
+        public int roomGridCenterPosition { get; set; }
+
+        /// <summary>
+        /// The room's temperature, as the heating and cooling in it set it.
+        /// </summary>
+        public float Temperature { get; set; }
+
         public Entity Entity { get; set; }
+
+        /// <summary>
+        /// The managers attached to the room, by type (a research room's ResearchManager).
+        /// </summary>
+        public readonly Dictionary<Type, object> Components = new Dictionary<Type, object>();
+
+        public T GetComponent<T>() where T : class => Components.TryGetValue(typeof(T), out var component) ? (T)component : null;
 
         public Entity Roomspace { get; set; }
 
@@ -198,6 +288,49 @@ namespace JALTETOR
         public int GetPositionInQueue(CharacterInstance character)
         {
             return _queue.IndexOf(character);
+        }
+
+        public RoomPermissionFlags EnabledPermissions;
+
+        public RoomFactionData FactionData { get; } = new RoomFactionData();
+
+        public RoomAttributes Attributes { get; } = new RoomAttributes();
+
+        public ActivityData Data => _data ??= new ActivityData(this);
+        private ActivityData _data;
+
+        /// <summary>
+        /// The activities scheduled in the room, and how many people it holds (its definition's base
+        /// capacity).
+        /// </summary>
+        public class ActivityData
+        {
+            private readonly RoomInstance _room;
+
+            public ActivityData(RoomInstance room)
+            {
+                _room = room;
+            }
+
+            public List<AcademicActivityInstance> Activities { get; } = new List<AcademicActivityInstance>();
+
+            public int Capacity() => _room.Definition != null ? _room.Definition.BaseCapacity : 0;
+        }
+
+        /// <summary>
+        /// The room's shown name and the reputation of the course taught in it.
+        /// </summary>
+        public class RoomAttributes
+        {
+            public string DisplayName;
+            public AttributeValue TutorReputation;
+        }
+
+        /// <summary>
+        /// Saves the room's state; nothing is kept per room yet.
+        /// </summary>
+        public void Save(object saveData)
+        {
         }
 
         public IEnumerable<IRoomPermission> GetPermissions()

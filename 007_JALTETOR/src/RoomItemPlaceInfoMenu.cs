@@ -28,6 +28,34 @@ namespace JALTETOR
 		public override bool ShouldCloseOtherMenus => false;
 		public GameItemInstance Item => null;
 
+		public static void OpenGrabMenu(GameItemInstance item)
+		{
+		}
+
+		public static void CloseGrabMenu()
+		{
+		}
+
+		/// <summary>
+		/// Where the menu stands, how many items it places and whether their cost can be paid.
+		/// </summary>
+		public Vector3 PlacePosition { get; private set; }
+		public int ItemCount { get; private set; }
+		public bool CostValid { get; private set; }
+		public bool PlaceEnabled { get; private set; }
+
+		public void Setup(Vector3 position, int itemCount, bool costValid)
+		{
+			PlacePosition = position;
+			ItemCount = itemCount;
+			CostValid = costValid;
+		}
+
+		public void SetEnabled(bool enabled, bool immediate)
+		{
+			PlaceEnabled = enabled;
+		}
+
 		public void Setup(GameItemInstance item)
 		{
 		}

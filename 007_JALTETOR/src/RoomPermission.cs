@@ -1,5 +1,6 @@
 using BELLENO.Core.Localisation;
 using BELLENO.Core.Serialisation;
+using BELLENO.Core.Utils;
 using UnityEngine.AddressableAssets;
 
 namespace JALTETOR
@@ -12,6 +13,10 @@ namespace JALTETOR
         public LocalisedString LocalisedName;
 
         public AssetReferenceAtlasedSprite Icon { get; set; }
+
+        public LevelPrefabPool Prefab;
+
+        public RoomPermissionData Data;
 
         public string DisplayName => LocalisedName?.ToString();
     }

@@ -100,4 +100,10 @@ public class RoomPrestigeMap : MustCallDestroy, IAttributeMap
     public void RefreshFromCampusState()
     {
     }
+
+    public void InitRooms()
+    {
+    }
+
+    public System.Collections.Generic.List<RoomInstance> FindAllRooms() => _campusState.Rooms;
 }

@@ -40,5 +40,29 @@ namespace JALTETOR
 		/// No room type.
 		/// </summary>
 		public static RoomType None => null;
+
+		/// <summary>
+		/// The door and door-mount room types, set when the room type assets load.
+		/// </summary>
+		public static RoomType DOOR;
+		public static RoomType DOOR_MOUNT;
+
+		/// <summary>
+		/// The room types that sit directly inside this one.
+		/// </summary>
+		public RoomType[] AdultChildren;
+
+		/// <summary>
+		/// One of the room types directly inside this one, picked at random; null when there is
+		/// none.
+		/// </summary>
+		public RoomType GetRandomAdultChild()
+		{
+			if (AdultChildren == null || AdultChildren.Length == 0)
+			{
+				return null;
+			}
+			return AdultChildren[Random.Range(0, AdultChildren.Length)];
+		}
 	}
 }

@@ -32,6 +32,11 @@ namespace JALTETOR
             public bool IsCustom;
 
             public bool CurrentlyFavorited;
+
+            /// <summary>
+            /// The text the entry's tooltip shows.
+            /// </summary>
+            public string texture;
         }
     }
 }

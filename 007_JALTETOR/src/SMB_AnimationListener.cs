@@ -184,7 +184,7 @@ namespace JALTETOR
     }
 
     /// <summary>
-    /// Sub-state-machine version: the same enter and exit events, always with AnimSuffix.None and
+    /// Sub-state-machine version: the same enter and exit events, always with AnimSuffix.Default and
     /// without start or end state notifications.
     /// </summary>
     public class SMB_AnimationSubMachineListener : StateMachineBehaviour
@@ -197,7 +197,7 @@ namespace JALTETOR
                 this._tier = analysedTier;
                 foreach (IAnimStateEvent animStateEvent in this.OnEnterList)
                 {
-                    animStateEvent.Execute(this._owner, this.BaseParam, analysedTier, AnimSuffix.None);
+                    animStateEvent.Execute(this._owner, this.BaseParam, analysedTier, AnimSuffix.Default);
                 }
             }
         }
@@ -208,7 +208,7 @@ namespace JALTETOR
             {
                 foreach (IAnimStateEvent animStateEvent in this.OnExitList)
                 {
-                    animStateEvent.Execute(this._owner, this.BaseParam, this._tier, AnimSuffix.None);
+                    animStateEvent.Execute(this._owner, this.BaseParam, this._tier, AnimSuffix.Default);
                 }
             }
             // Cleared on every exit so the next enter repeats the lookup.

@@ -92,7 +92,8 @@ namespace JALTETOR
             LevelSelect,
             ModeSelect,
             Settings,
-            Start
+            Start,
+            CreateNew
         }
 
         public enum ESandboxMode
@@ -276,6 +277,25 @@ namespace JALTETOR
 
         public void StartSandbox()
         {
+        }
+
+        /// <summary>
+        /// The menu that the inspectors register with and navigate through.
+        /// </summary>
+        public AnimatedMenuBase CreateNewMenu => this;
+
+        /// <summary>
+        /// The save name the menu opened with, restored when a rename is cancelled.
+        /// </summary>
+        public string OriginalSaveName { get; private set; }
+
+        public void SaveAndLoadLevel(string saveName)
+        {
+        }
+
+        public void ShowLevelSelectMenu()
+        {
+            SetMenuMode(EMenuMode.LevelSelect);
         }
 
         public void RefreshInputPrompts()

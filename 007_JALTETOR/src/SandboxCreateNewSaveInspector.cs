@@ -1,6 +1,7 @@
 using I2.Loc;
 using TMPro;
 using JALTETOR.Save;
+using BELLENO.Core.Input;
 using BELLENO.Core.UI;
 using BELLENO.Game;
 using UnityEngine;
@@ -79,7 +80,7 @@ namespace JALTETOR
 			// The mode's integer value indexes the icon array, so _modeIconTextures must hold one
 			// sprite per mode in enum order.
 			_modeIcon.sprite = _modeIconTextures[(int)mode];
-			_modeNameText.text = _currentSandboxSettings.ModeOverride.LocalisedName;
+			_modeNameText.text = _parentMenu.GetModeNameText(mode);
 			SetLevel(_currentSandboxSettings.InitialLevel);
 			if(menuMode == SandboxCreateNewMenu.EMenuMode.CreateNew)
             {
@@ -90,7 +91,7 @@ namespace JALTETOR
             }
 			else
             {
-				_inputName.text = SaveSystem.GetFreeSaveName(_currentSandboxSettings.ModeOverride.LocalisedName);
+				_inputName.text = SaveSystem.GetFreeSaveName(_parentMenu.GetModeNameText(mode));
             }
         }
 
@@ -103,15 +104,15 @@ namespace JALTETOR
 				_currentSandboxSettings.SelectedLevel = level;
 				if(level != null)
                 {
-                    _levelNameText.text = level.LevelName;
-                    _totalPlotsText.text = level.AllTiles.Count + " " + ScriptLocalization.Plots.PlotsCount;
+                    _levelNameText.text = level.DisplayName;
+                    _totalPlotsText.text = level.PlotCount + " " + ScriptLocalization.Plots.PlotsCount;
                     // The previous screenshot handle is released before a new load starts so that
                     // switching maps does not leave earlier loads held.
                     if (_asyncHandleScreenshot.IsValid())
                     {
                         _asyncHandleScreenshot.Release();
                     }
-                    _asyncHandleScreenshot = level.ScreenshotReference.LoadAssetAsync<Object>();
+                    _asyncHandleScreenshot = level.SandboxLevelScreenshot.LoadAssetAsync<Object>();
                     _asyncHandleScreenshot.Completed += OnLevelScreenshotLoadCompleted;
                 }
 			}
@@ -172,7 +173,7 @@ namespace JALTETOR
 		private void OnBackButtonPressed()
 		{
 			_parentMenu.ShowLevelSelectMenu();
-			_previousFocus?.TakeFocus();
+			_previousFocus?.SetFocus();
 		}
 
 		private void OnRenameClicked()
@@ -198,7 +199,7 @@ namespace JALTETOR
 		private void OnRenameEnded(string value)
 		{
 			EndRename();
-			_previousFocus?.TakeFocus(animate: false);
+			_previousFocus?.SetFocus();
 		}
 
 		public void UpdateInput()

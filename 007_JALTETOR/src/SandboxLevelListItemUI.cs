@@ -23,6 +23,12 @@ namespace JALTETOR
 			Locked = 1
 		}
 
+		/// <summary> The level an item of the list shows. </summary>
+		public class Data : ScrollViewItem.IData
+		{
+			public LevelConfig LevelConfig;
+		}
+
 		public UIButton Button;
 
 		[SerializeField]
@@ -53,7 +59,7 @@ namespace JALTETOR
 
 		private bool _selected;
 
-		public override UINavigationFocus NavigationFocus => Button.NavigationFocus;
+		public override UINavigationFocus NavigationFocus => Button;
 
 		public override void Refresh(ScrollViewItem.IData dataIn)
 		{
@@ -69,7 +75,7 @@ namespace JALTETOR
 				{
 					_asyncHandleScreenshot.Release();
 				}
-				_asyncHandleScreenshot = data.LevelConfig.ScreenshotReference.LoadAssetAsync<UnityEngine.Object>();
+				_asyncHandleScreenshot = data.LevelConfig.SandboxLevelScreenshot.LoadAssetAsync<UnityEngine.Object>();
 				_asyncHandleScreenshot.Completed += OnLevelScreenshotLoadCompleted;
 				// Word wrapping is turned on only when the label's height is under 142. The mesh
 				// is rebuilt only when that setting actually changes.
@@ -80,7 +86,7 @@ namespace JALTETOR
 					_textLevelName.ForceMeshUpdate();
 				}
 			}
-			_textLevelName.text = data.LevelConfig.LevelName;
+			_textLevelName.text = data.LevelConfig.DisplayName;
 			SetButtonState();
 		}
 

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using I2.Loc;
 using TMPro;
 using JALTETOR.Save;
+using BELLENO.Core.Input;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -96,7 +97,7 @@ namespace JALTETOR
             _parentMenu.SelectionMenu.AddInspector(this);
 
             _gameMode = _parentMenu.GameMode;
-            _saveSystem = GameManager.Instance.SaveSystem;
+            _saveSystem = SaveSystem.GetInstance();
             // Subscribes to every save-data initialisation; nothing in this class removes the
             // handler.
             _saveSystem.OnSaveDataInitialised += InitialiseForSave;
@@ -115,38 +116,38 @@ namespace JALTETOR
 
             _saveNameText.text = _gameMode.SaveName;
             _levelNameText.text = saveData.LevelName;
-            _campusFundsText.text = "$" + DS.Serializer.Helpers.Compression.FormatFunds(saveData.Funds);
-            _campusKudoshText.text = saveData.Karma.ToString();
+            _campusFundsText.text = "$" + NumberFormatter.ThousandSeparators(saveData.SandboxSaveData.Cash);
+            _campusKudoshText.text = saveData.SandboxSaveData.Kudosh.ToString();
             _campusYearText.text = ScriptLocalization.Campus.Year;
-            _campusMonthText.text = ((DS.Core.StringManagement.Common.EMonth)saveData.DateTime.Month).LocalisedString();
+            _campusMonthText.text = GameStringUtils.FormatMonth(saveData.SandboxSaveHeader.Date.Month);
             _campusStaffNumberText.text = DemographicSystem.GetStaffCount(saveData).ToString();
             _campusStudentNumberText.text = DemographicSystem.GetStudentCount(saveData).ToString();
             // Day and month are zero-padded, so 5 March shows as 05/03.
-            _saveDataDateText.text = string.Format("{0}/{1}", saveData.DateTime.Day.ToString("00"), saveData.DateTime.Month.ToString("00"));
+            _saveDataDateText.text = string.Format("{0}/{1}", saveData.SandboxSaveHeader.Date.Day.ToString("00"), saveData.SandboxSaveHeader.Date.Month.ToString("00"));
             // Hour and minute are padded by hand; 9:07 becomes "09:07".
-            _saveDataTimeText.text = string.Format("{0}:{1}", ((saveData.DateTime.Hour < 10) ? "0" : "") + saveData.DateTime.Hour.ToString(), ((saveData.DateTime.Minute < 10) ? "0" : "") + saveData.DateTime.Minute.ToString());
+            _saveDataTimeText.text = string.Format("{0}:{1}", ((saveData.SandboxSaveHeader.Date.Hour < 10) ? "0" : "") + saveData.SandboxSaveHeader.Date.Hour.ToString(), ((saveData.SandboxSaveHeader.Date.Minute < 10) ? "0" : "") + saveData.SandboxSaveHeader.Date.Minute.ToString());
 
             int campusLevel = saveData.CampusRank;
-            int campusCap = GameManager.Instance.SaveSystem.CampusProgression.GetLevelCap(campusLevel);
-            int campusFloor = GameManager.Instance.SaveSystem.CampusProgression.GetLevelFloor(campusLevel);
+            int campusCap = SaveSystem.GetInstance().CampusProgression.GetLevelCap(campusLevel);
+            int campusFloor = SaveSystem.GetInstance().CampusProgression.GetLevelFloor(campusLevel);
             // Progress within the current rank runs from floor to cap. For example, with floor
             // 100, cap 300 and XP 250, progress is 0.75. When cap equals floor, progress is 0 to
             // avoid dividing by zero.
             float progressRaw = campusCap - campusFloor != 0 ? (float)(saveData.CampusRankXP - campusFloor) / (campusCap - campusFloor) : 0;
             _campusLevelText.text = campusLevel.ToString();
-            _campusLevelProgressBar.SetProgress(progressRaw, true);
+            _campusLevelProgressBar.Progress = progressRaw;
             // Happiness always shows a fixed half-full bar, not a value from the save.
             _averageHappinessProgressBar.SetProgress(0.5f, true);
 
             for(int i = 0; i < _courseIcons.Count; i++)
             {
                 // Icons beyond the number of selected courses are cleared with null data.
-                if(i < _gameMode.NumberOfSelectedCourses) _courseIcons[i].SetData(_gameMode.SelectedCourses[i]);
-                else _courseIcons[i].SetData(null);
+                if(i < _gameMode.NumberOfSelectedCourses) _courseIcons[i].Setup(_gameMode.SelectedCourses[i].LiteDefinition);
+                else _courseIcons[i].Setup(null);
             }
 
             // The preview comes from the loaded level config's screenshot, not from the save data.
-            _screenshotTexture = (Texture2D)GameManager.Instance.SaveSystem.LoadedLevelConfig.Screenshot.texture;
+            _screenshotTexture = (Texture2D)(SaveSystem.GetInstance().LoadedLevelConfig.SandboxLevelScreenshot.Asset as Sprite)?.texture;
             _imageLevelSaveScreenshot.sprite = !_screenshotTexture ? 
                 null : 
                 Sprite.Create(_screenshotTexture, new Rect(0, 0, _screenshotTexture.width, _screenshotTexture.height), new Vector2(0.5f, 0.5f));
@@ -158,7 +159,7 @@ namespace JALTETOR
             OnInputMethodChanged();
             // OnInputMethodChanged is called once directly so the panel matches the current
             // device, then subscribed for later changes. CloseMenu removes the subscription again.
-            InputDeviceSingleton<PointerDeviceDetector>.Instance.OnInputMethodChanged += OnInputMethodChanged;
+            InputManager.Instance.OnInputMethodChanged += OnInputMethodChanged;
 
             // The override is added on open and removed on close, so these calls must stay paired.
             PushNotificationSystem.AddDisplayableOverride();
@@ -167,19 +168,43 @@ namespace JALTETOR
 		public override void CloseMenu(IHUDElement requestFrom = null)
 		{
             base.CloseMenu(requestFrom);
-            InputDeviceSingleton<PointerDeviceDetector>.Instance.OnInputMethodChanged -= OnInputMethodChanged;
+            InputManager.Instance.OnInputMethodChanged -= OnInputMethodChanged;
             
             PushNotificationSystem.RemoveDisplayableOverride();
         }
 
+        /// <summary>
+        /// Shows the save of the selected slot.
+        /// </summary>
+        public void SetSandboxData(SandboxSaveDataAndHeader saveData, int slotIndex)
+        {
+            if (saveData != null)
+            {
+                InitialiseForSave(saveData, new SaveFileHeader { Name = saveData.SandboxSaveData.UserDefinedName, LevelName = saveData.LevelName, Timestamp = saveData.SandboxSaveHeader.Date });
+            }
+        }
+
+        public void ClickStart()
+        {
+            _buttonSaveStart.SubmitCallback?.Invoke();
+        }
+
+        public void OnClose()
+        {
+            if (IsOpen)
+            {
+                CloseMenu();
+            }
+        }
+
         public void OnSettingsOpened()
         {
-            MenuStack.Instance.SaveMenu.Hide(instantly: true);
+            MenuStack.Instance.SaveMenu.CloseMenuImmediately();
         }
 
         public void OnSettingsClosed()
         {
-            MenuStack.Instance.SaveMenu.Show();
+            MenuStack.Instance.SaveMenu.OpenMenu();
         }
 
 		public override void UpdateInput()

@@ -78,9 +78,9 @@ public class SandboxSaveThumbnail : UIButton
 	/// </summary>
 	private bool IsValid(int slotIndex, SandboxSaveDataAndHeader saveData)
 	{
-		if (saveData != null && saveData.FileHeaderData.Version == FileHeaderData.ECurrentSaveVersion)
+		if (saveData != null && saveData.SandboxSaveData.Version == SandboxSaveVersion.OnePastLatest - 1)
 		{
-			return saveData.SandboxSaveData.SelectedGameMode == 0;
+			return saveData.SandboxSaveData.SelectedMode == 0;
 		}
 		return false;
 	}
@@ -120,20 +120,20 @@ public class SandboxSaveThumbnail : UIButton
 		// null. Only the async path keeps a handle that OnDestroy releases.
 		if (base.Interactable)
 		{
-			Sprite result = SceneManager<Lvl_HUB_Sandbox>.Instance.GetLevelScreenshot(SaveData.SandboxSaveData.LevelSlot).WaitForCompletion();
+			Sprite result = SceneManager<Lvl_HUB_Sandbox>.Instance.GetLevelScreenshot(SaveData.SandboxSaveData.LevelID).WaitForCompletion();
 			if (result != null)
 			{
 				_imageScreenshot.sprite = result;
 			}
 			else
 			{
-				_asyncHandleScreenshot = SceneManager<Lvl_HUB_Sandbox>.Instance.GetLevelScreenshotAsync(SaveData.SandboxSaveData.LevelSlot);
+				_asyncHandleScreenshot = SceneManager<Lvl_HUB_Sandbox>.Instance.GetLevelScreenshotAsync(SaveData.SandboxSaveData.LevelID);
 				_asyncHandleScreenshot.Completed += OnLevelScreenshotLoadCompleted;
 			}
 		}
 		if (_text != null)
 		{
-			base.Text = ((!base.Interactable) ? new GameStringValue(GlobalStringTable.MenusPath, "HUB_SANDBOX_WARNING_NEW_VERSION_AVAILABLE") : new GameStringValue(SaveData.SandboxSaveData.Name));
+			base.Text = ((!base.Interactable) ? new GameStringValue(GlobalStringTable.MenusPath, "HUB_SANDBOX_WARNING_NEW_VERSION_AVAILABLE") : new GameStringValue(SaveData.SandboxSaveData.UserDefinedName));
 		}
 		// This reads the warning icon's state from before this refresh, since the icon is only
 		// updated after it. The empty container and add icon therefore depend on the previous
@@ -156,7 +156,7 @@ public class SandboxSaveThumbnail : UIButton
 
 	private void OnDeletePressed()
 	{
-		GameStringValue gameStringValue = new GameStringValue(SaveData.SandboxSaveData.Name);
+		GameStringValue gameStringValue = new GameStringValue(SaveData.SandboxSaveData.UserDefinedName);
 		_parentMenu.SandboxMenu.GetComponent<SandboxMenu>().ShowConfirmationPrompt(new GameStringValue(GlobalStringTable.MenusPath, "HUB_SANDBOX_CONFIRM_DELETE").GetText(), new GameStringValue(GlobalStringTable.MenusPath, "HUB_DELETE").GetText(), gameStringValue.GetText() ?? "", delegate
 		{
 			_parentMenu.SandboxMenu.GetComponent<SandboxMenu>().StartCoroutine(_parentMenu.SandboxMenu.DeleteSandboxSave(SlotIndex));

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using TMPro;
 using JALTETOR.Save;
 using BELLENO;
+using BELLENO.Core;
+using BELLENO.Core.Input;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.InputSystem;
@@ -21,6 +23,35 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 		SandboxSelect,
 		SandboxEdit
 	}
+
+	/// <summary>
+	/// The menu's focusable elements: the nine save slots and the settings button. This menu's own
+	/// ids; the focusable elements themselves are the core's BELLENO.Core.UI.UINavigationFocus.
+	/// </summary>
+	public enum UINavigationFocus
+	{
+		None,
+		SandboxEntry_1,
+		SandboxEntry_2,
+		SandboxEntry_3,
+		SandboxEntry_4,
+		SandboxEntry_5,
+		SandboxEntry_6,
+		SandboxEntry_7,
+		SandboxEntry_8,
+		SandboxEntry_9,
+		SettingsButton
+	}
+
+	[SerializeField]
+	private GameObject _signInWarningContainer;
+
+	private UINavigationFocus currentFocus;
+
+	/// <summary>
+	/// Set while the menu waits for held input to be released before it acts on presses.
+	/// </summary>
+	private bool WaitForInputRelease;
 
 	[SerializeField]
 	private SandboxSaveInspector _containerSaveInfo;
@@ -89,15 +120,22 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 
 	public SandboxMenu SandboxMenu => _parentMenu;
 
+	/// <summary>
+	/// The menu that the save inspector registers with and navigates through.
+	/// </summary>
+	public AnimatedMenuBase SelectionMenu => this;
+
+	public GameModeSandbox GameMode => _gameMode;
+
 	public void Setup(SandboxMenu parentMenu, SandboxSaveDataAndHeader[] sandboxSaves, Action onStart, Action<int> onDelete)
 	{
 		_parentMenu = parentMenu;
 		_sandboxSaves = sandboxSaves;
 		_onStartSandbox = onStart;
 		_onDeleteSandbox = onDelete;
-		// This is null unless the parent menu is also a GameModeSandbox. RefreshSlots,
+		// This is null unless the running game mode is a GameModeSandbox. RefreshSlots,
 		// StartSandbox, EditSandbox and the selection sync all do nothing in that case.
-		_gameMode = (parentMenu as AbstractHubGameMode) as GameModeSandbox;
+		_gameMode = App.Instance?.GameMode as GameModeSandbox;
 		Debug.Assert(_containerSaveInfo && _saveThumbnails != null && _settingsMenu, "[SandboxSelectionMenu] Setup() Missing references!");
 		_settingsMenu.Setup(this);
 		_saveSystem = SaveSystem.GetInstance();
@@ -106,12 +144,12 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 			// The first slot's previous focus and its up focus both point to the last slot,
 			// through two ways of indexing the same element. Its next focus is slot 1, so at least
 			// two thumbnails are required.
-			_saveThumbnails[0].SetNavigation(UINavigationFocus.None, _saveThumbnails[_saveThumbnails.Count - 1], _saveThumbnails[^1], _saveThumbnails[1], UINavigationFocus.None);
+			_saveThumbnails[0].SetNavigation(BELLENO.Core.UI.UINavigationFocus.None, _saveThumbnails[_saveThumbnails.Count - 1], _saveThumbnails[^1], _saveThumbnails[1]);
 			for (int i = 1; i < _saveThumbnails.Count; i++)
 			{
 				// Next focus wraps with modulo, so the last slot's next focus is slot 0. For
 				// example, with 9 slots, index 8 leads to index 0.
-				_saveThumbnails[i].SetNavigation(_saveThumbnails[i - 1], _saveThumbnails[(i + 1) % _saveThumbnails.Count], _saveThumbnails[i - 1], _saveThumbnails[(i + 1) % _saveThumbnails.Count], UINavigationFocus.None);
+				_saveThumbnails[i].SetNavigation(_saveThumbnails[i - 1], _saveThumbnails[(i + 1) % _saveThumbnails.Count], _saveThumbnails[i - 1], _saveThumbnails[(i + 1) % _saveThumbnails.Count]);
 			}
 		}
 		RefreshSlots();
@@ -132,7 +170,7 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 	{
 		if (!(thumbnail == null))
 		{
-			if (thumbnail.SaveData.FileHeaderData.Version == FileHeaderData.ECurrentSaveVersion)
+			if (thumbnail.SaveData.SandboxSaveData.Version == SandboxSaveVersion.OnePastLatest - 1)
 			{
 				SetCurrentSelection(thumbnail);
 			}
@@ -168,9 +206,9 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 		_settingsMenu.CloseMenu();
 	}
 
-	public override void SetFocus(UINavigationFocus focus)
+	public override void SetFocus(BELLENO.Core.UI.UINavigationFocus focus)
 	{
-		if (focus == UINavigationFocus.None)
+		if (focus == BELLENO.Core.UI.UINavigationFocus.None)
 		{
 			UINavigationFocus focusId = GetFocusId();
 			if (focusId != UINavigationFocus.None)
@@ -403,6 +441,43 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 		}
 	}
 
+	/// <summary>
+	/// Focuses the element with the given id.
+	/// </summary>
+	public void SetFocus(UINavigationFocus focus)
+	{
+		currentFocus = focus;
+		GetButton(focus)?.SetFocus();
+	}
+
+	private UINavigationFocus GetFocusId()
+	{
+		return currentFocus;
+	}
+
+	/// <summary>
+	/// The button of a focus id: the save slot of an entry, the settings button, null for None.
+	/// </summary>
+	private UIButton GetButton(UINavigationFocus focus)
+	{
+		if (focus == UINavigationFocus.SettingsButton)
+		{
+			return _settingsCloseButton;
+		}
+		int slotIndex = focus - UINavigationFocus.SandboxEntry_1;
+		return (slotIndex >= 0 && slotIndex < _saveThumbnails.Count) ? _saveThumbnails[slotIndex] : null;
+	}
+
+	private bool IsOffline()
+	{
+		return !OnlineManager.IsLoggedOn();
+	}
+
+	public void OnSandboxSelected()
+	{
+		StartSandbox();
+	}
+
 	public void StartSandbox()
 	{
 		if (_gameMode != null && !(_currentSelected == null))
@@ -415,7 +490,7 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 
 	public void ScrollToItem(UINavigationFocus option)
 	{
-		GetButton(option).ScrollTo();
+		GetButton(option).ScrollToThis(_contentRectTransform, _viewportRectTransform);
 	}
 
 	public void RefreshSlots()
@@ -476,11 +551,11 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 		// the loop did for those slots.
 		if (_saveSystem.GetAccountUnlock(AccountUnlocks.UnlockType.MoreThan3Sandboxes))
 		{
-			_saveThumbnails[^1].SetActive(_sandboxSaves.Length > 3);
+			_saveThumbnails[^1].gameObject.SetActive(_sandboxSaves.Length > 3);
 		}
 		if (_saveSystem.GetAccountUnlock(AccountUnlocks.UnlockType.MoreThan6Sandboxes))
 		{
-			_saveThumbnails[^2].SetActive(_sandboxSaves.Length > 6);
+			_saveThumbnails[^2].gameObject.SetActive(_sandboxSaves.Length > 6);
 		}
 		// Blocks until the account data is written, which stalls the frame for as long as the save
 		// takes.
@@ -503,7 +578,7 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 			{
 				_createNewPrompt = promptData;
 			}
-			if (base.RectTransform.Exists() && _settingsCloseButton.RectTransform.Exists())
+			if (base.RectTransform.NotNull() && _settingsCloseButton.RectTransform.NotNull())
 			{
 				LayoutRebuilder.ForceRebuildLayoutImmediate(base.RectTransform);
 			}

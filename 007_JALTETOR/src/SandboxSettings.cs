@@ -92,6 +92,13 @@ public class SandboxSettings
 		private set;
 	}
 
+	/// <summary>
+	/// The level the settings start with, and the level picked for the new campus.
+	/// </summary>
+	public LevelConfig InitialLevel;
+
+	public LevelConfig SelectedLevel;
+
 	public CoursesConfig CoursesConfig;
 
 	public FinanceManagerConfig FinanceManagerConfig;

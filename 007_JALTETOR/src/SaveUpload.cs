@@ -40,4 +40,25 @@ public class SaveUpload
 	/// Reusable byte storage, held for the lifetime of each SaveUpload instance.
 	/// </summary>
 	private byte[] _buffer;
+
+	/// <summary>
+	/// The credentials the last login handed over for writing the save to the online vault.
+	/// </summary>
+	public string AccessToken { get; private set; }
+
+	public string VaultPassword { get; private set; }
+
+	public string Jwt { get; private set; }
+
+	/// <summary>
+	/// Keeps the login's credentials for the save upload; no vault service is joined here, so
+	/// the coroutine ends at once.
+	/// </summary>
+	public System.Collections.IEnumerator WriteToSave(string accessToken, string vaultPassword, string jwt)
+	{
+		AccessToken = accessToken;
+		VaultPassword = vaultPassword;
+		Jwt = jwt;
+		yield break;
+	}
 }

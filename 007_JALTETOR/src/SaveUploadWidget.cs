@@ -1,4 +1,5 @@
 using UnityEngine;
+using BELLENO.Core;
 using BELLENO.Core.UI;
 using GalmeVo;
 using System;
@@ -131,13 +132,13 @@ namespace JALTETOR
             {
                 // Both coroutines must be stopped on the same CoroutineHelper instance that
                 // started them, or StopCoroutine has no effect.
-                MonoBehaviourSingleton<CoroutineHelper>.Instance.StopCoroutine(_wrapperRoutine);
+                Singleton<CoroutineHelper>.Instance.StopCoroutine(_wrapperRoutine);
             }
 
             _wrapperRoutine = null;
             if(_currentRoutine != null)
             {
-                MonoBehaviourSingleton<CoroutineHelper>.Instance.StopCoroutine(_currentRoutine);
+                Singleton<CoroutineHelper>.Instance.StopCoroutine(_currentRoutine);
             }
 
             _currentRoutine = null;
@@ -151,13 +152,13 @@ namespace JALTETOR
 
             // An unset localised string becomes empty, so the popup never gets null. With
             // closeOnConfirm false, the popup stays open after confirming.
-            MonoBehaviourSingleton<MessagePopupManager>.Instance.BroadcastMessage(MessagePopupDefinition.GetConfirmationPopupDefinition(message ?? string.Empty, () =>
+            Singleton<MessagePopupManager>.Instance.BroadcastMessage(MessagePopupDefinition.GetConfirmationPopupDefinition(message ?? string.Empty, () =>
             {
                 // Both transfer directions are stopped, because Abort does not know which one is
                 // running.
-                MonoBehaviourSingleton<OnlineSaveSync>.Instance.StopUpload();
-                MonoBehaviourSingleton<OnlineSaveSync>.Instance.StopDownload();
-                MonoBehaviourSingleton<OnlineSaveSync>.Instance.Cancel();
+                Singleton<OnlineSaveSync>.Instance.StopUpload();
+                Singleton<OnlineSaveSync>.Instance.StopDownload();
+                Singleton<OnlineSaveSync>.Instance.Cancel();
                 SetSettingMenuLock(false);
             }, closeOnConfirm: false, disableAction: false));
         }

@@ -24,6 +24,23 @@ namespace JALTETOR
 		}
 
 		/// <summary>
+		/// Sets up a search over the graph's variables: the reference is the graph's entity variable
+		/// at the given entry, and the result starts at the graph entity's own position.
+		/// </summary>
+		public static void GetV2(this in ECGraph graph, Entity graphEntity, int entry, out SearchPositionBurst burstInfo)
+		{
+			Unity.Entities.EntityManager entityManager = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
+			burstInfo = new SearchPositionBurst { Graph = graph };
+			burstInfo.Reference.IndexInBuffer = entry;
+			if (entityManager.HasBuffer<EDBEntity>(graphEntity))
+				burstInfo.EntityVars = entityManager.GetBuffer<EDBEntity>(graphEntity);
+			if (entityManager.HasBuffer<EDBVector3>(graphEntity))
+				burstInfo.Vec3Vars = entityManager.GetBuffer<EDBVector3>(graphEntity);
+			if (Get(graphEntity, out float3 self, false))
+				burstInfo.OutResult = self;
+		}
+
+		/// <summary>
 		/// The position of the node's transform in the running world; false (and a warning when asked)
 		/// when the node has none.
 		/// </summary>
@@ -80,7 +97,7 @@ namespace JALTETOR
 		/// </summary>
 		public void GetOrSelf()
 		{
-			Get(EntityVars[Reference.Destination].Entity, true);
+			Get(EntityVars[Reference.IndexInBuffer].Value, true);
 		}
 
 		/// <summary>
@@ -120,8 +137,8 @@ namespace JALTETOR
 			base.CreateBlittable(ref element, graph);
 			// The target is stored as a reference variable and resolved to a character at run
 			// time.
-			element.Target = Target.CreateBlittable(graph, ExpectationTarget.ReferenceVariable);
-			element.Value = Value;
+			element.Target = Target.CreateBlittable();
+			element.Value = Value.Get();
 		}
 
 		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
@@ -129,8 +146,9 @@ namespace JALTETOR
 			base.ValidateDataInternal(context, state, withRuntimeLog);
 			// Both the target link and the amount are checked against the graph's variables before
 			// use.
-			ValidateVariableLink(Target, context.EntityVariables, withRuntimeLog);
-			ValidateNumber(Value, context.IntegerVariables, withRuntimeLog);
+			RaiseValidationIfEmpty(Target, nameof(Target), context, state, withRuntimeLog);
+			if (Value == null)
+				RaiseValidation(nameof(Value) + " is null", context, state, withRuntimeLog, BELLENO.Core.Logging.LogLevel.Warning);
 		}
 	}
 

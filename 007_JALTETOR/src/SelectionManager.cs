@@ -5,6 +5,8 @@ using BELLENO.Core.Input;
 using BELLENO.Core.UI;
 using BELLENO.Core.Utils;
 using BELLENO.Core.Analytics;
+using BELLENO.Core.Audio;
+using JALTETOR.UI;
 using JALTETOR.BuildEvents;
 using JALTETOR.BuildEvents.Cursor;
 using JALTETOR.GameLevelEditor.LevelEditorEvents;
@@ -65,14 +67,14 @@ namespace JALTETOR
         private void OnSelectEntity(ManagedEntity selectable)
 {
             // Selection is ignored while an item is being placed, except during world loading.
-            if ((World.IsLoading || World.Instance.CampusState.GetInputMode() != BlueprintMode.PLACING_ITEM))
+            if ((World.IsLoading || CampusState.Get().GetInputMode() != BlueprintMode.PLACING_ITEM))
             {
                 SelectedEntity = selectable;
                 // Open Item View Menu
-                if (selectable != null && !(selectable.GetParent() is CollectableRoomInstance))
+                if (selectable != null && !((selectable as GameItemInstance)?.ParentItem is CollectableRoomInstance))
                 {
                     // If menu is already open, toggle
-                    if (ItemViewMenu.Instance.IsOpen() && ItemViewMenu.Instance.ItemInspected == selectable && !World.Instance.CampusState.IsRotationMode())
+                    if (ItemViewMenu.Instance.IsOpen() && ItemViewMenu.Instance.ItemInspected == selectable && !CampusState.Get().IsRotationMode())
                     {
                         ItemViewMenu.Instance.ToggleVisibility();
                         return;
@@ -89,7 +91,7 @@ namespace JALTETOR
                     }
                     else
                     {
-                        var selectableItemDefinition = selectable.GetItemDefinition();
+                        var selectableItemDefinition = (selectable as GameItemInstance)?.Definition;
                         if (selectableItemDefinition != null &&
                             selectableItemDefinition.CategoryId == "CATEGORY_ENEMIES")
                         {
@@ -97,7 +99,7 @@ namespace JALTETOR
                         }
                         else
                         {
-                            var firstTab = GetFilteredTab(new[] { ItemViewMenu.Instance.FurnitureTab, ItemViewMenu.Instance.CarryableTab, ItemViewMenu.Instance.ProFilesTab }, selectable.Definition.Filters) as ItemsListMenuTab;
+                            var firstTab = GetFilteredTab(new[] { ItemViewMenu.Instance.FurnitureTab, ItemViewMenu.Instance.CarryableTab, ItemViewMenu.Instance.ProFilesTab }, ((GameItemInstance)selectable).Definition.Filters) as ItemsListMenuTab;
                             tabs = new ItemsListMenuTab[3] { firstTab, ItemViewMenu.Instance.ItemDetailsTab, ItemViewMenu.Instance.InventoryTab };
                         }
                     }
@@ -128,7 +130,7 @@ namespace JALTETOR
 
         private void OnHoldEntity(ManagedEntity selectable, float progress)
         {
-            AudioManager.Instance.PlaySound(AudioConstantsEvents.GENERIC_MENU_EXIT);
+            AudioManager.Instance.PlayAudioEvent(AudioConstantsEvents.GENERIC_MENU_EXIT);
             GameProgressionManager.Instance.OnHoldEntityContent(selectable, progress);
         }
 
@@ -142,10 +144,10 @@ namespace JALTETOR
             var moneyGained = LevelEditorHelper.GetItemSellValue(selectable, false);
             // With the golden wrench buff at level 1 or higher no money is added, though the money
             // sound still plays and the item is still destroyed.
-            bool bHasGoldenWrenchBuff = World.Instance.GetProgressionTree().SchoolBonus?.GoldenWrenchBuff.CurrentLevel.Level > 0;
+            bool bHasGoldenWrenchBuff = World.Active.GetProgressionTree().SchoolBonus?.GoldenWrenchBuff.CurrentLevel.Level > 0;
             if (!bHasGoldenWrenchBuff)
                 MoneyManager.AddMoney(moneyGained);
-            AudioManager.Instance.PlaySound(AudioConstantsEvents.GENERIC_MONEY_TAKE);
+            AudioManager.Instance.PlayAudioEvent(AudioConstantsEvents.GENERIC_MONEY_TAKE);
 
             LevelEditorHelper.DestroyRootItemWithSellEvents(selectable, true, true);
         }

@@ -27,6 +27,12 @@ namespace JALTETOR
 
         public T GetService<T>() where T : class => Get<T>();
 
+        /// <summary> The registered service of type T, or null. </summary>
+        public T TryResolve<T>() where T : class => Get<T>();
+
+        /// <summary> The registered service of type T; throws when none is registered. </summary>
+        public T Resolve<T>() where T : class => Get<T>() ?? throw new InvalidOperationException($"No {typeof(T).Name} registered");
+
         public BuildLogicConfig BuildLogicConfig => Get<BuildLogicConfig>();
     }
 }

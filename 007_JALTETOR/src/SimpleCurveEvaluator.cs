@@ -58,6 +58,14 @@ public struct SimpleCurveEvaluator
     }
 
     /// <summary>
+    /// A curve through the given keys, evaluated as a clamped line from the first key to the last.
+    /// </summary>
+    public SimpleCurveEvaluator(params Keyframe[] keys)
+        : this(CurveType.Curve, keys[0].time, keys[keys.Length - 1].time, keys[0].value, keys[keys.Length - 1].value, 1f)
+    {
+    }
+
+    /// <summary>
     /// Smooth step of x between min and max, clamped to 0..1.
     /// </summary>
     public static float EvaluateSmoothStep01(float min, float max, float x)
@@ -80,6 +88,7 @@ public static class SimpleCurveEvaluatorExtensions
             SimpleCurveEvaluator.CurveType.Linear => evaluator._factor * (input - evaluator._minX) / (evaluator._maxX - evaluator._minX),
             SimpleCurveEvaluator.CurveType.Pow => (float) Math.Pow((input - evaluator._minX) * evaluator._factor, 2),
             SimpleCurveEvaluator.CurveType.Sin => evaluator._factor * math.sin((input - evaluator._minX) / (evaluator._maxX - evaluator._minX) * 2 * (float) Math.PI) + evaluator._minY,
+            SimpleCurveEvaluator.CurveType.Curve => math.lerp(evaluator._minY, evaluator._maxY, Mathf.Clamp01((input - evaluator._minX) / (evaluator._maxX - evaluator._minX))),
             _ => evaluator._factor
         };
 

@@ -1,4 +1,7 @@
+using System;
 using BELLENO.Core.Entities;
+using Unity.Collections;
+using EntityCommandBuffer = Unity.Entities.EntityCommandBuffer;
 
 namespace JALTETOR;
 
@@ -7,6 +10,48 @@ namespace JALTETOR;
 /// </summary>
 public class SimulationManager
 {
+	/// <summary>
+	/// Hands out command buffers that are played back into the active world when their scope ends.
+	/// </summary>
+	public CommandBufferSource ConcurrentCmdBuffer { get; } = new CommandBufferSource();
+
+	public sealed class CommandBufferSource
+	{
+		public ScopedCommandBuffer ToScoped(out EntityCommandBuffer cmd)
+		{
+			cmd = new EntityCommandBuffer(Allocator.TempJob);
+			return new ScopedCommandBuffer(cmd);
+		}
+	}
+
+	public readonly struct ScopedCommandBuffer : IDisposable
+	{
+		private readonly EntityCommandBuffer _cmd;
+
+		public ScopedCommandBuffer(EntityCommandBuffer cmd)
+		{
+			_cmd = cmd;
+		}
+
+		public void Dispose()
+		{
+			_cmd.Playback(EntityManager.Active);
+			_cmd.Dispose();
+		}
+	}
+
+	/// <summary> How satisfied the student is with breaks of the category (0..1); no break data is kept yet. </summary>
+	public static float BreakSatisfaction(StudentInstance student, int from, int to, BreakCategory category)
+	{
+		return 0f;
+	}
+
+	/// <summary> The free time the student spends at home; no timetable data is kept yet. </summary>
+	public static float FreeTimeAtHome(StudentInstance student)
+	{
+		return 0f;
+	}
+
 	public void CreateItemEntity(GameItemInstance item, bool createProxyComponents)
 	{
 		item.AssignEntity(EntityManager.Active.CreateEntity());

@@ -42,7 +42,7 @@ public partial class ESSocialMatchSearch : SystemBase, BELLENO.Core.ISystemPause
 
     public void OnPostLoad()
     {
-        var key = BELLENO.Core.GameplayNodeHelper.PathToID("MainMenu/Socialise_Invitation");
+        var key = BELLENO.Core.GOOSE.StringHashExtensions.GetStableHash("MainMenu/Socialise_Invitation");
         // Only one settings entry is added. OnUpdate reads just the first entry from the
         // enumerator.
         _settings = new NativeHashMap<int, SocialMatchmakingSettings>(2, Allocator.Persistent)

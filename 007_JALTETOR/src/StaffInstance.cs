@@ -19,6 +19,7 @@ namespace JALTETOR
         /// </summary>
         private Dictionary<int, bool> _jobScoreExpansion;
         public StaffDefinition Definition;
+        public StaffConfig Config { get; set; } = new StaffConfig();
         public Qualifications Qualifications;
         public StaffJobInstance Job;
         public StaffJobInstance JobDrop;
@@ -160,6 +161,8 @@ namespace JALTETOR
         public bool IsAfterHours { get; set; }
         public bool IsCampusModStaff { get; set; }
         public bool IsAvailableForAnyJob => Job == null && JobAssigned == null;
+        /// <summary> In the room of the job the staff member does now. </summary>
+        public bool IsAtDesk() => CurrentJob != null && CurrentJob.RoomIn != null && RoomIn == CurrentJob.RoomIn;
         public bool HasMet { get; set; }
         public bool Held { get; set; }
         public bool CanRename { get; set; } = true;
@@ -216,7 +219,27 @@ namespace JALTETOR
         }
         public bool NoProblems() => true;
         public bool IsTeacher() => StaffType == EStaffType.Teacher;
+        /// <summary>
+        /// The activity the staff member covers for and the kind of cover; null when none.
+        /// </summary>
+        public AcademicActivityInstance CoveringFor { get; private set; }
+        public BaseInstance.COVERING_GROUP? CoveringGroup { get; private set; }
+        public void SetIsCovering(AcademicActivityInstance activity, BaseInstance.COVERING_GROUP group)
+        {
+            CoveringFor = activity;
+            CoveringGroup = activity != null ? group : null;
+        }
+        /// <summary>
+        /// The subject areas the staff member teaches.
+        /// </summary>
+        public List<string> SubjectAreas { get; } = new List<string>();
+        public bool IsTeachingSubjectArea(string subjectArea) => SubjectAreas.Contains(subjectArea);
         public string GetNameAsString() => DisplayName;
+
+        /// <summary>
+        /// The first word of the staff member's name.
+        /// </summary>
+        public string FirstName => DisplayName?.Split(' ')[0] ?? string.Empty;
         public RoomInstance GetCurrentRoom() => InTransitionTo;
         public IList<LessonInstance> GetCurrentTimeTableRange(int day, int count) => new List<LessonInstance>();
         public LessonInstance GetOriginalLessonToSwapWith(LessonInstance lesson) => lesson;
@@ -250,6 +273,23 @@ namespace JALTETOR
         /// <summary>
         /// The qualification being trained and how far along it is (num of den).
         /// </summary>
+        /// <summary> The qualifications the staff member has learned or is learning. </summary>
+        public LearnedQualificationList LearnedQualifications = new LearnedQualificationList();
+        public class LearnedQualificationList
+        {
+            public List<QualificationInstance> Items = new List<QualificationInstance>();
+            public Roster<QualificationInstance> Enumerator => new Roster<QualificationInstance>(Items);
+        }
+        /// <summary> Read-only access to the staff category of the staff member's type. </summary>
+        public StaffCategoryReader StaffCategoryRO = new StaffCategoryReader();
+        public class StaffCategoryReader
+        {
+            public StaffBreaksManagerConfig.StaffCategory Category;
+            public StaffBreaksManagerConfig.StaffCategory GetStaffCategory() => Category;
+        }
+        public void UpdateState(CourseManager courseManager)
+        {
+        }
         public StaffTrainingProgress TrainingProgress = new StaffTrainingProgress();
         public StaffTrainingProgress trainingProgress => TrainingProgress;
         public StaffTrainingProgress traineeResponse => TrainingProgress;

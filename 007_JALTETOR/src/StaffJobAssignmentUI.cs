@@ -410,7 +410,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
         return tab switch
         {
             Tab.Teachers => EStaffType.Teacher, 
-            Tab.Assistants => EStaffType.Generalist, 
+            Tab.Assistants => EStaffType.Assistant, 
             Tab.Janitors => EStaffType.Janitor, 
             _ => EStaffType.Max, 
         };
@@ -421,7 +421,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
         return staffType switch
         {
             EStaffType.Teacher => _teacherJobTypes, 
-            EStaffType.Generalist => _assistantJobTypes, 
+            EStaffType.Assistant => _assistantJobTypes, 
             EStaffType.Janitor => _janitorJobTypes, 
             _ => null, 
         };
@@ -429,9 +429,9 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
 
     private void OnHeaderClicked()
     {
-        // Any tab other than teachers or janitors maps to Generalist, matching TabToStaffType for
+        // Any tab other than teachers or janitors maps to Assistant, matching TabToStaffType for
         // the assistants tab.
-        EStaffType eStaffType = ((_currentTab == Tab.Teachers) ? EStaffType.Teacher : ((_currentTab == Tab.Janitors) ? EStaffType.Janitor : EStaffType.Generalist));
+        EStaffType eStaffType = ((_currentTab == Tab.Teachers) ? EStaffType.Teacher : ((_currentTab == Tab.Janitors) ? EStaffType.Janitor : EStaffType.Assistant));
         if (_hudActive)
         {
             HUDManager.GetOrThrow().CloseHUD();

@@ -52,6 +52,14 @@ namespace JALTETOR
             public ChallengeInstance_StaffOnTour OnTour;
 
             public StaffInstance Staff;
+
+            /// <summary> What the row warns about. </summary>
+            public ERowWarning Warnings;
+        }
+
+        public enum ERowWarning
+        {
+            None
         }
     }
 }

@@ -43,6 +43,12 @@ namespace JALTETOR {
 		[SerializeField]
 		private Transform _imageMissing;
 
+		/// <summary> The map marker drawn over the photo; the training screen hides it. </summary>
+		[SerializeField]
+		private Image _mapGraphic;
+
+		public Image MapGraphic => _mapGraphic;
+
 		[SerializeField]
 		private float _revealSpeed;
 
@@ -119,6 +125,8 @@ namespace JALTETOR {
 
 		public void Set(VisitorDefinition visitorDefinition, CharacterAppearance characterAppearance) {
 		}
+
+		public void Setup(VisitorDefinition visitorDefinition) => Set(visitorDefinition, null);
 
 		/// <summary>
 		/// Each public Set has a private overload that also takes the prefab and animator

@@ -27,6 +27,13 @@ namespace JALTETOR
 
         protected IStatusIconEmitter _emitter => Emitter;
 
+        /// <summary> The image the icon's sprite is shown in. </summary>
+        [SerializeField]
+        protected UnityEngine.UI.Image _icon;
+
+        /// <summary> The room the icon reports on, for room icons. </summary>
+        protected RoomInstance _room;
+
         public virtual void OnVisible(IStatusIconEmitter emitter) => IsKnown = true;
 
         public void Hide() => gameObject.SetActive(false);

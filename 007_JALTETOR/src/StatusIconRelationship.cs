@@ -19,20 +19,20 @@ namespace JALTETOR
 		private Relationship _relationship;
 
 		/// <summary>
-		/// Romance uses its single trigger. Otherwise the platonic level's enum value indexes
+		/// Romance uses its single trigger. Otherwise the relationship's level indexes
 		/// _platonicLevels, so the array needs one entry per level, in enum order.
 		/// </summary>
 		public void Set(Relationship relationship)
 		{
 			this._relationship = relationship;
 			string text;
-			if (this._relationship._level == RelationshipLevel.Romance)
+			if (this._relationship.Type == ERelationType.Romantic)
 			{
 				text = this._romanticLevel;
 			}
 			else
 			{
-				text = this._platonicLevels[(int)this._relationship._platonicLevel];
+				text = this._platonicLevels[this._relationship.XP.Level];
 			}
 			this._animator.SetTrigger(text);
 		}

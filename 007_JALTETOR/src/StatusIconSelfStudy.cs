@@ -11,6 +11,10 @@ namespace JALTETOR
 {
 	public class StatusIconSelfStudy : StatusIconWithFill, IStatusIconUpdate
 	{
+		/// <summary> Seconds a self-study session may last before it fails. </summary>
+		[SerializeField]
+		private float _timeout;
+
 		private const string STATE_EXIT = "EXIT";
 		private const string STATE_SHOW = "PG_SHOW";
 

@@ -155,7 +155,7 @@ namespace JALTETOR
 
             if (IsInputEnabled)
             {
-                if (!_buttonNextStaff || _buttonNextStaff.Button.IsInteractable())
+                if (!_buttonNextStaff || _buttonNextStaff.interactable)
                 {
                     if (ControllerActionManager.Instance.GetMenuActionReleased(_selectPrompt.ButtonType) || ControllerActionManager.Instance.GetMenuActionReleased(_unlockPrompt.ButtonType))
                     {
@@ -171,7 +171,7 @@ namespace JALTETOR
                     }
                 }
 
-                if (!_buttonPreviousStaff || _buttonPreviousStaff.Button.IsInteractable())
+                if (!_buttonPreviousStaff || _buttonPreviousStaff.interactable)
                 {
                     if (ControllerActionManager.Instance.GetMenuActionReleased(HubMenuInputPrompt.EButtonType.Cancel))
                     {

@@ -15,7 +15,7 @@ namespace JALTETOR
     /// Student record that can appear in filterable, sortable item lists; CharacterDefinition is
     /// never set here and always returns null.
     /// </summary>
-    public class StudentInstance : CharacterInstance, IFilterableItem, ISortableItem
+    public partial class StudentInstance : CharacterInstance, IFilterableItem, ISortableItem
     {
         public StudentArchetypeDefinition Archetype;
         public CourseInstance Course { get; private set; }
@@ -141,6 +141,42 @@ namespace JALTETOR
             return relationship;
         }
         /// <summary>
+        /// The student's data; its StudentComponent applies and removes campus modifiers on this
+        /// student.
+        /// </summary>
+        public StudentDataView Data => _data ??= new StudentDataView(this);
+        private StudentDataView _data;
+        public class StudentDataView
+        {
+            public StudentDataView(StudentInstance student)
+            {
+                StudentComponent = new CampusModifierTarget(student);
+            }
+            public CampusModifierTarget StudentComponent { get; }
+        }
+        public class CampusModifierTarget
+        {
+            private readonly StudentInstance _student;
+            public CampusModifierTarget(StudentInstance student)
+            {
+                _student = student;
+            }
+            public void AddCampusModifiers(CampusModifier[] modifiers)
+            {
+                foreach (CampusModifier modifier in modifiers)
+                {
+                    modifier.Apply(_student);
+                }
+            }
+            public void RemoveCampusModifiers(CampusModifier[] modifiers)
+            {
+                foreach (CampusModifier modifier in modifiers)
+                {
+                    modifier.Remove(_student);
+                }
+            }
+        }
+        /// <summary>
         /// Where the student's current activity takes place; null while the student has none.
         /// </summary>
         public StudentActivity activity;
@@ -148,6 +184,7 @@ namespace JALTETOR
         {
             public RoomInstance location;
             public RoomInstance currentRoom;
+            public StudentHappiness satisfaction = new StudentHappiness();
         }
     }
 }

@@ -25,7 +25,7 @@ namespace JALTETOR
             // The student must have a home entity with an ECAccommodation component;
             // GetComponentData throws otherwise.
             var ecStudent = ECTable.table.GetComponentData<ECStudent>(studentEntity);
-            var ecAccommodation = ECTable.table.GetComponentData<ECAccommodation>(ecStudent.HomeEntity);
+            var ecAccommodation = ECTable.table.GetComponentData<ECAccommodation>(ecStudent.Accommodation);
             return BELLENO.Core.Utils.StudentUtils.CalculateRentPerYear(ref ecStudent, ref ecAccommodation);
         }
 

@@ -16,6 +16,9 @@ namespace JALTETOR
     {
         public Action OnStatusChange { get; set; }
 
+        SubGoalDefinition ISubGoal.Definition => BaseDefinition;
+        protected virtual SubGoalDefinition BaseDefinition => null;
+
         public ObjectiveStatus Status { get; private set; }
         public ObjectiveCompletion Completion { get; private set; }
         public string Message { get; private set; }
@@ -158,6 +161,7 @@ namespace JALTETOR
         }
 
         public TDef Definition { get; }
+        protected override SubGoalDefinition BaseDefinition => Definition;
         protected readonly Amount CurrentAmount = new Amount();
         protected int Target { get; set; }
 

@@ -13,6 +13,12 @@ public abstract class SubGoalDefinition
     /// <summary> Gets a value indicating whether to track this sub goal or not </summary>
     public bool Deprecated;
 
+    /// <summary> The id a save records this sub goal under </summary>
+    public int Id;
+
+    /// <summary> How the objective counts this sub goal towards its completion </summary>
+    public ESelectionType SelectionType;
+
     /// <summary>
     ///     If this true, then any objective that keep running will no longer be affected by the complete state of this.
     /// </summary>

@@ -48,11 +48,11 @@ public class SubGoal_EarnClubXP : SubGoal<SubGoal_EarnClubXPDefinition, SubGoal_
     private void OnClubEarnXP(CharacterEvents.Student.ClubEarnXP e)
     {
         // Count only XP for the target club, on the host, and not awarded by this goal itself.
-        if (e.ClubID == Definition.TargetClubId && IsHost && e.Source != GoalId)
+        if (e.ClubID == Definition.TargetClubId && IsHost && e.Source != ID)
         {
             // Adds the event amount but keeps the total within 0..Target; e.g. 90 + 25 with Target
             // 100 stores 100.
-            CurrentAmount.Value = Mathf.Clamp(CurrentAmount.Value + e.Amount, 0, Target);
+            CurrentAmount.Value = (int)Mathf.Clamp(CurrentAmount.Value + e.Amount, 0, Target);
         }
     }
 }

@@ -19,7 +19,7 @@ public class SubGoal_EarnXP : SubGoal<SubGoal_EarnXPDefinition, SubGoal_EarnXPSa
 
     protected override void RestoreFromSaveInternal(SubGoal_EarnXPSaveData data)
     {
-        CurrentAmount.Value = data.CurrentAmount;
+        CurrentAmount.Value = (int)data.CurrentAmount;
     }
 
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;
@@ -48,6 +48,6 @@ public class SubGoal_EarnXP : SubGoal<SubGoal_EarnXPDefinition, SubGoal_EarnXPSa
         if(Definition.IncludeTallyOfferings && e.Source != Value.Offering) return;
         
         // Clamped like the other counters; e.g. 95 + 10 with Target 100 stores 100.
-        CurrentAmount.Value = Mathf.Clamp(CurrentAmount.Value + e.Amount, 0, Target);
+        CurrentAmount.Value = (int)Mathf.Clamp(CurrentAmount.Value + e.Amount, 0, Target);
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using UnityEngine;
 
 namespace JALTETOR
@@ -13,5 +14,16 @@ namespace JALTETOR
 
         /// <summary> The name the table is looked up and logged by. </summary>
         public string InternalName;
+
+        /// <summary> Child interactions whose locators are parented to the item holding the table. </summary>
+        public List<EDBItemInstanceChildInteractions> ItemParentLinkInteractions = new List<EDBItemInstanceChildInteractions>();
+
+        /// <summary> The door-link interactions' locators, as sub-assets of the table. </summary>
+        public LocatorReferenceList DoorLinkInteractions = new LocatorReferenceList();
+
+        public sealed class LocatorReferenceList
+        {
+            public List<InteractionLocatorReference> ListSubAssets = new List<InteractionLocatorReference>();
+        }
     }
 }

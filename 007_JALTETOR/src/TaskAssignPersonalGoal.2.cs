@@ -43,6 +43,7 @@ namespace JALTETOR
         
         //----- Cache
         EntityQuery _characterQuery;
+        EntityQuery _entityQuery;
         
         //----- Debug
         ProfilerMarker profiler_UpdateAll;
@@ -58,7 +59,7 @@ namespace JALTETOR
                 {
                     // The same index addresses both the task buffer and the control buffer, so the
                     // two must stay the same length and order.
-                    var idxInGraph = graph.IdxInCurrentState;
+                    var idxInGraph = graph.CurrentTaskIndex;
                     var task = tasks[idxInGraph];
                     // Taken by ref so that Start writes back into the buffer rather than into a
                     // copy.

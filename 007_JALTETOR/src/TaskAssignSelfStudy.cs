@@ -69,6 +69,7 @@ namespace JALTETOR
         
         //----- Cache
         EntityQuery _studentQuery;
+        EntityQuery _entityQuery;
         
         //----- Debug
         ProfilerMarker profiler_UpdateAll;
@@ -84,7 +85,7 @@ namespace JALTETOR
                 {
                     // The state index addresses both the task and control buffers, which must line
                     // up entry for entry.
-                    var idxInGraph = graph.IdxInCurrentState;
+                    var idxInGraph = graph.CurrentTaskIndex;
                     var task = tasks[idxInGraph];
                     // By ref so the state change made in Start persists in the buffer.
                     ref var control = ref taskControls.ElementAt(idxInGraph);

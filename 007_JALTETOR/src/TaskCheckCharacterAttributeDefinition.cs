@@ -15,6 +15,9 @@ namespace JALTETOR
         public EAttribute Type;
         public Operation Compare = Operation.Equal;
         [SerializeReference] public StaticFloat Value = new();
+        /// <summary> The events the task leaves by when the comparison holds, and when it does not. </summary>
+        public StaticString TransitionTrue = new();
+        public StaticString TransitionFalse = new();
 
         /// <summary>
         /// Flattens the authoring data into the blittable element; both transitions are converted
@@ -22,15 +25,15 @@ namespace JALTETOR
         /// </summary>
         public override void CreateBlittable(ref EDBTaskCheckCharacterAttribute element, GraphDefinition graph)
         {
-            TransitionTrue.Convert(graph, out element.TransitionTrue);
-            TransitionFalse.Convert(graph, out element.TransitionFalse);
+            element.TransitionTrue = graph.GetTransitionBlittable(TransitionTrue, this);
+            element.TransitionFalse = graph.GetTransitionBlittable(TransitionFalse, this);
 
-            element.Target = Target.GetBlittable();
+            element.Target = Target.CreateBlittable();
             element.Type = Type;
             element.Compare = Compare;
             // The static float is read here, so later edits to the definition need a new
             // conversion.
-            element.Value = Value.GetValue();
+            element.Value = Value.Get();
         }
 
         public override List<StaticString> GetEvents()

@@ -21,7 +21,7 @@ namespace JALTETOR
         {
             element = new EDBTaskCompleteTreatmentPoints()
             {
-                Target = this.GetEntity(this.Target.GetTypeIndex()),
+                Target = this.Target.CreateBlittable(),
             };
 
             base.CreateBlittable(ref element, graph);
@@ -30,7 +30,7 @@ namespace JALTETOR
         protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
         {
             // The Target entity reference is checked before the shared base validation runs.
-            ValidateGOOSEEntity(context, Target);
+            RaiseValidationIfEmpty(Target, nameof(Target), context, state, withRuntimeLog);
             base.ValidateDataInternal(context, state, withRuntimeLog);
         }
     }

@@ -20,6 +20,9 @@ namespace JALTETOR
         public StaticInt			FailMaxCount = new ();
         [SerializeReference]
         public DynamicInt			StoreCountTo = new ();
+        /// <summary> The events the task leaves by once enough were counted, and once too many were. </summary>
+        public StaticString			SetCountCalculateState = new StaticString();
+        public StaticString			AbortCalculateState = new StaticString();
         
         
         /// <summary>
@@ -29,16 +32,16 @@ namespace JALTETOR
         public override void CreateBlittable(ref EDBTaskCountCharacter element, GraphDefinition graph)
         {
 	        // The "many" transition is taken once the match count reaches SuccessMinCount.
-	        element.TransitionIfMany		= graph.SetTransition(SetCountCalculateState);
+	        element.TransitionIfMany		= graph.GetTransitionBlittable(SetCountCalculateState, this);
 	        // The "not enough" transition is taken once the match count goes past FailMaxCount.
-	        element.TransitionIfNotEnough 	= graph.SetTransition(AbortCalculateState);
+	        element.TransitionIfNotEnough 	= graph.GetTransitionBlittable(AbortCalculateState, this);
 	        
-	        element.Search 				= Search.ToBlittable(graph);
+	        element.Search 				= Search.CreateBlittable();
 	        element.Filter 				= Filter.ToBlittable(graph);
 	        
-	        element.SuccessMinCount		= SuccessMinCount.ToBlittable(graph);
-	        element.FailMaxCount		= FailMaxCount.ToBlittable(graph);
-            element.StoreCountTo		= StoreCountTo.ToBlittable(graph);
+	        element.SuccessMinCount		= SuccessMinCount.Get();
+	        element.FailMaxCount		= FailMaxCount.Get();
+            element.StoreCountTo		= StoreCountTo.CreateBlittable();
         }
         
         

@@ -28,17 +28,20 @@ namespace JALTETOR
         /// </summary>
         [SerializeReference]
         public StaticInt			FailMaxCount = new StaticInt();
+        /// <summary> The events the task leaves by once enough were counted, and once too many were. </summary>
+        public StaticString			SetCountCalculateState = new StaticString();
+        public StaticString			AbortCalculateState = new StaticString();
         
         public override void CreateBlittable(ref EDBTaskCountInteractors element, GraphDefinition graph)
         {
-	        element.Item				= Item.ToBlittable(graph);
+	        element.Item				= Item.CreateBlittable();
 	        
 	        // Both transitions are registered whether or not their thresholds are set.
-	        element.TransitionIfMany		= graph.SetTransition(SetCountCalculateState);
-	        element.TransitionIfNotEnough 	= graph.SetTransition(AbortCalculateState);
+	        element.TransitionIfMany		= graph.GetTransitionBlittable(SetCountCalculateState, this);
+	        element.TransitionIfNotEnough 	= graph.GetTransitionBlittable(AbortCalculateState, this);
 	        
-	        element.SuccessMinCount		= SuccessMinCount.ToBlittable(graph);
-	        element.FailMaxCount		= FailMaxCount.ToBlittable(graph);
+	        element.SuccessMinCount		= SuccessMinCount.Get();
+	        element.FailMaxCount		= FailMaxCount.Get();
         }
         
         

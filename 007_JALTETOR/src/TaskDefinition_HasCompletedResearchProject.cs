@@ -152,7 +152,7 @@ namespace JALTETOR {
             Entities
                 .WithoutBurst()
                 .ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskHasCompletedResearchProject> tasks) => {
-                    UpdateTask<EDBTaskHasCompletedResearchProject>(graph, ref taskControls.ElementAt(graph.TaskIdx), tasks[graph.TaskIdx], ref graph.Transition,
+                    UpdateTask<EDBTaskHasCompletedResearchProject>(graph, ref taskControls.ElementAt(graph.CurrentTaskIndex), tasks[graph.CurrentTaskIndex], ref graph.Transition,
                         static (ref EDBTaskHasCompletedResearchProject definition) => {
                             // Retired counts as done as well as Complete, so a retired project
                             // still takes the true transition.

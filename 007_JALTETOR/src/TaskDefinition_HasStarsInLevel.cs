@@ -106,7 +106,7 @@ namespace JALTETOR {
                 .ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskHasStarsInLevel> tasks) => {
                     // The condition always returns false, so this task never takes its true
                     // transition.
-                    UpdateTask<EDBTaskHasStarsInLevel>(graph, ref taskControls.ElementAt(graph.TaskIdx), tasks[graph.TaskIdx], ref graph.Transition,
+                    UpdateTask<EDBTaskHasStarsInLevel>(graph, ref taskControls.ElementAt(graph.CurrentTaskIndex), tasks[graph.CurrentTaskIndex], ref graph.Transition,
                         static (ref EDBTaskHasStarsInLevel definition) => false
                     );
                 }).Run();

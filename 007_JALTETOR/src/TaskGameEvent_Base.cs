@@ -17,6 +17,16 @@ namespace JALTETOR
         /// <summary> The runtime element this definition builds. </summary>
         protected ref T Data => ref Blittable;
 
+        /// <summary> The runtime element type this task's game event is read into. </summary>
+        protected Type eventType => typeof(T);
+
+        /// <summary> This task's own definition (its DefinitionUID links the runtime element to it). </summary>
+        protected TaskGameEvent_Base<T> Definition => this;
+
+        protected void ValidateTransition_Internal(GraphDefinition context, ref TransitionBlittable transition, StateDefinition state, bool withRuntimeLog)
+        {
+        }
+
         public override void CreateBlittable(ref T element, GraphDefinition graph)
         {
         }

@@ -83,6 +83,28 @@ public partial class ESExecuteTaskGameEvent_FireStarted
         gameEvents.Unregister<FlammableEvent.OnFire>(OnFireStarted);
     }
 
+    private void ExecuteTasks(Entity graphEntity, ref ECGraph graph,
+        ref DynamicBuffer<EDBTaskGameEvent_FireStarted> tasks, ref DynamicBuffer<EDBControlTask> taskControls)
+    {
+        if (!graph.IsRunning)
+            return;
+
+        for (int i = 0; i < tasks.Length; i++)
+        {
+            var task = tasks[i];
+            var control = taskControls[task.IdxInGraph];
+            if (Complete(control.State) && !task.KeepRunningIfComplete)
+                continue;
+
+            TransitionBlittable transition = default;
+            Tick(graphEntity, ref task, ref control, ref transition);
+            tasks[i] = task;
+            if (!graph.IsResettingMode)
+                UpdateTask(ref control, transition);
+            taskControls[task.IdxInGraph] = control;
+        }
+    }
+
     private void OnFireStarted(FlammableEvent.OnFire e)
     {
         // Raising the event only wakes the system; the tasks run on its next update.

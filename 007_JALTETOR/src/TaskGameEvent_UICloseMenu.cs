@@ -83,7 +83,7 @@ namespace JALTETOR {
 		private void OnMenuClosed(JALTETOR.UIEvents.CloseMenu e) {
 			// Menus are matched by equality with the stored menu, so closing any other menu is
 			// ignored.
-			if (this._menu == e.Menu) {
+			if (this._menu == UIMenuUtils.GetMenuEnum(e.Menu)) {
 				_eventHit = true;
 			}
 		}

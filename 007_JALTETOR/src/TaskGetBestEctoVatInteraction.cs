@@ -58,7 +58,7 @@ namespace JALTETOR
             element = new EDBTaskGetBestEctoVatInteraction()
             {
                 DefinitionUID = DefinitionUID,
-                IdxInGraph = IndexInGraph,
+                IdxInGraph = IdxInGraph,
                 InteractionOut = InteractionOut.CreateBlittable()
             };
         }

@@ -17,9 +17,8 @@ namespace JALTETOR
         public override void CreateBlittable(ref EDBTaskGetRandomBool element, GraphDefinition graph)
         {
         	base.CreateBlittable(ref element, graph);
-				// Base data is filled first, then the bool result is bound to the graph's custom
-				// bool bindings.
-				element.StoreToBool.CreateVariableBinding(StoreTo, graph.m_DynamicbindData.CustomDynamicBool);
+				// Base data is filled first, then the bool result is bound to the graph variable.
+				element.StoreToBool = StoreTo.CreateBlittable();
         }
 
         protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state,
@@ -28,7 +27,7 @@ namespace JALTETOR
 	        // A missing target is logged as an error rather than thrown, so validation continues
 	        // over the other tasks.
 	        if (null == StoreTo)
-		        RegisterError($"Store To Bool Invalid.", context, this);
+		        RaiseValidation("Store To Bool Invalid.", context, state, withRuntimeLog, BELLENO.Core.Logging.LogLevel.Error);
         }
     }
 }

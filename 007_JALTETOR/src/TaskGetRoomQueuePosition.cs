@@ -69,5 +69,10 @@ namespace JALTETOR
 				Start(graphEntity, in graph, in tasks.ElementAt(0), ref taskControls.ElementAt(0));
 			}).ScheduleParallel();
 		}
+
+		private void Start(Entity graphEntity, in BELLENO.Core.GOOSE.ECGraph graph, in EDBTaskGetRoomQueuePosition task, ref BELLENO.Core.GOOSE.EDBControlTask control)
+		{
+			control.Start(task.DefinitionUID, World);
+		}
 	}
 }

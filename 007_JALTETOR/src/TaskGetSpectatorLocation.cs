@@ -23,17 +23,17 @@ public class TaskGetSpectatorLocation : TaskDefinition<EDBTaskGetSpectatorLocati
 
     public override void CreateBlittable(ref EDBTaskGetSpectatorLocation element, GraphDefinition graph)
     {
-        element.StorePosition = StorePosition;
-        element.StoreRotation = StoreRotation;
-        element.Item = Item;
-        element.MaxFailCount = MaxFailCount;
+        element.StorePosition = StorePosition.CreateBlittable();
+        element.StoreRotation = StoreRotation.CreateBlittable();
+        element.Item = Item.CreateBlittable();
+        element.MaxFailCount = MaxFailCount.Get();
     }
 
     protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
     {
-        // An index of -1 is taken to mean no graph variable is assigned for StorePosition. It is
-        // reported only when withRuntimeLog is set, and validation never stops.
-        if (StorePosition.GetRef<EDBEntity>(-1).Idx == -1)
+        // A StorePosition with no graph variable assigned is reported only when withRuntimeLog is
+        // set, and validation never stops.
+        if (StorePosition.IsEmpty(context))
         {
             if (withRuntimeLog)
             {
@@ -72,6 +72,10 @@ public struct EDBTaskGetSpectatorLocation : ITaskComponent, IBufferElementData, 
 
 public class ESExecuteTaskGetSpectatorLocation : ESExecuteTask<EDBTaskGetSpectatorLocation>
 {
+    /// <summary> The campus and the navigation mesh the spectator locations are searched on. </summary>
+    private CampusState campusState;
+    private NavMesh navMesh;
+
     protected override void UpdateAll()
     {
         var campusState = this.campusState;
@@ -80,13 +84,13 @@ public class ESExecuteTaskGetSpectatorLocation : ESExecuteTask<EDBTaskGetSpectat
         // valid for both buffers.
         Entities.ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, ref DynamicBuffer<EDBTaskGetSpectatorLocation> tasks) =>
         {
-            var task = tasks[graph.TaskIdx];
-            var control = taskControls[graph.TaskIdx];
+            var task = tasks[graph.CurrentTaskIndex];
+            var control = taskControls[graph.CurrentTaskIndex];
             // Tick works on copies, so the two writes after it must stay or changes to FailCount
             // and control are lost.
             Tick(graphEntity, in graph, ref task, campusState, navMesh, ref control);
-            tasks[graph.TaskIdx] = task;
-            taskControls[graph.TaskIdx] = control;
+            tasks[graph.CurrentTaskIndex] = task;
+            taskControls[graph.CurrentTaskIndex] = control;
         }).WithoutBurst().Run();
     }
 

@@ -22,6 +22,10 @@ namespace JALTETOR
         [SerializeReference]
         public DynamicEntity_Character Target;
 
+        /// <summary> Taken when the treatment succeeds, and when it fails. </summary>
+        public TransitionBlittable TransitionSuccess;
+        public TransitionBlittable TransitionFail;
+
         public override void CreateBlittable(ref EDBTaskGetTreatmentOutcome element, GraphDefinition graph)
         {
             base.CreateBlittable(ref element, graph);
@@ -53,12 +57,12 @@ namespace JALTETOR
             if (TransitionSuccess.ToStateDefinitionName.ToString().Length > 0)
                 Assert.IsTrue(TransitionSuccess.IsValid(context), key + " - TransitionSuccess is not valid");
             else
-                TransitionSuccess = TransitionBlittable.Empty;
+                TransitionSuccess = TransitionBlittable.Null;
 
             if (TransitionFail.ToStateDefinitionName.ToString().Length > 0)
                 Assert.IsTrue(TransitionFail.IsValid(context), key + " - TransitionFail is not valid");
             else
-                TransitionFail = TransitionBlittable.Empty;
+                TransitionFail = TransitionBlittable.Null;
         }
     }
 

@@ -63,7 +63,7 @@ public partial class ESExecuteTaskHideAdvisor : ESExecuteTask<EDBTaskHideAdvisor
 					// -> Update timer data
 					control.TimeElapsed = tasks[0].UpdateTimer;
 					// -> Complete
-					control.Completed = true;
+					control.IsCompleted = true;
 					
 					// The write-back stores the elapsed time and the completed flag together, so
 					// the task finishes on its first update.
@@ -82,6 +82,17 @@ public partial class ESExecuteTaskHideAdvisor : ESExecuteTask<EDBTaskHideAdvisor
 	
 	private static void Start(ref EDBControlTask control)
 	{
+	}
+
+	/// <summary>
+	/// The control of the task is the one at the task's index in the graph's control buffer.
+	/// </summary>
+	private static bool TryGetControl(int definitionUID, int idxInGraph, DynamicBuffer<EDBControlTask> taskControls,
+		out DynamicBuffer<EDBControlTask> buffer, out int idx)
+	{
+		buffer = taskControls;
+		idx = idxInGraph;
+		return idxInGraph >= 0 && idxInGraph < taskControls.Length;
 	}
 }
 #endregion

@@ -58,7 +58,7 @@ namespace JALTETOR
     {
       // A null Message is reported as an issue; Arguments is not checked.
       if (Message == null)
-        Add(new IssueNullData(nameof(Message), this));
+        RaiseValidation(nameof(Message) + " is null", context, state, withRuntimeLog, LogLevel.Error);
     }
   }
 

@@ -45,7 +45,7 @@ namespace JALTETOR
             element.DefinitionUID = DefinitionUID;
             // Throws if Target is null, so this relies on validation having reported a missing
             // Target first.
-            Target.CreateBlittable(out element.Target, graph);
+            element.Target = Target.CreateBlittable();
         }
 
         protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
@@ -53,9 +53,9 @@ namespace JALTETOR
             // A null Target is reported on its own, and the blackboard check runs only when a
             // Target is set.
             if (Target == null)
-                Add(new IssueNullData(nameof(Target), this));
-            else if (!Target.ValidateWithBlackboard(context, state, withRuntimeLog))
-                Add(new IssueInvalidData(nameof(Target), Target, this));
+                RaiseValidation(nameof(Target) + " is null", context, state, withRuntimeLog, BELLENO.Core.Logging.LogLevel.Error);
+            else if (Target.IsEmpty(context))
+                RaiseValidation(nameof(Target) + " is not a variable of the graph", context, state, withRuntimeLog, BELLENO.Core.Logging.LogLevel.Error);
         }
     }
 }

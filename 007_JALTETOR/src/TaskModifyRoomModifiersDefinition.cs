@@ -29,9 +29,7 @@ namespace JALTETOR
 
 		protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
 		{
-			// The Target check is deferred in a lambda, so it runs only when the error check is
-			// evaluated against this state.
-			context.AddErrorCheck(Target, () => context.StateEntityValid(state, null, "Target", null, "Target"));
+			RaiseValidationIfEmpty(Target, nameof(Target), context, state, withRuntimeLog);
 		}
 	}
 }

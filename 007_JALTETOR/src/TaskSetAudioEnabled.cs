@@ -33,6 +33,37 @@ namespace JALTETOR
         }
 
         /// <summary>
+        /// Starts the first task of each graph in the query, on the main thread; the dependency is
+        /// completed first and handed back.
+        /// </summary>
+        Unity.Jobs.JobHandle Schedule(EntityQuery query, Unity.Jobs.JobHandle dependency)
+        {
+            dependency.Complete();
+            using NativeArray<Entity> graphs = query.ToEntityArray(Allocator.Temp);
+            foreach (Entity graphEntity in graphs)
+            {
+                var tasks = EntityManager.GetBuffer<EDBTaskSetAudioEnabled>(graphEntity);
+                var taskControls = EntityManager.GetBuffer<EDBControlTask>(graphEntity);
+                if (tasks.Length == 0)
+                    continue;
+                var control = taskControls[tasks[0].IdxInGraph];
+                Start(graphEntity, tasks[0], ref control);
+                taskControls[tasks[0].IdxInGraph] = control;
+            }
+            return dependency;
+        }
+
+        /// <summary> The default world's entities, as the task reads and writes them. </summary>
+        static class EM
+        {
+            static Unity.Entities.EntityManager Manager => Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
+
+            public static T GetComponent<T>(Entity entity) where T : struct, IComponentData => Manager.GetComponentData<T>(entity);
+
+            public static void SetComponent<T>(Entity entity, T value) where T : struct, IComponentData => Manager.SetComponentData(entity, value);
+        }
+
+        /// <summary>
         /// Runs once when the task starts. It turns audio on for the graph that owns this task and
         /// reports the task complete in the same step.
         /// </summary>
@@ -45,7 +76,7 @@ namespace JALTETOR
                 EM.SetComponent(graphEntity, new ECGraph(EM.GetComponent<ECGraph>(graphEntity)).SetFlag(ECGraph.EFlag.AudioEnabled, true));
             // Completion is set whether or not the flag changed. KeepRunningIfComplete is false,
             // so the task ends here.
-            control.SetComplete();
+            control.IsCompleted = true;
         }
     }
 }

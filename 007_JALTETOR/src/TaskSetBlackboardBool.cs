@@ -44,14 +44,12 @@ namespace JALTETOR
 
         public override void CreateBlittable(ref EDBTaskSetBlackboardBool element, GraphDefinition graph)
         {
-            // The search is built with the graph's runtime layout flags, so the node lookup
-            // matches how the graph stores its components.
-            element.Search = Search.Create(this, graph.RuntimeContainsRuntimeValues, graph.RuntimeContainsMultipleComponentsOfSameType, graph.RuntimeOverlapsBetweenComponentAndSharedData);
+            element.Search = Search.CreateBlittable();
             // Only the hash of the variable name is kept at runtime. The blackboard entry is
             // matched by this hash, not by the name string.
-            element.VariableHash = VariableName.Value;
+            element.VariableHash = VariableName.RuntimeHash;
             // With no source value set, the stored value defaults to true.
-            element.SourceValue = SourceValue == null ? new BoolBlittable(true) : SourceValue.Create(this, graph);
+            element.SourceValue = SourceValue == null ? new BoolBlittable { IsNotNull = true, StaticValue = true } : SourceValue.GetBlittable();
         }
 
         protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)

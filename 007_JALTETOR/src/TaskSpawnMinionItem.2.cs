@@ -55,8 +55,8 @@ namespace JALTETOR
 		public EntityAsset StoreItemTo;  // Please assign this to a dynamic variable item that should be assigned to the item, so someone can communicate with it.
 		public EntityAsset SourceItem;
 
-		public Transition TransitionSuccess;
-		public Transition TransitionFail;
+		public TransitionDefinition TransitionSuccess;
+		public TransitionDefinition TransitionFail;
 
 		public override void CreateBlittable(ref EDBTaskSpawnMinionItem element, GraphDefinition graph)
 		{
@@ -69,8 +69,8 @@ namespace JALTETOR
 
 			// Success and fail are converted separately, so swapping them here would invert the
 			// task's outcome.
-			TransitionSuccess.ConvertToBlittable(out element.TransitionSuccess, graph);
-			TransitionFail.ConvertToBlittable(out element.TransitionFail, graph);
+			element.TransitionSuccess = TransitionSuccess.CreateBlittable(graph);
+			element.TransitionFail = TransitionFail.CreateBlittable(graph);
 		}
 	}
 }

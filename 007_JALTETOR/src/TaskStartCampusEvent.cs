@@ -26,7 +26,7 @@ public struct EDBTaskStartCampusEvent
     [CreateProperty]
     public float UpdateTimer { get; set; }
     /// <summary>
-    /// Cast to CampusStory.EventType when compared, so it must hold one of that enum's values.
+    /// Cast to CampusEventType when compared, so it must hold one of that enum's values.
     /// </summary>
     public int CampusEvent;
 }
@@ -67,7 +67,7 @@ public partial class ESExecuteTaskStartCampusEvent
         }
         // Completes only on an exact match with the current event; any other event cancels the
         // task instead of waiting.
-        control.State = CampusStory.CurrentCampusEvent == (CampusStory.EventType)task.CampusEvent ? EDBControlTask.ControlStatus.complete : EDBControlTask.ControlStatus.cancel;
+        control.State = CampusStory.CurrentCampusEvent == (CampusEventType)task.CampusEvent ? ETaskControlState.Complete : ETaskControlState.Failed;
     }
 
     private struct PendingEvent

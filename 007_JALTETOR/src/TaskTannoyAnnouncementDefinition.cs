@@ -23,9 +23,7 @@ namespace JALTETOR
             // Warn if the announcement has not been found.
             if (!TannoyAnnouncementUtils.TryValidateText(EventName, context.DebugName, context))
             {
-                // EventName.Name is passed as the key the warning is filed under, so it must be
-                // set for the log to identify the entry.
-                ValidationLog<GraphDefinition>.Log(context, BELLENO.Core.ValidationSeverity.Warning, EventName.Name, "The tannoy announcement is unknown. This task will do nothing!");
+                RaiseValidation("The tannoy announcement is unknown. This task will do nothing!", context, state, withRuntimeLog, BELLENO.Core.Logging.LogLevel.Warning);
             }
         }
     }

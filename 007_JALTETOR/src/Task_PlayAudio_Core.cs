@@ -33,17 +33,17 @@ namespace JALTETOR
             element.Target                  = CreateEntity(graph, Target, "GoosePlayAudioCore.Target");
             element.StoreEmitterHash        = CreateInt(graph, StoreEmitterHashTo, "GoosePlayAudioCore.StoreEmitterHashTo");
 
-            element.EventName               = EventName.Value;
-            element.AffectMusicVolume       = AffectMusicVolume.Value;
+            element.EventName               = EventName.Get();
+            element.AffectMusicVolume       = AffectMusicVolume.Get();
         }
         
         protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
         {
             // Reads the first character directly, so an empty string would throw here instead of
             // being reported; a leading null character is the case treated as unset.
-            if (EventName.Value[0] == '\0')
+            if (EventName.Get()[0] == '\0')
             {
-                context.SetError($"GraphDefinition.{context.name} INVALID Task Play Audio");
+                context.LogError($"GraphDefinition.{context.name} INVALID Task Play Audio");
                 return;
             }
         }

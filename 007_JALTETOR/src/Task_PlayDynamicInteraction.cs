@@ -73,9 +73,9 @@ namespace JALTETOR
 
         public override void CreateBlittable(ref EDBTaskPlayDynamicInteraction element, GraphDefinition graph)
         {
-            element.SpawnRadius               = SpawnRadius.Value;
-            element.MaxSpawnAttempts          = MaxSpawnAttempts.Value;
-            element.AutoJoinActivity          = AutoJoinActivity.Value;
+            element.SpawnRadius               = SpawnRadius.Get();
+            element.MaxSpawnAttempts          = MaxSpawnAttempts.Get();
+            element.AutoJoinActivity          = AutoJoinActivity.Get();
             
             element.StoreItem                 = CreateEntity(graph, StoreItem, "InviteDynamicInteraction.StoreItem");
             element.StoreActivity             = CreateEntity(graph, StoreActivity, "InviteDynamicInteraction.StoreActivity");
@@ -133,23 +133,23 @@ namespace JALTETOR
             // even if one item is used.
             if (ItemDefinition != null && ItemDefinitions == null)
             {
-                context.SetLog($"Not defining the item Definition ", LogType.Error);
+                context.LogError($"Not defining the item Definition ");
             }
 
             // Returns early on a missing list, so position and rotation are not checked until a
             // list exists.
             if ( ItemDefinitions == null)
             {
-                context.SetLog($"{context.name}, Not defining the item List", LogType.Error);
+                context.LogError($"{context.name}, Not defining the item List");
 
                 return;
             }
 
             if (AtPosition == null)
-                context.SetLog($"{context.name}, Not defining the AtPosition", LogType.Error);
+                context.LogError($"{context.name}, Not defining the AtPosition");
             
             if (AtRotation == null)
-                context.SetLog($"{context.name}, Not defining the AtRotation", LogType.Error);
+                context.LogError($"{context.name}, Not defining the AtRotation");
 
         }
     }

@@ -48,6 +48,8 @@ namespace JALTETOR
     {
         private EntityQuery query;
         private ProfilerMarker taskMarker;
+        /// <summary> The graph definition whose graphs this system visits. </summary>
+        public GraphDefinition definition;
 
         protected override void UpdateAll()
         {

@@ -22,6 +22,13 @@ namespace JALTETOR
             Running
         }
 
+        /// <summary>
+        /// Raised for the timeline's PauseForSetup and SetVisible events.
+        /// </summary>
+        public event Action<Events.PauseForSetup> OnPauseForSetup;
+
+        public event Action<Events.SetVisible> OnSetVisible;
+
         public static class Events
         {
             public class SetVisible : IGameEvent
@@ -190,22 +197,22 @@ namespace JALTETOR
                 Period = Period,
                 Month = Month,
                 Day = Day,
-                year = Year,
-                stage = Stage,
-                pausePointYear = PausePointYear,
-                pausePointPeriod = PausePointPeriod
+                Year = Year,
+                Stage = Stage,
+                NewPausePointYear = PausePointYear,
+                NewPausePointPeriod = PausePointPeriod
             };
         }
         public void RestoreFromSave([In] ref TimeSaveData saveData, LevelSaveDataVersion version)
         {
-            Debug.Log("TimeManager RestoreFromSave Period:" + saveData.Period + " Day: " + saveData.Day + " Month: " + saveData.Month + " Year: " + saveData.year + " Stage: " + saveData.stage);
+            Debug.Log("TimeManager RestoreFromSave Period:" + saveData.Period + " Day: " + saveData.Day + " Month: " + saveData.Month + " Year: " + saveData.Year + " Stage: " + saveData.Stage);
             Period = saveData.Period;
             Month = saveData.Month;
             Day = saveData.Day;
-            Year = saveData.year;
-            Stage = saveData.stage;
-            PausePointYear = saveData.pausePointYear;
-            PausePointPeriod = saveData.pausePointPeriod;
+            Year = saveData.Year;
+            Stage = saveData.Stage;
+            PausePointYear = saveData.NewPausePointYear;
+            PausePointPeriod = saveData.NewPausePointPeriod;
             // Version Zero saves have no pause flags, so both are cleared. Version One keeps only
             // pausedOnError, and the manual pause is restored from Two onward.
             if (version == LevelSaveDataVersion.Zero)
@@ -220,7 +227,7 @@ namespace JALTETOR
             }
             else if (version >= LevelSaveDataVersion.Two)
             {
-                Paused = saveData.paused;
+                Paused = saveData.TimelinePaused;
                 PausedOnError = saveData.pausedOnError;
             }
         }
@@ -229,13 +236,32 @@ namespace JALTETOR
             OnDisable();
             Paused = false;
             OnReset = null;
-            Instance = null;
+            SetInstance(null);
+        }
+        private void OnEnable()
+        {
+            GameEvents.Instance.AddListener<Timeline.Events.SetVisible>(OnTimelineSetVisible);
+            GameEvents.Instance.AddListener<Timeline.Events.Pause>(OnTimelinePause);
+            GameEvents.Instance.AddListener<Timeline.Events.Resume>(OnTimelineResume);
+            GameEvents.Instance.AddListener<Timeline.Events.PauseForSetup>(OnTimelinePauseForSetup);
+            GameEvents.Instance.AddListener<Timeline.Events.ResumeFromSetup>(OnTimelineResumeFromSetup);
+            GameEvents.Instance.AddListener<Timeline.Events.TriggerStudentArrival>(OnTriggerStudentArrival);
+        }
+        private void OnDisable()
+        {
+            GameEvents.Instance.RemoveListener<Timeline.Events.SetVisible>(OnTimelineSetVisible);
+            GameEvents.Instance.RemoveListener<Timeline.Events.Pause>(OnTimelinePause);
+            GameEvents.Instance.RemoveListener<Timeline.Events.Resume>(OnTimelineResume);
+            GameEvents.Instance.RemoveListener<Timeline.Events.PauseForSetup>(OnTimelinePauseForSetup);
+            GameEvents.Instance.RemoveListener<Timeline.Events.ResumeFromSetup>(OnTimelineResumeFromSetup);
+            GameEvents.Instance.RemoveListener<Timeline.Events.TriggerStudentArrival>(OnTriggerStudentArrival);
         }
         private void OnTimelineSetVisible(Timeline.Events.SetVisible e)
         {
             Visible = e.Visible;
             MainCanvasManager.Instance.Hud.SetTimelineVisible(e.Visible);
             MainCanvasManager.Instance.Hud.EscapeHelpBox.SetVisible(e.Visible || e.Force);
+            OnSetVisible?.Invoke(e);
         }
         private void OnTimelinePause(Timeline.Events.Pause e)
         {
@@ -252,6 +278,7 @@ namespace JALTETOR
             Paused = true;
             PausedForSetup = true;
             _pausedForSetup = true;
+            OnPauseForSetup?.Invoke(e);
         }
         private void OnTimelineResumeFromSetup(Timeline.Events.ResumeFromSetup e)
         {
@@ -263,7 +290,7 @@ namespace JALTETOR
         }
         public void OnUpdate()
         {
-            if (LevelManager.Level == null || LevelManager.Level.IsLoadingFromSaveData || !LevelManager.Level.SaveDataFinishedLoading)
+            if (LevelManager.Instance?.Level == null || LevelManager.Instance.Level.IsLoadingFromSaveData || !LevelManager.Instance.Level.SaveDataFinishedLoading)
                 return;
 
             // Paused is forced to follow PausedOnError each frame while the error flag is set, so
@@ -443,6 +470,7 @@ namespace JALTETOR
             Timeline.Config = Resources.Load<TimelineConfig>("Timeline/TimelineConfig");
             if (Timeline.Config == null)
                 Debug.LogError("ERROR!!! TIMELINE CONFIG FILE MISSING");
+            OnEnable();
         }
     }
 }

@@ -58,7 +58,7 @@ namespace JALTETOR
         {
             // The listener is added once here, so OnSelected has to be assigned before any click
             // arrives, or the invoke in OnSelected_Impl throws.
-            _button.OnPointerClickAction.AddListener(OnSelected_Impl);
+            _button.OnClick.AddListener(OnSelected_Impl);
             if (_tooltipSpawner == null)
             {
                 // When no spawner is serialized, one is made under the button so the tooltip
@@ -143,7 +143,7 @@ namespace JALTETOR
                 return;
             }
 
-            _pointerEnter = _button.IsSelected;
+            _pointerEnter = _button.isOn;
             _rootEmpty.gameObject.SetActive(!_pointerEnter);
             // The add icon is fully opaque while the button is selected and invisible otherwise,
             // and it keeps the free colour's RGB.

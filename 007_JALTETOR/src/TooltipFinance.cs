@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using UnityEngine;
 using TMPro;
+using BELLENO.Core;
 using UnityEngine.UI;
 
 namespace JALTETOR;
@@ -73,32 +74,32 @@ public class TooltipFinance : TooltipAnimated
         // or a negative forecast.
         var showEstimatedProfit = monthlySummary.Forecast.LastOr(0) > 0
                                   || monthlySummary.Bonus > 0;
-        var showTuitionFee = monthlySummary.TuitionFee > 0;
+        var showTuitionFee = monthlySummary.TuitionFees > 0;
         var showRent = monthlySummary.Rent > 0;
         var showWages = monthlySummary.Wages > 0;
         var showLoans = monthlySummary.LoanRepayments > 0;
         // Interest is only listed alongside loan repayments.
         var showLoanInterest = showLoans && monthlySummary.LoanInterest > 0;
-        var showBonus = monthlySummary.BonusValue != 0;
+        var showBonus = monthlySummary.Bonus != 0;
         // Needs NPC revenue and a positive bungle bonus, plus manual bungle profit, store profit
         // with a zero average unit value, or estimated bungle profit. && binds tighter than ||, so
         // the store test is one term.
         var showBungleBonus = monthlySummary.NPCRevenue > 0
-                              && monthlySummary.BonusBungleValue > 0
+                              && monthlySummary.BungleBonus > 0
                               && (monthlySummary.ManualBungleProfit != 0
                                   || monthlySummary.StoreProfit != 0 && monthlySummary.AvgNormalHoldableUnitValue == 0
                                   || monthlySummary.EstimatedBungleProfit != 0);
         // Shares the profit conditions of the bungle bonus but gates on the cheese bonus value.
         var showCheesyBonus = monthlySummary.NPCRevenue > 0
-                              && monthlySummary.BonusCheeseValue > 0
+                              && monthlySummary.CheesyBonus > 0
                               && (monthlySummary.ManualBungleProfit != 0
                                   || monthlySummary.StoreProfit != 0 && monthlySummary.AvgNormalHoldableUnitValue == 0
                                   || monthlySummary.EstimatedBungleProfit != 0);
         var showSocialBonus = monthlySummary.NPCRevenue > 0
-                              && monthlySummary.BonusSocialValue > 0;
-        var showCommercialResearch = monthlySummary.CommercialResearchProfit != 0;
+                              && monthlySummary.SocialBonus > 0;
+        var showCommercialResearch = monthlySummary.ResearchBonus != 0;
         var showMiningProfit = monthlySummary.MiningProfit != 0;
-        var showPatientTreatment = monthlySummary.PatientTreatmentProfit != 0;
+        var showPatientTreatment = monthlySummary.PatientTreatment != 0;
 
         // Figure out the current profit color
         var colorProfit = monthlySummary.Profit > 0 ? _colorPositive : monthlySummary.Profit < 0 ? _colorNegative : _colorNeutral;
@@ -125,18 +126,18 @@ public class TooltipFinance : TooltipAnimated
         // The forecast is narrowed to int before being widened to long, so values outside the int
         // range wrap.
         SetValue(_estimatedProfit, _estimatedProfitHelper, (int)npcRevenueForward, showEstimatedProfit);
-        SetValue(_tuitionFee, _tuitionFeeHelper, monthlySummary.TuitionFee, showTuitionFee);
+        SetValue(_tuitionFee, _tuitionFeeHelper, monthlySummary.TuitionFees, showTuitionFee);
         SetValue(_rent, _rentHelper, monthlySummary.Rent, showRent);
         SetValue(_wages, _wagesHelper, monthlySummary.Wages, showWages);
         SetValue(_loans, _loansHelper, monthlySummary.LoanRepayments, showLoans);
         SetValue(_loanInterest, _loanInterestHelper, monthlySummary.LoanInterest, showLoanInterest);
-        SetValue(_bonus, _bonusHelper, monthlySummary.BonusValue, showBonus);
-        SetValue(_bungleBonus, _bungleBonusHelper, monthlySummary.BonusBungleValue, showBungleBonus);
-        SetValue(_cheesyBonus, _cheesyBonusHelper, monthlySummary.BonusCheeseValue, showCheesyBonus);
-        SetValue(_socialBonus, _socialBonusHelper, monthlySummary.BonusSocialValue, showSocialBonus);
-        SetValue(_commercialResearch, _commercialResearchHelper, monthlySummary.CommercialResearchProfit, showCommercialResearch);
+        SetValue(_bonus, _bonusHelper, monthlySummary.Bonus, showBonus);
+        SetValue(_bungleBonus, _bungleBonusHelper, monthlySummary.BungleBonus, showBungleBonus);
+        SetValue(_cheesyBonus, _cheesyBonusHelper, monthlySummary.CheesyBonus, showCheesyBonus);
+        SetValue(_socialBonus, _socialBonusHelper, monthlySummary.SocialBonus, showSocialBonus);
+        SetValue(_commercialResearch, _commercialResearchHelper, monthlySummary.ResearchBonus, showCommercialResearch);
         SetValue(_miningProfit, _miningProfitHelper, monthlySummary.MiningProfit, showMiningProfit);
-        SetValue(_patientTreatment, _patientTreatmentHelper, monthlySummary.PatientTreatmentProfit, showPatientTreatment);
+        SetValue(_patientTreatment, _patientTreatmentHelper, monthlySummary.PatientTreatment, showPatientTreatment);
 
         // The reflow is sent to the nearest layout group above the animator's parent, not to this
         // tooltip's own layout.

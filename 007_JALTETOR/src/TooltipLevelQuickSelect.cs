@@ -34,11 +34,11 @@ public class TooltipLevelQuickSelect : TooltipAnimated
                      $"{nameof(state)} is invalid",
                      this);
 
-        _levelNameText.text = level.Name;
+        _levelNameText.text = level.DisplayName;
 
         // Debug.Assert does not stop execution, so a null level fails here with a null reference
         // in any build.
-        SetStars(state.Rank);
+        SetStars(state.StarRank);
     }
 
     private void SetStars(LevelStarRank starRank)
@@ -53,23 +53,23 @@ public class TooltipLevelQuickSelect : TooltipAnimated
                 _starsContainer.SetActive(false);
                 return;
             }
-            case LevelStarRank.Unstared:
+            case LevelStarRank.None:
             {
-                // Unstared shows the row with every star empty, which differs from Locked.
+                // None shows the row with every star empty, which differs from Locked.
                 starCount = 0;
                 break;
             }
-            case LevelStarRank.Bronze:
+            case LevelStarRank.OneStar:
             {
                 starCount = 1;
                 break;
             }
-            case LevelStarRank.Silver:
+            case LevelStarRank.TwoStars:
             {
                 starCount = 2;
                 break;
             }
-            case LevelStarRank.Gold:
+            case LevelStarRank.ThreeStars:
             {
                 starCount = 3;
                 break;

@@ -105,5 +105,12 @@ namespace JALTETOR
         }
 
         private void OnDisable() => Hide();
+
+        /// <summary> Hides the tooltip and drops the data provider. </summary>
+        public void Destroy()
+        {
+            Hide();
+            TooltipDataProvider = null;
+        }
     }
 }

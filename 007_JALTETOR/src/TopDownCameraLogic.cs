@@ -245,7 +245,7 @@ namespace JALTETOR
 
                 if (_inputManager != null)
                 {
-                    InputActions inputActions = _inputManager.CurrentInput;
+                    InputActions inputActions = _inputManager.Controls;
 
                     // Zoom
                     if (inputActions != null && !Mathf.Approximately(inputActions.Zoom, 0.0f) &&
@@ -533,7 +533,7 @@ namespace JALTETOR
                 {
                     // Effects update in the order they were added, and they run even when the
                     // profile is missing.
-                    effect.Update();
+                    effect.OnUpdate(this);
                 }
 
                 VolumeProfile profileShared = volume.profileRef;

@@ -195,6 +195,9 @@ public class TopDownCameraLogicConfig : ScriptableObjectWithID
 	/// <summary> Height above the ground of the focal point at the base zoom. </summary>
 	public float CameraBaseHeight;
 
+	/// <summary> Added to the focal point's height whenever a new focal point is set. </summary>
+	public FloatAsset CameraFocalPointYOffset;
+
 	/// <summary> When set, a focal point below the first floor is held at ground height. </summary>
 	public bool ClampInfluntToZeroLayer;
 

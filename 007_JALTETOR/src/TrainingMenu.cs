@@ -16,6 +16,9 @@ namespace JALTETOR
         /// </summary>
         protected override bool CloseOnBackPressed => false;
 
+        /// <summary> The kind of device the last menu input came from; sub-menus take gamepad input only. </summary>
+        public static ActionSource ActionSource { get; set; } = ActionSource.Mouse;
+
         public override void OpenMenu()
         {
             this.OpenMenu(TrainingMenu.TrainingSubMenu.StaffList, null, null);
@@ -30,8 +33,8 @@ namespace JALTETOR
             if (this._focusedSubMenu != subMenu ||
                 (staff != null && this._qualificationInspector.Staff != staff))
             {
-                HUD.Instance.CloseAll();
-                HUD.Instance.SetModalFocus(this);
+                HUDManager.Instance.CloseAll();
+                HUDManager.Instance.SetModalFocus(this);
                 switch (subMenu)
                 {
                     case TrainingMenu.TrainingSubMenu.StaffList:
@@ -111,9 +114,9 @@ namespace JALTETOR
             base.CloseMenu(requestFrom);
             // Modal focus is released only if this menu still holds it, so another menu's focus is
             // left alone.
-            if (HUD.Instance.IsModalFocused(this))
+            if (HUDManager.Instance.IsModalFocused(this))
             {
-                HUD.Instance.SetModalFocus(null);
+                HUDManager.Instance.SetModalFocus(null);
             }
 
             this.ResetFocus();
@@ -126,9 +129,9 @@ namespace JALTETOR
         public override void CloseMenuImmediately()
         {
             base.CloseMenuImmediately();
-            if (HUD.Instance.IsModalFocused(this))
+            if (HUDManager.Instance.IsModalFocused(this))
             {
-                HUD.Instance.SetModalFocus(null);
+                HUDManager.Instance.SetModalFocus(null);
             }
 
             this.ResetFocus();
@@ -167,7 +170,7 @@ namespace JALTETOR
                 return;
             }
 
-            if (HUD.Instance.IsModalFocused(this))
+            if (HUDManager.Instance.IsModalFocused(this))
             {
                 if (this._focusedSubMenu == TrainingMenu.TrainingSubMenu.QualificationInspector)
                 {

@@ -12,12 +12,12 @@ namespace JALTETOR
 		public void Init(StaffInstance staff)
 		{
 			this._staff = staff;
-			// The current training is preferred, and the qualification body's definition is the
-			// fallback. A staff member with neither makes the role read throw.
+			// The current training is preferred, and the staff member's first qualification is the
+			// fallback. A staff member with neither makes the fallback read throw.
 			this._selectedQualification = staff.TrainingProgress.CurrentTraining;
 			if (this._selectedQualification == null)
 			{
-				this._selectedQualification = staff.QualificationSkillInstance.Body.Definition;
+				this._selectedQualification = staff.qualifications[0];
 			}
 			// The page index is the role's enum value and is matched against each page's PageRole.
 			this._page = (int)this._selectedQualification.Role;

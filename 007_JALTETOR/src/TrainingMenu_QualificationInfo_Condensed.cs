@@ -202,7 +202,7 @@ namespace JALTETOR
                         }
                         else if (QualificationDefinition.GetTrainingLevelOf(qualificationDefinition).ToString() == _textMaxLevelReached.text)
                         {
-                            SetMessage(_messageLocked, null, LocaleKeys.ERROR_TRAINING_QUALIFICATIONS_ALREADYKNOWN.TranslateWithParams(qualificationDefinition.Name.TranslateLower()));
+                            SetMessage(_messageLocked, null, LocaleKeys.ERROR_TRAINING_QUALIFICATIONS_ALREADYKNOWN.TranslateWithParams(qualificationDefinition.Name.GetLocalisedString().ToLower()));
                         }
                     }
                     // A locked course never shows the start button, whichever message was chosen.
@@ -260,7 +260,7 @@ namespace JALTETOR
                     // Button visibility here depends only on the conflict result.
                     _buttonStart.gameObject.SetActive(!isConflicting);
                     // The handler captures the staff and qualification passed to this call.
-                    _buttonStart.SetActionInvoked(delegate
+                    _buttonStart.SetListener(delegate
                     {
                         OnStartClicked(staff, qualificationDefinition);
                     });
@@ -278,7 +278,7 @@ namespace JALTETOR
         /// </summary>
         private static void OnStartClicked(StaffInstance staff, QualificationDefinition qualificationDefinition)
         {
-            ContextCache.OnlinePlayerSave.SaveQualificationNowUnlocked(qualificationDefinition.Id);
+            ContextCache.OnlinePlayerSave.SaveQualificationNowUnlocked(qualificationDefinition.ID);
             var allWorlds = ContextCache.EntityManager.GetAllWorlds();
             foreach (Unity.Entities.World world in allWorlds)
             {

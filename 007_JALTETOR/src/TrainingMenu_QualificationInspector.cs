@@ -114,6 +114,9 @@ namespace JALTETOR
 
         public bool HasFocus { get; set; }
 
+        /// <summary> Destroys this panel's GameObject (the training menu does it when it is destroyed). </summary>
+        public void Destroy() => UnityEngine.Object.Destroy(gameObject);
+
         /// <summary> The staff member whose qualification is shown. </summary>
         public StaffInstance Staff => _currentStaffInstance;
 
@@ -295,7 +298,7 @@ namespace JALTETOR
                     _buttonStart.gameObject.SetActive(value: true);
                 }
                 // The handler reads the fields at click time, not the values captured at refresh.
-                _buttonStart.SetActionInvoked(delegate
+                _buttonStart.SetListener(delegate
                 {
                     OnStartClicked(_currentStaffInstance, _currentQualification);
                 });
@@ -413,7 +416,7 @@ namespace JALTETOR
         /// </summary>
         private void OnStartClicked(StaffInstance staff, QualificationDefinition qualificationDefinition)
         {
-            ContextCache.OnlinePlayerSave.SaveQualificationNowUnlocked(qualificationDefinition.Id);
+            ContextCache.OnlinePlayerSave.SaveQualificationNowUnlocked(qualificationDefinition.ID);
             var allWorlds = ContextCache.EntityManager.GetAllWorlds();
             foreach (Unity.Entities.World world in allWorlds)
             {

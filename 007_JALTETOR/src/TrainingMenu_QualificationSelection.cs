@@ -129,6 +129,9 @@ namespace JALTETOR
 
         public bool HasFocus { get; set; }
 
+        /// <summary> Destroys this panel's GameObject (the training menu does it when it is destroyed). </summary>
+        public void Destroy() => UnityEngine.Object.Destroy(gameObject);
+
         /// <summary> Raised once the list has closed. </summary>
         public event Action OnCloseComplete;
 
@@ -173,7 +176,7 @@ namespace JALTETOR
                 _qualificationsElements[i].Init(staff);
             var pelteNiaLayoutGroupsLength = _staffInfoLayoutGroups.Length;
             for (int j = 0; j < pelteNiaLayoutGroupsLength; j++)
-                _staffInfoLayoutGroups[j].needsUpdate = true;
+                _staffInfoLayoutGroups[j].MarkDirty();
         }
 
         private void SetInitialFocus()
@@ -230,7 +233,7 @@ namespace JALTETOR
                 _qualificationsElements[i].Init(_staff);
             var pelteNiaLayoutGroupsLength = _staffInfoLayoutGroups.Length;
             for (int j = 0; j < pelteNiaLayoutGroupsLength; j++)
-                _staffInfoLayoutGroups[j].needsUpdate = true;
+                _staffInfoLayoutGroups[j].MarkDirty();
         }
 
         private void RefreshQualificationButtonStates(QualificationDefinition selectedQualification)
@@ -268,7 +271,7 @@ namespace JALTETOR
                 {
                     GameItemDefinition missingItemRef = null;
                     bool missingRoom = false;
-                    bool isLocked = current1.Def.GetMissingRequirementsForTraining(courseManager, itemManager, roomType, out missingItemRef, out missingRoom) == QualificationDefinition.ETrainRequirementType.Locked;
+                    bool isLocked = current1.Definition.GetMissingRequirementsForTraining(courseManager, itemManager, roomType, out missingItemRef, out missingRoom) == QualificationDefinition.ETrainRequirementType.Locked;
                     // Locked qualifications are left out entirely, so IsLocked on every added row
                     // is false.
                     if (!isLocked)
@@ -285,7 +288,7 @@ namespace JALTETOR
                                 continue;
                             }
 
-                            if (data.Qualification == current1.Def)
+                            if (data.Qualification == current1.Definition)
                             {
                                 isAlreadyAdded = true;
                                 break;
@@ -295,15 +298,15 @@ namespace JALTETOR
                         if (!isAlreadyAdded)
                         {
                             TrainingData qualificationData = new TrainingData();
-                            qualificationData.Qualification = current1.Def;
-                            qualificationData.IsSelected = _parentMenu.CurrentQualification == current1.Def;
+                            qualificationData.Qualification = current1.Definition;
+                            qualificationData.IsSelected = _parentMenu.CurrentQualification == current1.Definition;
                             qualificationData.IsLocked = isLocked;
                             qualificationData.IsLearned = false;
                             qualificationData.MissingItem = missingItemRef;
                             // Only the menu's room is reported as missing; with no room menu this
                             // is RoomType.None and the missing marker depends on the item alone.
                             qualificationData.MissingRoom = !missingRoom ? RoomType.None : roomType;
-                            qualificationData.TrainingCost = current1.Def.TrainingCost;
+                            qualificationData.TrainingCost = current1.Definition.TrainingCost;
                             _data.Add(qualificationData);
                         }
                     }
@@ -342,9 +345,9 @@ namespace JALTETOR
                 if (current3.Qualified)
                 {
                     TrainingData dataLearned = new TrainingData();
-                    dataLearned.Qualification = current3.Def;
+                    dataLearned.Qualification = current3.Definition;
                     dataLearned.Index = _data.Count;
-                    dataLearned.IsSelected = _parentMenu.CurrentQualification == current3.Def;
+                    dataLearned.IsSelected = _parentMenu.CurrentQualification == current3.Definition;
                     dataLearned.IsLocked = false;
                     dataLearned.IsLearned = true;
                     _data.Add(dataLearned);

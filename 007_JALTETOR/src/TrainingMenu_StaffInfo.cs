@@ -38,7 +38,7 @@ namespace JALTETOR
             _textTitle.text = staff.Definition.GetHeadhuntingTitle();
             _staffPhoto.Init(staff);
             _staffPhoto.MapGraphic.SetEnabled(false);
-            _widgetRankStars.Init(staff.RankStarCount);
+            _widgetRankStars.SetCount(staff.RankStarCount);
             _widgetQualifications.Init(staff);
             // At most two slots are used even if more buttons are assigned; the rest are hidden.
             _numSlots = Math.Min(_slotButtons.Length, 2);
@@ -90,7 +90,7 @@ namespace JALTETOR
                         // and definition, not the changing loop variables.
                         int buttonIndex = num;
                         var qualificationDef = current.Def;
-                        _slotButtons[num].onClick = delegate
+                        _slotButtons[num].SetListener(delegate
                         {
                             // Clicks are ignored while this component is disabled.
                             if (!this.enabled)
@@ -102,7 +102,7 @@ namespace JALTETOR
                             // progress, since the selection toggles that training off.
                             this.SelectButton(buttonIndex, qualificationDef != _staff.CurrentJob?.Qualification);
                             onSelectQualification.Invoke(qualificationDef);
-                        };
+                        });
                         continue;
                     }
 

@@ -55,6 +55,13 @@ namespace JALTETOR
             return menu;
         }
 
+        /// <summary> Opens the menu registered under path without closing others; false when none is. </summary>
+        public bool RequestOpenUi(string path, out Component menu)
+        {
+            menu = OpenMenu(path, null, false);
+            return menu != null;
+        }
+
         public Component OpenMenu(string path, object menuParams, bool closeOthers)
         {
             if (path == null || !_menusByPath.TryGetValue(path, out var menu) || menu == null)
@@ -127,10 +134,12 @@ namespace JALTETOR
         public Message CurrentMessage { get; private set; }
 
         /// <summary> Opens the message popup for a definition; the callback gets this manager once it shows. </summary>
-        public void DisplayMessage(MessagePopupDefinition definition, Action<UIManager> onShown, Action<int> onResponse = null)
+        public void DisplayMessage(MessagePopupDefinition definition, Action<UIManager> onShown, Func<int, bool> onResponse = null)
         {
             if (definition == null)
                 return;
+            if (onResponse != null)
+                definition.Response = onResponse;
             onShown?.Invoke(this);
         }
 

@@ -13,6 +13,28 @@ namespace JALTETOR
 
         public VirtualCursor VirtualCursor => JALTETOR.VirtualCursor.Instance;
 
+        /// <summary>
+        /// The navigation buttons as the menus read them.
+        /// </summary>
+        public NavigationInput InputDevice { get; } = new NavigationInput();
+
+        public class NavigationInput
+        {
+            public NavigationButton Accept { get; } = new NavigationButton();
+
+            public NavigationButton AlternateSecondary { get; } = new NavigationButton();
+        }
+
+        public class NavigationButton
+        {
+            /// <summary>
+            /// The frames in a row the button has been down; nothing binds it to a device here.
+            /// </summary>
+            public int FramesDown { get; set; }
+
+            public bool Pressed(int frames = 1) => FramesDown >= frames;
+        }
+
         public static void SetFocus(UINavigationFocus focus)
         {
             if (Instance != null)

@@ -1,8 +1,25 @@
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace JALTETOR
 {
 	public class UIPlatformAvatarImage : MonoBehaviour
 	{
+		[SerializeField]
+		private Image _image;
+
+		/// <summary>
+		/// Fits the avatar to its frame; callers switch it off for avatars shown at a fixed size.
+		/// </summary>
+		public Behaviour Scaling;
+
+		/// <summary>
+		/// Shows the avatar; a null avatar hides the image.
+		/// </summary>
+		public void Set(Sprite avatar)
+		{
+			_image.sprite = avatar;
+			_image.enabled = avatar != null;
+		}
 	}
 }

@@ -10,7 +10,7 @@ namespace JALTETOR
     /// Runtime visitor; its object and entity are made by the character spawning script, not by
     /// this class.
     /// </summary>
-    public class VisitorInstance : CharacterInstance
+    public partial class VisitorInstance : CharacterInstance
     {
         public VisitorDefinition Definition;
 
@@ -71,17 +71,17 @@ namespace JALTETOR
                 // are kept.
                 DynamicBuffer<StatusEffect> effectBuffer = table.HasComponent<StatusEffect>(CharacterStateComponent.Self)
                     ? table.GetBuffer<StatusEffect>(CharacterStateComponent.Self)
-                    : EntityManager.AddBuffer<StatusEffect>(CharacterStateComponent.Self);
+                    : table.AddBuffer<StatusEffect>(CharacterStateComponent.Self);
 
-                CharacterStatusEffectsDatabase db = GameData.Instance.Database.CharacterStatusEffectsDatabase;
+                CharacterStatusEffectDatabase db = GameData.Instance.Database.CharacterStatusEffectsDatabase;
                 for (int i = 0; i < Definition.StatusEffects.Length; i++)
                 {
                     StatusEffect effect = new StatusEffect();
-                    effect.Definition = db.Collection.GetByKey(Definition.StatusEffects[i]);
+                    effect.Definition = db.Find(Definition.StatusEffects[i]);
                     effect.Applier = CharacterStateComponent.Self;
                     // Duration starts at the definition's base duration; GetByKey must find each
                     // key or Definition is null here.
-                    effect.Duration = effect.Definition.BaseDuration;
+                    effect.Duration = effect.Definition.Duration;
                     effectBuffer.Add(effect);
                 }
             }
@@ -95,7 +95,7 @@ namespace JALTETOR
                 DynamicBuffer<StatusEffect> effectBuffer =
                     table.GetBuffer<StatusEffect>(CharacterStateComponent.Self);
 
-                CharacterStatusEffectsDatabase db = GameData.Instance.Database.CharacterStatusEffectsDatabase;
+                CharacterStatusEffectDatabase db = GameData.Instance.Database.CharacterStatusEffectsDatabase;
                 // Walks backwards because RemoveAtSwapBack moves the last element into slot i.
                 for (int i = effectBuffer.Length - 1; i >= 0; i--)
                 {
@@ -103,7 +103,7 @@ namespace JALTETOR
                     for (int j = 0; j < Definition.StatusEffects.Length; j++)
                     {
                         CharacterStatusEffectBaseDefinition se =
-                            db.Collection.GetByKey(Definition.StatusEffects[j]);
+                            db.Find(Definition.StatusEffects[j]);
                         if (se == effect.Definition)
                         {
                             effectBuffer.RemoveAtSwapBack(i);

@@ -4,6 +4,7 @@ using TMPro;
 using JALTETOR;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
+using BELLENO.Core.Input;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using BELLENO.Game;
@@ -75,6 +76,7 @@ namespace JALTETOR
 		[SerializeField] private GameObject	   _containerRemoveButton;
 		[SerializeField] private InputDeviceFilterComponent _containerRemovePromptFilter;
 		[SerializeField] private GameObject	   _containerCurrentVisualisation;
+		[SerializeField] private VisualisationsWorldUI _container;
 
 		private static readonly int		       _IsShowingParam = Animator.StringToHash("IsShowing");
 		private static readonly int		       _IsMaximisedParam = Animator.StringToHash("IsMaximised");
@@ -94,6 +96,13 @@ namespace JALTETOR
 		private EnvironmentAttributeVisualisation.AttributeVisualisationMode _selectedMode = EnvironmentAttributeVisualisation.AttributeVisualisationMode.None;
 
 		private Dictionary<InputAction, EnvironmentAttributeVisualisation.AttributeVisualisationMode> _shortcutsToVisualisations;
+
+		private LocalPlayer LocalPlayer => LocalPlayer.Instance;
+
+		/// <summary>
+		/// The game's input action of the given "Map.Action" name.
+		/// </summary>
+		private static InputAction GetInputAction(string name) => InputManager.Instance.Controls.asset.FindAction(name.Replace('.', '/'), true);
 
 		/// <summary>
 		/// Opening this panel leaves other menus open.
@@ -117,8 +126,8 @@ namespace JALTETOR
 
 			_container.Setup(this);
 
-			_buttonMinimise.onClick.AddListener(new UnityAction(this.Minimise));
-			_buttonMaximise.onClick.AddListener(new UnityAction(this.Maximise));
+			_buttonMinimise.onClick.AddListener(this.Minimise);
+			_buttonMaximise.onClick.AddListener(this.Maximise);
 			visibilityChanged += new System.Action<bool>(this.VisibilityChanged);
 			interactableChanged += VisibilityChanged;
 			focusChanged += new System.Action<UINavigationFocus>(this.FocusChanged);
@@ -208,9 +217,9 @@ namespace JALTETOR
 		{
 			base.OpenMenu();
 
-			if (_parentMenu != null && _parentMenu.TabLayout != null)
+			if (_parentMenu != null && _visualisationTab != null)
 			{
-				_parentMenu.TabLayout.SetState(_visualisationTab.index);
+				_visualisationTab.SetVisible(true);
 			}
 
 			RefreshUI();
@@ -251,7 +260,7 @@ namespace JALTETOR
 
 			// Only applies in 2D navigation with no other hub UIs visible. Without this, arrow
 			// keys used to move through the menu would also move the controllable character.
-			if (focused && !_hubMenuUI.HasVisibleUIs && SettingsManager.Nav3DMode == Nav3DMode.Disabled)
+			if (focused && !_hubMenuUI.AnySubMenusOpen && SettingsManager.Nav3DMode == Nav3DMode.Disabled)
 			{
 				CenterCharacter focusedCharacter = LocalPlayer.WorldSpaceUI.FocusedCharacter;
 				if (focusedCharacter != null && focusedCharacter.inputState == CenterCharacter.InputState.Controllable)
@@ -264,7 +273,7 @@ namespace JALTETOR
 
 			// The shortcut actions are enabled again on every focus change, whether focus is
 			// gained or lost.
-			_shortcutsToVisualisations.Keys.Do(x => x.Enable());
+			foreach (InputAction action in _shortcutsToVisualisations.Keys) action.Enable();
 		}
 
 		public override void UpdateInput()
@@ -278,11 +287,11 @@ namespace JALTETOR
 			// students subtitle is normally the one shown.
 			if (_worldMoveMode)
 			{
-				_generalTitleText.SetLocalisedString(_locSubTitleStaff);
+				_generalTitleText.text = _locSubTitleStaff.GetText();
 			}
 			else
 			{
-				_generalTitleText.SetLocalisedString(_locSubTitleStudents);
+				_generalTitleText.text = _locSubTitleStudents.GetText();
 			}
 			_generalTitleText.gameObject.SetActive(true);
 
@@ -302,7 +311,7 @@ namespace JALTETOR
 
 			// Outside freeplay, the student and teacher filter buttons show an "Exclamation"
 			// target only when accessibility features are allowed.
-			if (LocalPlayer.GameState.CurrentGameMode == GameMode.Freeplay)
+			if (App.Instance.GameMode is GameModeSandbox)
 			{
 				SetButtonState(_buttonFilterAll, null);
 				SetButtonState(_buttonFilterStudents, null);
@@ -337,7 +346,7 @@ namespace JALTETOR
 
 		private void RefreshSelectedVisButton()
 		{
-			EnvironmentAttributeVisualisation.CharacterFilterMode characterFilterMode = LocalPlayer.EnvironmentAttributeVisualisation.CurrentCharacterFilterMode;
+			EnvironmentAttributeVisualisation.CharacterFilterMode characterFilterMode = LocalPlayer.EnvironmentAttributeVisualisation.CharFilterMode;
 
 			// Each branch runs only when the filter button differs from the live filter mode, so
 			// the previous and new buttons refresh once per change. _currentFilter may be null the
@@ -364,7 +373,7 @@ namespace JALTETOR
 			// Set selected button UI
 			UIButton selectedButton = null;
 
-			switch (LocalPlayer.EnvironmentAttributeVisualisation.currentAttributeVisualisationMode)
+			switch (LocalPlayer.EnvironmentAttributeVisualisation.RequestedVisualisationMode)
 			{
 				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.GeneralRoomAttractiveness:
 					selectedButton = _buttonAttractiveness;
@@ -430,7 +439,7 @@ namespace JALTETOR
 			{
 				selectedButton.uiNavigationFocus.SetCentreWidget(selectedButton);
 				SetButtonState(selectedButton, null);
-				_selectedMode = LocalPlayer.EnvironmentAttributeVisualisation.currentAttributeVisualisationMode;
+				_selectedMode = LocalPlayer.EnvironmentAttributeVisualisation.RequestedVisualisationMode;
 
 				RefreshRemoveSelectedVisButton();
 
@@ -465,7 +474,7 @@ namespace JALTETOR
 
 			// The label hint is only set on the button that currently has focus. The active filter
 			// button reads as clear and any other button reads as select.
-			if (FocusManager.Instance.CurrentFocus == button)
+			if (button.HasFocus)
 			{
 				if (_currentFilter == button)
 				{
@@ -482,7 +491,7 @@ namespace JALTETOR
 		{
 			bool showRemoveExclamation = LocalPlayer.Instance.AllowAccessibilityFeatures;
 			_containerRemoveButton.SetActive(showRemoveExclamation);
-			_containerCurrentVisualisation.SetActive(LocalPlayer.EnvironmentAttributeVisualisation.IsAnyMode);
+			_containerCurrentVisualisation.SetActive(LocalPlayer.EnvironmentAttributeVisualisation.RequestedVisualisationMode != EnvironmentAttributeVisualisation.AttributeVisualisationMode.None);
 			// activeInHierarchy is read after the SetActive just above, so the container's current
 			// visibility decides whether the icon loads hidden.
 			ShowCurrentSelectedVisIcon(_containerCurrentVisualisation.activeInHierarchy);
@@ -490,21 +499,17 @@ namespace JALTETOR
 
 		private void ShowCurrentSelectedVisIcon(bool state)
 		{
-			if (LocalPlayer.EnvironmentAttributeVisualisation.IsAnyMode)
+			if (LocalPlayer.EnvironmentAttributeVisualisation.RequestedVisualisationMode != EnvironmentAttributeVisualisation.AttributeVisualisationMode.None)
 			{
 				// The previous handle is passed in and replaced by the returned one, so only the
 				// latest load handle is kept. That handle is released in OnDestroy.
-				_imageCurrentVisualisationAsyncOperationHandle = _imageCurrentVisualisation.SetSpriteReferenceAsync(_imageCurrentVisualisationAsyncOperationHandle, LocalPlayer.EnvironmentAttributeVisualisation.CurrentAttributeVisualisationModeSpriteAssetReference, !state, transparentSpriteRefDuringTransition: true, ImageSetType.Sprite, _useEmptySpriteRefFallback: true, ImageSourceFallbackType.SetEnabledFalseOnNullSprite, ImageSourceNullInitType.SetSpriteNullAndDisabled,
-						loadedSprite => ImageCurrentVisualisationAsyncOperationHandleOnCompleted(loadedSprite)
-					);
+				_imageCurrentVisualisationAsyncOperationHandle = _imageCurrentVisualisation.LoadSpriteAsync(LocalPlayer.EnvironmentAttributeVisualisation.GetModeSettings(LocalPlayer.EnvironmentAttributeVisualisation.RequestedVisualisationMode).DisplayIcon, _imageCurrentVisualisationAsyncOperationHandle);
 			}
 			else
 			{
 				// With no active mode, a null reference is passed so the image is cleared and
 				// disabled.
-				_imageCurrentVisualisationAsyncOperationHandle = _imageCurrentVisualisation.SetSpriteReferenceAsync(_imageCurrentVisualisationAsyncOperationHandle, null, false, transparentSpriteRefDuringTransition: false, ImageSetType.Sprite, _useEmptySpriteRefFallback: false, ImageSourceFallbackType.SetEnabledFalseOnNullSprite, ImageSourceNullInitType.SetSpriteNullAndDisabled,
-						loadedSprite => ImageCurrentVisualisationAsyncOperationHandleOnCompleted(loadedSprite)
-					);
+				_imageCurrentVisualisationAsyncOperationHandle = _imageCurrentVisualisation.LoadSpriteAsync(new AssetReferenceT<Sprite>(string.Empty), _imageCurrentVisualisationAsyncOperationHandle);
 			}
 		}
 
@@ -542,7 +547,7 @@ namespace JALTETOR
 
 			// Maximising takes focus, and FocusChanged then drives the animator into the maximised
 			// state.
-			FocusManager.Instance.SetFocusedElement(this);
+			SetFocus(_buttonMinimise);
 		}
 
 		private void OnClickVisualisationMode(UIButton button)
@@ -569,7 +574,7 @@ namespace JALTETOR
 		{
 			// Selecting the mode that is already active turns visualisation off instead of
 			// re-applying it.
-			if (LocalPlayer.EnvironmentAttributeVisualisation.currentAttributeVisualisationMode == mode)
+			if (LocalPlayer.EnvironmentAttributeVisualisation.RequestedVisualisationMode == mode)
 			{
 				SetVisualisationMode(EnvironmentAttributeVisualisation.AttributeVisualisationMode.None);
 			}
@@ -588,22 +593,22 @@ namespace JALTETOR
 			// Only acts when the mode actually changes. A mode equal to _selectedMode is also
 			// skipped unless force is set, which ClearVisualisation uses so clearing still runs
 			// when the panel's cached selection and the live mode disagree.
-			if (mode != LocalPlayer.EnvironmentAttributeVisualisation.currentAttributeVisualisationMode && (mode != _selectedMode || force))
+			if (mode != LocalPlayer.EnvironmentAttributeVisualisation.RequestedVisualisationMode && (mode != _selectedMode || force))
 			{
 				// Turning on an overlay in world navigation during freeplay switches the tabletop
 				// visualisation cloud setting off if it was on.
-				if (SettingsManager.GetCloudSetting(SettingName.TabletopVisEnabled) == 1 && SettingsManager.Nav3DMode == Nav3DMode.WorldMode && LocalPlayer.GameState.CurrentGameMode == GameMode.Freeplay)
+				if (SettingsManager.GetCloudSetting(SettingName.TabletopVisEnabled) == 1 && SettingsManager.Nav3DMode == Nav3DMode.WorldMode && App.Instance.GameMode is GameModeSandbox)
 				{
 					SettingsManager.SetCloudSetting(SettingName.TabletopVisEnabled, 0);
 				}
 				// The VisualisationMode setting mirrors whether any overlay is active: true for
 				// every mode except None.
 				SettingsManager.ChangeSetting(SettingName.VisualisationMode, mode != EnvironmentAttributeVisualisation.AttributeVisualisationMode.None);
-				LocalPlayer.EnvironmentAttributeVisualisation.SetVisualisationMode(mode, GridManager.itemAtPoint, null, null);
+				LocalPlayer.EnvironmentAttributeVisualisation.ShowVisualisationMode(mode);
 
 				// The world UI lock is only released when clearing the overlay while the hub menu
 				// is hidden; with the hub open the lock is left as it is.
-				if (mode == EnvironmentAttributeVisualisation.AttributeVisualisationMode.None && !HubMenuUI.IsVisible)
+				if (mode == EnvironmentAttributeVisualisation.AttributeVisualisationMode.None && !_hubMenuUI.isMenuVisible)
 				{
 					VisualisationsWorldUI.LockState(false);
 				}
@@ -612,7 +617,7 @@ namespace JALTETOR
 				{
 					// Collapses the panel after an overlay is turned on, so the overlay can be
 					// compared without the menu covering it.
-					ToggleCollapse(true);
+					Minimise();
 				}
 			}
 		}
@@ -623,7 +628,7 @@ namespace JALTETOR
 
 		private void ChangeCharacterFilterMode(EnvironmentAttributeVisualisation.CharacterFilterMode filterMode)
 		{
-			LocalPlayer.EnvironmentAttributeVisualisation.ChangeCharacterFilterMode(filterMode);
+			LocalPlayer.EnvironmentAttributeVisualisation.SetCharacterFilterMode(filterMode);
 		}
 
 		private void OnRemoveVisualisation()

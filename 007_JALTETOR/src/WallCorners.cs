@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using UnityEngine;
+using BELLENO.Core.Grid;
 
 namespace JALTETOR
 {
@@ -25,6 +26,7 @@ namespace JALTETOR
             public float EffectTime;
             public float EffectDuration;
             public float ScalableProportion;
+            public Vector3 BuildEffectOffset;
         }
 
         private readonly ECornerMaterialType _materialType;
@@ -40,6 +42,17 @@ namespace JALTETOR
         {
             _materialType = materialType;
         }
+
+        /// <summary> Corners of one side (inside or outside) of a building's walls within the given bounds. </summary>
+        public WallCorners(FloorAreaBuilding building, GridBounds bounds, bool isExternal)
+            : this(isExternal ? ECornerMaterialType.WallExternal : ECornerMaterialType.WallInternal)
+        {
+            Building = building;
+            Bounds = bounds;
+        }
+
+        public FloorAreaBuilding Building { get; }
+        public GridBounds Bounds { get; }
 
         public ECornerMaterialType GetMaterialType() => _materialType;
 

@@ -76,6 +76,24 @@ namespace JALTETOR
         private bool _ignoreNeighbourWalls;
         private AsyncOperationHandle<Material> _overrideMaterialAsyncOperationHandle;
 
+        /// <summary> The materials the wall submeshes are drawn with. </summary>
+        public Material[] _wallMaterialSet;
+
+        public WallMeshRenderer()
+        {
+        }
+
+        public WallMeshRenderer(string name, Transform parent)
+        {
+            GameObject = new GameObject(name);
+            GameObject.transform.SetParent(parent, false);
+            MeshRenderer = GameObject.AddComponent<MeshRenderer>();
+        }
+
+        public WallMeshRenderer(GameObject container, string name) : this(name, container.transform)
+        {
+        }
+
         public override void Destroy()
         {
         }
@@ -167,6 +185,18 @@ namespace JALTETOR
         {
             GenerateMeshGeometry(Attributes, null);
             ApplyMeshGeometry();
+        }
+
+        /// <summary> Rebuilds the walls from the tiles, offset by the given amount. </summary>
+        public void Build(Mesh content, Mesh previousContent, TileAttributeArray tiles, Vector3 offset)
+        {
+            Attributes = tiles;
+            OnTileAttributesChanged();
+        }
+
+        public void BuildForRenovation(AreaDataEntry area, ChunkDataEntry chunk, Mesh content, Mesh previousContent, TileAttributeArray tiles, Vector3 offset)
+        {
+            Build(content, previousContent, tiles, offset);
         }
 
         public void UpdateMaterials()

@@ -226,6 +226,11 @@ namespace JALTETOR
 		public void Setup(float progress) => Set(progress, true);
 
 		/// <summary> Fills the bar to the fraction numerator / denominator. </summary>
+		/// <summary>
+		/// Shows value on the range min..max.
+		/// </summary>
+		public void Set(float value, float max, float min) => Set(max != min ? (value - min) / (max - min) : 0f);
+
 		public void Set(int numerator, int denominator) => Set(denominator != 0 ? (float)numerator / denominator : 0f);
 
 		bool _bDestroyed;

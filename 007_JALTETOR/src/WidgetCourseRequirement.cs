@@ -6,7 +6,7 @@ namespace JALTETOR;
 /// Panel showing one course requirement as title, sub text, tooltip and an icon tinted and marked
 /// by the requirement state.
 /// </summary>
-public class WidgetCourseRequirement : Widget
+public partial class WidgetCourseRequirement : Widget
 {
     [SerializeField]
     private UnityEngine.UI.Image _imageContainer;
@@ -95,5 +95,9 @@ public class WidgetCourseRequirement : Widget
         public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite Icon;
 
         public WidgetCourseRequirement.Data.EIconState State;
+
+        public string name;
+        public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite icon;
+        public int count;
     }
 }

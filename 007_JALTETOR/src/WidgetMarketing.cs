@@ -234,7 +234,7 @@ namespace JALTETOR
         public override void SetNavigationOnDown(UINavigationFocus focus)
         {
             // Start leads down to the timer layout, while Dismiss leads to the outer focus.
-            _buttonStart.SetNavigationOnDown(_layoutTimer);
+            _buttonStart.SetNavigationOnDown(_layoutTimer.GetComponentInChildren<UINavigationFocus>());
             _buttonDismiss.SetNavigationOnDown(focus);
         }
     }

@@ -35,7 +35,7 @@ namespace JALTETOR
             // Transparent until the async sprite load finishes; the handle is disposed in Destroy.
             _icon.color = new Color(1f, 1f, 1f, 0f);
 
-            _iconOperationHandle = _icon.SetSpriteAsync(permission.Icon, true, SpriteLoadMaskMode.AlphaFromRed);
+            _iconOperationHandle = _icon.LoadSpriteAsync(permission.Icon);
 
             _text.text = permission.DisplayName;
 

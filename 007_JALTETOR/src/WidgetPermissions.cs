@@ -115,7 +115,7 @@ namespace JALTETOR
                         widget.Set(category, IsEnabled(coursePermission), onToggled);
 
                         // Empty categories stay in the list but are hidden and not counted.
-                        if(widget.Permission.RoomContent.Count == 0)
+                        if(category.RoomContent.Count == 0)
                         {
                             widget.gameObject.SetActive(false);
                             count--; // Adjust count as we need at least 2 to show toggle all
@@ -189,6 +189,11 @@ namespace JALTETOR
             }
 
             return GetInstance(prefab, _root);
+        }
+
+        private static WidgetPermission GetInstance(WidgetPermission prefab, Transform root)
+        {
+            return Instantiate(prefab, root);
         }
 
         private void SetupPermissionWidget(WidgetPermission widget, int index)

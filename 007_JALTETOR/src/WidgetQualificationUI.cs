@@ -114,6 +114,27 @@ namespace JALTETOR {
         
         public Qualification QualificationShown => _qualification;
 
+        /// <summary> The definition of the qualification shown, or null. </summary>
+        public QualificationDefinition Def => _qualification?.Definition;
+
+        /// <summary> Binds the widget to a staff member before a qualification is shown. </summary>
+        public void Init(StaffInstance staff)
+        {
+            _staff = staff;
+        }
+
+        /// <summary> Resets the widget to its default state (as Destroy does). </summary>
+        public void Cleanup() => Destroy();
+
+        /// <summary> The widget's own navigation focus, the first of its list. </summary>
+        public UINavigationFocus GetFirstListElement() => NavigationFocus;
+
+        /// <summary> Shows the training progress when the qualification shown is the one being learnt. </summary>
+        public void IsLearningQualification(QualificationDefinition learning)
+        {
+            ShowTrainingProgress = learning != null && Def == learning;
+        }
+
         /// <summary>
         /// Display a qualification
         /// </summary>
@@ -198,7 +219,7 @@ namespace JALTETOR {
             _overrideShowProgressBar = true;
             SetLocked();
 
-            SetQualification(RoutedContext.Global.References.GetUI().Qualifications.DEFAULT_DUMMY_QUALIFICATION);
+            SetQualification(new Qualification());
             SetIcon(icon);
             SetLevel(level); 
             SetProgress(progress);
@@ -220,7 +241,7 @@ namespace JALTETOR {
             _imageBG.enabled = true;
             // The tint is also written to the icon's shared material colour, so any widget sharing
             // that material changes too.
-            _imageIcon.material.SetColor(UI.Styling.Properties.ColorPrimary, tint.Value);
+            _imageIcon.material.SetColor(HashCache.ColorPrimary, tint.Value);
         }
 
         private static string GetTooltip(Qualification qualification)
@@ -262,12 +283,13 @@ namespace JALTETOR {
 
             // A new load starts only if there is no handle, no sprite, or a different key.
             // Otherwise the loaded sprite is reused.
-            if (_imageIconOperationHandle.IsValid == false || _imageIcon.sprite == null || icon.RuntimeKey != _imageIconOperationHandle.ReferenceKey)
+            if (_imageIconOperationHandle.IsValid() == false || _imageIcon.sprite == null || icon.RuntimeKey != _imageIconOperationHandle.ReferenceKey)
             {
                 _imageIcon.enabled = false;
                 _imageIcon.sprite = null;
                 // The icon stays hidden until the load finishes; a null result leaves it hidden.
-                _imageIconOperationHandle = Addressables.LoadAssetRef(icon, s => { if (s != null) { _imageIcon.sprite = s; _imageIcon.enabled = true; } });
+                _imageIconOperationHandle = new SpriteAsyncOperationHandle(icon, icon.LoadAssetAsync());
+                _imageIconOperationHandle.Completed += op => { Sprite s = op.Result; if (s != null) { _imageIcon.sprite = s; _imageIcon.enabled = true; } };
             }
             else
             {

@@ -6,6 +6,15 @@ namespace JALTETOR
 		{
 		}
 
+		/// <summary> Binds every qualification widget to the staff member. </summary>
+		public void Init(StaffInstance staff)
+		{
+			foreach (WidgetQualificationUI widget in GetQualificationWidgets())
+			{
+				widget.Init(staff);
+			}
+		}
+
 		/// <summary> The qualification widgets under this one, in order. </summary>
 		public WidgetQualificationUI[] GetQualificationWidgets()
 		{

@@ -20,6 +20,16 @@ namespace JALTETOR
 		public UnityEngine.UI.Slider Slider;
 		public TMPro.TMP_Text ViewOnlyText;
 
+		/// <summary> The requirement shown, and the project it belongs to. </summary>
+		public ItemBlock Requirement { get; private set; }
+		public ResearchProject Project { get; private set; }
+
+		public void Set(ItemBlock requirement, ResearchProject project)
+		{
+			Requirement = requirement;
+			Project = project;
+		}
+
 		public void SetSliderValue(float value)
 		{
 			if (Slider != null)

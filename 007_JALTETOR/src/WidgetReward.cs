@@ -17,6 +17,28 @@ namespace JALTETOR
 			return _pool ??= new BELLENO.Core.Utils.LevelPrefabPool(gameObject);
 		}
 
+		/// <summary> The perk reward shown; null for none. </summary>
+		public PerkDataBlock Reward { get; private set; }
+
+		public void Set(PerkDataBlock reward)
+		{
+			Reward = reward;
+			gameObject.SetActive(true);
+		}
+
+		public void Set(PerkDefinition perk) => Set(new PerkDataBlock { PerkDefinition = perk });
+
+		/// <summary> The course reward shown; null for none. </summary>
+		public CourseReward CourseReward { get; private set; }
+
+		public void Set(CourseReward reward)
+		{
+			CourseReward = reward;
+			if (MetadataText != null && reward?.DisplayText != null)
+				MetadataText.text = reward.DisplayText.GetText();
+			gameObject.SetActive(true);
+		}
+
 		/// <summary> Shows no reward: the widget is hidden. </summary>
 		public void SetNone()
 		{

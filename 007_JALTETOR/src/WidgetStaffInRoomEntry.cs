@@ -36,6 +36,14 @@ namespace JALTETOR
 		{
 		}
 
+		/// <summary>
+		/// Shows the staff member's name; onClicked is the owner's handler for the entry's activity.
+		/// </summary>
+		public void Set(StaffInstance staff, Action<AcademicActivityInstance> onClicked, bool playAnimOnStart)
+		{
+			SetText(staff != null ? staff.GetNameAsString() : string.Empty);
+		}
+
 		private void OnDismiss()
 		{
 		}

@@ -80,7 +80,7 @@ public class WidgetStepper : WidgetText, IElementWithInput
 	{
 		// Only a real change of state recolours the text or runs the confirm callback; setting the
 		// same state again only reassigns the flag.
-		if (ButtonDecrement != null && ButtonDecrement.m_Interactable != interact)
+		if (ButtonDecrement != null && ButtonDecrement.interactable != interact)
 		{
 			if (_selectedGraphics != null)
 			{
@@ -93,12 +93,12 @@ public class WidgetStepper : WidgetText, IElementWithInput
 			}
 		}
 		// This runs outside the null check, so a missing decrement button throws here.
-		ButtonDecrement.m_Interactable = interact;
+		ButtonDecrement.interactable = interact;
 	}
 
 	public void IncrementInteractable(bool interact)
 	{
-		if (ButtonIncrement != null && ButtonIncrement.m_Interactable != interact)
+		if (ButtonIncrement != null && ButtonIncrement.interactable != interact)
 		{
 			if (_selectedGraphics != null)
 			{
@@ -111,7 +111,7 @@ public class WidgetStepper : WidgetText, IElementWithInput
 			}
 		}
 		// This runs outside the null check, so a missing increment button throws here.
-		ButtonIncrement.m_Interactable = interact;
+		ButtonIncrement.interactable = interact;
 	}
 
 	/// <summary>
@@ -128,8 +128,8 @@ public class WidgetStepper : WidgetText, IElementWithInput
 		{
 			if (_selectedGraphics != null)
 			{
-				_buttonDecrement.m_Interactable = value;
-				_buttonIncrement.m_Interactable = value;
+				_buttonDecrement.interactable = value;
+				_buttonIncrement.interactable = value;
 				SetTextColor(value ? new Color(0.42f, 0.23f, 0.11f, 1f) : new Color(0.42f, 0.22f, 0.11f, 0.43f));
 			}
 		}
@@ -158,7 +158,7 @@ public class WidgetStepper : WidgetText, IElementWithInput
 
 	private void OnClickIncrement()
 	{
-		if (ButtonIncrement.m_Interactable)
+		if (ButtonIncrement.interactable)
 		{
 			Increment();
 		}
@@ -166,7 +166,7 @@ public class WidgetStepper : WidgetText, IElementWithInput
 
 	private void OnClickDecrement()
 	{
-		if (ButtonDecrement.m_Interactable)
+		if (ButtonDecrement.interactable)
 		{
 			Decrement();
 		}

@@ -297,7 +297,7 @@ public class WidgetTeacherInRoom : WidgetUpdate
 		hudContext.SetActive(HUDContext.Layer.Layer1, true, HUDManager.CustomContextType.StaffInRoomSelect);
 		// Focus is reset so controller navigation lands on the new list; the block rect leaves the
 		// bottom strip free.
-		HUD.SetCurrentFocus(UINavigationFocus.Type.Default);
+		UINavigationManager.SetFocus(UINavigationManager.Instance?.BackgroundNavigationFocus);
 		ApplicationManager.instance.HUD.BlockRect = new Rect(0f, 0f, 1f, 0.99f);
 	}
 

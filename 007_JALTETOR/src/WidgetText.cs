@@ -20,6 +20,8 @@ public class WidgetText : WidgetUpdate
 
 	private Action<WidgetText> _func;
 
+	public BELLENO.Core.Localisation.LocalisedString text { get; } = new BELLENO.Core.Localisation.LocalisedString();
+
 	public void Set(string text)
 	{
 		if (!string.IsNullOrEmpty(text) && text.StartsWith("$"))

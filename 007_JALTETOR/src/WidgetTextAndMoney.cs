@@ -77,6 +77,13 @@ public class WidgetTextAndMoney : WidgetText
 		_func = func;
 	}
 
+	/// <summary> Labels the row and refreshes the amount from func, in the given currency. </summary>
+	public void Initialise(string text, Func<float> func, CurrencyType currency)
+	{
+		Set(text);
+		Get(widget => widget.SetMoney((int)func()));
+	}
+
 	/// <summary>
 	/// WidgetText's getter callback runs first, then this class's own getter callback.
 	/// </summary>

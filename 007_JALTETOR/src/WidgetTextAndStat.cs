@@ -62,6 +62,28 @@ public class WidgetTextAndStat : WidgetText
 
 	public string ReadValueToString() => _textStat.text;
 
+	/// <summary> Labels the row and refreshes the stat from func for the category, shown while isShown holds. </summary>
+	public void Initialise(string text, Func<BreakCategory, float> func, BreakCategory category, Func<bool> isShown, int decimals)
+	{
+		Set(text);
+		Get(widget =>
+		{
+			bool shown = isShown == null || isShown();
+			widget.gameObject.SetActive(shown);
+			if (shown)
+			{
+				widget.SetStat(func(category).ToString("F" + decimals));
+			}
+		});
+	}
+
+	/// <summary> Labels the row and refreshes the stat from func; location is the room the stat is about. </summary>
+	public void Initialise(string text, Func<float> func, RoomInstance location)
+	{
+		Set(text);
+		Get(widget => widget.SetStat(func().ToString("0.#")));
+	}
+
 	public override void Refresh()
 	{
 		base.Refresh();

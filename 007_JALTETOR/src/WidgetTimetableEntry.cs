@@ -96,7 +96,7 @@ namespace JALTETOR {
 		/// </summary>
 		private void OnEventClicked() {
 			if(_isLocked) {
-				HUD.FloatingText(BELLENOLocalisation.Get("UI/LOCKED_TIMETABLE_TEXT"));
+				HUDManager.FloatingText(BELLENOLocalisation.Get("UI/LOCKED_TIMETABLE_TEXT"));
 				return;
 			}
 			_onButtonClick?.Invoke(_period);

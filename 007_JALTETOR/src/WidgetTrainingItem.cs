@@ -37,7 +37,7 @@ namespace JALTETOR {
         private SpriteAsyncOperationHandle _qualificationImageAsyncOperation;
         #endregion
 
-        public override UINavigationFocus MainFocus => _buttonStart.navigationFocus;
+        public override UINavigationFocus MainFocus => _buttonStart;
         private FormatDaysHelper _formatDaysHelper;
 
         #region Methods
@@ -60,10 +60,9 @@ namespace JALTETOR {
                     string.Format("{0}%", Math.Round(_staffInstance.trainingProgress.Normalized * 100d));
                 _barProgress.Set(_staffInstance.trainingProgress.num, _staffInstance.trainingProgress.den);
 
-                // _qualification is never assigned in the shown code, so this loop depends on it
+                // _qualification is never assigned in the shown code, so this load depends on it
                 // being set elsewhere.
-                foreach (var sprite in _qualification.iconSmall)
-                    sprite.LoadAsset(_qualificationImage);
+                _qualification.DisplayIcon.LoadAsset(_qualificationImage);
 
                 var day = Sim.CalculateCurrentDay();
                 var data = TimetableWidgetData.GetNextDailyBlockTimetableEntry(day,
@@ -114,19 +113,17 @@ namespace JALTETOR {
         }
 
         private void OnOpenTrainingMenu() {
-			MainMenuScreen.Show(new MainMenuScreen.Info("STAFF/TRAINING/TRAINING_MENU/TITLE_TRAINING", MainMenuScreen.PageType.settings2,
-				new MainMenuScreen.ContentRow(MainMenuScreen.ContentRow.Type.TrainingInfoPage, new MainMenuScreen.ContentRow.TrainingInfoPageParameters(_staffInstance.data.generic.imgBankIndex, _staffInstance.data.generic.name, _staffInstance.data.generic.potraitImageRaw)))
-				.CallAfterGo(() => PanelManagementHUD.SilentClose("pnl_generic_head_hud")));
+			UIManager.Instance.OpenMenu("STAFF/TRAINING/TRAINING_MENU/TITLE_TRAINING", _staffInstance, true);
 		}
 
         /// <summary>
-        /// Returns false when the qualifications sheet is not loaded, before it searches any staff.
+        /// Returns false when there is no staff registry to search.
         /// </summary>
         private bool TryGetTrainingInfo(out ECTrainingInfo trainingInfo, out StaffInstance staffInstance) {
             staffInstance = null;
-            trainingInfo = null;
+            trainingInfo = default;
 
-            if (Hub.s.dataman.ExcelDatabase.qualificationsSheet == null) return false;
+            if (StaffManager.Instance == null) return false;
 
             return TryGetTrainingInfo(_itemInstance, out trainingInfo, out staffInstance);
         }
@@ -137,12 +134,11 @@ namespace JALTETOR {
         /// </summary>
         private static bool TryGetTrainingInfo(GameItemInstance item, out ECTrainingInfo trainingInfo,
             out StaffInstance staffInstance) {
-            trainingInfo = null;
+            trainingInfo = default;
             staffInstance = null;
-            foreach (var staff_key in Player.i.planning.staffLocation.Keys) {
-                var staffLocator = Player.i.planning.staffLocation[staff_key];
-                staffInstance = Player.i.planning.staffInstances[staff_key];
-                if (!staffLocator.roomInstance.Equals(item)) continue;
+            foreach (var staff in StaffManager.Instance.StaffInstances) {
+                staffInstance = staff;
+                if (!Equals(staff.GetCurrentRoom(), item)) continue;
                 trainingInfo = staffInstance.trainingInfo;
                 return true;
             }
@@ -174,10 +170,10 @@ namespace JALTETOR {
         /// </summary>
         public override void Refresh() {
             Set(_itemInstance);
-            if (_qualificationImageAsyncOperation.Sprite?.ValidateAsset() == true)
+            if (_qualificationImageAsyncOperation.Sprite != null)
                 _qualificationImage.sprite = _qualificationImageAsyncOperation.Sprite;
             else
-                _qualificationImageAsyncOperation = _qualification.iconSmall[0].LoadAsset(_qualificationImage);
+                _qualificationImageAsyncOperation = _qualification.DisplayIcon.LoadAsset(_qualificationImage);
         }
 
 		#endregion

@@ -35,6 +35,8 @@ namespace JALTETOR
 
 		public float Duration;
 
+		public string[] m_StatusIds;
+
 		[SerializeReference]
 		public CharacterStatusEffectVaidator[] Validators;
 

@@ -30,6 +30,11 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
     /// </summary>
     public AssetReferenceT<Sprite> Reference => m_assetReference;
 
+    /// <summary>
+    /// The runtime key of the reference the sprite loads from; null without a reference.
+    /// </summary>
+    public object ReferenceKey => m_assetReference?.RuntimeKey;
+
     public object Current
     {
         get
@@ -150,4 +155,9 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
     public void Dispose() => Release();
 
     public bool IsValid() => m_InternalOp.IsValid();
+
+    /// <summary>
+    /// Whether the load finished with a sprite.
+    /// </summary>
+    public bool Valid => Sprite != null;
 }

@@ -19,5 +19,30 @@ namespace BELLENO.Core.Animation
         public bool         HasObject;
 
         public Type         ObjectType; //The parameter type to pass in
+
+        /// <summary>
+        /// What the event does, a function that describes one event for a listener, the strings
+        /// the event may carry, and the group it is listed under.
+        /// </summary>
+        public string       Description;
+        public Delegate     Describe;
+        public string[]     StringOptions;
+        public Enum         EventType;
+
+        public AnimationEventTypeInfo()
+        {
+        }
+
+        public AnimationEventTypeInfo(string functionName, string description, Delegate describe, Type objectType, string[] stringOptions, Enum eventType)
+        {
+            FunctionName = functionName;
+            Description = description;
+            Describe = describe;
+            ObjectType = objectType;
+            HasObject = objectType != null;
+            StringOptions = stringOptions;
+            HasString = stringOptions != null;
+            EventType = eventType;
+        }
     }
 }

@@ -236,6 +236,37 @@ namespace BELLENO.Core.Audio
 		/// <summary>
 		/// Stops the event.
 		/// </summary>
+		/// <summary>
+		/// The layer the emitter plays now, and the one it was made with.
+		/// </summary>
+		public AudioPublic.PublicLayer layer { get; private set; } = new AudioPublic.PublicLayer();
+
+		public AudioPublic.PublicLayer donorAudioLayer => layer;
+
+		/// <summary>
+		/// The transform the emitter follows; null leaves it where it is.
+		/// </summary>
+		public Transform transformToFollow { get => _attachedTo; set => _attachedTo = value; }
+
+		/// <summary>
+		/// Starts a fresh layer on the emitter; it becomes the emitter's current layer.
+		/// </summary>
+		public AudioPublic.PublicLayer CreateNewLayer()
+		{
+			layer = new AudioPublic.PublicLayer();
+			return layer;
+		}
+
+		/// <summary>
+		/// Ends the sound through the given call, then destroys the emitter.
+		/// </summary>
+		public void StopAndDestroy(System.Action endLayer)
+		{
+			endLayer?.Invoke();
+			Stop(false);
+			Destroy(gameObject);
+		}
+
 		public void Stop(bool playOutro = true)
 		{
 		}

@@ -18,6 +18,11 @@ namespace BELLENO.Core.Entities
     /// </summary>
     public static class EntityManager
     {
+        /// <summary>
+        /// Raised when the level's outline of features changes.
+        /// </summary>
+        public static event Action OnOutlinerChange;
+
         static EntityManager()
         {
             _componentTypeArrayPool = new ArrayPool<ComponentType>();
@@ -119,6 +124,15 @@ namespace BELLENO.Core.Entities
         }
 
         /// <summary>
+        /// Destroys the entity in the given manager, if it still exists there.
+        /// </summary>
+        public static void SafeDestroy(this Entity entity, Unity.Entities.EntityManager entityManager)
+        {
+            if (entityManager.Exists(entity))
+                entityManager.DestroyEntity(entity);
+        }
+
+        /// <summary>
         /// The entity's index and version, with its name while it exists, for log messages.
         /// </summary>
         public static string DebugString(this Entity entity)
@@ -155,6 +169,21 @@ namespace BELLENO.Core.Entities
             return Active.HasComponent<T>(entity);
         }
 
+        /// <summary>
+        /// Writes the component's value on the entity, which must already hold one.
+        /// </summary>
+        public static void Set<T>(this Entity entity, T data)
+            where T : struct, IComponentData
+        {
+            Active.SetComponentData(entity, data);
+        }
+
+        extension(Entity entity)
+        {
+            /// <summary> The entity manager of the world the entities live in. </summary>
+            public Unity.Entities.EntityManager Manager => Active;
+        }
+
         public static void AddComponentData<T>(this Entity entity, T data)
             where T : struct, IComponentData
         {
@@ -179,6 +208,15 @@ namespace BELLENO.Core.Entities
             {
                 Active.AddComponentData(entity, data);
             }
+        }
+
+        /// <summary>
+        /// The entity's buffer of T, added first when the entity has none.
+        /// </summary>
+        public static DynamicBuffer<T> EnsureHasComponent<T>(Entity entity)
+            where T : struct, IBufferElementData
+        {
+            return Active.HasComponent<T>(entity) ? Active.GetBuffer<T>(entity) : Active.AddBuffer<T>(entity);
         }
 
         public static T GetComponentData<T>(this Entity entity)

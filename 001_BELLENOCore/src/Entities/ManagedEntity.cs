@@ -8,9 +8,14 @@ namespace BELLENO.Core.Entities
     /// Managed counterpart of an entity; Destroy must be called so the directory entries are
     /// removed.
     /// </summary>
-    public abstract class ManagedEntity : MustCallDestroy
+    public abstract partial class ManagedEntity : MustCallDestroy
     {
         public int ID { get; }
+
+        /// <summary>
+        /// The tag the entity's menus filter their lists by.
+        /// </summary>
+        public string Tag { get; set; } = string.Empty;
 
         private string _name;
 

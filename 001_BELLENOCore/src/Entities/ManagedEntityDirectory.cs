@@ -112,6 +112,11 @@ namespace BELLENO.Core.Entities
             return false;
         }
         
+        /// <summary>
+        /// Every registered entity, level ones first.
+        /// </summary>
+        public static IEnumerable<ManagedEntity> All => System.Linq.Enumerable.Concat(_lookupLevel?.Values ?? (IEnumerable<ManagedEntity>)System.Array.Empty<ManagedEntity>(), _lookupMetagame?.Values ?? (IEnumerable<ManagedEntity>)System.Array.Empty<ManagedEntity>());
+
         public static void AddReference(ManagedEntity reference)
         {
             int id = reference.ID;

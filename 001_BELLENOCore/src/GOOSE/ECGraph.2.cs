@@ -28,6 +28,15 @@ public partial struct ECGraph
     public string GraphName => Definition != null ? Definition.Name : null;
 
     /// <summary>
+    /// Makes the task at the given index the graph's current one and its transition the pending one.
+    /// </summary>
+    public void TriggerTransition(int taskIndex, TransitionBlittable transition)
+    {
+        CurrentTaskIndex = taskIndex;
+        Transition = transition;
+    }
+
+    /// <summary>
     /// Sets the state's success or fail transition as the graph's pending one and returns it.
     /// </summary>
     public TransitionBlittable TransitionTo(bool success)
@@ -43,6 +52,47 @@ public partial struct ECGraph
     {
         TransitionTo(success);
         IsActive = false;
+    }
+
+    /// <summary>
+    /// Switches a graph carries; set and read one at a time.
+    /// </summary>
+    [System.Flags]
+    public enum EFlag
+    {
+        None = 0,
+        AudioEnabled = 1 << 0
+    }
+
+    public EFlag                Flags;
+
+    /// <summary>
+    /// Set while the graph is ticked every frame rather than at its usual rate.
+    /// </summary>
+    public bool                 AggressiveTickEnabled;
+
+    /// <summary>
+    /// The event raised on a graph when its walk to a target is interrupted.
+    /// </summary>
+    public static readonly StaticString OnWalkToInterruptedEvent = new StaticString("OnWalkToInterrupted");
+
+    public ECGraph(ECGraph other)
+    {
+        this = other;
+    }
+
+    public bool GetFlag(EFlag flag)
+    {
+        return (Flags & flag) != 0;
+    }
+
+    /// <summary>
+    /// Sets or clears flag and returns the graph, so the changed copy can be written back.
+    /// </summary>
+    public ECGraph SetFlag(EFlag flag, bool value)
+    {
+        Flags = value ? Flags | flag : Flags & ~flag;
+        return this;
     }
 }
 }

@@ -8,5 +8,10 @@ public struct ECNode : IComponentData
     /// Points back to the graph entity; ECGraph.NodeEntity points the other way.
     /// </summary>
     public Entity               GraphEntity;
+
+    /// <summary>
+    /// The entity the node stands for (its room, item or character).
+    /// </summary>
+    public Entity               Element;
 }
 }

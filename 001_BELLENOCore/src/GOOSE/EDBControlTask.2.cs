@@ -12,6 +12,14 @@ namespace BELLENO.Core.GOOSE
         public JALTETOR.ETaskControlState State;
 
         /// <summary>
+        /// The State the task was in before its current one.
+        /// </summary>
+        public JALTETOR.ETaskControlState LastState;
+
+        public const JALTETOR.ETaskControlState STATE_NOT_STARTED = JALTETOR.ETaskControlState.Undefined;
+        public const JALTETOR.ETaskControlState STATE_PENDING = JALTETOR.ETaskControlState.Starting;
+
+        /// <summary>
         /// Running / killed flags of tasks that drive a playing clip or interaction.
         /// </summary>
         public JALTETOR.ETaskStateFlags state;
@@ -36,6 +44,7 @@ namespace BELLENO.Core.GOOSE
 
         public bool PreloadIsComplete;
         public bool HasStarted;
+        public bool HasFinished;
         public bool Triggered;
         public bool Writable;
         public bool KeepRunningIfComplete;

@@ -77,6 +77,19 @@ namespace BELLENO.Core.GOOSE
 	               task.UpdateTimer >= fixedUpdateThreshold;
 	    }
 
+	    /// <summary>
+	    /// Advances the timer of each of a graph's tasks by the frame's time.
+	    /// </summary>
+	    protected static void Update(Entity graphEntity, ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, DynamicBuffer<T> tasks, float deltaTime)
+	    {
+	        for (int i = 0; i < tasks.Length; i++)
+	        {
+	            T task = tasks[i];
+	            task.UpdateTimer += deltaTime;
+	            tasks[i] = task;
+	        }
+	    }
+
 	    // Systems that keep the base's behaviour and add to it call base.UpdateAll().
 	    protected virtual void UpdateAll()
 	    {

@@ -31,6 +31,13 @@ namespace BELLENO.Core.GOOSE {
         /// </summary>
         public int IdxInGraph { get; private set; } = -1;
 
+        /// <summary>
+        /// Validation hook: the task's runtime system is expected to run in the system group TGroup.
+        /// </summary>
+        protected void BelongToGroup<TGroup>(GraphDefinition context, bool withRuntimeLog) where TGroup : ComponentSystemGroup {
+
+        }
+
         protected virtual void AppendBlittable(ref T element, Graph graph) {
 
         }

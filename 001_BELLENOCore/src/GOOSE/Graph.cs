@@ -85,6 +85,12 @@ namespace BELLENO.Core.GOOSE
         /// Gets the debug name associated with the entity in the graph domain, or <see langword="null"/> if unavailable.
         /// </summary>
         public string DebugName => Node.World.MDomain.DebugName(Entity);
+
+        /// <summary>
+        /// The name of a node made under graph: the name of graph's definition followed by the
+        /// node's tag.
+        /// </summary>
+        public string mError(string tag, Graph graph) => (graph?.Definition?.Name ?? string.Empty) + tag;
         
         /// <summary>
         /// Destroy the graph entity from the world.

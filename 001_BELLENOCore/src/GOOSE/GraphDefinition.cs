@@ -30,7 +30,18 @@ namespace BELLENO.Core.GOOSE
 
 		public List<TransitionDefinition> Transitions;
 
+		/// <summary> The skeleton graph this graph runs on; null in the interaction builder. </summary>
+		public GraphDefinition SkeletonGraph;
+
 		public string DebugName => Name;
+
+		// The world the graph was loaded into and its main graph entity there.
+		[NonSerialized] public Unity.Entities.World LoadWorld;
+		[NonSerialized] public Unity.Entities.Entity MainGraphEntity;
+
+		private GraphContext _context;
+
+		public GraphContext Context => _context ??= new GraphContext(this);
 
 		public List<StateDefinition> StateDefinitions => States;
 

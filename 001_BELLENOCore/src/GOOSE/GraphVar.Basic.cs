@@ -164,6 +164,26 @@ namespace BELLENO.Core.GOOSE
         public Entity StaticValue { get; set; }
 
         /// <summary>
+        /// UID of the definition behind the entity held, and its name.
+        /// </summary>
+        public int DefinitionUID { get; set; }
+        public StaticString Name { get; set; }
+
+        /// <summary>
+        /// Entity variables are never dynamic, so the static form is the variable itself.
+        /// </summary>
+        public EntityBlittable ResolveStatic() => this;
+
+        /// <summary>
+        /// Points the variable at the group's entity (null when there is no group).
+        /// </summary>
+        public void InitialiseWithGraph(ref ECGraph graph, Group group)
+        {
+            StaticValue = group != null ? group.Entity : Entity.Null;
+            IsNotNull = group != null;
+        }
+
+        /// <summary>
         /// The blittable form of an entity variable of the given graph. Entity variables are
         /// never dynamic (see IsDynamic), so isDynamic changes nothing.
         /// </summary>

@@ -14,6 +14,7 @@ namespace BELLENO.Core.GOOSE
         // graph variable override these.
         public bool IsNotNull => !IsEmpty(null);
         public bool IsDynamic => false;
+        public ValueType ValueType => IsDynamic ? ValueType.Dynamic : ValueType.Static;
         public string GetName() => null;
         public bool IsNullOrEmpty() => string.IsNullOrEmpty(GetName()) && !IsNotNull;
     }

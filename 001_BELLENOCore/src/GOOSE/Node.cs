@@ -29,7 +29,7 @@ namespace BELLENO.Core.GOOSE
         public bool debug;
 
         // This node's children in the behavior tree, and it's parent.
-        private BELLENOList<Node> _children;
+        private BELLENOList<Node> _children = new BELLENOList<Node>();
         private Node          _parent;
 
         private static List<StateNode>      _stateNodes;
@@ -123,6 +123,21 @@ namespace BELLENO.Core.GOOSE
         public IReadOnlyListNoAlloc<Node> Children => _children;
 
         /// <summary>
+        /// A copy of the children, for walking them while the tree may change.
+        /// </summary>
+        public List<Node> ChildrenNodes => new List<Node>(_children);
+
+        /// <summary>
+        /// True while the node's entity exists.
+        /// </summary>
+        protected bool EntityAlive => Entity.Exists();
+
+        /// <summary>
+        /// The entity manager of the world the node's entity lives in.
+        /// </summary>
+        protected Unity.Entities.EntityManager EntityManager => World.EntityManager;
+
+        /// <summary>
         /// A node's parent is entity that precedes it in the behavior tree.
         /// </summary>
         public Node Parent
@@ -170,6 +185,21 @@ namespace BELLENO.Core.GOOSE
         }
 
         public Node GetRoot() => _parent == null ? this : _parent.GetRoot();
+
+        /// <summary>
+        /// Finds a registered node by its name.
+        /// </summary>
+        public static bool TryFind(string name, out NodeEntity result)
+        {
+            foreach (ManagedEntity managed in ManagedEntityDirectory.All)
+                if (managed is Node node && node.Name == name)
+                {
+                    result = new NodeEntity(node);
+                    return true;
+                }
+            result = default;
+            return false;
+        }
 
         public void RecursiveListChildren(BELLENOList<Node> list)
         {

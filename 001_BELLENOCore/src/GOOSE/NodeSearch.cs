@@ -47,6 +47,11 @@ namespace BELLENO.Core.GOOSE
         public TargetFilterOptions  FilterOptions;
         public bool                 Recursive;
 
+        /// <summary>
+        /// True while no reference entity is set.
+        /// </summary>
+        public bool Unassigned => ReferenceEntity == null;
+
         public void ValidateData(ITaskDefinition owningTask, GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 
         /// <summary>
@@ -55,6 +60,20 @@ namespace BELLENO.Core.GOOSE
         public SNodeSearch CreateBlittable()
         {
             return default;
+        }
+
+        /// <summary>
+        /// The compact form with the reference entity resolved against graph.
+        /// </summary>
+        public SNodeSearch ToBlittable(GraphDefinition graph)
+        {
+            return new SNodeSearch
+            {
+                FindAmong = FindAmong,
+                ReferenceEntity = ReferenceEntity != null ? ReferenceEntity.GetEntity(graph) : default,
+                Recursive = Recursive,
+                FilterOptions = FilterOptions
+            };
         }
     }
 }

@@ -16,6 +16,13 @@ namespace BELLENO.Core.GOOSE
         public virtual T Get() { return _value; }
 
         /// <summary>
+        /// The value against a graph's variable document; a fixed value is the same in every one.
+        /// </summary>
+        public virtual T Evaluate(GraphVariableTree document) { return Get(); }
+
+        public T Value { get => _value; set => _value = value; }
+
+        /// <summary>
         /// A value equal to default(T) counts as empty, so 0, false and a zero vector read as
         /// unset; the context argument is not used here. For a string, null counts as empty.
         /// </summary>
@@ -33,6 +40,8 @@ namespace BELLENO.Core.GOOSE
     [System.Serializable]
     public class StaticInt : StaticVar<int>, IInt
     {
+        public StaticInt() { }
+        public StaticInt(ValueBox<int> box) { _value = box.Value; }
         public virtual IntBlittable CreateBlittable() { return new IntBlittable { IsNotNull = true, StaticValue = _value }; }
     }
 
@@ -60,6 +69,13 @@ namespace BELLENO.Core.GOOSE
         /// Stable hash of the string, the key events are matched by at run time.
         /// </summary>
         public int RuntimeHash => _value.GetStableHash();
+
+        public string Key => _value;
+
+        /// <summary>
+        /// The id a string key is matched by at run time (its stable hash, as RuntimeHash).
+        /// </summary>
+        public static int GetStaticStringID(string key) { return key.GetStableHash(); }
     }
     #endregion
 }

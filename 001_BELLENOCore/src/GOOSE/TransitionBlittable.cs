@@ -40,6 +40,19 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public long Bitmask => StateToIndex >= 0 && StateToIndex < 32 ? 1L << StateToIndex : 0;
 
+        /// <summary>
+        /// Takes the graph's state success (result true) or fail transition; with no graph
+        /// component on graphEntity the transition is left as it is.
+        /// </summary>
+        public void TransitionToDefault(Unity.Entities.Entity graphEntity, bool result)
+        {
+            var world = Unity.Entities.World.DefaultGameObjectInjectionWorld;
+            if (world == null || !world.EntityManager.HasComponent<ECGraph>(graphEntity))
+                return;
+            var graph = world.EntityManager.GetComponentData<ECGraph>(graphEntity);
+            this = result ? graph.TransitionOnStateSuccess : graph.TransitionOnStateFail;
+        }
+
         /// <param name="stateToIndex">Index of the target state, -1 for none.</param>
         /// <param name="weight">Weight of this transition among those raised by the same event.</param>
         /// <param name="eventHash">Stable hash of the event that raises it.</param>

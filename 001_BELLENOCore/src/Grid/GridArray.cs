@@ -100,6 +100,8 @@ namespace BELLENO.Core.Grid
                     _data[x, y] = value;
         }
 
+        public T GetData(int x, int y) => _data[x, y];
+
         public bool ValidIndex(int x, int y)
         {
             return x >= 0 && y >= 0 && x < _cachedWidth && y < _cachedHeight;

@@ -80,6 +80,22 @@ namespace BELLENO.Core.Grid {
         
         public static readonly GridCoord zero = new GridCoord(0, 0);
 
+        /// <summary>
+        /// The cell at the lowest X and the lowest Y of the two: the corner where an area holding
+        /// both starts.
+        /// </summary>
+        public static GridCoord CellMin(GridCoord a, GridCoord b) {
+            return new GridCoord(System.Math.Min(a.X, b.X), System.Math.Min(a.Y, b.Y));
+        }
+
+        /// <summary>
+        /// The cell at the highest X and the highest Y of the two: the far corner of an area
+        /// holding both.
+        /// </summary>
+        public static GridCoord CellMax(GridCoord a, GridCoord b) {
+            return new GridCoord(System.Math.Max(a.X, b.X), System.Math.Max(a.Y, b.Y));
+        }
+
         public GridCoord(int x, int y) {
             X = x;
             Y = y;

@@ -5,6 +5,10 @@ namespace BELLENO.Core.Grid
     /// </summary>
     public enum GridDirection
     {
+        /// <summary>
+        /// No direction (no preference); outside the range that Max counts.
+        /// </summary>
+        None = -1,
         PosY = 0,
         PosX = 1,
         NegY = 2,

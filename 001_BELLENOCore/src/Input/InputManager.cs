@@ -14,7 +14,7 @@ using Object = System.Object;
 
 namespace BELLENO.Core.Input;
 
-public class InputManager : MustCallDestroy
+public partial class InputManager : MustCallDestroy
 {
 	public class ControllerScrollInputPairing
 	{
@@ -139,4 +139,74 @@ public class InputManager : MustCallDestroy
 	public bool IsFullscreenMenuActive { private get; set; }
 
 	public bool IsMouseOverInteractableGUI { get; private set; }
+
+	/// <summary>
+	/// The input manager in use: the last one made.
+	/// </summary>
+	public static InputManager Instance { get; private set; }
+
+	/// <summary>
+	/// The game's input actions, by action map.
+	/// </summary>
+	public JALTETOR.InputActions Controls { get; } = new JALTETOR.InputActions();
+
+	public InputManager()
+	{
+		Instance = this;
+	}
+
+	/// <summary>
+	/// The inputs a player can remap, and the action group they are read in.
+	/// </summary>
+	public enum MappableInput
+	{
+		UI_QUICK_BUTTON_1,
+		Finance,
+	}
+
+	public enum ActionGroup
+	{
+		STANDARD,
+	}
+
+	/// <summary>
+	/// True in the frame the input was pressed in the group. The remappable inputs are bound to
+	/// no device here, so none is ever down.
+	/// </summary>
+	public bool GetButtonDown(MappableInput input, ActionGroup group) => false;
+
+	/// <summary>
+	/// True in the frame the key action was pressed, and while it is held; bound to no device
+	/// here either, so never.
+	/// </summary>
+	public bool GetKeyDown(JALTETOR.KeyAction action) => false;
+
+	public bool GetKeyHeld(JALTETOR.KeyAction action, bool ignoreModifiers, bool ignoreUI, bool ignoreFocus) => false;
+
+	/// <summary>
+	/// The first player's input of kind T, made on first request.
+	/// </summary>
+	public static T GetFirstPlayerInput<T>() where T : new() => FirstPlayerInput<T>.Value;
+
+	private static class FirstPlayerInput<T> where T : new()
+	{
+		public static readonly T Value = new T();
+	}
+
+	/// <summary>
+	/// True while the cursor is outside the game view this frame.
+	/// </summary>
+	public bool IsCursorInOutside_ThisFrame
+	{
+		get
+		{
+			Vector3 position = UnityEngine.Input.mousePosition;
+			return position.x < 0f || position.y < 0f || position.x > Screen.width || position.y > Screen.height;
+		}
+	}
+
+	public bool IsCursorDown_ThisFrame(int cursorId)
+	{
+		return UnityEngine.Input.GetMouseButton(cursorId);
+	}
 }

@@ -24,6 +24,10 @@ namespace BELLENO.Core.Localisation
             _key = key;
         }
 
+        public LocalisedString(LocalisedTerm term) : this(term.Term)
+        {
+        }
+
         public LocalisedString(string key, string owner)
         {
             _key = key;
@@ -46,9 +50,17 @@ namespace BELLENO.Core.Localisation
             if (_parameters == null)
                 _parameters = new Dictionary<string, string>();
             _parameters[name] = value;
+            _onLocalisationTagValueChanged?.Invoke();
         }
 
         public string Term => _key;
+
+        [NonSerialized] private UnityEngine.Events.UnityEvent _onLocalisationTagValueChanged;
+
+        /// <summary>
+        /// Raised when a parameter's value changes, so shown texts can be refreshed.
+        /// </summary>
+        public UnityEngine.Events.UnityEvent OnLocalisationTagValueChanged => _onLocalisationTagValueChanged ??= new UnityEngine.Events.UnityEvent();
 
         /// <summary>
         /// The resource that owns the term.
@@ -86,6 +98,8 @@ namespace BELLENO.Core.Localisation
         public string GetTranslation() => GetLocalisedString();
 
         public string GetLocalisedValue() => GetLocalisedString();
+
+        public string LocalisedValue => GetLocalisedString();
 
         public string GetTranslatedString() => GetLocalisedString();
 

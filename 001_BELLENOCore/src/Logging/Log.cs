@@ -30,6 +30,14 @@ namespace BELLENO.Core.Logging
         }
 
         /// <summary>
+        /// A message written whatever state the game is in, in every build.
+        /// </summary>
+        public static void NonGameStateIndependentMessage(string message)
+        {
+            Unity.Debug.Log(message);
+        }
+
+        /// <summary>
         /// Marks a code path that is reached but not written yet.
         /// </summary>
         [StackTraceIgnore]
@@ -275,6 +283,8 @@ namespace BELLENO.Core.Logging
     public class LogChannel
     {
         public readonly string Name;
+
+        public static readonly LogChannel Gameplay = new LogChannel("Gameplay");
 
         public LogChannel(string name)
         {

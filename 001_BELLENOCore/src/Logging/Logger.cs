@@ -51,6 +51,19 @@ namespace BELLENO.Core.Logging
             Write(level, this == LoadLogger ? LoadChannel : null, message);
         }
 
+        /// <summary>
+        /// Whether a message of the level on the channel would be written.
+        /// </summary>
+        public bool CheckVerbosity(LogChannel channel, LogLevel level) => !IsDisabled(level);
+
+        /// <summary>
+        /// Writes the message on the channel, after the object it is about.
+        /// </summary>
+        public void LogMessage(LogChannel channel, LogLevel level, object context, string message)
+        {
+            Write(level, channel, context != null ? $"{context}: {message}" : message);
+        }
+
         public void Write(LogLevel level, LogChannel channel, string message)
         {
             if (IsDisabled(level))

@@ -1,5 +1,3 @@
-#if SUPPORT_NAVIGATION
-
 using System;
 using BELLENO.Core.Maths;
 using BELLENO.Core.Utils;
@@ -187,4 +185,3 @@ namespace BELLENO.Core.Navigation
         #endregion
     }
 }
-#endif

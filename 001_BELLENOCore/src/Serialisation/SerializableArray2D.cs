@@ -34,6 +34,26 @@ namespace BELLENO.Core.Serialisation
         /// An auto-property is never saved by Unity. Only the three fields above are stored.
         /// </summary>
         public T[,] Data { get; private set; }
+
+        public SerializableArray2D()
+        {
+        }
+
+        public SerializableArray2D(T[,] data)
+        {
+            Data = data;
+        }
+
+        /// <summary>
+        /// The array itself, for subclasses that work on it whole.
+        /// </summary>
+        protected T[,] _arrayer => Data;
+
+        public T this[int x, int y]
+        {
+            get => Data[x, y];
+            set => Data[x, y] = value;
+        }
         public static implicit operator T[,](SerializableArray2D<T> array)
         {
             return null;

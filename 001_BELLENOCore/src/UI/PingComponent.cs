@@ -52,5 +52,46 @@ namespace BELLENO.Core.UI
         public void StopPing()
         {
         }
+
+        /// <summary>
+        /// The icon the ping shows (null for none), kept for the ping the component spawns.
+        /// </summary>
+        public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite Icon { get; private set; }
+
+        /// <summary>
+        /// The number the ping shows.
+        /// </summary>
+        public int Value { get; private set; }
+
+        public bool Visible
+        {
+            get => _isPinging;
+            set
+            {
+                if (value) StartPing(); else StopPing();
+                _isPinging = value;
+            }
+        }
+
+        public void SetValue(int value)
+        {
+            Value = value;
+        }
+
+        /// <summary>
+        /// Clears the ping; true when one was showing.
+        /// </summary>
+        public bool ClearPing()
+        {
+            bool wasPinging = _isPinging;
+            Value = 0;
+            Visible = false;
+            return wasPinging;
+        }
+
+        public void UpdateIcon(UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite icon)
+        {
+            Icon = icon;
+        }
     }
 }

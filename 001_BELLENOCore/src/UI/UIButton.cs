@@ -229,6 +229,9 @@ namespace BELLENO.Core.UI
 
         public virtual void OnPointerDown(PointerEventData eventData)
         {
+            if (interactable)
+                onPointerDown.Invoke();
+
             if (eventData.button == PointerEventData.InputButton.Right)
             {
                 _mouseDownRight = true;

@@ -15,7 +15,7 @@ namespace BELLENO.Core.UI
 {
 	[Serializable]
 	[DisallowMultipleComponent]
-	public class UINavigationFocus : UIBehaviour, ISubmitHandler, IEventSystemHandler, IMoveHandler, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
+	public partial class UINavigationFocus : UIBehaviour, ISubmitHandler, IEventSystemHandler, IMoveHandler, IPointerEnterHandler, IPointerExitHandler, ISelectHandler, IDeselectHandler
 	{
 		/// <summary>
 		/// A mutable struct, so a copy carries its own delegate field. Listeners added through a
@@ -34,6 +34,10 @@ namespace BELLENO.Core.UI
 			}
 
 			public void AddListener(Action action)
+			{
+			}
+
+			public void AddListenerOnce(Action action)
 			{
 			}
 

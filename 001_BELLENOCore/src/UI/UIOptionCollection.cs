@@ -47,6 +47,18 @@ namespace BELLENO.Core.UI
         }
 
         /// <summary>
+        /// Makes every button of the collection interactable again.
+        /// </summary>
+        public void ReEnableOptions()
+        {
+            foreach (UIButton button in _buttonList)
+            {
+                if (button != null)
+                    button.interactable = true;
+            }
+        }
+
+        /// <summary>
         /// Ignores a button already in the list, so its click listener is never added twice.
         /// </summary>
         public void AddButton(UIButton button)

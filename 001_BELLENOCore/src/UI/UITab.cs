@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 
 namespace BELLENO.Core.UI
 {
-	public class UITab : UINavigationFocus, IPointerDownHandler, IUIAudioTrigger
+	public partial class UITab : UINavigationFocus, IPointerDownHandler, IUIAudioTrigger
 
 	{
 		/// <summary>

@@ -223,6 +223,17 @@ namespace BELLENO.Core.Utils
                 Add(item);
         }
 
+        /// <summary>
+        /// Adds the item when it is not already in the list; true when it was added.
+        /// </summary>
+        public bool TryAdd(T item)
+        {
+            if (Contains(item))
+                return false;
+            Add(item);
+            return true;
+        }
+
         public void AddRange(ITPSEnumerable<T> collection)
         {
             if (collection == null)

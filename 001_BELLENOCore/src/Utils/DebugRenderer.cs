@@ -20,6 +20,8 @@ namespace BELLENO.Core.Utils
         /// The positon spelling is the parameter's own name; renaming it breaks named-argument
         /// calls.
         /// </summary>
+        public static void LogMessage(string message) => Debug.Log(message);
+
         public static void AddText( string text, Vector3 positon, Color color, float duration = 0.0f )
         {
             _textData.Add(new TextData(text, positon, color, duration));

@@ -6,6 +6,21 @@ namespace BELLENO.Core.Utils
 
 	public static partial class DebugWindowManager
 	{
+		/// <summary>
+		/// Sets the manager up for a run of the app: it starts with no window.
+		/// </summary>
+		public static void SetupWindows()
+		{
+			_windows.Clear();
+		}
+
+		/// <summary>
+		/// The editor's gizmo pass; the windows draw only in the game view, so they add no gizmos.
+		/// </summary>
+		public static void DrawGizmos()
+		{
+		}
+
 		public partial class DebugWindow
 		{
 			/// <summary>

@@ -45,6 +45,11 @@ namespace BELLENO.Core.Utils
 
         public int Count => _length;
 
+        /// <summary>
+        /// A saved array taken as the dynamic array's items.
+        /// </summary>
+        public static implicit operator DynamicArray<T>(T[] items) => new DynamicArray<T>(items);
+
         public T this[int index]
         {
             get

@@ -24,6 +24,34 @@ namespace BELLENO.Core
             return list;
         }
 
+        /// <summary>
+        /// Finds the first pair the match accepts and hands out its first item.
+        /// </summary>
+        public static bool TryFind<T1, T2>(this List<(T1, T2)> list, System.Predicate<(T1, T2)> match, out T1 first)
+        {
+            if (list != null)
+            {
+                foreach (var pair in list)
+                {
+                    if (match(pair))
+                    {
+                        first = pair.Item1;
+                        return true;
+                    }
+                }
+            }
+            first = default;
+            return false;
+        }
+
+        /// <summary>
+        /// The list's last item, or fallback when the list is null or empty.
+        /// </summary>
+        public static T LastOr<T>(this List<T> list, T fallback)
+        {
+            return list != null && list.Count > 0 ? list[list.Count - 1] : fallback;
+        }
+
         public static bool SafeRemove<T>(this List<T> list, T item)
         {
             return list != null && list.Remove(item);

@@ -30,6 +30,15 @@ namespace BELLENO.Core.Utils
         }
 
         /// <summary>
+        /// Destroys the instances kept for reuse.
+        /// </summary>
+        public void Dispose()
+        {
+            while (_free.Count > 0)
+                Object.Destroy(_free.Pop());
+        }
+
+        /// <summary>
         /// Keeps the instance for reuse while the pool has room; past that, the destroy handler
         /// gets it.
         /// </summary>

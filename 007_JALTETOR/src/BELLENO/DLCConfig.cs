@@ -19,6 +19,14 @@ namespace BELLENO
 		public PlaystationDLCConfig Playstation;
 		public SwitchDLCConfig Switch;
 
+		/// <summary>
+		/// The add-on's id in the platform's store, its title and its publisher's name, as shown
+		/// on the level select.
+		/// </summary>
+		public string DLCId;
+		public string Title;
+		public string PublisherName;
+
 		public string DisplayName { get; }
 
 		/// <summary>
@@ -36,5 +44,9 @@ namespace BELLENO
 		PlaystationDLCConfig IDLCConfig.Playstation => Playstation;
 
 		SwitchDLCConfig IDLCConfig.Switch => Switch;
+
+		public ProductStorePage ProductStorePageOpenPlatformPrefab;
+
+		ProductStorePage IDLCConfig.ProductStorePageOpenPlatformPrefab => ProductStorePageOpenPlatformPrefab;
 	}
 }

@@ -8,5 +8,7 @@ namespace JALTETOR.CampusEvents
     public class AcademicYearEnd : IGameEvent
     {
         public int Year;
+
+        public AcademicYearEvent.EventType YearType => AcademicYearEvent.EventType.End;
     }
 }

@@ -8,5 +8,7 @@ namespace JALTETOR.CampusEvents
     public class AcademicYearStart : IGameEvent
     {
         public int Year;
+
+        public AcademicYearEvent.EventType YearType => AcademicYearEvent.EventType.Start;
     }
 }

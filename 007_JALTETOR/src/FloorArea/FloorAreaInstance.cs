@@ -55,6 +55,11 @@ public class FloorAreaInstance : ManagedEntity
     public Vector3 Position => transform != null ? transform.position : Vector3.zero;
     public float3 WorldOrigin { get; protected set; }
     public Bounds Bounds { get; protected set; }
+    /// <summary> The building this floor area stands in. </summary>
+    public FloorAreaBuilding Building { get; set; }
+    /// <summary> The area's tile bounds on the grid. </summary>
+    public GridBounds BoundingBox => GridBounds;
+    public MainScene _mainScene => GameManager._MainScene;
     public GridCoord Anchor { get; protected set; }
     public float cellSize { get; protected set; } = 1f;
     public float Height { get; protected set; }
@@ -71,6 +76,16 @@ public class FloorAreaInstance : ManagedEntity
     public int IndexOfPlotRecordInLevelScenario { get; set; } = -1;
     public int EnvironmentID { get; set; } = -1;
     public LightingOverrideEnvironmentConfig Item2 { get; set; }
+
+    /// <summary>
+    /// The rectangles of tiles that make up this area, in its own tile space.
+    /// </summary>
+    public class DragAreaList
+    {
+        public List<DragArea> Areas { get; } = new List<DragArea>();
+    }
+
+    public DragAreaList Child { get; } = new DragAreaList();
     public int? BlueprintID { get; set; }
     public FloorAreaLayout Layout { get; set; }
 
@@ -99,6 +114,45 @@ public class FloorAreaInstance : ManagedEntity
     /// The transform an item's visual is parented to on this area.
     /// </summary>
     public Transform GetVisualTransformFloorArea(GameItemInstance item) => transform;
+
+    private FloorAreaEntity _storedEntity;
+
+    /// <summary>
+    /// The entity the area is stored as, with the components of its game object.
+    /// </summary>
+    public FloorAreaEntity StoredEntity => _storedEntity ??= new FloorAreaEntity(this);
+
+    /// <summary>
+    /// The area's terrain model, once its visual has one.
+    /// </summary>
+    public FloorAreaModel Model => Visual != null ? Visual.Model : null;
+
+    /// <summary>
+    /// The entities of the items on the area that hold staff spots, and of those that give a staff job.
+    /// </summary>
+    public HashSet<Unity.Entities.Entity> ItemsOfStaffSpots { get; } = new HashSet<Unity.Entities.Entity>();
+    public HashSet<Unity.Entities.Entity> ItemsOfJobType { get; } = new HashSet<Unity.Entities.Entity>();
+
+    /// <summary>
+    /// The grid bounds the area covers: its tiles from its anchor.
+    /// </summary>
+    public GridBounds GridBounds { get; protected set; }
+
+    private GridData _gridData;
+
+    /// <summary>
+    /// The build grid of the area's cells.
+    /// </summary>
+    public GridData GridData => _gridData != null && _gridData.Bounds.Equals(GridBounds) ? _gridData : _gridData = new GridData(GridBounds);
+
+    public bool IsWithinBounds(GridBounds bounds) => GridBounds.IsInBounds(bounds.Min) && GridBounds.IsInBounds(bounds.Max);
+
+    /// <summary>
+    /// The items that make up the area's exterior walls.
+    /// </summary>
+    public HashSet<GameItemInstance> ExteriorWallItems { get; } = new HashSet<GameItemInstance>();
+
+    public bool IsExteriorWall(GameItemInstance item) => ExteriorWallItems.Contains(item);
 
     public bool AllowRebake { get; set; }
     public bool CountsAgainstBudget { get; protected set; }
@@ -215,6 +269,48 @@ public class FloorAreaInstance : ManagedEntity
 
     public void AnchoredAdditiveRoomXRequiredDataLoad() {}
     public void ApplyParentRoomRecordTilesToRoomRecordTiles() {}
+
+    /// <summary>
+    /// Counts tile changes, so visuals that depend on the tiles know to rebuild.
+    /// </summary>
+    public int TilesChangedCount { get; private set; }
+    public void UpdateOnTilesChanged(ERoomSharedInfoChangedReason sharedInfoReason, ETileChangeReason tileReason) => TilesChangedCount++;
+
+    /// <summary>
+    /// The definition of the room this area is (what a level scenario needs loaded with it).
+    /// </summary>
+    public RoomDefinition GetRoomX() => RoomDefinition;
+
+    /// <summary>
+    /// The room the level owns on this area, or null.
+    /// </summary>
+    public RoomInstance GetLevelOwnedRoomWithFloorArea() => Room;
+
+    /// <summary>
+    /// The plan of this area's tiles.
+    /// </summary>
+    public ArcFloorAreaPlan FloorAreaPlan { get; } = new ArcFloorAreaPlan();
+
+    /// <summary>
+    /// The item that holds this area when it is a sub-room.
+    /// </summary>
+    public GameItemInstance OwningItem { get; private set; }
+    public void SetOwningItem(GameItemInstance item) => OwningItem = item;
+
+    /// <summary>
+    /// Spawns an item of the definition into the next slot of this area's items.
+    /// </summary>
+    public GameItemInstance AddToParentSlot(GameItemDefinition definition, bool hasCustomisations, bool hasControllerSlot, Vector3 position, float rotation, ESpawnSpace space, out int parentSlotIndex, out bool createdGameItem, int customisationSwatchIndex, bool createActivities)
+    {
+        parentSlotIndex = _itemInstances.Count;
+        createdGameItem = false;
+        if (definition == null)
+            return null;
+        var item = new GameItemInstance(definition, hasCustomisations ? customisationSwatchIndex : (int?)null, position, rotation, true, this, createActivities);
+        AddGameItem(item);
+        createdGameItem = true;
+        return item;
+    }
     public void ConsolidateIfConsolidationRequired() {}
     public void ExpandedRectangleCalculate() {}
     public void ExpandedRectangleExpand() {}
@@ -226,6 +322,154 @@ public class FloorAreaInstance : ManagedEntity
     public void UpdateExpandable() {}
     public void UpdatePlotActivationItemsStatus() {}
     public void ValidateFloor() {}
+
+    [System.Flags]
+    public enum Wall { None = 0 }
+    public enum Gizmo { Hidden, Visible }
+
+    /// <summary>
+    /// The tiles of the area's build plan and how many of them are in use.
+    /// </summary>
+    public sealed class FloorPlan
+    {
+        public struct Cell
+        {
+            public bool IsInUse;
+        }
+
+        public GridArray<bool> Tiles { get; } = new GridArray<bool>();
+
+        public int TileCount
+        {
+            get
+            {
+                int count = 0;
+                for (int x = 0; x < Tiles.Width; x++)
+                    for (int y = 0; y < Tiles.Height; y++)
+                        if (Tiles[x, y])
+                            count++;
+                return count;
+            }
+        }
+
+        public Cell GetCell(int x, int y) => new Cell { IsInUse = Tiles.ValidIndex(x, y) && Tiles[x, y] };
+    }
+
+    /// <summary>
+    /// The grid chunk the area's anchor lies in.
+    /// </summary>
+    public struct ChunkRef
+    {
+        public GridCoord Coord;
+    }
+
+    public Dictionary<int, List<ActivityAttributeScore>> AttributeScores { get; } = new Dictionary<int, List<ActivityAttributeScore>>();
+    public GridCoord BaseCellPosition => Anchor;
+    public FloorPlan BuildPlan { get; } = new FloorPlan();
+    public float2 CellsOffsetFractional { get; protected set; }
+    public List<WallCoord> defaultWalls { get; set; }
+    public FloorAreaInstanceDictArray<FloorAreaInstance> entranceFloorAreas { get; set; }
+    public float obstructionLevel { get; set; }
+    public HashSet<GridCoord> OccupiedCells { get; } = new HashSet<GridCoord>();
+    public EPlotReorderMode PlotReorderMode { get; set; }
+    public RoomTemplate RoomTemplate { get; set; }
+    public double TimeSinceHumanSeen { get; set; }
+    public LightingOverrideEnvironmentConfig EnvironmentOverride { get; set; }
+    public Vector2Int Id => new Vector2Int(Anchor.X, Anchor.Y);
+    public int Index => ID;
+    public ChunkRef GridChunk => new ChunkRef { Coord = Anchor };
+    public FloorAreaPlotInstance CurrentPlot => GetPlotFloorArea();
+
+    /// <summary>
+    /// The area's own tiles, as saved in its room record.
+    /// </summary>
+    public GridArray<bool> RoomTiles { get; } = new GridArray<bool>();
+
+    public GridArray<bool> GetRoomTiles() => RoomTiles;
+
+    public void ConvertTo(float newCellSize) => cellSize = newCellSize;
+
+    /// <summary>
+    /// How each of the area's six renovation edit layers is used.
+    /// </summary>
+    public LayerUsage[] RenovationEditLayers { get; } = new LayerUsage[6];
+
+    public void SetRenovationEditLayers(LayerUsage layer0, LayerUsage layer1, LayerUsage layer2, LayerUsage layer3, LayerUsage layer4, LayerUsage layer5)
+    {
+        RenovationEditLayers[0] = layer0;
+        RenovationEditLayers[1] = layer1;
+        RenovationEditLayers[2] = layer2;
+        RenovationEditLayers[3] = layer3;
+        RenovationEditLayers[4] = layer4;
+        RenovationEditLayers[5] = layer5;
+    }
+
+    public void ApplyRenovationEdits(RenovationLayerFilter floorFilter, RenovationLayerFilter wallFilter, RenovationLayerFilter itemFilter, RenovationLayerFilter stairFilter) {}
+
+    public void ComputeStairs() {}
+
+    /// <summary>
+    /// Destroys every item on the area.
+    /// </summary>
+    public void DestroyAllItems()
+    {
+        foreach (GameItemInstance item in new List<GameItemInstance>(_itemInstances))
+            item.Destroy();
+        _itemInstances.Clear();
+    }
+
+    /// <summary>
+    /// Drops the customisation models of the area's items; the area keeps none of its own.
+    /// </summary>
+    public void DestroyCustomisationModels() {}
+
+    public Vector3 FloorAreaCellToFloorAreaPosition(float2 cell) => new Vector3((cell.x + 0.5f) * cellSize, 0f, (cell.y + 0.5f) * cellSize);
+
+    public Vector3 FloorAreaPositionFractionalToFloorAreaLocal(float2 fraction) => new Vector3(fraction.x * cellSize, 0f, fraction.y * cellSize);
+
+    public WallCoord FloorAreaPositionFractionalToWallCoord(float3 fraction) =>
+        new WallCoord { coords = new GridCoord((int)math.floor(fraction.x), (int)math.floor(fraction.z)) };
+
+    public bool GetActiveRenovationFloorArea(out FloorAreaInstance activeFloorArea)
+    {
+        activeFloorArea = _childSubFloorAreas.Find(area => area.floorAreaRenovationState == RenovationState.Active);
+        return activeFloorArea != null;
+    }
+
+    /// <summary>
+    /// The pending renovation area of this area; the area itself while none is pending.
+    /// </summary>
+    public void GetOrCopyActivePendingRenovationFloorArea(out FloorAreaInstance pendingFloorArea)
+    {
+        pendingFloorArea = _childSubFloorAreas.Find(area => area.floorAreaRenovationState == RenovationState.Pending) ?? this;
+    }
+
+    public FloorAreaPlotInstance GetPlotFloorArea() => this as FloorAreaPlotInstance ?? _Parent?.GetPlotFloorArea();
+
+    public FloorAreaPlotInstance GetFloorAreaPlotForPosition(Vector3 worldPosition) =>
+        _floorAreaPlotInstances.Find(plot => plot.Bounds.Contains(worldPosition));
+
+    public void CopyRoomRecordTilesToPlotRecordTiles(GridArray<bool> plotRecordTiles)
+    {
+        for (int x = 0; x < RoomTiles.Width; x++)
+            for (int y = 0; y < RoomTiles.Height; y++)
+                if (plotRecordTiles.ValidIndex(x, y))
+                    plotRecordTiles[x, y] = RoomTiles[x, y];
+    }
+
+    public void CopyRoomRecordTilesToPlotRecordTiles(TileArray plotRecordTiles)
+    {
+        for (int x = 0; x < RoomTiles.Width && x < plotRecordTiles.SizeX; x++)
+            for (int y = 0; y < RoomTiles.Height && y < plotRecordTiles.SizeZ; y++)
+                plotRecordTiles[x, y] = RoomTiles[x, y];
+    }
+
+    public void SetWorldTransformFromLocalBounds(Vector3 position)
+    {
+        if (transform != null)
+            transform.position = position;
+        WorldOrigin = position;
+    }
 
     /// <summary>
     /// A floor area is no MonoBehaviour, so its coroutines run on the app.

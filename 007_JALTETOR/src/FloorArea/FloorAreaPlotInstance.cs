@@ -31,6 +31,14 @@ public class FloorAreaPlotInstance : FloorAreaInstance
     public bool InitiallyBuilt { get; set; }
     public bool IsFree { get; set; }
     public bool IsOwnedByPlayer { get; set; }
+    public FloorAreaPlotDefinition FloorAreaPlotDefinition { get; set; }
+    public PlotBounds PlotBounds { get; set; }
+    public List<PlotItem> Items { get; } = new List<PlotItem>();
+    public Dictionary<(BELLENO.Core.Grid.GridDirection, Unity.Mathematics.int2), List<SlotObstruction>> SlotObstructions { get; } = new Dictionary<(BELLENO.Core.Grid.GridDirection, Unity.Mathematics.int2), List<SlotObstruction>>();
+
+    /// <summary> What stands in the slot at the offset, seen along the direction. </summary>
+    public IEnumerable<SlotObstruction> SlotDictionaryItems(BELLENO.Core.Grid.GridDirection direction, Unity.Mathematics.int2 offset) =>
+        SlotObstructions.TryGetValue((direction, offset), out var found) ? found : new List<SlotObstruction>();
     public bool BuildUsesScaffolding { get; set; }
     public int BuildCostBuiltup { get; set; }
     public bool IgnoreForCameraBounds { get; set; }
@@ -76,6 +84,60 @@ public class FloorAreaPlotInstance : FloorAreaInstance
 
     public GridArray<bool> GetPlotRecordTiles() => _plotRecordTiles;
 
+    /// <summary>
+    /// The tile at the coordinate, from the plot record; null outside the plot's tiles.
+    /// </summary>
+    /// <summary>
+    /// The level scenario record this plot was made from.
+    /// </summary>
+    public LevelScenarioV2.PlotRecord PlotRecord { get; set; }
+
+    /// <summary>
+    /// The world map zone the plot lies in, its floor area and title assets, its kind and its
+    /// map overlay object (for log context).
+    /// </summary>
+    public MetaMapZone MetaMapZone { get; set; } = new MetaMapZone();
+    public FloorAreaAssetReference FloorAreaReference { get; set; } = new FloorAreaAssetReference();
+    public FloorAreaAssetReference TitleAssetReference { get; set; }
+    public string PlotType { get; set; }
+    public GameObject MapOverlay { get; set; }
+
+    /// <summary>
+    /// The objectives of building this plot and of its floor being built, when it has them.
+    /// </summary>
+    public Objective ObjectivePlotBuild { get; set; }
+    public Objective ObjectiveFloorPlotBuilt { get; set; }
+    public Objective GetObjectivePlotBuild() => ObjectivePlotBuild;
+    public Objective GetObjectiveFloorPlotBuilt() => ObjectiveFloorPlotBuilt;
+
+    /// <summary>
+    /// The first room of the given kind on the plot's floor areas, or null.
+    /// </summary>
+    public T GetFirstInstanceOfThisRoomType<T>() where T : RoomInstance
+    {
+        foreach (FloorAreaInstance floorArea in ComputeSortedFloorAreaList())
+        {
+            if (floorArea.Room is T room)
+                return room;
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// Spawns a starting item of the definition at the world position on the plot.
+    /// </summary>
+    public GameItemInstance SpawnCubicleStartingSlotItemFromDefinition(GameItemDefinition definition, EPlotLayer plotLayer, Vector3 worldPosition)
+    {
+        return AddToParentSlot(definition, false, false, worldPosition, 0f, ESpawnSpace.World, out _, out _, 0, true);
+    }
+
+    public PlotTile GetPlotTileAt(PlotTileCoordinate coordinate)
+    {
+        if (_plotRecordTiles == null || !_plotRecordTiles.ValidIndex(coordinate.x, coordinate.y))
+            return null;
+        return new PlotTile { IsFloorPlotTile = _plotRecordTiles[coordinate.x, coordinate.y], PlotTileType = EPlotTileType.Default };
+    }
+
     public void ForAllItems(Action<GameItemInstance> action, bool includeChildAreas)
     {
         foreach (GameItemInstance item in ItemInstances.ToArray())
@@ -109,4 +171,70 @@ public class FloorAreaPlotInstance : FloorAreaInstance
 
     public void UpdateLocked() {}
     public void LandscapePasteDataToScene(bool refreshNav = true) {}
+
+    /// <summary>
+    /// The plot's floor area on each plot layer, by layer index.
+    /// </summary>
+    public FloorAreaInstance[] FloorAreasForThisPlot { get; } = new FloorAreaInstance[(int)EPlotLayer.NumLayers];
+    public FloorAreaInstance[] _FloorAreas => FloorAreasForThisPlot;
+
+    /// <summary>
+    /// The floor area of the plot's base layer; the plot itself while it has none.
+    /// </summary>
+    public FloorAreaInstance FloorArea => FloorAreasForThisPlot[(int)EPlotLayer.Base] ?? this;
+    public FloorAreaInstance RootFloorChild => FloorAreasForThisPlot[(int)EPlotLayer.Base];
+
+    public struct AreaLimits
+    {
+        public Vector2 Min;
+        public Vector2 Max;
+    }
+
+    public struct WorldLimits
+    {
+        public Vector3 Min;
+        public Vector3 Max;
+    }
+
+    public AreaLimits FloorAreaLimits { get; set; }
+    public WorldLimits WorldSpaceLimits { get; set; }
+    public Vector3Int _TileSize { get; set; }
+    public Vector2Int PlotSize => new Vector2Int(_TileSize.x, _TileSize.z);
+    public Vector3 PositionAdjust { get; set; }
+    public Vector3 SizeAdjust { get; set; }
+    public int PlotId => PlotUniqueId;
+    public int[] OtherUniquePlotIDsToBuild { get; set; } = Array.Empty<int>();
+    public GameObject PlotTileGroup { get; set; }
+    public bool HasTileGroup => PlotTileGroup != null;
+    public FloorAreaPlotInstance PlotLeft { get; set; }
+    public FloorAreaPlotInstance PlotRight { get; set; }
+
+    public FloorAreaPlotInstance GetPlotLeft() => PlotLeft;
+    public FloorAreaPlotInstance GetPlotRight() => PlotRight;
+
+    private readonly GridArray<EPlotTileType> _plotRecordTileTypes = new GridArray<EPlotTileType>();
+    public GridArray<EPlotTileType> GetPlotRecordTileTypes() => _plotRecordTileTypes;
+
+    /// <summary>
+    /// The indices of the plot's tiles on its hull edge, and of those at its outer corners.
+    /// </summary>
+    public List<int> PlotHullEdgeIndices { get; } = new List<int>();
+    public List<int> PlotIndicesForOuterCorners { get; } = new List<int>();
+    public string GetPlotHullEdgeIndices() => string.Join(", ", PlotHullEdgeIndices);
+    public string GetPlotIndiciesForOuterCorners() => string.Join(", ", PlotIndicesForOuterCorners);
+
+    /// <summary>
+    /// The landscape config of each plot layer, by layer index.
+    /// </summary>
+    public FloorAreaPlotAreaLandscapeConfig[] LandscapeConfigs { get; } = new FloorAreaPlotAreaLandscapeConfig[(int)EPlotLayer.NumLayers];
+
+    public FloorAreaPlotAreaLandscapeConfig GetLandscapeConfigForCurrentLayer()
+    {
+        int layer = PlotLayer == EPlotLayer.None ? (int)EPlotLayer.Base : (int)PlotLayer;
+        return LandscapeConfigs[layer] ??= new FloorAreaPlotAreaLandscapeConfig();
+    }
+
+    public void CheckSetupObjectiveAwardMap() {}
+    public void LandscapeClear(bool bAffectAllPlotLayers, bool bResetToDefaults) {}
+    public void LandscapeCopyDataToLayers(Landscape landscape) {}
 }

@@ -8,9 +8,14 @@ namespace JALTETOR.GameLevelEditor
 	/// Editor tuning asset; addressable references must be loaded before use, while plain Material
 	/// fields are direct references.
 	/// </summary>
-	public class LevelEditorConfig : ScriptableObjectWithID
+	public partial class LevelEditorConfig : ScriptableObjectWithID
 	{				
 		public AssetReferenceT<GameObject> LevelEditorUIPrefab;
+
+		/// <summary>
+		/// The pop-up messages the level editor shows (web API message definitions).
+		/// </summary>
+		public System.Collections.Generic.List<ScriptableObject> PopUps = new System.Collections.Generic.List<ScriptableObject>();
 
 		/// <summary>
 		/// Whether the game starts with the level editor active (GameApp.IsGameEditorActive).
@@ -49,6 +54,13 @@ namespace JALTETOR.GameLevelEditor
 		public float    LevelEditorSelectedPlotOverlayAlpha;
 		public float    LevelEditorUnselectedPlotOverlayAlpha;
 		public float    LevelEditorEditingPlotOverlayAlpha;
+
+		/// <summary>
+		/// Alpha of the plot tile materials, and the base material of the plot outline layer.
+		/// </summary>
+		public float PlotTileMaterialAlpha;
+
+		public Material MaterialPlotOutlineLayerBase;
 
 		public float LevelEditorPlotOutlineLayerAlpha;
 		public float LevelEditorPlotItemLayerAlpha;

@@ -432,7 +432,7 @@ namespace JALTETOR.GameLevelEditor
 		{
 			// None is accepted as a valid layer here, so callers that need a real layer rely on
 			// the array bounds and null checks that follow.
-			return (plotLayer >= EPlotLayer.None) && (plotLayer < EPlotLayer.Count);
+			return (plotLayer >= EPlotLayer.None) && (plotLayer < EPlotLayer.NumLayers);
 		}
 		
 		public bool GetValidPlotLayerIndex(EPlotLayer plotLayer, out int plotLayerIndex)
@@ -1181,7 +1181,7 @@ namespace JALTETOR.GameLevelEditor
 						continue;
 					}
 
-					if (_plotActivationItems[i].item == item)
+					if (_plotActivationItems[i].Item == item)
 					{
 						return true;
 					}
@@ -1214,7 +1214,7 @@ namespace JALTETOR.GameLevelEditor
 			{
 				// Removes the entries from the list without destroying their activation
 				// GameObjects. The lambda also dereferences elem, so a null entry would throw.
-				_plotActivationItems.RemoveAll((elem) => { return (elem.item == item); });
+				_plotActivationItems.RemoveAll((elem) => { return (elem.Item == item); });
 			}
 		}
 
@@ -1322,7 +1322,7 @@ namespace JALTETOR.GameLevelEditor
 
 									if (plotActivationItem != null)
 									{
-										plotActivationItem.item = item;
+										plotActivationItem.Item = item;
 									}
 								}
 							}
@@ -1358,7 +1358,7 @@ namespace JALTETOR.GameLevelEditor
 				// here once per frame, without destroying their activation objects.
 				for (int i = 0; i < _plotActivationItems.Count;)
 				{ 
-					if (_plotActivationItems[i].item == null) 
+					if (_plotActivationItems[i].Item == null) 
 					{
 						_plotActivationItems.RemoveAt(i);
 						continue;
@@ -1422,7 +1422,7 @@ namespace JALTETOR.GameLevelEditor
 			
 			// The array is sized by EPlotLayer.Count rather than by the prefab count, so indexing
 			// by (int)EPlotLayer stays valid wherever a layer lookup happens.
-			_plotLayerInstances = new LevelEditorPlotLayer[(int)EPlotLayer.Count];
+			_plotLayerInstances = new LevelEditorPlotLayer[(int)EPlotLayer.NumLayers];
 			
 			// Two counters run together: i walks the ground cover prefab array and plotLayerIdx is
 			// the EPlotLayer slot it fills. A null prefab still advances plotLayerIdx so later

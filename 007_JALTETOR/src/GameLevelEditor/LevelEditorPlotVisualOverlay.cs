@@ -648,5 +648,42 @@ namespace JALTETOR.GameLevelEditor
         }
       }
     }
+
+    /// <summary>
+    /// An overlay for the plot, visible, its containers placed under parent at the offset.
+    /// </summary>
+    public static LevelEditorPlotVisualOverlay Instantiate(FloorAreaPlotInstance plot, Transform parent, Vector3 offset)
+    {
+      var overlay = new LevelEditorPlotVisualOverlay();
+      overlay._plot = plot;
+      overlay._bVisible = true;
+      overlay.Rebuild();
+      if (overlay._containerGameObject != null)
+      {
+        overlay._containerGameObject.transform.SetParent(parent);
+        overlay._containerGameObject.transform.localPosition = offset;
+      }
+      return overlay;
+    }
+
+    /// <summary>
+    /// The plot's tiles changed: the meshes are built again.
+    /// </summary>
+    public void UpdateOverlay()
+    {
+      Rebuild();
+    }
+
+    public void RefreshLayerTerrainIndicators()
+    {
+      Rebuild();
+    }
+
+    /// <summary>
+    /// Per frame: the overlay changes only when rebuilt, so there is nothing to do.
+    /// </summary>
+    public void Update()
+    {
+    }
   }
 }

@@ -5,7 +5,7 @@ namespace JALTETOR.GameLevelEditor
   /// <summary>
   /// A class used to retain references to shared materials that are used during level editor mode.
   /// </summary>
-  public class LevelEditorPlotVisualOverlayConfig
+  public partial class LevelEditorPlotVisualOverlayConfig
   {
     // LevelEditorConfig
     private LevelEditorConfig _levelEditorConfig;
@@ -95,7 +95,7 @@ namespace JALTETOR.GameLevelEditor
           default:
             break;
 
-          case EPlotTileType.kInvalid:
+          case EPlotTileType.Invalid:
           {
             // Each call rewrites the alpha of the shared materials before one of them is returned.
             UpdateTileMaterials(materialAlpha, out _materialPlotUnselectedTileInvalid, out _materialPlotUnselectedTileDefault, out _materialPlotUnselectedTileUnbuildable, out _materialPlotUnselectedTileNoNavigation);
@@ -103,21 +103,21 @@ namespace JALTETOR.GameLevelEditor
             material = _materialPlotUnselectedTileInvalid;
             break;
           }
-          case EPlotTileType.kDefault:
+          case EPlotTileType.Default:
           {
             UpdateTileMaterials(materialAlpha, out _materialPlotUnselectedTileInvalid, out _materialPlotUnselectedTileDefault, out _materialPlotUnselectedTileUnbuildable, out _materialPlotUnselectedTileNoNavigation);
 
             material = _materialPlotUnselectedTileDefault;
             break;
           }
-          case EPlotTileType.kUnbuildable:
+          case EPlotTileType.Unbuildable:
           {
             UpdateTileMaterials(materialAlpha, out _materialPlotUnselectedTileInvalid, out _materialPlotUnselectedTileDefault, out _materialPlotUnselectedTileUnbuildable, out _materialPlotUnselectedTileNoNavigation);
 
             material = _materialPlotUnselectedTileUnbuildable;
             break;
           }
-          case EPlotTileType.kNoNavigation:
+          case EPlotTileType.NoNavigation:
           {
             UpdateTileMaterials(materialAlpha, out _materialPlotUnselectedTileInvalid, out _materialPlotUnselectedTileDefault, out _materialPlotUnselectedTileUnbuildable, out _materialPlotUnselectedTileNoNavigation);
 
@@ -223,10 +223,10 @@ namespace JALTETOR.GameLevelEditor
     public void UpdateTileMaterials(float materialAlpha, out Material materialPlotTileInvalid, out Material materialPlotTileDefault, out Material materialPlotTileUnbuildable, out Material materialPlotTileNoNavigation)
     {
       // Update material color
-      materialPlotTileInvalid = _levelEditorConfig.MaterialPlotTileTypeInvalid;
-      materialPlotTileDefault = _levelEditorConfig.MaterialPlotTileTypeDefault;
-      materialPlotTileUnbuildable = _levelEditorConfig.MaterialPlotTileTypeUnbuildable;
-      materialPlotTileNoNavigation = _levelEditorConfig.MaterialPlotTileTypeNoNavigation;
+      materialPlotTileInvalid = _levelEditorConfig.PlotVisualTileMaterialInvalid;
+      materialPlotTileDefault = _levelEditorConfig.PlotVisualTileMaterialDefault;
+      materialPlotTileUnbuildable = _levelEditorConfig.PlotVisualTileMaterialUnbuildable;
+      materialPlotTileNoNavigation = _levelEditorConfig.PlotVisualTileMaterialNoNavigation;
 
       if (materialPlotTileInvalid != null)
       {

@@ -52,7 +52,7 @@ namespace JALTETOR.GameLevelEditor
         private static IPlatformFileInfo LevelEditorSettingsINIFilePath
         {
             get {
-                return LevelEditorSettingsDirectoryPath.MainDirectory.GetFile(LevelEditorSettingsINIFileName);
+                return LevelEditorSettingsDirectoryPath.GetFile(LevelEditorSettingsINIFileName);
             }
         }
 
@@ -88,7 +88,7 @@ namespace JALTETOR.GameLevelEditor
                 return false;
                 }
 
-            Debug.Log("QXL Scenario Settings Saved To: " + LevelEditorSettingsINIFilePath.Path);
+            Debug.Log("QXL Scenario Settings Saved To: " + LevelEditorSettingsINIFilePath.FullName);
 
             return true;
         }
@@ -97,7 +97,7 @@ namespace JALTETOR.GameLevelEditor
         {
             if (ReadAllScenariosSettingsStringsFromFile() == false)
             {
-                _lastOperationErrorString = "Failed to open settings data file "+ LevelEditorSettingsINIFilePath.Path;
+                _lastOperationErrorString = "Failed to open settings data file "+ LevelEditorSettingsINIFilePath.FullName;
                 return false;
             }
 
@@ -120,7 +120,7 @@ namespace JALTETOR.GameLevelEditor
                 return false;
             }
 
-            Debug.Log("QXL Scenario Settings Loaded From: " + LevelEditorSettingsINIFilePath.Path);
+            Debug.Log("QXL Scenario Settings Loaded From: " + LevelEditorSettingsINIFilePath.FullName);
 
             return true;
         }
@@ -148,7 +148,7 @@ namespace JALTETOR.GameLevelEditor
             // Add new settings per scenario split by tokens
             foreach (var scenarioSettings in _scenariosSettingsData)
             {
-                using (FileStream fileStream = System.IO.File.Open(LevelEditorSettingsINIFilePath.Path, FileMode.Append))
+                using (FileStream fileStream = System.IO.File.Open(LevelEditorSettingsINIFilePath.FullName, FileMode.Append))
                 {
                     using (StreamWriter streamWriter = new StreamWriter(fileStream))
                     {
@@ -164,15 +164,15 @@ namespace JALTETOR.GameLevelEditor
 
         private bool ReadAllScenariosSettingsStringsFromFile()
         {
-            if (LevelEditorSettingsINIFilePath.Exists == false)
+            if (LevelEditorSettingsINIFilePath.Exists() == false)
             {
-                _lastOperationErrorString = "Failed to open settings data file "+ LevelEditorSettingsINIFilePath.Path;
+                _lastOperationErrorString = "Failed to open settings data file "+ LevelEditorSettingsINIFilePath.FullName;
                 return false;
             }
 
             _scenariosSettingsData = new List<ScenarioSettingsData>();
 
-            using (FileStream fileStream = System.IO.File.Open(LevelEditorSettingsINIFilePath.Path, FileMode.Open))
+            using (FileStream fileStream = System.IO.File.Open(LevelEditorSettingsINIFilePath.FullName, FileMode.Open))
             {
                 using (StreamReader streamReader = new StreamReader(fileStream))
                 {

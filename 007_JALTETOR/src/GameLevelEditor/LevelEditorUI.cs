@@ -732,10 +732,10 @@ namespace JALTETOR.GameLevelEditor
                 {
                     // The step is added every frame while the key is held, so the speed follows
                     // the frame rate.
-                    float heightAdjust = _plotVisualOverlayConfig.CurrentPlotTilesHeightAdjust + (Config.PlotVisualOverlayHeightAdjustStep * adjustDeltaSign);
+                    float heightAdjust = _plotVisualOverlayConfig.CurrentPlotTilesHeightAdjust + (Config.OverlayHeightAdjustAmount * adjustDeltaSign);
                     _plotVisualOverlayConfig.SetCurrentPlotTilesHeightAdjust(heightAdjust);
 
-                    heightAdjust = _plotVisualOverlayConfig.CurrentPlotAudioAmbienceVariablesHeightAdjust + (Config.PlotVisualOverlayHeightAdjustStep * adjustDeltaSign);
+                    heightAdjust = _plotVisualOverlayConfig.CurrentPlotAudioAmbienceVariablesHeightAdjust + (Config.OverlayHeightAdjustAmount * adjustDeltaSign);
                     _plotVisualOverlayConfig.SetCurrentPlotAudioAmbienceVariablesHeightAdjust(heightAdjust);
 
                     _plotVisualHeightAdjustApplied = true;
@@ -981,8 +981,8 @@ namespace JALTETOR.GameLevelEditor
 
         private static void SetButtonState(UIButton button, bool bEnabled, bool bSelected)
         {
-            button.Enabled = bEnabled;
-            button.Selected = bSelected;
+            button.Interactable = bEnabled;
+            button.isOn = bSelected;
         }
 
         #endregion // BUTTON_HANDLING

@@ -7,5 +7,8 @@ public enum PlotOverlayDisplayMode
 {
 	Unselected,
 	Selected,
-	Editing
+	Editing,
+	kNone,
+	kEditorPlotOnly,
+	kEditorPlotTileOnly
 }

@@ -69,6 +69,11 @@ namespace JALTETOR.Save
         public int TotalCareerPoints;
         public string LastPlayedLevelLocTerm;
         public string LastPlayedLevelImageGUID;
+        /// <summary>
+        /// The language the save was made in, and the seconds played, as the save slots show them.
+        /// </summary>
+        public string languageCode;
+        public double totalTime;
         
         public int TotalMedals;
         public bool IsSandboxUnlocked;

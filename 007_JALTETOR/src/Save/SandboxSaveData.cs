@@ -78,5 +78,14 @@ namespace JALTETOR.Save
     {
         public SandboxSaveData SandboxSaveData;
         public SandboxSaveHeader SandboxSaveHeader;
+
+        /// <summary>
+        /// The campus as it stood when saved, shown in the save's inspector.
+        /// </summary>
+        public string LevelName;
+        public int CampusRank;
+        public int CampusRankXP;
+        public int StaffCount;
+        public int StudentCount;
     }
 }

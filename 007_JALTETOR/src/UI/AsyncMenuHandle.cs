@@ -44,6 +44,23 @@ namespace JALTETOR.UI
             Menu = null;
         }
 
+        /// <summary>
+        /// The loading of the menu's assets.
+        /// </summary>
+        public LoadingAssets GetLoadingAssets => new LoadingAssets(this);
+
+        public readonly struct LoadingAssets
+        {
+            private readonly AsyncMenuHandle _handle;
+
+            public LoadingAssets(AsyncMenuHandle handle)
+            {
+                _handle = handle;
+            }
+
+            public bool IsLoading() => _handle._loading;
+        }
+
         public void HandleForceCloseInteractions() { }
     }
 }

@@ -14,7 +14,7 @@ namespace JALTETOR.UI
 	/// renaming one drops the value already stored under the old name.
 	/// </summary>
 	[Token(Token = "0x2001DE1")]
-	public class UIConfig : ScriptableObjectWithID
+	public partial class UIConfig : ScriptableObjectWithID
 	{
 		[Token(Token = "0x6009577")]
 		[Address(RVA = "0x1319B90", Offset = "0x1318590", VA = "0x181319B90")]

@@ -9,6 +9,24 @@ namespace Rewired
 	{
 		public static MappingHelper mapping { get; } = new MappingHelper();
 
+		public static PlayerHelper players { get; } = new PlayerHelper();
+
+		/// <summary>The players, made on first request by their id.</summary>
+		public sealed class PlayerHelper
+		{
+			private readonly Dictionary<int, Player> _players = new Dictionary<int, Player>();
+
+			public Player GetPlayer(int playerId)
+			{
+				if (!_players.TryGetValue(playerId, out Player player))
+				{
+					player = new Player(playerId);
+					_players.Add(playerId, player);
+				}
+				return player;
+			}
+		}
+
 		/// <summary>The actions of the input map. An action that is not in the map is null, as with an unknown name.</summary>
 		public sealed class MappingHelper
 		{

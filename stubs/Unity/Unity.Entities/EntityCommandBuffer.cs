@@ -92,6 +92,8 @@ namespace Unity.Entities
 
         public void AddComponent<T>(Entity e, T component) => Record((em, created) => em.AddComponentData(Resolve(e, created), component));
 
+        public void AddComponent<T>(int sortKey, Entity e, T component) => AddComponent(e, component);
+
         public void AddComponent<T>(Entity e) => Record((em, created) => em.AddComponent<T>(Resolve(e, created)));
 
         public void AddComponent(Entity e, ComponentType componentType) => Record((em, created) => em.AddComponent(Resolve(e, created), componentType));

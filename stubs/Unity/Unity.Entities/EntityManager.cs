@@ -40,6 +40,8 @@ namespace Unity.Entities
             return entity;
         }
 
+        public EntityArchetype CreateArchetype(params ComponentType[] types) => new EntityArchetype(types);
+
         public Entity CreateEntity(EntityArchetype archetype) => CreateEntity(archetype.Types ?? Array.Empty<ComponentType>());
 
         public void CreateEntity(EntityArchetype archetype, NativeArray<Entity> entities)

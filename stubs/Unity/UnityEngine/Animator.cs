@@ -70,6 +70,18 @@ namespace UnityEngine
             m_States[index] = new AnimatorStateInfo { m_FullPath = stateNameHash, m_ShortName = stateNameHash, m_NormalizedTime = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime, m_Speed = speed };
         }
 
+        /// <summary>No avatar mapping here: the bone is the first transform under this one named after it.</summary>
+        public Transform GetBoneTransform(HumanBodyBones humanBoneId)
+        {
+            string boneName = humanBoneId.ToString();
+            foreach (Transform t in GetComponentsInChildren<Transform>(true))
+            {
+                if (t.name == boneName)
+                    return t;
+            }
+            return null;
+        }
+
         /// <summary>Moves the played states on by deltaTime and uses up the set triggers.</summary>
         public void Update(float deltaTime)
         {

@@ -3,6 +3,7 @@ namespace UnityEngine
 {
     public enum HumanBodyBones
     {
+        Hips = 0,
         Head = 10,
         LeftShoulder = 11,
         RightShoulder = 12,

@@ -32,6 +32,15 @@ namespace UnityEngine
         public Texture GetTexture(int nameID) => Get<Texture>(nameID, null);
         public bool HasProperty(int nameID) => m_Values.ContainsKey(nameID);
 
+        /// <summary>Adds the other block's values to this one; its values win where both set one.</summary>
+        public void AppendBlock(MaterialPropertyBlock other)
+        {
+            foreach (KeyValuePair<int, object> pair in other.m_Values) m_Values[pair.Key] = pair.Value;
+        }
+
+        /// <summary>Replaces this block's values with the other block's.</summary>
+        public void Copy(MaterialPropertyBlock other) => other.CopyTo(this);
+
         internal void CopyTo(MaterialPropertyBlock other)
         {
             other.m_Values.Clear();

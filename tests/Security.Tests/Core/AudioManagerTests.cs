@@ -10,6 +10,7 @@ namespace Security.Tests.Core
 	/// The world's audio manager plays the events of its bank on pooled emitters, as far as its clip
 	/// cache has room, and plays nothing while paused.
 	/// </summary>
+	[Collection("AudioManager.Instance")]
 	public class AudioManagerTests
 	{
 		private static AudioManager CreateAudioManager(int cacheCapacity, params string[] eventNames)

@@ -9,6 +9,7 @@ namespace Security.Tests.Core
 	/// <summary>
 	/// The world's game systems are ticked in each phase of a frame, and none of them while the world is paused.
 	/// </summary>
+	[Collection("AudioManager.Instance")]
 	public class GameSystemsTests
 	{
 		private class Counter : IGameSystemUpdate, IGameSystemLateUpdate, IGameSystemFixedUpdate

@@ -146,6 +146,15 @@ namespace BELLENO.Core.UI.LayoutGroup
         /// <summary>
         /// The content changed in a way the layout events don't tell: reflow it, as they do.
         /// </summary>
+        /// <summary>
+        /// Points up-navigation of every focusable element in the layout at focus.
+        /// </summary>
+        public void SetNavigationOnUp(UINavigationFocus focus)
+        {
+            foreach (UINavigationFocus element in GetComponentsInChildren<UINavigationFocus>())
+                element.SetNavigationOnUp(focus);
+        }
+
         public void MarkDirty()
         {
             Rebuild();

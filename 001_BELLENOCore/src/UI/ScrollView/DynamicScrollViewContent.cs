@@ -152,7 +152,7 @@ namespace BELLENO.Core.UI.ScrollView
                 newFocus = null;
             else
             {
-                newFocus = _items[_lastRowIndex];
+                newFocus = _items[_lastRowIndex].NavigationFocus;
                 _lastRowIndex = CalculateIndex(_lastRowIndex);
             }
 
@@ -186,8 +186,8 @@ namespace BELLENO.Core.UI.ScrollView
                 {
                     ExpandableScrollViewItem item = null;
                     ScrollViewItem.IData dataAtIndex = null;
-                    item = _dataProvider.GetItem();
-                    dataAtIndex = _dataProvider.GetData(i);
+                    item = GetItem();
+                    dataAtIndex = _dataProvider.GetItemData(i);
                     if (!item.Initialised)
                         item.Initialise();
                     item.SetAsLastSibling();
@@ -259,7 +259,7 @@ namespace BELLENO.Core.UI.ScrollView
                 {
                     var scrollViewItem = _items[i];
                     scrollViewItem.ResetNavigation();
-                    _dataProvider.AddItem(_items[i]);
+                    ReturnItem(_items[i]);
                 }
             }
 
@@ -439,7 +439,7 @@ namespace BELLENO.Core.UI.ScrollView
                 }
             }
             _items?.Clear();
-            Instantiation.Destroy(_itemPrefab?.gameObject);
+            Destroy(_itemPrefab?.gameObject);
         }
     }
 }

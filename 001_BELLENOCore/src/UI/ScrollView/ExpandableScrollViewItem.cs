@@ -12,10 +12,15 @@ namespace BELLENO.Core.UI.ScrollView
         /// <summary>
         /// A navigation target of an item, tied to the data the item shows.
         /// </summary>
-        public class Navigation : UINavigationFocus
+        public class Navigation : UINavigationFocus, ScrollViewItem.IData
         {
             public FocusType Type;
             public ScrollViewItem.IData Data;
+
+            /// <summary>
+            /// The index of the data the target stands for.
+            /// </summary>
+            public int Index => Data?.Index ?? -1;
         }
 
         [SerializeField] private UINavigationDescriptor _descriptor;
@@ -25,6 +30,16 @@ namespace BELLENO.Core.UI.ScrollView
         private ScrollViewItem _navigationDown;
 
         public bool Initialised { get; private set; }
+
+        /// <summary>
+        /// Whether the item holds the list's focus.
+        /// </summary>
+        public bool IsFocused { get; private set; }
+
+        /// <summary>
+        /// Whether the item shows an entry of the list's data.
+        /// </summary>
+        public bool IsItem => Data != null;
 
         /// <summary>
         /// Whether the item shows its content; an item that doesn't say stays collapsed.
@@ -51,6 +66,17 @@ namespace BELLENO.Core.UI.ScrollView
         public void SetAsLastSibling()
         {
             transform.SetAsLastSibling();
+        }
+
+        /// <summary>
+        /// Gives the item the list's focus (its first navigation target takes the selection), or
+        /// takes it away.
+        /// </summary>
+        public void SetFocused(bool focused)
+        {
+            IsFocused = focused;
+            if (focused && NavigationFocus != null)
+                NavigationFocus.Select();
         }
 
         public UINavigationFocus[] GetFocus()

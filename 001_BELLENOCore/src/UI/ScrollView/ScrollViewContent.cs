@@ -158,6 +158,56 @@ namespace BELLENO.Core.UI.ScrollView
                 _scrollRect.verticalNormalizedPosition = 1f;
         }
 
+        /// <summary>
+        /// Brings the list in from its top.
+        /// </summary>
+        public void ScrollIn() => Jump();
+
+        public event Action<UINavigationFocus> OnFocusChange;
+        public event Action<BELLENO.Core.PlatformUtils.ControllerType> OnControllerChanged;
+
+        /// <summary>
+        /// The items shown, in order.
+        /// </summary>
+        public IReadOnlyList<ScrollViewItem> ReadyItems => _items;
+
+        /// <summary>
+        /// The index of the item last selected, and that item.
+        /// </summary>
+        public int Index => _lastSelectedIndex;
+
+        public ScrollViewItem Focused => GetChild(_lastSelectedIndex);
+
+        public void Initialise(bool refresh)
+        {
+            if (refresh)
+                RefreshItems();
+        }
+
+        public void SetupItems(int count, bool refresh)
+        {
+            if (refresh)
+                RefreshItems();
+        }
+
+        /// <summary>
+        /// Gives the focus back to the list, on the item last selected.
+        /// </summary>
+        public void Focus(bool immediate) => SelectLastKnownItem();
+
+        public void FocusChanged(UINavigationFocus focus) => OnFocusChange?.Invoke(focus);
+
+        public void ControllerChanged(BELLENO.Core.PlatformUtils.ControllerType controller) => OnControllerChanged?.Invoke(controller);
+
+        /// <summary>
+        /// Keeps the item last selected focused while the content is shown.
+        /// </summary>
+        public void UpdateFocus()
+        {
+            if (_items.Count > 0 && _lastSelectedIndex >= 0)
+                SelectLastKnownItem();
+        }
+
         public void SelectLastKnownItem()
         {
             ScrollViewItem item = GetChild(Math.Min(_lastSelectedIndex, _items.Count - 1));

@@ -13,6 +13,10 @@ namespace BELLENO.Core.UI.ScrollView
         /// </summary>
         public interface IData
         {
+            /// <summary>
+            /// The entry's place in its list; data that doesn't say has none (-1).
+            /// </summary>
+            int Index => -1;
         }
 
         private RectTransform _rectTransform;
@@ -28,6 +32,11 @@ namespace BELLENO.Core.UI.ScrollView
         public abstract UINavigationFocus NavigationFocus { get; }
 
         /// <summary>
+        /// What navigation focuses for this item.
+        /// </summary>
+        public UINavigationFocus FocusTarget => NavigationFocus;
+
+        /// <summary>
         /// Stores the data and shows it.
         /// </summary>
         public void SetData(IData data)
@@ -37,6 +46,17 @@ namespace BELLENO.Core.UI.ScrollView
         }
 
         public virtual void Refresh(IData dataIn)
+        {
+        }
+
+        public virtual void SetFocused()
+        {
+        }
+
+        /// <summary>
+        /// Called once when the content makes the item, with the provider of its data.
+        /// </summary>
+        public virtual void Initialize(IScrollViewContentDataProvider dataProvider)
         {
         }
 

@@ -18,6 +18,11 @@ namespace BELLENO.Game
 
         private bool _wantsShown = true;
 
+        /// <summary>
+        /// The prompt image that the filter shows.
+        /// </summary>
+        public PlatformActionImage inputPromptImage;
+
         public void Show() => Show(true);
 
         public void Show(bool show)

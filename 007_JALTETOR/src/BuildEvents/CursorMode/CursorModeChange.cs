@@ -9,5 +9,24 @@ namespace JALTETOR.BuildEvents.CursorMode
     {
         public JALTETOR.CursorMode NewMode;
         public JALTETOR.CursorMode OldMode;
+
+        public enum State
+        {
+            Started,
+            Ended,
+        }
+
+        public State state;
+
+        public ECursorMode BuildMode;
+        public Cohort ActiveCohort;
+
+        /// <summary>
+        /// The group of characters the cursor acts for, and the one of them it acts on.
+        /// </summary>
+        public class Cohort
+        {
+            public BELLENO.Core.Entities.ManagedEntity ActiveCharacter;
+        }
     }
 }

@@ -13,5 +13,6 @@ namespace JALTETOR.CharacterEvents.Character
 		/// </summary>
 		public CharacterInstance Character;
 		public float Amount;
+		public Value Source;
 	}
 }

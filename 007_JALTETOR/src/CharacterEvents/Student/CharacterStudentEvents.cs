@@ -87,6 +87,11 @@ namespace JALTETOR.CharacterEvents.Student
         public float Amount;
 
         public int ClubID;
+
+        /// <summary>
+        /// The ID of the goal that awarded the XP, if a goal did.
+        /// </summary>
+        public int Source;
     }
 
     public class ClubLevelUp : BELLENO.Core.IGameEvent
@@ -199,6 +204,46 @@ namespace JALTETOR.CharacterEvents.Student
     }
 
     public class ToggleFavourite : BELLENO.Core.IGameEvent
+    {
+        public StudentInstance Student;
+    }
+
+    public class EnteredBuilding : BELLENO.Core.IGameEvent
+    {
+        public StudentInstance Student;
+    }
+
+    public class EnteredKiosk : BELLENO.Core.IGameEvent
+    {
+        public StudentInstance Student;
+    }
+
+    public class EnteredLectureHall : BELLENO.Core.IGameEvent
+    {
+        public StudentInstance Student;
+    }
+
+    public class EnteredCanteen : BELLENO.Core.IGameEvent
+    {
+        public StudentInstance Student;
+    }
+
+    public class ExitedBuilding : BELLENO.Core.IGameEvent
+    {
+        public StudentInstance Student;
+    }
+
+    public class ExitedKiosk : BELLENO.Core.IGameEvent
+    {
+        public StudentInstance Student;
+    }
+
+    public class ExitedLectureHall : BELLENO.Core.IGameEvent
+    {
+        public StudentInstance Student;
+    }
+
+    public class ExitedCanteen : BELLENO.Core.IGameEvent
     {
         public StudentInstance Student;
     }

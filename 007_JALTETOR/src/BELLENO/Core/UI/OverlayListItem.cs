@@ -49,6 +49,10 @@ namespace BELLENO.Core.UI
 		{
 		}
 
+		public void SetSelected()
+		{
+		}
+
 		private void SetCurrentCategory(OverlayListItem.EItemCategory category)
 		{
 		}

@@ -1,0 +1,25 @@
+namespace BELLENO.Core.GOOSE
+{
+    /// <summary>
+    /// The context a graph's values are read in: the graph's variable document.
+    /// </summary>
+    public class GraphContext
+    {
+        private readonly GraphDefinition _graph;
+
+        public GraphContext(GraphDefinition graph)
+        {
+            _graph = graph;
+        }
+
+        /// <summary>
+        /// The variable tree that the graph's values are evaluated against.
+        /// </summary>
+        public GraphVariableTree Document => _graph.blackboard;
+
+        /// <summary>
+        /// The graph's name, quoted, for log lines.
+        /// </summary>
+        public string LogQString() => "'" + _graph.DebugName + "'";
+    }
+}

@@ -1,0 +1,10 @@
+namespace BELLENO.Platform
+{
+    /// <summary>
+    /// The local platform user.
+    /// </summary>
+    public class User : IUser
+    {
+        public DLCService DLCService { get; } = new DLCService();
+    }
+}

@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The campus's input mode.
+    /// </summary>
+    public enum BlueprintMode
+    {
+        NONE,
+        PLACING_ITEM
+    }
+}

@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The player's camera control mode (LocalPreferences.CameraControl).
+    /// </summary>
+    public enum CameraType
+    {
+        ThirdPerson,
+        FirstPerson
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public partial class CursorModeDragExtend
+	{
+		private void ProcessCursorRaycast()
+		{
+		}
+	}
+}

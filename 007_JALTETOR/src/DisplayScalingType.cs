@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// How a room's display is scaled.
+/// </summary>
+public enum DisplayScalingType
+{
+	NoScaling
+}

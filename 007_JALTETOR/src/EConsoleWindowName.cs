@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The console's windows.
+/// </summary>
+public enum EConsoleWindowName
+{
+	Phone
+}

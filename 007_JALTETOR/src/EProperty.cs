@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The property a timetable is opened on.
+/// </summary>
+public enum EProperty
+{
+	None
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// Attributes a qualification can have.
+/// </summary>
+public enum EQualificationAttributes
+{
+	Roster
+}

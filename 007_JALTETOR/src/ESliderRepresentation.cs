@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// How a policy slider shows its value.
+/// </summary>
+public enum ESliderRepresentation
+{
+	ToolTipOnHover
+}

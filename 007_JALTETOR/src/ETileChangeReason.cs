@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// Why a floor's tiles changed.
+/// </summary>
+public enum ETileChangeReason
+{
+	CreatedOrDestroyed
+}

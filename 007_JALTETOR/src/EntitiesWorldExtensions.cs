@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The role of an entities world, taken from the role this process plays.
+/// </summary>
+public static class EntitiesWorldExtensions
+{
+	public static bool IsClient(this Unity.Entities.World world) => Game.IsClient;
+}

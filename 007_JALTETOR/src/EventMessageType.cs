@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The kinds of message the UI events send.
+/// </summary>
+public enum EventMessageType
+{
+	SFX
+}

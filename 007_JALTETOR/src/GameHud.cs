@@ -1,0 +1,38 @@
+using UnityEngine;
+
+namespace JALTETOR;
+
+/// <summary>
+/// The in-game HUD: tells the player of what rewards unlock.
+/// </summary>
+public class GameHud : MonoBehaviour
+{
+	public static GameHud Instance { get; private set; }
+
+	private void Awake()
+	{
+		Instance = this;
+	}
+
+	private void OnDestroy()
+	{
+		if (Instance == this)
+		{
+			Instance = null;
+		}
+	}
+
+	/// <summary>
+	/// Sends the player a pop-up naming the reward that was unlocked.
+	/// </summary>
+	public void ShowUnlockNotification(IReward reward)
+	{
+		MessagePopup popup = new MessagePopup();
+		popup.defn = new MessagePopupDefinition
+		{
+			headerText = reward.TypeText,
+			bodyText = reward.DisplayText
+		};
+		popup.Send();
+	}
+}

@@ -1,0 +1,15 @@
+namespace JALTETOR.GameLevelEditor
+{
+    /// <summary>
+    /// Redraws the level editor's plot overlays after plot settings change.
+    /// </summary>
+    public static class OverlayRenderer
+    {
+        /// <summary>
+        /// The plots hold the overlay settings the renderer reads; nothing is drawn here.
+        /// </summary>
+        public static void RefreshOverlays()
+        {
+        }
+    }
+}

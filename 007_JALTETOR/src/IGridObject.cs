@@ -1,0 +1,16 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// An object placed on the build grid.
+    /// </summary>
+    public interface IGridObject
+    {
+        /// <summary> Why an item could not be placed. </summary>
+        public enum PlaceItemFail
+        {
+            Unknown,
+            RoomSizeTooSmall,
+            DimensionMismatch
+        }
+    }
+}

@@ -1,0 +1,16 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// What an inspector page reads besides its entity: the facility state, with the room being inspected.
+    /// </summary>
+    public class InspectorContext
+    {
+        public FacilityState FacilityManager { get; } = new FacilityState();
+
+        public class FacilityState
+        {
+            /// <summary> The room of the inspected floor area, or null when the page shows no room. </summary>
+            public RoomInstance CurrentRoom { get; set; }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Whether the inspector menu is open.
+    /// </summary>
+    public class InspectorManager
+    {
+        public bool? MenuIsOpen { get; set; } = false;
+    }
+}

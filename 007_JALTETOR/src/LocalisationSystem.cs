@@ -1,0 +1,27 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// Text of localisation terms in the current language.
+	/// </summary>
+	public static class LocalisationSystem
+	{
+		/// <summary>
+		/// True once a language source is loaded.
+		/// </summary>
+		public static bool IsLocLoaded => I2.Loc.LocalizationManager.Sources.Count > 0;
+
+		/// <summary>
+		/// The term's text; the term itself when it has none.
+		/// </summary>
+		public static string GetLocalisedValue(string term)
+		{
+			string text = I2.Loc.LocalizationManager.GetTranslation(term);
+			return string.IsNullOrEmpty(text) ? term : text;
+		}
+
+		public static string GetText(string term)
+		{
+			return GetLocalisedValue(term);
+		}
+	}
+}

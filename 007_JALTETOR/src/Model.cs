@@ -1,0 +1,16 @@
+using UnityEngine;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// The visible model of an item; it shows only while enabled.
+    /// </summary>
+    public class Model : MonoBehaviour
+    {
+        public bool Enabled
+        {
+            get => enabled;
+            set => enabled = value;
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+    /// <summary> Work queued by the UI to run once the frame has been rendered. </summary>
+    public static class OnFrameRendered
+    {
+        /// <summary> Runs the work queued for the current context; nothing queues any here. </summary>
+        public static void DispatchForContext()
+        {
+        }
+    }
+}

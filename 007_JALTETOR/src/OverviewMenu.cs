@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// The campus overview.
+	/// </summary>
+	public class OverviewMenu : MenuBase
+	{
+	}
+}

@@ -1,0 +1,37 @@
+using System;
+using UnityEngine;
+
+namespace JALTETOR {
+
+    public partial class PauseMenu {
+        /// <summary>
+        /// The player's input modes and the controller id of the on-screen quasi-keyboard.
+        /// </summary>
+        public static class PlayerInput {
+            public enum InputMode {
+                Default,
+                OSK,
+                UDK
+            }
+
+            public static readonly Guid QuasiKeyboardControllerGuid = Guid.Empty;
+        }
+
+        [SerializeField]
+        Animator _animator;
+
+        /// <summary>
+        /// Turns the pause menu's own buttons on or off while a submenu has the input.
+        /// </summary>
+        void SetInputs(bool enabled) {
+            SetButtonsInteractable(enabled);
+        }
+
+        /// <summary>
+        /// Gives up the focus while another menu is shown over the pause menu.
+        /// </summary>
+        void OnExitMenu() {
+            IsFocused = false;
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Marks the cursor panel's room-prestige icon indicator.
+    /// </summary>
+    public class RoomPrestigeIconCursorInstructionsPanelIndicator
+    {
+    }
+}

@@ -1,0 +1,14 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Names of the menu sound effects (ApplicationManager.SFX).
+    /// </summary>
+    public static class SFXDefines
+    {
+        public enum ID
+        {
+            HUDMenuSelect,
+            HUDMenuClose
+        }
+    }
+}

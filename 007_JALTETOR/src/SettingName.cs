@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public enum SettingName
+	{
+		TabletopVisEnabled,
+		VisualisationMode,
+		ShowHUD
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// The menu that assigns staff to jobs.
+	/// </summary>
+	public class StaffJobManagementMenu : MenuBase
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// The list of staff.
+	/// </summary>
+	public class StaffListMenu : MenuBase
+	{
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// The list of students.
+	/// </summary>
+	public class StudentListMenu : MenuBase
+	{
+	}
+}

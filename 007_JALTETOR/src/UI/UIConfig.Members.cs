@@ -1,0 +1,42 @@
+using BELLENO.Core.Localisation;
+
+namespace JALTETOR.UI
+{
+	/// <summary>
+	/// The student inspector's labels, set on the config asset.
+	/// </summary>
+	public partial class UIConfig
+	{
+		public LocalisedString Text_StudentInspector_Bar_Academic;
+
+		public LocalisedString Text_StudentInspector_Bar_Needs;
+
+		public LocalisedString Text_StudentInspector_Bar_HouseAndHome;
+
+		public LocalisedString Text_StudentInspector_Bar_Interests;
+
+		public LocalisedString Text_StudentInspector_Bar_Relationships;
+
+		public LocalisedString Text_StudentInspector_Bar_Environment;
+
+		public LocalisedString Text_StudentInspector_Bar_ThermalComfort;
+
+		public LocalisedString Text_StudentInspector_Bar_Prestige;
+
+		public LocalisedString Text_StudentInspector_Stats_SatisfactionBreakActivities;
+
+		public LocalisedString Text_StudentInspector_Stats_SatisfactionBreakSocialise;
+
+		public LocalisedString Text_StudentInspector_Stats_SatisfactionBreakRelax;
+
+		public LocalisedString Text_StudentInspector_Stats_SatisfactionBreakSleep;
+
+		public LocalisedString Text_StudentInspector_Stats_FreeTimeHomeClasses;
+
+		public LocalisedString Text_StudentInspector_Stats_AccCosts;
+
+		public LocalisedString Text_StudentInspector_FriendGroups;
+
+		public LocalisedString Text_StudentInspector_Clubs;
+	}
+}

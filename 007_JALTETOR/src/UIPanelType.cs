@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// The panels of the front end.
+	/// </summary>
+	public enum UIPanelType
+	{
+		None,
+		PelteNiaCounty
+	}
+}
