@@ -20,9 +20,9 @@ public partial class ESExecuteTaskGetStatExtended : ESExecuteTask<EDBTaskGetStat
 			for (int i = 0; i != taskControls.Length; i++)
 			{
 				EDBControlTask eDBControlTask = taskControls[i];
-				// Control entries in Created or Invalid, or the state after either, are started
+				// Control entries Starting (Created) or failed (Invalid), or the status after either, are started
 				// before their update in the same pass.
-				if (eDBControlTask.Status - TaskExecutionState.Created <= 1 || eDBControlTask.Status - TaskExecutionState.Invalid <= 1)
+				if (eDBControlTask.Status - TaskStatus.Starting <= 1 || eDBControlTask.Status - TaskStatus.Fail <= 1)
 				{
 					// Start moves the control from Created to Running and broadcasts the change.
 					ESExecuteTaskGetStatExtended.Start(graphEntity, graph, tasks[eDBControlTask.Index], ref eDBControlTask);

@@ -43,7 +43,9 @@ namespace JALTETOR
             quaternion rotation = math.quaternion(result);
             quaternion targetRotation = math.mul(transform.Rotation, rotation);
             navAgent.Target = transNode.Position;
-            navAgent.Rotation = targetRotation;
+            // The agent keeps its heading as an angle around Y (0 facing +Z).
+            float3 targetForwards = math.mul(targetRotation, new float3(0f, 0f, 1f));
+            navAgent.Rotation = System.MathF.Atan2(targetForwards.x, targetForwards.z);
             // The halt target is the node's position, reached with no speed cap.
             navAgent.MaxSpeed = float.MaxValue;
 		}
@@ -127,7 +129,7 @@ namespace JALTETOR
                         // muted halt never touches the nav agent.
                         if (control.IsMuted == 1)
                         {
-                            control.DesiredControl = (int)ControlStatus.Success;
+                            control.DesiredControl = (int)TaskStatus.Success;
                             continue;
                         }
                         // NodeIdx indexes graph.Nodes directly with no bounds check, so it must be

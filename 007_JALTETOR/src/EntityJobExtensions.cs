@@ -11,6 +11,9 @@ public static class EntityJobExtensions
 
 	public static bool IsNull(this Entity entity) => entity == Entity.Null;
 
+	/// <summary> The animation-side object of type T that the entity plays; none is kept yet, so null. </summary>
+	public static T PlayAnim<T>(this Entity entity) where T : class => null;
+
 	public static string ToNameString(this Entity entity) => entity.ToString();
 
 	public static bool Has<T>(this Entity entity, EntityManager entityManager) => entityManager.HasComponent<T>(entity);

@@ -18,6 +18,11 @@ public partial class GameItemInstance
 
 	public readonly GameItemAttribute Attribute = new GameItemAttribute();
 
+	/// <summary>
+	/// The item's own value, which the artefact valuation moves each update.
+	/// </summary>
+	public AttributeValue Attributes;
+
 	public readonly System.Collections.Generic.List<CharacterModifier> CharacterModifiers = new System.Collections.Generic.List<CharacterModifier>();
 
 	/// <summary>

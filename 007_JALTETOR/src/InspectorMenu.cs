@@ -24,6 +24,9 @@ namespace JALTETOR
         }
     
         [SerializeField] protected InspectorTab[] _tabs;
+
+        protected UIManager _uiManager => UIManager.Instance;
+        protected WorldManager _worldManager => WorldManager.Instance;
     
         [SerializeField] protected TMP_Text _textTabName;
         [SerializeField] protected UINavigationFocus _titleFocus;

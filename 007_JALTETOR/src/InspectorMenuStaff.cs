@@ -39,7 +39,7 @@ namespace JALTETOR
 			this._isTraining = false;
 			this._threateningToLeave = false;
 			GlobalEventManager.Instance.OpenPopupRecentlyFinished();
-			bool flag = this._isOpen && this._staff != null;
+			bool flag = this.IsOpen && this._staff != null;
 			if (flag)
 			{
 				this._staffPhotoUI.SetAnimatedParameter();

@@ -40,6 +40,9 @@ namespace JALTETOR
 
         protected readonly GameData _dataManager = new GameData();
 
+        protected UIManager _uiManager => UIManager.Instance;
+        protected WorldManager _worldManager => WorldManager.Instance;
+
         /// <summary> The game's data as the pages look it up. </summary>
         public class GameData
         {

@@ -20,7 +20,7 @@ namespace JALTETOR
 				foreach (StaffJobType jobType in Enum.GetValues(typeof(StaffJobType)))
 				{
 					// Fetched per job type although it does not depend on the loop value.
-					StaffCategory staffCategory = staff.StaffCategoryRO.GetStaffCategory();
+					StaffBreaksManagerConfig.StaffCategory staffCategory = staff.StaffCategoryRO.GetStaffCategory();
 					bool flag2 = staffCategory != null && staffCategory.JobExclusions != null;
 					bool flag3 = flag2 && staffCategory.JobExclusions.Contains(jobType);
 					bool flag4 = jobType == StaffJobType.NONE;

@@ -51,7 +51,7 @@ namespace JALTETOR
 			{
 				// Only the last active membership in the list is shown.
 				ClubMembership membership = list[list.Count - 1];
-				this.AddElement<WidgetQualificationWithDescriptionUI>().Initialise(uiconfig.Icon_StudentInspector_Clubs.value, uiconfig.Text_StudentInspector_Clubs, () => membership.qualification.name(this._student), () => membership.club.name(), false);
+				this.AddElement<WidgetQualificationWithDescriptionUI>().Initialise(uiconfig.Icon_StudentInspector_Clubs.value, uiconfig.Text_StudentInspector_Clubs, () => membership.qualification.name(this._student), () => membership.Club.DisplayName, false);
 			}
 			else
 			{

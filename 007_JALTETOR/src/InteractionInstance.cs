@@ -11,6 +11,11 @@ namespace JALTETOR
         public bool IsDoorLinkInteraction;
 
         /// <summary>
+        /// The interaction's local patient flags; the first marks it as the patient's place on a ward bed.
+        /// </summary>
+        public bool[] LocalPatientStruct = new bool[1];
+
+        /// <summary>
         /// Whether the interaction may be used: set with its item's validity.
         /// </summary>
         public bool IsValid { get; set; }

@@ -281,6 +281,10 @@ namespace JALTETOR
         [SerializeField]
         private Animator _pageAnimator;
 
+        /// <summary> Debug option: plays the page animations at triple speed. </summary>
+        [SerializeField]
+        private bool _fastLoadingSpeed;
+
         [SerializeField]
         private Animator _iconAnimator;
 

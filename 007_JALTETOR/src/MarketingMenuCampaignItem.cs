@@ -88,7 +88,7 @@ namespace JALTETOR
 				this._icon.enabled = true;
 				// The previous icon load handle is destroyed before a new one is started for the
 				// first reward's icon, so RewardDetails must not be empty.
-				UnityEngine.Object.Destroy(this._iconOperationHandle.gameObject);
+				this._iconOperationHandle.Release();
 				this._iconOperationHandle = new SpriteAsyncOperationHandle((this.Data as MarketingCampaignData).Campaign.Definition.RewardDetails[0].Icon, this._icon);
 				this._textName.text = HubMenuListSortFilterDataHelper.GetLocalisedProjectName(LocalisationStrings.Track.marketing, (this.Data as MarketingCampaignData).Campaign, (this.Data as MarketingCampaignData).Campaign.Level);
 				bool isSelected = (this.Data as MarketingCampaignData).IsSelected;
@@ -126,10 +126,10 @@ namespace JALTETOR
 
 		private void OnDestroy()
 		{
-			bool flag = this._iconOperationHandle.gameObject != null;
+			bool flag = this._iconOperationHandle.IsValid();
 			if (flag)
 			{
-				UnityEngine.Object.Destroy(this._iconOperationHandle.gameObject);
+				this._iconOperationHandle.Release();
 			}
 		}
 

@@ -19,6 +19,11 @@ namespace JALTETOR
 
         public bool IsOpen { get; protected set; }
 
+        /// <summary>
+        /// The game's menu manager, which holds the shared menu buttons and the initial focus.
+        /// </summary>
+        protected MenuManager GameMenus => MenuManager.Instance;
+
         public virtual bool ShouldCloseOtherMenus => true;
 
         public virtual bool ShouldFocusOnOpen => true;

@@ -108,6 +108,33 @@ namespace JALTETOR
         public AssetReferenceAtlasedSprite SpriteReference => Icon;
 
         /// <summary>
+        /// The names of the modifiers this qualification gives, one a line, as their HUD shows them.
+        /// </summary>
+        public string GetModifierDescription()
+        {
+            var lines = new List<string>();
+            if (Modifiers != null)
+            {
+                foreach (var modifier in Modifiers)
+                {
+                    string name = null;
+                    AssetReferenceAtlasedSprite icon = null;
+                    if (modifier != null && modifier.GetHUDDisplay(ref name, ref icon) && !string.IsNullOrEmpty(name))
+                    {
+                        lines.Add(name);
+                    }
+                }
+            }
+            return string.Join("\n", lines);
+        }
+
+        /// <summary>
+        /// The training path of the given group (an index into StaffTraining); null when there is none.
+        /// </summary>
+        public StaffTrainingDefinition GetTrainingPathData(int group) =>
+            StaffTraining != null && group >= 0 && group < StaffTraining.Length ? StaffTraining[group] : null;
+
+        /// <summary>
         /// The display name followed by the level when the level is shown; the name alone
         /// otherwise.
         /// </summary>

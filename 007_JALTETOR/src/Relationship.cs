@@ -13,6 +13,9 @@ public class Relationship
     public StudentInstance Student1;
     public StudentInstance Student2;
     public float Score;
+    /// <summary> The relationship that leads this one's friendship group, and the group's relationships in order. </summary>
+    public Relationship leader;
+    public System.Collections.Generic.List<Relationship> instances = new System.Collections.Generic.List<Relationship>();
     private float _cooldownTime;
     private int _minimumRomanticLevel;
     

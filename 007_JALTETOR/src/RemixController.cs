@@ -13,6 +13,32 @@ namespace JALTETOR
         /// </summary>
         public class MessagePopupDataFormat
         {
+            /// <summary>
+            /// The popup's title: the challenge's name.
+            /// </summary>
+            public string MessageTitle;
+
+            /// <summary>
+            /// The score of this run.
+            /// </summary>
+            public ChallengeModeScore ScoreResult;
+
+            /// <summary>
+            /// The best score of the challenge.
+            /// </summary>
+            public ChallengeModeScore Hiscore;
+
+            public bool IsRemixSession;
+
+            public bool IsNewHighScore;
+
+            /// <summary>
+            /// The data as the challenge-complete popup reads it.
+            /// </summary>
+            public MessagePopupDataFormat ToWelcomeBackToMyCutscene_ChallengeComplete()
+            {
+                return this;
+            }
         }
 
         /// <summary>

@@ -88,7 +88,7 @@ public class RemixMenu_ChallengeComplete : MessagePopupUI
             {
                 // With no continue button assigned, the hub's back button is cloned into its
                 // parent and reused; later setups then keep the clone.
-                var backToHubButtonClone = this.GameMenus.BackToHubButton.gameObject.Instantiate(this.GameMenus.BackToHubButton.transform.parent);
+                var backToHubButtonClone = UnityEngine.Object.Instantiate(this.GameMenus.BackToHubButton.gameObject, this.GameMenus.BackToHubButton.transform.parent);
                 this._buttonContinue = backToHubButtonClone.GetComponent<UIButton>();
                 this._buttonContinue.onClick.AddListener(this.OnContinue);
                 this._buttonContinue.SetText("BELLENO.MusicTrackCompilation.UI_Buttons.Roles_Continue");
@@ -145,6 +145,24 @@ public class RemixMenu_ChallengeComplete : MessagePopupUI
     {
         if (this.IsClosed) return;
         this.CloseMenu(QuitButtonResult.Exit, true);
+    }
+
+    /// <summary>
+    /// Closes the popup as the quit button does.
+    /// </summary>
+    private void CloseMenu(bool notifyCallback)
+    {
+        this.CloseMenu(QuitButtonResult.Quit, notifyCallback);
+    }
+
+    /// <summary>
+    /// Closes the popup; with notifyCallback the popup's response gets the button's result.
+    /// </summary>
+    private void CloseMenu(QuitButtonResult result, bool notifyCallback)
+    {
+        this.CloseMenu();
+        if (notifyCallback && this._messagePopup != null && this._messagePopup.HasResponse())
+            this._messagePopup.HandleResponse((int)result);
     }
 }
 }

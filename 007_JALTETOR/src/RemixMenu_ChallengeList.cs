@@ -28,6 +28,11 @@ public partial class RemixMenu_ChallengeList : MonoBehaviour, IScrollViewContent
     [SerializeField] private RemixMenu_ChallengeListItem _prefabItem;
     [SerializeField] private ScrollRect _scrollRect;
 
+    /// <summary>
+    /// The game's menu manager, which holds the virtual cursor's focus state.
+    /// </summary>
+    private MenuManager GameMenus => MenuManager.Instance;
+
     private RemixChallengeLiteConfig _selectedChallenge;
     
     /// <summary>
@@ -56,7 +61,7 @@ public partial class RemixMenu_ChallengeList : MonoBehaviour, IScrollViewContent
         {
             for (var i = 0; i < this._listItems.Count; i++)
             {
-                if (this._listItems[i].IsRelevant == true) return this._listItems[i].ScrollFocus;
+                if (this._listItems[i].IsRelevant == true) return this._listItems[i].NavigationFocus;
             }
             
             return null;
@@ -121,12 +126,12 @@ public partial class RemixMenu_ChallengeList : MonoBehaviour, IScrollViewContent
         {
                 for (var i = 0; i < this._listItems.Count; i += 1)
                 {
-                    var item = this._listItems[i].ScrollFocus;
+                    var item = this._listItems[i].NavigationFocus;
                     if (!item.gameObject.activeInHierarchy) continue;
                     
-                    if (item.Rect.Contains(Cursor.ActiveVirtualPosition))
+                    if (item.Rect.Contains(VirtualCursor.Instance.Position))
                     {
-                        this.GameMenus.SetVirtualCursorFocus(this._listItems[i].ScrollFocus);
+                        this.GameMenus.SetVirtualCursorFocus(this._listItems[i].NavigationFocus);
                         
                         // Kind of a bad usage of this value. SetVirtualCursorFocus sets this to true to prevent changes to focus.
                         // Here, we can use this to limit us to 1 option hovered over at a given time, as we need a cooldown before
@@ -230,7 +235,7 @@ public partial class RemixMenu_ChallengeList : MonoBehaviour, IScrollViewContent
         if (challengeItem == null)
             return;
         
-        this._scrollRect.ScrollTowards(challengeItem.ScrollFocus);
+        challengeItem.NavigationFocus.ScrollToThis(this._scrollRect.content, this._scrollRect.viewport);
 
         this._remixMenu.OnChallengeSelected(challengeItem.RemixChallengeConfig);
     }

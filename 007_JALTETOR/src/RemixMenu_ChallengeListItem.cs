@@ -160,4 +160,20 @@ public class RemixMenu_ChallengeListItem : ScrollViewItem
 	private void OnDestroy()
 	{
 	}
+
+	/// <summary>
+	/// The challenge this entry shows; null before the entry is bound.
+	/// </summary>
+	public RemixChallengeLiteConfig RemixChallengeConfig => _data?.Config;
+
+	/// <summary>
+	/// Whether the list's initial focus may start on this entry.
+	/// </summary>
+	public bool IsRelevant { get; set; }
+
+	public void SetSelected(bool selected)
+	{
+		_selected = selected;
+		RefreshSelectionState();
+	}
 }

@@ -22,6 +22,11 @@ public class StaffBreaksManagerConfig : ScriptableObjectWithID
 		public float MinPercent;
 
 		public float MaxPercent;
+
+		/// <summary>
+		/// Jobs this staff type may not be given.
+		/// </summary>
+		public System.Collections.Generic.List<StaffJobType> JobExclusions;
 	}
 
 	/// <summary>

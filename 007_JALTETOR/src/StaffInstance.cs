@@ -171,6 +171,11 @@ namespace JALTETOR
         public int NumQualifications => qualifications.Count;
         public int RankStarCount => Rank;
         public int JobTitleLevelCached { get; set; }
+
+        /// <summary>
+        /// Which training path of a qualification this staff member follows (see QualificationDefinition.GetTrainingPathData).
+        /// </summary>
+        public int QualificationGroup { get; set; }
         private bool _hired;
         public void AssignJobToSelf(StaffJobInstance job)
         {
@@ -286,6 +291,18 @@ namespace JALTETOR
         {
             public StaffBreaksManagerConfig.StaffCategory Category;
             public StaffBreaksManagerConfig.StaffCategory GetStaffCategory() => Category;
+        }
+        /// <summary> The zone of the room the staff member is assigned to work in. </summary>
+        public RoomInstance.ZoningInfo workZone_Room { get; set; } = new RoomInstance.ZoningInfo();
+        /// <summary> The staff member as the world's job assignment sees it. </summary>
+        public StaffInstance WorldInstance => this;
+        /// <summary> Why the staff member cannot take the job; a job their category excludes is refused. </summary>
+        public StaffJobUnsuitabilityReason CanPerform(StaffJobType jobType, bool checkExclusions)
+        {
+            var category = StaffCategoryRO.GetStaffCategory();
+            if (checkExclusions && category?.JobExclusions != null && category.JobExclusions.Contains(jobType))
+                return StaffJobUnsuitabilityReason.Excluded;
+            return StaffJobUnsuitabilityReason.None;
         }
         public void UpdateState(CourseManager courseManager)
         {

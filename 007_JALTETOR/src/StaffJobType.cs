@@ -32,5 +32,15 @@ namespace JALTETOR
 		public bool IsTutorJob => StaffType == EStaffType.Teacher;
 
 		public bool IsCleaningJob => StaffType == EStaffType.Janitor;
+
+		/// <summary>
+		/// No job.
+		/// </summary>
+		public static readonly StaffJobType NONE = null;
+
+		/// <summary>
+		/// The job's localised name; the flag is not used by the lookup.
+		/// </summary>
+		public string GetLocalisedString(bool flag) => ToDisplayString();
 	}
 }

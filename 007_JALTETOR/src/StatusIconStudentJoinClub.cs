@@ -8,7 +8,7 @@ using System.Linq;
 
 namespace JALTETOR
 {
-	public class StatusIconStudentJoinClub : StatusIconWithFill, IStatusIconUpdate
+	public partial class StatusIconStudentJoinClub : StatusIconWithFill, IStatusIconUpdate
 	{
 		private const string STATE_EXIT = "EXIT";
 
@@ -91,7 +91,7 @@ namespace JALTETOR
 					_icon.enabled = false;
 					if(ClubSystem.GetInstance().GetClubsById(student.ClubID).Icon != null)
 					{
-						_iconAsyncOperation = _icon.SetSprite(ClubSystem.GetInstance().GetClubsById(student.ClubID).Icon);
+						_iconAsyncOperation = _icon.LoadSpriteAsync(ClubSystem.GetInstance().GetClubsById(student.ClubID).Icon);
 					}
 					if(downTimeClubDefinition.CurrentFreePlaces == 0 && downTimeClubDefinition.TimesToCancell > 0)
 					{

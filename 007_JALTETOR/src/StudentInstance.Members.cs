@@ -15,4 +15,15 @@ public partial class StudentInstance
 	private string _accommodationSummary = string.Empty;
 
 	private float _accommodationCost;
+
+	/// <summary> The student's definition as it stands in this game. </summary>
+	public StudentRuntimeDefinition RuntimeDefinition;
+
+	/// <summary> How many friends the student's group must hold before a second friend is shown. </summary>
+	public class FriendlyDistributionTable
+	{
+		public int startCount;
+	}
+
+	public FriendlyDistributionTable friendlyDistributionTable = new FriendlyDistributionTable();
 }

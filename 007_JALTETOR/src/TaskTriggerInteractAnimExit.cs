@@ -120,7 +120,7 @@ public class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBTaskTrigg
             {
                 // Several definitions share one buffer, so only the entry created from this
                 // definition is reported.
-                if (tasks[i].DefinitionUID != UID.UniqueID) continue;
+                if (tasks[i].DefinitionUID != UID) continue;
 
                 var phase = tasks[i].LastPhase;
                 // The phase is shown in brackets unless it is still None.

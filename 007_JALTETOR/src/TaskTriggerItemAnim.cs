@@ -87,9 +87,9 @@ public class TaskTriggerItemAnimDefinition : TaskDefinition<EDBTaskTriggerItemAn
     /// </summary>
     public override void CreateBlittable(ref EDBTaskTriggerItemAnim element, GraphDefinition graph)
     {
-        element.Offset = Offset;
-        element.AddDynamicOffset = AddDynamicOffset;
-        element.OverrideIndex    = OverrideIndex;
+        element.Offset = Offset.CreateBlittable();
+        element.AddDynamicOffset = AddDynamicOffset.Value;
+        element.OverrideIndex    = OverrideIndex.Value;
     }
 
     protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
@@ -102,7 +102,7 @@ public class TaskTriggerItemAnimDefinition : TaskDefinition<EDBTaskTriggerItemAn
             foreach (var task in tasks)
             {
                 // Only the first buffer entry from this definition is reported.
-                if (task.DefinitionUID != UID.UniqueID) continue;
+                if (task.DefinitionUID != UID) continue;
                 TaskRuntimeInformation.Add("Task", TaskRuntimeInformation.RuntimeState.Success);
                 break;
             }

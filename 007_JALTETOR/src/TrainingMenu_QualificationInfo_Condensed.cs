@@ -149,11 +149,11 @@ namespace JALTETOR
                 // Setting Visible again restores raycast blocking in case BlockRaycasts had turned
                 // it off.
                 Visible = true;
-                string honorific = ContextCache.Languages.GetTranslation(staff.Culture.HonorificKey);
-                string formalName = ContextCache.Languages.GetTranslation(staff.Culture.FormalNameKey);
+                string honorific = I2.Loc.LocalizationManager.GetTranslation(staff.Culture.HonorificKey);
+                string formalName = I2.Loc.LocalizationManager.GetTranslation(staff.Culture.FormalNameKey);
                 _textNameAndLevel.text = honorific + " " + formalName;
                 _icon.sprite = _iconOperationHandle.Sprite;
-                _textLevel.text = ContextCache.Languages.GetTranslation(qualificationDefinition.NameKey);
+                _textLevel.text = I2.Loc.LocalizationManager.GetTranslation(qualificationDefinition.NameKey);
                 _textModifiers.text = qualificationDefinition.GetModifierDescription();
                 bool bossChallengeAvailable = CampusUtilities.CanTackleBossChallenge(0, bossChallenge: false, checkOnShift: false, checkBossRoundReward: false, checkDateChecksOut: false);
                 // With a boss challenge available the week is taken as int.MaxValue, so the week

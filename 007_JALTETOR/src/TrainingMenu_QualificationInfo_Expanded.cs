@@ -102,11 +102,11 @@ namespace JALTETOR
                     return;
                 }
                 Visible = true;
-                string honorific = ContextCache.Languages.GetTranslation(staff.Culture.HonorificKey);
-                string formalName = ContextCache.Languages.GetTranslation(staff.Culture.FormalNameKey);
+                string honorific = I2.Loc.LocalizationManager.GetTranslation(staff.Culture.HonorificKey);
+                string formalName = I2.Loc.LocalizationManager.GetTranslation(staff.Culture.FormalNameKey);
                 _textNameAndLevel.text = honorific + " " + formalName;
                 _icon.sprite = _iconOperationHandle.Sprite;
-                _textLevel.text = ContextCache.Languages.GetTranslation(qualificationDefinition.NameKey);
+                _textLevel.text = I2.Loc.LocalizationManager.GetTranslation(qualificationDefinition.NameKey);
                 _textModifiers.text = qualificationDefinition.GetModifierDescription();
                 StaffTrainingDefinition trainingPathData = qualificationDefinition.GetTrainingPathData(staff.QualificationGroup);
                 // An empty new-title label is taken as no title change and hides the arrow.

@@ -238,7 +238,7 @@ namespace JALTETOR
                 StaffTrainingDefinition trainingPathData = _currentQualification.GetTrainingPathData(_currentStaffInstance.QualificationGroup);
                 _currentTrainingDefinition = trainingPathData;
                 string nameText = "";
-                nameText += (ContextCache.Languages.GetTranslation(_currentQualification.NameKey) + " " + ContextCache.Languages.GetTranslation(_currentQualification.LevelKey)).ToUpper();
+                nameText += (I2.Loc.LocalizationManager.GetTranslation(_currentQualification.NameKey) + " " + I2.Loc.LocalizationManager.GetTranslation(_currentQualification.LevelKey)).ToUpper();
                 _textName.DOText("inspectorStaffInstance", nameText, false, forceNoLocale: false, rich: false);
                 string flavorText = _currentQualification.GetFlavorText();
                 // Animation runs only when replacing existing text. The first fill is immediate,

@@ -18,6 +18,21 @@ namespace JALTETOR
         private readonly Dictionary<Component, Action<IHUDElement>> _onClosed = new Dictionary<Component, Action<IHUDElement>>();
         private readonly Dictionary<string, Component> _menusByPath = new Dictionary<string, Component>();
 
+        /// <summary> Spawns UI widgets by type and keeps them. </summary>
+        public class WidgetSpawner
+        {
+            public List<Component> Spawned { get; } = new List<Component>();
+
+            public T Get<T>() where T : Component
+            {
+                T widget = new GameObject(typeof(T).Name).AddComponent<T>();
+                Spawned.Add(widget);
+                return widget;
+            }
+        }
+
+        public WidgetSpawner ButtonRegistry { get; } = new WidgetSpawner();
+
         public Sprite DistractedIcon;
         public Sprite GoingIcon;
         public Sprite WorkingIcon;

@@ -10,6 +10,21 @@ namespace JALTETOR {
     /// WidgetUpdate it is redrawn through Refresh.
     /// </summary>
     public class WidgetPersonalGoal : WidgetUpdate {
+        /// <summary> Run when the widget draws, to show or hide the goal. </summary>
+        public event Action<WidgetPersonalGoal> OnGUI;
+
+        public StudentInstance Student { get; private set; }
+
+        /// <summary> Shows the widget for the student's goal. </summary>
+        public void Show(StudentInstance student, bool animate) {
+            Student = student;
+            gameObject.SetActive(true);
+        }
+
+        public void Hide() {
+            gameObject.SetActive(false);
+        }
+
         [SerializeField]
         private TMP_Text _textDescription;
 

@@ -149,6 +149,10 @@ public class WidgetSalary : SliderWidget, IHUDElement
 	{
 	}
 
+	public void SetSalary(int level, int jobTitleLevel, bool hasNewJobTitle)
+	{
+	}
+
 	public override void Unhighlight()
 	{
 	}

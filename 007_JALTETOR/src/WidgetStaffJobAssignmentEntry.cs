@@ -67,6 +67,20 @@ namespace JALTETOR
 				_text.text = text;
 		}
 
+		public UIManager Owner { get; private set; }
+
+		public void SetOwner(UIManager owner)
+		{
+			Owner = owner;
+		}
+
+		public EToggleState State { get; private set; }
+
+		public void SetState(EToggleState state)
+		{
+			State = state;
+		}
+
 		public void SetIsInteractable(bool interactable)
 		{
 			if (_toggle != null)

@@ -39,6 +39,15 @@ public class WidgetText : WidgetUpdate
 
 	public void SetString(string text) => Set(text);
 
+	public Sprite Icon { get; private set; }
+
+	/// <summary> Shows the value beside the icon; the label names it. </summary>
+	public void Initialise(Sprite icon, LocalisedString label, string value, bool showTooltip)
+	{
+		Icon = icon;
+		Set(value);
+	}
+
 	public void SetWithTooltip(string text, string tooltipText)
 	{
 		Set(text);

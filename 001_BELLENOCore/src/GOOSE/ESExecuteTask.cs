@@ -20,6 +20,13 @@ namespace BELLENO.Core.GOOSE
 	        DefaultBarrier = World.GetExistingSystem<EndSimulationEntityCommandBufferSystem>();
 	    }
 
+	    /// <summary>
+	    /// Reseeds the system's generator before its tasks draw in this update (a non-zero seed).
+	    /// </summary>
+	    protected static void DefineRandomSeed(ref Unity.Mathematics.Random random)
+	    {
+	        random.InitState((uint)System.Environment.TickCount | 1u);
+	    }
 	    public virtual void Register()
 	    {
 	    }

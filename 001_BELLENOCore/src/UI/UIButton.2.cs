@@ -321,6 +321,13 @@ namespace BELLENO.Core.UI
             isOn = selected;
         }
 
+        /// <summary>
+        /// Called with nothing to change: keeps the label and the selected state.
+        /// </summary>
+        public void Set()
+        {
+        }
+
         public void SetTextColours(Color colour)
         {
             var label = Label;

@@ -10,6 +10,14 @@ namespace BELLENO.Core.UI
 	public partial class UINavigationFocus
 	{
 		/// <summary>
+		/// How a menu shows the focus it starts on.
+		/// </summary>
+		public enum Mode
+		{
+			Cursor,
+		}
+
+		/// <summary>
 		/// No focus: a navigation link or a current focus that leads nowhere.
 		/// </summary>
 		public static readonly UINavigationFocus None = null;
@@ -23,6 +31,11 @@ namespace BELLENO.Core.UI
 		/// The focus that held the selection before this one, where a cancel returns to.
 		/// </summary>
 		public UINavigationFocus PreviousSelection { get; private set; }
+
+		/// <summary>
+		/// The element's rectangle, from its RectTransform; empty without one.
+		/// </summary>
+		public Rect Rect => transform is RectTransform rectTransform ? rectTransform.rect : default;
 
 		/// <summary>
 		/// Whether the event system's current selection is this element.

@@ -38,5 +38,19 @@ namespace JALTETOR.UI
 		public LocalisedString Text_StudentInspector_FriendGroups;
 
 		public LocalisedString Text_StudentInspector_Clubs;
+
+		/// <summary> An inspector icon set on the config asset. </summary>
+		public class IconRef
+		{
+			public UnityEngine.Sprite value;
+		}
+
+		public IconRef Icon_StudentInspector_FriendGroups = new IconRef();
+
+		public IconRef Icon_StudentInspector_Clubs = new IconRef();
+
+		public IconRef Icon_StudentInspector_Education = new IconRef();
+
+		public IconRef Icon_StudentInspector_Challenges = new IconRef();
 	}
 }
