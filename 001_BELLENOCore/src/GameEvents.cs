@@ -18,10 +18,6 @@ namespace BELLENO.Core
         /// </summary>
         public bool IsDownloadingLandscapingMaterials { get; set; }
 
-        public static GameEvents instance => Instance;
-
-        public static GameEvents Get(object context) => Instance;
-
         private readonly Dictionary<Type, Delegate> _listeners = new Dictionary<Type, Delegate>();
 
         public void AddListener<T>(Action<T> listener) where T : IGameEvent
@@ -40,17 +36,6 @@ namespace BELLENO.Core
             else
                 _listeners[typeof(T)] = remaining;
         }
-
-        public void Add<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
-        public void Remove<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
-        public void Register<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
-        public void Unregister<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
-        public void RegisterListener<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
-        public void UnregisterListener<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
-        public void RegisterEvent<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
-        public void UnregisterEvent<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
-        public void AddObserver<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
-        public void RemoveObserver<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
 
         /// <summary>
         /// Category views (characters, UI) share this bus: listeners are keyed by event type.

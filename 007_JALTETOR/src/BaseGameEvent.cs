@@ -77,12 +77,12 @@ namespace JALTETOR
 
         protected override void RegisterEvents(BELLENO.Core.GameEvents gameEvents)
         {
-            gameEvents.Register<UIEvents.CloseMenuButtonPressed>(OnMenuClosedWithButton);
+            gameEvents.AddListener<UIEvents.CloseMenuButtonPressed>(OnMenuClosedWithButton);
         }
 
         protected override void UnregisterEvents(BELLENO.Core.GameEvents gameEvents)
         {
-            gameEvents.Unregister<UIEvents.CloseMenuButtonPressed>(OnMenuClosedWithButton);
+            gameEvents.RemoveListener<UIEvents.CloseMenuButtonPressed>(OnMenuClosedWithButton);
         }
 
         protected void Start(Entity graphEntity, in EDBTaskGameEvent_UICloseMenuButtonOnly task, ref EDBControlTask control)

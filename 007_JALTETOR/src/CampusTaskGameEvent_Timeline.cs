@@ -109,12 +109,12 @@ namespace JALTETOR
 
         protected override void RegisterEvents(GameEvents gameEvents)
         {
-            gameEvents.Register<CampusEvents.TimelineUpdate>(OnTimelineUpdate);
+            gameEvents.AddListener<CampusEvents.TimelineUpdate>(OnTimelineUpdate);
         }
 
         protected override void UnregisterEvents(GameEvents gameEvents)
         {
-            gameEvents.Unregister<CampusEvents.TimelineUpdate>(OnTimelineUpdate);
+            gameEvents.RemoveListener<CampusEvents.TimelineUpdate>(OnTimelineUpdate);
         }
         
         private void OnTimelineUpdate(CampusEvents.TimelineUpdate e)

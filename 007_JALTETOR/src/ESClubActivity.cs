@@ -14,7 +14,7 @@ namespace JALTETOR
     {
       ClubManager clubManager = ClubManager.instance;
       float deltaTime = Time.DeltaTime;
-      BELLENO.Core.GameEvents gameEvents = BELLENO.Core.GameEvents.instance;
+      BELLENO.Core.GameEvents gameEvents = BELLENO.Core.GameEvents.Instance;
 
       Entities
         .ForEach((Entity entity,

@@ -49,12 +49,12 @@ namespace JALTETOR
 
         protected override void RegisterEvents(GameEvents gameEvents)
         {
-            gameEvents.RegisterListener<AcademicYearStart>(OnAcademicYearStart);
+            gameEvents.AddListener<AcademicYearStart>(OnAcademicYearStart);
         }
 
         protected override void UnregisterEvents(GameEvents gameEvents)
         {
-            gameEvents.UnregisterListener<AcademicYearStart>(OnAcademicYearStart);
+            gameEvents.RemoveListener<AcademicYearStart>(OnAcademicYearStart);
         }
 
         /// <summary>

@@ -30,12 +30,12 @@ public class ESExecuteTaskGameEvent_BlueprintValidDrag : ESExecuteTaskGameEvent_
     {
         // Only drags that end on a valid blueprint are listened for. UnregisterEvents must remove
         // this same handler.
-        gameEvents.RegisterEvent<JALTETOR.BuildEvents.Build.Room.BlueprintValidDragEnd>(this.OnValidDragEnd);
+        gameEvents.AddListener<JALTETOR.BuildEvents.Build.Room.BlueprintValidDragEnd>(this.OnValidDragEnd);
     }
 
     protected override void UnregisterEvents(GameEvents gameEvents)
     {
-        gameEvents.UnregisterEvent<JALTETOR.BuildEvents.Build.Room.BlueprintValidDragEnd>(this.OnValidDragEnd);
+        gameEvents.RemoveListener<JALTETOR.BuildEvents.Build.Room.BlueprintValidDragEnd>(this.OnValidDragEnd);
     }
 
     private void OnValidDragEnd(JALTETOR.BuildEvents.Build.Room.BlueprintValidDragEnd e)

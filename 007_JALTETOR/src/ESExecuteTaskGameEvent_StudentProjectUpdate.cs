@@ -33,12 +33,12 @@ namespace JALTETOR
 
         protected override void RegisterEvents(GameEvents gameEvents)
         {
-            gameEvents.Add<Update>(this.OnStudentProjectUpdate);
+            gameEvents.AddListener<Update>(this.OnStudentProjectUpdate);
         }
 
         protected override void UnregisterEvents(GameEvents gameEvents)
         {
-            gameEvents.Remove<Update>(this.OnStudentProjectUpdate);
+            gameEvents.RemoveListener<Update>(this.OnStudentProjectUpdate);
         }
 
         protected override void Tick(Entity graphEntity, ref EDBTaskGameEvent_StudentProjectUpdate task, ref EDBControlTask control, ref TransitionBlittable transition)

@@ -23,7 +23,7 @@ namespace JALTETOR
         protected override void OnUpdate()
         {
             float deltaTime = World.Time.DeltaTime;
-            GameEvents gameEvents = GameEvents.Get(this);
+            GameEvents gameEvents = GameEvents.Instance;
             // Rates are read once per frame, outside the lambda, so every entity in the frame uses
             // the same values.
             float teacherEnergyModifierDuringClass = StaffStatsManager.instance.Teacher.EnergyDepreciationModifierDuringClass;

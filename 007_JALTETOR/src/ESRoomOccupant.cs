@@ -31,7 +31,7 @@ public class ESRoomOccupant : SystemBase
 		BufferFromEntity<EDBRoomGoingTo> edbGoingToRoom = GetBufferFromEntity<EDBRoomGoingTo>();
 		RoomStatsManager roomStatsManager = World.GetOrCreateSystemManaged<ESRoomStats>().Manager;
 		WhoCanUseRoom whoCanUseRoom = World.GetOrCreateSystemManaged<ESWhoCanUseRoom>().WhoCanUseBitmap;
-		GameEvents gameEvents = GameEvents.Get(null);
+		GameEvents gameEvents = GameEvents.Instance;
 		CampusEventManager campusEventManager = World.GetOrCreateSystemManaged<ESCampusEventManager>().Manager;
 		EnvironmentAttributeMaps environmentAttributeMaps = World.GetOrCreateSystemManaged<ESEnvironmentAttributeMaps>().GetOrCreateAttributeMap();
 		float deltaTime = base.World.Time.DeltaTime;

@@ -19,19 +19,19 @@ namespace JALTETOR
 			this._campusState = campusState;
 			this._lightingConfig = lightingConfig;
 			this._worldTextureMap = worldTextureMap;
-			this._gameEvents.AddObserver<Open>(new Action<Open>(this.OnRoomOpened));
-			this._gameEvents.AddObserver<Close>(new Action<Close>(this.OnRoomClosed));
-			this._gameEvents.AddObserver<JALTETOR.BuildEvents.Build.Room.Removed>(new Action<JALTETOR.BuildEvents.Build.Room.Removed>(this.OnRoomRemoved));
-			this._gameEvents.AddObserver<ChildAreaAdded>(new Action<ChildAreaAdded>(this.OnChildAreaAdded));
-			this._gameEvents.AddObserver<ChildAreaRemoved>(new Action<ChildAreaRemoved>(this.OnChildAreaRemoved));
-			this._gameEvents.AddObserver<BuildEvents.Build.FloorArea.Moved>(new Action<BuildEvents.Build.FloorArea.Moved>(this.OnFloorAreaMoved));
-			this._gameEvents.AddObserver<BeingMoved>(new Action<BeingMoved>(this.OnFloorAreaBeingMoved));
-			this._gameEvents.AddObserver<MoveCancelled>(new Action<MoveCancelled>(this.OnMoveCancelled));
-			this._gameEvents.AddObserver<CompleteBuild>(new Action<CompleteBuild>(this.OnCompleteBuild));
-			this._gameEvents.AddObserver<CancelBuild>(new Action<CancelBuild>(this.OnCancelBuild));
-			this._gameEvents.AddObserver<BuildEvents.Build.FloorArea.Destroyed>(new Action<BuildEvents.Build.FloorArea.Destroyed>(this.OnFloorAreaDestroyed));
-			this._gameEvents.AddObserver<JALTETOR.BuildEvents.Build.Room.RebuildVisual>(new Action<JALTETOR.BuildEvents.Build.Room.RebuildVisual>(this.OnRebuildVisual));
-			this._gameEvents.AddObserver<LightingChanged>(new Action<LightingChanged>(this.OnLightingChanged));
+			this._gameEvents.AddListener<Open>(new Action<Open>(this.OnRoomOpened));
+			this._gameEvents.AddListener<Close>(new Action<Close>(this.OnRoomClosed));
+			this._gameEvents.AddListener<JALTETOR.BuildEvents.Build.Room.Removed>(new Action<JALTETOR.BuildEvents.Build.Room.Removed>(this.OnRoomRemoved));
+			this._gameEvents.AddListener<ChildAreaAdded>(new Action<ChildAreaAdded>(this.OnChildAreaAdded));
+			this._gameEvents.AddListener<ChildAreaRemoved>(new Action<ChildAreaRemoved>(this.OnChildAreaRemoved));
+			this._gameEvents.AddListener<BuildEvents.Build.FloorArea.Moved>(new Action<BuildEvents.Build.FloorArea.Moved>(this.OnFloorAreaMoved));
+			this._gameEvents.AddListener<BeingMoved>(new Action<BeingMoved>(this.OnFloorAreaBeingMoved));
+			this._gameEvents.AddListener<MoveCancelled>(new Action<MoveCancelled>(this.OnMoveCancelled));
+			this._gameEvents.AddListener<CompleteBuild>(new Action<CompleteBuild>(this.OnCompleteBuild));
+			this._gameEvents.AddListener<CancelBuild>(new Action<CancelBuild>(this.OnCancelBuild));
+			this._gameEvents.AddListener<BuildEvents.Build.FloorArea.Destroyed>(new Action<BuildEvents.Build.FloorArea.Destroyed>(this.OnFloorAreaDestroyed));
+			this._gameEvents.AddListener<JALTETOR.BuildEvents.Build.Room.RebuildVisual>(new Action<JALTETOR.BuildEvents.Build.Room.RebuildVisual>(this.OnRebuildVisual));
+			this._gameEvents.AddListener<LightingChanged>(new Action<LightingChanged>(this.OnLightingChanged));
 		}
 
 		/// <summary>

@@ -27,19 +27,19 @@ namespace JALTETOR
 
 		public override void Destroy()
 		{
-			this._gameEvents.RemoveObserver<Open>(new Action<Open>(this.OnRoomOpened));
-			this._gameEvents.RemoveObserver<Close>(new Action<Close>(this.OnRoomClosed));
-			this._gameEvents.RemoveObserver<JALTETOR.BuildEvents.Build.Room.Removed>(new Action<JALTETOR.BuildEvents.Build.Room.Removed>(this.OnRoomRemoved));
-			this._gameEvents.RemoveObserver<ChildAreaAdded>(new Action<ChildAreaAdded>(this.OnChildAreaAdded));
-			this._gameEvents.RemoveObserver<ChildAreaRemoved>(new Action<ChildAreaRemoved>(this.OnChildAreaRemoved));
-			this._gameEvents.RemoveObserver<BuildEvents.Build.FloorArea.Moved>(new Action<BuildEvents.Build.FloorArea.Moved>(this.OnFloorAreaMoved));
-			this._gameEvents.RemoveObserver<BeingMoved>(new Action<BeingMoved>(this.OnFloorAreaBeingMoved));
-			this._gameEvents.RemoveObserver<MoveCancelled>(new Action<MoveCancelled>(this.OnMoveCancelled));
-			this._gameEvents.RemoveObserver<CompleteBuild>(new Action<CompleteBuild>(this.OnCompleteBuild));
-			this._gameEvents.RemoveObserver<CancelBuild>(new Action<CancelBuild>(this.OnCancelBuild));
-			this._gameEvents.RemoveObserver<BuildEvents.Build.FloorArea.Destroyed>(new Action<BuildEvents.Build.FloorArea.Destroyed>(this.OnFloorAreaDestroyed));
-			this._gameEvents.RemoveObserver<JALTETOR.BuildEvents.Build.Room.RebuildVisual>(new Action<JALTETOR.BuildEvents.Build.Room.RebuildVisual>(this.OnRebuildVisual));
-			this._gameEvents.RemoveObserver<LightingChanged>(new Action<LightingChanged>(this.OnLightingChanged));
+			this._gameEvents.RemoveListener<Open>(new Action<Open>(this.OnRoomOpened));
+			this._gameEvents.RemoveListener<Close>(new Action<Close>(this.OnRoomClosed));
+			this._gameEvents.RemoveListener<JALTETOR.BuildEvents.Build.Room.Removed>(new Action<JALTETOR.BuildEvents.Build.Room.Removed>(this.OnRoomRemoved));
+			this._gameEvents.RemoveListener<ChildAreaAdded>(new Action<ChildAreaAdded>(this.OnChildAreaAdded));
+			this._gameEvents.RemoveListener<ChildAreaRemoved>(new Action<ChildAreaRemoved>(this.OnChildAreaRemoved));
+			this._gameEvents.RemoveListener<BuildEvents.Build.FloorArea.Moved>(new Action<BuildEvents.Build.FloorArea.Moved>(this.OnFloorAreaMoved));
+			this._gameEvents.RemoveListener<BeingMoved>(new Action<BeingMoved>(this.OnFloorAreaBeingMoved));
+			this._gameEvents.RemoveListener<MoveCancelled>(new Action<MoveCancelled>(this.OnMoveCancelled));
+			this._gameEvents.RemoveListener<CompleteBuild>(new Action<CompleteBuild>(this.OnCompleteBuild));
+			this._gameEvents.RemoveListener<CancelBuild>(new Action<CancelBuild>(this.OnCancelBuild));
+			this._gameEvents.RemoveListener<BuildEvents.Build.FloorArea.Destroyed>(new Action<BuildEvents.Build.FloorArea.Destroyed>(this.OnFloorAreaDestroyed));
+			this._gameEvents.RemoveListener<JALTETOR.BuildEvents.Build.Room.RebuildVisual>(new Action<JALTETOR.BuildEvents.Build.Room.RebuildVisual>(this.OnRebuildVisual));
+			this._gameEvents.RemoveListener<LightingChanged>(new Action<LightingChanged>(this.OnLightingChanged));
 			base.Destroy();
 		}
 

@@ -12,8 +12,8 @@ namespace JALTETOR
 	{
 		public override void Destroy()
 		{
-			this._gameEvents.RemoveObserver<Open>(new Action<Open>(this.OnRoomOpened));
-			this._gameEvents.RemoveObserver<Close>(new Action<Close>(this.OnRoomClosed));
+			this._gameEvents.RemoveListener<Open>(new Action<Open>(this.OnRoomOpened));
+			this._gameEvents.RemoveListener<Close>(new Action<Close>(this.OnRoomClosed));
 			base.Destroy();
 		}
 

@@ -75,12 +75,12 @@ public partial class ESExecuteTaskGameEvent_FireStarted
 
     protected override void RegisterEvents(GameEvents gameEvents)
     {
-        gameEvents.Register<FlammableEvent.OnFire>(OnFireStarted);
+        gameEvents.AddListener<FlammableEvent.OnFire>(OnFireStarted);
     }
 
     protected override void UnregisterEvents(GameEvents gameEvents)
     {
-        gameEvents.Unregister<FlammableEvent.OnFire>(OnFireStarted);
+        gameEvents.RemoveListener<FlammableEvent.OnFire>(OnFireStarted);
     }
 
     private void ExecuteTasks(Entity graphEntity, ref ECGraph graph,
