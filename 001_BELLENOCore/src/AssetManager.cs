@@ -11,6 +11,19 @@ namespace BELLENO.Core
     {
         public static AssetManager Instance { get; } = new AssetManager();
 
+        /// <summary>
+        /// The label of the atlas that holds the UI sprites named by text.
+        /// </summary>
+        public const string SpriteFolderLabel = "Sprites";
+
+        /// <summary>
+        /// A reference to the sprite called spriteName inside the atlas that the label names.
+        /// </summary>
+        public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite GetReferenceFromText(string label, string spriteName)
+        {
+            return new UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite(label, spriteName);
+        }
+
         public bool FileIntegrityCheckEnabled { get; private set; } = true;
 
         public void DisableFileIntegrityCheck()

@@ -60,6 +60,27 @@ namespace BELLENO.Core
         }
 
         /// <summary>
+        /// An action's graph is to run for the action entity, its changes recorded into the
+        /// command buffer.
+        /// </summary>
+        public struct ActionGraphExecuted : IGameEvent
+        {
+            public Unity.Entities.Entity ActionEntity;
+            public Unity.Entities.EntityCommandBuffer CommandBuffer;
+            public GOOSE.GraphDefinition Graph;
+        }
+
+        /// <summary>
+        /// Calls the action listeners with the action's graph; nothing is called without a graph.
+        /// </summary>
+        public void ExecuteECBAction(Unity.Entities.Entity actionEntity, Unity.Entities.EntityCommandBuffer ecb, ref GOOSE.GraphDefinition graph)
+        {
+            if (graph == null)
+                return;
+            TriggerEvent(new ActionGraphExecuted { ActionEntity = actionEntity, CommandBuffer = ecb, Graph = graph });
+        }
+
+        /// <summary>
         /// Calls the listeners of the event's runtime type; returns whether any listened.
         /// </summary>
         public bool TriggerEvent(IGameEvent gameEvent)

@@ -13,7 +13,7 @@ namespace BELLENO.Core
     /// 3. Late-Update sub-systems
     /// 
     /// </summary>
-    public sealed class GameSystems : MustCallDestroy
+    public sealed partial class GameSystems : MustCallDestroy
     {
         static readonly ProfilerMarker _GameSystems_Update_Marker = new ProfilerMarker(nameof(GameSystems) + ".Update");
         static readonly ProfilerMarker _GameSystems_Debug_Marker = new ProfilerMarker(nameof(GameSystems) + ".Debug");

@@ -13,6 +13,8 @@ namespace BELLENO.Core
 
         public BELLENO.Platform.IUser User { get; } = new BELLENO.Platform.User();
 
+        public NetworkedObjects NetworkedObjects { get; } = new NetworkedObjects();
+
         public static string FileName = "player";
 
         public static string GetFileName() => FileName;

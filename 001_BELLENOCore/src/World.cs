@@ -61,6 +61,16 @@ namespace BELLENO.Core
             GameSystems.Add(new AudioManager(audioManagerConfig));
         }
 
+        /// <summary>
+        /// The active world, made and set active first when there is none (a client joining a shared session).
+        /// </summary>
+        public static World EnsureClientWorld()
+        {
+            if (Active == null)
+                SetActive(new World(null));
+            return Active;
+        }
+
         public static void SetActive(World world)
         {
             // Only one World may be active at a time, so a second World must not be set active

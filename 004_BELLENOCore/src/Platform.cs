@@ -11,7 +11,7 @@ namespace BELLENO.Core
     /// overlay and auth-ticket callbacks as notifications, asks Steam whether each DLC is installed,
     /// and reports every other DLC and store feature as unsupported.
     /// </summary>
-    public class Platform : PlatformBase<Platform>
+    public partial class Platform : PlatformBase<Platform>
     {
         /// <summary>
         /// The store families the game tells apart, such as for the name of the store to show.

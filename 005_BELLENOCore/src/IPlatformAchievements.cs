@@ -53,5 +53,11 @@ namespace BELLENO.Core
 		void GetProgressToSave(ref PlatformAchievementSaveData platformAchievementSaveData);
 
 		string GetActiveIntent();
+
+		/// <summary>
+		/// Called when the player signs in to the online services; a platform whose achievements
+		/// need nothing at sign-in keeps this default.
+		/// </summary>
+		void OnSignIn() { }
 	}
 }

@@ -25,5 +25,17 @@ namespace JALTETOR
         /// The subject's name with its prefix, as the timetable shows it.
         /// </summary>
         public string PrefixedSubject;
+
+        /// <summary>
+        /// How the activity shows on the timetable, and the subject it teaches.
+        /// </summary>
+        public AcademicInfo Academic;
+
+        public AcademicSubject Subject;
+
+        /// <summary>
+        /// The room the activity is held in, or null while it has none.
+        /// </summary>
+        public RoomDefinition RoomEntity;
     }
 }

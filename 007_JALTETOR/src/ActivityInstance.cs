@@ -187,6 +187,21 @@ public abstract class ActivityInstance : Group
 	{
 	}
 
+
+	/// <summary>
+	/// UID of the definition of the item the activity runs on (0 when a character owns it).
+	/// </summary>
+	public long activityUID => Owner is GameItemInstance item && item.Definition != null ? item.Definition.Id : 0;
+
+	/// <summary>
+	/// The blackboard the activity's graph keeps on its entity.
+	/// </summary>
+	public BlackboardRef GetCFBBlackboardReference() => new BlackboardRef(Entity);
+
+	/// <summary>
+	/// The entity of the item or character that owns the activity.
+	/// </summary>
+	public BlittedEntity GetOwnerEntity() => new BlittedEntity(Owner is BELLENO.Core.Entities.ManagedEntity owner ? owner.Entity : Unity.Entities.Entity.Null, Definition != null ? Definition.ID : 0);
 	public int generationId;
 	public static ActivityInstance Invalid;
 	public Vector3 Position;

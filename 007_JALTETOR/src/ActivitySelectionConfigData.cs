@@ -5,5 +5,7 @@ namespace JALTETOR
     /// </summary>
     public struct ActivitySelectionConfigData
     {
+        /// <summary> The shared table of this data. </summary>
+        public static TableDataLookup<ActivitySelectionConfigData> Lookup => TableDataLookup<ActivitySelectionConfigData>.Shared;
     }
 }

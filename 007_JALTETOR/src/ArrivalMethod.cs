@@ -112,6 +112,32 @@ namespace JALTETOR
             
         }
         
+        /// <summary>
+        /// Queues the character to arrive by this method.
+        /// </summary>
+        public void Schedule(CharacterInstance character, float delay = 0f, UnityEngine.Vector3? destination = null)
+        {
+            Add(character);
+        }
+
+        /// <summary>
+        /// This method when it is the variant of the definition index asked for (-1 asks for any).
+        /// </summary>
+        public ArrivalMethod this[int definitionID] => definitionID < 0 || Definition == null || Definition.DefinitionID == definitionID ? this : null;
+
+        /// <summary>
+        /// The character has arrived; it is no longer waiting.
+        /// </summary>
+        public virtual void OnArrive(CharacterInstance character)
+        {
+            _pending.Remove(character);
+        }
+
+        public virtual void OnArrive(CharacterInstance character, UnityEngine.Vector3 destination)
+        {
+            OnArrive(character);
+        }
+
         public virtual bool Contains(CharacterInstance character)
         {
             return false;

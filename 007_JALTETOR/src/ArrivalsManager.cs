@@ -15,7 +15,7 @@ namespace JALTETOR;
 /// Keeps the placed-item arrival methods and the students waiting to arrive, and hands each pending
 /// arrival to its method once its time has come.
 /// </summary>
-public class ArrivalsManager : 
+public partial class ArrivalsManager : 
   MustCallDestroy,
   IGameSystemUpdate,
   IGameSystem,
@@ -30,7 +30,7 @@ public class ArrivalsManager :
   private readonly ArrivalMethodDatabase _database;
   private readonly List<ArrivalMethod> _availableMethodsCache;
   private readonly List<ArrivalMethod> _cacheMethods;
-  private GameItemDefinition _defaultMethod;
+  private ArrivalMethod _defaultMethod;
 
   public Vector3 DefaultSpawnPoint { get; set; }
 
@@ -49,11 +49,11 @@ public class ArrivalsManager :
     }
     _methods.Clear();
     _pending.Clear();
-    Mod.Core.Events.Timeline.Updated.Disable(new Action<int, int, int>(OnTimelineUpdated));
-    Mod.Core.Events.Build.GameItem.Removed.Disable(new Action<GameItem.Removed>(OnItemRemoved));
-    Mod.Core.Events.Build.GameItem.Registered.Disable(new Action<GameItem.Registered>(OnItemRegistered));
-    Mod.Core.Events.Build.GameItem.Destroyed.Disable(new Action<GameItem.Destroyed>(OnItemDestroyed));
-    Mod.Core.Events.CharacterEvents.Student.Destroyed.Disable(new Action<Student.Destroyed>(OnStudentDestroyed));
+    Timeline.Updated -= OnTimelineUpdated;
+    GameEvents.Instance.RemoveListener<GameItem.Removed>(OnItemRemoved);
+    GameEvents.Instance.RemoveListener<GameItem.Registered>(OnItemRegistered);
+    GameEvents.Instance.RemoveListener<GameItem.Destroyed>(OnItemDestroyed);
+    GameEvents.Instance.RemoveListener<Student.Destroyed>(OnStudentDestroyed);
   }
 
   /// <summary>
@@ -112,35 +112,36 @@ public class ArrivalsManager :
       
       arrivalMethodSaveDataList.Add(new ArrivalMethodSaveData()
       {
-        ItemEntityIndex = Mod.Core.ManagedSaveEntities.FindIndex(method.Entity),
-        Definition = method.Definition,
+        ItemEntityIndex = EntityIndexTable.FindIndex(method.Entity),
+        ItemID = method.Definition.ItemID,
+        DefinitionID = method.Definition.DefinitionID,
         IsEnabled = method.IsEnabled
       });
     }
     saveData.ArrivalMethods = arrivalMethodSaveDataList.ToArray();
-    List<ArrivalsSaveData.Pending> pendingArrivalValueList = new List<ArrivalsSaveData.Pending>();
+    List<PendingArrivalSaveData> pendingArrivalValueList = new List<PendingArrivalSaveData>();
     foreach (ArrivalsManager.Pending pending in _pending)
     {
       // Destination is written only when present; on load it is restored only when ArrivalMethodID
       // is greater than zero.
       Vector3? nullable = pending.Destination;
-      ArrivalsSaveData.Pending pendingArrivalValue;
+      PendingArrivalSaveData pendingArrivalValue;
       if (nullable.HasValue)
       {
-        pendingArrivalValue = new ArrivalsSaveData.Pending()
+        pendingArrivalValue = new PendingArrivalSaveData()
         {
-          CharacterEntityIndex = Mod.Core.ManagedSaveEntities.FindIndex(pending.Character.SerializedGameObject.entity),
-          ArrivalMethodID = GetArrivalMethodByItemID(pending.Definition.ItemID, pending.Definition.DefinitionID).Definition.ItemID,
+          CharacterID = EntityIndexTable.FindIndex(pending.Character.SerializedGameObject.entity),
+          DefinitionID = GetArrivalMethodByItemID(pending.Definition.ItemID, pending.Definition.DefinitionID).Definition.ItemID,
           Destination = pending.Destination.Value,
           ArrivalTime = pending.ArrivalTime
         };
       }
       else
       {
-        pendingArrivalValue = new ArrivalsSaveData.Pending()
+        pendingArrivalValue = new PendingArrivalSaveData()
         {
-          CharacterEntityIndex = Mod.Core.ManagedSaveEntities.FindIndex(pending.Character.SerializedGameObject.entity),
-          ArrivalMethodID = GetArrivalMethodByItemID(pending.Definition.ItemID, pending.Definition.DefinitionID).Definition.ItemID,
+          CharacterID = EntityIndexTable.FindIndex(pending.Character.SerializedGameObject.entity),
+          DefinitionID = GetArrivalMethodByItemID(pending.Definition.ItemID, pending.Definition.DefinitionID).Definition.ItemID,
           ArrivalTime = pending.ArrivalTime
         };
       }
@@ -152,30 +153,30 @@ public class ArrivalsManager :
 
   public void Load(in ArrivalsSaveData saveData, PermissiveMode permissiveMode)
   {
-    foreach (ArrivalsSaveData.Pending pendingArrival in saveData.PendingArrivals)
+    foreach (PendingArrivalSaveData pendingArrival in saveData.PendingArrivals)
     {
       // Passing -1 as the definition id matches the first live method with this item id, whatever
       // its definition.
-      ArrivalMethod byItemId = GetArrivalMethodByItemID(pendingArrival.ArrivalMethodID, -1);
+      ArrivalMethod byItemId = GetArrivalMethodByItemID(pendingArrival.DefinitionID, -1);
       if (byItemId == null)
       {
         // Strict throws, Permissive logs and skips; any other mode falls through with a null
         // method.
         if (permissiveMode == PermissiveMode.Strict)
-          throw new InvalidDataException($"Unable to find arrival method '{pendingArrival.ArrivalMethodID}' for stored pending arrival '{saveData.PendingArrivals.IndexOf(pendingArrival)}'");
+          throw new InvalidDataException($"Unable to find arrival method '{pendingArrival.DefinitionID}' for stored pending arrival '{saveData.PendingArrivals.IndexOf(pendingArrival)}'");
         if (permissiveMode == PermissiveMode.Permissive)
         {
-          Mod.Logger.Warning($"Unable to find arrival method '{pendingArrival.ArrivalMethodID}' for stored pending arrival '{saveData.PendingArrivals.IndexOf(pendingArrival)}'");
+          Debug.LogWarning($"Unable to find arrival method '{pendingArrival.DefinitionID}' for stored pending arrival '{saveData.PendingArrivals.IndexOf(pendingArrival)}'");
           continue;
         }
       }
       ArrivalMethodDefinition definition = byItemId.Definition;
       _pending.Add(new ArrivalsManager.Pending()
       {
-        Character = (CharacterInstance) Mod.Core.ManagedSaveEntities.FindManaged(pendingArrival.CharacterEntityIndex),
+        Character = (CharacterInstance) EntityIndexTable.FindManaged(pendingArrival.CharacterID),
         Definition = definition,
         ArrivalTime = pendingArrival.ArrivalTime,
-        Destination = pendingArrival.ArrivalMethodID > 0 ? new Vector3?(pendingArrival.Destination) : new Vector3?()
+        Destination = pendingArrival.DefinitionID > 0 ? pendingArrival.Destination : new Vector3?()
       });
     }
     // Pending arrivals are read before any method is registered from the save, so their lookup
@@ -188,31 +189,31 @@ public class ArrivalsManager :
           throw new InvalidDataException("Arrival method was saved with no owning entity");
         if (permissiveMode == PermissiveMode.Permissive)
         {
-          Mod.Logger.Warning("Arrival method was saved with no owning entity");
+          Debug.LogWarning("Arrival method was saved with no owning entity");
           continue;
         }
       }
       // A missing owning item is skipped in every non-strict mode, not only in Permissive.
-      if (!(Mod.Core.ManagedSaveEntities.FindManaged(arrivalMethod.ItemEntityIndex) is GameItemInstance managed))
+      if (!(EntityIndexTable.FindManaged(arrivalMethod.ItemEntityIndex) is GameItemInstance managed))
       {
         if (permissiveMode == PermissiveMode.Strict)
           throw new InvalidDataException($"Arrival method references '{arrivalMethod.ItemEntityIndex}' but no associated entity was found");
         if (permissiveMode == PermissiveMode.Permissive)
         {
-          Mod.Logger.Warning($"Arrival method references '{arrivalMethod.ItemEntityIndex}' but no associated entity was found");
+          Debug.LogWarning($"Arrival method references '{arrivalMethod.ItemEntityIndex}' but no associated entity was found");
           continue;
         }
         continue;
       }
-      int definitionId = arrivalMethod.Definition.DefinitionID;
-      ArrivalMethod methodByItemId = _database.FindMethodByItemID(arrivalMethod.Definition.ItemID);
+      int definitionId = arrivalMethod.DefinitionID;
+      ArrivalMethod methodByItemId = _database.FindMethodByItemID(arrivalMethod.ItemID);
       if (methodByItemId == null)
       {
         if (permissiveMode == PermissiveMode.Strict)
-          throw new InvalidDataException($"Unable to find arrival method '{arrivalMethod.Definition.ItemID}'");
+          throw new InvalidDataException($"Unable to find arrival method '{arrivalMethod.ItemID}'");
         if (permissiveMode == PermissiveMode.Permissive)
         {
-          Mod.Logger.Warning($"Unable to find arrival method '{arrivalMethod.Definition.ItemID}'");
+          Debug.LogWarning($"Unable to find arrival method '{arrivalMethod.ItemID}'");
           continue;
         }
       }
@@ -221,23 +222,23 @@ public class ArrivalsManager :
       // incompatible with the item falls back to -1 in Permissive mode.
       if (definitionId > -1)
       {
-        if (definitionId >= definition1.Definitions.Length)
+        if (definitionId >= definition1.Definitions.Count)
         {
           if (permissiveMode == PermissiveMode.Strict)
-            throw new InvalidDataException($"Invalid arrival method '{arrivalMethod.Definition.ItemID}' definition index {definitionId}");
+            throw new InvalidDataException($"Invalid arrival method '{arrivalMethod.ItemID}' definition index {definitionId}");
           if (permissiveMode == PermissiveMode.Permissive)
           {
-            Mod.Logger.Warning($"Invalid arrival method '{arrivalMethod.Definition.ItemID}' definition index {definitionId} falling back to default");
+            Debug.LogWarning($"Invalid arrival method '{arrivalMethod.ItemID}' definition index {definitionId} falling back to default");
             definitionId = -1;
           }
         }
         else if (!definition1[definitionId].IsCompatible(managed))
         {
           if (permissiveMode == PermissiveMode.Strict)
-            throw new InvalidDataException($"Stored arrival method {arrivalMethod.Definition.ItemID} definition {arrivalMethod.Definition.DefinitionID} is not compatible with game item {managed.GetOrCreateGameItemIDComponent().ID}");
+            throw new InvalidDataException($"Stored arrival method {arrivalMethod.ItemID} definition {arrivalMethod.DefinitionID} is not compatible with game item {managed.ID}");
           if (permissiveMode == PermissiveMode.Permissive)
           {
-            Mod.Logger.Warning("Stored arrival method {Method} definition {Definition} is not compatible with game item {Item} falling back to default");
+            Debug.LogWarning("Stored arrival method {Method} definition {Definition} is not compatible with game item {Item} falling back to default");
             definitionId = -1;
           }
         }
@@ -245,7 +246,7 @@ public class ArrivalsManager :
       ArrivalMethod method = definition1.Create(managed.Entity);
       method.Definition.DefinitionID = definitionId;
       method.IsEnabled = arrivalMethod.IsEnabled;
-      method.Load();
+      method.Load(in arrivalMethod, null, permissiveMode);
       Register(method);
     }
     DefaultSpawnPoint = saveData.DefaultSpawnPoint;
@@ -266,7 +267,7 @@ public class ArrivalsManager :
 
   public void OnUpdate()
   {
-    double num = Mod.Core.PlayTime.Time();
+    double num = Time.time;
     for (int index = 0; index < _pending.Count; ++index)
     {
       ArrivalsManager.Pending pending = _pending[index];
@@ -346,7 +347,7 @@ public class ArrivalsManager :
     {
       // The method is flagged and unlisted but not destroyed here; the item's event owns that
       // step.
-      if (e.instance.entity.Equals(_methods[index].Entity))
+      if (e.Item.entity.Equals(_methods[index].Entity))
       {
         _methods[index].IsBeingDestroyed = true;
         _methods.RemoveAt(index);
@@ -368,14 +369,14 @@ public class ArrivalsManager :
       {
         _defaultMethod = null;
         ++index;
-      } else if (!method.IsCompatible(e.instance))
+      } else if (!method.IsCompatible(e.Item))
       {
         ++index;
       } else
       {
         // Each compatible method is replaced by a fresh one bound to the new item; the old
         // instance is not destroyed.
-        _methods[index] = method.Definition.Create(e.instance.entity);
+        _methods[index] = method.Definition.Create(e.Item.entity);
         ++index;
       }
     }
@@ -391,7 +392,7 @@ public class ArrivalsManager :
       {
         _defaultMethod = null;
         ++index;
-      } else if (!method.IsCompatible(e.instance))
+      } else if (!method.IsCompatible(e.Instance))
       {
         ++index;
       } else
@@ -517,7 +518,7 @@ public class ArrivalsManager :
     _cacheMethods.Clear();
     _availableMethodsCache.Clear();
 
-    using PooledBuffer<ArrivalMethod> arrivalMethod = definition.FindCompatibleArrivalMethods(_methods);
+    using DisposableList<ArrivalMethod> arrivalMethod = definition.FindCompatibleArrivalMethods(_methods);
     
     ArrivalMethod availableMethod = null;
     foreach (ArrivalMethod arrivalMethod1 in arrivalMethod)
@@ -552,7 +553,7 @@ public class ArrivalsManager :
       {
         foreach (ArrivalMethod availableMethod1 in _availableMethodsCache)
         {
-          Vector3 position = cacheMethod.Position();
+          Vector3 position = (Vector3)cacheMethod.Position;
           // 250 is the distance cap in world units; a method further than that from the
           // destination becomes the candidate to drop.
           if (cacheMethod != availableMethod1 && Vector3.Distance(position, destination.Value) > 250.0)
@@ -566,8 +567,8 @@ public class ArrivalsManager :
       {
         foreach (ArrivalMethod cacheMethod in _cacheMethods)
         {
-          Vector3 position = cacheMethod.Position();
-          if (Vector3.Distance(position, destination.Value) < (double) Vector3.Distance(availableMethod.Position(), destination.Value))
+          Vector3 position = (Vector3)cacheMethod.Position;
+          if (Vector3.Distance(position, destination.Value) < (double) Vector3.Distance((Vector3)availableMethod.Position, destination.Value))
             availableMethod = cacheMethod;
         }
       }
@@ -656,11 +657,11 @@ public class ArrivalsManager :
     {
       if (_enabledCounter == 0)
       {
-        Mod.Core.Events.Timeline.Updated.Enable(new Action<int, int, int>(OnTimelineUpdated));
-        Mod.Core.Events.Build.GameItem.Removed.Enable(new Action<GameItem.Removed>(OnItemRemoved));
-        Mod.Core.Events.Build.GameItem.Registered.Enable(new Action<GameItem.Registered>(OnItemRegistered));
-        Mod.Core.Events.Build.GameItem.Destroyed.Enable(new Action<GameItem.Destroyed>(OnItemDestroyed));
-        Mod.Core.Events.CharacterEvents.Student.Destroyed.Enable(new Action<Student.Destroyed>(OnStudentDestroyed));
+        Timeline.Updated += OnTimelineUpdated;
+        GameEvents.Instance.AddListener<GameItem.Removed>(OnItemRemoved);
+        GameEvents.Instance.AddListener<GameItem.Registered>(OnItemRegistered);
+        GameEvents.Instance.AddListener<GameItem.Destroyed>(OnItemDestroyed);
+        GameEvents.Instance.AddListener<Student.Destroyed>(OnStudentDestroyed);
       }
       ++_enabledCounter;
     }
@@ -668,11 +669,11 @@ public class ArrivalsManager :
     {
       if (_enabledCounter == 1)
       {
-        Mod.Core.Events.Timeline.Updated.Disable(new Action<int, int, int>(OnTimelineUpdated));
-        Mod.Core.Events.Build.GameItem.Removed.Disable(new Action<GameItem.Removed>(OnItemRemoved));
-        Mod.Core.Events.Build.GameItem.Registered.Disable(new Action<GameItem.Registered>(OnItemRegistered));
-        Mod.Core.Events.Build.GameItem.Destroyed.Disable(new Action<GameItem.Destroyed>(OnItemDestroyed));
-        Mod.Core.Events.CharacterEvents.Student.Destroyed.Disable(new Action<Student.Destroyed>(OnStudentDestroyed));
+        Timeline.Updated -= OnTimelineUpdated;
+        GameEvents.Instance.RemoveListener<GameItem.Removed>(OnItemRemoved);
+        GameEvents.Instance.RemoveListener<GameItem.Registered>(OnItemRegistered);
+        GameEvents.Instance.RemoveListener<GameItem.Destroyed>(OnItemDestroyed);
+        GameEvents.Instance.RemoveListener<Student.Destroyed>(OnStudentDestroyed);
       }
       --_enabledCounter;
     }

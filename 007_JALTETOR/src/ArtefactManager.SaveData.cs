@@ -8,4 +8,9 @@ public struct ArtefactManager_SaveData
 	public int[] ForSale;
 
 	public int TotalSold;
+
+	/// <summary>
+	/// The artefact messages still waiting to be delivered.
+	/// </summary>
+	public object[] Messages;
 }

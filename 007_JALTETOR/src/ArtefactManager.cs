@@ -37,16 +37,16 @@ namespace JALTETOR
             MessageHub.Service.RemoveReceiver<ItemDiscovered>(OnItemDiscovered);
         }
 
-        private void OnItemPlaced(Place e) => AddArtefact(e.Instance);
+        private void OnItemPlaced(Place e) => AddArtefact(e.Item);
 
         private void OnGameItemSell(Sell e) => TotalSold++;
 
-        private void OnItemDiscovered(ItemDiscovered e) => AddArtefact(e.Site.Item);
+        private void OnItemDiscovered(ItemDiscovered e) => AddArtefact(e.Item);
         private void AddArtefact(GameItemInstance item)
         {
             // Items with no game item, or of any type other than Artefact, are ignored, so
             // non-artefacts never get an ECArtefact component.
-            if (item.GameItem is not { Type: GameItem.GameItemType.Artefact })
+            if (item.Definition is not { Type: "Artefact" })
                 return;
 
             // Tagging the item's entity with ECArtefact is what brings it into the valuation
@@ -61,12 +61,12 @@ namespace JALTETOR
             MessageHub.Service.Trigger(new Artefact.Registered());
         }
 
-        private void OnItemRemoved(Removed e) => RemoveArtefact(e.Instance);
+        private void OnItemRemoved(Removed e) => RemoveArtefact(e.Item);
         private void OnItemDestroyed(Destroyed e) => RemoveArtefact(e.Instance);
 
         private void RemoveArtefact(GameItemInstance item)
         {
-            if (item.GameItem is not { Type: GameItem.GameItemType.Artefact })
+            if (item.Definition is not { Type: "Artefact" })
                 return;
 
             // Guards teardown order: removal or destruction events can arrive after the default

@@ -8,6 +8,9 @@ namespace JALTETOR
         {
         }
 
+        /// <summary> The level config this reference has loaded (Value null until then). </summary>
+        public System.Runtime.CompilerServices.StrongBox<LevelConfig> Level => new System.Runtime.CompilerServices.StrongBox<LevelConfig>(Asset as LevelConfig);
+
         /// <summary>
         /// Limits the editor picker to .asset files, so only ScriptableObject assets such as level
         /// configs can be assigned; null paths are rejected.

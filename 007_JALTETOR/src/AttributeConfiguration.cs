@@ -59,6 +59,15 @@ namespace JALTETOR
         /// </summary>
         public static implicit operator AttributeValue(float value) => new AttributeValue(value, 0f);
 
+        /// <summary>
+        /// The value lowered by the amount, unclamped, its other fields kept.
+        /// </summary>
+        public static AttributeValue operator -(AttributeValue attribute, float amount)
+        {
+            attribute.Value -= amount;
+            return attribute;
+        }
+
         public AttributeValue(AttributeDefinition definition) : this()
         {
             ChangeOverTime = definition.ChangeOverTime;

@@ -22,27 +22,27 @@ public static partial class BuildAlgorithms
 
 	public static bool RaycastFloorArea(Camera camera, CampusState campusState, out RaycastFloorAreaHit hit, FloorAreaInstance.Type filter = FloorAreaInstance.Type.None, float cellSize = 2f, int invalidPerimeter = 0)
 	{
-		hit = null;
+		hit = default;
 		if (!RaycastHighestTypeFloorArea(camera, campusState, Input.mousePosition, out var highestHit))
 		{
 			return false;
 		}
 		// A filter of None accepts any floor area type; otherwise only an exact type match passes.
-		if (!(highestHit.instance.type == filter) && filter != FloorAreaInstance.Type.None)
+		if (!(highestHit.Area.type == filter) && filter != FloorAreaInstance.Type.None)
 		{
 			return false;
 		}
 		// Converting the area to the requested cell size changes its grid, so the tile found under
 		// the old size is stale and must be recomputed from a fresh hit.
-		if (cellSize != highestHit.instance.cellSize)
+		if (cellSize != highestHit.Area.cellSize)
 		{
-			highestHit.instance.ConvertTo(cellSize);
-			GetRaycastWorldPositionOnFloorArea(camera, highestHit.instance, out var outHitWorldPosition);
-			highestHit.tilePosition = highestHit.instance.FloorAreaLocalToTile(highestHit.instance.FloorAreaLocalToCellFirstGen(highestHit.instance.transform.InverseTransformPoint(outHitWorldPosition)));
+			highestHit.Area.ConvertTo(cellSize);
+			GetRaycastWorldPositionOnFloorArea(camera, highestHit.Area, out var outHitWorldPosition);
+			highestHit.GridCoord = highestHit.Area.FloorAreaLocalToTile(highestHit.Area.FloorAreaLocalToCellFirstGen(highestHit.Area.transform.InverseTransformPoint(outHitWorldPosition)));
 		}
 		// A non-zero perimeter rejects tiles that fall within that many cells of the grid's
 		// invalid border.
-		if (invalidPerimeter > 0 && !highestHit.instance.IsCellValidGrid(highestHit.tilePosition, invalidPerimeter))
+		if (invalidPerimeter > 0 && !highestHit.Area.IsCellValidGrid(highestHit.GridCoord, invalidPerimeter))
 		{
 			return false;
 		}
@@ -56,7 +56,7 @@ public static partial class BuildAlgorithms
 	/// </summary>
 	public static bool RaycastFloorAreaExplicit(Camera camera, out RaycastFloorAreaHit hit, FloorAreaInstance floorArea, float cellSize = 2f, int invalidPerimeter = 0)
 	{
-		hit = null;
+		hit = default;
 		if (!GetRaycastWorldPositionOnFloorArea(camera, floorArea, out var outHitWorldPosition))
 		{
 			return false;
@@ -73,8 +73,8 @@ public static partial class BuildAlgorithms
 		}
 		hit = new RaycastFloorAreaHit
 		{
-			tilePosition = tileCoords,
-			instance = floorArea
+			GridCoord = tileCoords,
+			Area = floorArea
 		};
 		return true;
 	}
@@ -86,7 +86,7 @@ public static partial class BuildAlgorithms
 	/// </summary>
 	public static bool RaycastHighestTypeFloorArea(Camera camera, CampusState campusState, Vector2 screenPosition, out RaycastFloorAreaHit hit, [Optional] FloorAreaInstance excludeFloorArea, float cellSize = 2f)
 	{
-		hit = null;
+		hit = default;
 		campusState.FloorAreaLayerCampusCombinedComputeGen(_raycastHighestTypeFloorAreaFloorAreaCache, null, FloorAreaInstance.Gizmo.Visible);
 		List<FloorAreaInstance> floorAreaList = _raycastHighestTypeFloorAreaFloorAreaCache;
 		for (int i = 0; i < floorAreaList.Count; i++)
@@ -102,7 +102,7 @@ public static partial class BuildAlgorithms
 				TileCoords tileCoords = floorAreaInstance.FloorAreaLocalToTile(floorAreaInstance.FloorAreaLocalToCellFirstGen(floorAreaInstance.transform.InverseTransformPoint(outHitWorldPosition)));
 				// Only indoor areas with walls, and only when the tile lies inside the raised wall
 				// bounds, need the check for a wall in front of the cell.
-				if (floorAreaInstance.type != FloorAreaInstance.Type.Outdoor && floorAreaInstance.wallsResource != null && floorAreaInstance.wallsResource.Coords != null && floorAreaInstance.wallLocalBoundsRaisedResource.Value.Contains(tileCoords))
+				if (floorAreaInstance.type != FloorAreaInstance.Type.Outdoor && floorAreaInstance.wallsResource != null && floorAreaInstance.wallsResource.Coords != null && floorAreaInstance.wallLocalBoundsRaisedResource.Value.IsInBounds(tileCoords))
 				{
 					TileCoords.Direction direction = TileCoords.AllDirections[0];
 					// Start above any plausible screen distance so the first direction always
@@ -113,7 +113,7 @@ public static partial class BuildAlgorithms
 					{
 						// Picks the direction whose offset point lands nearest on screen to the
 						// cell, as an estimate of which neighbour faces the camera.
-						float magnitude = (camera.WorldToScreenPoint(floorAreaInstance.transform.TransformPoint(-floorAreaInstance.CellsOffsetFractional + (float2)allDirection)) - camera.WorldToScreenPoint(cellWorldPosition)).magnitude;
+						float magnitude = (camera.WorldToScreenPoint(floorAreaInstance.transform.TransformPoint((Vector2)(-floorAreaInstance.CellsOffsetFractional + (float2)allDirection))) - camera.WorldToScreenPoint(cellWorldPosition)).magnitude;
 						if (magnitude < closestScreenDistance)
 						{
 							direction = allDirection;
@@ -122,7 +122,7 @@ public static partial class BuildAlgorithms
 					}
 					float2 neighbourCellPosition = -floorAreaInstance.CellsOffsetFractional + (float2)(tileCoords + direction);
 					var (isNeighbourWallValid, _) = floorAreaInstance.IsCellValidGridWallFirstGen(tileCoords + direction);
-					if (floorAreaInstance.wallLocalBoundsRaisedResource.Value.Contains(tileCoords + direction) && floorAreaInstance.wallLocalBoundsResource.Value.Contains(tileCoords + direction) && isNeighbourWallValid)
+					if (floorAreaInstance.wallLocalBoundsRaisedResource.Value.IsInBounds(tileCoords + direction) && floorAreaInstance.wallLocalBoundsResource.Value.IsInBounds(tileCoords + direction) && isNeighbourWallValid)
 					{
 						Vector3 neighbourWorldPosition = floorAreaInstance.transform.TransformPoint(floorAreaInstance.FloorAreaCellToFloorAreaPosition(neighbourCellPosition));
 						// If the screen point, taken at the neighbour's depth, lies beyond this
@@ -136,8 +136,8 @@ public static partial class BuildAlgorithms
 				}
 				hit = new RaycastFloorAreaHit
 				{
-					tilePosition = tileCoords,
-					instance = floorAreaInstance
+					GridCoord = tileCoords,
+					Area = floorAreaInstance
 				};
 				return true;
 			}
@@ -153,7 +153,7 @@ public static partial class BuildAlgorithms
 	private static bool GetRaycastWorldPositionOnFloorArea(Camera camera, FloorAreaInstance floorArea, out Vector3 outHitWorldPosition)
 	{
 		Ray ray = camera.ScreenPointToRay(Input.mousePosition);
-		if (floorArea.plot.Bounds.IntersectRayWorld(ray, out var _, out var _, 0f, 2f))
+		if (floorArea.CurrentPlot.Bounds.IntersectRayWorld(ray, out var _, out var _, 0f, 2f))
 		{
 			if (Physics.Raycast(ray, out var hitInfo, 300f, camera.cullingMask))
 			{
@@ -186,9 +186,9 @@ public static partial class BuildAlgorithms
 		outRayDistance = 0f;
 		hitPlot = null;
 		// Components are copied out in query order and walked in step with
-		// campusState.floorAreaPlots; a plot whose entry at the same index does not match is
+		// campusState.GetFloorAreaPlotInstances(); a plot whose entry at the same index does not match is
 		// skipped, so the two orders must agree.
-		EntityQuery entityQuery = campusState.entityManager.CreateEntityQuery(ComponentType.ReadOnly<FloorAreaPlot>(), ComponentType.ReadOnly<PlotBounds>());
+		EntityQuery entityQuery = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.CreateEntityQuery(ComponentType.ReadOnly<FloorAreaPlot>(), ComponentType.ReadOnly<PlotBounds>());
 		try
 		{
 			NativeArray<FloorAreaPlot> floorAreaPlots = entityQuery.ToComponentDataArray<FloorAreaPlot>(Allocator.Temp);
@@ -200,7 +200,7 @@ public static partial class BuildAlgorithms
 					NativeArray<FloorAreaPlot>.Enumerator enumerator = floorAreaPlots.GetEnumerator();
 					try
 					{
-						for (int i = 0; i < campusState.floorAreaPlots.Count; i++)
+						for (int i = 0; i < campusState.GetFloorAreaPlotInstances().Count; i++)
 						{
 							// Stops when there are fewer bounds than plot instances, preventing
 							// out-of-range reads.
@@ -208,9 +208,9 @@ public static partial class BuildAlgorithms
 							{
 								break;
 							}
-							FloorAreaPlotInstance floorAreaPlotInstance = campusState.floorAreaPlots[i];
+							FloorAreaPlotInstance floorAreaPlotInstance = campusState.GetFloorAreaPlotInstances()[i];
 							FloorAreaPlot floorAreaPlot = (enumerator.MoveNext() ? enumerator.Current : default(FloorAreaPlot));
-							if (floorAreaPlot.plot != floorAreaPlotInstance.plot)
+							if (floorAreaPlot.plot != floorAreaPlotInstance.Entity)
 							{
 								continue;
 							}
@@ -502,7 +502,7 @@ public static partial class BuildAlgorithms
 		{
 			return false;
 		}
-		return wallFloorArea.wallLocalBoundsResource.Value.Contains(wallCoord.coords);
+		return wallFloorArea.wallLocalBoundsResource.Value.IsInBounds(wallCoord.coords);
 	}
 
 	public static bool IsWallPendingDestructionAtLocalCoords(FloorAreaInstance wallFloorArea, GridCoord position, GridDirection direction)
@@ -511,14 +511,14 @@ public static partial class BuildAlgorithms
 		{
 			return false;
 		}
-		if (!wallFloorArea.wallLocalBoundsRaisedResource.Value.Contains(position))
+		if (!wallFloorArea.wallLocalBoundsRaisedResource.Value.IsInBounds(position))
 		{
 			return false;
 		}
-		GridCoord.Side side = wallFloorArea.DirToCellEdgeSideFirstGen(direction);
+		GridCoord.Direction side = wallFloorArea.DirToCellEdgeSideFirstGen(direction);
 		// Matches only walls that have no direction and lie on the same cell and side as the given
 		// position and direction.
-		return wallFloorArea.wallsResource.Coords.Any((WallCoord src) => src.coords.direction == GridCoord.Direction.None && src.coords.x == position.x && src.coords.y == position.y && src.coords.side == side);
+		return wallFloorArea.wallsResource.Coords.Any((WallCoord src) => src.coords.direction == GridCoord.Direction.None && src.coords.X == position.X && src.coords.Y == position.Y && src.coords.side == side);
 	}
 
 	public static bool IsWallNeighbouringNoExteriorWallsArea(FloorAreaInstance wallFloorArea, WallCoord wallCoord)
@@ -529,7 +529,7 @@ public static partial class BuildAlgorithms
 		}
 		// Tests the cell on the far side of the wall by stepping one cell in the sign of the
 		// wall's side.
-		return wallFloorArea.wallLocalBoundsRaisedResource.Value.Contains(wallCoord.coords + wallCoord.coords.side.GetSign());
+		return wallFloorArea.wallLocalBoundsRaisedResource.Value.IsInBounds(wallCoord.coords + wallCoord.coords.side.GetSign());
 	}
 
 	public static bool IsWallOnRenovationMainAreaRemoveTile(FloorAreaInstance wallFloorArea, WallCoord wallCoord)

@@ -18,7 +18,7 @@ using UnityEngine.UI;
 
 namespace JALTETOR
 {
-	public class BuildMenuUI : AnimatedMenuBase
+	public partial class BuildMenuUI : AnimatedMenuBase
 	{
 		/// <summary>
 		/// The build menu as the level UI hides it.
@@ -298,7 +298,7 @@ namespace JALTETOR
 
 		public bool IsRoomMoveModeEnabled()
 		{
-			return (_cursorMode != null) ? _cursorMode.IsRoomMoveModeEnabled() : false;
+			return (_cursorMode != null) ? _cursorMode.IsInMovingRoomMode : false;
 		}
 
 		public bool IsRoomPickupCurrentlyRelevant()
@@ -370,7 +370,7 @@ namespace JALTETOR
 				return;
 			}
 
-			if (!BELLENO.AlertManager.Instance.AnyAlertOpen())
+			if (!UIManager.Instance.AnyBlockingMenusOpen())
 			{
 				if (NarrativeController.SubmenuActive == NarrativeController.SubmenuType.kNone)
 				{
@@ -547,7 +547,7 @@ namespace JALTETOR
 				_buildButtonDown &&
 				_isBuildCompletable)
 			{
-				CursorModeRoomBuild.OnBuildCompleted?.Invoke();
+				CursorModeRoomBuild.OnBuildCompleted?.Invoke(new JALTETOR.BuildEvents.Build.CompleteBuild());
 
 				OnButtonComplete();
 			}
@@ -695,7 +695,7 @@ namespace JALTETOR
 					// The sizes shown to the player are the display dimensions plus one on each
 					// axis, e.g. 3 by 4 becomes 4 by 5.
 					string roomSizeStr = TextHelper.GetSizeDescriptor(tgtWd + 1, tgtLength + 1);
-					Common.CreateAlert("{JALTETOR_BUILD_ERROR_TITLE}", TELVONEX.TELVONEXLoc.Format("JALTETOR_BUILD_REQUIRED_ROOM_SIZE", roomSizeStr));
+					Common.CreateAlert("{JALTETOR_BUILD_ERROR_TITLE}", BELLENO.Core.Localisation.LocalisationManager.GetTranslatedString("JALTETOR_BUILD_REQUIRED_ROOM_SIZE", roomSizeStr));
 				}
 				break;
 
@@ -908,26 +908,26 @@ namespace JALTETOR
 
 				// The previous icon load is released before a new one starts, unless that load
 				// failed.
-				if (_imageRoomIconOperationHandle.IsValid() && _imageRoomIconOperationHandle.Status != AsyncOperationStatus.Failed)
+				if (_imageRoomIconOperationHandle.IsValid() && _imageRoomIconOperationHandle.Handle.Status != AsyncOperationStatus.Failed)
 				{
 					_imageRoomIconOperationHandle.Release();
 				}
 
 				_imageRoomIconOperationHandle = SpriteManager.LoadSpriteAsync(JALTETOR.BuildManager.ActiveBuildRoomInstance.IconPath+"#AdminBuildPortrait", true);
-				_imageRoomIconOperationHandle.OnCompleted += (_) =>
+				_imageRoomIconOperationHandle.Completed += (_) =>
 				{
 					if (bHasIcon)
 					{
 						if (_imageRoomIconOperationHandle.IsValid() && _imageRoomIconOperationHandle.Reference != null)
 						{
-							_imageRoomIcon.sprite = _imageRoomIconOperationHandle.Reference as Sprite;
+							_imageRoomIcon.sprite = _imageRoomIconOperationHandle.Sprite;
 						}
 					}
 				};
 
 				// The icon is shown only if the load already has a value and the image already
 				// holds a sprite. The image's current sprite is checked, not the newly loaded one.
-				if (_imageRoomIconOperationHandle.HasValue)
+				if (_imageRoomIconOperationHandle.Valid)
 				{
 					if (_imageRoomIcon.sprite != null)
 					{
@@ -941,7 +941,7 @@ namespace JALTETOR
 
 		private void RefreshMaxCapacity()
 		{
-			_textRoomCapacity.text = JALTETOR.BuildManager.ActiveBuildRoomInstance.MaxCapacity.ToString("#,###,##0", Localization.CurrentCulture);
+			_textRoomCapacity.text = JALTETOR.BuildManager.ActiveBuildRoomInstance.MaxCapacity.ToString("#,###,##0", System.Globalization.CultureInfo.CurrentCulture);
 
 			// The scale ping and the parent off/on toggle happen only when capacity grows past the
 			// cached value. A smaller value updates the text with no ping and leaves the cache at
@@ -990,7 +990,7 @@ namespace JALTETOR
 				rootTransform.gameObject.SetActive(true);
 			}
 
-			_textRoomCost.text = JALTETOR.BuildManager.ActiveBuildRoomInstance.CurrentValue.Format(Localization.CurrentCulture);
+			_textRoomCost.text = JALTETOR.BuildManager.ActiveBuildRoomInstance.CurrentValue.Format(System.Globalization.CultureInfo.CurrentCulture);
 		}
 
 		private void SetButtonStatus(UIButton button, bool bEnabled, bool bSelected)
@@ -1022,7 +1022,7 @@ namespace JALTETOR
 				// with z set to 0.
 				JALTETOR.BuildEvents.CursorBuild.TileAreaComplete e = new JALTETOR.BuildEvents.CursorBuild.TileAreaComplete(new Vector3Int(JALTETOR.BuildManager.ActiveBuildRoomInstance.CurrentDimensions.x, JALTETOR.BuildManager.ActiveBuildRoomInstance.CurrentDimensions.y, 0));
 
-				BuildEventsCenter.EventBus.Publish<JALTETOR.BuildEvents.CursorBuild.TileAreaComplete>(e);
+				GameEvents.Instance.TriggerEvent(e);
 			}
 
 			// The tick also needs the room to be larger than the minimum; the warning colour
@@ -1200,7 +1200,7 @@ namespace JALTETOR
 							}
 						}
 
-						currentUIElem._imageIcon.sprite = itemSprite.Reference as Sprite;
+						currentUIElem._imageIcon.sprite = itemSprite.Sprite;
 					}
 
 					index++;
@@ -1435,8 +1435,8 @@ namespace JALTETOR
 							}
 						}
 
-						currentUIElem._imageBG.sprite = itemSprite.Reference as Sprite;
-						currentUIElem._imageIcon.sprite = itemSprite.Reference as Sprite;
+						currentUIElem._imageBG.sprite = itemSprite.Sprite;
+						currentUIElem._imageIcon.sprite = itemSprite.Sprite;
 						currentUIElem._tick.SetActive(false);
 					}
 
@@ -1588,7 +1588,7 @@ namespace JALTETOR
 
 					// While a build is in progress, every slot except the first hands its tooltip
 					// to the button's pointer-down event and has the tooltip itself disabled.
-					if (count != 0 && JALTETOR.World.BuildInProgress)
+					if (count != 0 && JALTETOR.BuildManager.BuildInProgress)
 					{
 						currentUIElem._button.OnPointerDownEvent = tooltip;
 

@@ -32,6 +32,7 @@ namespace JALTETOR
             cfeRoom = default;
             occupants = default;
             roomGoingTo = default;
+            _system = system;
         }
 
         public void Update(SystemBase system)
@@ -42,5 +43,14 @@ namespace JALTETOR
         }
 
         public bool HasComponent(Entity arg0) => default;
+
+        // The system the lookups were made for.
+        private SystemBase _system;
+
+        /// <summary>
+        /// A read-only lookup of T as of now, made through the system.
+        /// </summary>
+        public ComponentDataFromEntity<T> GetComponentDataFromEntity<T>() where T : struct, IComponentData
+            => _system.GetComponentDataFromEntity<T>(true);
     }
 }

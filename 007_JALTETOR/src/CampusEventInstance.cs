@@ -35,5 +35,24 @@ namespace JALTETOR
 
         public static float AddScoreWhenAttendingEvent(CharacterInstance arg0, CampusEventInstance arg1, CampusEventInstance arg2, float arg3) => default;
         public bool IsValid;
+
+        /// <summary>
+        /// Why the event is held, as the character caching it keeps it.
+        /// </summary>
+        public int Reason { get; set; }
+
+        /// <summary>
+        /// The event's score for a character: its own score with the bonus from the other events
+        /// and the character's eligibility added.
+        /// </summary>
+        public float GetScore(ref Relationships relationships, ref Memories memories, float bonus = 0f, float eligibilityScore = 0f)
+        {
+            return Score + bonus + eligibilityScore;
+        }
+
+        /// <summary>
+        /// How the event shows on the timetable.
+        /// </summary>
+        public AcademicInfo Academic;
     }
 }

@@ -676,6 +676,14 @@ public class CampusEventMenu : AnimatedMenuBase, IScrollViewContentDataProvider
 	public int CurrentRepeatCost;
 	public string LocGroup;
 	public void StartEvent(object arg0) { }
+	public CourseConfig[] CurrentCampusEventCourses;
+	public CampusEventChallengeRequirement[] CurrentChallengeRequirements;
+	public CampusEventRewardSet CurrentRewardEvent;
+	public CampusEventRoom[] CurrentCampusEventRooms;
+	public HubMenuInputPrompt PlayerInputPrompts;
+	public BELLENO.Core.Localisation.LocalisedString CommittedWithoutRoomErrorMessage;
+	public BELLENO.Core.Localisation.LocalisedString FailedToCreateStudentCourseErrorMessage;
+	public CampusEventMenu_EventInspector EventView;
 	public void StopLocationLock() { }
 }
 }

@@ -9,6 +9,7 @@ using BELLENO.Core.Addressables;
 using UnityEngine;
 using TMPro;
 using UnityEngine.UI;
+using Rewired;
 
 namespace JALTETOR
 {
@@ -152,8 +153,8 @@ namespace JALTETOR
             this.ClearListeners();
             
             // Release the addressables
-            this._selectedRoomIcon.ReleaseAddressableSpriteAsset(ref this._selectedRoomIconOperationHandle);
-            this._eventTypeIcon.ReleaseAddressableSpriteAsset(ref this._eventTypeIconOperationHandle, false);
+            this._selectedRoomIconOperationHandle.Release();
+            this._eventTypeIconOperationHandle.Release();
         }
 
         private void SetupListeners()
@@ -180,7 +181,7 @@ namespace JALTETOR
             this._toggleRepeat.onValueChanged.AddListener(this.OnRepeatToggled);
             // Whenever the timeline receives focus, the period and duration are re-checked against
             // the initial values.
-            this._timelineHolder.OnFocusReceivedEvent += DetectChanges;
+            this._timelineHolder.onAcquireFocus += DetectChanges;
             
             this._listenersSetup = true;
         }
@@ -208,7 +209,7 @@ namespace JALTETOR
             this._startEventButton.OnNextFrameScreenshotRequested -= LockLocation;
 
             this._toggleRepeat.onValueChanged.RemoveListener(this.OnRepeatToggled);
-            this._timelineHolder.OnFocusReceivedEvent -= DetectChanges;
+            this._timelineHolder.onAcquireFocus -= DetectChanges;
             
             this._listenersSetup = false;
         }
@@ -221,19 +222,19 @@ namespace JALTETOR
 
         public void Refresh()
         {
-            var eventDefinition = this._parentHub.SelectedEvent;
+            var eventDefinition = this._parentHub.SelectedEventDef;
             if (eventDefinition == null)
                 return;
 
             // Refresh general info
-            BELLENODebug.Log($"TextEventName: {this._eventNameInputField.text}, DefaultEventName: {eventDefinition.LocalisedEventName.GetLocalisedString()}, StateOverride: {this._parentHub.CurrentOverrideName}, NameOverride: {this._parentHub.CurrentNameOverride}");
+            BELLENODebug.Log($"TextEventName: {this._eventNameInputField.text}, DefaultEventName: {eventDefinition.Name.GetLocalisedString()}, StateOverride: {this._parentHub.CurrentOverrideName}, NameOverride: {this._parentHub.CurrentNameOverride}");
 
             // Set before the input field text is replaced. UpdateInput drops input while this is
             // set and "UI_Submit" was released this frame, so a submit press carried over from the
             // previous screen does not act on the editor.
             this._ignoreInputForAFrame = true;
             this._eventNameInputField.text = this._parentHub.CurrentOverrideName;
-            this._placeholderText.text = eventDefinition.LocalisedEventName.GetLocalisedString();
+            this._placeholderText.text = eventDefinition.Name.GetLocalisedString();
 
             this.RefreshSelectableRoomData();
 
@@ -264,12 +265,12 @@ namespace JALTETOR
 
         private void RefreshVisuals()
         {
-            var eventDefinition = this._parentHub.SelectedEvent;
+            var eventDefinition = this._parentHub.SelectedEventDef;
             if (eventDefinition == null)
                 return;
             
             // Refresh Room
-            this._selectedRoomIcon.SetAsSpriteAssetReference(this._parentHub.CurrentRoom.RoomIconAsset, ref this._selectedRoomIconOperationHandle);
+            this._selectedRoomIconOperationHandle = this._selectedRoomIcon.LoadSpriteAsync(this._parentHub.CurrentRoom.RoomIconAsset, this._selectedRoomIconOperationHandle);
             this._selectedRoomName.text = this._parentHub.CurrentRoom.LocalisedRoomName.GetLocalisedString();
 
             if (this._parentHub.CurrentRoom.ScreenshotTexture != null)
@@ -284,14 +285,14 @@ namespace JALTETOR
             }
 
             // Refresh Event type Icon
-            this._eventTypeIcon.SetAsSpriteAssetReference(eventDefinition.EventTypeDefinition.EventTypeIconAssetReference, ref this._eventTypeIconOperationHandle);
+            this._eventTypeIconOperationHandle = this._eventTypeIcon.LoadSpriteAsync(eventDefinition.Icon, this._eventTypeIconOperationHandle);
             
             // Refresh Event Challenge Rewards
             this.PopulateChallengeRewards();
             
             
             // Get player student data
-            var studentData = BELLENOGameManager.Instance.GetStudentData();
+            var studentData = GameManager.Instance.GetStudentData();
             var inventoryManager = GameInventoryManager.Instance;
 
             var eventAttendance = studentData.CampusEventAttendances;
@@ -315,10 +316,10 @@ namespace JALTETOR
 
             if (eventNotStarted)
             {
-                this._startEventButton.UpdateAllNavigations(this._roomSelectorButton, UIButton.EButtonState.Naviguable, new Vector3Int(1, -1, 0));
-                this._roomSelectorButton.UpdateNavigation(UINavigation.EDirection.Up, this._startEventButton, UIButton.EButtonState.Naviguable);
+                this._startEventButton.UpdateAllNavigations(this._roomSelectorButton, UINavigatableElement.EState.Naviguable, new Vector3Int(1, -1, 0));
+                this._roomSelectorButton.UpdateNavigation(UINavigation.EDirection.Up, this._startEventButton, UINavigatableElement.EState.Naviguable);
                 
-                this._confirmRoomSelectionButton.UpdateNavigation(UINavigation.EDirection.Down, this._closeRoomSelectorButton, UIButton.EButtonState.Naviguable);
+                this._confirmRoomSelectionButton.UpdateNavigation(UINavigation.EDirection.Down, this._closeRoomSelectorButton, UINavigatableElement.EState.Naviguable);
                 this._eventNameEdit.interactable = true;
                 
                 this._textCost.color = eventDefinition.Currency == ECampusEventCurrency.EventCoin 
@@ -330,7 +331,7 @@ namespace JALTETOR
                 // For a started event the name is re-applied, and confirm navigates down to the
                 // timeline instead of to the close button.
                 this._eventNameInputField.text = this._parentHub.CurrentOverrideName;
-                this._confirmRoomSelectionButton.UpdateNavigation(UINavigation.EDirection.Down, this._timelineHolder, UIButton.EButtonState.Naviguable);
+                this._confirmRoomSelectionButton.UpdateNavigation(UINavigation.EDirection.Down, this._timelineHolder, UINavigatableElement.EState.Naviguable);
             }
             
             // Cost - This must be done after the event hase been started, as the game manager wont know about the event until it begins
@@ -540,7 +541,7 @@ namespace JALTETOR
             }
 
             // Handle focus udpates by setting prompt state - Skip this when closed, or when closing.
-            if (this._parentHub.IsMenuActive && !this._closeEditButton.CurrentState.HasFlag(UINavigatableElement.EState.Hidden))
+            if (this._parentHub.IsMenuActive && !this._closeEditButton.UIState.HasFlag(UINavigatableElement.EState.Hidden))
             {
                 this.HandleInputPrompts(currentFocus);   
             }
@@ -601,7 +602,7 @@ namespace JALTETOR
                 // _previewedRoom must be non-null here.
                 if (currentFocus != this._closeRoomSelectorButton
                     && currentFocus != this._confirmRoomSelectionButton
-                    && currentFocus != this._previewedRoom.RoomView.GetComponent<UINavigationElement>())
+                    && currentFocus != this._previewedRoom.RoomView.GetComponent<UINavigationFocus>())
                 {
                     this.OnCloseRoomSelect();
                 }
@@ -616,19 +617,19 @@ namespace JALTETOR
                     case EPromptState.None:
                         if (currentFocus == this._roomSelectorButton)
                         {
-                            this._parentHub.PlayerInputPrompts.SetPromptData(this._changeRoomSelectionPrompt);
+                            this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { this._changeRoomSelectionPrompt });
                             this._currentPromptState = EPromptState.HighlightRoomSelector;
                         }
                         else if (currentFocus == this._startEventButton)
                         {
-                            this._parentHub.PlayerInputPrompts.SetPromptData(this._bookEventPrompt);
+                            this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { this._bookEventPrompt });
                             this._currentPromptState = EPromptState.HighlightBookEvent;
                         }
-                        else if (this._toggleFocus != null && currentFocus == this._toggleFocus.CurrentlySelectedElement.GetComponent<UINavigationElement>())
+                        else if (this._toggleFocus != null && currentFocus == this._toggleFocus.FocusObject.GetComponent<UINavigationFocus>())
                         {
                             if (this._eventCanBeRepeated)
                             {
-                                this._parentHub.PlayerInputPrompts.SetPromptData(this._toggleAnnualRepeatPrompt);
+                                this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { this._toggleAnnualRepeatPrompt });
                                 this._currentPromptState = EPromptState.HighlightAnnualRepeat;
                             }
                             else
@@ -643,7 +644,7 @@ namespace JALTETOR
                             {
                                 // Empty prompt data clears the prompt bar while the timeline is
                                 // focused.
-                                this._parentHub.PlayerInputPrompts.SetPromptData(new HubMenuInputPrompt.PromptData());
+                                this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { new HubMenuInputPrompt.PromptData() });
                                 this._currentPromptState = EPromptState.HighlightTimeline;   
                             }
                         }
@@ -662,7 +663,7 @@ namespace JALTETOR
                     case EPromptState.InsideRoomSelector:
                         break;
                     case EPromptState.HighlightAnnualRepeat:
-                        if (this._toggleFocus == null || currentFocus != this._toggleFocus.CurrentlySelectedElement.GetComponent<UINavigationElement>())
+                        if (this._toggleFocus == null || currentFocus != this._toggleFocus.FocusObject.GetComponent<UINavigationFocus>())
                         {
                             this._currentPromptState = EPromptState.None;
                         }
@@ -689,7 +690,7 @@ namespace JALTETOR
                             // Moving off the name edit while the editor is focused shows the
                             // rename prompt.
                             this._currentPromptState = EPromptState.SelectedEventBody;
-                            this._parentHub.PlayerInputPrompts.SetPromptData(this._renameEventPrompt);
+                            this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { this._renameEventPrompt });
                         }
                         break;
                     case EPromptState.SelectedEventBody:
@@ -698,7 +699,7 @@ namespace JALTETOR
                         if (currentFocus == this._eventNameEdit || !this._editorFocused)
                         {
                             this._currentPromptState = EPromptState.HighlightEventBody;
-                            this._parentHub.PlayerInputPrompts.SetPromptData(new HubMenuInputPrompt.PromptData());
+                            this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { new HubMenuInputPrompt.PromptData() });
                         }
                         break;
                     case EPromptState.HighlightEventTimeChanger:

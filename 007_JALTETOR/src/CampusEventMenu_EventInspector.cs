@@ -73,6 +73,13 @@ public class CampusEventMenu_EventInspector : MonoBehaviour
 
 	[Token(Token = "0x6007401")]
 	[Address(RVA = "0x1280C80", Offset = "0x127F680", VA = "0x181280C80")]
+	public RoomInstance CurrentSelectedRoom { get; private set; }
+
+	public void SetCurrentSelectedRoom(RoomInstance room)
+	{
+		CurrentSelectedRoom = room;
+	}
+
 	public void RefreshLocation()
 	{
 	}

@@ -14,5 +14,6 @@ namespace JALTETOR
         public void TakeScreenshotOfTimeline() { }
         public void UpdateSelectedEvent(CampusEventDefinition arg0) { }
         public void UpdateSubjects() { }
+        public int GetEventTotalTime() => default;
     }
 }

@@ -469,5 +469,26 @@ public struct YearlyStats
 
         public System.Action EvtMonthComplete;
         public System.Action<AcademicYearStart> EvtYearComplete;
+
+        /// <summary> Raised when a room joins or leaves the campus's stats. </summary>
+        public System.Action<RoomInstance> EvtRoomAdded;
+        public System.Action<RoomInstance> EvtRoomRemoved;
+
+        /// <summary> The stats of each rated room. </summary>
+        public List<RoomStat> Stats { get; } = new List<RoomStat>();
+
+        /// <summary> Students per place in student rooms and living spaces. </summary>
+        public StatValue<float> TotalStudentsPerStudentRoomsAndLivingSpaces;
+
+        /// <summary> One room's ratings. </summary>
+        public class RoomStat
+        {
+            public ERoomRank AassignedRankCondition;
+            public StatValue<float> CurrentCompletionRateRatio;
+            public StatValue<float> CurrentRoomLevelRatio;
+            public bool ShouldCountTowardsCompletionAndLevelRatings;
+            public bool DoesCountTowardsCompletionAndLevelRatings;
+            public float RoomRating;
+        }
     }
 }

@@ -101,6 +101,19 @@ namespace JALTETOR
 
 		private ESalaryReviewTiming salaryReviewTiming;
 
-		public int StateCount() => default;
+		/// <summary>
+		/// How many salary levels there are to pick from.
+		/// </summary>
+		public int StateCount() => SalaryPayIncrease != null ? SalaryPayIncrease.Length : 0;
+
+		private readonly System.Collections.Generic.Dictionary<EStaffType, int> _salaryStates = new System.Collections.Generic.Dictionary<EStaffType, int>();
+
+		/// <summary>
+		/// The salary level picked for a type of staff: an index into SalaryPayIncrease (0 until one
+		/// is picked).
+		/// </summary>
+		public int GetSalaryState(EStaffType type) => _salaryStates.TryGetValue(type, out int state) ? state : 0;
+
+		public void SetSalaryState(EStaffType type, int state) => _salaryStates[type] = state;
 	}
 }

@@ -60,5 +60,12 @@ namespace JALTETOR
 		{
 			return !plot.IsOwnedByPlayer;
 		}
+
+		/// <summary> The campus's rooms by render group; every room is a learning room here. </summary>
+		public System.Collections.Generic.Dictionary<BELLENO.Core.Platform.Campus.RoomManager.RoomRenderGroup, List<RoomInstance>> CreateRenderGroupStream() =>
+			new System.Collections.Generic.Dictionary<BELLENO.Core.Platform.Campus.RoomManager.RoomRenderGroup, List<RoomInstance>>
+			{
+				[BELLENO.Core.Platform.Campus.RoomManager.RoomRenderGroup.Learning] = GetRoomList(new List<RoomInstance>())
+			};
 	}
 }

@@ -7,7 +7,7 @@ namespace JALTETOR
     /// The state of the campus being played: its floor areas, rooms and characters, and the
     /// definitions database it was built from.
     /// </summary>
-    public class CampusState
+    public partial class CampusState
     {
         private static CampusState _instance;
 
@@ -29,6 +29,11 @@ namespace JALTETOR
 
         public readonly List<StudentInstance> StudentInstances = new List<StudentInstance>();
 
+        /// <summary> The campus's training academies and the trainings running in them. </summary>
+        public readonly List<TrainingAcademyData> TrainingAcademyState = new List<TrainingAcademyData>();
+
+        public readonly List<TrainingData> TrainingState = new List<TrainingData>();
+
         /// <summary>
         /// The campus's bounds as last built; the map shaders start from its corner.
         /// </summary>
@@ -37,6 +42,11 @@ namespace JALTETOR
         public readonly System.Runtime.CompilerServices.StrongBox<Campus> CurrentCampus = new System.Runtime.CompilerServices.StrongBox<Campus>();
 
         public readonly System.Runtime.CompilerServices.StrongBox<CampusPeriod> CurrentPeriod = new System.Runtime.CompilerServices.StrongBox<CampusPeriod>();
+
+        /// <summary>
+        /// The state a corrupted campus is in; its menus compare against it.
+        /// </summary>
+        public static readonly CampusState Corruption = new CampusState();
 
         public static CampusState Get()
         {

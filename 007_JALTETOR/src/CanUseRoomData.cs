@@ -11,6 +11,9 @@ namespace JALTETOR
     /// </summary>
     public struct CanUseRoomData
     {
+        /// <summary> The shared table of this data. </summary>
+        public static TableDataLookup<CanUseRoomData> Lookup => TableDataLookup<CanUseRoomData>.Shared;
+
         public NativeHashMap<Entity, UnsafeHashMap<Entity, ECanUseRoomReason>> Data;
 
         public bool CanUse;

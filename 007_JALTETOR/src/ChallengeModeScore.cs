@@ -42,5 +42,23 @@ namespace JALTETOR
             Data = data;
             Category = ChallengeModeScoreCategory.Fail;
         }
+
+        /// <summary> When in the timeline the score was made. </summary>
+        public TimelinePoint TimelineInfo;
+
+        /// <summary> The campus's money at the end. </summary>
+        public FinanceResult FinanceData;
+
+        public struct TimelinePoint
+        {
+            public int Year;
+            public int Month;
+            public int Period;
+        }
+
+        public struct FinanceResult
+        {
+            public int FinalBalance;
+        }
     }
 }

@@ -73,6 +73,24 @@ namespace JALTETOR
             }
         }
 
+        private CharacterContext _context;
+
+        /// <summary> What the character's animation events reach; its animation drives the animator on the character. </summary>
+        public CharacterContext Context
+        {
+            get
+            {
+                if (_context == null)
+                {
+                    _context = new CharacterContext();
+                    _context.AnimationController.Animator = GetComponentInChildren<Animator>();
+                }
+                return _context;
+            }
+        }
+
+        public AnimationManager AnimationController => Context.AnimationController;
+
         public bool Enabled
         {
             get => enabled;

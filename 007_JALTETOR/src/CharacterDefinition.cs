@@ -8,7 +8,7 @@ namespace JALTETOR
     /// Shared data for characters; subclasses supply this to their instances through
     /// CharacterDefinition.
     /// </summary>
-    public class CharacterDefinition : EntityDefinition
+    public partial class CharacterDefinition : EntityDefinition
     {
         public LocalisedString LocalisedName;
         public ESex Gender;

@@ -30,7 +30,7 @@ namespace JALTETOR
     /// interaction controller, and serves as a status icon emitter. Subclasses supply
     /// CharacterDefinition and CreateObject().
     /// </summary>
-    public abstract class CharacterInstance: Actor, IActivityOwner, ISortableItem, IStatusIconEmitter
+    public abstract partial class CharacterInstance: Actor, IActivityOwner, ISortableItem, IStatusIconEmitter
     {
         public readonly CharacterBehaviourStack CurrentBehaviourStack = new CharacterBehaviourStack();
 
@@ -535,6 +535,14 @@ namespace JALTETOR
         public Entity Instance;
         public bool IsBeingDisposed;
         public bool IsInClub;
+        /// <summary> Held for a campus event, so no other activity may take the character. </summary>
+        public bool IsReservedForEvent;
+        /// <summary> Held for a long-running activity (a course, a job) beyond the current one. </summary>
+        public bool IsLongTermReserved;
+        /// <summary> Performing or presenting at an event others watch. </summary>
+        public bool IsShowingEvent;
+        /// <summary> The component form of a reference to this character. </summary>
+        public ECManagedEntityRef GetRef() => new ECManagedEntityRef(this);
         public bool IsInNearestSessionList;
         public bool IsPersonalGoalMet() => default;
         public bool IsWallStatus;

@@ -17,6 +17,11 @@ namespace JALTETOR
 
         public static CharacterManager Instance => _instance;
 
+        /// <summary> The object that shows the graphics of the item being viewed (null while none is). </summary>
+        public GameObject ItemGraphicsGO;
+
+        public GameObject GetItemGraphicsGO() => ItemGraphicsGO;
+
         public readonly BELLENOList<StudentInstance> Students = new BELLENOList<StudentInstance>();
 
         public readonly BELLENOList<StaffInstance> Teachers = new BELLENOList<StaffInstance>();
@@ -26,6 +31,9 @@ namespace JALTETOR
         public readonly BELLENOList<StaffInstance> Assistants = new BELLENOList<StaffInstance>();
 
         public readonly CustomerManager Customers = new CustomerManager();
+
+        /// <summary> The level's boss, or null in a level without one. </summary>
+        public Boss Boss { get; set; }
 
         public ECCharacter GetCharacterInstanceComponentData(Unity.Entities.Entity character) => Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<ECCharacter>(character);
         public CharacterInstance GetCharacterInstanceObject(CharacterUID characterUID) => default;

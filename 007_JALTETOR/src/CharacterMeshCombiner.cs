@@ -12,7 +12,7 @@ using UnityEngine.Rendering;
 using UnityEngine.ResourceManagement.AsyncOperations;
 namespace JALTETOR;
 
-public class CharacterMeshCombiner : MustCallDestroy
+public partial class CharacterMeshCombiner : MustCallDestroy
 {
 	private HashSet<AssetReference> _loadedObjects;
 

@@ -116,6 +116,18 @@ namespace JALTETOR
             FaceAccessory = 1 << 6,
         }
 
+        /// <summary> The variation of a part: Nothing is the empty part of its category. </summary>
+        public enum PartVariation
+        {
+            Nothing,
+        }
+
+        /// <summary> The asset labels of the accessory parts loaded ahead of use. </summary>
+        public const string GlassesLabel = "Glasses";
+        public const string MasksLabel = "Masks";
+        public const string HatsLabel = "Hats";
+        public const string AccessoriesLabel = "Accessories";
+
         [System.Serializable]
         public class ChildModuleOption
         {
@@ -195,6 +207,11 @@ namespace JALTETOR
             public int SharedMaterialLength;
 
             public CharacterModule.PartCategory Category;
+
+            public CharacterModule.PartVariation PartVariation;
+
+            /// <summary> The mod the part comes from, when it comes from one. </summary>
+            public CharacterModuleMod Mod;
         }
 
         public string DescriptiveName;

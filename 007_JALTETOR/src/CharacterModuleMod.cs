@@ -7,7 +7,7 @@ namespace JALTETOR
     /// Overrides a character module; Priority orders several mods that apply at once.
     /// </summary>
     [CreateAssetMenu(fileName = "CharacterModuleMod", menuName = "BELLENO/Config/JALTETOR/CharacterModuleMod", order = 1)]
-    public class CharacterModuleMod : ScriptableObjectWithID
+    public partial class CharacterModuleMod : ScriptableObjectWithID
     {
         public CharacterModule ModModule;
         public CharacterModule.PartCategory PartsCategoryOverride;

@@ -33,5 +33,25 @@ namespace JALTETOR
         public int ClubUID => Club.ID;
 
         public UniqueActionContext UniqueActionContext;
+
+        /// <summary>
+        /// The member's standing in the club, as the student inspector shows it.
+        /// </summary>
+        public MembershipQualification qualification => new MembershipQualification(this);
+
+        public readonly struct MembershipQualification
+        {
+            private readonly ClubMembership _membership;
+
+            public MembershipQualification(ClubMembership membership)
+            {
+                _membership = membership;
+            }
+
+            /// <summary>
+            /// The member's level in the club, as text.
+            /// </summary>
+            public string name(StudentInstance student) => _membership.XP.Level.ToString();
+        }
     }
 }

@@ -7,7 +7,7 @@ namespace JALTETOR
 	// Token: 0x020009E0 RID: 2528
 	[Token(Token = "0x20009E0")]
 	[Serializable]
-	public class CourseLevel
+	public partial class CourseLevel
 	{
 		// Token: 0x04002707 RID: 9991
 		[Token(Token = "0x4002707")]

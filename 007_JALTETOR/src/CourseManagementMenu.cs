@@ -265,6 +265,36 @@ namespace JALTETOR
 			EditCourseHoveringResetDefault
 		}
 
+		/// <summary>
+		/// Which child panel handles the navigation input now, so the menu leaves it alone.
+		/// </summary>
+		public enum ChildWithFocus
+		{
+			Nothing,
+			CourseBeingEdited,
+			UpgradeInfoPanel
+		}
+
+		public ChildWithFocus ChildFocusBeingHandled { get; set; }
+
+		[SerializeField]
+		private MonoBehaviour _courseManagementSlidingPanel;
+
+		/// <summary>
+		/// The panel that slides in beside the courses.
+		/// </summary>
+		public MonoBehaviour CourseManagementSlidingPanel => _courseManagementSlidingPanel;
+
+		/// <summary>
+		/// The number of staff the campus has for a "Stock:Level" key, as text.
+		/// </summary>
+		public string StaffInfo_RetreiveData(string stockName) => "0";
+
+		/// <summary>
+		/// The number of teachers active on the campus, as text.
+		/// </summary>
+		public string RetreiveCampusActiveTeachers_Value() => "0";
+
 		public void PlayMenuSfx(object arg0) { }
 		public void RefreshCoursePanel() { }
 		public void RevertCameraTransition() { }

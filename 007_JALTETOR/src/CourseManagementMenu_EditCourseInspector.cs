@@ -138,7 +138,7 @@ namespace JALTETOR
         public void Setup(CourseManagementMenu parentHub)
         {
             _parentHub          = parentHub;
-            _widgets            = Registry.Get<WidgetRegistry>();
+            _widgets            = Singleton.Get<WidgetRegistry>();
             _tooltipApplications.Tooltip.Event_OnTooltipSpawn += tooltip => UpdateApplicationsTooltip(tooltip as TooltipWithTitle);
             _tooltipStudentIntake.Tooltip.Event_OnTooltipSpawn += tooltip => UpdateStudentIntakeTooltip(tooltip as TooltipWithTitle);
             _tooltipTuitionFees.Tooltip.Event_OnTooltipSpawn += tooltip => UpdateTuitionFeesTooltip(tooltip as TooltipWithTitle);
@@ -158,10 +158,10 @@ namespace JALTETOR
             // UpdateLearningRate would then index out of range.
             _learningRateColoursMaxIndex = _learningRateColours.Length - 1;
             _upgradeApplicants = CalculateUpgradeApplicants();
-            Log.Dev.Write("Upgrade value: " + 1);
+            BELLENO.Core.Logging.Log.Info($"Upgrade value: {1}");
 
-            _courseName.text    = course.NameID.ToLocalisedCourseName();
-            _tabTitle.text      = course.NameID.ToLocalisedCourseName();
+            _courseName.text    = course.courseNameKey.ToLocalisedCourseName();
+            _tabTitle.text      = course.courseNameKey.ToLocalisedCourseName();
             _tuitionFeeStepValue = course.PriceFidelity;
 
             // Release the previous icon handle before loading a new one so that switching courses
@@ -172,9 +172,11 @@ namespace JALTETOR
             _courseIconOperationHandle = course.GetIconHandle();
             // The sprite is assigned when the load finishes, so the old icon can stay visible for
             // a short time after switching courses.
-            _courseIconOperationHandle.LoadAssetAsFuture().Observe(
-                (s) => _courseIcon.sprite = s,
-                (ex) => Log.Dev.Error("Failed to load course icon: " + ex));
+            _courseIconOperationHandle.Completed += op =>
+            {
+                if (op.Status == UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationStatus.Succeeded) _courseIcon.sprite = op.Result;
+                else BELLENO.Core.Logging.Log.Error($"Failed to load course icon: {op.OperationException}");
+            };
             
             // Tabs must be wired before SetupCourseEditButtons, because that method calls
             // ActivateTab. Each call to SetCourse adds another set of tab and end-edit handlers on
@@ -201,20 +203,20 @@ namespace JALTETOR
         private void SetupTabs()
         {
             _studentIntakeTab.TitleLabel.text           = _studentIntakeTabTitle.Get();
-            _studentIntakeTab.Focus.Event_GainedFocus   += () => ActivateTab(ETabState.StudentIntake);
-            _studentIntakeTab.Focus.Event_Select        += () => ActivateTab(ETabState.StudentIntake);
+            _studentIntakeTab.onAcquireFocus   += () => ActivateTab(ETabState.StudentIntake);
+            _studentIntakeTab.onSelect.AddListener(() => ActivateTab(ETabState.StudentIntake));
             _requirementsTab.TitleLabel.text            = _requirementsTabTitle.Get();
-            _requirementsTab.Focus.Event_GainedFocus    += () => ActivateTab(ETabState.Requirements);
-            _requirementsTab.Focus.Event_Select         += () => ActivateTab(ETabState.Requirements);
+            _requirementsTab.onAcquireFocus    += () => ActivateTab(ETabState.Requirements);
+            _requirementsTab.onSelect.AddListener(() => ActivateTab(ETabState.Requirements));
             _studentInfoTab.TitleLabel.text             = _studentInfoTabTitle.Get();
-            _studentInfoTab.Focus.Event_GainedFocus     += () => ActivateTab(ETabState.StudentInfo);
-            _studentInfoTab.Focus.Event_Select          += () => ActivateTab(ETabState.StudentInfo);
+            _studentInfoTab.onAcquireFocus     += () => ActivateTab(ETabState.StudentInfo);
+            _studentInfoTab.onSelect.AddListener(() => ActivateTab(ETabState.StudentInfo));
             _courseOverviewTab.TitleLabel.text          = _courseOverviewTabTitle.Get();
-            _courseOverviewTab.Focus.Event_GainedFocus  += () => ActivateTab(ETabState.CourseOverview);
-            _courseOverviewTab.Focus.Event_Select       += () => ActivateTab(ETabState.CourseOverview);
+            _courseOverviewTab.onAcquireFocus  += () => ActivateTab(ETabState.CourseOverview);
+            _courseOverviewTab.onSelect.AddListener(() => ActivateTab(ETabState.CourseOverview));
             _courseInfoTab.TitleLabel.text              = _courseInfoTabTitle.Get();
-            _courseInfoTab.Focus.Event_GainedFocus      += () => ActivateTab(ETabState.CourseInfo);
-            _courseInfoTab.Focus.Event_Select           += () => ActivateTab(ETabState.CourseInfo);
+            _courseInfoTab.onAcquireFocus      += () => ActivateTab(ETabState.CourseInfo);
+            _courseInfoTab.onSelect.AddListener(() => ActivateTab(ETabState.CourseInfo));
 
             _studentIntakeTab.onClick.AddListener(() =>  ActivateTab(ETabState.StudentIntake));
             _requirementsTab.onClick.AddListener(() =>   ActivateTab(ETabState.Requirements));
@@ -294,7 +296,7 @@ namespace JALTETOR
                 return;
             }
             
-            IElementWithInput element = focus.Element as IElementWithInput;
+            IElementWithInput element = focus.GetComponentInParent<IElementWithInput>();
             // Work is done only when the hovered element changes, so the scroll below is not
             // recalculated every frame.
             if (_hoveredElement == element)
@@ -395,7 +397,7 @@ namespace JALTETOR
             if (_activeElement == null)
                 return;
             
-            _activeElement.SetSelected(selected);
+            _activeElement.SetSelectedVisuals(selected);
         }
 
         private void SelectNewTab(bool forward)
@@ -440,68 +442,68 @@ namespace JALTETOR
                 case ETabState.StudentIntake:
                     RefreshChangesBorders();
                     _studentIntakeContent.SetActive(true);
-                    _studentIntakeTab.SetState(true);
+                    _studentIntakeTab.SetState(UINavigationFocus.EState.Selected);
                     _requirementsContent.SetActive(false);
-                    _requirementsTab.SetState(false);
+                    _requirementsTab.SetState(UINavigationFocus.EState.Normal);
                     _studentInfoContent.SetActive(false);
-                    _studentInfoTab.SetState(false);
+                    _studentInfoTab.SetState(UINavigationFocus.EState.Normal);
                     _courseOverviewContent.SetActive(false);
-                    _courseOverviewTab.SetState(false);
+                    _courseOverviewTab.SetState(UINavigationFocus.EState.Normal);
                     _courseInfoContent.SetActive(false);
-                    _courseInfoTab.SetState(false);
+                    _courseInfoTab.SetState(UINavigationFocus.EState.Normal);
                     // Every tab change resets the scroller to the top.
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);                     
                     break;
                 case ETabState.Requirements:
                     _studentIntakeContent.SetActive(false);
-                    _studentIntakeTab.SetState(false);
+                    _studentIntakeTab.SetState(UINavigationFocus.EState.Normal);
                     _requirementsContent.SetActive(true);
-                    _requirementsTab.SetState(true);
+                    _requirementsTab.SetState(UINavigationFocus.EState.Selected);
                     _studentInfoContent.SetActive(false);
-                    _studentInfoTab.SetState(false);
+                    _studentInfoTab.SetState(UINavigationFocus.EState.Normal);
                     _courseOverviewContent.SetActive(false);
-                    _courseOverviewTab.SetState(false);
+                    _courseOverviewTab.SetState(UINavigationFocus.EState.Normal);
                     _courseInfoContent.SetActive(false);
-                    _courseInfoTab.SetState(false);
+                    _courseInfoTab.SetState(UINavigationFocus.EState.Normal);
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);
                     break;
                 case ETabState.StudentInfo:
                     _studentIntakeContent.SetActive(false);
-                    _studentIntakeTab.SetState(false);
+                    _studentIntakeTab.SetState(UINavigationFocus.EState.Normal);
                     _requirementsContent.SetActive(false);
-                    _requirementsTab.SetState(false);
+                    _requirementsTab.SetState(UINavigationFocus.EState.Normal);
                     _studentInfoContent.SetActive(true);
-                    _studentInfoTab.SetState(true);
+                    _studentInfoTab.SetState(UINavigationFocus.EState.Selected);
                     _courseOverviewContent.SetActive(false);
-                    _courseOverviewTab.SetState(false);
+                    _courseOverviewTab.SetState(UINavigationFocus.EState.Normal);
                     _courseInfoContent.SetActive(false);
-                    _courseInfoTab.SetState(false);
+                    _courseInfoTab.SetState(UINavigationFocus.EState.Normal);
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);
                     break;  
                 case ETabState.CourseOverview:
                     _studentIntakeContent.SetActive(false);
-                    _studentIntakeTab.SetState(false);
+                    _studentIntakeTab.SetState(UINavigationFocus.EState.Normal);
                     _requirementsContent.SetActive(false);
-                    _requirementsTab.SetState(false);
+                    _requirementsTab.SetState(UINavigationFocus.EState.Normal);
                     _studentInfoContent.SetActive(false);
-                    _studentInfoTab.SetState(false);
+                    _studentInfoTab.SetState(UINavigationFocus.EState.Normal);
                     _courseOverviewContent.SetActive(true);
-                    _courseOverviewTab.SetState(true);
+                    _courseOverviewTab.SetState(UINavigationFocus.EState.Selected);
                     _courseInfoContent.SetActive(false);
-                    _courseInfoTab.SetState(false);
+                    _courseInfoTab.SetState(UINavigationFocus.EState.Normal);
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);
                     break;
                 case ETabState.CourseInfo:
                     _studentIntakeContent.SetActive(false);
-                    _studentIntakeTab.SetState(false);
+                    _studentIntakeTab.SetState(UINavigationFocus.EState.Normal);
                     _requirementsContent.SetActive(false);
-                    _requirementsTab.SetState(false);
+                    _requirementsTab.SetState(UINavigationFocus.EState.Normal);
                     _studentInfoContent.SetActive(false);
-                    _studentInfoTab.SetState(false);
+                    _studentInfoTab.SetState(UINavigationFocus.EState.Normal);
                     _courseOverviewContent.SetActive(false);
-                    _courseOverviewTab.SetState(false);
+                    _courseOverviewTab.SetState(UINavigationFocus.EState.Normal);
                     _courseInfoContent.SetActive(true);
-                    _courseInfoTab.SetState(true);
+                    _courseInfoTab.SetState(UINavigationFocus.EState.Selected);
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);
                     break;
                 default:
@@ -645,7 +647,7 @@ namespace JALTETOR
             {
                 // A room entry must be exactly "Name:Level"; any other number of parts is skipped
                 // silently, but a non-numeric level makes int.Parse throw.
-                var reqSplit = req.Split(':');
+                var reqSplit = req.name.Split(':');
                 if (reqSplit.Length != 2) continue;
                 
                 var data = new WidgetCourseRequirement.Data();
@@ -728,8 +730,8 @@ namespace JALTETOR
             }
 
             _numberOfStudentsLabel.text = course.CourseApplicantCount.ToString();
-            _courseDescription.text     = "<font-weight=\"400\">" + course.NameID.ToLocalisedCourseDescription();
-            _difficultyText.text        = course.Difficulty.ToLocalisedDifficultyLevel();
+            _courseDescription.text     = "<font-weight=\"400\">" + course.courseNameKey.ToLocalisedCourseDescription();
+            _difficultyText.text        = course.DifficultyLevel.ToLocalisedDifficultyLevel();
             _difficultyBackground.color = course.StudentDifficultyLevelColourUI;
             _durationText.text          = course.DurationYears.ToString() + " " + _courseDurationLocalisedString.Get( course.DurationYears);
             int students                = course.AverageStudentCount;
@@ -783,7 +785,7 @@ namespace JALTETOR
         
         private void UpdateApplicationsTooltip(TooltipWithTitle tooltip)
         {
-            var localisation = Registry.Get<Localiser>();
+            var localisation = Localiser.instance;
             tooltip.Title.SetString(localisation.GetLocalisedString("TT_FinanceMenu_Applications_Title"));
             // These tooltip updates assume the spawned tooltip is a TooltipWithTitle with enough
             // entries in Widgets; a different type makes tooltip null here.
@@ -794,30 +796,30 @@ namespace JALTETOR
         
         private void UpdateStudentIntakeTooltip(TooltipWithTitle tooltip)
         {
-            var localisation = Registry.Get<Localiser>();
-            var financeManager = Registry.Get<FinanceManager>();
+            var localisation = Localiser.instance;
+            var financeManager = FinanceManager.Instance;
             
-            tooltip.Title.SetString(TermsAndConditions.GetTranslation("TT_FinanceMenu_Students_Title"));
+            tooltip.Title.SetString(LocalisationSystem.GetText("TT_FinanceMenu_Students_Title"));
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = "<b>" + _temporaryApplicantValue + 
-                "</b> " + TermsAndConditions.GetTranslation("TT_CourseList_Applications", "applications per intake");
+                "</b> " + LocalisationSystem.GetText("TT_CourseList_Applications", "applications per intake");
             
             tooltip.Widgets[1].GetComponentInChildren<TMP_Text>().text =
-                TermsAndConditions.GetTranslation(
+                LocalisationSystem.GetText(
                     "TT_CourseMenu_EditInspector_Intake_01", 
                     "Intakes do not directly affect your finances.");
             
             tooltip.Widgets[2].GetComponentInChildren<TMP_Text>().text = 
-                TermsAndConditions.GetTranslation(
+                LocalisationSystem.GetText(
                     "TT_CourseMenu_EditInspector_Intake_02", 
                     "You may only enroll one intake per campus per academic year.");
             
             tooltip.Widgets[3].GetComponentInChildren<TMP_Text>().text = 
-                TermsAndConditions.GetTranslation(
+                LocalisationSystem.GetText(
                     "TT_CourseMenu_EditInspector_Intake_03", 
                     "Particular combinations of intakes across courses can help you to manage your monthly income and investments.");
             
             tooltip.Widgets[4].GetComponentInChildren<TMP_Text>().text = 
-                TermsAndConditions.GetTranslation(
+                LocalisationSystem.GetText(
                     "TT_CourseMenu_EditInspector_Intake_04", 
                     "Each intake also incurs its own living costs.");
             
@@ -825,12 +827,12 @@ namespace JALTETOR
             // symbol and no decimals.
             tooltip.Widgets[5].GetComponentInChildren<TMP_Text>().text = 
                 "<b>" + financeManager.StaffLivingCost.ToString("C0") + "/year</b> " +
-                TermsAndConditions.GetTranslation("TT_CourseMenu_EditInspector_Intake_05", "Is the living cost per 100 students.");
+                LocalisationSystem.GetText("TT_CourseMenu_EditInspector_Intake_05", "Is the living cost per 100 students.");
         }
 
         private void UpdateTuitionFeesTooltip(TooltipWithTitle tooltip)
         {
-            var localisation = Registry.Get<Localiser>();
+            var localisation = Localiser.instance;
             tooltip.Title.SetString(localisation.GetLocalisedString("TT_FinanceMenu_Price_Title"));
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = "<b>" 
                                                                          + _temporaryFeeValue.ToString("C0") + 
@@ -842,7 +844,7 @@ namespace JALTETOR
         /// </summary>
         private static void UpdateLearningRateTooltip(TooltipWithTitle tooltip)
         {
-            var localisation = Registry.Get<Localiser>();
+            var localisation = Localiser.instance;
             tooltip.Title.SetString(localisation.GetLocalisedString("TT_CourseList_LearningRateTitle")); 
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text =
                 localisation.GetLocalisedString("TT_CourseList_LearningRateExample1");

@@ -268,14 +268,14 @@ namespace JALTETOR
 		{
 			this._contentScroller.verticalNormalizedPosition = this._cachedScrollPosition;
 			this._contentScroller.verticalScrollbar.value = this._cachedScrollPosition;
-			this._courseName.text = this._course.CourseName.UntranslatedString;
+			this._courseName.text = this._course.CourseName.Key;
 			this._courseStartCost.text = this._course.TuitionFees.ToStringMoney();
 			this._tabTitle.text = this._course.CourseName.GetTranslation();
 			this._tuitionFees.text = this._course.TuitionFees.ToStringMoney();
 			CourseConfig course = this._course;
 			int iconIndex = 0;
 			string atlasedIconID = course.GetAtlasedIconID(iconIndex);
-			AssetReferenceAtlasedSprite referenceFromText = BELLENO.Systems.Singleton<AssetManager>.Instance.GetReferenceFromText(AssetManager.SpriteFolderLabel, atlasedIconID);
+			AssetReferenceAtlasedSprite referenceFromText = AssetManager.Instance.GetReferenceFromText(AssetManager.SpriteFolderLabel, atlasedIconID);
 			CourseConfig course2 = this._course;
 			int iconIndex2 = 0;
 			string iconTexture = course2.GetIconTexture(iconIndex2);
@@ -295,12 +295,12 @@ namespace JALTETOR
 			};
 			this._courseIconOperationHandle = spriteAsyncOperationHandle;
 			this.CalculateCourseRequirements(this._course);
-			this._classWidget.SetImageAndText(CourseManagementMenu_Utils.GetIconFromKey("Icon_Categories_Courses"), this._course.Curriculum);
+			this._classWidget.Set(this._course.Curriculum, CourseManagementMenu_Utils.GetIconFromKey("Icon_Categories_Courses"));
 			// A pooled string is taken, given the duration key and month token, read, then
 			// returned so the pool can reuse it.
-			LocalisedString localisedString = UIWidgetTextWithDynamicString.TokenPool.Get();
+			LocalisedString localisedString = LocalisedString.TokenPool.Get();
 			localisedString.Key = this._courseDurationLocalisedString.Key;
-			localisedString.AddToken("{Num}", this._course.Months.ToString());
+			localisedString.SetParameter("Num", this._course.Months.ToString());
 			this._courseInfoDuration.text = localisedString.GetTranslation();
 			LocalisedString.TokenPool.Return(localisedString);
 			int num = 0;
@@ -310,9 +310,9 @@ namespace JALTETOR
 			{
 				// Cloning child 0 requires at least one pip to exist already in the layout.
 				UnityEngine.Object.Instantiate<Transform>(this._difficultyBackground.rectTransform.GetChild(0), this._difficultyBackground.rectTransform).SetAsFirstSibling();
-				LocalisedString localisedString2 = UIWidgetTextWithDynamicString.TokenPool.Get();
+				LocalisedString localisedString2 = LocalisedString.TokenPool.Get();
 				localisedString2.Key = this._course.DifficultyName.Key;
-				localisedString2.ReplaceToken("{Num}", (num + 1).ToString());
+				localisedString2.SetParameter("Num", (num + 1).ToString());
 				this._difficultyText.text = localisedString2.GetTranslation();
 				LocalisedString.TokenPool.Return(localisedString2);
 				num++;
@@ -554,7 +554,7 @@ namespace JALTETOR
 			List<FacilityDefinition> list = new List<FacilityDefinition>();
 			foreach (CourseCategoryDefinition courseCategoryDefinition in config.CourseCategories)
 			{
-				list.Add(courseCategoryDefinition.SelfStudyBuilding);
+				list.Add(courseCategoryDefinition.SelfStudyBuilding.Facility);
 			}
 			foreach (RoomDefinition roomDefinition in Singleton<DevSystemManager>.Instance.Rooms.RoomDefinitions.Values)
 			{
@@ -673,7 +673,7 @@ namespace JALTETOR
 				root = base.transform;
 			}
 			T t = this._widgets.Spawn<T>(prefab, false, root);
-			t.SetActive(true);
+			t.gameObject.SetActive(true);
 			t.transform.localScale = Vector3.one;
 			t.transform.SetAsLastSibling();
 			this._instantiatedWidgets.Add(t);

@@ -17,5 +17,15 @@ namespace JALTETOR
         public System.Action<CourseConfig> OnChangePending;
         public void SetCourseBeingEdited(CourseConfig arg0) { }
         public void Unstart(object arg0) { }
+
+        public System.Collections.Generic.List<CourseConfig> CourseList = new System.Collections.Generic.List<CourseConfig>();
+
+        private readonly CourseAssetProvider _provider = new CourseAssetProvider();
+
+        /// <summary> Loads the courses' pictures. </summary>
+        public CourseAssetProvider GetProvider() => _provider;
+
+        /// <summary> The course points that the course's level upgrades cost. </summary>
+        public float GetCourseLevelCost(int courseID, ref CourseLevel level) => level != null ? level.PointsCost : 0f;
     }
 }

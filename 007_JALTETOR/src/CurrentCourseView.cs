@@ -114,14 +114,14 @@ namespace JALTETOR
         private void Awake()
         {
             _featureSettings = GameManager.Instance.FeatureSettings;
-            Game.VersionOverrideSystem.OnFeatureChanged += OnFeatureChanged;
+            GameManager.Instance.FeatureSettings.OnFeatureChanged += OnFeatureChanged;
 
             _upgradeInfoPanelToAnimate.gameObject.SetActive( false );
         }
 
         private void OnDestroy()
         {
-            Game.VersionOverrideSystem.OnFeatureChanged -= OnFeatureChanged;
+            GameManager.Instance.FeatureSettings.OnFeatureChanged -= OnFeatureChanged;
         }
 
         public void Setup( CourseManagementMenu parentHub, Action<CourseConfig> OnEdit = null )
@@ -129,7 +129,7 @@ namespace JALTETOR
             _parentHub = parentHub;
             _onEditCallback = OnEdit;
 
-            _courseManager = SingletonBase<CourseManager>.Instance;
+            _courseManager = BELLENO.Core.Singleton<CourseManager>.Instance;
             _courseManager.OnChangePending += OnCourseChanged;
 
             _incrementLevelButtonProxy.OnFocusChanged += OnMenuFocusChanged;
@@ -550,7 +550,7 @@ namespace JALTETOR
         {
             // Assumes the stack holds a CourseManagementMenu under this key; a failed cast makes
             // the next line throw.
-            CourseManagementMenu courseManagementMenu = BELLENO.Core.UIStackManager.Instance[ "CourseManagementMenu" ] as CourseManagementMenu;
+            CourseManagementMenu courseManagementMenu = UIManager.Instance.GetMenu<CourseManagementMenu>();
             CourseTimelapseDisplayPanel courseManagementCourseTimelapseDisplay = courseManagementMenu.CourseManagementSlidingPanel as CourseTimelapseDisplayPanel;
             // While the timelapse panel is in its slide-interpolate mode the upgrade panel does
             // not open, and _focusingUpgradeButtons stays unchanged.
@@ -624,14 +624,14 @@ namespace JALTETOR
         {
             CourseConfig courseToEdit = _course;
             _courseManager.SetCourseBeingEdited( courseToEdit );
-            SingletonBase<UnityConsoleManager>.Instance.AddCommandForConsoleToLog ( SingletonBase<UnityConsoleManager>.Instance.Colorise ( "[Course Management]", UnityConsoleManager.ConsoleColour.MAGENTA ) + " Edit course " + courseToEdit.name );
+            BELLENO.Core.Singleton<UnityConsoleManager>.Instance.AddCommandForConsoleToLog ( BELLENO.Core.Singleton<UnityConsoleManager>.Instance.Colorise ( "[Course Management]", UnityConsoleManager.ConsoleColour.MAGENTA ) + " Edit course " + courseToEdit.name );
             _onEditCallback?.Invoke ( courseToEdit );
         }
 
         private void OnPressUnstart()
         {
             _courseManager.Unstart( _course.CourseID );
-            SingletonBase<UnityConsoleManager>.Instance.AddCommandForConsoleToLog ( SingletonBase<UnityConsoleManager>.Instance.Colorise ( "[Course Management]", UnityConsoleManager.ConsoleColour.MAGENTA ) + " Unstart course " + _course.name );
+            BELLENO.Core.Singleton<UnityConsoleManager>.Instance.AddCommandForConsoleToLog ( BELLENO.Core.Singleton<UnityConsoleManager>.Instance.Colorise ( "[Course Management]", UnityConsoleManager.ConsoleColour.MAGENTA ) + " Unstart course " + _course.name );
             _focusingUpgradeButtons = false;
 
             OnHideUpgradeInformation ();
@@ -649,7 +649,7 @@ namespace JALTETOR
             var levelDiffSinceEditBegan = _course.TemporaryLevel - currentLevel;
             levelDiffSinceEditBegan = Mathf.Max ( 0, levelDiffSinceEditBegan );
             _course.UpgradesThisLevel += levelDiffSinceEditBegan;
-            SingletonBase<UnityConsoleManager>.Instance.AddCommandForConsoleToLog ( SingletonBase<UnityConsoleManager>.Instance.Colorise ( "[Course Management]", UnityConsoleManager.ConsoleColour.MAGENTA ) + " Level up course " + _course.name );
+            BELLENO.Core.Singleton<UnityConsoleManager>.Instance.AddCommandForConsoleToLog ( BELLENO.Core.Singleton<UnityConsoleManager>.Instance.Colorise ( "[Course Management]", UnityConsoleManager.ConsoleColour.MAGENTA ) + " Level up course " + _course.name );
 
             float duration = 0.2f;
             _courseUpgradeBackground.DOKill();
@@ -662,7 +662,7 @@ namespace JALTETOR
                     DOVirtual.Color ( _courseUpgradeBackgroundAffordColour, _courseUpgradeBackgroundDisabledColour, duration / 4, delegate ( Color value ) { _courseUpgradeBackground.color = value; } )
                         .OnComplete ( delegate
                         {
-                            CourseManagementMenu courseManagementMenu = BELLENO.Core.UIStackManager.Instance[ "CourseManagementMenu" ] as CourseManagementMenu;
+                            CourseManagementMenu courseManagementMenu = UIManager.Instance.GetMenu<CourseManagementMenu>();
                             courseManagementMenu.RefreshCoursePanel();
                             RefreshVisuals();
                         } );
@@ -681,7 +681,7 @@ namespace JALTETOR
             // only falls.
             levelDiffSinceEditBegan = Mathf.Min ( 0, levelDiffSinceEditBegan );
             _course.UpgradesThisLevel += levelDiffSinceEditBegan;
-            SingletonBase<UnityConsoleManager>.Instance.AddCommandForConsoleToLog ( SingletonBase<UnityConsoleManager>.Instance.Colorise ( "[Course Management]", UnityConsoleManager.ConsoleColour.MAGENTA ) + " Level down course " + _course.name );
+            BELLENO.Core.Singleton<UnityConsoleManager>.Instance.AddCommandForConsoleToLog ( BELLENO.Core.Singleton<UnityConsoleManager>.Instance.Colorise ( "[Course Management]", UnityConsoleManager.ConsoleColour.MAGENTA ) + " Level down course " + _course.name );
 
             float duration = 0.2f;
             _courseUpgradeBackground.DOKill();
@@ -689,7 +689,7 @@ namespace JALTETOR
                 .OnComplete ( delegate {
                     DOVirtual.Color ( _courseUpgradeBackgroundAffordColour, _courseUpgradeBackgroundDisabledColour, duration / 4, delegate ( Color value ) { _courseUpgradeBackground.color = value; } )
                         .OnComplete ( delegate {
-                            CourseManagementMenu courseManagementMenu = BELLENO.Core.UIStackManager.Instance[ "CourseManagementMenu" ] as CourseManagementMenu;
+                            CourseManagementMenu courseManagementMenu = UIManager.Instance.GetMenu<CourseManagementMenu>();
                             courseManagementMenu.RefreshCoursePanel();
                             RefreshVisuals();
                         } );

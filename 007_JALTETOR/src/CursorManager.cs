@@ -42,6 +42,21 @@ namespace JALTETOR
         public bool SuppressMouseDownExit;
 
         /// <summary>
+        /// What the cursor holds while a room is moved.
+        /// </summary>
+        public RoomHoldingObject RoomHoldingObject { get; } = new RoomHoldingObject();
+
+        /// <summary>
+        /// The last action committed at a grid cell.
+        /// </summary>
+        public (CursorAction Action, Vector3Int Cell) LastCommittedAction { get; private set; }
+
+        public void CommitAction(CursorAction action, Vector3Int cell)
+        {
+            LastCommittedAction = (action, cell);
+        }
+
+        /// <summary>
         /// Leaves the active cursor mode.
         /// </summary>
         public void ExitCursorState()

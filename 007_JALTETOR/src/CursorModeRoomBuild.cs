@@ -2105,6 +2105,33 @@ namespace JALTETOR
         public static bool RequestSetupCancel() => default;
         public static bool RequestSetupComplete() => default;
         public static bool SetPendingActionIfPossible(bool arg0, bool arg1, bool arg2) => default;
+        public static bool SetPendingActionIfPossible(bool arg0, bool arg1, bool arg2, BuildOrigin origin) => SetPendingActionIfPossible(arg0, arg1, arg2);
+
+        /// <summary>
+        /// Tells whether a slot of required items is filled by the given items, and gives the
+        /// icon item that filled it.
+        /// </summary>
+        public delegate bool RequiredItemsSlotCheck(int requiredItemsSlotIndex, List<GameItemInstance> items, out GameItemDefinition iconItemDefinition);
+
+        /// <summary>
+        /// Whether an item of one of the names stands on the grid; gives the first such item's
+        /// name, or null. The tile name logged is the last name looked for.
+        /// </summary>
+        public static bool IsItemTypePlaced(RequiredItemsSlotCheck slotCheck, List<GameItemInstance> gridItems, int floor, out string placedItemName, List<string> itemNames, ref string loggedTileName)
+        {
+            placedItemName = null;
+            foreach (string itemName in itemNames)
+            {
+                loggedTileName = itemName;
+                GameItemInstance placed = gridItems.Find(item => item.ItemDefinition != null && item.ItemDefinition.Name == itemName);
+                if (placed != null)
+                {
+                    placedItemName = itemName;
+                    return true;
+                }
+            }
+            return false;
+        }
         public bool Valid;
         /// <summary>
         /// The cursor object shown while building; null while none is shown.

@@ -80,6 +80,24 @@ public class DLCManager : MonoBehaviour
 	/// <summary>
 	/// The content of the given name; its add-on is the DLCName of that name (ignoring case), if any.
 	/// </summary>
+	/// <summary>
+	/// The DLC modules active in the game, added as each is activated.
+	/// </summary>
+	public readonly List<ActiveDLCModule> ActiveDLCModules = new List<ActiveDLCModule>();
+
+	/// <summary>
+	/// The active module that adds the named item; null when no active module has it.
+	/// </summary>
+	public ActiveDLCModule GetActiveDLCModuleForItem(string itemName)
+	{
+		return ActiveDLCModules.Find(module => module.activeMod.activeItemList.Exists(item => item.item.typeName == itemName));
+	}
+
+	public string GetItemDisplayName(ActiveItem item, bool plural, bool lowerCase)
+	{
+		return LocalisationUtility.GetItemName(item.item.typeName, plural, lowerCase);
+	}
+
 	public DLCContent GetContent(string contentName)
 	{
 		IDLCConfig config = Enum.TryParse(contentName, true, out DLCName dlc) ? Platform.Instance.FindDLCConfigForName(dlc) : null;

@@ -11,6 +11,8 @@ namespace JALTETOR
 
         public GameStateData GameState { get; } = new GameStateData();
 
+        public ItemsData ItemsData { get; } = new ItemsData();
+
         /// <summary>
         /// Where the game is: the scene loaded and whether the menus are up.
         /// </summary>

@@ -26,4 +26,12 @@ public static class DataUtils
 		foreach (T entry in data)
 			action(entry);
 	}
+
+	/// <summary>
+	/// The staff type's large icon; none without a type.
+	/// </summary>
+	public static UnityEngine.Sprite GetStaffTypeIconLarge(StaffType staffType)
+	{
+		return staffType != null ? staffType.IconWorkLarge : null;
+	}
 }

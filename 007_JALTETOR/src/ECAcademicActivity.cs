@@ -32,6 +32,11 @@ namespace JALTETOR
 		[FieldOffset(Offset = "0x8")]
 		public Entity RoomEntity;
 
+		/// <summary>
+		/// The entity holding the activity's learning info (ECLearnInfo).
+		/// </summary>
+		public Entity LearnEntity;
+
 		[Token(Token = "0x6004098")]
 		[Address(RVA = "0xE35080", Offset = "0xE33A80", VA = "0x180E35080")]
 		public static AcademicActivityInstance GetActivity(Entity entity)

@@ -3,7 +3,7 @@ using Unity.Entities;
 namespace JALTETOR
 {
     [Il2CppDummyDll.Token(Token = "0x2000D79")]
-    public struct ECAction : IComponentData
+    public partial struct ECAction : IComponentData
 	{
 		[Il2CppDummyDll.Token(Token = "0x4003ABD")]
 		[Il2CppDummyDll.FieldOffset(Offset = "0x0")]
@@ -64,6 +64,10 @@ namespace JALTETOR
 		/// The entity the action is aimed at.
 		/// </summary>
 		public Entity Target;
+		/// <summary>
+		/// The ID of the graph the action runs (in the level's graph database).
+		/// </summary>
+		public int ActionGraph;
 
 		/// <summary>
 		/// The score and desire of the last evaluation; a negative score means not scored yet.

@@ -24,6 +24,7 @@ namespace JALTETOR
 		/// </summary>
 		public float CachedScore;
 		public int CachedEventID;
+		public int CachedEventReason;
 
 		/// <summary>
 		/// The campus events gathered for scoring; CachedEventID indexes into them.

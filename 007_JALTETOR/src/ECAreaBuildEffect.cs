@@ -14,6 +14,7 @@ namespace JALTETOR
     public struct ECAreaBuildEffect : IComponentData
     {
         public int buildEffectTypeID;
+        public int floorAreaHandle;
         public float lifetimeElapsed;
         public float lifetimeExpected;
 

@@ -46,5 +46,17 @@ namespace JALTETOR
 		/// zero reverse it.
 		/// </summary>
 		public float ScoreScale;
+
+		public UIDFlags UIDFlags;
+
+		/// <summary>
+		/// Whether someone is using the interaction now.
+		/// </summary>
+		public InteractionOccupyState Occupancy;
+
+		/// <summary>
+		/// Set while the interaction's item is broken; a new interaction works.
+		/// </summary>
+		public bool NotFunctional;
 	}
 }

@@ -15,5 +15,8 @@ namespace JALTETOR
 		public InteractionController.EState State;
 
 		public InteractionExitType ExitRequest;
+
+		// The locator type this character's searches offer (see GooseToSearchInteractionBurst.FindNode).
+		public int LocatorType;
 	}
 }

@@ -11,5 +11,10 @@ namespace JALTETOR
 		public InteractionInvalidReason Reasons;
 
 		public bool AlwaysFunctional;
+
+		/// <summary>
+		/// The validity checks the interaction has passed.
+		/// </summary>
+		public Validities Passed;
 	}
 }

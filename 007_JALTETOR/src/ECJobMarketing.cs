@@ -6,6 +6,8 @@ namespace JALTETOR
 	{
 		public int targetRoom;
 
+		public SpecialNeedsFlags specialNeeds;
+
 		public Entity Room;
 	}
 }

@@ -24,5 +24,9 @@ namespace JALTETOR
         public bool HasClassInProgress;
         public int RoomID;
         public int RoomType;
+        /// <summary> The room's definition, by its ID. </summary>
+        public BlobDefinitionReference RoomDefinitionReference;
+        /// <summary> The name shown for the room entity, never empty. </summary>
+        public string SafeUINameText(Entity room) => $"Room {RoomID} ({room})";
     }
 }

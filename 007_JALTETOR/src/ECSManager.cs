@@ -18,6 +18,11 @@ namespace JALTETOR
 	public class ECSManager : MustCallDestroy, IGameSystemPostLoad
 	{
 		/// <summary>
+		/// The entity of each team, Entity.Null where the team has none.
+		/// </summary>
+		public EnumArray<TeamId, Entity> TeamIdToEntityMap { get; } = new EnumArray<TeamId, Entity>();
+
+		/// <summary>
 		/// Part of IGameSystemPostLoad, so the game system can call it after loading.
 		/// </summary>
 		public void OnPostLoad()

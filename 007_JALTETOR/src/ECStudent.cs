@@ -79,6 +79,9 @@ namespace JALTETOR
 		public bool HadDroppedOut;                              //Whether the student dropped out during the last module.
 		public bool AllowDropOut;
 		public bool IsFavorite;
+		/// <summary> The kind of student, and the number of the state they were last in. </summary>
+		public BELLENO.Core.Utils.EStudentType StudentType;
+		public int LastState;
 
 		/// <summary>
 		/// A whole number, unlike the float ratings and XP values.

@@ -19,6 +19,9 @@ public struct EDBRoomOccupant : IBufferElementData
 	/// The character's state copied in when the entry is written.
 	/// </summary>
 	public CharacterAppearance Appearance;
+	public BELLENO.Core.Entities.ECManagedEntityRef Character;
+	public object ActivityState;
+	public CharacterDefinition Detail;
 	public bool IsReservedForEvent;
 	public bool IsLongTermReserved;
 	public bool IsShowingEvent;

@@ -83,18 +83,18 @@ namespace JALTETOR
         public void SetBlob(ref TaskBranchByVariableBlob blob, BlobBuilder builder, Graph graph)
         {
             ref TaskBranchByVariableBlob reference = ref blob;
-            // A null range list gives a null list here and is passed to CreateList as it stands;
-            // empty lists give empty blob lists.
-            List<RangeIntBlob> list = IntRanges?.ConvertAll((RangeIntDefinition x) => x.ToBlittable());
+            // A null range list gives a null list here, which Construct turns into an empty blob
+            // list, as it does an empty one.
+            List<IntPick> list = IntRanges?.ConvertAll((RangeIntDefinition x) => x.ToBlittable());
             // Each range kind gets its own blob list, so a task keeps int, float and bool ranges
             // side by side whatever VariableType holds.
-            reference.RangesInt = builder.CreateList(list);
+            builder.Construct(ref reference.IntPicks, list?.ToArray());
             ref TaskBranchByVariableBlob reference2 = ref blob;
-            List<RangeFloatBlob> list2 = FloatRanges?.ConvertAll((RangeFloatDefinition x) => x.ToBlittable());
-            reference2.RangesFloat = builder.CreateList(list2);
+            List<FloatPick> list2 = FloatRanges?.ConvertAll((RangeFloatDefinition x) => x.ToBlittable());
+            builder.Construct(ref reference2.FloatPicks, list2?.ToArray());
             ref TaskBranchByVariableBlob reference3 = ref blob;
-            List<RangeBoolBlob> list3 = BoolRanges?.ConvertAll((RangeBoolDefinition x) => x.ToBlittable());
-            reference3.RangesBool = builder.CreateList(list3);
+            List<BoolPick> list3 = BoolRanges?.ConvertAll((RangeBoolDefinition x) => x.ToBlittable());
+            builder.Construct(ref reference3.BoolPicks, list3?.ToArray());
         }
 
         public override List<StaticString> GetEvents()

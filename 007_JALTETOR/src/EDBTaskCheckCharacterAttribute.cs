@@ -23,6 +23,11 @@ namespace JALTETOR
         /// </summary>
         public float Value;
 
+        /// <summary>
+        /// The transition variable the result of the check is written to.
+        /// </summary>
+        public int TransitionTarget;
+
         //Runtime 
         public bool KeepRunningIfComplete => true;
 

@@ -84,8 +84,8 @@ namespace JALTETOR
         /// </summary>
         public override void CreateBlittable(ref EDBTaskCreateActivity element, GraphDefinition graph)
         {
-            element.TransitionOnSuccess = CreateTransition(graph, TransitionOnSuccess);
-            element.TransitionOnFail = CreateTransition(graph, TransitionOnFail);
+            element.TransitionOnSuccess = graph.GetTransitionBlittable(SuccessEvent, this);
+            element.TransitionOnFail = graph.GetTransitionBlittable(FailEvent, this);
             element.StoreActivityTo = StoreActivityTo.CreateBlittable();
             element.Join = Join;
         }
@@ -108,10 +108,41 @@ namespace JALTETOR
             // always fail.
             Debug.Assert(Definition == null || Definition.MaxInstances > 0, $"Activity definition {Definition?.name} has an allowed instancesize of 0, this will never be able to run.");
 
-            Debug.Assert(StoreActivityTo != DynamicEntity_Activity.None, "In order for this task to be of any value you need to StoreActivityTo (at least) one Activity Variable.");
+            Debug.Assert(StoreActivityTo != null, "In order for this task to be of any value you need to StoreActivityTo (at least) one Activity Variable.");
             // The null check comes first so IsValidForEntityType is only called on a real
             // variable.
-            Debug.Assert(StoreActivityTo == DynamicEntity_Activity.None || (StoreActivityTo as DynamicEntity_Activity).IsValidForEntityType(context.Identifier, context.OwningType), "The provided Dynamic Entity is not applicable to the graph definitions context");
+            Debug.Assert(StoreActivityTo == null || (StoreActivityTo as DynamicEntity_Activity).IsValidForEntityType(context.Name, context.GraphType), "The provided Dynamic Entity is not applicable to the graph definitions context");
+        }
+
+        /// <summary>
+        /// The owner a create-activity task makes its activity for: the managed object (a
+        /// character, say) behind the graph's entity.
+        /// </summary>
+        public static OwnerReference GetReference(EntityBlittable storeTo, Entity interactor, Entity graphEntity)
+        {
+            ManagedEntityDirectory.TryGetReference(graphEntity, out ManagedEntity managed);
+            return new OwnerReference(managed as IActivityOwner);
+        }
+
+        /// <summary>
+        /// An activity owner, possibly none.
+        /// </summary>
+        public readonly struct OwnerReference
+        {
+            public readonly IActivityOwner Owner;
+
+            public OwnerReference(IActivityOwner owner) => Owner = owner;
+
+            /// <summary>
+            /// Creates the activity for the owner; fails with no owner or no definition.
+            /// </summary>
+            public (ActivityInstance, bool) TryCreateActivity(ActivityDefinition definition)
+            {
+                if (Owner == null || definition == null)
+                    return (null, false);
+                ActivityInstance activity = definition.Create(Owner);
+                return (activity, activity != null);
+            }
         }
     }
 
@@ -150,7 +181,7 @@ namespace JALTETOR
         private void Start(Entity graphEntity, in ECGraph ecGraph, in EDBTaskCreateActivity task, ref EDBControlTask control, ref TransitionBlittable transition)
         {
 
-            var reference = CreateActivityDefinition.GetReference(task.StoreActivityTo, SCoreECSInteractor.EntityImpl, graphEntity);
+            var reference = TaskCreateActivityDefinition.GetReference(task.StoreActivityTo, SCoreECSInteractor.EntityImpl, graphEntity);
 
             // Indexed directly by the UID, so a UID with no entry in All fails here instead of
             // taking the fail path.

@@ -34,6 +34,52 @@ namespace JALTETOR
 
         public bool CreateIfNotFound;
 
+        /// <summary>
+        /// The node that gets the group, the group's ID, the group definition it is made from, and the
+        /// parent whose sub-group definition is used when no definition is given.
+        /// </summary>
+        public EntityBlittable Receiver;
+        public int GroupID;
+
+        public struct Referrer
+        {
+            public BlittedEntity Blitted;
+            public bool IsValid => Blitted.Definition != 0;
+        }
+
+        public Referrer GroupDefinitionReferrer;
+        public EntityBlittable Parent;
+
+        /// <summary>
+        /// Whether the item the group is for is claimed (or released).
+        /// </summary>
+        public bool Claim;
+
+        /// <summary>
+        /// The entity the group is stored to, with its definition.
+        /// </summary>
+        public BlittedEntity? Blitted => StoreTo.Blitted;
+
+        /// <summary>
+        /// The item from the interaction the group is filtered by.
+        /// </summary>
+        public GameItemInstance Item => BELLENO.Core.Entities.ManagedEntityDirectory.TryGetReference(FilterByItemFromInteraction.StaticValue, out GameItemInstance item) ? item : null;
+
+        /// <summary>
+        /// The starting transform applied to the group's owner: each part only when Valid.
+        /// </summary>
+        public struct InitPosition { public bool Valid; public Unity.Mathematics.float3 Position; }
+        public struct InitRotation { public bool Valid; public Unity.Mathematics.quaternion Rotation; }
+        public struct InitScale { public bool Valid; public Unity.Mathematics.float3 Scale; }
+        public struct InitTransform
+        {
+            public InitPosition Position;
+            public InitRotation Rotation;
+            public InitScale Scale;
+        }
+
+        public InitTransform Init;
+
         [CreateProperty]
         [field: SerializeField]
         public int DefinitionUID { get; set; }

@@ -43,26 +43,26 @@ namespace JALTETOR
     {
         public override void CreateBlittable(ref EDBTaskRandomWait element, GraphDefinition graph)
         {
-            var value = MinTime.GetValue(graph);
-            var value2 = MaxTime.GetValue(graph);
+            var value = MinTime.GetBlittable();
+            var value2 = MaxTime.GetBlittable();
             // A plain number keeps the whole definition; anything else stores only the resolved
-            // Ref4Step reference.
-            if (value.IsNumber)
+            // reference (its slot in the graph's variable buffer).
+            if (!value.IsDynamic)
             {
                 element.MinTime = new FloatBlittable(MinTime);
             }
             else
             {
-                element.MinTime = new FloatBlittable(value.Ref4Step);
+                element.MinTime = value;
             }
-            if (value2.IsNumber)
+            if (!value2.IsDynamic)
             {
                 element.MaxTime = new FloatBlittable(MaxTime);
                 // Return early so the reference assignment below runs only when MaxTime is not a
                 // number.
                 return;
             }
-            element.MaxTime = new FloatBlittable(value2.Ref4Step);
+            element.MaxTime = value2;
         }
 
         protected override void RestoreSaveDataInternal(ref EDBTaskRandomWait element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
@@ -72,35 +72,33 @@ namespace JALTETOR
             element.RemainingTime = ((TaskRandomWaitSave)data).RemainingTime;
             // Saved references overwrite the built ones only when a restore mode is set and the
             // field holds a reference; numeric times keep their built value.
-            if (parameters.Restore != RestoreMode.None && element.MinTime.IsRef)
+            if (parameters.Restore != RestoreMode.None && element.MinTime.IsDynamic)
             {
-                element.MinTime.Ref4Step = ((TaskRandomWaitSave)data).MinTime;
+                element.MinTime.IndexInBuffer = ((TaskRandomWaitSave)data).MinTime;
             }
-            if (parameters.Restore != RestoreMode.None && element.MaxTime.IsRef)
+            if (parameters.Restore != RestoreMode.None && element.MaxTime.IsDynamic)
             {
-                element.MaxTime.Ref4Step = ((TaskRandomWaitSave)data).MaxTime;
+                element.MaxTime.IndexInBuffer = ((TaskRandomWaitSave)data).MaxTime;
             }
         }
 
         protected override ITaskSaveData SaveInternal(in EDBTaskRandomWait element)
         {
-            TaskRandomWaitSave taskRandomWaitSave;
+            TaskRandomWaitSave taskRandomWaitSave = default;
             taskRandomWaitSave.UpdateTimer = element.UpdateTimer;
             taskRandomWaitSave.RemainingTime = element.RemainingTime;
-            // Ref4Step is saved even for numeric times; restore reads it back only for reference
+            // The reference is saved even for numeric times; restore reads it back only for reference
             // fields.
-            taskRandomWaitSave.MinTime = element.MinTime.Ref4Step;
-            taskRandomWaitSave.MaxTime = element.MaxTime.Ref4Step;
+            taskRandomWaitSave.MinTime = element.MinTime.IndexInBuffer;
+            taskRandomWaitSave.MaxTime = element.MaxTime.IndexInBuffer;
             return taskRandomWaitSave;
         }
 
         public override List<StaticString> GetEvents()
         {
             // Copy the base events rather than appending to the returned list.
-            List<StaticString> list = new List<StaticString>(base.GetEvents());
-            list.Add(MinTime.Event);
-            list.Add(MaxTime.Event);
-            list.Add(TransitionWhenReached.Event);
+            List<StaticString> list = new List<StaticString>(base.GetEvents() ?? new List<StaticString>());
+            list.Add(SuccessEvent);
             return list;
         }
 
@@ -108,8 +106,8 @@ namespace JALTETOR
         {
             // Both bounds are checked the same way under the "reference" label;
             // TransitionWhenReached is not validated here.
-            MinTime.Validate(context, "reference", withRuntimeLog);
-            MaxTime.Validate(context, "reference", withRuntimeLog);
+            RaiseValidationIfNullOrEmpty(MinTime, "reference", context, state, withRuntimeLog);
+            RaiseValidationIfNullOrEmpty(MaxTime, "reference", context, state, withRuntimeLog);
         }
 
         [SerializeReference]

@@ -53,15 +53,15 @@ namespace JALTETOR
         public UnityEngine.Object       Object;
 
         /// <summary>
-        /// Only the child node id for Target is registered here; none of the definition's values
-        /// are written into the element.
+        /// Only Target is converted into the element; none of the definition's other values are
+        /// written into it.
         /// </summary>
         public override void        CreateBlittable(
             ref EDBTaskTriggerAnimEvent   element,
             GraphDefinition               graph)
         {
             // NodeSearch is converted, not child nodes
-            var _ = GetChildNodeId(Target);
+            element.Target          = Target.ToBlittable(graph);
         }
 
         protected override void     ValidateDataInternal(
@@ -71,7 +71,7 @@ namespace JALTETOR
         {
             // Target is required, while each optional value is checked only when it has been
             // assigned.
-            ValidateChildNodeNotNull( Target, "Target");
+            UIDNode.Validate( Target, "Target", context, state, withRuntimeLog);
             // A null Function passes validation, so consumers must allow for an event with no
             // name.
             ValidateStaticDataNotNullIf( Function != null, Function, "Function");
@@ -110,11 +110,10 @@ namespace JALTETOR
                         // element is made for each iteration.
                         ref var task    =
                             ref tasks
-                                .UnsafeGetRefAt(t)
-                                .AsRef<EDBTaskTriggerAnimEvent>();
+                                .ElementAt(t);
                         ref var control =
                             ref taskControls
-                                .GetExecutableTaskAt(t);
+                                .ElementAt(t);
 
                         using (_profilerMarker.Auto())
                         {

@@ -57,14 +57,11 @@ namespace JALTETOR
             GraphDefinition                 graph)
         {
             // NodeSearch is converted, not child nodes
-            var _ = GetChildNodeId(Target);
+            element.Target                  = Target.ToBlittable(graph);
 
             element.SuccessWhen             = SuccessWhen;
             element.SuccessLayer            = SuccessLayer;
-            TransitionOnSuccess.CreateBlittableFrom(
-                0,
-                -1, 
-                eventTransition.Last());
+            element.TransitionOnSuccess     = graph.GetTransitionBlittable(SuccessEvent, this);
 
             // A self target is cleared to a default search after conversion, so that the default
             // search stands for the owning entity.
@@ -129,7 +126,7 @@ namespace JALTETOR
             StateDefinition            state,
             bool                       withRuntimeLog)
         {
-            ValidateChildNodeNotNull( Target, "Target");
+            UIDNode.Validate( Target, "Target", context, state, withRuntimeLog);
         }
     }
 }

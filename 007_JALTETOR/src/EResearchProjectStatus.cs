@@ -7,5 +7,7 @@ public enum EResearchProjectStatus
 {
 	Available,
 	InProgress,
-	PendingCompletion
+	PendingCompletion,
+	Complete,
+	Retired
 }

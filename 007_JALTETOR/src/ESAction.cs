@@ -8,6 +8,10 @@ namespace JALTETOR
 {
 	public abstract partial class ESActionSystem : SystemBase
 	{
+		/// <summary>
+		/// The behaviour graphs of the level being played.
+		/// </summary>
+		protected GraphDatabase Graphs => GameData.Instance.Database.GooseDatabase;
 	}
 
 

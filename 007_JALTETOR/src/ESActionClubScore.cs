@@ -52,7 +52,7 @@ namespace JALTETOR
 			CanUseRoomData canUseRoomData = base.CanUseRoomCache.Get(base.Group_Base);
 			ClubManager clubManagerSingleton = base.ClubManagerSingleton;
 			CampusState campusSingleton = this.CampusSingleton;
-			bool enabled = BELLENO.Core.Debug.IsAISingleActionModeEnabled;
+			bool enabled = BELLENO.Core.Utils.DebugUtils.IsAISingleActionModeEnabled;
 			ComponentDataFromEntity<ECAcademicActivityParticipant> participants = this._cfeParticipants;
 			ComponentDataFromEntity<ECStudent> students = this._cfeStudents;
 			ComponentDataFromEntity<ECRoom> roomComponents = this._cfeRoomComponents;
@@ -94,7 +94,7 @@ namespace JALTETOR
 								// Rescoring is throttled to once per 45 units of the character's
 								// total time, except in single-action debug mode, on the first
 								// pass, or when the priority asks for it.
-								if (enabled || action.HasNeverBeenConsidered || dateTimeTotalTime > action.LastConsideredTotalTime + 45f || this.ShouldRecalculateActionScoreForPrio(clubMembership.UID))
+								if (enabled || action.HasNeverBeenConsidered || dateTimeTotalTime > action.LastConsideredTotalTime + 45f || this.ShouldRecalculateActionScoreForPrio(clubMembership.ClubUID))
 								{
 									Entity characterEntity = characterInstanceObject.CharacterEntity;
 									CharacterAction.ActionDesires actionDesires = this.game.ActionDesires;
@@ -172,7 +172,7 @@ namespace JALTETOR
 			int result2;
 			// Rooms without an activity, or whose "boost_score" custom data is missing or not an
 			// integer, get no boost.
-			if (room.ActivityInstance == null || !int.TryParse(room.ActivityInstance.GetDefinition().GetCustomData("boost_score"), out result2))
+			if (room.ActivityInstance == null || !int.TryParse(room.ActivityInstance.Definition.GetCustomData("boost_score"), out result2))
 			{
 				return 0f;
 			}
@@ -240,7 +240,7 @@ namespace JALTETOR
 			ClubManager clubManager = ClubManager.Instance;
 			ClubDefinition clubDefinition = clubManager.GetClubDefinition(clubMembership.ClubUID);
 			IList<ActivityDefinition> customActivities = clubDefinition.CustomActivities;
-			ClubDefinition.ClubLevel levelDefinition = clubDefinition.GetLevelDefinition(clubMembership.Level);
+			ClubDefinition.ClubLevel levelDefinition = clubDefinition.GetLevelDefinition(clubMembership.XP.Level);
 			// Sentinel below -1E+09 marks "nothing chosen yet", so the first available candidate
 			// is taken even if it is not a room.
 			float num = -1E+10f;
@@ -294,7 +294,7 @@ namespace JALTETOR
 					if (characterEntity != Entity.Null)
 					{
 						ECInventory ecinventory;
-						SystemBase.Game.Inventory.TryGetComponent(characterEntity, out ecinventory);
+						Game.Instance.Inventory.TryGetComponent(characterEntity, out ecinventory);
 						if (ecinventory.HasItem(item.ItemId, ECFunding.Source.Any))
 						{
 							return true;
@@ -310,7 +310,7 @@ namespace JALTETOR
 					CharacterInstance characterInstance2 = enumerator.Current;
 					Entity characterEntity2 = characterInstance2.CharacterEntity;
 					ECInventory ecinventory2;
-					SystemBase.Game.Inventory.TryGetComponent(characterEntity2, out ecinventory2);
+					Game.Instance.Inventory.TryGetComponent(characterEntity2, out ecinventory2);
 					if (ecinventory2.HasItem(item.ItemId, ECFunding.Source.Any))
 					{
 						return true;

@@ -15,11 +15,11 @@ namespace JALTETOR
         {
             //We have to dereference Graphs outside of the job scope so we can pass them in
             GraphDatabase gd = Graphs;
-            GameEvents events = GameEntity.GetComponentData<GameEvents>(GameEnterSystem.PlayingModeGameEntity);
+            GameEvents events = GameEvents.Instance;
             //Spin through the action entities, then call into the action listener with the action graph
             Entities.ForEach((Entity actionEntity, ref ECAction action) =>
             {
-                ref BlobGraph g = ref gd.GetGraphReference(action.ActionGraph);
+                ref GraphDefinition g = ref gd.GetGraphReference(action.ActionGraph);
                 events.ExecuteECBAction(actionEntity, ecb, ref g);
             }).WithoutBurst().WithStructuralChanges().Run();
         }

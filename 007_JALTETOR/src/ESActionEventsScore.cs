@@ -10,7 +10,7 @@ namespace JALTETOR;
 /// Scores the campus events visible to each active, awake character and keeps the highest-scoring
 /// one in ECActionEvents as CachedScore, CachedEventID and CachedEventReason.
 /// </summary>
-public class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPauseWithGame
+public partial class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPauseWithGame
 {
 	private ComponentDataFromEntity<ECNavPath> _cfeNavPaths;
 
@@ -151,7 +151,7 @@ public class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPauseWithGam
 		{
 			return 0f;
 		}
-		if (!TPDBAStatsExtensions.IsValid(campusEvent.RoomID) || !GameAlgs.IsRoomFree(campusEvent.RoomID, 0, ref canUseRoom, in roomComponents, in goingToBuffer, in occupantsBuffer))
+		if (!TPDBAStatsExtensions.IsValid(campusEvent.RoomID) || !GameAlgorithmsBurst.IsRoomFree(campusEvent.RoomID, 0, ref canUseRoom, in roomComponents, in goingToBuffer, in occupantsBuffer))
 		{
 			return 0f;
 		}

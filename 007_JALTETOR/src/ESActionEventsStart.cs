@@ -16,7 +16,7 @@ namespace JALTETOR
         {
             //We have to dereference these outside of the job scope so we can pass them in
             GraphDatabase gd = Graphs;
-            GameEvents events = GameEntity.GetComponentData<GameEvents>(GameEnterSystem.PlayingModeGameEntity);
+            GameEvents events = GameEvents.Instance;
             //Spin through the action entities, check if they have actionevents on them, then call into the action 
             //listener with the action events graph
             Entities.ForEach((Entity actionEntity, ref ECAction action, ref ECActionEvents actionData) =>
@@ -26,7 +26,7 @@ namespace JALTETOR
                     return;  // This is a player driven event and therefore doesn't belong here
                 // The graph is taken by ref from the database, so gd must stay alive for the whole
                 // ForEach.
-                ref BlobGraph g = ref gd.GetGraphReference(actionData.ActionGraph);
+                ref GraphDefinition g = ref gd.GetGraphReference(actionData.GraphID);
                 // Without Burst and with structural changes allowed, because the graph runs
                 // managed code through GameEvents.
                 events.ExecuteECBAction(actionEntity, ecb, ref g);

@@ -10,7 +10,7 @@ public class ESActionExtraTuitionStart : ESActionStartSystem, ISystemDebugPauseW
 {
 	protected override void Update(EntityCommandBuffer ecb)
 	{
-		GraphDatabase graphDatabase = _gameDB.Graphs;
+		GraphDatabase graphDatabase = Graphs;
 		Entities
 			.WithAll<ECActionStatus, AIIsActive>()
 			.WithNone<AIIsAsleep>()

@@ -44,7 +44,7 @@ namespace JALTETOR {
 				.WithReadOnly(graphs)
 				.WithReadOnly(graphCompletes)
 				.ForEach((Entity actionEntity, ref ECAction action, in ECActionLearn actionData) => {
-					var active = cfeNode[action.Target].Active;
+					var active = cfeNode[action.Target].Element;
 					if (HasResultChanged(
 							in actionData,
 							active,
@@ -71,10 +71,10 @@ namespace JALTETOR {
 			ref ComponentDataFromEntity<ECGraph> graphs,
 			ref ComponentDataFromEntity<ECGraphComplete> graphCompletes) {
 			// Actions whose target has no academic activity never report a change.
-			if (!activities.HasComponent(actionData.Target))
+			if (!activities.HasComponent(actionData.ActivityEntity))
 				return false;
-			var activeLearn = learnInfos[activities[actionData.Target.Cache].LearnEntity];
-			if (learnInfos[activities[actionData.Target.Cache].LearnEntity].IsModuleCompleted(actionData.ModuleName) && !actionData.Evaluated)
+			var activeLearn = learnInfos[activities[actionData.ActivityEntity].LearnEntity];
+			if (learnInfos[activities[actionData.ActivityEntity].LearnEntity].IsModuleCompleted(actionData.ModuleName) && !actionData.Evaluated)
 				return true;
 			else if (actionData.Evaluated && activeLearn.OptimalSolution.HasValue(actionData.ModuleName) && activeLearn.OptimalSolution.HasComponent(actionData.ModuleName))
 			{

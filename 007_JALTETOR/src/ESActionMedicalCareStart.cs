@@ -17,7 +17,7 @@ namespace JALTETOR
         /// </summary>
         protected override void Update(EntityCommandBuffer ecb)
         {
-            GraphDatabase graphDatabase = BELLENO.Core.World.s_Loaded.GetExistingSystemManaged<GraphDatabase>();
+            GraphDatabase graphDatabase = Graphs;
             // The delegate is assigned only if it is still null, so a delegate set elsewhere is
             // kept.
             ECActionMedicalCare.startActionDelegate ??= (Entity characterEntity, ref ECActionMedicalCare data) =>
@@ -32,7 +32,7 @@ namespace JALTETOR
                 {
                     if (graphDatabase.GetGraphFromActionType(action.Type, out ECGraphComponent graphComponent))
                     {
-                        Entity actionCharacter = graphDatabase.GetCharacter();
+                        Entity actionCharacter = action.CharacterEntity;
 
                         GraphUtils.LogNode(graphComponent.blackboard, action.Type.ToString(), graphComponent.actionEntity, this.EntityManager);
 
@@ -46,7 +46,7 @@ namespace JALTETOR
 
                         // Only the server tags the entity for cleanup; on clients the entity keeps
                         // no action components after playback.
-                        if (this.World.IsServer())
+                        if (GameNetworkManager.IsServer)
                         {
                             ecb.AddComponent(actionEntity, new ECActionCleanup());
                         }

@@ -23,7 +23,7 @@ public class ESAreaBuildEffect : SystemBase
         // Read once per update so every entity in this pass sees the same flag; any value above
         // zero enables the floor tile effect.
         bool bUseFloorTileConstructionEffect =
-            MetaGameUtility.GetDclrRollbackValueFromGenome(MetaGameState.Instance.ActiveGenome,
+            MetaGameUtility.GetDclrRollbackValueFromGenome(GameSession.MetaGameState.Instance.ActiveGenome,
                 "t.feature.floor_tile_construction_effect_initial.client",
                 0.0f) > 0;
 
@@ -97,7 +97,7 @@ public class ESAreaBuildEffect : SystemBase
 
         foreach (Entity entity in World.DefaultGameObjectInjectionWorld.GetExistingSystem<ESAreaBuildEffect>().areaEffectQuery.ToEntityArray(Allocator.Temp))
         {
-            if (World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<ECManagedEntityRef>(entity).index == floorArea.Index)
+            if (World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<ECManagedEntityRef>(entity).ID == floorArea.Index)
             {
                 entityID = entity.Index;
                 // Setting elapsed equal to expected keeps later progress readings at exactly 1.

@@ -89,13 +89,19 @@ namespace JALTETOR
 		/// Characters need a writable controller and search interaction, plus transform, type and
 		/// attributes, to match.
 		/// </summary>
+		private T GetTableDataReadRW<T>() where T : struct
+		{
+			TableDataLookup<T>.Shared.Read(this, out T value);
+			return value;
+		}
+
 		public static EntityQuery CreateQuery(ComponentSystemBase componentSystem)
 		{
 			EntityQueryBuilder builder = new EntityQueryBuilder(Allocator.Temp);
 			builder.WithAllRW<ECInteractionControllerSimple, CFESearchInteraction>().WithAll<ECTransform, ECCharacterType, ECCharacterAttributes>();
 			CanUseRoomData.Lookup.AddReadOnly(builder);
 			ActivitySelectionConfigData.Lookup.AddReadOnly(builder);
-			EntityQuery query = builder.CreateQuery();
+			EntityQuery query = builder.Build(componentSystem);
 			return query;
 		}
 		[CompilerGenerated]
@@ -177,12 +183,18 @@ namespace JALTETOR
 			private void IterateEntities(ref ArchetypeChunk chunk, ref LambdaParameterValueProviders.Runtimes runtimes)
 			{
 				// Entities come from the provider bound to ECFloorArea, one per chunk element.
-				NativeArray<Entity> nodeEntities = runtimes.runtime_nodeEntity.Dereference(_ComponentDataFromEntity_ECFloorArea_0);
 				int length = chunk.Count;
 				for (int i = 0; i < length; ++i)
 				{
-					OriginalLambdaBody(nodeEntities[i]);
+					OriginalLambdaBody(runtimes.runtime_nodeEntity.For(i));
 				}
+			}
+
+			/// <summary>
+			/// The per-floor-area body of the debug scoring lambda; it keeps no scores.
+			/// </summary>
+			private void OriginalLambdaBody(Entity nodeEntity)
+			{
 			}
 
 			public void ScheduleTimeInitialize(ESDebugCharacterInteractionScores componentSystem, ref DisplayClass displayClass)
@@ -213,12 +225,12 @@ namespace JALTETOR
 			{
 				[ReadOnly]
 				private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_nodeEntity;
-				public void ScheduleTimeInitialize(ESDebugCharacterInteractionScores componentSystem) => forParameter_nodeEntity = new Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity(componentSystem, "nodeEntity", typeof(ECFloorArea), false);
+				public void ScheduleTimeInitialize(ESDebugCharacterInteractionScores componentSystem) => forParameter_nodeEntity.ScheduleTimeInitialize(componentSystem);
 				public LambdaParameterValueProviders.Runtimes PrepareToExecuteOnEntitiesInMethod(ref ArchetypeChunk p0, int p1, int p2)
 				{
 					return new LambdaParameterValueProviders.Runtimes 
 					{
-						runtime_nodeEntity = forParameter_nodeEntity.PrepareToExecuteOnEntitiesInMethod(p0, p1, p2)
+						runtime_nodeEntity = forParameter_nodeEntity.PrepareToExecuteOnEntitiesInMethod(ref p0, p1, p2)
 					};
 				}
 				public struct Runtimes

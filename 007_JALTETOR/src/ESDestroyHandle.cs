@@ -22,9 +22,10 @@ public class ESDestroyHandle : SystemBase, IGameSystemNeverDisable
 			.ForEach((in ECManagedEntityRef managedEntityRef) =>
 			{
 				// Graphs whose managed object is already gone send nothing.
-				if (managedEntityRef.Managed != null)
+				if (managedEntityRef.Get(out ManagedEntity managed))
 				{
-					MessagePack<MMessageEntityDestroy>.Send(EntityManager, managedEntityRef.Author, managedEntityRef.Managed, 255, reason, null);
+					// One program holds every entity, so the destroy is done here rather than sent to an owner.
+					managed.Destroy();
 				}
 			}).Run();
 	}

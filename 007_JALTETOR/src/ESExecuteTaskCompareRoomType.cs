@@ -29,7 +29,8 @@ namespace JALTETOR
                     {
                         // Start is called for each task through TraverseControl. The name lambda
                         // runs lazily, so the owner lookup only happens when a log needs it.
-                        graph.TraverseControl(ref taskControls, tasks, DataTask, (index, control, state, task) => Start(graphEntity, task, ref control, out state.Verb), () => graph.Definition[graphEntity].Owner?.LoggingName);
+                        var graphCopy = graph; // lambdas cannot capture the ref parameter
+                        graph.TraverseControl(ref taskControls, tasks, DataTask, (index, control, state, task) => Start(graphEntity, task, ref control, out state.Verb), () => graphCopy.Definition[graphEntity].Node?.DebugString);
                     })
                 .WithoutBurst()
                 .Run();
@@ -38,7 +39,7 @@ namespace JALTETOR
         static void Start(Entity graphEntity, in EDBTaskCompareRoomType task, ref EDBControlTask control, out TransitionBlittable transition)
         {
 
-            BELLENOLevelManager levelManager = BELLENOLevelManager.Instance as BELLENOLevelManager;
+            LevelManager levelManager = LevelManager.Instance as LevelManager;
             // With no level manager the task halts rather than picking a branch. Every path here
             // clears Writable.
             if (levelManager == null)

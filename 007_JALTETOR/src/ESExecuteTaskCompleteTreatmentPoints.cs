@@ -22,7 +22,8 @@ namespace JALTETOR
                     in DynamicBuffer<EDBTaskCompleteTreatmentPoints> tasks
                     ) =>
                     {
-                        graph.TraverseControl(ref taskControls, tasks, DataTask, (index, control, state, task) => Start(graphEntity, graph, task, ref control), () => graph.Definition[graphEntity].Owner?.LoggingName);
+                        var graphCopy = graph; // lambdas cannot capture the ref parameter
+                        graph.TraverseControl(ref taskControls, tasks, DataTask, (index, control, state, task) => Start(graphEntity, graphCopy, task, ref control), () => graphCopy.Definition[graphEntity].Node?.DebugString);
                     })
                 .WithoutBurst()
                 .Run();

@@ -31,17 +31,16 @@ namespace JALTETOR
 						// the same order and length.
 						switch (taskControls[i].Status)
 						{
-							case ECStatus.Start:
+							case TaskStatus.Pending:
 								Start(graphEntity, tasks[i], ref taskControls.ElementAt(i), ref graph.Transition);
 								break;
-							case ECStatus.Update:
+							case TaskStatus.Ticking:
 							{
 								Update(graphEntity, graph.Transition, tasks[i], ref taskControls.ElementAt(i).Status, taskControls[i].UpdateTimer);
 							}
 							break;
-							case ECStatus.Stop:
-							case ECStatus.Invalid:
-							case ECStatus.ForceStop:
+							case TaskStatus.Success:
+							case TaskStatus.Fail:
 								ResetControlTask(ref taskControls.ElementAt(i), !tasks[i].KeepRunningIfComplete);
 								break;
 						}
@@ -58,7 +57,7 @@ namespace JALTETOR
 			bool enabled = CGraph.HasComponent<ECActive>(graphEntity);
 			if (enabled)
 			{
-				Node baseNode = CGraph[graphEntity].BaseNode;
+				Node baseNode = CGraph[graphEntity].Node;
 				task.Search.ExecuteSearch(ref _candidatesCache, baseNode);
 				foreach (Node candidate in _candidatesCache)
 				{
@@ -83,13 +82,13 @@ namespace JALTETOR
 				
 				// Performing a transition or has no count threshold set up, set it to immediate complete
 				if (performedTransition || (task.SuccessMinCount <= 0 && task.FailMaxCount <= 0))
-					control.Status = ECStatus.Stop;
+					control.Status = TaskStatus.Success;
 				else
-					control.Status = ECStatus.Update;
+					control.Status = TaskStatus.Ticking;
 			}
 			else
 			{
-				control.Status = ECStatus.Stop;
+				control.Status = TaskStatus.Success;
 			}
 		}
 	}

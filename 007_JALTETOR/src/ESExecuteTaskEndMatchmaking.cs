@@ -48,6 +48,18 @@ namespace JALTETOR
         public float Radius;
 
         /// <summary>
+        /// Where the activity is searched for, and the filter it must pass.
+        /// </summary>
+        public BELLENO.Core.GOOSE.NodeSearch.ActivityScope Search;
+
+        public struct ActivityFilter
+        {
+            public BELLENO.Core.GOOSE.TargetFilterOptions Filter;
+        }
+
+        public ActivityFilter Filter;
+
+        /// <summary>
         /// Always false here, so the task is not kept running after it completes.
         /// </summary>
         public bool KeepRunningIfComplete

@@ -48,7 +48,7 @@ namespace JALTETOR
 					ActivityInstance val=ecGraph.TryFindSiblingSubgraphMatching(currentSubgraph, task.Filter.Filter);
 					// When there is no valid sibling, or the store reports a zero generation, the
 					// store runs again with Invalid as the blackboard source.
-					if (!val.IsValid || !StoreActivity(graphEntity, in task, currentSubgraph, val))
+					if (val == null || val == ActivityInstance.Invalid || !StoreActivity(graphEntity, in task, currentSubgraph, val))
 						StoreActivity(graphEntity, in task, currentSubgraph, ActivityInstance.Invalid);
 					return;
 				}

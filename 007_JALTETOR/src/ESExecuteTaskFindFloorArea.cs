@@ -43,8 +43,8 @@ namespace JALTETOR
 					{
 						// The campus and the start position are both read from the StoreTo entity,
 						// and the chosen area is written back into that same field.
-						var campus = GetComponent<CampusState>(task.StoreFloorAreaTo.StaticValue);
-						var position = transformComponents[task.StoreFloorAreaTo.StaticValue].value.position;
+						var campus = EntityManager.GetComponentObject<CampusState>(task.StoreFloorAreaTo.StaticValue);
+						var position = transformComponents[task.StoreFloorAreaTo.StaticValue].Position;
 						Start(graphEntity, ref graph, ref task, ref control, campus, position, roomFromEntity);
 						taskControls[i] = control;
 					}
@@ -56,7 +56,7 @@ namespace JALTETOR
 		{
 			switch (task.Method)
 			{
-			case SelectMethod.FirstAvailable:
+			case SelectMethod.First:
 			{
 				for (int i = 0; i < campus.FloorAreas.Count; i++)
 				{
@@ -76,7 +76,7 @@ namespace JALTETOR
 			}
 			case SelectMethod.Closest:
 			case SelectMethod.Random:
-			case SelectMethod.Weighted:
+			case SelectMethod.WeightedRandom:
 			case SelectMethod.FurthestFromOccupants:
 			case SelectMethod.MostPopularArea:
 			case SelectMethod.GooseCheck:
@@ -113,7 +113,7 @@ namespace JALTETOR
 			}
 			return method switch
 			{
-				SelectMethod.Weighted => GetWeightedInstance(position), 
+				SelectMethod.WeightedRandom => GetWeightedInstance(position), 
 				SelectMethod.FurthestFromOccupants => _cacheAreas[0], 
 				SelectMethod.MostPopularArea => _cacheAreas[0], 
 				SelectMethod.Closest => _cacheAreas[0], 

@@ -188,7 +188,8 @@ namespace JALTETOR
 					}
 					// Runs for every task that reaches here, including those whose group is only
 					// queued.
-					this.Start(graphEntity, ref task, ref taskControls.ElementAt(task.IdxInGraph), ref graph.TransitionTo(task.KeepRunningIfComplete));
+					graph.TransitionTo(task.KeepRunningIfComplete);
+					this.Start(graphEntity, ref task, ref taskControls.ElementAt(task.IdxInGraph), ref graph.Transition);
 				}
 				graph.FinishSubgraph(true);
 			}).WithoutBurst().Run();

@@ -28,7 +28,7 @@ namespace JALTETOR
         }
         protected override void UpdateAll()
         {
-            ComponentDataFromEntity<ECNavPath> cfeNavPath = Get<ECNavPath>(true);
+            ComponentDataFromEntity<ECNavPath> cfeNavPath = GetComponentDataFromEntity<ECNavPath>(true);
             _cfeNavPath = cfeNavPath;
             // cfeNavPath is marked read-only so the lambda can run with ScheduleParallel across
             // graph entities.

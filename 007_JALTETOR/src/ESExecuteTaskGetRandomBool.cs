@@ -42,11 +42,11 @@ namespace JALTETOR
 			// land here.
 			if (UnityEngine.Random.Range(0f, 1f) >= task.TrueProbability)
 			{
-				SetDynamicBool<ESDBBool>.Execute(graphEntity, in task, DynamicValueId.True, false);
+				SetDynamicBool<EDBBool>.Execute(graphEntity, in task, DynamicValueId.True, false);
 			}
 			else
 			{
-				SetDynamicBool<ESDBBool>.Execute(graphEntity, in task, DynamicValueId.False, false);
+				SetDynamicBool<EDBBool>.Execute(graphEntity, in task, DynamicValueId.False, false);
 			}
 		}
 	}

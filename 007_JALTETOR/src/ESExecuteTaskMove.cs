@@ -248,7 +248,7 @@ namespace JALTETOR
                 return;
             }
             bool moved;
-            if (task.Started)
+            if (task.StartCalled)
             {
                 // The node status can revoke a started task. When it does, the task aborts instead
                 // of finishing, and the variable buffers are passed on to Abort.
@@ -265,11 +265,11 @@ namespace JALTETOR
             {
                 // A false result from Run means the move could not go ahead, so the task is
                 // aborted. On true, the graph's transition event, if present, is started.
-                moved = task.Run(fixedDeltaTime, transform, occupant, navAgent, vectorVars, floatVars, entityVars, TransitionBlittable.t(graph.Event), cfeRoom, cfeArea,
+                moved = task.Run(fixedDeltaTime, transform, occupant, navAgent, vectorVars, floatVars, entityVars, TransitionBlittable.t(graph.EventQueue), cfeRoom, cfeArea,
                                  cfeTransform, cfeEnterRoom, canUseRoom);
                 if (moved)
                 {
-                    TransitionBlittable.t(graph.Event)?.Start();
+                    TransitionBlittable.t(graph.EventQueue)?.Start();
                 }
                 else
                 {

@@ -77,7 +77,7 @@ namespace JALTETOR
                 return;
             }
 
-            interactionManager.RequestDynamicInteractionForActivity(item.uid, out dynamicInteraction.requestId);
+            interactionManager.RequestDynamicInteractionForActivity(item.Id, out dynamicInteraction.requestId);
 
             // Cleared after the request is made, so actors from a previous interaction never carry
             // over.
@@ -97,7 +97,7 @@ namespace JALTETOR
                 if (activities.Any(activity => activity.Value.activityUID == uid))
                     continue; // skip any activities that are busy
 
-                return ContentManager.Instance.Get<GameItemDefinition>(uid);
+                return LevelManager.Instance?.LevelConfig?.ItemDatabase?.Find(uid);
             }
 
             return null;

@@ -30,6 +30,14 @@ namespace JALTETOR
         public bool StayInSocialGroup;
         public bool SuperInterrupt;
 
+        /// <summary>
+        /// The character that leaves its interaction or social group.
+        /// </summary>
+        public global::BELLENO.Core.GOOSE.EntityBlittable Character;
+
+        public bool ExitGraph => !StayInGraph;
+        public bool ExitSocialGroup => !StayInSocialGroup;
+
         [field: global::UnityEngine.SerializeField]
         [global::Unity.Properties.CreatePropertyAttribute]
         public int DefinitionUID { get; set; }

@@ -14,6 +14,7 @@ using BELLENO.Core.Utils;
 using System.Runtime.InteropServices;
 using BELLENO.Core.Entities;
 using BELLENO.Core.Logging;
+using BELLENO.Core.Simulation.Interaction;
 namespace JALTETOR
 {
     /// <summary>
@@ -80,14 +81,14 @@ namespace JALTETOR
                         // Frame time is divided by the graph's TimeScale, and a negative scale
                         // counts as 1. For example, DeltaTime 0.02 with TimeScale 2 gives 0.01,
                         // and with TimeScale -1 it gives 0.02.
-                        if (!taskControls[task.ControlsIdx].ReadyCheck(World.Time, (float)((float)World.Time.DeltaTime / (graph.TimeScale >= 0 ? graph.TimeScale : 1.0f)), task.ShouldRetry))
+                        if (!taskControls[task.IdxInGraph].ReadyCheck(World.Time, (float)((float)World.Time.DeltaTime / (graph.TimeScale >= 0 ? graph.TimeScale : 1.0f)), task.KeepRunningIfComplete))
                         {
                             continue;
                         }
 
                         // The control is marked deferred before Start runs, and Start may end it
                         // straight away.
-                        taskControls[task.ControlsIdx] = taskControls[task.ControlsIdx].DeferExecute(graph.TimeScale);
+                        taskControls[task.IdxInGraph] = taskControls[task.IdxInGraph].DeferExecute(graph.TimeScale);
 
                         // char2 is a copy taken before Start, so the interaction stored below is
                         // the one current before ExitInteraction.
@@ -98,7 +99,7 @@ namespace JALTETOR
                         // handles a missing Social, and the second phase checks for Social again.
                         if (task.ExitGraph)
                         {
-                            Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.ControlsIdx));
+                            Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.IdxInGraph));
                             DeferredRelease item = new DeferredRelease()
                             {
                                 Character = task.Character.Entity,
@@ -121,7 +122,7 @@ namespace JALTETOR
                             }
                             else
                             {
-                                Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.ControlsIdx).ControlData);
+                                Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.IdxInGraph));
                                 var item2 = new DeferredRelease
                                 {
                                     Character = task.Character.Entity,
@@ -140,7 +141,7 @@ namespace JALTETOR
                             {
                                 task.LogWithTime(character: char2.GUIDName, msg: "Release task had both exit graph and exit social group false");
                             }
-                            taskControls.ElementAt(task.ControlsIdx).EndExecute(World.Time, success: true);
+                            taskControls.ElementAt(task.IdxInGraph).EndExecute(World.Time, success: true);
                             continue;
                         }
 

@@ -95,13 +95,13 @@ namespace JALTETOR
         /// Each recipient entity must have a Char component. The output keeps a trailing comma, as
         /// in "[a,b,]".
         /// </summary>
-        private string RecipientsToString(List<Node> recipients)
+        private string RecipientsToString(IReadOnlyList<Node> recipients)
         {
             var sb = new StringBuilder();
             sb.Append("[");
             foreach (var recipient in recipients)
             {
-                sb.Append(base.EntityManager.GetComponentData<BELLENO.Core.GOoseGOAPAndDS.Char>(recipient.Entity).GUIDName + ",");
+                sb.Append(base.EntityManager.GetComponentData<Char>(recipient.Entity).GUIDName + ",");
             }
             sb.Append("]");
             return sb.ToString();

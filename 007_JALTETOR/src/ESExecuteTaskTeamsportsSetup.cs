@@ -8,7 +8,7 @@ using BELLENO.Core.GOOSE;
 namespace JALTETOR
 { 
 
-	public class ESExecuteTaskTeamSportsSetup : ESExecuteTask<EDBTaskTeamSportsSetup>, ISystemPauseWithGame
+	public partial class ESExecuteTaskTeamSportsSetup : ESExecuteTask<EDBTaskTeamSportsSetup>, ISystemPauseWithGame
 	{
 		private EntityQuery _entityQuery;
 		private ProfilerMarker _profilerMarker;
@@ -27,7 +27,7 @@ namespace JALTETOR
 		private static void Start( Entity graphEntity, in ECGraph ecGraph, in EDBTaskTeamSportsSetup task, ref EDBControlTask control)
 		{
 			TeamSportCharsComponent charComp;
-            charComp = TeamSportCharactersManager.Dependency.GetGameplayVariables(task.PlayingCharactersCount, task.Ball.RuntimeIndex);
+            charComp = TeamSportCharactersManager.Dependency.GetGameplayVariables(task.PlayingCharactersCount, task.Ball.IndexInBuffer);
         }
 
 		private static Entity GetTargetGoal(TeamSportCharComponents character, Entity redTeam, Entity blueTeam, Entity redScore, Entity blueScore)

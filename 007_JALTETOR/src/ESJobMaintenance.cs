@@ -28,22 +28,22 @@ namespace JALTETOR
         {
             EntityCommandBuffer commandBuffer = _barrier.CreateCommandBuffer();
 
-            Entities.ForEach((in ECManagedEntityRef managedEntity, in ECCharacterAttributes attributes) =>
+            Entities.ForEach((Entity entity, in ECManagedEntityRef managedEntity, in ECCharacterAttributes attributes) =>
             {
                 // Unset references are left alone; only the malformed ones below are removed.
-                if (managedEntity.entity == Entity.Null)
+                if (entity == Entity.Null)
                 {
                     return;
                 }
 
-                if (managedEntity.entity.entity == 0 && managedEntity.entity.version == 0)
+                if (entity.Index == 0 && entity.Version == 0)
                 {
-                    Debug.LogWarning($"<color=red>ESJobMaintenance managed entity({managedEntity.entity.entity}) != Entity.Null but index = 0. " +
+                    Debug.LogWarning($"<color=red>ESJobMaintenance managed entity({entity.Index}) != Entity.Null but index = 0. " +
                                      $"It's an invalid entity, like a bug or something weird happened while removing entities. Just remove the ECManagedEntityRef and carry on</color>");
 
                     // Removal goes through the command buffer because structural changes are not
                     // allowed inside the scheduled job; it plays back at end of simulation.
-                    commandBuffer.RemoveComponent<ECManagedEntityRef>(managedEntity.entity);
+                    commandBuffer.RemoveComponent<ECManagedEntityRef>(entity);
                     return;
                 }
             }).Schedule();

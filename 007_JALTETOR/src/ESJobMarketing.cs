@@ -51,7 +51,7 @@ namespace JALTETOR
 
                 // Characters without a scene object or CharacterController skip steering and also
                 // all attribute changes this frame.
-                if (!entityRef.LookupGameObject(out GameObject gameObject))
+                if (!entityRef.Get(out GameObject gameObject))
                 {
                     return;
                 }

@@ -80,9 +80,9 @@ public class ESRoomOccupant : SystemBase
 			Entity = character.Entity,
 			Character = character.GetRef(),
 			CountTowardCapacity = countTowardCapacity,
-			ActivityState = character.Activity.CurrentStateRef.ResolveToReference(),
+			ActivityState = character.Activities.CurrentAction,
 			Appearance = character.Appearance,
-			Detail = character.Detail,
+			Detail = character.CharacterDefinition,
 			IsReservedForEvent = character.IsReservedForEvent,
 			IsLongTermReserved = character.IsLongTermReserved,
 			IsShowingEvent = character.IsShowingEvent
@@ -100,8 +100,11 @@ public class ESRoomOccupant : SystemBase
 		{
 			Character = character
 		};
-		foreach (EDBRoomGoingTo item in buffer.AsNativeArray().ArrayUtility_Filter(param, (OccupantParam param, EDBRoomGoingTo roomGoingTo) => roomGoingTo.Entity == param.Character))
+		foreach (EDBRoomGoingTo item in buffer.AsNativeArray().ArrayUtility_Filter(param, (OccupantParam param, EDBRoomGoingTo roomGoingTo) => roomGoingTo.Entity != param.Character))
 		{
+			// The filter clears every other character's entry, so only a kept entry is a match.
+			if (item.Entity == Entity.Null)
+				continue;
 			result = item;
 			return true;
 		}

@@ -59,14 +59,15 @@ namespace JALTETOR
             _cfeTrainingInfo.Update(this);
 
             // Without the game time singleton, nothing is processed this frame.
-            if (!gameManager.TryGetSingleton(out ECGameTime gameTime))
+            if (!TryGetSingleton(out ECGameTime gameTime))
             {
                 return;
             }
 
             StaffBreaksManager staffBreaksManager = new StaffBreaksManager(gameTime.SessionStartTime);
 
-            float requestTimeOut = manager.NumberOfInsts(LALKeyStaffBreakValues.REQUEST_TIMEOUT);
+            StaffBreaksManagerConfig manager = LevelManager.Instance.LevelConfig.StaffBreaksManagerConfig;
+            float requestTimeOut = manager.RequestTimeoutInSeconds;
 
             EntityCommandBuffer commandBuffer = _barrier.CreateCommandBuffer();
 
@@ -76,13 +77,13 @@ namespace JALTETOR
             ComponentDataFromEntity<ECActionEvaluator> actionEvaluatorComponents = _cfeActionEvaluator;
             ComponentDataFromEntity<ECAction> actionComponents = _cfeAction;
 
-            RoomType staffRoomType = RoomType.StaffRoom;
-            float minimumBreakTime = manager.NumberOfInsts(LALKeyStaffBreakValues.MINIMUM_BREAK_TIME);
-            float maximumBreakTime = manager.NumberOfInsts(LALKeyStaffBreakValues.MAXIMUM_BREAK_TIME);
-            float highNeed = manager.NumberOfInsts(LALKeyStaffBreakValues.HIGH_NEED);
-            float energyRecover = manager.NumberOfInsts(LALKeyStaffBreakValues.ENERGY_RECOVER);
-            float lowNeed = manager.NumberOfInsts(LALKeyStaffBreakValues.LOW_NEED);
-            float breakCooldownTime = manager.NumberOfInsts(LALKeyStaffBreakValues.BREAK_COOLDOWN_TIME);
+            RoomType staffRoomType = LevelManager.Instance.LevelConfig.CampusConfig.StaffRoomType;
+            float minimumBreakTime = manager.MinimumBreakTime;
+            float maximumBreakTime = manager.MaximumBreakTime;
+            float highNeed = manager.StaffBreakNeedHigh;
+            float energyRecover = manager.StaffEnergyRecovery;
+            float lowNeed = manager.StaffBreakNeedLow;
+            float breakCooldownTime = manager.BreakCooldownTime;
 
             // Entities that carry both ECStaffBreak and ECPlayerRequestBreak have their managed
             // object passed the stored staffBreakOnBreak, and then their staff break state is
@@ -91,9 +92,9 @@ namespace JALTETOR
             Entities.WithoutBurst().ForEach((Entity entity, ref ECStaffBreak staffBreak, ref ECPlayerRequestBreak requestBreak, in ECManagedEntityRef managedEntityRef) =>
             {
 
-                if (SM.IsValid(managedEntityRef.EntityRef) == true)
+                if (managedEntityRef.Get(out StaffInstance staff) == true)
                 {
-                    SM.GetManaged(managedEntityRef.EntityRef)?.modify(staffBreak.staffBreakOnBreak);
+                    staff.modify(staffBreak.staffBreakOnBreak);
                 }
                 
                 // Structural changes go through the end-of-simulation buffer, since the query

@@ -32,5 +32,8 @@ namespace JALTETOR
 			result = default;
 			return false;
 		}
+
+		/// <summary> The definition's identity in saves and reports: its ID. </summary>
+		public UniqueIdentifier UniqueIdentifier => new UniqueIdentifier(ID.ToString());
 	}
 }

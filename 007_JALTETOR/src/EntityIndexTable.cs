@@ -13,4 +13,12 @@ public static class EntityIndexTable
 	{
 		return ManagedEntityDirectory.TryGetReference(entity, out ManagedEntity managed) ? managed.ID : 0;
 	}
+
+	/// <summary>
+	/// The managed entity saved under the index; null for zero or an unknown index.
+	/// </summary>
+	public static ManagedEntity FindManaged(int index)
+	{
+		return index != 0 && ManagedEntityDirectory.TryGetReference(index, out ManagedEntity managed) ? managed : null;
+	}
 }

@@ -36,6 +36,27 @@ public static class EventManager
 	public static void RemoveListener<T>(Action<T> listener) where T : IGameEvent => GameEvents.Instance.RemoveListener(listener);
 
 	/// <summary>
+	/// The listener added for each room listener of a cancelled-project event, for RemoveListener.
+	/// </summary>
+	private static readonly Dictionary<(Type, Action<RoomInstance>), Delegate> _roomListeners = new Dictionary<(Type, Action<RoomInstance>), Delegate>();
+
+	/// <summary>
+	/// Adds a listener that takes the room whose project was cancelled.
+	/// </summary>
+	public static void AddListener<T>(Action<RoomInstance> listener) where T : IProjectCancelledEvent
+	{
+		Action<T> forward = e => listener(e.Room);
+		_roomListeners[(typeof(T), listener)] = forward;
+		GameEvents.Instance.AddListener(forward);
+	}
+
+	public static void RemoveListener<T>(Action<RoomInstance> listener) where T : IProjectCancelledEvent
+	{
+		if (_roomListeners.Remove((typeof(T), listener), out var forward))
+			GameEvents.Instance.RemoveListener((Action<T>)forward);
+	}
+
+	/// <summary>
 	/// Removes every listener that target added through this class.
 	/// </summary>
 	public static void Unregister(object target)

@@ -17,6 +17,11 @@ namespace JALTETOR
 		public long Balance { get; private set; }
 
 		/// <summary>
+		/// The yearly living cost of each 100 students.
+		/// </summary>
+		public long StaffLivingCost { get; set; }
+
+		/// <summary>
 		/// The money paid in and out this month, oldest first.
 		/// </summary>
 		public readonly List<global::JALTETOR.EventLog.FinanceEntry> EventLog = new List<global::JALTETOR.EventLog.FinanceEntry>();
@@ -621,6 +626,35 @@ namespace JALTETOR
 			/// </summary>
 			Mining,
 			PatientTreatmentIncome
+		}
+
+		private event System.Action _listCascadeChanged;
+
+		/// <summary> Handlers called when the finance lists change. </summary>
+		public void AddListCascadeChangeEvents(System.Action handler) => _listCascadeChanged += handler;
+
+		public void RemoveListCascadeChangeEvents(System.Action handler) => _listCascadeChanged -= handler;
+
+		/// <summary> The campus's money. </summary>
+		public RawAmount Funds;
+
+		private readonly MonthSnapshot _currentMonthSnapshot = new MonthSnapshot();
+
+		/// <summary> The figures of the current month. </summary>
+		public MonthSnapshot GetCurrentMonthSnapshot() => _currentMonthSnapshot;
+
+		public class MonthSnapshot
+		{
+			public StatValue<float> RateOnLoans;
+			public int Academic;
+			public int OtherUniversity;
+			public int CurrentLoansAmount;
+			public int CurrentLoansPayment;
+			public int TotalExpenses;
+			public int NonStudentPaymentIncome;
+			public int NonStudentPaymentIncomeTupleDell;
+			public int NetAssets;
+			public int TotalAssets;
 		}
 	}
 }

@@ -65,7 +65,7 @@ namespace JALTETOR
 				flammableComponent = default(ECPFlammable);
 				return false;
 			}
-			flammableComponent = item.GetComponent<ECPFlammable>();
+			flammableComponent = item.Entity.GetComponent<ECPFlammable>();
 			return true;
 		}
 		
@@ -117,7 +117,7 @@ namespace JALTETOR
 
 						string overlaySfxId = string.Empty;
 						Entity entityInstance = entityInQueryIndex >= 0 ? provider.EntityInstance.Value : Entity.Null;
-						if (entityInstance != Entity.Null && entityInstance.TryGetComponent(out ECPStaticFireEntity staticFireEntity))
+						if (entityInstance != Entity.Null && entityInstance.TryGetComponentData(out ECPStaticFireEntity staticFireEntity))
 						{
 							itemState.BurningEntity = staticFireEntity.EmitterEntity;
 							ref var def = ref staticFireEntity.Emitters.Value.Value[staticFireEntity.EntityType];
@@ -200,7 +200,7 @@ namespace JALTETOR
 			Entities
 				.WithAll<ECPFlammable>()
 				.WithNone<ECPCleanupEntity>()
-				.ForEach(delegate(Entity entity, in ECPItemOwner itemOwner, in ECPFireCondition fireCondition)
+				.ForEach(delegate(Entity entity, in ECPItemOwner itemOwner, ECPFireCondition fireCondition)
 				{
 					if (itemOwner.ItemEntity != e.EntityItemComponent.Entity)
 					{
@@ -268,7 +268,7 @@ namespace JALTETOR
 				return;
 			}
 			float num = flammableComponent.ChanceToSpawnWreckage;
-			if (flammableComponent.LowQualitySpawnEnabled && item.GetComponent<ECPQualityLevel>().Level == QualityLevel.ECP_LOW)
+			if (flammableComponent.LowQualitySpawnEnabled && item.GetComponent<ECPQualityLevel>().Level == QualityLevels.QualityLevel.Low)
 			{
 				// Low-quality items halve the chance, e.g. 0.6 becomes 0.3.
 				num = flammableComponent.ChanceToSpawnWreckage / 2f;
@@ -303,7 +303,7 @@ namespace JALTETOR
 			float3 xyz = CachedTransform.GetWorldPositionFor(item);
 			// The x position is jittered by up to ±DropHeight, e.g. 1.5 gives an offset in [-1.5,
 			// 1.5].
-			Vector3 vector = new Vector3(debrisItem.GetComponent<ECPDebrisFallEffect>().DropHeight, 0f, 0f);
+			Vector3 vector = new Vector3(debrisItem.Entity.GetComponent<ECPDebrisFallEffect>().DropHeight, 0f, 0f);
 			xyz.x += UnityEngine.Random.Range(-vector.x, vector.x);
 			xyz.z += UnityEngine.Random.Range(-vector.z, vector.z);
 			CachedTransform.Set(debrisItem, xyz);
@@ -394,7 +394,7 @@ namespace JALTETOR
 					Quaternion _rotation = item.GetComponent<ECPTransform>().Rotation;
 					wreckageItem.GetComponent<ECPTransform>().SetPositionRotation(_position, _rotation);
 					ItemToPlacedItem(wreckageItem);
-					UnityEngine.Object.Destroy(item.UnityObjects.Value.Value[0]);
+					UnityEngine.Object.Destroy(item.GameObject);
 				}
 				else if (component.State != CurrentStateValue.ECP_CHARACTERSTATE_IN_VEHICLE && component.ReservedSpot.Item == item.Entity)
 				{
@@ -403,7 +403,7 @@ namespace JALTETOR
 					if (RandomLocationAroundPoint(item.GetComponent<ECPTransform>().Position, out var position))
 					{
 						component2.SetTargetPosition(position);
-						Log.Info("Reacquired new pathing from teleportation.");
+						Log.Info($"Reacquired new pathing from teleportation.");
 					}
 				}
 			}).WithoutBurst().Run();
@@ -471,7 +471,7 @@ namespace JALTETOR
 			// The component lookup happens when the action runs, not at restore time.
 			CachedSystemGroups.EndSimulationGroup.EnqueueAction(_ =>
 			{
-				OnSetFlammableBurning(flammableEntity, flammableEntity.GetComponent<GameItemInstance>().GetComponent<ECPFlammable>(), bIsBurning);
+				OnSetFlammableBurning(flammableEntity, flammableEntity.GetComponent<GameItemInstance>().Entity.GetComponent<ECPFlammable>(), bIsBurning);
 			});
 		}
 
@@ -487,7 +487,7 @@ namespace JALTETOR
 
 		private void OnSetFlammableBurningInternal(Entity flammableEntity, ECPFlammable ecpFlammable, bool bIsBurning)
 		{
-			Transform component = ecpFlammable.GetComponent<Transform>();
+			Transform component = ecpFlammable.OurTransform;
 			if (bIsBurning)
 			{
 				// Marking an item burning again reuses its existing emitter, so a second loop is

@@ -10,5 +10,8 @@ namespace JALTETOR
         public int Id;
 
         public Vector2Int tileSize;
+
+        /// <summary> The floor's layout: where its partitions stand. </summary>
+        public FloorDesc FloorDesc = new FloorDesc();
     }
 }

@@ -8,5 +8,7 @@ namespace JALTETOR
     /// </summary>
     public class FloorAreaDefinition : ScriptableObjectWithID
     {
+        /// <summary> The items the area holds of its own; -1 when it adds no capacity. </summary>
+        public int ItemCapacity;
     }
 }

@@ -29,6 +29,8 @@ namespace JALTETOR
 
         public static int ToInt(this bool value) => value ? 1 : 0;
 
+        public static byte AsByte(this bool value) => value ? (byte)1 : (byte)0;
+
         /// <summary> Destroys the object when there is one. </summary>
         public static void SafeDestroyGameObject(this GameObject gameObject)
         {

@@ -10,7 +10,7 @@ namespace JALTETOR
     /// Defines which nodes receive forwarded animation events.
     /// </summary>
     [Serializable]
-    public class ForwardAnimEventsDefinition
+    public partial class ForwardAnimEventsDefinition
     {
         public NodeSearch Recipients;
 

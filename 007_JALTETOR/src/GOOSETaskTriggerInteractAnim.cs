@@ -89,19 +89,19 @@ public class TaskTriggerInteractAnimDefinition : TaskDefinition<EDBTaskTriggerIn
 
     public override void CreateBlittable(ref EDBTaskTriggerInteractAnim element, GraphDefinition graph)
     {
-        element.SyncRandom = SyncRandom;
-        element.OverrideIndex = OverrideIndex;
-        element.AddDynamicOffset = AddDynamicOffset;
-        element.ModImmediate = ModImmediate;
-        element.Target = Target;
-        element.Offset = Offset;
-        element.ForwardEvents = ForwardEvents;
+        element.SyncRandom = SyncRandom.Value;
+        element.OverrideIndex = OverrideIndex.Value;
+        element.AddDynamicOffset = AddDynamicOffset.Value;
+        element.ModImmediate = ModImmediate.Value;
+        element.Target = Target.ToBlittable(graph);
+        element.Offset = Offset.CreateBlittable();
+        element.ForwardEvents = ForwardEvents.Value;
         // ForwardTo is converted with this definition and graph; the other fields are copied
         // directly.
-        element.ForwardTo = ForwardTo.CreateBlittable(this, graph);
+        ForwardTo.SetComponent(ref element.ForwardTo);
         element.SuccessWhen = SuccessWhen;
-        SetTransition(TaskTransitionEvents.OnSuccess, ref element.TransitionOnSuccess);
-        SetTransition(TaskTransitionEvents.OnFail, ref element.TransitionOnFail);
+        element.TransitionOnSuccess = graph.GetTransitionBlittable(SuccessEvent, this);
+        element.TransitionOnFail = graph.GetTransitionBlittable(FailEvent, this);
     }
 
     protected override void RestoreSaveDataInternal(ref EDBTaskTriggerInteractAnim element, Graph graph,
@@ -147,14 +147,14 @@ public class TaskTriggerInteractAnimDefinition : TaskDefinition<EDBTaskTriggerIn
         {
             // When the task targets itself, the root and target events are the same as self and
             // are left out.
-            if (!isSelfTargeting) events.Add(GOOSEEventList.GOOSE_CHARACTER_ROOT + BlittableStrings.OptionalStringAll);
-            events.Add(GOOSEEventList.GOOSE_SELF + BlittableStrings.OptionalStringAll);
-            if (!isSelfTargeting) events.Add(GOOSEEventList.GOOSE_TARGET + BlittableStrings.OptionalStringAll);
+            if (!isSelfTargeting) events.Add(new StaticString(GOOSEEventList.GOOSE_CHARACTER_ROOT + BlittableStrings.OptionalStringAll));
+            events.Add(new StaticString(GOOSEEventList.GOOSE_SELF + BlittableStrings.OptionalStringAll));
+            if (!isSelfTargeting) events.Add(new StaticString(GOOSEEventList.GOOSE_TARGET + BlittableStrings.OptionalStringAll));
         }
         if (ForwardTo is ForwardAnimEventsDefinition.Target or ForwardAnimEventsDefinition.Both)
         {
             // For Both with an external target, GOOSE_TARGET is added twice, once per branch.
-            if (!isSelfTargeting) events.Add(GOOSEEventList.GOOSE_TARGET + BlittableStrings.OptionalStringAll);
+            if (!isSelfTargeting) events.Add(new StaticString(GOOSEEventList.GOOSE_TARGET + BlittableStrings.OptionalStringAll));
         }
         return events;
     }
@@ -167,13 +167,13 @@ public class TaskTriggerInteractAnimDefinition : TaskDefinition<EDBTaskTriggerIn
         if (!AnimData.Instance.IsValid())
         {
             throw new Exception(
-                $"{DisplayName} has a reference to an invalid Animation Definition database. Please rebuild the Animation Definition database.");
+                $"{Name} has a reference to an invalid Animation Definition database. Please rebuild the Animation Definition database.");
         }
 
-        if (!AnimData.Instance.Validate(SyncRandom.Result, this, context, context._Context, state, withRuntimeLog))
+        if (!AnimData.Instance.Validate(SyncRandom.Value, this, context, context.Context, state, withRuntimeLog))
         {
             throw new Exception(
-                $"{DisplayName} has a reference to an invalid or disabled Animation Definition. Check the Warning/Error log for more details.");
+                $"{Name} has a reference to an invalid or disabled Animation Definition. Check the Warning/Error log for more details.");
         }
     }
 

@@ -7,7 +7,7 @@ namespace JALTETOR;
 /// <summary>
 /// The running game: its roots in the scene, its simulation, and which role this process plays.
 /// </summary>
-public class Game : MonoBehaviour
+public partial class Game : MonoBehaviour
 {
 	public static Game Instance { get; private set; }
 

@@ -426,6 +426,12 @@ namespace JALTETOR
             [ReadOnly]
             public ComponentDataFromEntity<ECAcademicActivityParticipant> Participants;
 
+            /// <summary>
+            /// The character whose entity this is, or null.
+            /// </summary>
+            public CharacterInstance this[Entity characterEntity] =>
+                BELLENO.Core.Entities.ManagedEntityDirectory.TryGetReference(characterEntity, out CharacterInstance character) ? character : null;
+
             public CFEHasFreeTime(SystemBase system)
             {
                 Staff = system.GetComponentDataFromEntity<ECStaff>(isReadOnly: true);

@@ -14,6 +14,44 @@ namespace JALTETOR
 
         public MarketingData Marketing { get; } = new MarketingData();
 
+        public XmlLookupTables XmlLookups { get; } = new XmlLookupTables();
+
+        public ItemDefinitionDatabase ItemDatabase { get; } = new ItemDefinitionDatabase();
+
+        /// <summary>
+        /// The names of the items the base game ships; other items come from mods or DLC.
+        /// </summary>
+        public static readonly HashSet<string> VanillaItemNames = new HashSet<string>();
+
+        public static bool IsVanillaItem(string itemName) => VanillaItemNames.Contains(itemName);
+
+        /// <summary>
+        /// The item and addon entries by name.
+        /// </summary>
+        public class XmlLookupTables
+        {
+            public Dictionary<string, ItemFilterDefinition> Item_lookup = new Dictionary<string, ItemFilterDefinition>();
+
+            public Dictionary<string, ItemAddonDefinition> Addon_lookup = new Dictionary<string, ItemAddonDefinition>();
+        }
+
+        /// <summary>
+        /// The item definitions by name: single items, addons, and groups (looked up by their
+        /// path's last part).
+        /// </summary>
+        public class ItemDefinitionDatabase
+        {
+            public Dictionary<string, GameItemDefinition> Items = new Dictionary<string, GameItemDefinition>();
+
+            public Dictionary<string, GameItemDefinition> Addons = new Dictionary<string, GameItemDefinition>();
+
+            public GameItemDefinition GetItemDefinition(string name) => Items.TryGetValue(name, out GameItemDefinition definition) ? definition : null;
+
+            public GameItemDefinition GetAddonDefinition(string name) => Addons.TryGetValue(name, out GameItemDefinition definition) ? definition : null;
+
+            public GameItemDefinition GetGroupItem(string name) => GetItemDefinition(name.Substring(name.IndexOf('/') + 1));
+        }
+
         /// <summary>
         /// The marketing campaigns a room can run, in the order they are offered.
         /// </summary>

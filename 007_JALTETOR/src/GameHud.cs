@@ -9,6 +9,21 @@ public class GameHud : MonoBehaviour
 {
 	public static GameHud Instance { get; private set; }
 
+	/// <summary>
+	/// The units and objects selected on the HUD.
+	/// </summary>
+	public Unity.Entities.Entity[] UnitObjectSelection { get; private set; } = System.Array.Empty<Unity.Entities.Entity>();
+
+	/// <summary>
+	/// The item of the pause menu under the pointer; null when none is.
+	/// </summary>
+	public object HoveredPauseItem { get; set; }
+
+	public void SetUnitObjectSelection(Unity.Entities.Entity[] selection)
+	{
+		UnitObjectSelection = selection ?? System.Array.Empty<Unity.Entities.Entity>();
+	}
+
 	private void Awake()
 	{
 		Instance = this;

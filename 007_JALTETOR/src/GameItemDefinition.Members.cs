@@ -8,8 +8,28 @@ namespace JALTETOR
     /// <summary>
     /// The item's name, its item-only categories and its interaction table.
     /// </summary>
-    public partial class GameItemDefinition
+    public partial class GameItemDefinition : IDefinition
     {
+        /// <summary>
+        /// The parts the item is made of beyond its own fields (for example a buildable attachment).
+        /// </summary>
+        public List<ScriptableObject> Components = new List<ScriptableObject>();
+
+        /// <summary>
+        /// The item's first component of type T, if it has one.
+        /// </summary>
+        public bool GetComponent<T>(out T component) where T : ScriptableObject
+        {
+            foreach (ScriptableObject candidate in Components)
+                if (candidate is T match)
+                {
+                    component = match;
+                    return true;
+                }
+            component = null;
+            return false;
+        }
+
         /// <summary>
         /// The name the item is shown and looked up by.
         /// </summary>

@@ -358,6 +358,11 @@ public partial class GameItemInstance
 	public GameItemFlags _flags => Definition._flags;
 	public Quaternion _rotation => Rotation;
 	public GameItemBounds _bounds => Bounds;
+
+	/// <summary>
+	/// The map heights other items may be placed at on top of this one.
+	/// </summary>
+	public PlaceableTileTypes PlaceableTileTypes = new PlaceableTileTypes();
 	public float _TransformationRotation => LocalRotation;
 	public Vector3 _TargetPosition2 { get; set; }
 	public int[] _GeneralParamsInt { get; set; } = new int[1];
@@ -561,4 +566,48 @@ public partial class GameItemInstance
 
 	/// <summary> Whether something at the position blocks the item; nothing is recorded as blocking yet. </summary>
 	public bool IsObstructed(Vector3 position) => false;
+
+	/// <summary> What the item was made from. </summary>
+	public struct InstanceData
+	{
+		public GameItemDefinition Definition;
+	}
+
+	public InstanceData GetInstanceData() => new InstanceData { Definition = Definition };
+	/// <summary>
+	/// The item's own game object instance, holding its level-of-detail parts.
+	/// </summary>
+	public IndividualGameObjectInstance IndividualGameObjectInstance { get; set; }
+
+	/// <summary>
+	/// The construction material shown on every part and how far its effect has run (0 to 1).
+	/// </summary>
+	public Material ConstructionMaterial { get; private set; }
+	public float ConstructionProgress { get; private set; }
+
+	public void SetMaterialOnAllParts(Material material, float progress)
+	{
+		ConstructionMaterial = material;
+		ConstructionProgress = progress;
+	}
+
+	/// <summary> How the item looks for the ground under it; items search none here. </summary>
+	public GroundSearchType GetGroundSearchType() => GroundSearchType.GROUND_SEARCH_NONE;
+
+	/// <summary> The referenced point of interest placed at the item's world pose. </summary>
+	public PathPointOfInterest PathPOIGetWorldPoint(PointOfInterestRef pointOfInterest) =>
+		new PathPointOfInterest { _point = WorldPosition, _rot = _rotation, _type = pointOfInterest != null ? pointOfInterest._type : 0 };
+
+	/// <summary> The item as an owner of transport areas (null when it owns none). </summary>
+	public ITransportAreaInstanceOwner CastToITransportAreaInstanceOwner() => this as ITransportAreaInstanceOwner;
+
+	/// <summary> The secondary items fed into this item. </summary>
+	private readonly System.Collections.Generic.List<SecondaryItemInstance> _inputs = new System.Collections.Generic.List<SecondaryItemInstance>();
+
+	public int GetInputCount() => _inputs.Count;
+
+	public SecondaryItemInstance GetInputInstance(int index) => _inputs[index];
+
+	/// <summary> Set when the item's room is closed: the item is out of use. </summary>
+	public bool IsDisabled { get; set; }
 }

@@ -15,6 +15,8 @@ namespace JALTETOR
     /// </summary>
     public class GameItemUpgradeDefinition : ScriptableObjectWithID, IUnlockable, IObjectWithID, IHasLiteDefinition, IValidateData, DynamicEDBScope
     {
+        public const string VALID_ITEM_RESOURCE_GROUP = "GameItemUpgrades";
+
         public LocalisedString Name { get; }
 
         public LocalisedString Description { get; }

@@ -8,6 +8,13 @@ namespace JALTETOR
         /// <summary> The running game manager, for the callers that reach it as an instance. </summary>
         public static GameManager Instance { get; set; }
 
+        private readonly StudentData _studentData = new StudentData();
+
+        /// <summary>
+        /// The player's records of the students' campus life.
+        /// </summary>
+        public StudentData GetStudentData() => _studentData;
+
         /// <summary> Whether the camera is kept inside the level's border. </summary>
         public static bool UseCameraBorder { get; set; }
 
@@ -19,6 +26,12 @@ namespace JALTETOR
         public bool PerformLevelReachabilityChecks { get; set; }
 
         public LevelEditorManager LevelEditor => LevelEditorManager.Get();
+
+        /// <summary> The systems of the active world. </summary>
+        public BELLENO.Core.GameSystems CombinedGameSystems => BELLENO.Core.World.Active?.GameSystems;
+
+        /// <summary> Shuts the running game mode down. </summary>
+        public void ExitGameMode() => BELLENO.Core.App.Instance?.GameMode?.Shutdown();
 
         private EGameStateFlags _stateFlags;
 

@@ -360,7 +360,7 @@ namespace JALTETOR
                 // other count passes null.
                 PerformanceBenchmark.Activate("Level " + _levelManager.GetLevelNumber(), (benchmarkArray.Length == 3) ? benchmarkArray : null);
                 // Adds a new pause listener each time the benchmark starts.
-                gameSystems.PauseMenu.OnToggled.AddListener((bool isActive) => { BELLENO.Core.GameManager.Instance.CombinedGameSystems.PerformanceBenchmark.ToggleStopWatch(!isActive); });
+                gameSystems.PauseMenu.OnToggled.AddListener((bool isActive) => { GameManager.Instance.CombinedGameSystems.PerformanceBenchmark.ToggleStopWatch(!isActive); });
             }
 
             // Enable updates on levels based on gen.
@@ -417,9 +417,9 @@ namespace JALTETOR
         public IEnumerator UnloadMetagameMap(bool bLoadingLevel=false)
         {
             // Startup of Gen/MetaLevel for CareerModeCampaign Level 0's GMON loading logic, since OnSpawned isn't called for levelObAndCntrls
-            if (LevelToLoad >= BELLENO.Core.GameManager.Instance.CombinedGameSystems.GameConfiguration.MetaLevel)
+            if (LevelToLoad >= GameManager.Instance.CombinedGameSystems.GameConfiguration.MetaLevel)
             {
-                GenerationComponent genComp = BELLENO.Core.GameManager.Instance.CombinedGameSystems.CombinedMapData.MacroMap.gen;
+                GenerationComponent genComp = GameManager.Instance.CombinedGameSystems.CombinedMapData.MacroMap.gen;
 
                 if (genComp)
                 {
@@ -490,7 +490,7 @@ namespace JALTETOR
 
                 MapManager.MacroMap.SetMapOwner(0);
 
-                if (BELLENO.Core.GameManager.Instance.CombinedGameSystems.LevelManager.LevelKnown)
+                if (GameManager.Instance.CombinedGameSystems.LevelManager.LevelKnown)
                 {
                     CombineMap.UnloadCurrentMap();
                 }
@@ -589,7 +589,7 @@ namespace JALTETOR
                 if (requireLoadingScreen)
                 {
                     gameSystems.Loading.CanHide = false;
-                    yield return BELLENO.Core.GameManager.Instance.CombinedGameSystems.Loading.ShowLoadingScreenAsync();
+                    yield return GameManager.Instance.CombinedGameSystems.Loading.ShowLoadingScreenAsync();
                 }
 
                 // When not coming from a level, any map scene still loaded is unloaded first so it

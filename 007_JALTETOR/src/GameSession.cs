@@ -42,6 +42,17 @@ namespace JALTETOR
         /// </summary>
         public class MetaGameState
         {
+            /// <summary> The state of the session made last. </summary>
+            public static MetaGameState Instance { get; private set; }
+
+            /// <summary> The metagame's feature values by key. </summary>
+            public Dictionary<string, float> ActiveGenome { get; } = new Dictionary<string, float>();
+
+            public MetaGameState()
+            {
+                Instance = this;
+            }
+
             public int UpdateCount { get; private set; }
 
             public void Update(object context, object data)

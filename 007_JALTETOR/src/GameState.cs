@@ -3,8 +3,34 @@ namespace JALTETOR;
 /// <summary>
 /// The running game's mode and loading state.
 /// </summary>
-public static class GameState
+public class GameState
 {
+	/// <summary>
+	/// The game being played: its campus's managers and the player's state.
+	/// </summary>
+	public static GameState instance { get; set; } = new GameState();
+
+	public HospitalState hospital = new HospitalState();
+
+	public PlayerState player = new PlayerState();
+
+	/// <summary> The managers of the campus being played. </summary>
+	public class HospitalState
+	{
+		public ResearchManager researchManager = new ResearchManager();
+	}
+
+	/// <summary> The player's own state: the staff jobs they have set up, by id. </summary>
+	public class PlayerState
+	{
+		public StaffJobManager staffJobManager = new StaffJobManager();
+	}
+
+	public class StaffJobManager
+	{
+		public readonly System.Collections.Generic.Dictionary<int, StaffJobInstance> jobs = new System.Collections.Generic.Dictionary<int, StaffJobInstance>();
+	}
+
 	public const EBaseState Tutorial = EBaseState.Tutorial;
 	
 	public static EGameMode GameMode { get; set; }

@@ -7,6 +7,7 @@ using Unity.Collections;
 using Unity.Entities;
 using Unity.Mathematics;
 using BELLENO.Core.GOOSE;
+using BELLENO.Core.Logging;
 using Random = Unity.Mathematics.Random;
 using UnityEngine.Assertions;
 
@@ -51,10 +52,10 @@ namespace JALTETOR
 							if (operation == NodeOperation.Find && taskParams.AmongSearch.Sites.TargetType == SearchLocation.Type.Randomized)
 							{
 								//only the last var we searched or any locator nodes are valid
-								primarySite = boolVars[taskParams.AmongSearch.Sites[0].Destination].Status ? taskParams.AmongSearch.Sites[0] : taskParams.AmongSearch.Sites[1];
+								primarySite = boolVars[taskParams.AmongSearch.Sites[0].Destination].Value ? taskParams.AmongSearch.Sites[0] : taskParams.AmongSearch.Sites[1];
 								// The entity stored in the chosen site's variable is the origin
 								// that every FindNode call in the loop below searches from.
-								locationVariable = entityVars[primarySite.Reference.Destination].Entity;
+								locationVariable = entityVars[primarySite.Reference.Destination].Value;
 
 								// Three candidate slots. The counter below sends the first hit to
 								// candidate0, the second to candidate1, and every later hit
@@ -196,7 +197,7 @@ namespace JALTETOR
 
 													if (graph.PendingLocatorsCount(taskParams.OriginalLastStarted) == 0)
 													{
-														Log.Error("cant find pending ?", taskParams.OriginalLastStarted);
+														Log.Error(taskParams.OriginalLastStarted, LogChannel.Gameplay, $"cant find pending ?");
 													}
 												}
 									}
@@ -232,7 +233,7 @@ namespace JALTETOR
 										case SearchProperty.Turf:
 										{
 											secondarySite = taskParams.AmongSearch.Sites[0];
-											locationVariable = entityVars[secondarySite.Reference.Destination].Entity;
+											locationVariable = entityVars[secondarySite.Reference.Destination].Value;
 											Entity singleNodeEntity = FindNode(taskParams.AmongSearch.Sites.TargetType, ref secondarySite, locationVariable, graph, cfeRoomOccupant, cfeFloorArea, taskParams.AmongSearch.LocatorTypeRequired, cfeInteractionController[interactionController.Entity].LocatorType, cfeAttributes[interactionController.Entity]).Entity;
 											if (singleNodeEntity != Entity.Null)
 											{
@@ -274,7 +275,7 @@ namespace JALTETOR
 						{
 							// logically we are searching for the closest work room but because we only have one site, it's the same thing.
 							secondarySite = taskParams.AmongSearch.Sites[0];
-							Entity locationVariable2 = entityVars[secondarySite.Reference.Destination].Entity;
+							Entity locationVariable2 = entityVars[secondarySite.Reference.Destination].Value;
 							Entity nodeEntityWorkRoom = FindNode(SearchLocation.Type.Direct, ref secondarySite, locationVariable2, graph, cfeRoomOccupant, cfeFloorArea, taskParams.AmongSearch.LocatorTypeRequired, cfeInteractionController[interactionController.Entity].LocatorType, cfeAttributes[interactionController.Entity]).Entity;
 							if (nodeEntityWorkRoom != Entity.Null)
 							{
@@ -301,7 +302,7 @@ namespace JALTETOR
 						{
 							// we only have one site, so the first one is the self study room.
 							secondarySite = taskParams.AmongSearch.Sites[0];
-							Entity locationVariable2 = entityVars[secondarySite.Reference.Destination].Entity;
+							Entity locationVariable2 = entityVars[secondarySite.Reference.Destination].Value;
 							Entity nodeEntitySelfStudyRoom = FindNode(SearchLocation.Type.Direct, ref secondarySite, locationVariable2, graph, cfeRoomOccupant, cfeFloorArea, taskParams.AmongSearch.LocatorTypeRequired, cfeInteractionController[interactionController.Entity].LocatorType, cfeAttributes[interactionController.Entity]).Entity;
 							if (nodeEntitySelfStudyRoom != Entity.Null)
 							{
@@ -424,7 +425,7 @@ namespace JALTETOR
 			ComponentDataFromEntity<ECActivity> cfeActivity)
 		{
 			Entity roomVariable = Entity.Null;
-			switch (locationType.Type)
+			switch (locationType.Source)
 			{
 				//try to find room
 				//source = occupant or navmesh location mod

@@ -48,6 +48,20 @@ namespace JALTETOR
 
         public MenuBase GetActiveToolUI() => _activeToolUI;
 
+        /// <summary>
+        /// The HUD manager; throws when no level HUD is loaded.
+        /// </summary>
+        public static HUDManager GetOrThrow() => Instance ?? throw new InvalidOperationException("No HUDManager is loaded.");
+
+        /// <summary>
+        /// The tag of the HUD shown, or null when none is.
+        /// </summary>
+        public string CurrentHUD { get; private set; }
+
+        public void ChangeHUD(HUDDefinition definition) => CurrentHUD = definition?.Tag;
+
+        public void CloseHUD() => CurrentHUD = null;
+
         public void ToggleHireMenu(bool open)
         {
             IsHireMenuOpen = open;
@@ -115,6 +129,11 @@ namespace JALTETOR
         {
             _actorRenderersVisible = visible;
         }
+
+        /// <summary> The alpha the actors are drawn with; SetActorsAlphaToZero hides them. </summary>
+        public float ActorsAlpha { get; private set; } = 1f;
+
+        public void SetActorsAlphaToZero() => ActorsAlpha = 0f;
 
         /// <summary>
         /// The element that holds the HUD's input until it lets go (null for none).

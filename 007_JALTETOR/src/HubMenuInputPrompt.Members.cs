@@ -20,6 +20,17 @@ namespace JALTETOR
 
             public string Button;
             public string Label;
+
+            /// <summary> The menu action the prompt stands for. </summary>
+            public EButtonType ButtonType;
+
+            /// <summary> Whether the prompt's action can be taken now; shown greyed out when not. </summary>
+            public bool IsInteractable = true;
+
+            public void UpdateInteractable(bool interactable)
+            {
+                IsInteractable = interactable;
+            }
         }
 
         /// <summary>

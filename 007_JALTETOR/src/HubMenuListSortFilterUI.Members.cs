@@ -63,6 +63,16 @@ namespace JALTETOR
         public Action OnCloseEvent;
         public Action OnSortFilterResetEvent;
 
+        /// <summary>
+        /// The button that opens the filter list; menus start their navigation on it.
+        /// </summary>
+        public UIButton SortFilterButton => _buttonOpenFilters;
+
+        /// <summary>
+        /// Run when the panel's menu is shown.
+        /// </summary>
+        public Action OnMenuShown;
+
         public void Activate()
         {
             gameObject.SetActive(true);

@@ -10,7 +10,7 @@ using TMPro;
 
 namespace JALTETOR
 {
-    public abstract class HubMenuSubMenu : AnimatedMenuBase, IScrollViewContentDataProvider
+    public abstract partial class HubMenuSubMenu : AnimatedMenuBase, IScrollViewContentDataProvider
     {
         [Serializable]
         public class SideBarFilterData

@@ -76,4 +76,11 @@ public interface IActivityOwner
 	/// </summary>
 	void DisplayDebugLink(global::BELLENO.Core.Utils.DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "");
 
+	/// <summary>
+	/// Adds to the list the owner's running instances of the activity; an owner that runs none adds nothing.
+	/// </summary>
+	void FetchInstancesOfActivity(global::JALTETOR.ActivityDefinition activity, global::System.Collections.Generic.List<global::JALTETOR.ActivityInstance> results)
+	{
+	}
+
 }

@@ -6,5 +6,14 @@ namespace JALTETOR
     public interface IElementWithInput
     {
         void UpdateInput();
+
+        void GainFocus(bool hasFocus);
+
+        void SetSelectedVisuals(bool selected);
+
+        /// <summary>
+        /// The text the element edits; null when it has none.
+        /// </summary>
+        string GetText();
     }
 }

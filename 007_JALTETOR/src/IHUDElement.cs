@@ -37,5 +37,10 @@ namespace JALTETOR
         Action OnElementClose { get; set; }
 
         GameObject gameObject { get; }
+
+        /// <summary>
+        /// The handle of the menu that owns this element, when it was loaded through one.
+        /// </summary>
+        JALTETOR.UI.AsyncMenuHandle Owner => null;
     }
 }

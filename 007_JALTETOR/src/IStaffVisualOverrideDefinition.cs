@@ -22,5 +22,15 @@ namespace JALTETOR
         /// Returns the character mod for the given sex.
         /// </summary>
         CharacterModuleMod GetCharacterMod(ESex sex);
+
+        /// <summary>
+        /// The localisation key of the override's name.
+        /// </summary>
+        string TermNameKey { get; }
+
+        /// <summary>
+        /// The character the override makes its wearer look like.
+        /// </summary>
+        CharacterDefinition RootCharacter { get; }
     }
 }

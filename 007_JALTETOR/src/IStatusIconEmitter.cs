@@ -24,6 +24,15 @@ namespace JALTETOR
 
         T GetFocusObject<T>() where T : class => _focusObject as T;
 
+        /// Gets the room the icon reports on, when the emitter is a room's.
+        RoomInstance _room => GetFocusObject<RoomInstance>();
+
+        /// Gets the id of the staff job the icon reports on; -1 when it reports on none.
+        int _jobInstanceId => -1;
+
+        /// Gets the training group the icon reports on; null when it reports on none.
+        TrainingGroup _trainingGroup => null;
+
         /// Gets whether a character can walk to the focus object; true unless the emitter knows otherwise.
         bool CanPathfindToFocusObject() => true;
     }

@@ -14,6 +14,7 @@ using UnityEngine.Rendering.Universal;
 using UnityEngine.Networking;
 using MessagePack;
 using BELLENO.Core.UI;
+using CielaSpike;
 
 namespace JALTETOR
 {
@@ -165,7 +166,7 @@ namespace JALTETOR
             // Dynamic elements are dropped before sorting, so they never reach the list, the
             // search or the export.
             _gameItemDefinitions = new List<GameItemDefinition>(ResourceManager.LoadAllGroupResourcesByResourceType<GameItemDefinition>(GameItemDefinition.VALID_ITEM_RESOURCE_GROUP, false));
-            _gameItemDefinitions.RemoveAll(item => item.ItemType == GameItemDefinition.ItemType.DynamicElement);
+            _gameItemDefinitions.RemoveAll(item => item.ItemType == GameItemType.DynamicElement);
             _gameItemDefinitions.Sort((item1, item2) => item1.name.CompareTo(item2.name));
 
             // Each definition gets a sort key from the variation databases. Databases are scanned
@@ -183,7 +184,7 @@ namespace JALTETOR
                     {
                         // Specs whose identity hash is 0 never match, even for a definition whose
                         // own hash is 0.
-                        if ((variation.Id.Hash == variationSpec.Identity.Hash) && (variationSpec.Identity.Hash != 0))
+                        if ((variation.Id == variationSpec.Identity.Hash) && (variationSpec.Identity.Hash != 0))
                         {
                             if (index > variationSpec.SortOrder)
                             {
@@ -216,17 +217,17 @@ namespace JALTETOR
             _gameItemDefinitions.Sort((item1, item2) => item1.TEMPSortOrder < item2.TEMPSortOrder ? -1 : (item1.TEMPSortOrder > item2.TEMPSortOrder ? 1 : item1.name.CompareTo(item2.name)));
 
             // Sort pets to the top because they are first in this game
-            var hasPush = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetPush);
-            var ignorePush = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetIgnore);
-            var pushReduce = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetReduceChargeBar);
-            var allowRevive = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetAllowReviveTeam);
-            var reviveUseChargeBar = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetReviveUsesChargeBar);
-            var addSlowMo = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetAddSlowMo);
-            var secondDash = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetSecondDash);
-            var dangerFeedback = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetDangerFeedback);
-            var reviveReduction = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetReducedReviveTime);
-            var consecutiveRevive = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetReviveConsecutive);
-            var reduceDodgeCD = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemDefinition.ItemType.PerkPetReduceDodgeCD);
+            var hasPush = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetPush);
+            var ignorePush = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetIgnore);
+            var pushReduce = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetReduceChargeBar);
+            var allowRevive = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetAllowReviveTeam);
+            var reviveUseChargeBar = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetReviveUsesChargeBar);
+            var addSlowMo = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetAddSlowMo);
+            var secondDash = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetSecondDash);
+            var dangerFeedback = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetDangerFeedback);
+            var reviveReduction = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetReducedReviveTime);
+            var consecutiveRevive = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetReviveConsecutive);
+            var reduceDodgeCD = _gameItemDefinitions.FindAll(item => item.ItemType == GameItemType.PerkPetReduceDodgeCD);
 
             // The pet groups are pulled out and put back in front. Each group keeps the order from
             // the sort above.
@@ -591,9 +592,9 @@ namespace JALTETOR
 
                 foreach (var variationSpec in gameItemVariationDB.GameItemVariationSpecs)
                 {
-                    if ((_selectedGameItemDefinition.Id.Hash == variationSpec.Identity.Hash) && (variationSpec.Identity.Hash != 0))
+                    if ((_selectedGameItemDefinition.Id == variationSpec.Identity.Hash) && (variationSpec.Identity.Hash != 0))
                     {
-                        index = _gameItemVariations.FindIndex(n => n.Id.Hash == variationSpec.OverrideItemReference.Asset.Id.Hash);
+                        index = _gameItemVariations.FindIndex(n => n.Id == variationSpec.OverrideItemReference.Asset.Id);
 
                         if (index != -1)
                         {

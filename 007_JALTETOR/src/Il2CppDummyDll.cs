@@ -107,7 +107,7 @@ public enum EBuffType
 /// This is a class, not a struct, because it holds managed references (activity owners,
 /// membership); as an IComponentData class it is stored as a managed component.
 /// </summary>
-public class ECActionClub : IComponentData
+public partial class ECActionClub : IComponentData
 {
     public IActivityOwner ActivityOwner;
     /// <summary>
@@ -297,9 +297,28 @@ public struct ECActionLearn : IComponentData
     public int ClassNotReadyGraphID;
 
     public float TimeToLeaveBeforeEnd;
+
+    /// <summary>
+    /// The module of the activity the action learns.
+    /// </summary>
+    public string ModuleName;
+
+    /// <summary>
+    /// Set once the action's result has been scored against the module.
+    /// </summary>
+    public bool Evaluated;
 }
 public struct ECActionMedicalCare : IComponentData
 {
+    /// <summary>
+    /// Run as a medical-care action starts, with the character and the action's data.
+    /// </summary>
+    public delegate void StartAction(Entity characterEntity, ref ECActionMedicalCare data);
+
+    public static StartAction startActionDelegate;
+
+    public bool medicalCareComplete;
+
     // Success threshold the action was started with; compared with the patient's current one.
     public float successValueMin;
 

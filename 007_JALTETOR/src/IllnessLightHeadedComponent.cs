@@ -54,7 +54,7 @@ namespace JALTETOR
                 {
                     if (part.Category == CharacterModule.PartCategory.Head && part.PartVariation == CharacterModule.PartVariation.Nothing)
                     {
-                        return part as CharacterModuleMod;
+                        return part.Mod;
                     }
                 }
                 return null;
@@ -92,8 +92,8 @@ namespace JALTETOR
             _disembodiedHeadFilter = _disembodiedHeadGameObject.AddComponent<MeshFilter>();
             _disembodiedHeadRenderer = _disembodiedHeadGameObject.AddComponent<MeshRenderer>();
 
-            illCharacter.World.EventSystem.Subscribe<CharacterEvents.Character.Destroyed>(OnCharacterDestroyed);
-            illCharacter.World.EventSystem.Subscribe<CharacterEvents.Patient.TreatmentComplete>(OnPatientTreatmentComplete);
+            illCharacter.World.EventSystem.AddListener<CharacterEvents.Character.Destroyed>(OnCharacterDestroyed);
+            illCharacter.World.EventSystem.AddListener<CharacterEvents.Patient.TreatmentComplete>(OnPatientTreatmentComplete);
         }
 
         private void Destroy()
@@ -140,7 +140,7 @@ namespace JALTETOR
             }
 
             // unsubscribe as it should be a one-time event
-            _characterEntity.GetComponent<IllnessPatientHumanCharacter>().World.EventSystem.Unsubscribe<CharacterEvents.Patient.TreatmentComplete>(OnPatientTreatmentComplete);
+            _characterEntity.GetComponent<IllnessPatientHumanCharacter>().World.EventSystem.RemoveListener<CharacterEvents.Patient.TreatmentComplete>(OnPatientTreatmentComplete);
         }
 
 
@@ -221,7 +221,7 @@ namespace JALTETOR
                         GameObjectUtil.BeginInstantiateBodyAssetWithMaterials(
                             "Body",
                             character.Root,
-                            (_partList[i] as CharacterModuleMod).SkinnedMeshRenderer,
+                            _partList[i].Mod.SkinnedMeshRenderer,
                             null,
                             character.Polish,
                             LayerMask.invalidLayer,
@@ -388,7 +388,7 @@ namespace JALTETOR
                 }
             }
             // Adds null when no head part with Nothing variation is in the current list.
-            _partList.Add(NoHead);
+            _partList.Add(NoHead?.Part);
 
             CreateHeadMeshes(illCharacter, false);  
         }

@@ -58,6 +58,16 @@ public static class ImageExtensions
 	public static SpriteAsyncOperationHandle LoadAsset(this AssetReferenceT<Sprite> sprite, Image image) => image.LoadSpriteAsync(sprite);
 
 	/// <summary>
+	/// Shows the image fully opaque, or hides it by a zero alpha.
+	/// </summary>
+	public static void SetAlpha(this Image image, bool visible)
+	{
+		Color color = image.color;
+		color.a = visible ? 1f : 0f;
+		image.color = color;
+	}
+
+	/// <summary>
 	/// Loads the sprite stored under the key and hands it, with the key, to the callback once the
 	/// load succeeds; the caller decides what the image shows.
 	/// </summary>
@@ -116,6 +126,26 @@ public static class ImageExtensions
 			color.a = alpha;
 			image.color = color;
 		}
+	}
+
+	/// <summary>
+	/// Loads the sprite stored under the key and shows it on the image once the load succeeds.
+	/// </summary>
+	public static SpriteAsyncOperationHandle SetSprite(this Image image, string key)
+	{
+		AsyncOperationHandle<Sprite> asyncOperationHandle = Addressables.LoadAssetAsync<Sprite>(key);
+		if (!asyncOperationHandle.IsDone)
+		{
+			asyncOperationHandle.Completed += delegate(AsyncOperationHandle<Sprite> op)
+			{
+				SetSprite(image, op, 1f);
+			};
+		}
+		else
+		{
+			SetSprite(image, asyncOperationHandle, 1f);
+		}
+		return new SpriteAsyncOperationHandle(asyncOperationHandle);
 	}
 
 	public static SpriteAsyncOperationHandle LoadSpriteAsync(this Image image, AssetReferenceT<Sprite> iconReference, SpriteAsyncOperationHandle iconOperationHandle)

@@ -4,6 +4,7 @@ using FMODUnity;
 using TMPro;
 using JALTETOR.UI;
 using BELLENO.Core;
+using BELLENO.Core.Input;
 using static BELLENO.Core.Platform;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
@@ -19,7 +20,7 @@ namespace JALTETOR
 	/// Inbox list menu: filter tabs, accent-insensitive search, and one message view per message
 	/// type that opens over the list.
 	/// </summary>
-	public class InboxMenu : AnimatedMenuBase, IScrollViewContentDataProvider, IElementWithShortcut
+	public partial class InboxMenu : AnimatedMenuBase, IScrollViewContentDataProvider, IElementWithShortcut
 	{
 		protected override void Awake()
 		{
@@ -149,7 +150,7 @@ namespace JALTETOR
 			bool loaded = this._asyncMenuHandle.IsLoaded;
 			if (loaded)
 			{
-				AsyncMenuHandle asyncMenuHandle = this.Menu.AsyncMenuHandle;
+				AsyncMenuHandle asyncMenuHandle = this.Owner;
 				// A menu that was opened without params closes only itself; otherwise every menu
 				// is closed except the DLC status menu.
 				bool flag2 = asyncMenuHandle != null && ((asyncMenuHandle.Menu != null) ? asyncMenuHandle.Menu.MenuParams : null) == null;
@@ -335,7 +336,7 @@ namespace JALTETOR
 				// A copy of the index is taken so each listener keeps its own tab number instead
 				// of the loop variable.
 				int tabIndex = num;
-				iconAndTooltipTab.Clickable.Pressed.AddListener(new Action(delegate
+				iconAndTooltipTab.Clickable.OnClick.AddListener(new Action(delegate
 				{
 					this.OnSelectFilterTab(tabIndex);
 				}));
@@ -370,8 +371,7 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// A message is shown only when it and its inner Message exist and the inner Message allows
-		/// display.
+		/// A message is shown only when it exists and allows display.
 		/// </summary>
 		private bool CanDisplay(MessageInbox message)
 		{
@@ -383,7 +383,7 @@ namespace JALTETOR
 			}
 			else
 			{
-				Message message2 = message.Message;
+				Message message2 = message;
 				bool flag3 = message2 == null;
 				if (flag3)
 				{
@@ -442,7 +442,7 @@ namespace JALTETOR
 		private void SelectMessage(InboxMessageItemData data)
 		{
 			MessageInbox message = data.Message;
-			EInboxMessageType messageType = message.Message.MessageType;
+			EInboxMessageType messageType = message.MessageType;
 			InboxMessageUI inboxMessageUI;
 			bool flag = !this.GetMessageUI(messageType, out inboxMessageUI);
 			if (!flag)

@@ -23,6 +23,7 @@ namespace JALTETOR
 		public override void Refresh(ScrollViewItem.IData dataIn)
 		{
 			InboxMessageItemData inboxMessageItemData = dataIn as InboxMessageItemData;
+			inboxMessageItemData.Item = this;
 			this._imageIcon.sprite = inboxMessageItemData.IconSprite;
 			this._imageUnreadIcon.sprite = inboxMessageItemData.IconSprite;
 			// Either title text may be unassigned. A mesh update is forced so the layout sees the

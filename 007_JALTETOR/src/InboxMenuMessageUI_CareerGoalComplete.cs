@@ -2,6 +2,7 @@ using System;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Addressables;
+using BELLENO.Core.Logging;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -12,17 +13,17 @@ namespace JALTETOR
 		public override void Open(MessageInbox messageIn)
 		{
 			base.Open(messageIn);
-			// This assumes the message is a CareerGoalCompleteMessageInbox; any other type throws
+			// This assumes the message is a MessageCareerGoalCompletedMessage; any other type throws
 			// here.
-			this._instance = (this._message as CareerGoalCompleteMessageInbox).goalInstance;
+			this._instance = (this._message as MessageCareerGoalCompletedMessage).Instance;
 			bool isStatic = this._instance.IsStatic;
 			bool flag = isStatic;
 			if (flag)
 			{
 				// Static goals are only logged; the view still goes on to show them.
-				Log.GameFlow.Exception("Did not expect to receive a career goal item with the static flag.", null, null, 0);
+				Log.Error(LogChannel.Gameplay, $"Did not expect to receive a career goal item with the static flag.");
 			}
-			SingletonMonoBehaviour<NewBadgeManager>.Instance.SeenBadge(this._instance.instanceId);
+			SingletonMonoBehaviour<NewBadgeManager>.Instance.SeenBadge(this._instance.ID);
 			CareerBadgeDefinition badgeDefinition = this._instance.badgeDefinition;
 			bool flag2 = badgeDefinition == null;
 			bool flag3 = !flag2;

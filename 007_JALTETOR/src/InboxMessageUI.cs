@@ -7,7 +7,7 @@ namespace JALTETOR
     /// Base of the inbox panels, one per message type: opened with a message, closed by the player,
     /// telling the inbox when it closes.
     /// </summary>
-    public abstract class InboxMessageUI : MonoBehaviour
+    public abstract class InboxMessageUI : MonoBehaviour, IInboxMessageUI
     {
         [SerializeField]
         private EInboxMessageType _messageType;
@@ -17,6 +17,11 @@ namespace JALTETOR
         private Animation _animation;
 
         public EInboxMessageType MessageType => _messageType;
+
+        /// <summary>
+        /// The menu the panel sits in.
+        /// </summary>
+        protected IHUDElement Owner => GetComponentInParent<MenuBase>();
 
         public bool IsOpen { get; private set; }
 

@@ -11,6 +11,9 @@ namespace JALTETOR
         {
             /// <summary> The room of the inspected floor area, or null when the page shows no room. </summary>
             public RoomInstance CurrentRoom { get; set; }
+
+            /// <summary> How many of each item the facility holds. </summary>
+            public System.Collections.Generic.Dictionary<GameItemDefinition, int> Inventory { get; } = new System.Collections.Generic.Dictionary<GameItemDefinition, int>();
         }
     }
 }

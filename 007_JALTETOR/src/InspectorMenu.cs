@@ -55,6 +55,11 @@ namespace JALTETOR
         
         public override bool AllowCameraControlsOnFocus => false;
         public override bool ShouldCloseOtherMenus => false;
+
+        /// <summary>
+        /// The config the inspector pages build their bars from.
+        /// </summary>
+        public JALTETOR.UI.UIConfig BarConfig => ScriptableObjectSingleton<JALTETOR.UI.UIConfig>.Instance;
         protected override bool CloseOnBackPressed => true;
 
         public void Setup(InspectorUI parentUI)
@@ -99,6 +104,16 @@ namespace JALTETOR
         }
 
         protected virtual InspectorTab GetDefaultTab() => null;
+
+        /// <summary> True while one of the menu's tabs is selected. </summary>
+        protected bool isAnyTabOpen => _selectedTab != null;
+
+        protected void OpenTab(InspectorTab tab) => SelectTab(tab);
+
+        /// <summary> Forgets the inspected entity. </summary>
+        protected void ClearInspectTarget() => _managedEntity = null;
+
+        protected T GetCurrentInspected<T>(ManagedEntity managedEntity) where T : ManagedEntity => managedEntity as T;
 
         /// <summary> A focus moved inside one of this menu's tabs: the menu takes it as its own focus. </summary>
         public void OnTabFocusChanged(UINavigationFocus focus) => SetFocus(focus);

@@ -19,7 +19,7 @@ namespace JALTETOR
 	/// Inspector for a building plot: icon, builder, boss status, weakness objective and its
 	/// rewards, plus cycling to neighbouring owned, built plots.
 	/// </summary>
-	public class InspectorMenuPlotCleansing : InspectorMenu
+	public partial class InspectorMenuPlotCleansing : InspectorMenu
 	{
 		[SerializeField] Image _iconPlot                = null;
 		[SerializeField] AssetReferenceT<Sprite> _defaultPlotIcon;
@@ -102,7 +102,7 @@ namespace JALTETOR
 			Assert.IsNotNull( entity );
 
 			// Resets the previous plot's state before the new entity is shown.
-			Close( true );
+			CloseMenuImmediately();
 
 			if ( entity is FloorAreaPlotInstance plot )
 			{
@@ -140,12 +140,12 @@ namespace JALTETOR
 					}
 				}
 
-				Staff staff = _plot.GetBuilder();
+				StaffInstance staff = _plot.GetBuilder();
 				// Plots with no builder show the construction name and hide the photo.
 				if ( staff != null )
 				{
-					_textName.text = staff.FullName;
-					_photoUI.SetPhoto( staff );
+					_textName.text = staff.DisplayName;
+					_photoUI.Init( staff );
 					_photoUI.gameObject.SetActive( true );
 				}
 				else
@@ -154,13 +154,13 @@ namespace JALTETOR
 					_photoUI.gameObject.SetActive( false );
 				}
 
-				Open();
+				OpenMenu();
 			}
 
 			else
 			{
 				// Entities other than plots close the menu instead of opening it.
-				base.Close();
+				base.CloseMenu();
 			}
 		}
 
@@ -284,7 +284,7 @@ namespace JALTETOR
 			FloorArea floor = Building.Instance.GetFloor( _plot.PlotZone.ParentEntrance.Data.FloorID );
 			Vector3 kingPosition = floor.FloorDesc.GetFloorPositionFromPartKind( PartitionKind.KingsThrone );
 			float revealRadius = CharacterManager.Instance.Boss.WeaknessRadiusInFeet;
-			float distance = VectorUtility.Distance( kingPosition, _plot.PlotZone.ParentEntrance.transform.GetWorldPosition() );
+			float distance = Vector3.Distance( kingPosition, _plot.PlotZone.ParentEntrance.transform.position );
 
 			// The weakness section shows only for plots whose entrance lies within the boss's
 			// weakness radius of the king's throne on that floor.

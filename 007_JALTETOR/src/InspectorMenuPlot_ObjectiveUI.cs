@@ -29,7 +29,7 @@ namespace JALTETOR
 		{
 			if ( null == plot )
 			{
-				DLog.Log.Error( $"Setup attempted with invalid data." );
+				BELLENO.Core.Logging.Log.Error( $"Setup attempted with invalid data." );
 				return;
 			}
 
@@ -60,16 +60,16 @@ namespace JALTETOR
 			int objectivesCount = plot.Objectives.ValidCount( true, !builtUp );
 			int objectivesCountMax = rewardTable.Slots.Length;
 
-			_textGoal.text = string.Format( Localisation.Instance.GetText( _textGoal.text ), GameUtils.InsertDigitSeparators( rewardTable.XP ), GameUtils.InsertDigitSeparators( rewardTable.GLU ) );
+			_textGoal.text = string.Format( LocalisationManager.instance.GetLocalisedString( _textGoal.text ), GameUtils.InsertDigitSeparators( rewardTable.XP ), GameUtils.InsertDigitSeparators( rewardTable.GLU ) );
 
 			// The argument markers are filled only while reward slots remain beyond the valid
 			// objectives.
 			if ( objectivesCountMax - objectivesCount > 0 )
 			{
-				TxtUtils.ReplaceArgumentsMarkers( _textGoal, objectivesCountMax - objectivesCount > 0 ? Localisation.Instance.GetText( _textGoal.text ) : "-" );
+				TxtUtils.ReplaceArgumentsMarkers( _textGoal, objectivesCountMax - objectivesCount > 0 ? LocalisationManager.instance.GetLocalisedString( _textGoal.text ) : "-" );
 			}
 
-			ObjectiveDefinition delegateDefinition = plot.Definition;
+			ObjectiveDefinition delegateDefinition = plot.ObjectivePlotBuild?.Definition;
 
 			if ( _progressBar != null )
 			{
@@ -82,7 +82,7 @@ namespace JALTETOR
 				// OnStart is read at click time, so handlers assigned after Setup still run.
 				_buttonStart.OnClick.AddListener( () => OnStart?.Invoke() );
 
-				_buttonStart.SetText( Localisation.Instance.GetText( "Objectives_ViewObjectives" ) );
+				_buttonStart.SetText( LocalisationManager.instance.GetLocalisedString( "Objectives_ViewObjectives" ) );
 
 				SetButtonStatus( _buttonStart, true, false );
 			}
@@ -111,7 +111,7 @@ namespace JALTETOR
 		{
 			if ( button == null )
 			{
-				DLog.Log.Warning( $"Object '{name} is missing a UIButton reference.'" );
+				BELLENO.Core.Logging.Log.Warning( $"Object '{name} is missing a UIButton reference.'" );
 				return;
 			}
 
@@ -119,7 +119,7 @@ namespace JALTETOR
 			if ( bSelected )
 			{
 				button.Select();
-				button.OnPointerEnter();
+				button.OnPointerEnter( null );
 				return;
 			}
 

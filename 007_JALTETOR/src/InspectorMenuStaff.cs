@@ -106,7 +106,7 @@ namespace JALTETOR
 					bool flag3 = canRename.GetValueOrDefault() == value & canRename != null;
 					if (flag3)
 					{
-						this._inputName.text = this._staff.Name.Value;
+						this._inputName.text = this._staff.Name;
 					}
 				}
 				this.RefreshButtons();
@@ -351,7 +351,7 @@ namespace JALTETOR
 								// line reads the entity index after Remove, which relies on _staff
 								// still being set.
 								inspectorMenuController.InspectEntity(this._staff.entity, false);
-								this._staff.Remove();
+								this._staff.Destroy();
 								base.ClearInspectTarget();
 								Debug.LogWarning("Dismissing staff " + this._staff.entity.Index.ToString());
 								result = true;
@@ -389,7 +389,7 @@ namespace JALTETOR
 							else
 							{
 								inspectorMenuController.InspectEntity(this._staff.entity, false);
-								this._staff.Remove();
+								this._staff.Destroy();
 								base.ClearInspectTarget();
 								Debug.LogWarning("Dismissing staff " + this._staff.entity.Index.ToString());
 								result = true;

@@ -9,7 +9,7 @@ using UnityEngine;
 
 namespace JALTETOR
 {
-	public class InspectorPageJobSatisfaction : InspectorPage
+	public partial class InspectorPageJobSatisfaction : InspectorPage
 	{
 		/// <summary>
 		/// Adds five bars whose values come from delegates, each yielding 0 when no staff member is
@@ -18,7 +18,7 @@ namespace JALTETOR
 		public override void Open(ManagedEntity managedEntity)
 		{
 			StaffInstance currentInspected = base.GetCurrentInspected<StaffInstance>(managedEntity);
-			this.AddBar(this._uiManager.GetUIElement<InspectorMenu>().BarConfig, this._spriteCareer, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionCareer), delegate
+			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteCareer, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionCareer), delegate
 			{
 				float result;
 				if (currentInspected == null)
@@ -43,9 +43,9 @@ namespace JALTETOR
 				}
 				return result;
 			});
-			this.AddBar(this._uiManager.GetUIElement<InspectorMenu>().BarConfig, this._spriteNeeds, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionNeeds), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Training));
-			this.AddBar(this._uiManager.GetUIElement<InspectorMenu>().BarConfig, this._spriteEnvironment, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionEnvironment), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Contentment));
-			this.AddBar(this._uiManager.GetUIElement<InspectorMenu>().BarConfig, this._spriteThermalComfort, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionThermalComfort), delegate
+			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteNeeds, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionNeeds), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Training));
+			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteEnvironment, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionEnvironment), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Contentment));
+			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteThermalComfort, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionThermalComfort), delegate
 			{
 				float result;
 				if (currentInspected == null)
@@ -69,7 +69,7 @@ namespace JALTETOR
 				}
 				return result;
 			});
-			this.AddBar(this._uiManager.GetUIElement<InspectorMenu>().BarConfig, this._spriteSalary, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.StaffSatisfactionRating), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetTotalSatisfaction(currentInspected.entity, null, false));
+			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteSalary, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.StaffSatisfactionRating), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetTotalSatisfaction(currentInspected.entity, null, false));
 		}
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace JALTETOR
   /// entity, fills its overview widgets and holds its file permissions locked until the page
   /// closes.
   /// </summary>
-  public class InspectorPageRoomOverview : InspectorPage
+  public partial class InspectorPageRoomOverview : InspectorPage
   {
     // ------------------------------------------------- Public Functions -------------------------------------------------
     public override void Open(ManagedEntity managedEntity)
@@ -104,7 +104,7 @@ namespace JALTETOR
                 break;
               }
 
-              widget.Initialise(_room);
+              widget.Set(_room);
               break;
             }
             
@@ -266,7 +266,7 @@ namespace JALTETOR
       item.Quantity = MasterDataQueryExtensions.QueryGameItemCount(_context.FacilityManager.Inventory, _currentMissingItem);
       // Adds another handler on each call, so calling this twice on one widget runs
       // OnMissingItemClicked twice per click.
-      item.OnClick += OnMissingItemClicked;
+      item.onClick.AddListener(OnMissingItemClicked);
     }
 
     private void OnRoomClose(JALTETOR.BuildEvents.Build.Room.Close e)

@@ -18,6 +18,9 @@ namespace JALTETOR
 
         public InspectorMenu? Menu { get; private set; }
 
+        /// <summary> The stats tab of the open inspector, set when its tabs register. </summary>
+        public static InspectorTab Stats { get; set; }
+
         /// <summary> The focus the last scroll of the page left on. </summary>
         public UINavigationFocus? ScrollFocus { get; set; }
 

@@ -4,7 +4,7 @@ using Unity.Entities;
 
 namespace JALTETOR;
 
-public static class InteractionInstanceBurst
+public static partial class InteractionInstanceBurst
 {
 	/// <summary>
 	/// Returns true only when the interaction is functional, passes the template check and passes
@@ -12,7 +12,7 @@ public static class InteractionInstanceBurst
 	/// </summary>
 	public static bool IsValid([In] in ECInteractionValid valid, [In] in ECFunctional functional)
 	{
-		if (!functional)
+		if (!functional.IsItemFunctional)
 		{
 			return false;
 		}
@@ -54,7 +54,7 @@ public static class InteractionInstanceBurst
 		EDBQueueMember lastMember = interaction.QueueLastMember(in interactionEntity, in cfeInteraction, dbfeLocatorQueue);
 		// A queue whose first and last members differ has others in it. The character may then use
 		// the point only if it heads the queue or can claim the locator.
-		if (firstMember != lastMember && firstMember.UserID.Target != character && !interaction.CanLocatorClaim(in character, cfeLocator))
+		if (firstMember != lastMember && firstMember.Character != character && !interaction.CanLocatorClaim(in character, cfeLocator))
 		{
 			return false;
 		}

@@ -12,7 +12,7 @@ namespace JALTETOR
     /// raw entities and vectors.
     /// </summary>
     [Serializable]
-    public struct InteractionSearchBlittable
+    public partial struct InteractionSearchBlittable
     {
         /// <summary>
         /// Copies the search's plain settings; the entity fields are left at their defaults.

@@ -121,7 +121,7 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 				continue;
 			}
 			int step = 0;
-			Bounds bounds = item.Bounds;
+			Bounds bounds = item.Bounds.Combined;
 			while (true)
 			{
 				bounds.center = candidate + new Vector3(0f, height, 0f);
@@ -131,7 +131,7 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 				FPhysics.OverlapAABB(BoundsUtils.PhysicsOverlapRadiusCenter(bounds), bounds, ref _itemCache);
 				foreach (GameItemInstance other in _itemCache)
 				{
-					if (bounds.Intersects(other.Bounds))
+					if (bounds.Intersects(other.Bounds.Combined))
 					{
 						blocker = other;
 						break;
@@ -147,7 +147,7 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 						step++;
 						float pushAngle = Mathf.Atan2(0f - away.z, 0f - away.x) * 57.29578f + 180f;
 						rotation = Mathf.Repeat(random.Next((int)_minAngle, (int)_maxAngle) + (int)pushAngle, 360f);
-						Bounds pushedBounds = item.Bounds;
+						Bounds pushedBounds = item.Bounds.Combined;
 						// Each retry moves the probe one unit farther along the blocker-to-base
 						// direction, for example 1, then 2, then 3 units.
 						pushedBounds.center = blocker.transform.position + away.normalized * step;

@@ -32,6 +32,11 @@ public class ItemsListFilter : ItemsListFilterBase
 	public bool MarkAsDLCItemInItemsList;
 
 	/// <summary>
+	/// The tags of the items the filter lets through.
+	/// </summary>
+	public ItemsListTags Tags = new ItemsListTags();
+
+	/// <summary>
 	/// Returns a default value regardless of _localisedName.
 	/// </summary>
 	public override LocalisedString LocalisedName => default(LocalisedString);

@@ -590,4 +590,13 @@ public class BuildLogicConfig : ScriptableObjectWithID
     [Token(Token = "0x40088E0")]
     [FieldOffset(Offset = "0x2C0")]
     public LocalisedString ItemPlacementInvalidPositionWithinRoomText;
+
+    /// <summary> The tile count at which a scaling room holds its base capacity. </summary>
+    public int BaseRoomTileCapacity = 1;
+
+    /// <summary> How much the per-cell cost rises per definition ID. </summary>
+    public int CostPerDefinitionIDPerCell;
+
+    /// <summary> How much the capacity rises per definition ID. </summary>
+    public float ItemCapacityPerDefinitionID;
 }

@@ -104,6 +104,15 @@ public class CampusEventDefinition : ScriptableObjectWithID, IPreloadedObject, I
 
   public int SortOrder;
 
+  /// <summary>
+  /// What the event is paid with, how it may repeat, and the periods it can be scheduled at.
+  /// </summary>
+  public ECampusEventCurrency Currency;
+
+  public ECampusEventRepeatOption RepeatOption;
+
+  public int[] SupportedEventTimes;
+
   private bool _isPreloading;
 
   private bool _isPreloaded;

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using BELLENO.Core.Addressables;
+using BELLENO.Core.Localisation;
 using UnityEngine;
 
 namespace JALTETOR;
@@ -27,13 +28,18 @@ public partial class CourseConfig
 	public CourseLevel finalUpgrades;
 	public CourseLevel temporaryUpgrades;
 	public List<RoomDefinition> RequiredRooms = new List<RoomDefinition>();
-	public List<QualificationDefinition> RequiredQualificationsForStaff = new List<QualificationDefinition>();
+	public List<string> RequiredQualificationsForStaff = new List<string>();
 	public int AverageCoursePassedCount;
 	public int AverageStudentCount;
 	public int CourseApplicantCount;
 	public int CourseIntakeValue;
 	public int UnspecifiedStudentIntake;
 	public int PriceFidelity;
+	public LocalisedString CourseName => new LocalisedString(courseNameKey);
+	public LocalisedString DifficultyName = new LocalisedString();
+	public LocalisedString Curriculum = new LocalisedString();
+	public List<CourseCategoryDefinition> CourseCategories = new List<CourseCategoryDefinition>();
+	public CourseCustomisationFeatureSettings courseCustomisationFeatureSettings = new CourseCustomisationFeatureSettings();
 	public bool HasTeachers;
 	public bool IsHiring;
 
@@ -57,4 +63,26 @@ public partial class CourseConfig
 	public void TrySetValue_CourseApplicants(int value) => CourseApplicantCount = value;
 	public void TrySetValue_CourseIntakeValue(int value) => CourseIntakeValue = value;
 	public void TrySetValue_CourseInformation(int value) => UnspecifiedStudentIntake = value;
+
+	/// <summary> The course's identity in saves and reports. </summary>
+	public UniqueIdentifier UniqueIdentifier => new UniqueIdentifier(Definition != null ? Definition.ID.ToString() : "");
+
+	/// <summary> The teaching time a week the timetable gives the course. </summary>
+	public TimetabledHours AverageWeeklyTimetabledHours { get; } = new TimetabledHours();
+
+	/// <summary> The students enrolled on the course. </summary>
+	public List<StudentInstance> StudentInstances { get; } = new List<StudentInstance>();
+
+	/// <summary> The course's standing at the university. </summary>
+	public CourseStanding University { get; } = new CourseStanding();
+
+	public class TimetabledHours
+	{
+		public int HalfHours;
+	}
+
+	public class CourseStanding
+	{
+		public int Rating;
+	}
 }

@@ -26,6 +26,31 @@ namespace JALTETOR
         
         // Value to set the variable with.
         public IntBlittable SourceValue;
+
+        /// <summary>
+        /// Where the variable lives: pinned on the graph, or on the target node's variables.
+        /// </summary>
+        public VarType Type;
+
+        public struct NodeRef
+        {
+            public Entity Target;
+        }
+
+        /// <summary>
+        /// The node whose variables a Component or Hash task writes.
+        /// </summary>
+        public NodeRef TargetNode;
+
+        public struct IntSource
+        {
+            public IntBlittable Source;
+        }
+
+        /// <summary>
+        /// The value to set, as SourceValue.
+        /// </summary>
+        public IntSource Source => new IntSource { Source = SourceValue };
         /// <summary>
         /// False, so the task is not kept running once it completes.
         /// </summary>

@@ -7,6 +7,11 @@ namespace JALTETOR
 	public class GameItemVariationDatabase : DefinitionDatabase<GameItemVariationDefinition>
 	{
 		/// <summary>
+		/// The variations that override items, in the order they sort in.
+		/// </summary>
+		public List<GameItemVariationSpec> GameItemVariationSpecs = new List<GameItemVariationSpec>();
+
+		/// <summary>
 		/// Returns false with variations left null, so callers must check the result before reading
 		/// the out value.
 		/// </summary>

@@ -22,6 +22,12 @@ namespace JALTETOR
 		/// </summary>
 		public int GameItem;
 
+		public const string VALID_ITEM_RESOURCE_GROUP = "GameItemVariations";
+
+		public long Id => ID;
+
+		public ItemIdentity NameIdentity;
+
 		/// <summary>
 		/// Addressable references, so these visuals are loaded on demand rather than held by this
 		/// asset.

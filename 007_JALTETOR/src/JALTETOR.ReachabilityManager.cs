@@ -1209,6 +1209,11 @@ namespace JALTETOR
 			public string _exitInfoStr;
 
 			public string _sourceInfoStr;
+
+			/// <summary>
+			/// The two points the check ran between, and whether it got through.
+			/// </summary>
+			public string posMessage => $"{_p0} -> {_p1}: {(_bCheckSucceeded ? "reachable" : "not reachable")}";
 		}
 
 		/// <summary>

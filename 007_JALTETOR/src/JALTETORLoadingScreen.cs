@@ -11,7 +11,7 @@ using TMPro;
 
 namespace JALTETOR
 {
-    public class JALTETORLoadingScreen : LoadingScreen
+    public partial class JALTETORLoadingScreen : LoadingScreen
     {
         /// <summary>
         /// Both colours keep the background's RGB from the scene and differ only in alpha (0 and
@@ -62,7 +62,7 @@ namespace JALTETOR
             // No loading page is shown for a level config.
             if (gameModeConfig != null)
             {
-                LevelConfig levelConfig = gameModeConfig as LevelConfig;
+                LevelConfig levelConfig = (object)gameModeConfig as LevelConfig;
                 if (levelConfig != null)
                 {
                     yield break;
@@ -73,9 +73,9 @@ namespace JALTETOR
             string str = "JALTETOR_Title_RuleStreet_10A_Gl023_010_i18n";
             string str2 = "JALTETOR_Subtitle_RuleStreet_10A_Gl023_010_i18n";
             string str3 = "JALTETOR_Body_RuleStreet_10A_Gl023_010_i18n";
-            string subTitle = ToursManager.ResourceStringProvider.GetString(str2);
-            string body = ToursManager.ResourceStringProvider.GetString(str3);
-            string title = ToursManager.ResourceStringProvider.GetString(str);
+            string subTitle = BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString(str2);
+            string body = BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString(str3);
+            string title = BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString(str);
             // Both image references are null, so SetupVisuals skips both loads and only sets the
             // text.
             AssetReferenceT<Sprite> backgroundRef = null;
@@ -116,33 +116,11 @@ namespace JALTETOR
             // The object has to be active before the animator can be triggered and polled.
             base.gameObject.SetActive(true);
             bool allowInput = true;
-            // Input stays allowed unless a save-system load that is not a NewGame is found.
-            if (GlobalState.Current != null)
+            // Input stays allowed unless a saved level is loading (a new game allows input).
+            Level loadingLevel = LevelManager.Instance != null ? LevelManager.Instance.Level : null;
+            if (loadingLevel != null && loadingLevel.IsLoadingFromSaveData)
             {
-                List<BELLENO.Core.StateManager> targetStack = GlobalState.Current.stateMachine.CurrentState.GetTargetStack(false);
-                if (targetStack.Count > 0)
-                {
-                    SaveSystemLoadState loadingState = LoadState;
-                    bool found = false;
-                    // Stacks are scanned from the top down and the first StateSaveSystemLoadState
-                    // found wins. The found flag also ends the outer loop.
-                    for (int i = targetStack.Count - 1; i >= 0 && !found; i--)
-                    {
-                        foreach (BELLENO.Core.State state in targetStack[i].CurrentState.GetTargetStack(false))
-                        {
-                            StateSaveSystemLoadState saveSystemState = state as StateSaveSystemLoadState;
-                            if (saveSystemState != null)
-                            {
-                                loadingState = saveSystemState;
-                                found = true;
-                                break;
-                            }
-                        }
-                    }
-                    // If no state is found, the inherited LoadState is used. A null load state, or
-                    // a new game, allows input.
-                    allowInput = (loadingState == null || loadingState.Context.Mode == SaveSystemLoadState.LoadMode.NewGame);
-                }
+                allowInput = false;
             }
             _pageAnimator.SetTrigger("Show");
             this.SetPageAnimationSpeedForFastLoadingSpeed();
@@ -175,7 +153,7 @@ namespace JALTETOR
             {
                 if (_background != null)
                 {
-                    _background.color = BELLENO.Extensions.ColorExtensions.Lerp(color, color2, blend);
+                    _background.color = UnityEngine.Color.Lerp(color, color2, blend);
                 }
                 if (_fade != null)
                 {

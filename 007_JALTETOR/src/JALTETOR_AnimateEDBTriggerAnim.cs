@@ -28,7 +28,7 @@ namespace JALTETOR
     public AnimIntParamBlittable.Snapshot GetInstant(Unity.Entities.Entity graphEntity)
     {
       AnimIntParamBlittable.Snapshot snapshot = new AnimIntParamBlittable.Snapshot();
-      snapshot.Value = this.Value.GetInstant(graphEntity);
+      snapshot.Value = this.Value.GetIn(graphEntity);
       return snapshot;
     }
 
@@ -57,7 +57,7 @@ namespace JALTETOR
       StateDefinition state,
       bool withRuntimeLog)
     {
-      this.Value.TryValidation(owningTask, context, state, "Value", "Error while trying to validate the INT");
+      (owningTask as CoreTaskDefinition)?.RaiseValidationIfEmpty(this.Value, "Value", context, state, withRuntimeLog);
     }
   }
 
@@ -140,11 +140,11 @@ namespace JALTETOR
       GraphDefinition graph)
     {
       base.CreateBlittable(ref element, graph);
-      this.Target.CreateBlittable(ref element.Target);
+      element.Target = this.Target.ToBlittable(graph);
       element.Animation = this.Animation;
-      this.SyncRandom.WriteTo(ref element.SyncRandom);
+      element.SyncRandom = this.SyncRandom.Value;
       element.AnimOptionalID = this.AnimOptionalID.CreateBlittable();
-      this.AimAt.WriteTo(ref element.AimAt);
+      element.AimAt = this.AimAt.CreateBlittable();
       element.SuccessWhen = this.SuccessWhen;
     }
 
@@ -160,7 +160,7 @@ namespace JALTETOR
       in TaskRestoreParameters parameters)
     {
       // Only the phase is restored; the remaining fields come from CreateBlittable.
-      ref TaskTriggerAnimSaveData local = ref data.GetBlittable<TaskTriggerAnimSaveData>();
+      TaskTriggerAnimSaveData local = (TaskTriggerAnimSaveData) data;
       element.CurrentPhase = local.CurrentPhase;
     }
 
@@ -170,7 +170,7 @@ namespace JALTETOR
       // The index is saved with the phase so the saved entry matches its task slot in the graph.
       animSaveData._idxInGraph = element.IdxInGraph;
       animSaveData.CurrentPhase = element.CurrentPhase;
-      return AllocableUntyped.Create<TaskTriggerAnimSaveData>(animSaveData);
+      return animSaveData;
     }
 
     private IEnumerable<TriggerAnimPhase> FilterSuccessWhen()
@@ -182,19 +182,17 @@ namespace JALTETOR
     {
       get
       {
-        // True only for Self or SelfRecursive searches that filter on no tags.
-        return (this.Target.Mode == SearchMode.Self || this.Target.Mode == SearchMode.SelfRecursive) && this.Target.Tags.IsEmpty;
+        // True only for Self searches, recursive or not, that filter on nothing.
+        return this.Target.FindAmong == TargetType.Self && this.Target.FilterOptions == TargetFilterOptions.None;
       }
     }
 
     /// <summary>
-    /// Collects the events that SyncRandom and AimAt depend on, in that order.
+    /// SyncRandom and AimAt are read when the task starts; the task raises no events of its own.
     /// </summary>
     public override List<StaticString> GetEvents()
     {
       List<StaticString> list = new List<StaticString>();
-      this.SyncRandom.AddEvents(list);
-      this.AimAt.AddEvents(list);
       return list;
     }
 
@@ -208,10 +206,10 @@ namespace JALTETOR
       bool withRuntimeLog)
     {
       base.ValidateDataInternal(context, state, withRuntimeLog);
-      this.Target.TryValidation((TaskDefinition) this, context, state, "Target", "Error while trying to validate the NODE", (SNode.ValidationException) null);
-      this.SyncRandom.TryValidation((ITaskDefinition) this, context, state, "SyncRandom", "Error while trying to validate the BOOL");
+      UIDNode.Validate(this.Target, "Target", context, state, withRuntimeLog);
+      this.RaiseValidationIfEmpty(this.SyncRandom, "SyncRandom", context, state, withRuntimeLog);
       this.AnimOptionalID.ValidateData((ITaskDefinition) this, context, state, withRuntimeLog);
-      this.AimAt.TryValidation((ITaskDefinition) this, context, state, "AimAt", "Error while trying to validate the ENTITY", (SNode.ValidationException) null);
+      this.RaiseValidationIfEmpty(this.AimAt, "AimAt", context, state, withRuntimeLog);
     }
   }
 
@@ -248,13 +246,13 @@ namespace JALTETOR
       float num;
       // math.select picks the second argument when SyncRandom is true, so synchronised tasks
       // always start from zero and take the seeded branch below.
-      int nextsint = math.select(random.NextsInt(-1, 1), 0, task.SyncRandom);
+      int nextsint = math.select(random.NextInt(-1, 1), 0, task.SyncRandom);
       // The seeded draw uses the graph entity's position, fixed name strings and the seed 666, so
       // entities sharing a position and these settings get the same value.
       if (nextsint == 0)
       {
         Random random1 = random;
-        float3 position = graphEntity.GetPosition();
+        float3 position = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<Unity.Transforms.Translation>(graphEntity).Value;
         string n = "anim";
         string ty = "EDBTaskTriggerAnim";
         string td = "";
@@ -264,24 +262,26 @@ namespace JALTETOR
         StaticString tt = new StaticString(ty);
         StaticString tp = new StaticString(td);
         int x = seed;
-        nextsint -= (int) random1.Nextss(-1, 2, f3Seed, tn, tt, tp, x);
+        random1.InitState((uint) (f3Seed.GetHashCode() ^ tn.RuntimeHash ^ tt.RuntimeHash ^ tp.RuntimeHash ^ x) | 1u);
+        nextsint -= random1.NextInt(-1, 2);
       }
       // Speed factor: 1 when the range is zero, otherwise a random value between max(1 - range,
       // 0.1) and 1 + range. With range 0.3 it falls in [0.7, 1.3]; with range 2 the low end is
       // held at 0.1, so playback never stops or runs backwards.
-      num = task.AnimRandomRange == 0.0f ? 1f : math.lerp(math.max(1f - task.AnimRandomRange, 0.1f), 1f + task.AnimRandomRange, random.NextFloats(0.0f, 1f));
+      num = task.AnimRandomRange == 0.0f ? 1f : math.lerp(math.max(1f - task.AnimRandomRange, 0.1f), 1f + task.AnimRandomRange, random.NextFloat(0.0f, 1f));
       Entity aE;
       // Without a single matching target, nothing is written to any animation component and the
       // transition stays on the current track.
       if (task.Target.GetSingle(graphEntity, out aE, true))
       {
-        ref AnimComponentBlittable local1 = ref aE.GetComponentDataAsRef<AnimComponentBlittable>();
-        // The switch event is reset field by field after CreateOrReuse, so settings from an
-        // earlier request cannot carry over.
-        local1.EventOnSwitchBlittable = SFighter_Animation.EventOnSwitchBlittable.CreateOrReuse();
+        Unity.Entities.EntityManager entityManager = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
+        AnimComponentBlittable local1 = entityManager.GetComponentData<AnimComponentBlittable>(aE);
+        // The switch event is created anew and set field by field, so settings from an earlier
+        // request cannot carry over.
+        local1.EventOnSwitchBlittable = new AnimComponentBlittable.SwitchEvent();
         local1.EventOnSwitchBlittable.AnimAction = task.Animation;
         local1.EventOnSwitchBlittable.Flags = 0U;
-        local1.EventOnSwitchBlittable.Error = SFighter_Animation.EventOnSwitchBlittable.Error.NoError;
+        local1.EventOnSwitchBlittable.Error = AnimComponentBlittable.SwitchError.NoError;
         local1.EventOnSwitchBlittable.AnimVariantId = instant.Value;
         local1.EventOnSwitchBlittable.RandomLength = nextsint;
         // ForceRestart with a zero frame offset starts the animation from its first frame even if
@@ -291,11 +291,12 @@ namespace JALTETOR
         // The variant plays at the inverse of the factor, so a factor of 1.25 gives a length
         // multiplier of 0.8.
         local1.EventOnSwitchBlittable.LengthSpeedMultiplier = 1f / num;
-        transition.Track = Transition.Track.Next;
-        transition.Mode = Transition.Mode.Activating;
+        entityManager.SetComponentData(aE, local1);
+        transition.Track = TransitionBlittable.ETrack.Next;
+        transition.Mode = TransitionBlittable.EMode.Activating;
       }
       else
-        transition.Track = Transition.Track.Current;
+        transition.Track = TransitionBlittable.ETrack.Current;
     }
   }
 }

@@ -32,7 +32,25 @@ namespace JALTETOR
         /// <summary>
         /// The landscape's maps as a record (see LayerRecords for the layer order).
         /// </summary>
-        public Record GetLandscapeRecord(bool includeRandomMap)
+        /// <summary>
+        /// The terrain and the area of it this landscape was copied from; null and empty until a
+        /// copy is made.
+        /// </summary>
+        public UnityEngine.Terrain SourceTerrain { get; private set; }
+
+        public UnityEngine.Bounds SourceBounds { get; private set; }
+
+        /// <summary>
+        /// Copies the part of the scene's terrain within the bounds into this landscape.
+        /// </summary>
+        public void InitCopyDataFromScene(UnityEngine.Terrain terrain, UnityEngine.Bounds bounds)
+        {
+            SourceTerrain = terrain;
+            SourceBounds = bounds;
+            _NeedsToSave = true;
+        }
+
+                public Record GetLandscapeRecord(bool includeRandomMap)
         {
             var layers = new LayerRecord[7];
             layers[(int)ERecordIndice.Terrain] = new LayerRecord { Values = ToArray(terrainMap) };

@@ -18,6 +18,11 @@ namespace JALTETOR
 
         public LevelConfig Config { get; set; }
 
+        /// <summary> The generation logic the level took over from the map (LoadLevelGenLogic). </summary>
+        public GenerationComponent GenLogic { get; private set; }
+
+        public void LoadLevelGenLogic(GenerationComponent gen) => GenLogic = gen;
+
         /// <summary>
         /// The metagame (the career between levels) the level is played in.
         /// </summary>
@@ -64,6 +69,35 @@ namespace JALTETOR
         public class LevelObjectives
         {
             public ISubGoal OneStarGoal;
+
+            /// <summary> The level's objectives by id. </summary>
+            public System.Collections.Generic.Dictionary<int, LevelObjective> ById = new System.Collections.Generic.Dictionary<int, LevelObjective>();
+
+            /// <summary> The objective of the id, or null. </summary>
+            public LevelObjective Get(int id) => ById.TryGetValue(id, out LevelObjective objective) ? objective : null;
+
+            /// <summary> The first objective that can be selected and that the test accepts, or null. </summary>
+            public LevelObjective GetSelectableObjective(System.Func<LevelObjective, bool> test)
+            {
+                foreach (LevelObjective objective in ById.Values)
+                {
+                    if (objective != null && objective.SelectableCategory != ObjectiveCategory.None && test(objective))
+                        return objective;
+                }
+                return null;
+            }
+
+            /// <summary> The owner key of the pins that objectives of type T make. </summary>
+            public System.Type PinningOwner<T>() => typeof(T);
+
+            /// <summary> Whether an objective of the category is pinned; no pins are kept yet. </summary>
+            public bool IsPinned(ObjectiveCategory category) => false;
+
+            /// <summary> Whether the objective is pinned; no pins are kept yet. </summary>
+            public bool IsPinned(LevelObjective objective) => false;
         }
+
+        /// <summary> The name the campus is saved under: its level config's name. </summary>
+        public string CampusSaveName() => Config != null ? Config.name : "";
     }
 }

@@ -13,7 +13,7 @@ namespace JALTETOR
     /// Turns campus, finance, timeline and challenge events into analytics; Destroy must run so
     /// every subscription made in RegisterEvents is released.
     /// </summary>
-    public class LevelAnalyticsManager : MustCallDestroy
+    public partial class LevelAnalyticsManager : MustCallDestroy
     {
         private readonly AnalyticsManager _analyticsManager;
         private readonly Level _level;
@@ -254,7 +254,7 @@ namespace JALTETOR
 
         private void SendAwardStarData(int levelID, LevelStarRank newRank)
         {
-            DevTools.WriteToConsoleAndLog($"Send Award Star for {_level.name}");
+            DevTools.WriteToConsoleAndLog($"Send Award Star for {_level.Config.name}");
             AnalyticsGameEvent.Send("presence")
                 .Add("AwardedStar", true)
                 .Add("Level", levelID)
@@ -375,9 +375,9 @@ namespace JALTETOR
                 .Add("TimeAlloc", _courseManager.CourseList.Select(course => course.AverageWeeklyTimetabledHours.HalfHours))
                 .Add("Course_Enroll", _courseManager.CourseList.Select(course => course.StudentInstances.Count))
                 .Add("Course_Rating", _courseManager.CourseList.Select(course => course.University.Rating))
-                .Add("Course_Subject", _courseManager.CourseList.Select(course => course.CourseDefinition.AqmcsSubject))
-                .Add("Min_Students", _courseManager.CourseList.Select(course => course.CourseDefinition.MinimumStudentsForCourseRun))
-                .Add("Max_Capacity", _courseManager.CourseList.Select(course => course.CourseDefinition.MaximumStudentsForCourseRun));
+                .Add("Course_Subject", _courseManager.CourseList.Select(course => course.Definition.AqmcsSubject))
+                .Add("Min_Students", _courseManager.CourseList.Select(course => course.Definition.MinimumStudentsForCourseRun))
+                .Add("Max_Capacity", _courseManager.CourseList.Select(course => course.Definition.MaximumStudentsForCourseRun));
         }
 
         /// <summary>
@@ -410,7 +410,7 @@ namespace JALTETOR
                         .Add($"Student_{student.UniqueStudentInPlayId}_GraduationTimelineName", student.GraduationForecast.GraduationTimelineDefinition.Name)
                         .Add($"Student_{student.UniqueStudentInPlayId}_GraduationTimelineID", student.GraduationForecast.IndexOfGraduationPhase)
                         .Add($"Student_{student.UniqueStudentInPlayId}_GraduationTimelineDepth", student.GraduationForecast.GraduationTimelineDefinition.Duration)
-                        .Add($"Student_{student.UniqueStudentInPlayId}_Course", student.University.CourseDefinition.AqmcsCourseName);
+                        .Add($"Student_{student.UniqueStudentInPlayId}_Course", student.University.Definition.AqmcsCourseName);
                     
                     // BTEC attendance fields are sent only for BTEC metagames.
                     if(BELLENO.Core.Images.Metagame.IsBTECMetagame(_metagame))

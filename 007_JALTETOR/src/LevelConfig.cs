@@ -20,6 +20,12 @@ namespace JALTETOR
 	public class LevelConfig : MonoBehaviour
 	{
 		/// <summary>
+		/// The level's scene, and the run times (in seconds) its performance benchmark is measured against.
+		/// </summary>
+		public string SceneRef;
+		public float[] PerformanceBenchmarkInSeconds;
+
+		/// <summary>
 		/// What this level is on the metagame map.
 		/// </summary>
 		public MetamapItemType type;
@@ -373,6 +379,15 @@ namespace JALTETOR
 		/// Renaming one loses its saved value unless the old serialized name is kept.
 		/// </summary>
 		public LevelLiteConfig LiteConfig;
+
+		/// <summary> The key of the asset this config was loaded from. </summary>
+		public object RuntimeKey { get; set; }
+
+		/// <summary> The add-on the level belongs to (null for the base game). </summary>
+		public BELLENO.DLCConfig DLCConfig;
+
+		/// <summary> The level's unlockables and their prerequisites. </summary>
+		public UnlockablesManager UnlockablesManager = new UnlockablesManager();
 
 		public bool UnlockAll;
 

@@ -14,5 +14,10 @@ public enum LevelLoadMode
 	[Token(Token = "0x4008EAA")]
 	StartOrContinue,
 	[Token(Token = "0x4008EAB")]
-	Restart
+	Restart,
+	LoggedIn,
+	/// <summary>
+	/// Starts the level anew, with no saved progress.
+	/// </summary>
+	BrandNew
 }

@@ -316,5 +316,17 @@ namespace JALTETOR
         public void SetAllLevels(LevelConfig[] availableLevels)
         {
         }
+
+        private BELLENO.Core.Utils.LevelPrefabPool _prefabPool;
+
+        /// <summary>
+        /// The pool of UI prefabs of the current level; created on first request when create is set.
+        /// </summary>
+        public BELLENO.Core.Utils.LevelPrefabPool GetPrefabPool(bool create)
+        {
+            if (_prefabPool == null && create)
+                _prefabPool = new BELLENO.Core.Utils.LevelPrefabPool(null);
+            return _prefabPool;
+        }
     }
 }

@@ -32,6 +32,15 @@ namespace JALTETOR
     public void RaiseDestroy() { }
     protected override void Complete(ObjectiveCompletion completionType) { }
     public override void OnProgress() { }
+
+    /// <summary> The category the objective is selected and pinned under. </summary>
+    public ObjectiveCategory SelectableCategory { get; set; }
+
+    /// <summary> Applies a pin request to the objective's pins. </summary>
+    public void SetPinWithResult(PinRequest request, bool notify) { }
+
+    /// <summary> A reward table with as many slots as the largest category table allows. </summary>
+    public TaskRewardTableDefinition RewardTableFromSlotMax(int slotMax) => new TaskRewardTableDefinition { Slots = new RewardContainer[slotMax] };
     public override void DisplayDebugLink(DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "") { }
   }
 }

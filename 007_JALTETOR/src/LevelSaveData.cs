@@ -16,6 +16,11 @@ namespace JALTETOR;
 public struct LevelSaveData
 {
     public LevelSaveDataVersion Version;
+    /// <summary>
+    /// The account data the level's save was read with (relationships, variables, stars); not
+    /// written with the level.
+    /// </summary>
+    [Ignore] public SaveData SaveData;
     public int LevelID;
     /// <summary>
     /// Next ID to hand out for managed entities; restoring it keeps newly created entities from

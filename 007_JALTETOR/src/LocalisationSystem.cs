@@ -23,5 +23,14 @@ namespace JALTETOR
 		{
 			return GetLocalisedValue(term);
 		}
+
+		/// <summary>
+		/// The term's text, or the fallback when the term has no translation.
+		/// </summary>
+		public static string GetText(string term, string fallback)
+		{
+			string text = I2.Loc.LocalizationManager.GetTranslation(term);
+			return string.IsNullOrEmpty(text) ? fallback : text;
+		}
 	}
 }

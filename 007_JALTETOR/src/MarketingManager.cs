@@ -15,7 +15,7 @@ namespace JALTETOR
 	/// Tracks marketing campaigns per room. It is updated each frame through IGameSystemUpdate and
 	/// must have Destroy called.
 	/// </summary>
-	public class MarketingManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
+	public partial class MarketingManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
 	{
 		public IEnumerable<MarketingDefinition> Definitions
 		{

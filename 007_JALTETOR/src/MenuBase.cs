@@ -47,6 +47,11 @@ namespace JALTETOR
         public object MenuParams { get; set; }
 
         /// <summary>
+        /// The handle that loaded this menu; null for a menu that was not loaded through one.
+        /// </summary>
+        public JALTETOR.UI.AsyncMenuHandle Owner { get; set; }
+
+        /// <summary>
         /// Raised when the menu is shown or hidden (visibilityChanged, interactableChanged) and when
         /// its focus changes (null when it loses it).
         /// </summary>

@@ -78,6 +78,59 @@ namespace JALTETOR
             Instance = this;
         }
 
+        /// <summary>
+        /// A navigation button pressed this frame, handed to HandleNavigationPressed's callback.
+        /// </summary>
+        public struct NavigationInput
+        {
+            public GameControls.Control Current;
+        }
+
+        /// <summary>
+        /// The control that backs out of a menu.
+        /// </summary>
+        public GameControls.Control UICancelAction => GameControls.UI.UICancel;
+
+        public GameControls.Control UISubmitAction => GameControls.UI.UISubmit;
+
+        /// <summary>
+        /// Whether menus are open; with excludeCurrent, whether any is open besides the one opened last.
+        /// </summary>
+        public bool HasAnyMenusOpen(bool excludeCurrent)
+        {
+            int count = UIManager.Instance != null ? UIManager.Instance.OpenMenus.Count : 0;
+            return count > (excludeCurrent ? 1 : 0);
+        }
+
+        /// <summary>
+        /// Calls onPressed with the navigation button (submit or cancel) pressed this frame, if any;
+        /// true when one was.
+        /// </summary>
+        public bool HandleNavigationPressed(bool enabled, GameControlsAction context, System.Action<NavigationInput> onPressed)
+        {
+            if (!enabled)
+                return false;
+            foreach (var control in new[] { UISubmitAction, UICancelAction })
+            {
+                if (GameControls.GetButtonDown(control, context))
+                {
+                    onPressed?.Invoke(new NavigationInput { Current = control });
+                    return true;
+                }
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// Closes the menu opened last.
+        /// </summary>
+        public void CloseCurrentMenu()
+        {
+            var menus = UIManager.Instance?.OpenMenus;
+            if (menus != null && menus.Count > 0)
+                UIManager.Instance.CloseMenu(menus[menus.Count - 1]);
+        }
+
         public void SetInitialFocus(UINavigationFocus focus, FocusModes modes)
         {
             InitialFocus = focus;

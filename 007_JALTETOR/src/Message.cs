@@ -4,7 +4,7 @@ using UnityEngine;
 
 namespace JALTETOR;
 
-public abstract class Message
+public abstract class Message : ItemInstance
 {
 	public enum Status
 	{

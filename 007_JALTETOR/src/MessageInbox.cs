@@ -93,6 +93,14 @@ namespace JALTETOR
         {
             HasBeenRead = true;
         }
+
+        /// <summary>
+        /// Closes the message for good, so the inbox no longer shows it.
+        /// </summary>
+        public void Destroy()
+        {
+            MarkAsClosed();
+        }
     }
 
     /// <summary>

@@ -11,6 +11,19 @@ namespace JALTETOR
 
         public InboxMessageUI OpenedMessageUI { get; private set; }
 
+        /// <summary>
+        /// The inbox's lists of messages, which the inbox menu shows.
+        /// </summary>
+        public Inbox InboxData { get; } = new Inbox();
+
+        /// <summary>
+        /// The message panel open now, or null.
+        /// </summary>
+        public IInboxMessageUI GetShowedMessageUI()
+        {
+            return OpenedMessageUI;
+        }
+
         public void MarkMessageAsRead(MessageInbox message)
         {
             _readMessages.Add(message);

@@ -3,11 +3,35 @@ namespace JALTETOR
 	public partial class Metagame
 	{
 		/// <summary>
+		/// How the reputation score is written (one decimal).
+		/// </summary>
+		public const string REP_FORMAT = "0.0";
+
+		/// <summary>
 		/// Where rewards given during the career are reported.
 		/// </summary>
 		public JALTETOR.RewardSystem RewardSystem { get; } = new JALTETOR.RewardSystem();
 
 		public CampusUnlockableSystem CampusUnlockableSystem { get; } = new CampusUnlockableSystem();
+
+		/// <summary>
+		/// The game mode being played, and the player's Kudosh.
+		/// </summary>
+		public GameModeState GameMode { get; } = new GameModeState();
+
+		public PlayerCurrencyManager PlayerCurrencyManager { get; } = new PlayerCurrencyManager();
+
+		/// <summary> The online data of the player and their friends. </summary>
+		public OnlineMetadataHandler OnlineMetadataHandler { get; set; }
+
+		/// <summary> The unlockables of the career and the levels' prerequisites. </summary>
+		public UnlockablesManager UnlockableManager { get; } = new UnlockablesManager();
+
+		public class GameModeState
+		{
+			/// <summary> The staff of the campus being played. </summary>
+			public StaffManager StaffManager => StaffManager.Instance;
+		}
 
 		/// <summary>
 		/// The highest star rank rewards have unlocked so far.

@@ -12,6 +12,11 @@ namespace JALTETOR
         /// </summary>
         public string MapScene;
 
+        /// <summary> The presence shown to friends; UpdatePresence sets it to this map. </summary>
+        public static string Presence { get; private set; }
+
+        public void UpdatePresence() => Presence = MapScene;
+
         public void OnUnloaded()
         {
         }

@@ -13,6 +13,8 @@ namespace JALTETOR
 		[SerializeField]
 		private TooltipSpawner TooltipSpawner;
 		private CourseLiteDefinition _courseDefinition;
+		/// <summary> The name of the course the icon stands for. </summary>
+		public string courseName;
 		private SpriteAsyncOperationHandle _courseIconImageOperationHandle;
 		public void Setup(CourseLiteDefinition course)
 		{

@@ -17,10 +17,11 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using BELLENO.Core;
 using UnityEngine.AI;
+using static BELLENO.Core.GOOSE.StringHashExtensions;
 
 namespace JALTETOR
 {
-    public class MetagameLevelInspector : AnimatedMenuBase
+    public partial class MetagameLevelInspector : AnimatedMenuBase
     {
         [SerializeField] private UIButton _buttonStart;
         [SerializeField] private UIButton _buttonRestart;
@@ -106,37 +107,37 @@ namespace JALTETOR
         {
             base.Awake();
             
-            _buttonStart.OnSelect += () =>
+            _buttonStart.onAcquireFocus += () =>
             {
                 TriggerLoadLevelAction(_levelConfig, LevelLoadMode.BrandNew);
             };
             _buttonStart.SetOnReselectDialogue(_buttonStartPrompt);
 
-            _buttonRestart.OnSelect += () =>
+            _buttonRestart.onAcquireFocus += () =>
             {
-                TriggerLoadLevelAction(_levelConfig, LevelLoadMode.Continue, newGame: true);
+                TriggerLoadLevelAction(_levelConfig, LevelLoadMode.StartOrContinue, newGame: true);
             };
             _buttonRestart.SetOnReselectDialogue(_buttonRestartPrompt);
 
-            _buttonContinue.OnSelect += () =>
+            _buttonContinue.onAcquireFocus += () =>
             {
-                TriggerLoadLevelAction(_levelConfig, LevelLoadMode.Continue);
+                TriggerLoadLevelAction(_levelConfig, LevelLoadMode.StartOrContinue);
             };
             _buttonContinue.SetOnReselectDialogue(_buttonContinuePrompt);
 
-            _buttonDLCStore.OnSelect += OnDLC;
+            _buttonDLCStore.onAcquireFocus += OnDLC;
             _buttonDLCStore.OnClick.AddListener(OnDLC);
 
-            _buttonCoursesNext.OnSelect += SelectNextCourseTab;
+            _buttonCoursesNext.onAcquireFocus += SelectNextCourseTab;
             _buttonCoursesNext.OnClick.AddListener(SelectNextCourseTab);
-            _buttonCoursesPrev.OnSelect += SelectPrevCourseTab;
+            _buttonCoursesPrev.onAcquireFocus += SelectPrevCourseTab;
             _buttonCoursesPrev.OnClick.AddListener(SelectPrevCourseTab);
             
-            _friendPageLeftButton.OnSelect += OnFriendsPageLeft;
+            _friendPageLeftButton.onAcquireFocus += OnFriendsPageLeft;
             _friendPageLeftButton.OnClick.AddListener(OnFriendsPageLeft);
             _friendPageLeftButton.SetOnReselectDialogue(_friendPageLeftButtonPrompt);                
             
-            _friendPageRightButton.OnSelect += OnFriendsPageRight;
+            _friendPageRightButton.onAcquireFocus += OnFriendsPageRight;
             _friendPageRightButton.OnClick.AddListener(OnFriendsPageRight);
             _friendPageRightButton.SetOnReselectDialogue(_friendPageRightButtonPrompt);  
         }
@@ -237,7 +238,7 @@ namespace JALTETOR
                     {
                         var save = _saveSystem.LoadSave(level, out SaveFileHeader header, true);
 
-                        saveData = save.SaveData;
+                        saveData = save?.SaveData;
 
                         var localTime = header.LocalTimestamp;
 
@@ -278,7 +279,7 @@ namespace JALTETOR
 
                                 if (string.IsNullOrEmpty(charPrereq.BackgroundImage) == false)
                                 {
-                                    BELLENO.Core.Addressables.LoadAddressableAssetAsync<Sprite>(charPrereq.BackgroundImage, s =>
+                                    BELLENO.Core.Addressables.AddressablesManager.LoadAddressableAssetAsync<Sprite>(charPrereq.BackgroundImage, s =>
                                     {
                                         _levelPrerequisiteObjects[index].transform.Find("NavigationButton_MapPrerequisites/Image_BG").GetComponent<Image>().sprite = s;
                                     });
@@ -317,7 +318,7 @@ namespace JALTETOR
 
                                 if (string.IsNullOrEmpty(statPrereq.BackgroundImage) == false)
                                 {
-                                    BELLENO.Core.Addressables.LoadAddressableAssetAsync<Sprite>(statPrereq.BackgroundImage, s =>
+                                    BELLENO.Core.Addressables.AddressablesManager.LoadAddressableAssetAsync<Sprite>(statPrereq.BackgroundImage, s =>
                                     {
                                         _levelPrerequisiteObjects[index].transform.Find("NavigationButton_MapPrerequisites/Image_BG").GetComponent<Image>().sprite = s;
                                     });
@@ -325,7 +326,7 @@ namespace JALTETOR
 
                                 // Variables are keyed by the hashed stat name, so StatName has to
                                 // hash to the same key the save used when it was written.
-                                if (saveData != null && saveData.Variables.TryGetValue(statPrereq.StatName.ToHashWithFix(), out var statValue))
+                                if (saveData != null && saveData.Variables.TryGetValue(statPrereq.StatName.GetStableHash(), out var statValue))
                                 {
                                     // The stat is clamped to 0..MaxValue before scaling, so values
                                     // above MaxValue count as 4 stars and negatives as 0. For
@@ -364,7 +365,7 @@ namespace JALTETOR
 
                     // Star counts of 4 or more all map to the "star4" sprite, and 0 or less maps
                     // to "starF".
-                    _averageGradeImage.sprite = _averageGradeImageOperationHandle.SpriteAsyncOperationHandle.LoadAndCacheAsset(finalFilled >= 4 ? "star4" : finalFilled >= 3 ? "star3" : finalFilled >= 2 ? "star2" : finalFilled >= 1 ? "star1" : "starF");
+                    _averageGradeImage.sprite = _averageGradeImageOperationHandle.LoadAndCacheAsset(finalFilled >= 4 ? "star4" : finalFilled >= 3 ? "star3" : finalFilled >= 2 ? "star2" : finalFilled >= 1 ? "star1" : "starF");
 
                     foreach (var star in _filledStars)
                     {
@@ -379,7 +380,7 @@ namespace JALTETOR
                         // Average happiness is read on a 0–5 scale and divided by 5 so the bar
                         // gets a 0–1 fraction. It falls back to 0 when there is no save or no
                         // stored value.
-                        _averageHappinessProgressBar.SetValue((float)(saveData?.Variables.GetValueOrDefault("avg_happiness", 0) ?? 0.0f) / 5.0f);
+                        _averageHappinessProgressBar.SetValue((float)(saveData?.Variables.GetValueOrDefault("avg_happiness".GetStableHash(), 0) ?? 0.0f) / 5.0f);
                     
                         // The first star is shown even when StarCount is 0. Each later star needs
                         // one more: StarCount 3 shows all three stars, and StarCount 2 shows two.
@@ -404,7 +405,7 @@ namespace JALTETOR
                     if(!string.IsNullOrEmpty(level.LockedImage))
                     {
                         const string screenshotPrefix = "Screenshots/";
-                        BELLENO.Core.Addressables.LoadAddressableAssetAsync<Sprite>(screenshotPrefix + level.LockedImage, sprite => {
+                        BELLENO.Core.Addressables.AddressablesManager.LoadAddressableAssetAsync<Sprite>(screenshotPrefix + level.LockedImage, sprite => {
                             _imageLevelLockedScreenshot.sprite = sprite;
                         });     
                     }
@@ -564,7 +565,7 @@ namespace JALTETOR
 
         private IEnumerator OpenProductPageForDLC(IDLCConfig dlcConfig)
         {
-            var id = dlcConfig.DLCId;
+            var id = (dlcConfig as BELLENO.DLCConfig)?.DLCId;
             var productOperation = PlatformRoot.Instance.CoreServices.DLC.OpenProductPage(id);
             yield return productOperation;
         }
@@ -751,7 +752,7 @@ namespace JALTETOR
             _buttonStart.SetPointerEventPriority(UIPointerEventPriority.StickyPressed);
             _buttonContinue.SetPointerEventPriority(UIPointerEventPriority.StickyPressed);
             
-            if(loadMode == LevelLoadMode.Continue)
+            if(loadMode == LevelLoadMode.StartOrContinue)
             {
                 _buttonStart.SetCanvasInteractable(false);
                 _buttonRestart.SetCanvasInteractable(false);
@@ -762,17 +763,17 @@ namespace JALTETOR
             }
 
             // SetupForLevel must have run first, because it assigns this callback.
-            _loadLevelAction(levelLiteConfig, loadMode);
+            _loadLevelAction(levelLiteConfig.LevelConfigReference.Asset as LevelConfig, loadMode);
         }
         
         void RefreshFriends()
         {
             var metagame = debugRunAsMainMenu ? MainMenu.Instance.CoreServices.Metagame : Metagame.Instance;
 
-            var friendsData = metagame.OnlineMetadataHandler.FriendsData;
+            var friendsData = metagame.OnlineMetadataHandler.FriendsData.Select(f => (f.Key, f.Value)).ToList();
 
             //most recently saved friends first
-            friendsData.Sort((f1, f2) => f2.Item2.LastSave.CompareTo(f1.Item2.LastSave));
+            friendsData.Sort((f1, f2) => f2.Item2.Header.LastUpdateTime.CompareTo(f1.Item2.Header.LastUpdateTime));
 
             for(int i = 0; i < _avatarImageList.Count; i++)
             {
@@ -799,7 +800,7 @@ namespace JALTETOR
 
             var index = _avatarImageList.IndexOf(friend);
 
-            var friendsData = _onlineMetadataHandler.FriendsData;
+            var friendsData = _onlineMetadataHandler.FriendsData.Select(f => (f.Key, f.Value)).ToList();
 
             // Indexes past the friend list, or friends without platform data, open no profile.
             if(index >= friendsData.Count || friendsData[index].Item1 == null)
@@ -809,7 +810,7 @@ namespace JALTETOR
 
             var friendData = friendsData[index];
             
-            PlatformRoot.Instance.CoreServices.OnlineService.ShowPlayerProfile(friendData.Item1.Id, friendData.Item1.Name);
+            PlatformRoot.Instance.CoreServices.OnlineService.ShowPlayerProfile(friendData.Item1.ID, friendData.Item1.AliasName);
         }
         
         void OnLatestFriendsDataReceived()

@@ -16,7 +16,7 @@ namespace JALTETOR
 	/// World-map scene controller. Implementing ILightingRigController lets the lighting system
 	/// query its lighting needs and room definitions through that interface.
 	/// </summary>
-	public class MetagameMap : MonoBehaviour, ILightingRigController
+	public partial class MetagameMap : MonoBehaviour, ILightingRigController
 	{
 		[SerializeField] private Canvas _canvas;
 		[SerializeField] private GraphicRaycaster _graphicRaycaster;
@@ -71,8 +71,9 @@ namespace JALTETOR
 
 		public bool MapLoaded { get; private set; }
 
-		public void OpenMap()
+		public System.Collections.IEnumerator OpenMap()
 		{
+			yield break;
 		}
 
 		public System.Collections.IEnumerator Unload()

@@ -5,5 +5,9 @@ namespace JALTETOR
     /// </summary>
     public class ModsManager
     {
+        public ModsManagerConfig Config;
+
+        /// <summary> Raised when the installed mods do not match those a game needs. </summary>
+        public event System.Action notifyModsOutmatched;
     }
 }

@@ -18,5 +18,12 @@ namespace JALTETOR
         public int[] ExcludedRoomVisualRooms;
 
         public Texture2DArray FloorFalloffTextureArray;
+
+        /// <summary> Hands this config to the mods manager. </summary>
+        public System.Collections.IEnumerator Load(ModsManager modsManager)
+        {
+            modsManager.Config = this;
+            yield break;
+        }
     }
 }

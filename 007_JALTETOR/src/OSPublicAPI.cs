@@ -12,4 +12,11 @@ public static class OSPublicAPI
     {
         Debug.Log(message);
     }
+    /// <summary>
+    /// The needs flag that a room purpose asks of a character.
+    /// </summary>
+    public static JALTETOR.SpecialNeedsFlags TypeToRequirementsFlags(JALTETOR.EstateManager.RoomPurposeVariable purpose)
+    {
+        return purpose == JALTETOR.EstateManager.RoomPurposeVariable.WorkingOut ? JALTETOR.SpecialNeedsFlags.WorkingOut : JALTETOR.SpecialNeedsFlags.OnClass;
+    }
 }

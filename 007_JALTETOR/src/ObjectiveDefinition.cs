@@ -72,6 +72,22 @@ namespace JALTETOR
 
 		public ObjectiveSuccessNotification SuccessNotification;
 
+		public List<ObjectiveTarget> Targets = new List<ObjectiveTarget>();
+
+		public ObjectiveSource Source;
+
+		public bool HasSource() => Source != null;
+
+		/// <summary>
+		/// The city task this objective sets.
+		/// </summary>
+		public TaskDefinition Task;
+
+		/// <summary>
+		/// The number a serial key holds; -1 when it holds none.
+		/// </summary>
+		public static int ParseSerialKey(string serialKey) => int.TryParse(serialKey, out int key) ? key : -1;
+
 		/// <summary>
 		/// Rewardable when it has a container for at least one way of ending.
 		/// </summary>

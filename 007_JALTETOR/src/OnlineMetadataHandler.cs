@@ -41,6 +41,13 @@ public partial class OnlineMetadataHandler : MustCallDestroy
 
     public string FileName => OnlineMetadata.FILENAME;
 
+    private (Type DataType, string MapName) _mapSpecificDataRequest;
+
+    /// <summary>
+    /// Asks for the friends' data of type T for one map; the online fetch reads the request.
+    /// </summary>
+    public void FetchMapSpecificData<T>(string mapName) => _mapSpecificDataRequest = (typeof(T), mapName);
+
     public void SubscribeToPreferencesEvents()
     {
         Preferences.InGameOnlineVisibilityChangeEvent.Subscribe(this.OnOnlineVisibilityChange);

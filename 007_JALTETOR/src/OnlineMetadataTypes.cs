@@ -100,6 +100,10 @@ namespace JALTETOR
         public long Cash;
         public OnlineCourseData[] CoursesData;
         public float XPProgress;
+        /// <summary>
+        /// The university's academic score, as its leaderboard ranks it.
+        /// </summary>
+        public int AcademicEro;
 
         public OnlineMetadataUniversity()
         {
@@ -131,6 +135,11 @@ namespace JALTETOR
         /// How many continents the player has completed, as last reported.
         /// </summary>
         public int CompletedContinents;
+
+        /// <summary>
+        /// The player's remix score for each continent, by the continent's label.
+        /// </summary>
+        public Dictionary<string, OnlineRemixData> ContData = new Dictionary<string, OnlineRemixData>();
 
         /// <summary>
         /// Takes the best score of each challenge from the save and the completed continent count.

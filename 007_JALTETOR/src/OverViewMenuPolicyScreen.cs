@@ -9,6 +9,9 @@ namespace JALTETOR
 		[SerializeField]
 		private Transform _rootContent;
 
+		[SerializeField]
+		private GameObject _policySliderPrefab;
+
 		private WidgetTextAndSlider _teacherSlider;
 		private WidgetTextAndSlider _janitorSlider;
 		private WidgetTextAndSlider _assistantSlider;
@@ -19,9 +22,9 @@ namespace JALTETOR
 		/// </summary>
 		private void OnEnable()
 		{
-			_teacherSlider = AddSalarySlider("Teacher Salary", EStaffType.Teacher, DataStore<CampusPolicies>.Data.Teacher.Value);
-			_janitorSlider = AddSalarySlider("Janitor Salary", EStaffType.Janitor, DataStore<CampusPolicies>.Data.Janitor.Value);
-			_assistantSlider = AddSalarySlider("Admin Salary", EStaffType.Assistant, DataStore<CampusPolicies>.Data.Assistant.Value);
+			_teacherSlider = AddSalarySlider("Teacher Salary", EStaffType.Teacher, CampusPolicy.Instance);
+			_janitorSlider = AddSalarySlider("Janitor Salary", EStaffType.Janitor, CampusPolicy.Instance);
+			_assistantSlider = AddSalarySlider("Admin Salary", EStaffType.Assistant, CampusPolicy.Instance);
 		}
 
 		private void OnDisable()
@@ -32,49 +35,31 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// The field is nulled so that a stale pooled instance is not kept referenced after it is
-		/// handed back.
+		/// The field is nulled so that a destroyed instance is not kept referenced.
 		/// </summary>
 		private static void ReturnToPool(ref WidgetTextAndSlider instance)
 		{
-			SLoader.ReturnToPool(instance.gameObject);
+			Destroy(instance.gameObject);
 			instance = null;
 		}
 
 		private WidgetTextAndSlider AddSalarySlider(string label, EStaffType type, CampusPolicy policy)
 		{
-			var widget = SLoader.SpawnObject(_ViewData.PolicySliderPrefab, _rootContent).GetComponent<WidgetTextAndSlider>();
+			var widget = Instantiate(_policySliderPrefab, _rootContent).GetComponent<WidgetTextAndSlider>();
 			// The lambda captures this slider's policy and staff type, so each slider writes only
-			// its own policy.
-			widget.OnValueChange.AddListener(value => PolicyManager.SetPolicyState(policy, type, value));
-			widget.Set(new TextAndSliderData()
-			{
-				Label = label,
-				ContextString = x => "Slider Context",
-				Slider = new SliderData()
+			// its own staff type's state.
+			widget.Set(label, 0, policy.StateCount()-1, policy.GetSalaryState(type),
+				value => policy.SetSalaryState(type, (int)value),
+				value =>
 				{
-					CanBeSelected = policy.AvailableStates.Length > 1,
+					// The slider value is an index into SalaryPayIncrease. Values outside it
+					// show "-" instead of throwing.
+					int index = (int)value;
+					if (policy.SalaryPayIncrease == null || index < 0 || index >= policy.SalaryPayIncrease.Length)
+						return "-";
 
-					Representation = ESliderRepresentation.ToolTipOnHover,
-
-					DisplayValueMapping = value =>
-					{
-						// The slider value is an index into AvailableStates. Values outside it
-						// show "-" instead of throwing.
-						int index = (int)value;
-						if (index < 0 || index >= policy.AvailableStates.Length)
-							return "-";
-
-						return policy.AvailableStates[index].StateAmount.ToString() + "%";
-					},
-
-					MinMaxValue = new Vector2(0, policy.StateCount()-1),
-					StepSize = 1,
-
-					Value = policy.State,
-
-				},
-			});
+					return policy.SalaryPayIncrease[index].ToString() + "%";
+				});
 
 			return widget;
 		}

@@ -8,7 +8,7 @@ using Object = UnityEngine.Object;
 
 namespace JALTETOR
 {
-	public class OverviewMenuUI : AnimatedMenuBase
+	public partial class OverviewMenuUI : AnimatedMenuBase
     {
 	    /// <summary>
 	    /// The order here must match the indices of _tabs and _rootTabs. Awake and ShowTab cast
@@ -41,7 +41,7 @@ namespace JALTETOR
 			for (int i = 0; i < _tabs.Length; i++)
 			{
 				ETab tab = (ETab)i;
-				_tabs[i].Toggle.OnClick.AddListener(() => ShowTab(tab));
+				_tabs[i].onClick.AddListener(() => ShowTab(tab));
 			}
 
 			DataStore<SchoolKPIs>.Data[SchoolKPIs.Keys.STUDENTSWITHNEWINTERESTS].OnValueChanged.AddListener(value => UpdateStudentsWantingNewInterests(), true);
@@ -67,9 +67,9 @@ namespace JALTETOR
 			{
 				bool active = ((ETab)i) == tab;
 				_rootTabs[i].SetActive(active);
-				// SetIsOnWithoutNotify updates the toggle visuals without raising its events, so
+				// Setting the selection updates the tab's visuals without raising its click, so
 				// ShowTab is not re-entered.
-				_tabs[i].Toggle.Toggle.SetIsOnWithoutNotify(active);
+				_tabs[i].IsSelected = active;
 			}
 		}
 
@@ -80,7 +80,7 @@ namespace JALTETOR
 			// The label is shown only when the count is positive. A count of zero or below hides
 			// it, though its text is still updated.
 			_textNewInterests.gameObject.SetActive(studentsWantingNewInterests > 0);
-			_textNewInterests.text = _newInterestsString.ToStringFormatted(StringPatterns.NumberElements(studentsWantingNewInterests.ToString(), _newInterestsString.Tokens));
+			_textNewInterests.text = LocalisationManager.GetTranslatedString(_newInterestsString.Key, studentsWantingNewInterests);
 		}
     }
 }

@@ -15,6 +15,12 @@ namespace JALTETOR
 		RandomByNeedScore = 5,
 		Closest = 10,
 		Specify = 100,
+		ReSearchSites,
+		Keep,
+		ReSearchInitial,
+		FurthestFromOccupants,
+		MostPopularArea,
+		GooseCheck,
 	}
 
 	public enum SearchLocation

@@ -33,5 +33,29 @@ namespace JALTETOR {
         void OnExitMenu() {
             IsFocused = false;
         }
+
+        /// <summary>
+        /// While true the pause menu can't be toggled; OnToggled tells whether it is now open, OnHidden that it has gone.
+        /// </summary>
+        public bool IsToggleBlocked;
+
+        public UnityEngine.Events.UnityEvent OnHidden = new UnityEngine.Events.UnityEvent();
+
+        public UnityEngine.Events.UnityEvent<bool> OnToggled = new UnityEngine.Events.UnityEvent<bool>();
+
+        public bool GameplayOptionsEnabled { get; private set; } = true;
+
+        public void SetGameplayOptionsEnabled(bool enabled) {
+            GameplayOptionsEnabled = enabled;
+        }
+
+        /// <summary>
+        /// Closes the menu and resumes the game.
+        /// </summary>
+        public void RemoveMenuAndResume() {
+            CloseMenu();
+            OnToggled.Invoke(false);
+            OnHidden.Invoke();
+        }
     }
 }

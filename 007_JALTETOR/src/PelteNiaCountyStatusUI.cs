@@ -86,7 +86,7 @@ namespace JALTETOR
 
 		public void UpdateInput()
 		{
-			if (uiState == UIState.Shown && stateFrameCount > this.FPSToTicks(3) && Singleton.Get<InputSystem>().Actions.FrontEndUI.Exit.WasPressedThisFrame())
+			if (uiState == UIState.Shown && stateFrameCount > this.FPSToTicks(3) && GameApp.Instance.InputActions.UI.Back.WasPressedThisFrame())
 			{
 				AnimatorShow = false;
 			}
@@ -238,7 +238,7 @@ namespace JALTETOR
 			{
 				if (!userProfileSaveDataHandler.PelteNiaCounty.IsLoggedIn)
 				{
-					MessagePopup2Buttons.Instance.Close();
+					_logoutMessage?.ForceHide();
 
 					_logoutMessageVisible = false;
 				}
@@ -433,7 +433,7 @@ namespace JALTETOR
 
 		void DoLoginAction()
 		{
-			BELLENOPlatform.Instance.AchievementsManager.OnSignIn();
+			BELLENO.Core.Platform.Instance.Achievements.OnSignIn();
 
 			var statsManager = Singleton.Get<StatsManager>();
 			if (statsManager != null)
@@ -513,21 +513,22 @@ namespace JALTETOR
 			var g2gManager = Singleton.Get<GalmeVoManager>();
 			g2gManager.FatalErrorReset();
 
-			_loginFailedMessage = MessagePopup.Instance;
-			var definitionOverride = _connectionFailedMessageDefinition.CloneAndOverride();
-			definitionOverride.choiceButtons[0].overrideOnClicked = (msgIDs) =>
+			_loginFailedMessage = new MessagePopup();
+			_loginFailedMessage.SetDefinition(_connectionFailedMessageDefinition);
+			// Only the first choice is handled here; the others keep the popup's own handling.
+			_loginFailedMessage.response = (choice) =>
 			{
-				return ProcessConnectionFailedChoice(0);
+				return choice != 0 || ProcessConnectionFailedChoice(0);
 			};
-			_loginFailedMessage.Show(definitionOverride, null);
+			_loginFailedMessage.Send();
 		}
 
 		void CloseLoginFailMessage()
 		{
-			if (MessagePopup.Instance.Active
-				&& MessagePopup.Instance.CurrentDefinition == _connectionFailedMessageDefinition.definition)
+			if (_loginFailedMessage != null
+				&& _loginFailedMessage.CurrentStatus == Message.Status.Open)
 			{
-				MessagePopup.Instance.Close();
+				_loginFailedMessage.ForceHide();
 			}
 		}
 

@@ -17,7 +17,7 @@ public partial class PersonalGoal_Room : PersonalGoalWithGraph
     /// Each of the three MissingItem lookups throws if ReferenceModel is not in
     /// ReferenceGoodsModelList, because Find then returns null and .Data is read from it.
     /// </summary>
-    public override string MissingItemText => JALTETORManager.Instance.ReferenceGoodsModelList.Find(x => x.ModelID == Definition.ReferenceModel).Data.ModelNameText.GetLocalisedText();
+    public override string MissingItemText => JALTETORManager.Instance.ReferenceGoodsModelList.Find(x => x.ModelID == Definition.ReferenceModel).Data.ModelNameText.GetLocalisedString();
     /// <summary>
     /// The shown cost includes tax, while the kudosh value below is shown untaxed.
     /// </summary>
@@ -140,22 +140,22 @@ public partial class PersonalGoal_Room : PersonalGoalWithGraph
         if (JALTETOR.JALTETORManager.Instance.NetworkMode != NetworkMode.PlayerHost || player.PlayerNumber != 0) return false;
 
         // No goal, nothing to do
-        if (!GetComponent(character.Instance, out PersonalGoalComponent personalGoalComponent) || personalGoalComponent.Goal == null || personalGoalComponent.Goal != this) return false;
+        if (!GetComponent(character.Instance, out ECPersonalGoal personalGoalComponent) || personalGoalComponent.Goal == null || personalGoalComponent.Goal != this) return false;
 
         // Require at least a UseRoom state or the character can get really confused / switch segments and act like
         // they fell
         if (!ECLock.ECStateData.TryGet(character.Instance, out var stateData) || stateData.Current != (int)EInstanceState.UseRoom) return false;
 
         // Track which goal we're doing as we sim / serialize
-        if (!Gestalt.PersonalGoals.ContainsKey(character.Ref))
+        if (!Gestalt.PersonalGoals.ContainsKey(character.GetRef()))
         {
             // This toggles: a second call for the same character removes the entry instead of
             // refreshing it, so an even number of calls leaves nothing tracked.
-            Gestalt.PersonalGoals[character.Ref] = this;
+            Gestalt.PersonalGoals[character.GetRef()] = this;
         }
         else
         {
-            Gestalt.PersonalGoals.Remove(character.Ref);
+            Gestalt.PersonalGoals.Remove(character.GetRef());
         }
 
         // Get room info for this goal. Contextually should be cached but no garauntee it is
@@ -224,9 +224,9 @@ public partial class PersonalGoal_Job : PersonalGoal
 
     private void OnJobComplete(StaffJobEvents.JobComplete e)
     {
-        // The MarkedForDeletion check stops completions that arrive between removal and Destroy
-        // from being counted.
-        if (e.Definition == Job.Job.Reference && MarkedForDeletion == false)
+        // The IsDestroyed check stops completions that arrive after the goal is destroyed from
+        // being counted.
+        if (e.Definition == Job && IsDestroyed == false)
         {
             NumComplete++;
         }
@@ -244,20 +244,20 @@ public partial class PersonalGoal_Job : PersonalGoal
         if (JALTETOR.JALTETORManager.Instance.NetworkMode != NetworkMode.PlayerHost || player.PlayerNumber != 0) return false;
 
         // No goal, nothing to do
-        if (!GetComponent(character.Instance, out PersonalGoalComponent personalGoalComponent) || personalGoalComponent.Goal == null || personalGoalComponent.Goal != this) return false;
+        if (!GetComponent(character.Instance, out ECPersonalGoal personalGoalComponent) || personalGoalComponent.Goal == null || personalGoalComponent.Goal != this) return false;
 
         // Require at least a UseRoom state or the character can get really confused / switch segments and act like
         // they fell
         if (!ECLock.ECStateData.TryGet(character.Instance, out var stateData) || stateData.Current != (int)EInstanceState.UseRoom) return false;
 
         // Track which goal we're doing as we sim / serialize
-        if (!Gestalt.PersonalGoals.ContainsKey(character.Ref))
+        if (!Gestalt.PersonalGoals.ContainsKey(character.GetRef()))
         {
-            Gestalt.PersonalGoals[character.Ref] = this;
+            Gestalt.PersonalGoals[character.GetRef()] = this;
         }
         else
         {
-            Gestalt.PersonalGoals.Remove(character.Ref);
+            Gestalt.PersonalGoals.Remove(character.GetRef());
         }
 
         // Get room info for this goal. Contextually should be cached but no garauntee it is
@@ -309,7 +309,7 @@ public partial class PersonalGoal_Training : PersonalGoal
 {
     public override PersonalGoalDefinition Definition => _definition;
     public override AssetReferenceAtlasedSprite MissingItemIcon => JALTETORManager.Instance.GoodsExtensionTRAINIconSprite;
-    public override string MissingItemText => _definition.Qualification.PrintedText.GetLocalisedText();
+    public override string MissingItemText => _definition.Qualification.Name.GetLocalisedString();
     public override int MissingItemCost => 0;
     public override int MissingItemKudosh => 0;
     public override AssetReferenceAtlasedSprite MissingRoomIcon => null;
@@ -332,7 +332,7 @@ public partial class PersonalGoal_Training : PersonalGoal
     /// </summary>
     private void OnTrainingComplete(TrainingComplete e)
     {
-        if (IsTrainingForQualification() && MarkedForDeletion == false)
+        if (IsTrainingForQualification() && IsDestroyed == false)
         {
             // The count is not tied to a character or supply, only to ItemBehaviour's current
             // qualification at the time the event fires.

@@ -36,27 +36,27 @@ public class PersonalGoal_RoomDefinition : PersonalGoalDefinition
     public override string GetTitle()
     {
         return HasRoomAlready() ? 
-			JALTETORManager.Instance.RoomGoalUpgradeTitleI2.GetLocalisedText() 
-			: JALTETORManager.Instance.RoomGoalPrestigeTitleI2.GetLocalisedText().Replace("{$JALTETOR/StaffMember/ExtremelyUncommonName}", (MinPrestigeLevel + 0.0f).PrestigeText());
+			JALTETORManager.Instance.RoomGoalUpgradeTitleI2.GetLocalisedString() 
+			: JALTETORManager.Instance.RoomGoalPrestigeTitleI2.GetLocalisedString().Replace("{$JALTETOR/StaffMember/ExtremelyUncommonName}", (MinPrestigeLevel + 0.0f).PrestigeText());
 	}
 
     public override string GetWantsMessage()
     {
-        if (HasRoomAlready()) return JALTETORManager.Instance.RoomGoalUpgradeWantsI2.GetLocalisedText();
-        return JALTETORManager.Instance.RoomGoalPrestigeWantsI2.GetLocalisedText().Replace("{$JALTETOR/StaffMember/ExtremelyUncommonName}", (MinPrestigeLevel + 0.0f).PrestigeText());
+        if (HasRoomAlready()) return JALTETORManager.Instance.RoomGoalUpgradeWantsI2.GetLocalisedString();
+        return JALTETORManager.Instance.RoomGoalPrestigeWantsI2.GetLocalisedString().Replace("{$JALTETOR/StaffMember/ExtremelyUncommonName}", (MinPrestigeLevel + 0.0f).PrestigeText());
     }
 
     public override string GetButtonText()
     {
-        if (HasRoomAlready()) return JALTETORManager.Instance.RoomGoalUpgradeDescriptionI2.GetLocalisedText();
-        return JALTETORManager.Instance.RoomGoalPrestigeDescriptionI2.GetLocalisedText().Replace("{$JALTETOR/StaffMember/ExtremelyUncommonName}", (MinPrestigeLevel + 0.0f).PrestigeText());
+        if (HasRoomAlready()) return JALTETORManager.Instance.RoomGoalUpgradeDescriptionI2.GetLocalisedString();
+        return JALTETORManager.Instance.RoomGoalPrestigeDescriptionI2.GetLocalisedString().Replace("{$JALTETOR/StaffMember/ExtremelyUncommonName}", (MinPrestigeLevel + 0.0f).PrestigeText());
     }
 
     public bool HasRoomAlready()
     {
         // Scans every room on each call, and GetTitle, GetWantsMessage, GetButtonText and
         // IsButtonValid each call it again.
-        return JALTETORManager.ECWorld.ECMainRoomSpace.DistanceFromStaff.FindRooms(world: JALTETORManager.ECSimulationSingleton.ManagedWorldUnsafe).Any(x => JALTETORManager.ECRoom.HasComponent(x) && JALTETORManager.ECRoom.Get(x).RoomDefinitionReference.BlobAssetReference == Room.ReferenceID);
+        return JALTETORManager.ECWorld.ECMainRoomSpace.DistanceFromStaff.FindRooms(world: JALTETORManager.ECSimulationSingleton.ManagedWorldUnsafe).Any(x => JALTETORManager.ECRoom.HasComponent(x) && JALTETORManager.ECRoom.Get(x).RoomDefinitionReference.BlobAssetReference == Room.ID);
     }
 
     public override bool IsButtonValid(out AssetReferenceAtlasedSprite requiresIcon, out string requiresText)
@@ -64,7 +64,7 @@ public class PersonalGoal_RoomDefinition : PersonalGoalDefinition
         if (HasRoomAlready())
         {
             requiresIcon = JALTETORManager.Instance.OfficeRoomDescription.GetIcon();
-            requiresText = JALTETORManager.Instance.RoomGoalUpgradeLabelI2.GetLocalisedText();
+            requiresText = JALTETORManager.Instance.RoomGoalUpgradeLabelI2.GetLocalisedString();
             return true;
         }
         // Reached only when no such room exists. Being at or above MinPrestigeLevel enables the
@@ -72,7 +72,7 @@ public class PersonalGoal_RoomDefinition : PersonalGoalDefinition
         if (JALTETORManager.Instance.ECEvangelistCollectiveStateComputed.Level >= MinPrestigeLevel)
         {
             requiresIcon = JALTETORManager.Instance.OfficeRoomDescription.GetIcon();
-            requiresText = JALTETORManager.Instance.RoomGoalPrestigeLabelI2.GetLocalisedText();
+            requiresText = JALTETORManager.Instance.RoomGoalPrestigeLabelI2.GetLocalisedString();
             return true;
         }
 
@@ -130,7 +130,7 @@ public class PersonalGoal_TrainingDefinition : PersonalGoalDefinition
 
     public override string GetName()
     {
-        return "Get qualified for " + TPCGUI.GetNameUnderQuotationMarks(Qualification.PrintedText.GetLocalisedText());
+        return "Get qualified for " + TPCGUI.GetNameUnderQuotationMarks(Qualification.Name.GetLocalisedString());
     }
 
     public override string GetTitle()
@@ -140,12 +140,12 @@ public class PersonalGoal_TrainingDefinition : PersonalGoalDefinition
 
     public override string GetWantsMessage()
     {
-        return $"Show {Qualification.PrintedText.GetLocalisedText()}";
+        return $"Show {Qualification.Name.GetLocalisedString()}";
     }
 
     public override string GetButtonText()
     {
-        return $"Train {Qualification.PrintedText.GetLocalisedText()}";
+        return $"Train {Qualification.Name.GetLocalisedString()}";
     }
 
     public override bool IsButtonValid(out AssetReferenceAtlasedSprite requiresIcon, out string requiresText)

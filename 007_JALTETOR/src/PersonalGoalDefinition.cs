@@ -34,6 +34,16 @@ namespace JALTETOR
         public bool Deprecated;
 
         /// <summary>
+        /// The ID of the goods model the goal asks for (see JALTETORManager.ReferenceGoodsModelList).
+        /// </summary>
+        public int ReferenceModel;
+
+        /// <summary>
+        /// The asset the goal's widget is drawn from; a goal without one is shown plainly.
+        /// </summary>
+        public UnityEngine.Object uiData;
+
+        /// <summary>
         /// SerializeReference lets each entry hold a different IPrerequisite implementation.
         /// </summary>
         [SerializeReference]

@@ -6,5 +6,10 @@ namespace JALTETOR
     public class ProjectBase
     {
         public static readonly ProjectBase NULL = new ProjectBase();
+
+        /// <summary>
+        /// Where the project stands.
+        /// </summary>
+        public EResearchProjectStatus ResearchProjectState { get; set; }
     }
 }

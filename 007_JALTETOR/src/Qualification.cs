@@ -16,7 +16,7 @@ namespace JALTETOR
     /// Asset defining one qualification. It also acts as a character-modifier container, owns a
     /// lighter linked definition and takes part in data validation.
     /// </summary>
-    public class QualificationDefinition : ScriptableObjectWithID, ICharacterModifierContainer, IHasLiteDefinition, IValidateData
+    public partial class QualificationDefinition : ScriptableObjectWithID, ICharacterModifierContainer, IHasLiteDefinition, IValidateData
     {
         public int Trait;
         
@@ -268,7 +268,7 @@ namespace JALTETOR
             }
         }
     }
-    public class Qualification
+    public partial class Qualification
     {
         // Fields
         public XPLevel XP;
@@ -304,7 +304,7 @@ namespace JALTETOR
     /// <summary>
     /// Holds a staff member's qualifications. Max caps the set at three.
     /// </summary>
-    public class Qualifications
+    public partial class Qualifications
     {
         public EStaffRank CurrentRank { get; set; }
         public QualificationInstance GetQualificationInstance(QualificationDefinition definition) => default(QualificationInstance);

@@ -63,5 +63,13 @@ namespace JALTETOR {
 		public void SetDJPaused(bool paused) { }
 		public int AdvertFrequency { get; private set; }
 		public List<RadioDJDefinition> DJs { get; }
+		/// <summary>
+		/// The DJ on air; null when none is picked.
+		/// </summary>
+		public RadioDJDefinition CurrentDJ { get => _lastDJ; set => _lastDJ = value; }
+		/// <summary>
+		/// Shows played since the last advert; restarts when the advert frequency changes.
+		/// </summary>
+		public int AdvertCounter { get; set; }
 	}
 }

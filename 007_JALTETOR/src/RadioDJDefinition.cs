@@ -13,5 +13,15 @@ namespace JALTETOR
     public LocalisedString Description;
     public RadioAdvertsDefinition Adverts;
     public List<RadioShowDefinition> Shows;
+    /// <summary>
+    /// How often adverts come between this DJ's shows; the radio menu sets it.
+    /// </summary>
+    public RadioAdvertFreq FrequencyOfAdverts;
+    /// <summary>
+    /// Whether the DJ speaks with a custom voice; the radio menu then shows the widget the level's
+    /// prefab pool holds under LocalizationKey.
+    /// </summary>
+    public bool CustomVoice;
+    public string LocalizationKey;
 	}
 }

@@ -19,9 +19,8 @@ public class RadioUI : AnimatedMenuBase
 
         base.OpenMenu();
 
-        // The radio is found relative to the requesting element, so this menu must be opened from
-        // an element whose grandparent holds a Radio.
-        var radio = this._requestingFrom.Parent.Parent.GetComponentInChildren<Radio>();
+        // The radio is the game's radio system, the one last created.
+        var radio = Radio.BOOTSTRAP;
 
         var index = 0;
         this._advertFrequency.ClearOptions();
@@ -29,7 +28,7 @@ public class RadioUI : AnimatedMenuBase
         // on when it casts the index back to RadioAdvertFreq.
         foreach (RadioAdvertFreq freq in Enum.GetValues(typeof(RadioAdvertFreq)))
         {
-            var localized = this.GetLocalizedText($"RadioAdvertFrequency.{freq.ToString()}");
+            var localized = BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString($"RadioAdvertFrequency.{freq.ToString()}");
             var data = new TMPro.TMP_Dropdown.OptionData()
             {
                 text = localized
@@ -53,8 +52,8 @@ public class RadioUI : AnimatedMenuBase
             radio.AdvertCounter = 0;
         });
 
-        var levelPrefabPool = Singletons.Get<LevelManager>().GetPrefabPool(true);
-        foreach (var DJ in radio.AvailableDJs)
+        var levelPrefabPool = LevelManager.Instance.GetPrefabPool(true);
+        foreach (var DJ in radio.DJs)
         {
             var toggle = Instantiate(this._prefabDJToggle, this._rootDJList);
             toggle.SetActive(true);
@@ -66,7 +65,7 @@ public class RadioUI : AnimatedMenuBase
             {
                 if (levelPrefabPool.TryGetPrefab(DJ.LocalizationKey, out var prefab) == true)
                 {
-                    var obj = prefab.Instantiate(toggle.transform, Level.DependencyResolver);
+                    var obj = Instantiate(prefab, toggle.transform);
                     t.SetWidget(obj);
                 }
                 else

@@ -14,5 +14,10 @@ namespace JALTETOR
     public IBool Value = null;
     [SerializeReference]
     public StaticString Event = null;
+
+    /// <summary>
+    /// The pick a branch task reads at run time; its transition is resolved later, against the graph.
+    /// </summary>
+    public BoolPick ToBlittable() => new BoolPick { Value = Value.GetBlittable() };
 	}
 }

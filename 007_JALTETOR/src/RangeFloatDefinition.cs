@@ -16,5 +16,10 @@ namespace JALTETOR
     public IFloat MaxExclusive = null;
     [SerializeReference]
     public StaticString Event = null;
+
+    /// <summary>
+    /// The pick a branch task reads at run time; its transition is resolved later, against the graph.
+    /// </summary>
+    public FloatPick ToBlittable() => new FloatPick { Min = Min.GetBlittable(), MaxExclusive = MaxExclusive.GetBlittable() };
 	}
 }

@@ -16,5 +16,10 @@ namespace JALTETOR
     public IInt MaxExclusive = null;
     [SerializeReference]
     public StaticString Event = null;
+
+    /// <summary>
+    /// The pick a branch task reads at run time; its transition is resolved later, against the graph.
+    /// </summary>
+    public IntPick ToBlittable() => new IntPick { Min = Min.GetBlittable(), MaxExclusive = MaxExclusive.GetBlittable() };
 	}
 }

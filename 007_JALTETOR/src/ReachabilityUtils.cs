@@ -108,7 +108,7 @@ namespace JALTETOR
       if (navObstacleGameObjects == null || item == null)
         return;
       foreach (GameObject navObstacleGameObject in navObstacleGameObjects)
-        ReachabilityUtils.UpdateNavObstaclePosition(navObstacleGameObject, item._worldPosition, item._rotation);
+        ReachabilityUtils.UpdateNavObstaclePosition(navObstacleGameObject, item.WorldPosition, item._rotation);
     }
 
     public static void UpdateNavObstaclePosition(GameObject navObstacleGameObject, Vector3 itemWorldPosition, Quaternion itemWorldRotation)
@@ -332,7 +332,7 @@ namespace JALTETOR
           PathPointOfInterest jumpPoint = item.PathPOIGetWorldPoint(offMeshLinkData._jumpEnterPOI);
           Vector3 offMeshLinkPointOutOfBuilding = ReachabilityUtils.GetOffMeshLinkPointOutOfBuilding(jumpPoint._point);
           Vector3 offMeshLinkPointPedestrian = ReachabilityUtils.GetOffMeshLinkPointPedestrian(jumpPoint._point);
-          Vector3 endWorldPos = item._worldPosition;
+          Vector3 endWorldPos = item.WorldPosition;
           bool bValidOutsidePos = false;
           bool bValidEndPos = false;
           // Both the outside point and the item's own position must be on valid ground. If either
@@ -393,7 +393,7 @@ namespace JALTETOR
           PathPointOfInterest jumpPoint = item.PathPOIGetWorldPoint(offMeshLinkData._jumpExitPOI);
           Vector3 offMeshLinkPointOutOfBuilding = ReachabilityUtils.GetOffMeshLinkPointOutOfBuilding(jumpPoint._point);
           Vector3 offMeshLinkPointPedestrian = ReachabilityUtils.GetOffMeshLinkPointPedestrian(jumpPoint._point);
-          Vector3 endWorldPos = item._worldPosition;
+          Vector3 endWorldPos = item.WorldPosition;
           bool bValidOutsidePos = false;
           bool bValidEndPos = false;
           if (groundSearchType != GroundSearchType.GROUND_SEARCH_NONE)

@@ -26,5 +26,10 @@ namespace JALTETOR
         /// Key of the continent under which the online metadata keeps this challenge's results.
         /// </summary>
         public string ContinentLabel;
+        /// <summary>
+        /// The world the challenge plays in; null for the remix mode's own world.
+        /// </summary>
+        public GameplayWorldConfig GameplayWorld;
+        public RemixChallengeConfig Config;
     }
 }

@@ -51,6 +51,14 @@ namespace JALTETOR
         public int TrophyCount { get; set; }
 
         public bool HasCompletedRemixPlaythrough { get; set; }
+        /// <summary>
+        /// The challenge the next remix session plays.
+        /// </summary>
+        public RemixChallengeConfig CurrentChallengeConfig { get; private set; }
+        public void SetCurrentChallengeConfig(RemixChallengeConfig config)
+        {
+            CurrentChallengeConfig = config;
+        }
 
         public void SetRemixActive(bool active)
         {

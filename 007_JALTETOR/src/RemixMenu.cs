@@ -2,13 +2,14 @@ using System;
 using System.Linq;
 using TMPro;
 using UnityEngine;
+using BELLENO.Core;
 
 
 namespace JALTETOR {
 /// <summary>
 /// Displays the menu for selecting a Remix challenge to play
 /// </summary>
-public class RemixMenu : AnimatedMenuBase
+public partial class RemixMenu : AnimatedMenuBase
 {
     [SerializeField] private RemixMenu_Inspector _inspector;
     [SerializeField] private RemixMenu_ChallengeList _challengeList;
@@ -51,9 +52,9 @@ public class RemixMenu : AnimatedMenuBase
         var challenges = this._config.GetPlayableLevels().ToList<RemixChallengeLiteConfig>();
         this._challengeList.Setup(this, challenges);
 
-        this._textTrophyCount.text = $"{Singletons.Get<RemixController>().TrophyCount} / {this._config.LevelCount}";
+        this._textTrophyCount.text = $"{Singleton.Get<RemixController>().TrophyCount} / {this._config.LevelCount}";
 
-        Singletons.Get<ScreenCaptureTracker>().SuspendEffectsForTime(0.5f);
+        Singleton.Get<ScreenCaptureTracker>().SuspendEffectsForTime(0.5f);
         
     }
 
@@ -68,7 +69,8 @@ public class RemixMenu : AnimatedMenuBase
         }
 #endif
 
-        var inputUpdated = this._inspector.UpdateInput();
+        this._inspector.UpdateInput();
+        var inputUpdated = false;
         this._challengeList.UpdateInput();
         
         if (this._inputPrompt.isActiveAndEnabled == false && inputUpdated == false && this._selectedChallenge != null)
@@ -105,20 +107,20 @@ public class RemixMenu : AnimatedMenuBase
         
         if (challengeConfig.GameplayWorld != null && challengeConfig.GameplayWorld.WorldSpawnScene != null)
         {
-            Singletons.Get<BackgroundWorldController>().OverrideBackgroundWorld(challengeConfig.GameplayWorld.WorldSpawnScene);
+            Singleton.Get<BackgroundWorldController>().OverrideBackgroundWorld(challengeConfig.GameplayWorld.WorldSpawnScene);
         }
         else
         {
             var worldSpawnSceneAssetRef = this._config.GameplayWorld?.WorldSpawnScene ?? this._config.DefaultMainMenuLevel.GameplayWorld.WorldSpawnScene;
             Debug.Log($"[Remix] RuntimeKeyIsValid: {worldSpawnSceneAssetRef.RuntimeKeyIsValid()}");
-            Singletons.Get<BackgroundWorldController>().OverrideBackgroundWorld(worldSpawnSceneAssetRef);
+            Singleton.Get<BackgroundWorldController>().OverrideBackgroundWorld(worldSpawnSceneAssetRef);
         }
 
         if (challengeConfig.IsInstalled == false)
         {
             Debug.Log("[Remix] Challenge doesn't exist. Prompt Install.");
             
-            this._installChallengePrompt.PromptText = challengeConfig.DescriptionOnMap;
+            this._installChallengePrompt.Text = challengeConfig.DescriptionOnMap;
             this._inputPrompt.StartInput(this._installChallengePrompt, (result) =>
             {
                 if (result == false) return;
@@ -126,9 +128,9 @@ public class RemixMenu : AnimatedMenuBase
             return;
         }
         
-        Singletons.Get<RemixController>().SetCurrentChallengeConfig(challengeConfig.Config);
+        Singleton.Get<RemixController>().SetCurrentChallengeConfig(challengeConfig.Config);
         
-        if (Singletons.Get<RemixController>().HasCompletedRemixPlaythrough == false)
+        if (Singleton.Get<RemixController>().HasCompletedRemixPlaythrough == false)
         {
             // Play as normal
             

@@ -20,7 +20,7 @@ namespace JALTETOR;
 /// continue, restart or store buttons that fit its state.
 /// </summary>
 [Token(Token = "0x2001AF9")]
-public class RemixMenu_Inspector : MonoBehaviour
+public partial class RemixMenu_Inspector : MonoBehaviour
 {
 	/// <summary>
 	/// Decides which action buttons are shown for the inspected challenge.

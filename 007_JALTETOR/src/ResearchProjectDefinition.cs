@@ -30,6 +30,11 @@ namespace JALTETOR
         public string Description;
 
         /// <summary>
+        /// The project's icon in the research menu.
+        /// </summary>
+        public UnityEngine.AddressableAssets.AssetReferenceT<UnityEngine.Sprite> Icon;
+
+        /// <summary>
         /// The messages shown for what the player does with the project.
         /// </summary>
         public ActionMessages ActionContextUI;

@@ -38,12 +38,12 @@ public class RewardTraining : IRewardUnlockItem, IReward
     public bool Apply(Entity giver, Metagame metagame, bool showUnlockNotification)
     {
         // Granting the same qualification twice is a no-op that reports failure.
-        if (metagame.AvailableQualifications.Contains(Qualification.Index))
+        if (metagame.AvailableQualifications.Contains(Qualification.DefinitionID))
         {
             return false;
         }
 
-        metagame.AvailableQualifications.Add(Qualification.Index);
+        metagame.AvailableQualifications.Add(Qualification.DefinitionID);
         if (showUnlockNotification)
         {
             GameHud.Instance.ShowUnlockNotification(this);

@@ -93,7 +93,7 @@ public static class RoomAlgorithms
 	        {
 	            FloorAreaInstance floorAreaInstanceFromEntity = ServiceLocator.Instance.EntityHandlerService.GetFloorAreaInstanceFromEntity(roomFloorAreaEntity);
 	            int numExistingTiles = (bApplyRefundMultipliers ? floorAreaInstanceFromEntity.BuildPlan.TileCount : 0);
-	            num += GetCostOfTiles(floorAreaInstanceFromEntity.Definition, ServiceLocator.Instance.BuildLogicConfig, floorAreaInstanceFromEntity.BuildPlan.TileCount, numExistingTiles);
+	            num += GetCostOfTiles(floorAreaInstanceFromEntity.RoomDefinition, ServiceLocator.Instance.BuildLogicConfig, floorAreaInstanceFromEntity.BuildPlan.TileCount, numExistingTiles);
 	        }
 	    }
 	    return num;
@@ -175,7 +175,7 @@ public static class RoomAlgorithms
 				{
 					ECPlacedStaff eCPlacedStaff = entityManager.GetComponentData<ECPlacedStaff>(placedItemEntity);
 					CharacterInstance characterInstance = ServiceLocator.Instance.DefinitionsService.GetCharacterInstance(eCPlacedStaff.StaffID);
-					items.Add(characterInstance);
+					if ((object)characterInstance is GameItemInstance staffItem) items.Add(staffItem);
 				}
 			}
 		}
@@ -422,16 +422,16 @@ public static class RoomAlgorithms
 	/// </summary>
 	public static int CalculateRoomValue(FloorAreaInstance floorArea, bool ignoreUpgrades)
 	{
-		if (floorArea is RoomInstance room)
+		if (floorArea.Room is RoomInstance room)
 		{
-			return CalculateRoomValue(floorArea.Definition, floorArea.BuildPlan.TileCount, room.GetContents(), bIsRenovation: false, ignoreUpgrades);
+			return CalculateRoomValue(floorArea.RoomDefinition, floorArea.BuildPlan.TileCount, room.GetContents(), bIsRenovation: false, ignoreUpgrades);
 		}
-		return CalculateRoomValue(floorArea.Definition, floorArea.BuildPlan.TileCount, null, bIsRenovation: false, ignoreUpgrades);
+		return CalculateRoomValue(floorArea.RoomDefinition, floorArea.BuildPlan.TileCount, null, bIsRenovation: false, ignoreUpgrades);
 	}
 
 	public static int CalculateRoomValueNoItems(FloorAreaInstance floorArea)
 	{
-		return CalculateRoomValue(floorArea.Definition, floorArea.BuildPlan.TileCount, null, bIsRenovation: false);
+		return CalculateRoomValue(floorArea.RoomDefinition, floorArea.BuildPlan.TileCount, null, bIsRenovation: false);
 	}
 
 	/// <summary>
@@ -514,7 +514,7 @@ public static class RoomAlgorithms
 		{
 			ECRoom component = entityManager.GetComponent<ECRoom>(val3[i]);
 			RoomInstance roomInstanceFromEntity = ServiceLocator.Instance.EntityHandlerService.GetRoomInstanceFromEntity(val3[i]);
-			if (roomInstanceFromEntity.Definition.RoomType.ID == component.RoomType && entityManager.HasComponent<EDBRooms>(val3[i]))
+			if (roomInstanceFromEntity.Definition.Type.ID == component.RoomType && entityManager.HasComponent<EDBRooms>(val3[i]))
 			{
 				DynamicBuffer<EDBRooms> val4 = entityManager.GetBuffer<EDBRooms>(val3[i], true);
 				for (int j = 0; j < val4.Length; j++)
@@ -623,7 +623,7 @@ public static class RoomAlgorithms
 				{
 					foreach (RoomInstance instance in managedObjects)
 					{
-						if (instance.Definition is RoomType && Array.Exists(roomTypes, (RoomType x) => x.ID == instance.RoomType && !x.IsSubType) && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance.RoomType))
+						if (instance.Definition.Type is RoomType && Array.Exists(roomTypes, (RoomType x) => x.ID == instance.RoomType && !x.IsSubType) && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance.RoomType))
 						{
 							results.Add(instance);
 						}
@@ -632,7 +632,7 @@ public static class RoomAlgorithms
 				}
 				foreach (RoomInstance instance2 in managedObjects)
 				{
-					if (instance2.Definition is RoomType roomType && roomType.RoomType.IsSubTypeOf(roomTypes.Select((RoomType x) => x.RoomType).ToArray()) && !roomType.RoomType.IsSubTypeOf(excludedRoomTypes.Select((RoomType x) => x.RoomType).ToArray()))
+					if (instance2.Definition.Type is RoomType roomType && roomType.IsSubTypeOf(roomTypes) && !roomType.IsSubTypeOf(excludedRoomTypes))
 					{
 						results.Add(instance2);
 					}
@@ -643,7 +643,7 @@ public static class RoomAlgorithms
 			{
 				foreach (RoomInstance instance3 in managedObjects)
 				{
-					if (instance3.Definition is RoomType && Array.Exists(roomTypes, (RoomType x) => x.ID == instance3.RoomType && !x.IsSubType))
+					if (instance3.Definition.Type is RoomType && Array.Exists(roomTypes, (RoomType x) => x.ID == instance3.RoomType && !x.IsSubType))
 					{
 						results.Add(instance3);
 					}
@@ -652,7 +652,7 @@ public static class RoomAlgorithms
 			}
 			foreach (RoomInstance instance4 in managedObjects)
 			{
-				if (instance4.Definition is RoomType roomType2 && roomType2.RoomType.IsSubTypeOf(roomTypes.Select((RoomType x) => x.RoomType).ToArray()))
+				if (instance4.Definition.Type is RoomType roomType2 && roomType2.IsSubTypeOf(roomTypes))
 				{
 					results.Add(instance4);
 				}
@@ -673,7 +673,7 @@ public static class RoomAlgorithms
 		{
 			foreach (RoomInstance instance5 in managedObjects)
 			{
-				if (instance5.Definition is RoomType && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance5.RoomType))
+				if (instance5.Definition.Type is RoomType && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance5.RoomType))
 				{
 					results.Add(instance5);
 				}
@@ -682,7 +682,7 @@ public static class RoomAlgorithms
 		}
 		foreach (RoomInstance instance6 in managedObjects)
 		{
-			if (instance6.Definition is RoomType && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance6.RoomType))
+			if (instance6.Definition.Type is RoomType && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance6.RoomType))
 			{
 				results.Add(instance6);
 			}
@@ -697,6 +697,6 @@ public static class RoomAlgorithms
 		ServiceLocator instance = ServiceLocator.Instance;
 		DefinitionsService service = instance.GetService<DefinitionsService>();
 		RoomTypeDatabase roomTypeDatabase = service.GetDefinitionDatabase<RoomTypeDatabase>();
-		return roomTypeDatabase.GetDefinition(roomTypeID);
+		return roomTypeDatabase.Find(roomTypeID);
 	}
 }

@@ -11,7 +11,7 @@ using UnityEngine.Serialization;
 
 namespace JALTETOR;
 
-public class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlockable, IObjectWithID, IFilterableItem, ISortableItem, IHasLiteDefinition, IValidateData
+public partial class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlockable, IObjectWithID, IFilterableItem, ISortableItem, IHasLiteDefinition, IValidateData
 {
 	/// <summary> Kinds of room, combined as flags to pick rooms out of a list. </summary>
 	[System.Flags]
@@ -149,6 +149,26 @@ public class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlockable, 
 
 	public void ValidateDataInternal(bool withRuntimeLog, UnityEngine.Object asset)
 	{
+	}
+
+	/// <summary>
+	/// The student kinds that use this room.
+	/// </summary>
+	public List<StudentArchetypeDefinition> StudentTypes = new List<StudentArchetypeDefinition>();
+
+	/// <summary>
+	/// The prestige the room aims for, and how much the room and each item weigh in it.
+	/// </summary>
+	public int PrestigeTarget;
+	public int PrestigeWeight;
+	public int PrestigeItemWeight;
+
+	/// <summary>
+	/// The room configs of this definition as the running game uses them.
+	/// </summary>
+	public IEnumerable<RuntimeRoomConfig> GetRooms()
+	{
+		yield return new RuntimeRoomConfig(this);
 	}
 
 	public RoomDefinition()

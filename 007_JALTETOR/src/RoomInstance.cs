@@ -10,7 +10,7 @@ namespace JALTETOR
     /// A room built in the level: its definition, state, floor areas, occupants and queue. Every
     /// room made is kept in a registry so rooms of one type can be found.
     /// </summary>
-    public class RoomInstance
+    public partial class RoomInstance
     {
         public class ZoningInfo
         {
@@ -197,6 +197,13 @@ namespace JALTETOR
         public UnityEngine.Texture ScreenshotTexture { get; set; }
 
         public bool RoomSelected { get; set; }
+
+        /// <summary>
+        /// The list item that shows this room in a room selector, and the event slot the room offers.
+        /// </summary>
+        public SelectableRoomView RoomView { get; set; }
+
+        public CampusEventSlotDefinition AllowedEventSlot { get; set; }
 
         /// <summary>
         /// The room's prestige level, and the queue length the people waiting accept.

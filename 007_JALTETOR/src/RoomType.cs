@@ -27,6 +27,11 @@ namespace JALTETOR
 
 		public AssetReferenceAtlasedSprite IconReference;
 
+		/// <summary>
+		/// The overview panel prefab the inspector shows for rooms of this type.
+		/// </summary>
+		public WidgetBase LocationOverview;
+
 		public Sprite EventThumbnail;
 
 		public AssetReferenceAtlasedSprite EventThumbnailReference;
@@ -63,6 +68,23 @@ namespace JALTETOR
 				return null;
 			}
 			return AdultChildren[Random.Range(0, AdultChildren.Length)];
+		}
+
+		/// <summary>
+		/// Whether this type is one of the types or a child type of one of them.
+		/// </summary>
+		public bool IsSubTypeOf(RoomType[] types)
+		{
+			if (types == null)
+				return false;
+			foreach (var type in types)
+			{
+				if (type == null)
+					continue;
+				if (type == this || (type.AdultChildren != null && System.Array.IndexOf(type.AdultChildren, this) >= 0))
+					return true;
+			}
+			return false;
 		}
 	}
 }

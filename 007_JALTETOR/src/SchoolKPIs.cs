@@ -9,4 +9,22 @@ public class SchoolKPIs
 	{
 		STUDENTSWITHNEWINTERESTS
 	}
+
+	private readonly System.Collections.Generic.Dictionary<Keys, ObservableValue<int>> _values = new System.Collections.Generic.Dictionary<Keys, ObservableValue<int>>();
+
+	/// <summary>
+	/// The value under the key (0 until it is set).
+	/// </summary>
+	public ObservableValue<int> this[Keys key]
+	{
+		get
+		{
+			if (!_values.TryGetValue(key, out ObservableValue<int> value))
+			{
+				value = new ObservableValue<int>();
+				_values[key] = value;
+			}
+			return value;
+		}
+	}
 }

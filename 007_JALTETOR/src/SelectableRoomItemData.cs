@@ -9,4 +9,13 @@ public class SelectableRoomItemData : BELLENO.Core.UI.ScrollView.ScrollViewItem.
 	public RoomInstance Room;
 	public CampusEventMenu_EventEditor Editor;
 	public CampusEventMenu ParentHub;
+	public bool Selected;
+	public bool Repeat;
+
+	public SelectableRoomItemData(CampusEventRoom room, RoomInstance selectedRoom, bool repeat, CampusEventMenu_EventEditor editor) {
+		Room = room.Room;
+		Selected = room.Room != null && room.Room == selectedRoom;
+		Repeat = repeat;
+		Editor = editor;
+	}
 }

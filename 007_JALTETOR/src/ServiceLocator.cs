@@ -34,5 +34,9 @@ namespace JALTETOR
         public T Resolve<T>() where T : class => Get<T>() ?? throw new InvalidOperationException($"No {typeof(T).Name} registered");
 
         public BuildLogicConfig BuildLogicConfig => Get<BuildLogicConfig>();
+
+        public DefinitionsService DefinitionsService => Get<DefinitionsService>();
+
+        public EntityHandlerService EntityHandlerService => Get<EntityHandlerService>();
     }
 }

@@ -13,7 +13,7 @@ namespace JALTETOR
 
         public static bool Exists => Instance != null;
 
-        public static event Action<CharacterEvents.Character.Arrived> EventStaffArrived;
+        public static event Action<Arrived> EventStaffArrived;
         public static event Action<Fire> EventFireStaff;
         public static event Action<Destroyed> EventStaffDestroyed;
         public static event Action<TrainingComplete> EventTrainingComplete;

@@ -106,4 +106,7 @@ public class StaffDefinition : CharacterDefinition, IFilterableItem, ISortableIt
 	public void RemoveAdditionalJobTypes(StaffJobType[] additionalTypes)
 	{
 	}
+
+	/// <summary> The staff member's salary. </summary>
+	public StatValue<int> Salary;
 }

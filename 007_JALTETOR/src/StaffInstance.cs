@@ -10,7 +10,7 @@ namespace JALTETOR
     /// Staff record whose CharacterDefinition comes from Definition, so a null Definition gives a
     /// null character definition.
     /// </summary>
-    public class StaffInstance : CharacterInstance, IFilterableItem, ISortableItem
+    public partial class StaffInstance : CharacterInstance, IFilterableItem, ISortableItem
     {
         public StaffContext Context { get; set; } = new StaffContext();
         public EStaffAvailability CurrentAvailability { get; set; }
@@ -307,6 +307,23 @@ namespace JALTETOR
         public void UpdateState(CourseManager courseManager)
         {
         }
+        /// <summary> Passes this staff member's charisma on to every other character in the room they are in. </summary>
+        public void UpdateCharisma(BELLENO.Core.GameEvents gameEvents, float teacherEnergyModifier, float studentEnergyModifier, float deltaTime, ComponentDataFromEntity<ECStaffCharisma> components)
+        {
+            if (RoomIn == null)
+                return;
+            foreach (CharacterInstance character in RoomIn.GetOccupyingCharacters())
+                if (character != this)
+                    StaffUtils.Charisma(this, character, ref components);
+        }
+        /// <summary> Treatment progress of the patients in the doctor's room for one frame. </summary>
+        public void UpdatePatientTreatmentProgress(AttributeValue doctorEnergy, float studentEnergyModifier, float deltaTime, float studentXPMultiplier, Entity roomEntity, Unity.Collections.NativeList<Entity> patients, Unity.Collections.NativeArray<Entity> students, ComponentDataFromEntity<ECPatient> patientComponents, ComponentDataFromEntity<XPLevel> xpLevelComponents, ComponentDataFromEntity<ECStudent> studentComponents, ComponentDataFromEntity<ECRoom> roomComponents, ComponentDataFromEntity<ECMedicalConsultationInfo> medicalConsultationInfos)
+        {
+        }
+        /// <summary> The entity that stands for the staff member's current break (Null when none). </summary>
+        public Entity BreakHandle;
+        /// <summary> Hands the staff member the entity of the break they have just been given. </summary>
+        public void modify(Entity breakHandle) => BreakHandle = breakHandle;
         public StaffTrainingProgress TrainingProgress = new StaffTrainingProgress();
         public StaffTrainingProgress trainingProgress => TrainingProgress;
         public StaffTrainingProgress traineeResponse => TrainingProgress;

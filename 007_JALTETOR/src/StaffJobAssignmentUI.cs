@@ -19,7 +19,7 @@ namespace JALTETOR;
 /// sortable staff list fed to a pooled scroll view, and one header icon per job type of the current
 /// tab.
 /// </summary>
-public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProvider, IElementWithShortcut
+public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProvider, IElementWithShortcut
 {
     [Serializable]
     private struct TabWithData
@@ -132,9 +132,9 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
     {
         base.Awake();
         _sortFilter = new HubMenuListSortFilter();
-        _sortFilterUI.SetSortFilter(_sortFilter);
+        _sortFilterUI.Initialise(_sortFilter);
         // Delegate.Combine keeps any handlers already on OnCloseUI rather than replacing them.
-        _sortFilterUI.OnCloseUI = (Action)Delegate.Combine(_sortFilterUI.OnCloseUI, new Action(OnCloseFilters));
+        _sortFilterUI.OnCloseEvent = (Action)Delegate.Combine(_sortFilterUI.OnCloseEvent, new Action(OnCloseFilters));
         for (int i = 0; i < _jobHeaders.Length; i++)
         {
             _jobHeaders[i].OnClick += OnHeaderClicked;
@@ -351,7 +351,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
         {
             inputDeviceFilterComponent.CheckInputMethod();
         }
-        UINavigationFocus currentFocus = UI_NavigationGroup.GetCurrentFocus();
+        UINavigationFocus currentFocus = Core.Input.CurrentFocus;
         if (currentFocus == null)
         {
             if (!(_menuLocalNav.FocusedElement is UITab uITab))
@@ -374,7 +374,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
                 _listSearchBarUI.Hide();
             }
         }
-        else if (currentFocus is StaffJobAssignmentUI_ListMember)
+        else if (currentFocus.GetComponentInParent<StaffJobAssignmentUI_ListMember>() != null)
         {
             // HandleInputPrompts sets the state prompt first; the primary-action prompt shown just
             // after it then changes what _inputPrompt displays.
@@ -483,12 +483,12 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
         foreach (StaffJobType item in GetJobTypesFromStaffType(TabToStaffType(_currentTab)))
         {
             item.StaffMembersWithUnlockedJob.Clear();
-            foreach (StaffMember item2 in StaffManager.Instance.AllStaff.Values)
+            foreach (StaffInstance item2 in StaffManager.Instance.StaffInstances)
             {
                 if (staffType == EStaffType.Max || staffType == item2.StaffType)
                 {
                     int currentLevel = item2.GetCurrentLevel(item);
-                    HashSet<JobType> excludedJobTypes = item2.CharacterManager.ExcludedJobTypes;
+                    HashSet<StaffJobType> excludedJobTypes = item2.CharacterManager.ExcludedJobTypes;
                     if (currentLevel >= 0 && !excludedJobTypes.Contains(item))
                     {
                         item.StaffMembersWithUnlockedJob.Add(item2);
@@ -534,7 +534,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
         // The GUI blocker and the lowered frame rate are undone in the finally block, so an
         // exception inside the try still restores input and the default frame rate.
         GUIController.Instance.ShowGUIBlocker();
-        MBSingleton<GlobalRenderingSettings>.Instance.SetTargetFrameRateLow(24);
+        SingletonMonoBehaviour<GlobalRenderingSettings>.Instance.SetTargetFrameRateLow(24);
         try
         {
             // The focus handler is detached while the hire HUD is closed and reopened, so those
@@ -552,7 +552,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
         }
         finally
         {
-            MBSingleton<GlobalRenderingSettings>.Instance.SetTargetFrameRateDefault();
+            SingletonMonoBehaviour<GlobalRenderingSettings>.Instance.SetTargetFrameRateDefault();
             GUIController.Instance.HideGUIBlocker();
         }
     }
@@ -600,7 +600,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
 
     private void HandleInputPrompts(UINavigationFocus currentFocus)
     {
-        if (currentFocus is StaffJobAssignmentUI_ListMember staffJobAssignmentUI_ListMember)
+        if (currentFocus.GetComponentInParent<StaffJobAssignmentUI_ListMember>() is StaffJobAssignmentUI_ListMember staffJobAssignmentUI_ListMember)
         {
             // Rows with any warning offer improving an existing qualification, and rows with none
             // offer adding a new one. Each prompt is only shown again when the state actually
@@ -682,7 +682,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
         // A removed staff member is taken out of both _data and the scroll view at the same index,
         // keeping the two lists aligned. Selection then moves to the same index, clamped to the
         // new last row, and is skipped when the list is now empty.
-        int num = _data.FindIndex((StaffListCommon.RowData data) => data._StaffId == e.StaffMember.StaffId);
+        int num = _data.FindIndex((StaffListCommon.RowData data) => data.Staff == e.Staff);
         if (num >= 0)
         {
             _data.RemoveAt(num);
@@ -700,7 +700,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
     private void OnStaffDestroyed(global::JALTETOR.CharacterEvents.Staff.Destroyed e)
     {
         // Same removal path as for a fired staff member, so the two lists stay index-aligned.
-        int num = _data.FindIndex((StaffListCommon.RowData data) => data._StaffId == e.StaffMember.StaffId);
+        int num = _data.FindIndex((StaffListCommon.RowData data) => data.Staff == e.Staff);
         if (num >= 0)
         {
             _data.RemoveAt(num);
@@ -789,7 +789,7 @@ public class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContentDataProv
             for (int i = 0; i < currentStaffOnTourChallenges.Count; i++)
             {
                 ChallengeInstance_StaffOnTour item = currentStaffOnTourChallenges[i];
-                if (item.StaffType == TabToStaffType(_currentTab))
+                if (item.Staff.StaffType == TabToStaffType(_currentTab))
                 {
                     _cacheStaffOnTour.Add(item);
                 }

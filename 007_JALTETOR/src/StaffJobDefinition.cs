@@ -79,6 +79,11 @@ public abstract class StaffJobDefinition : ScriptableObjectWithID, IHasLiteDefin
 
 	public virtual QualificationDefinition Qualification { get; }
 
+	/// <summary>
+	/// How many times a personal goal of this job asks for it to be done.
+	/// </summary>
+	public int Count;
+
 	public bool IsSubJob { get; private set; }
 
 	public bool IsParentJob { get; private set; }

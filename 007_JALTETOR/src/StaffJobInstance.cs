@@ -16,7 +16,7 @@ namespace JALTETOR
 	/// Base for one piece of staff work owned by an entity. Scores candidate staff and tracks who
 	/// is assigned, who is dropping off and when it last failed.
 	/// </summary>
-	public abstract class StaffJobInstance
+	public abstract partial class StaffJobInstance
 	{
 		public Entity Owner;
 

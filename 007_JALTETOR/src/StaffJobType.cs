@@ -12,7 +12,7 @@ namespace JALTETOR
 	/// A job category asset that ties a staff type and special case to a localised name and icon.
 	/// </summary>
 	[Serializable]
-	public class StaffJobType : ScriptableObjectWithID
+	public partial class StaffJobType : ScriptableObjectWithID
 	{
 		public string ToDisplayString()
 		{

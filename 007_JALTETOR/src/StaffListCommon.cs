@@ -11,7 +11,7 @@ namespace JALTETOR
     /// Shared helpers for staff lists. Methods that take a List change that list in place rather
     /// than returning a new one.
     /// </summary>
-    public static class StaffListCommon
+    public static partial class StaffListCommon
     {
         public static void CountStaff(TMP_Text tabAll, TMP_Text tabTeachers, TMP_Text tabAssistants, TMP_Text tabJanitors)
         {

@@ -24,6 +24,46 @@ public class StaffManager
 
 	public List<StaffInstance> StaffInstances => _staffInstances;
 
+	/// <summary> The staff of each type, in the order they were registered. </summary>
+	public StaffList AllTeachingStaff => StaffOfType(EStaffType.Teacher);
+
+	public StaffList AllGeneralStaff => StaffOfType(EStaffType.Assistant);
+
+	public StaffList AllCleaningStaff => StaffOfType(EStaffType.Janitor);
+
+	private readonly Dictionary<CharacterInstance, List<CharacterModuleMod>> _characterModuleMods = new Dictionary<CharacterInstance, List<CharacterModuleMod>>();
+
+	/// <summary> The character mods applied to the character, in the order they were applied. </summary>
+	public List<CharacterModuleMod> GetEnabledCharacterModuleModsForStaff(CharacterInstance character)
+	{
+		return character != null && _characterModuleMods.TryGetValue(character, out var mods) ? mods : new List<CharacterModuleMod>();
+	}
+
+	/// <summary> Applies the mod to the character; onApplied runs once it is. </summary>
+	public void ApplyCharacterModuleMod(CharacterModuleMod mod, CharacterInstance character, System.Action onApplied)
+	{
+		if (mod == null || character == null)
+			return;
+		if (!_characterModuleMods.TryGetValue(character, out var mods))
+			_characterModuleMods[character] = mods = new List<CharacterModuleMod>();
+		mods.Add(mod);
+		onApplied?.Invoke();
+	}
+
+	/// <summary> Takes the mod off the character; onRemoved runs once it is. </summary>
+	public void RemoveCharacterModuleMod(CharacterModuleMod mod, CharacterInstance character, System.Action onRemoved)
+	{
+		if (character != null && _characterModuleMods.TryGetValue(character, out var mods) && mods.Remove(mod))
+			onRemoved?.Invoke();
+	}
+
+	private StaffList StaffOfType(EStaffType staffType)
+	{
+		StaffList staff = new StaffList();
+		staff.AddRange(_staffInstances.FindAll(s => s.StaffType == staffType));
+		return staff;
+	}
+
 	/// <summary>
 	/// The registered staff member of the given character name, or null.
 	/// </summary>

@@ -120,7 +120,22 @@ namespace JALTETOR {
 
 		public void Init(StaffInstance staff) => Set(staff);
 
+		/// <summary> The system the pictured staff members' looks are built with. </summary>
+		public StaffCharacterCustomisationSystem CustomisationSystem { get; private set; }
+
+		public void Initialize(StaffCharacterCustomisationSystem customisationSystem) => CustomisationSystem = customisationSystem;
+
 		public void Set(CharacterInstance character) {
+		}
+
+		/// <summary>
+		/// The character definition the photo shows, when it shows a definition rather than a
+		/// character.
+		/// </summary>
+		public CharacterDefinition VisualDefinition { get; private set; }
+
+		public void SetVisualDefinition(CharacterDefinition definition) {
+			VisualDefinition = definition;
 		}
 
 		public void Set(VisitorDefinition visitorDefinition, CharacterAppearance characterAppearance) {

@@ -72,4 +72,15 @@ public class StaffVisualOverrideDefinition : ScriptableObjectWithID, IStaffVisua
     /// </summary>
     public CharacterModuleMod GetCharacterMod(ESex sex) => default;
     public IUnlockable.EType GetUnlockType() => default;
+
+    /// <summary>
+    /// The character the override makes its wearer look like.
+    /// </summary>
+    [SerializeField]
+    private CharacterDefinition _rootCharacter;
+
+    public CharacterDefinition RootCharacter => _rootCharacter;
+
+    /// <summary> The localisation key of the override's name. </summary>
+    public string TermNameKey => _name != null ? _name.Key : null;
 }

@@ -38,6 +38,9 @@ namespace JALTETOR
 
         public void Hide() => gameObject.SetActive(false);
 
+        /// <summary> Closes the icon, as its close button does. </summary>
+        public void CloseButtonHandler() => Destroy();
+
         public virtual bool HasTimedOut() => false;
 
         public virtual Sprite GetIcon() => null;

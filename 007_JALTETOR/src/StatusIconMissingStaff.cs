@@ -8,7 +8,7 @@ namespace JALTETOR
 	/// <summary>
 	/// Flags a handyman job that lacks a broom; every other staff type draws nothing.
 	/// </summary>
-	public class StatusIconMissingStaff : StatusIcon, IStatusIconUpdate
+	public partial class StatusIconMissingStaff : StatusIcon, IStatusIconUpdate
 	{
 		[SerializeField]
 		private Image _icon;
@@ -95,7 +95,7 @@ namespace JALTETOR
 			switch (this._staffType)
 			{
 				case StaffType.Handyman:
-					character = jobInstance.GetCharacter();
+					character = jobInstance.StaffAssigned;
 					// With no character this returns before the qualification root is activated.
 					if (character == null)
 					{
@@ -153,7 +153,7 @@ namespace JALTETOR
 				case StaffType.Cleaner:
 					return;
 				default:
-					DebugLogger.LogError("Wrong StaffType: " + this._staffType.ToStringFromGameCSharp());
+					DebugLogger.LogError("Wrong StaffType: " + this._staffType.ToString());
 					return;
 			}
 		}

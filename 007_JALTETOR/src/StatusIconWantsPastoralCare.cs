@@ -28,7 +28,7 @@ namespace JALTETOR
 					orderby s.IconWeight descending
 					select new _IconIdleState
 					{
-						IconPath = s.HasIconHud() ? s.GetIconHudPath(student.lookData) : "",
+						IconPath = s.HasIconHud() ? s.GetIconHudPath(student.Appearance) : "",
 						Symptom = s
 					} into ab
 					orderby ab.Symptom.weight descending

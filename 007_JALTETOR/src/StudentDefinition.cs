@@ -6,7 +6,7 @@ using Unity.Entities;
 
 namespace JALTETOR
 {
-    public class StudentDefinition : CharacterDefinition
+    public partial class StudentDefinition : CharacterDefinition
     {
         /// <summary>
         /// MinXP and MaxXP give the range of experience a student of this definition is given.

@@ -21,7 +21,6 @@ namespace JALTETOR
         public CourseInstance Course { get; private set; }
         public float LearningBaseRate;
         public SexualPreference SexualPreference;
-        public Relationships Relationships;
         /// <summary>
         /// Readonly, so it can only be assigned at construction and stays fixed for the life of the
         /// student.
@@ -185,6 +184,7 @@ namespace JALTETOR
             public RoomInstance location;
             public RoomInstance currentRoom;
             public StudentHappiness satisfaction = new StudentHappiness();
+            public PersonalGoalInstance personalGoalInstance = new PersonalGoalInstance();
         }
     }
 }

@@ -1,3 +1,4 @@
+using BELLENO.Core.Logging;
 using Unity.Entities;
 
 namespace JALTETOR;
@@ -5,7 +6,7 @@ namespace JALTETOR;
 /// <summary>
 /// Counts revealed students who hold the Mole role in their club membership.
 /// </summary>
-public class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, SubGoal_ExpelMoleSaveData>
+public partial class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, SubGoal_ExpelMoleSaveData>
 {
     public SubGoal_ExpelMole(SubGoal_ExpelMoleDefinition definition) : base(definition)
     {
@@ -52,7 +53,7 @@ public class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, SubGoal_Ex
         // found.
         if (World.EntityManager.HasComponent<EntityGUID>(student) == false)
         {
-            Logger.Warning?.Log($"{nameof(OnMoleRevealed)} - Bad entity {student}");
+            Log.Warning($"{nameof(OnMoleRevealed)} - Bad entity {student}");
             return;
         }
 
@@ -65,7 +66,7 @@ public class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, SubGoal_Ex
         var studentNetworked = player.NetworkedObjects.GetNetworkedObject(studentGuid);
         if (studentNetworked == null)
         {
-            Logger.Warning?.Log($"{nameof(OnMoleRevealed)} - Unknown NetworkedObject {studentGuid}");
+            Log.Warning($"{nameof(OnMoleRevealed)} - Unknown NetworkedObject {studentGuid}");
             return;
         }
 
@@ -73,7 +74,7 @@ public class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, SubGoal_Ex
         var studentCharacter = studentNetworked.TryCast<CharacterNetworked>();
         if (studentCharacter == null)
         {
-            Logger.Warning?.Log($"{nameof(OnMoleRevealed)} - {studentGuid} isn't a character?");
+            Log.Warning($"{nameof(OnMoleRevealed)} - {studentGuid} isn't a character?");
             return;
         }
 

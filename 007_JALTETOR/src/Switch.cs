@@ -8,6 +8,7 @@ namespace JALTETOR
     {
         None,
         Start,
-        End
+        End,
+        On
     }
 }

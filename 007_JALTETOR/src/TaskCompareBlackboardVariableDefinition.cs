@@ -8,7 +8,7 @@ namespace JALTETOR;
 
 [Serializable]
 [Preserve]
-public class TaskCompareBlackboardVariableDefinition : TaskDefinition<EDBTaskCompareBlackboardVariable>
+public partial class TaskCompareBlackboardVariableDefinition : TaskDefinition<EDBTaskCompareBlackboardVariable>
 {
   public TargetType FindAmong;
   [UnityEngine.SerializeReference]

@@ -157,7 +157,7 @@ namespace JALTETOR {
                             // Retired counts as done as well as Complete, so a retired project
                             // still takes the true transition.
                             var state = definition.ResearchProject.Data.ResearchProjectState;
-                            return state is EResearchProjectState.Complete or EResearchProjectState.Retired;
+                            return state is EResearchProjectStatus.Complete or EResearchProjectStatus.Retired;
                         }
                     );
                 }).Run();

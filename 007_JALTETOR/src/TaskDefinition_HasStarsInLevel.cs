@@ -18,7 +18,7 @@ using Unity.Properties;
 
 namespace JALTETOR {
     [Serializable]
-    public class TaskHasStarsInLevel : TaskDefinition<EDBTaskHasStarsInLevel> {
+    public partial class TaskHasStarsInLevel : TaskDefinition<EDBTaskHasStarsInLevel> {
         /// <summary>
         /// LevelID is used as the event key that links dependent states; StarRank is not read
         /// anywhere in this file.

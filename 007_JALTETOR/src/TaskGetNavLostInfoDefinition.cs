@@ -44,11 +44,11 @@ namespace JALTETOR
             {
 				// The lowest index from the name lookup is used, so each reference points at a
 				// single variable slot.
-				element.SourceEntity.IndexInBuffer = FindMinMaxVarIdx(graph, element.SourceEntity.EntityHolderVariableDefinition.VariableName, VarType.EntityVariable).Min;
+				element.SourceEntity.IndexInBuffer = FindMinMaxVarIdx(graph, element.SourceEntity.EntityHolderVariableDefinition.VariableName, VarType.Entity).Min;
         	}
 			if (element.TargetEntity.EntityHolderVariableDefinition!= null)
             {
-				element.TargetEntity.IndexInBuffer = FindMinMaxVarIdx(graph, element.TargetEntity.EntityHolderVariableDefinition.VariableName, VarType.EntityVariable).Min;
+				element.TargetEntity.IndexInBuffer = FindMinMaxVarIdx(graph, element.TargetEntity.EntityHolderVariableDefinition.VariableName, VarType.Entity).Min;
         	}
 			if (element.Ratio.FloatVar  != null)
             {

@@ -20,7 +20,7 @@ namespace JALTETOR
 			// Each read of Activity is asserted non-null before it is dereferenced.
 			Asserts.Assert(activityDefinition != null, "Activity definition could not be resolved", graph);
 			// Stores a numeric UID derived from the definition's Uid.
-			activity.DefinitionUID = UIDGenerator.GetUID(activityDefinition.Uid);
+			activity.DefinitionUID = UIDGenerator.GetUID(activityDefinition.GUID);
 			ref BELLENO.Core.GOOSE.EntityBlittable activity2 = ref element.Activity;
 			activityDefinition = this.Activity;
 			Asserts.Assert(activityDefinition != null, "Activity definition could not be resolved", graph);

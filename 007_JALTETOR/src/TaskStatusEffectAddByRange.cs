@@ -105,7 +105,7 @@ namespace JALTETOR
 			if (variable.Type == EntityVariableType.Global)
 			{
 				Entity entity = default(Entity);
-				Guid guid = default(Guid);
+				System.Guid guid = default(System.Guid);
 				entityVars.ResolveGlobalVar(variable.ID, GuidVariableScope.Room, ref entity, ref guid);
 				// Only an entity that carries ECFloorArea counts as a room; a resolved entity
 				// without it yields Entity.Null, the same as an unresolved one.

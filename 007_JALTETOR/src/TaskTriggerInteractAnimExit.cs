@@ -42,7 +42,7 @@ public struct TaskTriggerInteractAnimSaveData : ITaskSaveData
 }
 
 [Serializable]
-public class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBTaskTriggerInteractAnimExit>
+public partial class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBTaskTriggerInteractAnimExit>
 {
     public NodeSearch Target;
 
@@ -57,13 +57,13 @@ public class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBTaskTrigg
         
         // Both UIDs stay unset when the target node can't be found, so a task with a bad search
         // never gets an exit to leave through.
-        if (exitAnimDefinition.ID.UniqueID != 0)
+        if (exitAnimDefinition.ID != 0)
         {
             // The first entry of the search path gives the state that owns the interact anim; the
             // exit UID is only taken once that state resolves to a non-zero UID.
-            element.TriggerInteractAnimUID = graph.States[Target.Path[0]].ID.UniqueID;
+            element.TriggerInteractAnimUID = graph.States[Target.Path[0]].ID;
             if (element.TriggerInteractAnimUID != 0)
-                element.TaskExitUID = exitAnimDefinition.ID.UniqueID;
+                element.TaskExitUID = exitAnimDefinition.ID;
         }
     }
 
@@ -89,12 +89,12 @@ public class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBTaskTrigg
     {
         // A task that never resolved its anim target saves nothing, and default here is a null
         // save entry.
-        if (element.TriggerInteractAnimUID == UID.Invalid) return default;
+        if (element.TriggerInteractAnimUID == 0) return default;
         
         var saveData = new TaskTriggerInteractAnimSaveData();
         // The anim UID is stored in the AnimDefID field, and the last seen phase is kept so a
         // restored task resumes from that phase.
-        saveData.AnimDefID = element.TriggerInteractAnimUID.UniqueID;
+        saveData.AnimDefID = element.TriggerInteractAnimUID;
         saveData.CurrentPhase = element.LastPhase;
         return saveData;
     }
@@ -106,7 +106,7 @@ public class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBTaskTrigg
     /// event name is built from the prefix, the interact anim event, the phase suffix and the phase
     /// value.
     /// </summary>
-    public override List<StaticString> GetEvents() => SuccessWhen < 0 ? default : new() { $"{EventPrefixAnimExit}{InteractAnimEvent}{EventSuffixPhase}{SuccessWhen}" };
+    public override List<StaticString> GetEvents() => SuccessWhen < 0 ? default : new() { new StaticString($"{EventPrefixAnimExit}{InteractAnimEvent}{EventSuffixPhase}{SuccessWhen}") };
     
     protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
     {
@@ -147,7 +147,7 @@ public partial class ESExecuteTaskTriggerInteractAnimExit : ESExecuteTask<EDBTas
                     {
                         // Only running tasks tick; the rest keep their stored phase unchanged.
                         var controlTask = FindControlTask(in graph, in taskControls, taskIdx);
-                        if (controlTask.State != TaskState.Running) continue;
+                        if (controlTask.CurrentTaskState != TaskState.Running) continue;
                         var task = tasks[taskIdx];
                         Tick(graphEntity, in graph, ref task, ref controlTask, ref controlTask.Transition);
                         // The task is a copy of the buffer element, so it has to be written back

@@ -47,6 +47,12 @@ namespace JALTETOR
         public EntityBlittable              StoreActivity;
         public Vector3Blittable             AtPosition;
         public FloatBlittable               AtRotation;
+
+        /// <summary>
+        /// The item definitions (by UID) the task falls back to, in order of preference.
+        /// </summary>
+        public uint[]                       fallbackInteractableItems { get => _fallbackInteractableItems ?? System.Array.Empty<uint>(); set => _fallbackInteractableItems = value; }
+        private uint[]                      _fallbackInteractableItems;
     }
     
     
@@ -103,7 +109,7 @@ namespace JALTETOR
             
             if(ItemDefinitions != null)
             {
-                foreach (var item in ItemDefinitions.List)
+                foreach (var item in ItemDefinitions.Items)
                 {
                     if (!graph.ItemDefinitions.TryGetValue(item, out var itemDefinitions)) 
                         itemDefinitions = new List<GameItemDefinition>(1);

@@ -20,6 +20,19 @@ namespace JALTETOR
     public int Role;
     public Entity Opponent;
     public bool HasBall;
+
+    /// <summary>
+    /// The fight the character is in, and the fight data it keeps by fight UID.
+    /// </summary>
+    public TeamSportFightTuple InFightTuple;
+    private readonly System.Collections.Generic.Dictionary<int, TeamSportCharComponentsData> _fightData = new System.Collections.Generic.Dictionary<int, TeamSportCharComponentsData>();
+
+    public bool IsAlive => BELLENO.Core.Entities.ManagedEntity.Exists(Node);
+    public float3 Position => Transform.Position;
+    public int UID => Node != null ? Node.ID : 0;
+
+    public TeamSportCharComponentsData GetData(int fightUID) => _fightData.TryGetValue(fightUID, out var data) ? data : default;
+    public void SetData(int fightUID, TeamSportCharComponentsData data) => _fightData[fightUID] = data;
   }
 
   /// <summary>
@@ -27,6 +40,7 @@ namespace JALTETOR
   /// </summary>
   public class TeamSportFightTuple
   {
+    public int UID;
     public float Distance;
     public TeamSportCharComponents Source;
     public TeamSportCharComponents Target;

@@ -29,6 +29,16 @@ namespace JALTETOR
 
         public event Action<Events.SetVisible> OnSetVisible;
 
+        /// <summary>
+        /// The receiver of the timeline's new period, month and year.
+        /// </summary>
+        public delegate void ValuesUpdated(int period, int month, int year);
+
+        /// <summary>
+        /// Raised with the new period, month and year when the timeline moves on.
+        /// </summary>
+        public static event ValuesUpdated Updated;
+
         public static class Events
         {
             public class SetVisible : IGameEvent
@@ -89,6 +99,8 @@ namespace JALTETOR
                 return GetSecondsIntoYearNoError();
             }
         }
+        /// <summary> The id of the entity this timeline belongs to. </summary>
+        public int Entity { get; set; }
         public int PausePointYear { get; private set; }
         public float PausePointPeriod { get; private set; }
         public bool Minimised
@@ -472,5 +484,22 @@ namespace JALTETOR
                 Debug.LogError("ERROR!!! TIMELINE CONFIG FILE MISSING");
             OnEnable();
         }
+
+        private readonly System.Collections.Generic.List<object> _monthEvents = new System.Collections.Generic.List<object>();
+
+        /// <summary> Raised with each academic-year event while it is under way. </summary>
+        public Action<JALTETOR.CampusEvents.AcademicYearEnd> EvtOngoingEvent;
+
+        /// <summary>
+        /// Starts building an event of type T for the months the condition picks; a lower
+        /// priority runs later in its month.
+        /// </summary>
+        public TimelineMonthEvent<T> EventPerMonth<T>(Func<int, bool> isInMonth, int priority = 0) => new TimelineMonthEvent<T>(this, isInMonth, priority);
+
+        /// <summary> Keeps a built month event. </summary>
+        public void AddMonthEvent<T>(TimelineMonthEvent<T> monthEvent) => _monthEvents.Add(monthEvent);
+
+        /// <summary> Whether the month, moved on by offset months, is the current month. </summary>
+        public bool OnCurrentMonth(int month, int offset) => Month == month + offset;
     }
 }

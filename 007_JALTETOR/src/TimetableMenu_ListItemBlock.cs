@@ -186,7 +186,7 @@ namespace JALTETOR
 
             // The previous icon load is released before a new one starts, so a recycled cell never
             // receives a stale sprite.
-            Addressables.ClearSlot(ref _iconBlockOperationHandle);
+            _iconBlockOperationHandle.Release();
             _iconBlockOperationHandle = _activity.Academic.Icon
                 .TrySetIconNow(_iconBlock, "JobIcons/AcademicBlockIcons", null, true);
             // If no real sprite is in place yet, the default academic icon is applied once the

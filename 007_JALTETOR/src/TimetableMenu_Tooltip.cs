@@ -55,7 +55,7 @@ namespace JALTETOR
             _rootLocation.SetActive(true);
             // The previous room icon load is released before starting another, because tooltips
             // are reused between hovers.
-            Addressables.ClearSlot(ref _iconRoomOperationHandle);
+            _iconRoomOperationHandle.Release();
             // An event takes priority over the class subject. Its icon and event label are used
             // instead of the class label.
             if (campusEvent != null)
@@ -93,7 +93,7 @@ namespace JALTETOR
             // The sprite is cleared before the handle is released, so a closed tooltip does not
             // briefly show an old icon when reopened.
             _iconRoom.sprite = null;
-            Addressables.ClearSlot(ref _iconRoomOperationHandle);
+            _iconRoomOperationHandle.Release();
             base.Close();
         }
     }

@@ -25,5 +25,7 @@ namespace JALTETOR
         /// <summary> Time the training takes to give its reward, and the time still left of it. </summary>
         public int TotalTimeToReward;
         public float TimeToRewardCounter;
+        /// <summary> The qualification the training sharpens. </summary>
+        public QualificationDefinition SelectedSkillToSharpen;
     }
 }

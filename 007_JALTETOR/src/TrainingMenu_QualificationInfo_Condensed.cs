@@ -335,7 +335,7 @@ namespace JALTETOR
 
         public void UpdateInput()
         {
-            _buttonStart?.UpdateInput();
+            _buttonStart?.OnUpdateInput();
         }
 
         /// <summary>

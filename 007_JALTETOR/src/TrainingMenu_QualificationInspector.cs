@@ -187,7 +187,7 @@ namespace JALTETOR
                     _animator.SetTrigger(SwapParam);
                     _swapping = true;
                     UnregisterEvents();
-                    UIEvents.CallAction(EventMessageType.SFX, "Select");
+                    ApplicationManager.instance.SFX.PlaySFX(SFXDefines.ID.HUDMenuSelect);
                 }
                 _currentStaffInstance = staff;
                 _currentQualification = qualificationDefinition;
@@ -259,7 +259,7 @@ namespace JALTETOR
                 if (_textDescription.gameObject.activeSelf != !modifierDescription.IsNullOrEmpty())
                 {
                     _textDescription.gameObject.SetActive(!modifierDescription.IsNullOrEmpty());
-                    _descriptionLayoutGroup.Set();
+                    _descriptionLayoutGroup.MarkDirty();
                 }
                 if (_textDescription.text != modifierDescription && !modifierDescription.IsNullOrEmpty())
                 {
@@ -330,7 +330,7 @@ namespace JALTETOR
         private bool SetCourseRequirements(CampusState campusState, int trainingLevel, int currentLevel, bool canTrain)
         {
             List<InspectorRequirement> requirements = new List<InspectorRequirement>(_currentQualification.Requirements);
-            string name = _currentQualification.Name;
+            string name = _currentQualification.Name.GetLocalisedString();
             int longestDays = 0;
             int longestSubjects = 0;
             // For example, current level 2 with training level 2 blocks. Whether staff can train

@@ -51,7 +51,7 @@ namespace JALTETOR
         public bool IsSortFilterUIActive => false;
         private void Awake()
         {
-            _hudActions = InputManager.Actions.player.hud;
+            _hudActions = InputManager.Instance.Controls.HUD;
             RegisterEvents();
             // Setup needs this object as provider, so the pool of _poolSize rows is built only
             // after input and events are wired.
@@ -62,7 +62,7 @@ namespace JALTETOR
             UINavigationFocus uINavigationFocus = null;
             // The sort/filter button, when present, takes first focus ahead of any list row or
             // qualification widget.
-            if (_sortFilterUI.SortFilterButton != null) return _sortFilterUI.SortFilterButton.NavigationFocus;
+            if (_sortFilterUI.SortFilterButton != null) return _sortFilterUI.SortFilterButton.uiNavigationFocus;
             // Assumes at least one qualification widget; an empty array throws here.
             uINavigationFocus = _qualificationsElements[0].GetFirstListElement();
             return uINavigationFocus;
@@ -109,7 +109,7 @@ namespace JALTETOR
         {
             // Close before clearing the reference so an open filter panel is not left showing with
             // nothing pointing at it.
-            _activeFilterUI?.OnClose();
+            _activeFilterUI?.Close();
             _activeFilterUI = null;
         }
 
@@ -119,7 +119,7 @@ namespace JALTETOR
         {
             _parentMenu = parentMenu;
             _sortFilter = SortFilterManager.TRAININGSCREEN_QUALIFICATIONS;
-            _sortFilterUI.Setup(_sortFilter);
+            _sortFilterUI.Initialise(_sortFilter);
         }
 
         private InputActions.HUDActions _actions;
@@ -306,7 +306,7 @@ namespace JALTETOR
                             // Only the menu's room is reported as missing; with no room menu this
                             // is RoomType.None and the missing marker depends on the item alone.
                             qualificationData.MissingRoom = !missingRoom ? RoomType.None : roomType;
-                            qualificationData.TrainingCost = current1.Definition.TrainingCost;
+                            qualificationData.TrainingCost = current1.Definition.TrainingCost(_staff);
                             _data.Add(qualificationData);
                         }
                     }
@@ -332,7 +332,7 @@ namespace JALTETOR
                         dataLearning.IsSelected = _parentMenu.CurrentQualification == current2.Def;
                         dataLearning.IsLocked = isLocked;
                         dataLearning.IsLearned = false;
-                        dataLearning.TrainingCost = current2.Def.TrainingCost;
+                        dataLearning.TrainingCost = current2.Def.TrainingCost(_staff);
                         _data.Add(dataLearning);
                     }
                 }
@@ -387,17 +387,17 @@ namespace JALTETOR
             int num = 0;
             if (_sortFilterUI.SortFilterButton != null)
             {
-                _sortFilterUI.SortFilterButton.NavigationFocus.Navigation = new UINavigation()
+                _sortFilterUI.SortFilterButton.uiNavigationFocus.Navigation = new UINavigation()
                 {
                     Delta = UINavigation.Direction.Down,
-                    NextSelectableInDirection = _scrollViewContent.GetChild(num).GetComponent<UIButton>().FocusHandler.NavigationFocus
+                    NextSelectableInDirection = _scrollViewContent.GetChild(num).GetComponent<UIButton>().uiNavigationFocus
                 };
 
                 // Up from the second qualification widget goes back to the sort/filter button.
                 _qualificationsElements[num + 1].NavigationFocus.Navigation = new UINavigation()
                 {
                     Delta = UINavigation.Direction.Up,
-                    NextSelectableInDirection = _sortFilterUI.SortFilterButton.NavigationFocus
+                    NextSelectableInDirection = _sortFilterUI.SortFilterButton.uiNavigationFocus
                 };
             }
 

@@ -7,6 +7,15 @@ namespace JALTETOR
 	/// </summary>
 	public static class TransformExtensions
 	{
+		/// <summary>
+		/// Whether the point lies in the unit box that the transform places, scales and turns.
+		/// </summary>
+		public static bool Contains(this Transform transform, Vector3 point)
+		{
+			Vector3 local = transform.InverseTransformPoint(point);
+			return Mathf.Abs(local.x) <= 0.5f && Mathf.Abs(local.y) <= 0.5f && Mathf.Abs(local.z) <= 0.5f;
+		}
+
 		public static void SetActive(this Transform transform, bool active)
 		{
 			transform.gameObject.SetActive(active);

@@ -33,9 +33,10 @@ namespace JALTETOR
 
         public WidgetSpawner ButtonRegistry { get; } = new WidgetSpawner();
 
-        public Sprite DistractedIcon;
-        public Sprite GoingIcon;
-        public Sprite WorkingIcon;
+        /// <summary> The icons shown beside a student's activity when no activity gives its own. </summary>
+        public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite DistractedIcon;
+        public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite GoingIcon;
+        public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite WorkingIcon;
 
         /// <summary> The kind of controller the menus are being driven with. </summary>
         public ControllerType CurrentMenuController { get; set; }
@@ -126,6 +127,17 @@ namespace JALTETOR
         private static bool IsBlocking(Component menu) => (menu as IHUDElement)?.ShouldCloseOtherMenus ?? true;
 
         public bool AnyBlockingMenusOpen() => _openMenus.Exists(IsBlocking);
+
+        /// <summary> Moves the navigation focus to the button. </summary>
+        public void SetSelectedButton(BELLENO.Core.UI.UIButton button) => UINavigationManager.SetFocus(button);
+
+        /// <summary> Whether the inspector menu may open now: not while a blocking menu is open. </summary>
+        public bool CanOpenMenu(EInspectorMenu menu) => !AnyBlockingMenusOpen();
+
+        /// <summary>
+        /// The menus open now, the last opened last.
+        /// </summary>
+        public IReadOnlyList<Component> OpenMenus => _openMenus;
 
         public void CloseAnyBlockingMenus()
         {

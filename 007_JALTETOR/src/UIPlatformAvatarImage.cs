@@ -13,6 +13,11 @@ namespace JALTETOR
 		/// </summary>
 		public Behaviour Scaling;
 
+		/// <summary> The platform user the avatar shows. </summary>
+		public BELLENO.Core.OnlinePlayerID PlatformUser { get; private set; }
+
+		public void SetPlatform(BELLENO.Core.OnlinePlayerID user) => PlatformUser = user;
+
 		/// <summary>
 		/// Shows the avatar; a null avatar hides the image.
 		/// </summary>

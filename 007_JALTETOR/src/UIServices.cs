@@ -16,6 +16,8 @@ namespace JALTETOR
 		public class TimeService
 		{
 			public float UnscaledTime => UnityEngine.Time.unscaledTime;
+
+			public Timetable Timetable { get; set; } = new Timetable();
 		}
 
 		public class LocalPlayerService

@@ -41,6 +41,24 @@ namespace JALTETOR
 
         public void Init() { }
 
+        /// <summary>
+        /// Whether the level's prerequisites are met; no level records any here, so all are.
+        /// </summary>
+        public bool CheckLevelPrerequistes(string levelAssetName) => true;
+
+        /// <summary> What unlocks a course: an asset, and levels to complete first. </summary>
+        public class CoursePrerequisite
+        {
+            public UnityEngine.Object Asset;
+            public List<ILevelPrerequisiteData> LevelPrerequisites = new List<ILevelPrerequisiteData>();
+        }
+
+        private readonly Dictionary<string, CoursePrerequisite> _coursePrerequisites = new Dictionary<string, CoursePrerequisite>();
+
+        /// <summary> The course's prerequisite; an empty one when the course has none. </summary>
+        public CoursePrerequisite GetCoursePrerequisite(string courseName) =>
+            courseName != null && _coursePrerequisites.TryGetValue(courseName, out var prerequisite) ? prerequisite : new CoursePrerequisite();
+
         public LockState GetLockedState(UnlockableName name) =>
             UnlockedUnlockables.Contains(name) ? LockState.Unlocked : LockState.Locked;
 

@@ -9,6 +9,17 @@ namespace JALTETOR
     /// </summary>
     public class UserProfile
     {
+        /// <summary> Whether the profile has been loaded. </summary>
+        public bool LoadComplete { get; private set; }
+
+        public System.Collections.IEnumerator LoadAsync()
+        {
+            LoadComplete = true;
+            yield break;
+        }
+
+        public void NotifySaveComplete() => OnSaveComplete?.Invoke();
+
         public bool IsRemixUnlocked
         {
             get;

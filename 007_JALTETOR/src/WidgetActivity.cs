@@ -20,6 +20,9 @@ namespace JALTETOR
 
         public float Height { get; private set; }
 
+        /// <summary> The layout fill the row sits in, which sets its width. </summary>
+        public LayoutGroupFill parentLayoutGroupFill;
+
         /// <summary> Shows the icon at the given height, then lets the caller fill the texts. </summary>
         public WidgetActivity Initialise(Sprite icon, float height, Action<WidgetActivity> fill)
         {
@@ -27,6 +30,19 @@ namespace JALTETOR
                 _icon.sprite = icon;
             Height = height;
             fill?.Invoke(this);
+            return this;
+        }
+
+        /// <summary> The room whose activity the row shows. </summary>
+        public RoomInstance Room { get; private set; }
+
+        /// <summary> True when the row shows the room's recent activity rather than its current one. </summary>
+        public bool Recent { get; private set; }
+
+        public WidgetActivity Initialise(RoomInstance room, bool recent = false)
+        {
+            Room = room;
+            Recent = recent;
             return this;
         }
 

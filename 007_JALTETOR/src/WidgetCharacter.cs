@@ -13,9 +13,19 @@ namespace JALTETOR
 			Character = character;
 		}
 
+		/// <summary> The record shown for an archived character; null for one at school. </summary>
+		public PastStudentData PastData { get; private set; }
+
+		public void Initialise(CharacterInstance character, PastStudentData pastData)
+		{
+			Initialise(character);
+			PastData = pastData;
+		}
+
 		public override void Destroy()
 		{
 			Character = null;
+			PastData = null;
 			base.Destroy();
 		}
 	}

@@ -65,6 +65,19 @@ public partial class WidgetCourseRequirement : Widget
 
     private WidgetCourseRequirement.Data _requirementData;
 
+    /// <summary>
+    /// Shows a course a campus event needs, with the number of repeats and their cost.
+    /// </summary>
+    public void SetData(CourseConfig course, int baseRepeatCount, int repeatCost)
+    {
+        RequirementData = new WidgetCourseRequirement.Data
+        {
+            Title = course.CourseName.GetLocalisedString(),
+            SubText = baseRepeatCount.ToString(),
+            Tooltip = repeatCost.ToString(),
+        };
+    }
+
     /// <summary> The requirement's icon image. </summary>
     public UnityEngine.UI.Image icon => _imageIcon;
 
@@ -99,5 +112,18 @@ public partial class WidgetCourseRequirement : Widget
         public string name;
         public UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite icon;
         public int count;
+
+        /// <summary>
+        /// Requirement entries read from the course's "Name:Level" and "Stock:Level:Quantity" lists.
+        /// </summary>
+        public string nameID;
+        public string iconId;
+        public int level;
+        public bool satisfied;
+        public string stockName;
+        public int summinedValue;
+        public string quantityText;
+        public string quantityTextTooltip;
+        public bool addedToTeamShouldShow;
     }
 }

@@ -32,6 +32,28 @@ public class WidgetFeelings : WidgetUpdate
 
     public void Get(System.Action<WidgetFeelings> func) { }
 
+    /// <summary> The line on the panel's left that joins it to the panel above. </summary>
+    public UnityEngine.UI.Image leftIndicatorLine;
+
+    [SerializeField]
+    private UnityEngine.UI.Image _icon;
+
+    /// <summary> Shows a reason from the student's record as the panel's text. </summary>
+    public void Initialise(StudentInstance student, string reason, bool animate)
+    {
+        if (_textText != null)
+            _textText.text = reason;
+    }
+
+    /// <summary> Shows an icon with its description. </summary>
+    public void Initialise(Sprite icon, BELLENO.Core.Localisation.LocalisedString description, bool animate)
+    {
+        if (_icon != null)
+            _icon.sprite = icon;
+        if (_textText != null)
+            _textText.text = description?.ToString();
+    }
+
     public override void Refresh() { }
 
     public override void Destroy() { }

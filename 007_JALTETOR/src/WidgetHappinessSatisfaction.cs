@@ -16,6 +16,23 @@ public class WidgetHappinessSatisfaction : WidgetUpdate
 
     public void Set(StudentInstance student) { }
 
+    /// <summary> The role line shown when the student has no role. </summary>
+    public string OverrideNullRoleText { get; set; }
+
+    public string Role { get; private set; }
+
+    public WidgetHappinessSatisfaction Initialise(StudentInstance student)
+    {
+        Set(student);
+        return this;
+    }
+
+    public WidgetHappinessSatisfaction Initialise(StudentInstance student, string role)
+    {
+        Role = role;
+        return Initialise(student);
+    }
+
     /// <summary>
     /// Takes the happiness value as a float for the bar.
     /// </summary>

@@ -27,4 +27,10 @@ public class WidgetManager : BELLENO.Core.Utils.MustCallDestroy, BELLENO.Core.IG
 
     public void Return<T>(T widget) 
         where T : Widget { }
+
+    /// <summary>
+    /// Makes a new copy of the widget prefab under the parent.
+    /// </summary>
+    public WidgetBase InstancePrefabWidget(WidgetBase prefab, UnityEngine.Transform parent)
+        => prefab != null ? UnityEngine.Object.Instantiate(prefab, parent) : null;
 }

@@ -21,6 +21,11 @@ namespace JALTETOR {
             gameObject.SetActive(true);
         }
 
+        /// <summary> Sets the widget up for the student; it shows when it draws. </summary>
+        public void Initialise(StudentInstance student) {
+            Student = student;
+        }
+
         public void Hide() {
             gameObject.SetActive(false);
         }

@@ -1,8 +1,15 @@
 namespace JALTETOR;
 
 /// <summary>
-/// Adds nothing to WidgetTextWithIcon and exists as its own type for student archetype labels.
+/// A WidgetTextWithIcon that labels a student archetype with its name and icon.
 /// </summary>
 public class WidgetSimpleStudentArchetype : WidgetTextWithIcon
 {
+	/// <summary>
+	/// Shows the archetype's name and icon.
+	/// </summary>
+	public void Set(StudentArchetypeDefinition archetype)
+	{
+		Set(archetype.GetDisplayName(ESex.CharacterNone)?.GetLocalisedString(), archetype.Icon);
+	}
 }

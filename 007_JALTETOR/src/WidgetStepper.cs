@@ -190,6 +190,19 @@ public class WidgetStepper : WidgetText, IElementWithInput
 		Refresh();
 	}
 
+	/// <summary>
+	/// The hovered stepper shows as selected.
+	/// </summary>
+	public void GainFocus(bool hasFocus)
+	{
+		SetSelectedVisuals(hasFocus);
+	}
+
+	public string GetText()
+	{
+		return _textField != null ? _textField.text : null;
+	}
+
 	public void SetSelectedVisuals(bool selected)
 	{
 		if (_selectedGraphics != null)

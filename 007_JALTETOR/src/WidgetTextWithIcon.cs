@@ -28,6 +28,18 @@ namespace JALTETOR {
 			_iconOperationHandle = icon.LoadAsset<Sprite>(_icon);
 		}
 
+		/// <summary>
+		/// The text and icon a widget shows.
+		/// </summary>
+		public class Data {
+			public string Text;
+			public AssetReferenceAtlasedSprite Icon;
+		}
+
+		public Data WidgetData {
+			set => Set(value.Text, value.Icon);
+		}
+
 		public void SetText(string text) {
 			_text.text = text;
 		}

@@ -9,6 +9,14 @@ namespace JALTETOR
 
 		public bool GameTimerRunning;
 
+		/// <summary>
+		/// The world's staff systems.
+		/// </summary>
+		public SystemRegistry SystemRegistry { get; } = new SystemRegistry();
+
+		/// <summary> The world's clock. </summary>
+		public WorldTime Time { get; } = new WorldTime();
+
 		public class WorldData
 		{
 			public SchoolState SchoolData;

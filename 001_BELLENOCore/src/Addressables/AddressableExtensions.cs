@@ -59,4 +59,42 @@ public static class AddressableExtensions
     {
         return default;
     }
+
+    /// <summary>
+    /// Starts loading the icon into the image (cleared first when clearImage); an unset icon shows
+    /// the sprite at fallbackPath instead. onLoaded gets the sprite once the load is done.
+    /// </summary>
+    public static SpriteAsyncOperationHandle TrySetIconNow(this AssetReferenceT<Sprite> icon, UnityEngine.UI.Image image, string fallbackPath, System.Action<Sprite> onLoaded = null, bool clearImage = false)
+    {
+        if (image != null && clearImage)
+            image.sprite = null;
+        if (icon == null || !icon.RuntimeKeyIsValid())
+        {
+            if (image != null && !string.IsNullOrEmpty(fallbackPath))
+                image.sprite = Resources.Load<Sprite>(fallbackPath);
+            return default;
+        }
+        SpriteAsyncOperationHandle handle = new SpriteAsyncOperationHandle(icon, image);
+        if (onLoaded != null)
+            handle.Completed += op => onLoaded(op.Result);
+        return handle;
+    }
+
+    /// <summary>
+    /// As TrySetIconNow; the image takes the icon when its load completes.
+    /// </summary>
+    public static SpriteAsyncOperationHandle TrySetIconLater(this AssetReferenceT<Sprite> icon, UnityEngine.UI.Image image, string fallbackPath, System.Action<Sprite> onLoaded = null, bool clearImage = false)
+    {
+        return icon.TrySetIconNow(image, fallbackPath, onLoaded, clearImage);
+    }
+
+    /// <summary>
+    /// The loaded sprite with the given name; null when none is loaded.
+    /// </summary>
+    public static Sprite FindAssetSprite(this Sprite sprite, string name)
+    {
+        if (sprite != null && sprite.name == name)
+            return sprite;
+        return System.Array.Find(Resources.FindObjectsOfTypeAll<Sprite>(), s => s != null && s.name == name);
+    }
 }

@@ -154,6 +154,18 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
 
     public void Dispose() => Release();
 
+    /// <summary>
+    /// Loads the sprite at the address into this handle, giving back the load it held; the sprite
+    /// when the load has already finished, else null until it does.
+    /// </summary>
+    public Sprite LoadAndCacheAsset(string address)
+    {
+        Release();
+        m_assetReference = null;
+        m_InternalOp = UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<Sprite>(address);
+        return Sprite;
+    }
+
     public bool IsValid() => m_InternalOp.IsValid();
 
     /// <summary>

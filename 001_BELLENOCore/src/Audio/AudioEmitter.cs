@@ -10,7 +10,7 @@ namespace BELLENO.Core.Audio
 	/// Use <see cref="AudioEmitter.Create"/> to create this component. It must be destroyed by the user when need
 	/// (<see cref="Object.Destroy(UnityEngine.Object)"/>).
 	/// </summary>
-	public class AudioEmitter : MonoBehaviour
+	public partial class AudioEmitter : MonoBehaviour
 	{
 		#region Profiler Markers
 

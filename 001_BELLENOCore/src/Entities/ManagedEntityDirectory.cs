@@ -45,6 +45,16 @@ namespace BELLENO.Core.Entities
                 result = managed as T;
             return result != null;
         }
+
+        /// <summary>
+        /// The object behind this entity as T (null if none); the handle keeps the id it was found by.
+        /// </summary>
+        public T GetComponent<T>(ref int handle) where T : class
+        {
+            handle = ID;
+            Get<T>(out T result);
+            return result;
+        }
     }
     
     /// <summary>

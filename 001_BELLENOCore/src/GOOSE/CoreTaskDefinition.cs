@@ -36,6 +36,27 @@ namespace BELLENO.Core.GOOSE {
         protected virtual void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 
         public virtual List<StaticString> GetEvents() => null;
+
+        /// <summary>
+        /// The events the task raises, as its subclasses list them.
+        /// </summary>
+        protected List<StaticString> events = new List<StaticString>();
+
+        /// <summary>
+        /// The task as validation messages name it.
+        /// </summary>
+        protected string key => Name;
+
+        /// <summary>
+        /// The state index a search holds when it points at no other state.
+        /// </summary>
+        protected const int StateNoneIndex = -1;
+
+        /// <summary>
+        /// Raises the statement as a validation error of the task in the state.
+        /// </summary>
+        public void AddValidationErrorStatement(GraphDefinition context, BurstableString statement, StateDefinition state) =>
+            RaiseValidation(statement.ToString(), context, state, true, LogLevel.Error);
         public void ValidateData(GraphDefinition context, StateDefinition state, bool withRuntimeLog) => ValidateDataInternal(context, state, withRuntimeLog);
         
         public void RaiseValidation(string text, GraphDefinition context, StateDefinition state, bool withRuntimeLog, LogLevel level) {
@@ -67,6 +88,24 @@ namespace BELLENO.Core.GOOSE {
         public void RaiseValidationIfNullOrEmpty<V>(IVar<V> variable, string name, GraphDefinition context, StateDefinition state, bool withRuntimeLog, LogLevel level = LogLevel.Warning) {
             if (variable.IsNullOrEmpty()) {
                 RaiseValidation($"{GetType().Name} {name} name is not set.", context, state, withRuntimeLog, level);
+            }
+        }
+
+        /// <summary>
+        /// Raises an error when the condition holds and the static value is empty.
+        /// </summary>
+        protected void ValidateStaticDataNotNullIf<V>(bool condition, IVar<V> data, string name) {
+            if (condition && (data == null || data.IsEmpty(null))) {
+                RaiseValidation($"{Name} {name} is not set.", null, null, false, LogLevel.Error);
+            }
+        }
+
+        /// <summary>
+        /// Raises an error when the condition holds and the value is missing.
+        /// </summary>
+        protected void ValidateDataNotNullIf(bool condition, UnityEngine.Object data, string name) {
+            if (condition && data == null) {
+                RaiseValidation($"{Name} {name} is not set.", null, null, false, LogLevel.Error);
             }
         }
 #endregion

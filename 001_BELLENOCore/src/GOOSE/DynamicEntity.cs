@@ -45,6 +45,45 @@ namespace BELLENO.Core.GOOSE
         public EntityBlittable CreateBlittable() { return default; }
 
         /// <summary>
+        /// Adds the variable to the graph being baked; an entity variable needs nothing beyond its
+        /// blittable form, which the task element holds.
+        /// </summary>
+        public void AppendBlittable(Graph graph) { }
+
+        /// <summary>
+        /// How the selector finds its node, among which nodes it looks, the kind of spawn it
+        /// selects (empty for any) and the actor it resolves on.
+        /// </summary>
+        public NodeSelectorKernelType KernelType { get; set; }
+        public TargetType TargetType { get; set; }
+        public string SpawnSelectorType { get; set; } = string.Empty;
+        public ActorReference OnActor { get; set; }
+
+        /// <summary>
+        /// Whether the selector looks among the nodes asked for (Anything matches every kind).
+        /// </summary>
+        public bool CheckCorrectTargetType(TargetType findAmong) => findAmong == TargetType.Anything || TargetType == findAmong;
+
+        /// <summary>
+        /// Whether the selector's spawn type is allowed for the task; a selector with no spawn type
+        /// is allowed everywhere.
+        /// </summary>
+        public bool CheckAllowedSpawnTypes(GraphDefinition context, StateDefinition state, bool withRuntimeLog, string taskName, string taskType, string label) => string.IsNullOrEmpty(SpawnSelectorType);
+
+        /// <summary>
+        /// The selector in short, for messages: its kind and the variable it reads.
+        /// </summary>
+        public string CompileToCompactDisplayString() => $"{GetType().Name}({ReferenceName})";
+
+        public bool UsesTargetingPosition() => KernelType == NodeSelectorKernelType.TargetingPosition;
+
+        /// <summary>
+        /// Whether a graph of the given name and type can hold this variable: any graph that has a
+        /// type (None is no graph context).
+        /// </summary>
+        public bool IsValidForEntityType(string graphName, GraphType graphType) => graphType != GraphType.None;
+
+        /// <summary>
         /// The linked entity variable in blittable form, for baking into the graph's task elements.
         /// </summary>
         public EntityBlittable GetEntity(GraphDefinition graph)
@@ -85,7 +124,7 @@ namespace BELLENO.Core.GOOSE
         public override Probability IsNode => Probability.Never;
     }
     [Serializable]
-    public class DynamicEntity_Activity : DynamicEntity
+    public partial class DynamicEntity_Activity : DynamicEntity
     {
         public override Probability IsNode => Probability.Always;
     }

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using BELLENO.Core.Utils;
 using System.Runtime.InteropServices;
 using BELLENO.Core.Logging;
 using Unity.Entities;
@@ -14,6 +16,36 @@ namespace BELLENO.Core.GOOSE
     /// enabling consistent formatting and filtering of log output according to BELLENO.Core.Logging standards.</remarks>
     public static class ECGraphUtils
     {
+        /// <summary>
+        /// Logs a task's message with the time, world and character it concerns.
+        /// </summary>
+        public static void LogWithTime<T>(this T task, Unity.Core.TimeData time = default, Unity.Entities.World world = null, string character = null, string msg = null)
+            where T : struct, ITaskComponent
+        {
+            UnityEngine.Debug.Log($"[{time.ElapsedTime:F2}] {world?.Name} {typeof(T).Name} {character}: {msg}");
+        }
+
+        public static void LogWithTime<T>(this T task, Unity.Core.TimeData time, Unity.Entities.World world, Char character, string msg)
+            where T : struct, ITaskComponent
+        {
+            task.LogWithTime(time, world, character.GUIDName, msg);
+        }
+
+        /// <summary>
+        /// The list's items as a span, without copying them.
+        /// </summary>
+        public static ReadOnlySpan<T> AsSpan<T>(this List<T> list) => CollectionsMarshal.AsSpan(list);
+
+        /// <summary>
+        /// Adds the nodes behind the given entities; entities with no node are skipped.
+        /// </summary>
+        public static void AddRange(this BELLENOList<Node> list, ReadOnlySpan<Entity> entities)
+        {
+            foreach (Entity entity in entities)
+                if (BELLENO.Core.Entities.ManagedEntityDirectory.TryGetReference(entity, out Node node))
+                    list.Add(node);
+        }
+
         /// <summary>
         /// Returns a debug-friendly name string for the specified graph and entity.
         /// </summary>

@@ -69,6 +69,16 @@ namespace BELLENO.Core.GOOSE
         public const int ERROR_NONE = 0;
         public int ErrorCode;
 
+        /// <summary>
+        /// A fresh control at the given progress index, marked started or not.
+        /// </summary>
+        public EDBControlTask(int index, bool hasStarted)
+        {
+            this = default;
+            Index = index;
+            HasStarted = hasStarted;
+        }
+
         public bool IsActive { get => IsInside; set => Status = value ? TaskStatus.Ticking : TaskStatus.Pending; }
         public bool IsRunning => IsInside;
         public bool IsRunningOrPending => IsInside || IsIdle;

@@ -14,6 +14,19 @@ namespace BELLENO.Core.GOOSE
 	{
 	    protected EndSimulationEntityCommandBufferSystem DefaultBarrier;
 
+	    /// <summary>
+	    /// Name of the task data this system runs, for its log lines.
+	    /// </summary>
+	    protected static readonly string DataTask = typeof(T).Name;
+
+	    /// <summary>
+	    /// The world the simulation runs in; the nodes this system's searches are limited to (null
+	    /// for any); what each search's reference node found this update.
+	    /// </summary>
+	    protected Unity.Entities.World HostSimWorld => World;
+	    protected virtual BELLENO.Core.Utils.BELLENOList<Node> AvailableSearchNodes => null;
+	    protected readonly System.Collections.Generic.Dictionary<Node, BELLENO.Core.Utils.BELLENOList<Node>> SearchCache = new System.Collections.Generic.Dictionary<Node, BELLENO.Core.Utils.BELLENOList<Node>>();
+
 	    protected override void OnCreate()
 	    {
 	        base.OnCreate();
@@ -97,6 +110,14 @@ namespace BELLENO.Core.GOOSE
 	        }
 	    }
 
+	    /// <summary>
+	    /// The range [from, to) of a graph's task elements that this pass visits: the whole buffer.
+	    /// </summary>
+	    protected static (int, int) GetTaskStartEnd(in ECGraph graph, in Entity graphEntity, in DynamicBuffer<T> tasks)
+	    {
+	        return (0, tasks.Length);
+	    }
+
 	    // Systems that keep the base's behaviour and add to it call base.UpdateAll().
 	    protected virtual void UpdateAll()
 	    {
@@ -146,6 +167,7 @@ namespace BELLENO.Core.GOOSE
 
 	    protected override sealed void OnUpdate()
 	    {
+	        SearchCache.Clear();
 	        UpdateAll();
 	    }
 
@@ -159,6 +181,43 @@ namespace BELLENO.Core.GOOSE
 	        {
 	            graph.Transition = transition;
 	        }
+	    }
+
+	    /// <summary>
+	    /// The tasks of the buffer whose control is open and not yet complete, by their index.
+	    /// </summary>
+	    protected static Unity.Collections.NativeArray<IBlittable> GetActiveSubTasks(ECGraph graph, DynamicBuffer<EDBControlTask> taskControls, Unity.Collections.NativeArray<IBlittable> tasks)
+	    {
+	        System.Collections.Generic.List<IBlittable> active = new System.Collections.Generic.List<IBlittable>();
+	        for (int i = 0; i < tasks.Length; i++)
+	        {
+	            IBlittable task = tasks[i];
+	            if (task.Idx < 0 || task.Idx >= taskControls.Length)
+	                continue;
+	            EDBControlTask control = taskControls[task.Idx];
+	            if (control.IsInside && !control.IsCompleted)
+	                active.Add(task);
+	        }
+	        return new Unity.Collections.NativeArray<IBlittable>(active.ToArray(), Unity.Collections.Allocator.Temp);
+	    }
+
+	    /// <summary>
+	    /// A condition a task checks on its own data.
+	    /// </summary>
+	    protected delegate bool TaskCondition<U>(ref U task);
+
+	    /// <summary>
+	    /// Runs an open task's condition once: the task ends in success when it holds and in failure
+	    /// when not; a failed task clears the pending transition.
+	    /// </summary>
+	    protected static void UpdateTask<U>(ECGraph graph, ref EDBControlTask control, U task, ref TransitionBlittable transition, TaskCondition<U> condition) where U : struct, ITaskComponent
+	    {
+	        if (control.IsCompleted || condition == null)
+	            return;
+	        bool holds = condition(ref task);
+	        control.Status = holds ? TaskStatus.Success : TaskStatus.Fail;
+	        if (!holds)
+	            transition = TransitionBlittable.Null;
 	    }
     }
 }

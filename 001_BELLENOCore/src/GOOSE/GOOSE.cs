@@ -9,6 +9,11 @@ namespace BELLENO.Core.GOOSE
     {
         private static readonly Dictionary<int, string> _predefinedConstNames = new Dictionary<int, string>();
 
+        /// <summary>
+        /// Logs an error of the GOOSE graphs.
+        /// </summary>
+        public static void LogError(string message) => UnityEngine.Debug.LogError("[GOOSE] " + message);
+
         public static void RegisterPredefinedConst(int uid, string name) => _predefinedConstNames[uid] = name;
 
         /// <summary>

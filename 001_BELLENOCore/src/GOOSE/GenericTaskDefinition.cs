@@ -125,6 +125,35 @@ namespace BELLENO.Core.GOOSE {
         protected static EntityBlittable Runtime_CreateBlittable(DynamicEntity source, GraphDefinition graph) => source.GetEntity(graph);
 
         /// <summary>
+        /// The variables of the definition in blittable form, for the runtime element; an unset
+        /// variable gives the empty form. name tells the variable in logs.
+        /// </summary>
+        protected static EntityBlittable CreateEntity(GraphDefinition graph, DynamicEntity source, string name) => source != null ? source.GetEntity(graph) : default;
+
+        protected static IntBlittable CreateInt(GraphDefinition graph, IInt source, string name) => source != null ? source.GetBlittable() : default;
+
+        protected static FloatBlittable CreateFloat(GraphDefinition graph, IFloat source, string name) => source != null ? source.GetBlittable() : default;
+
+        protected static Vector3Blittable CreateVector3(GraphDefinition graph, IVector3 source, string name) => source != null ? source.GetBlittable() : default;
+
+        /// <summary>
+        /// The lowest and highest indices of the graph's variables with the name; -1 for both when
+        /// it has none. type tells the kind of variable looked for.
+        /// </summary>
+        protected static (int Min, int Max) FindMinMaxVarIdx(GraphDefinition graph, string name, VarType type) {
+            int min = -1, max = -1;
+            if (graph?.Variables != null) {
+                for (int i = 0; i < graph.Variables.Count; i++) {
+                    if (graph.Variables[i] == null || graph.Variables[i].Name != name)
+                        continue;
+                    if (min < 0) min = i;
+                    max = i;
+                }
+            }
+            return (min, max);
+        }
+
+        /// <summary>
         /// Writes the entity variable's blittable form into target; an unset variable leaves it as it is.
         /// </summary>
         protected static void GetEntityBlittable(ref EntityBlittable target, GraphDefinition graph, DynamicEntity source) {

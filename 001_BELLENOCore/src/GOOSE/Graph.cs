@@ -19,7 +19,7 @@ namespace BELLENO.Core.GOOSE
     /// <item><description>stage progress <see cref="OnProgress"/></description></item>
     /// </list>
     /// </summary>
-    public class Graph : IComponentData
+    public partial class Graph : IComponentData
     {
         /// <summary>
         /// Cache of component types indexed by their hash representation and the cached component types.
@@ -59,6 +59,29 @@ namespace BELLENO.Core.GOOSE
         /// Gets the unique identifier for the entity associated with this instance.
         /// </summary>
         public Entity Entity { get; private set; }
+
+        /// <summary>
+        /// How far the graph's root has got, as the task systems ask it.
+        /// </summary>
+        public readonly struct NodeStatus
+        {
+            private readonly Graph _graph;
+
+            public NodeStatus(Graph graph) => _graph = graph;
+
+            /// <summary>
+            /// Success once the graph's root has succeeded; null before.
+            /// </summary>
+            public JALTETOR.ENodeStatus? StatusType =>
+                _graph?.Definition != null && _graph.Definition.RootBreadthFirst.Status == TaskStatus.Success ? JALTETOR.ENodeStatus.Success : null;
+
+            /// <summary>
+            /// Whether the task at the given index may go on: only while the graph runs.
+            /// </summary>
+            public bool CanTask(int taskIndex) => _graph?.Definition != null && _graph.IsRunning();
+        }
+
+        public NodeStatus Status => new NodeStatus(this);
 
         /// <summary>
         /// Recipient lists found for nodes of this graph; a node's entry is dropped when it changes.

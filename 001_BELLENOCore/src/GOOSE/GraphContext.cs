@@ -21,5 +21,12 @@ namespace BELLENO.Core.GOOSE
         /// The graph's name, quoted, for log lines.
         /// </summary>
         public string LogQString() => "'" + _graph.DebugName + "'";
+
+        /// <summary>
+        /// The selector events the context raises.
+        /// </summary>
+        public NodeSelectorWithEvents Events { get; set; }
+
+        public bool Has(NodeSelectorWithEvents events) => (Events & events) == events && events != NodeSelectorWithEvents.None;
     }
 }

@@ -35,6 +35,18 @@ namespace BELLENO.Core.GOOSE
 
 		public string DebugName => Name;
 
+		/// <summary>
+		/// The graph that runs on the given entity, null when it runs none.
+		/// </summary>
+		public Graph this[Unity.Entities.Entity graphEntity]
+		{
+			get
+			{
+				var entityManager = (LoadWorld ?? Unity.Entities.World.DefaultGameObjectInjectionWorld).EntityManager;
+				return entityManager.HasComponent<Graph>(graphEntity) ? entityManager.GetComponentObject<Graph>(graphEntity) : null;
+			}
+		}
+
 		// The world the graph was loaded into and its main graph entity there.
 		[NonSerialized] public Unity.Entities.World LoadWorld;
 		[NonSerialized] public Unity.Entities.Entity MainGraphEntity;
@@ -42,6 +54,11 @@ namespace BELLENO.Core.GOOSE
 		private GraphContext _context;
 
 		public GraphContext Context => _context ??= new GraphContext(this);
+
+		/// <summary>
+		/// The actor the graph runs on; null when it runs on none.
+		/// </summary>
+		public ActorReference IsOnActor;
 
 		public List<StateDefinition> StateDefinitions => States;
 
@@ -203,5 +220,60 @@ namespace BELLENO.Core.GOOSE
 			
 			return default;
 		}
+
+		/// <summary>
+		/// Indices of the graph's state nodes.
+		/// </summary>
+		public class NodeIndices : List<int>
+		{
+			/// <summary>
+			/// The node index at position i.
+			/// </summary>
+			public int GetAtAsIterator(int i) => this[i];
+		}
+
+		/// <summary>
+		/// The states whose success or fail event is the given event.
+		/// </summary>
+		public List<StateDefinition> GetStatesWithEvent(StaticString ev)
+		{
+			List<StateDefinition> result = new List<StateDefinition>();
+			string name = ev?.Get();
+			if (States == null || string.IsNullOrEmpty(name))
+				return result;
+			foreach (StateDefinition state in States)
+			{
+				if (state.FullSuccessEvent == name || state.CompleteOneFailEvent == name)
+					result.Add(state);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The indices of the state nodes that hold the task, in their task tree or among their tasks.
+		/// </summary>
+		public NodeIndices GetStateNodeIndicesContaining(CoreTaskDefinition task)
+		{
+			NodeIndices result = new NodeIndices();
+			if (States == null)
+				return result;
+			for (int i = 0; i < States.Count; i++)
+			{
+				StateDefinition state = States[i];
+				if ((object)state.TaskTree == task || state.Tasks.Contains(task))
+					result.Add(i);
+			}
+			return result;
+		}
+
+		/// <summary>
+		/// The ID of the state node at the index.
+		/// </summary>
+		public int GetNodeIDAsInt(int nodeIndex) => States[nodeIndex].ID;
+
+		/// <summary>
+		/// The name of the state node at the index.
+		/// </summary>
+		public string GetNodeName(int nodeIndex) => States[nodeIndex].Name;
 	}
 }

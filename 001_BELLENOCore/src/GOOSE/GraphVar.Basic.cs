@@ -31,6 +31,12 @@ namespace BELLENO.Core.GOOSE
         public float StaticValue   { get => _staticValue; set => _staticValue = value; }
 
         /// <summary>
+        /// The graph variable the value is read from (null for a fixed value), and its index.
+        /// </summary>
+        public GraphVariableReference FloatVar;
+        public int FloatVarIdx;
+
+        /// <summary>
         /// The blittable form of a float variable of the graph whose blackboard is given; linked
         /// variables carry their own reference, so the blackboard adds nothing to it.
         /// </summary>
@@ -170,6 +176,17 @@ namespace BELLENO.Core.GOOSE
         public StaticString Name { get; set; }
 
         /// <summary>
+        /// Whether the variable is the graph's own slot or a global one, and the global's ID.
+        /// </summary>
+        public EntityVariableType Type { get; set; }
+        public int ID { get; set; }
+
+        /// <summary>
+        /// The graph variable holding the entity; null when the entity is fixed.
+        /// </summary>
+        public GraphVariableReference EntityHolderVariableDefinition { get; set; }
+
+        /// <summary>
         /// Entity variables are never dynamic, so the static form is the variable itself.
         /// </summary>
         public EntityBlittable ResolveStatic() => this;
@@ -196,6 +213,44 @@ namespace BELLENO.Core.GOOSE
         /// Whether a variable is linked.
         /// </summary>
         public bool IsValid => IsNotNull;
+
+        /// <summary>
+        /// The entity held.
+        /// </summary>
+        public static implicit operator Entity(EntityBlittable blittable) => blittable.StaticValue;
+
+        public Entity Entity => StaticValue;
+
+        /// <summary>
+        /// The node behind the entity held, if it has one.
+        /// </summary>
+        public Node Value => Component.Node;
+
+        /// <summary>
+        /// The held entity's component of type T in the given world, if it has one.
+        /// </summary>
+        public bool TryGetComponentReadOnly<T>(Unity.Entities.World world, out T component) where T : struct
+        {
+            var entityManager = (world ?? Unity.Entities.World.DefaultGameObjectInjectionWorld).EntityManager;
+            if (StaticValue != Entity.Null && entityManager.HasComponent<T>(StaticValue))
+            {
+                component = entityManager.GetComponentData<T>(StaticValue);
+                return true;
+            }
+            component = default;
+            return false;
+        }
+
+        /// <summary>
+        /// The held entity's component of type T, if it has one.
+        /// </summary>
+        public bool TryGetComponentData<T>(out T component) where T : struct, IComponentData
+            => BELLENO.Core.Entities.EntityManager.TryGetComponentData(StaticValue, out component);
+
+        /// <summary>
+        /// The entity held with its definition; null while no variable is linked.
+        /// </summary>
+        public BlittedEntity? Blitted => IsNotNull ? new BlittedEntity(StaticValue, DefinitionUID) : null;
 
         /// <summary>
         /// The node behind the entity held, if it has one.

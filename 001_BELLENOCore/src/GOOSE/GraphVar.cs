@@ -165,6 +165,30 @@ namespace BELLENO.Core.GOOSE
 
             return blittable;
         }
+
+        /// <summary>
+        /// Whether the vector is read from a graph variable rather than fixed.
+        /// </summary>
+        public bool NeedToGetExternalVariable() => _reference != null && _reference.IsDynamic;
+
+        /// <summary>
+        /// This variable, as the task reads the vector from it.
+        /// </summary>
+        public IBlittable<Vector3Blittable> Blittable => this;
+
+        /// <summary>
+        /// The kind of variable the vector comes from and its index among the graph's variables
+        /// (-1 when the graph has none of its name).
+        /// </summary>
+        public void FillBlittableStruct(GraphDefinition graph, out VarType source, out int vectorVarIdx)
+        {
+            source = VarType.Vector3;
+            vectorVarIdx = -1;
+            string name = ReferenceName;
+            if (graph?.Variables == null || name == null)
+                return;
+            vectorVarIdx = graph.Variables.FindIndex(v => v != null && v.Name == name);
+        }
     }
 
     [Serializable()]

@@ -15,6 +15,52 @@ namespace BELLENO.Core.GOOSE
 
         public bool IsRecruiting = false;
 
+        /// <summary>
+        /// The entity that owns the group: its parent's, or its own without a parent.
+        /// </summary>
+        public EntityBlittable Owner
+        {
+            get
+            {
+                var owner = Parent != null ? Parent.Entity : Entity;
+                return new EntityBlittable { StaticValue = owner, IsNotNull = owner != Unity.Entities.Entity.Null };
+            }
+        }
+
+        /// <summary>
+        /// Puts the group in the world, with no parent; its entity is made if it has none yet.
+        /// </summary>
+        public void AddToWorld(ref ECGraph graph)
+        {
+            Parent = null;
+            if (!EntityAlive)
+                CreateEntity();
+        }
+
+        /// <summary>
+        /// Puts the group under the given parent; its entity is made if it has none yet.
+        /// </summary>
+        public void AddToParent(ref ECGraph graph, Node parent)
+        {
+            Parent = parent;
+            if (!EntityAlive)
+                CreateEntity();
+        }
+
+        /// <summary>
+        /// Adds to results the group's descendants that match, and returns them (found is the same list).
+        /// </summary>
+        public List<Node> GetAllNodesOfCategory(ECGraph graph, Predicate<Node> match, out List<Node> found, List<Node> results)
+        {
+            found = results ?? new List<Node>();
+            var all = new BELLENO.Core.Utils.BELLENOList<Node>();
+            RecursiveListChildren(all);
+            foreach (Node node in all)
+                if (match(node))
+                    found.Add(node);
+            return found;
+        }
+
         public int NumberOfParticipants => GroupDefinition.Participants.Count;
 
         /// <summary>

@@ -9,6 +9,9 @@ namespace BELLENO.Core.GOOSE
         // Name of the group, as a localisation term.
         public string Name;
 
+        // Identifies the group definition in logs.
+        public int UID;
+
         //Maximum number of nodes allowed in this sub group
         public int MaxParticipants;
     

@@ -18,5 +18,11 @@ namespace BELLENO.Core.GOOSE
         public void AppendComponent(ref FloatBlittable blittable, Graph graph) => blittable = GetBlittable();
 
         public void CreateBlittable(ref FloatBlittable blittable) => blittable = GetBlittable();
+
+        /// <summary>
+        /// Adds the variable to the graph being baked; a float variable needs nothing beyond its
+        /// blittable form, which the task element holds.
+        /// </summary>
+        public void AppendBlittable(Graph graph) { }
     }
 }

@@ -19,5 +19,11 @@ namespace BELLENO.Core.GOOSE
         public void AppendComponent(ref Vector3Blittable blittable, Graph graph) => blittable = GetBlittable();
 
         public void CreateBlittable(ref Vector3Blittable blittable) => blittable = GetBlittable();
+
+        /// <summary>
+        /// Adds the variable to the graph being baked; a vector variable needs nothing beyond its
+        /// blittable form, which the task element holds.
+        /// </summary>
+        public void AppendBlittable(Graph graph) { }
     }
 }

@@ -77,6 +77,44 @@ namespace BELLENO.Core.GOOSE
         public virtual bool IsPhysical => false;
 
         /// <summary>
+        /// Index of the node this node's outgoing transition leads to; -1 while it has none.
+        /// </summary>
+        public int TransitionToNode { get; set; } = -1;
+
+        /// <summary>
+        /// Whether the node's entity carries a component of type T.
+        /// </summary>
+        public bool HasComponent<T>() => EntityAlive && EntityManager.HasComponent<T>(Entity);
+
+        /// <summary>
+        /// The group the node belongs to: itself when it is one, else its nearest group ancestor.
+        /// </summary>
+        public BELLENO.Core.GOOSE.Group Group
+        {
+            get
+            {
+                for (Node node = this; node != null; node = node.Parent)
+                    if (node is BELLENO.Core.GOOSE.Group group)
+                        return group;
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// The node's entity with the definition of the graph it runs; null without an entity.
+        /// </summary>
+        public BlittedEntity? Blitted => Entity != Entity.Null ? new BlittedEntity(Entity, GraphDef != null ? GraphDef.ID : 0) : null;
+
+        /// <summary>
+        /// Logs a message about this node while its debug flag is set.
+        /// </summary>
+        public void LogDebug(string message)
+        {
+            if (debug)
+                Debug.Log($"{DebugString}: {message}");
+        }
+
+        /// <summary>
         /// This sets up an entity within the ECS environment that this node can represent. The associated entity will
         /// be [loosely] kept in sync with this node's values.
         /// </summary>

@@ -24,8 +24,64 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public bool                 Recursive;
         public TargetFilterOptions  FilterOptions;
+        // What the search looks for (None: no search).
+        public NodeType             Type;
+
+        /// <summary>
+        /// Where the search starts (a NodeSearchBase): the graph itself or its blackboard.
+        /// </summary>
+        public int                  BaseSearch;
 
         public ITPSEnumerable<Node> SearchIn(Entity graphEntity) { return null; }
+
+        /// <summary>
+        /// The node the search starts from.
+        /// </summary>
+        public Node Node => ReferenceEntity.Component.Node;
+
+        /// <summary>
+        /// Adds to results the nodes this search finds (among availableNodes, when given) and returns
+        /// how many were added. What a reference node finds is kept in cache for later searches.
+        /// </summary>
+        public int Get(Unity.Entities.World world, BELLENOList<Node> availableNodes, System.Collections.Generic.Dictionary<Node, BELLENOList<Node>> cache, BELLENOList<Node> results)
+        {
+            Node reference = Node;
+            if (reference == null)
+                return 0;
+            if (!cache.TryGetValue(reference, out BELLENOList<Node> found))
+            {
+                reference.GetRecipientList(this, ref found, true);
+                cache[reference] = found;
+            }
+            int added = 0;
+            foreach (Node node in found)
+                if (availableNodes == null || availableNodes.Contains(node))
+                {
+                    results.Add(node);
+                    added++;
+                }
+            return added;
+        }
+
+        /// <summary>
+        /// The one entity the search names: the graph's own entity for a Self search (when
+        /// includeSelf), else the reference entity; false when there is none.
+        /// </summary>
+        public bool GetSingle(Entity graphEntity, out Entity entity, bool includeSelf)
+        {
+            entity = FindAmong == TargetType.Self ? (includeSelf ? graphEntity : Entity.Null) : ReferenceEntity.StaticValue;
+            return entity != Entity.Null;
+        }
+
+        /// <summary>
+        /// Refills results with the nodes this search finds from baseNode (none without one).
+        /// </summary>
+        public void ExecuteSearch(ref BELLENOList<Node> results, Node baseNode)
+        {
+            results ??= new BELLENOList<Node>();
+            results.Clear();
+            baseNode?.GetRecipientList(this, ref results, true);
+        }
     }
 
     /// <summary>
@@ -37,6 +93,13 @@ namespace BELLENO.Core.GOOSE
         public  TargetType          FindAmong;
 
         /// <summary>
+        /// The index of the state the search targets (StateNoneIndex for the task's own state),
+        /// and the state indices leading to it from the graph's root.
+        /// </summary>
+        public int                  Number;
+        public int[]                Path;
+
+        /// <summary>
         /// Keeps data saved under the old field name Target loading into this field.
         /// </summary>
         [UnityEngine.Serialization.FormerlySerializedAs("Target")]
@@ -46,6 +109,28 @@ namespace BELLENO.Core.GOOSE
 
         public TargetFilterOptions  FilterOptions;
         public bool                 Recursive;
+
+        // What the search looks for, and which character or object it takes.
+        public NodeType             Type;
+        public CharacterSearch      CharacterNodeSearch;
+        public IntermediateSearch   IntermediateNodeSearch;
+
+        /// <summary>
+        /// Where an activity search looks: the current activity's graph, the stack of active
+        /// activities (top down or bottom up), or every activity.
+        /// </summary>
+        public enum ActivityScope
+        {
+            CurrentActivityGraph,
+            Stack,
+            StackBottomUp,
+            Global
+        }
+
+        public const ActivityScope CurrentActivityGraph = ActivityScope.CurrentActivityGraph;
+        public const ActivityScope Stack = ActivityScope.Stack;
+        public const ActivityScope StackBottomUp = ActivityScope.StackBottomUp;
+        public const ActivityScope Global = ActivityScope.Global;
 
         /// <summary>
         /// True while no reference entity is set.
@@ -72,7 +157,8 @@ namespace BELLENO.Core.GOOSE
                 FindAmong = FindAmong,
                 ReferenceEntity = ReferenceEntity != null ? ReferenceEntity.GetEntity(graph) : default,
                 Recursive = Recursive,
-                FilterOptions = FilterOptions
+                FilterOptions = FilterOptions,
+                Type = Type
             };
         }
     }

@@ -61,6 +61,10 @@ namespace BELLENO.Core.GOOSE
 		public static readonly StateDefinition SwitchState = new StateDefinition { Name = "Switch" };
 
 		[NonSerialized] public StateActionDefinition ActionDefinition;
+		/// <summary>
+		/// The tasks that depend on this state, beside those of its own task tree.
+		/// </summary>
+		[NonSerialized] public List<CoreTaskDefinition> Tasks = new List<CoreTaskDefinition>();
 		[NonSerialized] public BlobAssetReference<StateDefinitionBlittable> BlobReference;
 		/// <summary>
 		/// The graph this state runs as its own, if any.

@@ -7,5 +7,6 @@ namespace BELLENO.Core.GOOSE
     {
         None = 0,
         FinishedWithSuccess,
+        Executing,
     }
 }

@@ -10,6 +10,12 @@ namespace BELLENO.Core.GOOSE
 	    [field: SerializeField]
 	    public int ID { get; private set; }
 
+	    /// <summary>
+	    /// The state the transition leads to, once the graph is loaded; null before.
+	    /// </summary>
+	    [NonSerialized]
+	    public StateDefinition StateDefinition;
+
 	    public TransitionBlittable CreateBlittable(GraphDefinition graphDefinition)
 	    {
 	        // FindIndex gives -1 when no node has a matching ID, so the runtime form stores -1 for

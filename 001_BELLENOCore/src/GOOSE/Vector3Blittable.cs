@@ -21,6 +21,19 @@ namespace BELLENO.Core.GOOSE
         public int IndexInBuffer { get => _indexInBuffer; set => _indexInBuffer = value; }
         public float3 StaticValue   { get => _staticValue; set => _staticValue = value; }
 
+        /// <summary>
+        /// The position held as the variable's fixed value.
+        /// </summary>
+        public float3 Position { get => _staticValue; set => _staticValue = value; }
+
+        /// <summary>
+        /// The variable the vector is read from when it comes from outside the task (null when
+        /// not), the kind of variable, and its index in the graph's variables.
+        /// </summary>
+        public BELLENO.Core.Entities.IBlittable<Vector3Blittable> Blittable;
+        public VarType Source;
+        public int VectorVarIdx;
+
         public float3 GetIn(Entity graphEntity) => this.GetIn<EDBVector3, Vector3Blittable, float3>(graphEntity);
         public void SetIn(Entity graphEntity, float3 value) => this.SetIn<EDBVector3, Vector3Blittable, float3>(graphEntity, value);
         public float3 GetIn(in DynamicBuffer<EDBVector3> buffer) => this.GetIn<EDBVector3, Vector3Blittable, float3>(in buffer);

@@ -11,6 +11,24 @@ namespace BELLENO.Core.Grid {
         public int X, Y;
 
         /// <summary>
+        /// The four directions along the grid axes, numbered as GridDirection; None for no direction.
+        /// </summary>
+        public enum Direction {
+            None = -1,
+            PosY = 0,
+            PosX = 1,
+            NegY = 2,
+            NegX = 3,
+        }
+
+        /// <summary>
+        /// For the coordinate of a wall: the way the wall faces and the cell edge it stands on;
+        /// None for a plain cell.
+        /// </summary>
+        public Direction direction;
+        public Direction side;
+
+        /// <summary>
         /// World units per cell. The derived constants follow from 2: squared is 4, inverse is 0.5,
         /// half is 1.
         /// </summary>
@@ -142,6 +160,23 @@ namespace BELLENO.Core.Grid {
     }
 
     public static class GridCoordUtils {
+        public static bool HasHorizontalDirection(this GridCoord.Direction direction) {
+            return direction == GridCoord.Direction.PosX || direction == GridCoord.Direction.NegX;
+        }
+
+        /// <summary>
+        /// The one-cell step the direction points: PosY gives (0, 1), NegX gives (-1, 0), None gives (0, 0).
+        /// </summary>
+        public static GridCoord GetSign(this GridCoord.Direction direction) {
+            switch (direction) {
+                case GridCoord.Direction.PosY: return new GridCoord(0, 1);
+                case GridCoord.Direction.PosX: return new GridCoord(1, 0);
+                case GridCoord.Direction.NegY: return new GridCoord(0, -1);
+                case GridCoord.Direction.NegX: return new GridCoord(-1, 0);
+                default: return GridCoord.zero;
+            }
+        }
+
         public static Vector3 ToPosition(this GridCoord coord, float cellSize = GridCoord.CellSize) {
             return GridCoord.ToPosition(coord, cellSize);
         }

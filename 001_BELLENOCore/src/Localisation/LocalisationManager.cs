@@ -8,6 +8,14 @@ namespace BELLENO.Core.Localisation
     {
         public static readonly LocalisationManager instance = new LocalisationManager();
 
+        /// <summary>
+        /// The terms of the group, once localisation tables are loaded; null before.
+        /// </summary>
+        public static LocalisationManager GetLoadedGroup(string group)
+        {
+            return I2.Loc.LocalizationManager.Sources.Count > 0 ? instance : null;
+        }
+
         public string GetLocalisedString(string term)
         {
             if (string.IsNullOrEmpty(term))

@@ -19,6 +19,28 @@ namespace BELLENO.Core.Localisation
         {
         }
 
+        /// <summary>
+        /// Reusable strings for filling tokens: Get hands out an empty one, Return takes it back.
+        /// </summary>
+        public static readonly TokenStringPool TokenPool = new TokenStringPool();
+
+        public class TokenStringPool
+        {
+            private readonly Stack<LocalisedString> _free = new Stack<LocalisedString>();
+
+            public LocalisedString Get() => _free.Count > 0 ? _free.Pop() : new LocalisedString();
+
+            public void Return(LocalisedString localisedString)
+            {
+                if (localisedString == null)
+                    return;
+                localisedString._key = null;
+                localisedString._owner = null;
+                localisedString._parameters = null;
+                _free.Push(localisedString);
+            }
+        }
+
         public LocalisedString(string key)
         {
             _key = key;
@@ -90,6 +112,11 @@ namespace BELLENO.Core.Localisation
         }
 
         public string Get() => GetLocalisedString();
+
+        /// <summary>
+        /// The text with count filling its "{[COUNT]}" token.
+        /// </summary>
+        public string Get(int count) => GetLocalisedString().Replace("{[COUNT]}", count.ToString());
 
         public string GetText() => GetLocalisedString();
 

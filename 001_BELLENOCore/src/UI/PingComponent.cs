@@ -93,5 +93,27 @@ namespace BELLENO.Core.UI
         {
             Icon = icon;
         }
+
+        /// <summary>
+        /// Set while the data the ping reports on has changed since it was last shown.
+        /// </summary>
+        public bool PingUpdatedData { get; set; }
+
+        /// <summary>
+        /// Asks the rule whether to ping: a rule with a reason shows the ping (with the icon, when
+        /// given), an empty one clears it.
+        /// </summary>
+        public void Ping(object source, UnityEngine.AddressableAssets.AssetReferenceAtlasedSprite icon, System.Func<PingRule> rule)
+        {
+            PingRule result = rule != null ? rule() : null;
+            if (result == null || string.IsNullOrEmpty(result.Reason))
+            {
+                ClearPing();
+                return;
+            }
+            if (icon != null)
+                UpdateIcon(icon);
+            Visible = true;
+        }
     }
 }

@@ -12,6 +12,117 @@ namespace BELLENO.Core.UI
         /// </summary>
         public bool IgnorePing { get; set; }
 
+        /// <summary>
+        /// The look the button has taken.
+        /// </summary>
+        public UIButtonType ButtonType { get; private set; }
+
+        public void SetType(UIButtonType type)
+        {
+            ButtonType = type;
+            RefreshButton();
+        }
+
+        /// <summary>
+        /// Selects the button, or leaves it unhighlighted.
+        /// </summary>
+        public void SetSelected(bool selected)
+        {
+            if (selected)
+                SetSelected();
+            else
+                Unhighlight();
+        }
+
+        public void Highlight(bool highlighted)
+        {
+            if (highlighted)
+                Highlight();
+            else
+                Unhighlight();
+        }
+
+        /// <summary>
+        /// Sets the button's alpha; the duration is not animated here.
+        /// </summary>
+        public void Fade(float alpha, float duration)
+        {
+            CanvasGroup canvasGroup = GetComponent<CanvasGroup>();
+            if (canvasGroup != null)
+                canvasGroup.alpha = alpha;
+        }
+
+        /// <summary>
+        /// Run with the button when the pointer enters or leaves it.
+        /// </summary>
+        public System.Action<UIButton> OnPointerEnterEvent;
+
+        public System.Action<UIButton> OnPointerExitEvent;
+
+        /// <summary>
+        /// The tooltip a press of the button shows, handed to the pointer-down listener.
+        /// </summary>
+        public JALTETOR.Tooltip OnPointerDownEvent;
+
+        private System.Action<JALTETOR.Tooltip> _onPointerDownListener;
+
+        public void AddOnPointerDownListener(System.Action<JALTETOR.Tooltip> listener)
+        {
+            _onPointerDownListener += listener;
+        }
+
+        public void RemoveOnPointerDownListener()
+        {
+            _onPointerDownListener = null;
+        }
+
+        /// <summary>
+        /// Puts a ping marker, named so it can be found again, at the position over the button.
+        /// </summary>
+        public void AddPingObject(Vector3 position, string name)
+        {
+            if (transform.Find(name) != null)
+                return;
+            GameObject pingObject = new GameObject(name);
+            pingObject.transform.SetParent(transform, false);
+            pingObject.transform.position = position;
+            pingObject.AddComponent<PingComponent>().StartPing();
+        }
+
+        public void DestroyPingObject(string name)
+        {
+            Transform pingObject = transform.Find(name);
+            if (pingObject != null)
+                Destroy(pingObject.gameObject);
+        }
+
+        /// <summary>
+        /// Links the direction to the target when the state makes it navigable; otherwise clears the link.
+        /// </summary>
+        public void UpdateNavigation(JALTETOR.UINavigation.EDirection direction, UINavigationFocus target, UINavigatableElement.EState state)
+        {
+            UINavigationFocus focus = state.HasFlag(UINavigatableElement.EState.Naviguable) ? target : null;
+            switch (direction)
+            {
+                case JALTETOR.UINavigation.EDirection.Up: SetNavigationOnUp(focus); break;
+                case JALTETOR.UINavigation.EDirection.Right: SetNavigationOnRight(focus); break;
+                case JALTETOR.UINavigation.EDirection.Down: SetNavigationOnDown(focus); break;
+                case JALTETOR.UINavigation.EDirection.Left: SetNavigationOnLeft(focus); break;
+            }
+        }
+
+        /// <summary>
+        /// Links the target in each direction the vector points to: x right (positive) or left
+        /// (negative), y up or down.
+        /// </summary>
+        public void UpdateAllNavigations(UINavigationFocus target, UINavigatableElement.EState state, Vector3Int directions)
+        {
+            if (directions.x != 0)
+                UpdateNavigation(directions.x > 0 ? JALTETOR.UINavigation.EDirection.Right : JALTETOR.UINavigation.EDirection.Left, target, state);
+            if (directions.y != 0)
+                UpdateNavigation(directions.y > 0 ? JALTETOR.UINavigation.EDirection.Up : JALTETOR.UINavigation.EDirection.Down, target, state);
+        }
+
         /// <summary> Reads the mouse and updates the button's look now, for owners that drive its input. </summary>
         public void OnUpdateInput() => Update();
 
@@ -405,5 +516,10 @@ namespace BELLENO.Core.UI
             if (text != null)
                 OnFocusIn?.Invoke(text);
         }
+
+        /// <summary> How the button treats pointer events. </summary>
+        public UIPointerEventPriority PointerEventPriority { get; private set; }
+
+        public void SetPointerEventPriority(UIPointerEventPriority priority) => PointerEventPriority = priority;
     }
 }

@@ -172,6 +172,26 @@ namespace BELLENO.Core.UI
             setState(EState.Locked);
         }
 
+        /// <summary> The colour the label is drawn in. </summary>
+        public JALTETOR.LabelConfig.Color LabelColor { get; private set; }
+
+        public void SetLabelColor(JALTETOR.LabelConfig.Color color) => LabelColor = color;
+
+        /// <summary> When set, the button takes input even while it looks locked. </summary>
+        public bool BypassLockedState { get; set; }
+
+        /// <summary> True when the focus is this button or one of its children. </summary>
+        public bool ContainsFocus(UINavigationFocus focus) => focus != null && focus.transform.IsChildOf(transform);
+
+        /// <summary> Locks the button, or gives it back its default look. </summary>
+        public void SetLocked(bool locked)
+        {
+            if (locked)
+                SetLocked();
+            else
+                ResetState();
+        }
+
         public void SetNegative()
         {
             setState(EState.Negative);
@@ -231,6 +251,8 @@ namespace BELLENO.Core.UI
         {
             if (interactable)
                 onPointerDown.Invoke();
+            if (interactable)
+                _onPointerDownListener?.Invoke(OnPointerDownEvent);
 
             if (eventData.button == PointerEventData.InputButton.Right)
             {
@@ -252,6 +274,7 @@ namespace BELLENO.Core.UI
             {
                 _hoverActive = true;
                 RefreshButton();
+                OnPointerEnterEvent?.Invoke(this);
             }
         }
 
@@ -261,6 +284,7 @@ namespace BELLENO.Core.UI
             {
                 _hoverActive = false;
                 RefreshButton();
+                OnPointerExitEvent?.Invoke(this);
             }
         }
 

@@ -83,7 +83,62 @@ namespace BELLENO.Core.UI
 			Select();
 			onAcquireFocus?.Invoke();
 			FocusInCallback?.Invoke(this as JALTETOR.IHUDElement);
+			OnFocusChanged?.Invoke(this);
 			OnFocusTaken();
+		}
+
+		/// <summary>
+		/// Told, with this element, when the focus is taken by it.
+		/// </summary>
+		public event Action<UINavigationFocus> OnFocusChanged;
+
+		private Vector2 _navigationDirection;
+
+		private UINavigatableElement.EState _uiState;
+
+		/// <summary>
+		/// The state the element is shown in: a focused element is highlighted, any other state
+		/// is not.
+		/// </summary>
+		public UINavigatableElement.EState UIState
+		{
+			get => _uiState;
+			set
+			{
+				_uiState = value;
+				if (value.HasFlag(UINavigatableElement.EState.Focused))
+					Highlight();
+				else
+					Unhighlight();
+			}
+		}
+
+		/// <summary>
+		/// Takes the focus for a while, remembering the element that held it so it can be given back.
+		/// </summary>
+		public void TemporaryTake()
+		{
+			GameObject selected = EventSystem.current != null ? EventSystem.current.currentSelectedGameObject : null;
+			SetPreviousSelection(selected != null ? selected.GetComponent<UINavigationFocus>() : null);
+			Select();
+		}
+
+		/// <summary>
+		/// The direction of the last move sent to this element; reading it clears it, so each move
+		/// is seen once.
+		/// </summary>
+		public Vector2 GetNavigationDirection()
+		{
+			Vector2 direction = _navigationDirection;
+			_navigationDirection = Vector2.zero;
+			return direction;
+		}
+
+		/// <summary>
+		/// Starts the element's slide animation; the base element has none.
+		/// </summary>
+		public virtual void SlideStart()
+		{
 		}
 
 		/// <summary>
@@ -124,6 +179,24 @@ namespace BELLENO.Core.UI
 		public void SetFocusable(UINavigationFocus focusable)
 		{
 			Focusable = focusable;
+		}
+
+		/// <summary>
+		/// How the focus was reached when it is asked for.
+		/// </summary>
+		public enum Method
+		{
+			Directional,
+		}
+
+		/// <summary>
+		/// Takes the focus, remembering the element it came from (none when null).
+		/// </summary>
+		public void RequestFocus(Method method, UINavigationFocus previous)
+		{
+			if (previous != null)
+				SetPreviousSelection(previous);
+			SetFocus();
 		}
 	}
 }

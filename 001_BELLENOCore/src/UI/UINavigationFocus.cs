@@ -48,6 +48,12 @@ namespace BELLENO.Core.UI
 			public void RemoveAllListeners()
 			{
 			}
+
+			/// <summary>
+			/// The event as a Unity event: it has no persistent (Inspector-set) listeners, since a
+			/// plain Action is never serialised.
+			/// </summary>
+			public static implicit operator UnityEventBase(UIEvent uiEvent) => new UnityEvent();
 		}
 
 		/// <summary>
@@ -150,6 +156,13 @@ namespace BELLENO.Core.UI
 			get
 			{
 				return default(NavConnection);
+			}
+			set
+			{
+				if (value.OnUp != null) SetNavigationOnUp(value.OnUp);
+				if (value.OnRight != null) SetNavigationOnRight(value.OnRight);
+				if (value.OnDown != null) SetNavigationOnDown(value.OnDown);
+				if (value.OnLeft != null) SetNavigationOnLeft(value.OnLeft);
 			}
 		}
 
@@ -407,6 +420,7 @@ namespace BELLENO.Core.UI
 
 		public virtual void OnMove(AxisEventData data)
 		{
+			_navigationDirection = data.moveVector;
 		}
 
 		public virtual void PrimaryPress()

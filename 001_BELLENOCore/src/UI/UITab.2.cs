@@ -48,12 +48,12 @@ namespace BELLENO.Core.UI
 		/// <summary>
 		/// Told whether the tab is now selected, each time IsSelected is set.
 		/// </summary>
-		public Action<bool> onSelected;
+		public System.Action<bool> onSelected;
 
 		/// <summary>
 		/// Raised when the tab's transition animation has finished.
 		/// </summary>
-		public event Action OnAnimationEnded;
+		public event System.Action OnAnimationEnded;
 
 		public Image SelectedImageBorder => _selectedImageBorder;
 
@@ -67,6 +67,22 @@ namespace BELLENO.Core.UI
 		/// The tab's title label: its first text child.
 		/// </summary>
 		public TMP_Text TitleLabel => GetComponentInChildren<TMP_Text>(true);
+
+		/// <summary>
+		/// The header bar the tab shows its title in; null when it has none.
+		/// </summary>
+		public Header Header => GetComponentInChildren<Header>(true);
+
+		/// <summary>
+		/// The input that selects the tab, shown in the menu's prompt while the tab has focus.
+		/// </summary>
+		[SerializeField]
+		public UnityEngine.InputSystem.InputAction Action;
+
+		/// <summary>
+		/// The prompt text for the tab: its title.
+		/// </summary>
+		public string Text => TitleLabel != null ? TitleLabel.text : null;
 
 		public bool IsSelected
 		{

@@ -5,6 +5,11 @@ namespace BELLENO.Core.Utils
     public static class DebugUtils
     {
         /// <summary>
+        /// Set while debugging one AI action alone: that action's desire is not weighed but fixed high.
+        /// </summary>
+        public static bool IsAISingleActionModeEnabled;
+
+        /// <summary>
         /// Logs the line whatever the log level.
         /// </summary>
         public static void LogAlways(string message)

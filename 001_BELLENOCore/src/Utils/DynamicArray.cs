@@ -82,6 +82,11 @@ namespace BELLENO.Core.Utils
             return ref _items[_length++];
         }
 
+        public int IndexOf(T item)
+        {
+            return _items == null ? -1 : Array.IndexOf(_items, item, 0, _length);
+        }
+
         public bool Contains(T item)
         {
             return _items != null && Array.IndexOf(_items, item, 0, _length) >= 0;

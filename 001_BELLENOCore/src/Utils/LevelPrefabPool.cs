@@ -18,6 +18,15 @@ namespace BELLENO.Core.Utils
             _prefab = prefab;
         }
 
+        /// <summary>
+        /// The pool's prefab when it goes by the given name.
+        /// </summary>
+        public bool TryGetPrefab(string name, out GameObject prefab)
+        {
+            prefab = _prefab != null && _prefab.name == name ? _prefab : null;
+            return prefab != null;
+        }
+
         public GameObject GetInstance(Transform parent = null)
         {
             GameObject instance = _free.Count > 0 ? _free.Pop() : Object.Instantiate(_prefab);

@@ -12,9 +12,9 @@ namespace JALTETOR;
 /// An area of floor in the level (a room, a plot, a blueprint): owns its game items and child areas
 /// and converts between its own tile space and the world.
 /// </summary>
-public class FloorAreaInstance : ManagedEntity
+public partial class FloorAreaInstance : ManagedEntity
 {
-    public enum RenovationState { None, Pending, Active, Removed }
+    public enum RenovationState { None, Pending, Active, Removed, Starting }
     public enum ExpansionState { None, Added, Removed }
     public enum LayerUsage { Active, Disabled }
     public enum RenovationLayerFilter { None, Pending, Active }

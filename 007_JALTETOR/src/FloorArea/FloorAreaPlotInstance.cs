@@ -210,6 +210,37 @@ public class FloorAreaPlotInstance : FloorAreaInstance
     public FloorAreaPlotInstance PlotRight { get; set; }
 
     public FloorAreaPlotInstance GetPlotLeft() => PlotLeft;
+
+    /// <summary>
+    /// The zone the plot makes up in the city: its category, map marker and entrance.
+    /// </summary>
+    public PlotZone PlotZone { get; set; } = new PlotZone();
+
+    /// <summary>
+    /// The key the plot's objectives are saved and looked up under.
+    /// </summary>
+    public string SerialKey { get; set; }
+
+    public PlotObjectives Objectives { get; } = new PlotObjectives();
+
+    /// <summary>
+    /// The plot's icon sources.
+    /// </summary>
+    public Plot Plot { get; set; } = new Plot();
+
+    /// <summary>
+    /// The staff member building the plot, or null.
+    /// </summary>
+    public StaffInstance Builder { get; set; }
+
+    public StaffInstance GetBuilder() => Builder;
+
+    /// <summary>
+    /// The objectives that count as this plot's weakness.
+    /// </summary>
+    public List<LevelObjective> WeaknessObjectives { get; } = new List<LevelObjective>();
+
+    public bool IsObjectiveWeakness(LevelObjective objective) => WeaknessObjectives.Contains(objective);
     public FloorAreaPlotInstance GetPlotRight() => PlotRight;
 
     private readonly GridArray<EPlotTileType> _plotRecordTileTypes = new GridArray<EPlotTileType>();

@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.UI;
 
 namespace JALTETOR.GameLevelEditor
 {
@@ -52,6 +54,29 @@ namespace JALTETOR.GameLevelEditor
             PlotOptionsWindow.InputText = plotName;
             OpenWindowTitle = plotName;
             _plotOptionsWindowHandler = handler;
+        }
+
+        private void OnGameItemDestroyed(BuildEvents.Build.GameItem.Destroy e)
+        {
+            OnGameItemDestroyed(e.Item);
+        }
+
+        /// <summary>
+        /// Folds the dropdown menu out, or back in when it is out: its buttons show only while it is
+        /// out, the pop-out buttons (the last ones of the list, one a position) at their laid-out
+        /// positions.
+        /// </summary>
+        private void ShowDropdownMenu(List<Button> buttonsToBeHidden, List<Vector2> dropDownButtonContentPositions, DropdownMenu dropDownMenu)
+        {
+            dropDownMenu.IsOpen = !dropDownMenu.IsOpen;
+            int firstPopOut = buttonsToBeHidden.Count - dropDownButtonContentPositions.Count;
+            for (int i = 0; i < buttonsToBeHidden.Count; i++)
+            {
+                Button button = buttonsToBeHidden[i];
+                button.gameObject.SetActive(dropDownMenu.IsOpen);
+                if (i >= firstPopOut && i - firstPopOut < dropDownButtonContentPositions.Count)
+                    button.transform.localPosition = dropDownButtonContentPositions[i - firstPopOut];
+            }
         }
     }
 }

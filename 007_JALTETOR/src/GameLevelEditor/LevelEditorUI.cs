@@ -613,24 +613,24 @@ namespace JALTETOR.GameLevelEditor
 
         private void AddListeners()
         {
-            LevelEditorEvents.PlotHeightAmend.Listener += OnPlotHeightAmend;
+            GameEvents.Instance.AddListener<LevelEditorEvents.PlotHeightAmend>(OnPlotHeightAmend);
             
-            GameplayEvents.BuildSystem.CursorMode.ModeChange.public_ModeChange.Listener += OnCursorModeChange;
+            GameEvents.Instance.AddListener<BuildEvents.CursorMode.CursorModeChange>(OnCursorModeChange);
 
-            GameEvents.ItemEvents.GameItemDestroyed.Listener += OnGameItemDestroyed;
+            GameEvents.Instance.AddListener<BuildEvents.Build.GameItem.Destroy>(OnGameItemDestroyed);
 
-            LevelEditorEvents.PlotTilesChanged.Listener += OnPlotTilesChanged;
+            GameEvents.Instance.AddListener<LevelEditorEvents.PlotTilesChanged>(OnPlotTilesChanged);
         }
 
         private void RemoveListeners()
         {
-            LevelEditorEvents.PlotHeightAmend.Listener -= OnPlotHeightAmend;
+            GameEvents.Instance.RemoveListener<LevelEditorEvents.PlotHeightAmend>(OnPlotHeightAmend);
 
-            GameplayEvents.BuildSystem.CursorMode.ModeChange.public_ModeChange.Listener -= OnCursorModeChange;
+            GameEvents.Instance.RemoveListener<BuildEvents.CursorMode.CursorModeChange>(OnCursorModeChange);
 
-            GameEvents.ItemEvents.GameItemDestroyed.Listener -= OnGameItemDestroyed;
+            GameEvents.Instance.RemoveListener<BuildEvents.Build.GameItem.Destroy>(OnGameItemDestroyed);
 
-            LevelEditorEvents.PlotTilesChanged.Listener -= OnPlotTilesChanged;
+            GameEvents.Instance.RemoveListener<LevelEditorEvents.PlotTilesChanged>(OnPlotTilesChanged);
         }
 
         #endregion // SETUP
@@ -1008,7 +1008,7 @@ namespace JALTETOR.GameLevelEditor
             {
                 // In gameplay, Reload restarts the segment, just as Reset does, instead of
                 // reloading the scenario.
-                GameManager.Instance.GameEvents.SegmentEvents.SegmentGameplayRestart.Call(true, false);
+                GameManager.Instance.GameEvents.TriggerEvent(new LevelEditorEvents.SegmentGameplayRestart { PreserveItemPositions = true, ReloadScenario = false });
             }
             else
             // Otherwise reload scenario, set camera position afterwards...
@@ -1127,7 +1127,7 @@ namespace JALTETOR.GameLevelEditor
             // If in gameplay, restart level preserving the item positions, otherwise reinit/reload the scenario...
             if (LevelEditorInstance.Status == LevelEditorInstance.EStatus.Gameplay)
             {
-                GameManager.Instance.GameEvents.SegmentEvents.SegmentGameplayRestart.Call(true, false);
+                GameManager.Instance.GameEvents.TriggerEvent(new LevelEditorEvents.SegmentGameplayRestart { PreserveItemPositions = true, ReloadScenario = false });
             }
             else
             {
@@ -1413,7 +1413,7 @@ namespace JALTETOR.GameLevelEditor
 
             _clipboardLandscape = new Landscape();
             // Only the terrain within the plot's bounds is captured.
-            _clipboardLandscape.InitCopyDataFromScene(_sceneTerrain, plot.GetTerrainBounds());
+            _clipboardLandscape.InitCopyDataFromScene(_sceneTerrain, plot.Bounds);
 
             SetFlashMessage("Landscape copied");
 
@@ -1707,7 +1707,7 @@ namespace JALTETOR.GameLevelEditor
 
         private void OnPlotTilesChanged(LevelEditorEvents.PlotTilesChanged e)
         {
-            CheckInvalidateClipboardLandscapeOnPlotChange(e.FloorAreaPlot);
+            CheckInvalidateClipboardLandscapeOnPlotChange(e.Plot);
         }
 
         public void SetCurrentLayer(EPlotLayer plotLayer)

@@ -15,7 +15,8 @@ namespace JALTETOR.Save
         /// AllowMissingAssets loads a template even when some assets are absent; Strict refuses it.
         /// </summary>
         AllowMissingAssets,
-        Strict
+        Strict,
+        Permissive
     }
     
     public class RoomTemplatesSaveHeader

@@ -65,6 +65,13 @@ namespace JALTETOR.Save
 
         public bool DoesLevelSaveExist(LevelConfig level) => level != null && _levelSaves.ContainsKey(level);
 
+        /// <summary> The stored level whose full config has this lite config (null when none). </summary>
+        private LevelConfig FindLevel(LevelLiteConfig level) => level == null ? null : _levelSaves.Keys.FirstOrDefault(k => k != null && k.LiteConfig == level);
+
+        public bool DoesLevelSaveExist(LevelLiteConfig level) => DoesLevelSaveExist(FindLevel(level));
+
+        public LevelSaveData? LoadSave(LevelLiteConfig level, out SaveFileHeader header, bool headerOnly = false) => LoadSave(FindLevel(level), out header, headerOnly);
+
         public LevelSaveData? LoadSave(LevelConfig level, out SaveFileHeader header, bool headerOnly = false)
         {
             if (level != null && _levelSaves.TryGetValue(level, out var entry))

@@ -23,6 +23,8 @@ namespace JALTETOR.StaffJobEvents
     {
         public Entity Staff;
         public StaffJobDefinition Definition;
+
+        public static System.Action<JobComplete> Event;
     }
     
     /// <summary>
@@ -57,5 +59,8 @@ namespace JALTETOR.StaffJobEvents.Item
     public class MaintenanceNotFunctional : IGameEvent //Fired when an item's functional state has the added MaintenanceNotFunctional
     {
         public Entity Entity;
+
+        /// <summary> The item whose entity this is. </summary>
+        public GameItemInstance EntityItemComponent => Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentObject<GameItemInstance>(Entity);
     }
 }

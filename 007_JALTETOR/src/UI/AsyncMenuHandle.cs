@@ -32,7 +32,10 @@ namespace JALTETOR.UI
                 _loading = false;
                 Menu = handle.Result != null ? handle.Result.GetComponent<MenuBase>() : null;
                 if (Menu != null)
+                {
+                    Menu.Owner = this;
                     OnLoaded?.Invoke(this, Menu);
+                }
             };
         }
 

@@ -52,5 +52,29 @@ namespace JALTETOR.UI
 		public IconRef Icon_StudentInspector_Education = new IconRef();
 
 		public IconRef Icon_StudentInspector_Challenges = new IconRef();
+
+		/// <summary> An inspector label set on the config asset. </summary>
+		public class TextRef
+		{
+			public string value;
+		}
+
+		public TextRef Text_StudentInspector_Education = new TextRef();
+
+		public TextRef Text_StudentInspector_Challenges = new TextRef();
+
+		/// <summary>
+		/// The data of a bar with an icon beside it and a tooltip.
+		/// </summary>
+		public UIElementData<TabWidgetBar.BarConfig> GenerateBarWithIcon(TabWidgetBar.BarConfig bar, UnityEngine.Sprite icon, bool showIcon, TooltipConfig tooltip)
+		{
+			return new UIElementData<TabWidgetBar.BarConfig>
+			{
+				Data = bar,
+				Icon = icon,
+				ShowIcon = showIcon,
+				Tooltip = tooltip
+			};
+		}
 	}
 }

@@ -15,6 +15,8 @@ namespace Rewired
 
 		public bool GetButtonDown(string actionName) => false;
 
+		public bool GetButton(int actionId) => false;
+
 		public float GetAxis(int actionId) => 0f;
 	}
 }

@@ -34,6 +34,9 @@ namespace Rewired
 
 			public IList<InputAction> Actions => _actions;
 
+			/// <summary>Whether the action of the map was released this frame; no device is attached, so never.</summary>
+			public bool JustReleasedThisFrame(string mapName, string actionName) => false;
+
 			public InputAction GetAction(string actionName)
 			{
 				foreach (InputAction action in _actions)

@@ -90,6 +90,14 @@ namespace Unity.Collections
             return inputDeps;
         }
 
+        /// <summary>The same elements seen as another element type; this stand-in only does it for the same type.</summary>
+        public NativeArray<U> Reinterpret<U>() where U : struct
+        {
+            if (typeof(U) == typeof(T))
+                return (NativeArray<U>)(object)this;
+            throw new NotSupportedException($"Reinterpret from {typeof(T)} to {typeof(U)} is not supported by this stand-in.");
+        }
+
         public T[] ToArray()
         {
             var result = new T[m_Length];

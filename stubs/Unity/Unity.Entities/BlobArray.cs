@@ -1,8 +1,11 @@
 // Stand-in for Unity.Entities' BlobArray, not the real one: only the members this project calls.
 namespace Unity.Entities
 {
-    /// <summary>An array inside a blob; the project only declares fields of it.</summary>
+    /// <summary>An array inside a blob, filled by BlobBuilder.Construct.</summary>
     public struct BlobArray<T> where T : struct
     {
+        internal T[] Items;
+
+        public int Length => Items?.Length ?? 0;
     }
 }

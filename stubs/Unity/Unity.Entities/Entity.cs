@@ -24,5 +24,7 @@ namespace Unity.Entities
         public override int GetHashCode() => Index;
 
         public override string ToString() => Equals(Null) ? "Entity.Null" : $"Entity({Index}:{Version})";
+
+        public Unity.Collections.FixedString64Bytes ToFixedString() => new Unity.Collections.FixedString64Bytes(ToString());
     }
 }

@@ -200,6 +200,20 @@ namespace Unity.Entities
             return this;
         }
 
+        public ForEachLambdaJobDescription ForEach<T0, T1, T2>(VRV<T0, T1, T2> codeToRun)
+        {
+            Use<T0>(); Use<T1>(); Use<T2>();
+            m_State.Body = (store, entity, index) =>
+            {
+                var a0 = LambdaParameter<T0>.Get(store, entity, index);
+                var a1 = LambdaParameter<T1>.Get(store, entity, index);
+                var a2 = LambdaParameter<T2>.Get(store, entity, index);
+                codeToRun(a0, ref a1, a2);
+                LambdaParameter<T1>.Set(store, entity, a1);
+            };
+            return this;
+        }
+
         public ForEachLambdaJobDescription ForEach<T0, T1, T2, T3>(VRRR<T0, T1, T2, T3> codeToRun)
         {
             Use<T0>(); Use<T1>(); Use<T2>(); Use<T3>();

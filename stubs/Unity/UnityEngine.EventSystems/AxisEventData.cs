@@ -5,5 +5,8 @@ namespace UnityEngine.EventSystems
     public class AxisEventData : BaseEventData
     {
         public AxisEventData(EventSystem eventSystem) : base(eventSystem) { }
+
+        /// <summary>The direction of the move.</summary>
+        public Vector2 moveVector { get; set; }
     }
 }

@@ -14,6 +14,9 @@ namespace UnityEngine.Events
 
         public int GetPersistentEventCount() => 0;
 
+        /// <summary>The call state of the persistent listener at the index; there are none at run time here.</summary>
+        public UnityEventCallState GetPersistentListenerState(int index) => throw new ArgumentOutOfRangeException(nameof(index));
+
         internal void Add(Delegate call)
         {
             if (call != null) m_Listeners.Add(call);

@@ -12,6 +12,7 @@ namespace UnityEngine
         public static bool GetKeyDown(KeyCode key) => false;
         public static bool GetKeyDown(string name) => false;
         public static bool GetMouseButton(int button) => false;
+        public static bool GetMouseButtonDown(int button) => false;
         public static bool GetButton(string buttonName) => false;
         public static bool GetButtonDown(string buttonName) => false;
         public static float GetAxis(string axisName) => 0f;

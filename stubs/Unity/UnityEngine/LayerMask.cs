@@ -9,6 +9,9 @@ namespace UnityEngine
     {
         private static readonly string[] s_Names = { "Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI" };
 
+        /// <summary>The layer number that names no layer, as NameToLayer gives for an unknown name.</summary>
+        public const int invalidLayer = -1;
+
         private int m_Mask;
 
         public int value { get => m_Mask; set => m_Mask = value; }

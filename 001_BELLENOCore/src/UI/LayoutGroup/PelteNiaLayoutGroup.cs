@@ -155,6 +155,24 @@ namespace BELLENO.Core.UI.LayoutGroup
                 element.SetNavigationOnUp(focus);
         }
 
+        /// <summary>
+        /// The first active child in layout order (the last child when the order is reversed);
+        /// null when no child is active.
+        /// </summary>
+        public RectTransform TopLayoutTransform
+        {
+            get
+            {
+                for (int i = 0; i < transform.childCount; i++)
+                {
+                    Transform child = transform.GetChild(_reverseOrder ? transform.childCount - 1 - i : i);
+                    if (child.gameObject.activeSelf)
+                        return child as RectTransform;
+                }
+                return null;
+            }
+        }
+
         public void MarkDirty()
         {
             Rebuild();

@@ -12,6 +12,8 @@ namespace BELLENO.Core.UI.ScrollView
     public class ScrollViewContent : MonoBehaviour
     {
         [SerializeField] private ScrollRect _scrollRect;
+        [SerializeField] private ScrollViewToTop _toTop;
+        private ScrollViewContentView _view;
 
         private readonly List<ScrollViewItem> _items = new List<ScrollViewItem>();
         private IScrollViewContentDataProvider _dataProvider;
@@ -21,6 +23,11 @@ namespace BELLENO.Core.UI.ScrollView
 
         public event Action OnItemsRefreshed;
 
+        /// <summary>
+        /// Set to have the rows redrawn on the next refresh even when the data count is unchanged.
+        /// </summary>
+        public bool forceUpdate;
+
         public IScrollViewContentDataProvider DataProvider
         {
             get => _dataProvider;
@@ -28,6 +35,8 @@ namespace BELLENO.Core.UI.ScrollView
         }
         public IReadOnlyList<ScrollViewItem> Items => _items;
         public int ItemCount => _items.Count;
+        public ScrollViewToTop ToTop => _toTop;
+        public ScrollViewContentView View => _view ??= new ScrollViewContentView(this);
 
         public void Setup(int poolSize, IScrollViewContentDataProvider dataProvider)
         {

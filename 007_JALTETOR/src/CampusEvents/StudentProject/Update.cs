@@ -18,5 +18,10 @@ namespace JALTETOR.CampusEvents.StudentProject
 		/// </summary>
 		public int[] Stages;
 		public JALTETOR.StudentProjectDefinition[] StageDefinitions;
+
+		/// <summary>
+		/// The entity whose event graph hears the update.
+		/// </summary>
+		public Entity CartEntity;
 	}
 }

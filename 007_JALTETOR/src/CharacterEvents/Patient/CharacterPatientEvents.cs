@@ -9,6 +9,14 @@ namespace JALTETOR.CharacterEvents.Patient
         public ETreatmentOutcome Outcome;
         public Unity.Entities.Entity Room;
         public Unity.Entities.Entity Patient;
+
+        /// <summary> What the cure came to. </summary>
+        public CureData dataCure;
+
+        public struct CureData
+        {
+            public BELLENO.Core.LogicalResultAndTreatment CorrectTreatmentAndResult;
+        }
     }
 
     public class IssueAcquired : BELLENO.Core.IGameEvent

@@ -1,0 +1,15 @@
+namespace BELLENO.Core.GOOSE
+{
+    /// <summary>
+    /// The game's activity behind an activity variable.
+    /// </summary>
+    public partial class DynamicEntity_Activity
+    {
+        /// <summary>
+        /// The activity the variable stands for.
+        /// </summary>
+        public JALTETOR.ActivityDefinition Definition;
+
+        public static implicit operator JALTETOR.ActivityDefinition(DynamicEntity_Activity activity) => activity?.Definition;
+    }
+}

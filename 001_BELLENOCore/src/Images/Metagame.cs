@@ -1,0 +1,13 @@
+namespace BELLENO.Core.Images
+{
+    /// <summary>
+    /// Which variant of the metagame (career) is being played.
+    /// </summary>
+    public static class Metagame
+    {
+        /// <summary>
+        /// Whether the career is the vocational-course variant; this build has none.
+        /// </summary>
+        public static bool IsBTECMetagame(JALTETOR.Metagame metagame) => false;
+    }
+}

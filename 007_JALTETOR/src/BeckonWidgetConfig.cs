@@ -1,0 +1,12 @@
+using Unity.Entities;
+
+namespace JALTETOR
+{
+    /// <summary>
+    /// The set-up of the world widget that calls a character over.
+    /// </summary>
+    public struct BeckonWidgetConfig
+    {
+        public Entity BeckonEntity;
+    }
+}

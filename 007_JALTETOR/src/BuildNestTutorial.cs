@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The nest of the building tutorial.
+    /// </summary>
+    public class BuildNestTutorial
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR
+{
+	public class CampusEventChallengeReward
+	{
+		public int CashReward;
+
+		public int KudoshReward;
+	}
+}

@@ -1,0 +1,9 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The animation states of a character.
+/// </summary>
+public enum CharactorStates
+{
+    Idle
+}

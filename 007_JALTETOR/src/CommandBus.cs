@@ -1,0 +1,10 @@
+namespace JALTETOR
+{
+	/// <summary> Sends commands to whoever handles them; no handler is registered yet. </summary>
+	public static class CommandBus
+	{
+		public static void Publish<T>(T command)
+		{
+		}
+	}
+}

@@ -1,0 +1,31 @@
+using Unity.Entities;
+
+namespace JALTETOR;
+
+/// <summary>
+/// What the AI's action scoring reads from the game: the barriers holding ranking back, the game
+/// clock, the characters' background desires and their inventories.
+/// </summary>
+public partial class Game
+{
+	/// <summary> Bit flags of the barriers raised; ranking is considered while none is. </summary>
+	public int Barriers;
+
+	public DateTimeManager DateTimeManager { get; } = new DateTimeManager();
+
+	public CharacterAction.ActionDesires ActionDesires { get; } = new CharacterAction.ActionDesires();
+
+	public ComponentDataFromEntity<ECInventory> Inventory { get; set; }
+
+	/// <summary> Names used across the game's data. </summary>
+	public static class UPD
+	{
+		/// <summary> The keys of the simple wellbeing levels. </summary>
+		public static class BELLENOResources
+		{
+			public const string WELLBEING_SIMPLE_PROBLEM = "Problem";
+			public const string WELLBEING_SIMPLE_GOOD = "Good";
+			public const string WELLBEING_SIMPLE_EXCELLENT = "Excellent";
+		}
+	}
+}

@@ -1,0 +1,14 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// Tests of which kind of career is being played.
+    /// </summary>
+    public static class Is
+    {
+        /// <summary> A career that keeps records (not the tutorial). </summary>
+        public static bool MetagameRecord(Metagame metagame) => metagame != null && !MetagameTutorial(metagame);
+
+        /// <summary> The tutorial career: none in this build. </summary>
+        public static bool MetagameTutorial(Metagame metagame) => false;
+    }
+}

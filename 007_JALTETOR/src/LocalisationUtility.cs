@@ -1,0 +1,14 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// Localised names of game items.
+	/// </summary>
+	public static class LocalisationUtility
+	{
+		public static string GetItemName(string itemName, bool plural, bool lowerCase)
+		{
+			string text = LocalisationSystem.GetText(plural ? itemName + "_Plural" : itemName);
+			return lowerCase ? text.ToLowerInvariant() : text;
+		}
+	}
+}

@@ -1,0 +1,12 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The categories an objective can be selected and pinned under.
+    /// </summary>
+    public enum ObjectiveCategory
+    {
+        None,
+        Room,
+        Weakness
+    }
+}

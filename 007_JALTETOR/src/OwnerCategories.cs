@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The parts of the game that own objective pins.
+    /// </summary>
+    public enum OwnerCategories
+    {
+        None,
+        Plot
+    }
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// A timetable period; Count marks no valid period.
+    /// </summary>
+    public enum Period
+    {
+        Count
+    }
+}

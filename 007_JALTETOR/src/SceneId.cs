@@ -1,0 +1,11 @@
+namespace JALTETOR
+{
+    /// <summary>
+    /// The scenes the game runs in.
+    /// </summary>
+    public enum SceneId
+    {
+        None,
+        SceneMenuGame,
+    }
+}

@@ -1,0 +1,8 @@
+namespace JALTETOR;
+
+/// <summary>
+/// The teams whose entities the ECS manager maps.
+/// </summary>
+public enum TeamId
+{
+}

@@ -1,0 +1,10 @@
+namespace JALTETOR
+{
+	/// <summary>
+	/// A room where characters are treated or researched on; its definition is its room.
+	/// </summary>
+	public class TreatmentRoomInstance : RoomInstance
+	{
+		public RoomDefinition m_Room => Definition;
+	}
+}
