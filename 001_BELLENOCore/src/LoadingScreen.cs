@@ -30,6 +30,11 @@ namespace BELLENO.Core
 
         protected LoadingScreenConfig _loadingScreenConfig;
 
+        /// <summary>
+        /// The save-system load this screen is shown for; null when none was handed in.
+        /// </summary>
+        public SaveSystemLoadState LoadState { get; set; }
+
         public abstract void ForceHide();
 
         public abstract void Hide();

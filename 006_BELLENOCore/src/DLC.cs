@@ -48,6 +48,8 @@ namespace BELLENO.Core
         XboxDLCConfig Xbox { get; }
         PlaystationDLCConfig Playstation { get; }
         SwitchDLCConfig Switch { get; }
+        /// <summary> The add-on's id in the platform's store. </summary>
+        string DLCId { get; }
         /// <summary> Opens the add-on's store page; none unless the config names one. </summary>
         ProductStorePage ProductStorePageOpenPlatformPrefab => null;
     }

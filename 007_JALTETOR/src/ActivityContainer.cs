@@ -44,6 +44,23 @@ namespace JALTETOR
         }
 
         /// <summary>
+        /// A reference to the owner's current state, resolved when it is read.
+        /// </summary>
+        public StateRef CurrentStateRef => new StateRef(this);
+
+        public readonly struct StateRef
+        {
+            private readonly ActivityContainer _container;
+
+            public StateRef(ActivityContainer container) => _container = container;
+
+            /// <summary>
+            /// The action the container runs at the time of the call.
+            /// </summary>
+            public object ResolveToReference() => _container.CurrentAction;
+        }
+
+        /// <summary>
         /// Ends the current action if it is of type T.
         /// </summary>
         public void Destroy<T>()

@@ -8,11 +8,6 @@ namespace JALTETOR
     /// </summary>
     public struct AnimComponentBlittable : IComponentData
     {
-        public enum SwitchError
-        {
-            NoError,
-        }
-
         /// <summary>
         /// A request to play an animation: which one and which variant, from where and how fast.
         /// </summary>
@@ -20,7 +15,7 @@ namespace JALTETOR
         {
             public int AnimAction;
             public uint Flags;
-            public SwitchError Error;
+            public SFighter_Animation.EventOnSwitchBlittable.Error Error;
             public int AnimVariantId;
             public int RandomLength;
             public bool ForceRestart;

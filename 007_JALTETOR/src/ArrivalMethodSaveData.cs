@@ -18,5 +18,6 @@ public struct ArrivalMethodSaveData
 	public bool IsDisabled;
 
 	public bool IsEnabled;
+	public ArrivalMethodDefinition Definition;
 	public int ItemEntityIndex;
 }

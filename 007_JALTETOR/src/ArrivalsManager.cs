@@ -49,11 +49,11 @@ public partial class ArrivalsManager :
     }
     _methods.Clear();
     _pending.Clear();
-    Timeline.Updated -= OnTimelineUpdated;
-    GameEvents.Instance.RemoveListener<GameItem.Removed>(OnItemRemoved);
-    GameEvents.Instance.RemoveListener<GameItem.Registered>(OnItemRegistered);
-    GameEvents.Instance.RemoveListener<GameItem.Destroyed>(OnItemDestroyed);
-    GameEvents.Instance.RemoveListener<Student.Destroyed>(OnStudentDestroyed);
+    Mod.Core.Events.Timeline.Updated.Disable(new Action<int, int, int>(OnTimelineUpdated));
+    Mod.Core.Events.Build.GameItem.Removed.Disable(new Action<GameItem.Removed>(OnItemRemoved));
+    Mod.Core.Events.Build.GameItem.Registered.Disable(new Action<GameItem.Registered>(OnItemRegistered));
+    Mod.Core.Events.Build.GameItem.Destroyed.Disable(new Action<GameItem.Destroyed>(OnItemDestroyed));
+    Mod.Core.Events.CharacterEvents.Student.Destroyed.Disable(new Action<Student.Destroyed>(OnStudentDestroyed));
   }
 
   /// <summary>
@@ -112,9 +112,8 @@ public partial class ArrivalsManager :
       
       arrivalMethodSaveDataList.Add(new ArrivalMethodSaveData()
       {
-        ItemEntityIndex = EntityIndexTable.FindIndex(method.Entity),
-        ItemID = method.Definition.ItemID,
-        DefinitionID = method.Definition.DefinitionID,
+        ItemEntityIndex = Mod.Core.ManagedSaveEntities.FindIndex(method.Entity),
+        Definition = method.Definition,
         IsEnabled = method.IsEnabled
       });
     }
@@ -130,7 +129,7 @@ public partial class ArrivalsManager :
       {
         pendingArrivalValue = new PendingArrivalSaveData()
         {
-          CharacterID = EntityIndexTable.FindIndex(pending.Character.SerializedGameObject.entity),
+          CharacterID = Mod.Core.ManagedSaveEntities.FindIndex(pending.Character.SerializedGameObject.entity),
           DefinitionID = GetArrivalMethodByItemID(pending.Definition.ItemID, pending.Definition.DefinitionID).Definition.ItemID,
           Destination = pending.Destination.Value,
           ArrivalTime = pending.ArrivalTime
@@ -140,7 +139,7 @@ public partial class ArrivalsManager :
       {
         pendingArrivalValue = new PendingArrivalSaveData()
         {
-          CharacterID = EntityIndexTable.FindIndex(pending.Character.SerializedGameObject.entity),
+          CharacterID = Mod.Core.ManagedSaveEntities.FindIndex(pending.Character.SerializedGameObject.entity),
           DefinitionID = GetArrivalMethodByItemID(pending.Definition.ItemID, pending.Definition.DefinitionID).Definition.ItemID,
           ArrivalTime = pending.ArrivalTime
         };
@@ -166,14 +165,14 @@ public partial class ArrivalsManager :
           throw new InvalidDataException($"Unable to find arrival method '{pendingArrival.DefinitionID}' for stored pending arrival '{saveData.PendingArrivals.IndexOf(pendingArrival)}'");
         if (permissiveMode == PermissiveMode.Permissive)
         {
-          Debug.LogWarning($"Unable to find arrival method '{pendingArrival.DefinitionID}' for stored pending arrival '{saveData.PendingArrivals.IndexOf(pendingArrival)}'");
+          Mod.Logger.Warning($"Unable to find arrival method '{pendingArrival.DefinitionID}' for stored pending arrival '{saveData.PendingArrivals.IndexOf(pendingArrival)}'");
           continue;
         }
       }
       ArrivalMethodDefinition definition = byItemId.Definition;
       _pending.Add(new ArrivalsManager.Pending()
       {
-        Character = (CharacterInstance) EntityIndexTable.FindManaged(pendingArrival.CharacterID),
+        Character = (CharacterInstance) Mod.Core.ManagedSaveEntities.FindManaged(pendingArrival.CharacterID),
         Definition = definition,
         ArrivalTime = pendingArrival.ArrivalTime,
         Destination = pendingArrival.DefinitionID > 0 ? pendingArrival.Destination : new Vector3?()
@@ -189,31 +188,31 @@ public partial class ArrivalsManager :
           throw new InvalidDataException("Arrival method was saved with no owning entity");
         if (permissiveMode == PermissiveMode.Permissive)
         {
-          Debug.LogWarning("Arrival method was saved with no owning entity");
+          Mod.Logger.Warning("Arrival method was saved with no owning entity");
           continue;
         }
       }
       // A missing owning item is skipped in every non-strict mode, not only in Permissive.
-      if (!(EntityIndexTable.FindManaged(arrivalMethod.ItemEntityIndex) is GameItemInstance managed))
+      if (!(Mod.Core.ManagedSaveEntities.FindManaged(arrivalMethod.ItemEntityIndex) is GameItemInstance managed))
       {
         if (permissiveMode == PermissiveMode.Strict)
           throw new InvalidDataException($"Arrival method references '{arrivalMethod.ItemEntityIndex}' but no associated entity was found");
         if (permissiveMode == PermissiveMode.Permissive)
         {
-          Debug.LogWarning($"Arrival method references '{arrivalMethod.ItemEntityIndex}' but no associated entity was found");
+          Mod.Logger.Warning($"Arrival method references '{arrivalMethod.ItemEntityIndex}' but no associated entity was found");
           continue;
         }
         continue;
       }
-      int definitionId = arrivalMethod.DefinitionID;
-      ArrivalMethod methodByItemId = _database.FindMethodByItemID(arrivalMethod.ItemID);
+      int definitionId = arrivalMethod.Definition.DefinitionID;
+      ArrivalMethod methodByItemId = _database.FindMethodByItemID(arrivalMethod.Definition.ItemID);
       if (methodByItemId == null)
       {
         if (permissiveMode == PermissiveMode.Strict)
-          throw new InvalidDataException($"Unable to find arrival method '{arrivalMethod.ItemID}'");
+          throw new InvalidDataException($"Unable to find arrival method '{arrivalMethod.Definition.ItemID}'");
         if (permissiveMode == PermissiveMode.Permissive)
         {
-          Debug.LogWarning($"Unable to find arrival method '{arrivalMethod.ItemID}'");
+          Mod.Logger.Warning($"Unable to find arrival method '{arrivalMethod.Definition.ItemID}'");
           continue;
         }
       }
@@ -225,20 +224,20 @@ public partial class ArrivalsManager :
         if (definitionId >= definition1.Definitions.Count)
         {
           if (permissiveMode == PermissiveMode.Strict)
-            throw new InvalidDataException($"Invalid arrival method '{arrivalMethod.ItemID}' definition index {definitionId}");
+            throw new InvalidDataException($"Invalid arrival method '{arrivalMethod.Definition.ItemID}' definition index {definitionId}");
           if (permissiveMode == PermissiveMode.Permissive)
           {
-            Debug.LogWarning($"Invalid arrival method '{arrivalMethod.ItemID}' definition index {definitionId} falling back to default");
+            Mod.Logger.Warning($"Invalid arrival method '{arrivalMethod.Definition.ItemID}' definition index {definitionId} falling back to default");
             definitionId = -1;
           }
         }
         else if (!definition1[definitionId].IsCompatible(managed))
         {
           if (permissiveMode == PermissiveMode.Strict)
-            throw new InvalidDataException($"Stored arrival method {arrivalMethod.ItemID} definition {arrivalMethod.DefinitionID} is not compatible with game item {managed.ID}");
+            throw new InvalidDataException($"Stored arrival method {arrivalMethod.Definition.ItemID} definition {arrivalMethod.Definition.DefinitionID} is not compatible with game item {managed.GetOrCreateGameItemIDComponent().ID}");
           if (permissiveMode == PermissiveMode.Permissive)
           {
-            Debug.LogWarning("Stored arrival method {Method} definition {Definition} is not compatible with game item {Item} falling back to default");
+            Mod.Logger.Warning("Stored arrival method {Method} definition {Definition} is not compatible with game item {Item} falling back to default");
             definitionId = -1;
           }
         }
@@ -267,7 +266,7 @@ public partial class ArrivalsManager :
 
   public void OnUpdate()
   {
-    double num = Time.time;
+    double num = Mod.Core.PlayTime.Time();
     for (int index = 0; index < _pending.Count; ++index)
     {
       ArrivalsManager.Pending pending = _pending[index];
@@ -657,11 +656,11 @@ public partial class ArrivalsManager :
     {
       if (_enabledCounter == 0)
       {
-        Timeline.Updated += OnTimelineUpdated;
-        GameEvents.Instance.AddListener<GameItem.Removed>(OnItemRemoved);
-        GameEvents.Instance.AddListener<GameItem.Registered>(OnItemRegistered);
-        GameEvents.Instance.AddListener<GameItem.Destroyed>(OnItemDestroyed);
-        GameEvents.Instance.AddListener<Student.Destroyed>(OnStudentDestroyed);
+        Mod.Core.Events.Timeline.Updated.Enable(new Action<int, int, int>(OnTimelineUpdated));
+        Mod.Core.Events.Build.GameItem.Removed.Enable(new Action<GameItem.Removed>(OnItemRemoved));
+        Mod.Core.Events.Build.GameItem.Registered.Enable(new Action<GameItem.Registered>(OnItemRegistered));
+        Mod.Core.Events.Build.GameItem.Destroyed.Enable(new Action<GameItem.Destroyed>(OnItemDestroyed));
+        Mod.Core.Events.CharacterEvents.Student.Destroyed.Enable(new Action<Student.Destroyed>(OnStudentDestroyed));
       }
       ++_enabledCounter;
     }
@@ -669,11 +668,11 @@ public partial class ArrivalsManager :
     {
       if (_enabledCounter == 1)
       {
-        Timeline.Updated -= OnTimelineUpdated;
-        GameEvents.Instance.RemoveListener<GameItem.Removed>(OnItemRemoved);
-        GameEvents.Instance.RemoveListener<GameItem.Registered>(OnItemRegistered);
-        GameEvents.Instance.RemoveListener<GameItem.Destroyed>(OnItemDestroyed);
-        GameEvents.Instance.RemoveListener<Student.Destroyed>(OnStudentDestroyed);
+        Mod.Core.Events.Timeline.Updated.Disable(new Action<int, int, int>(OnTimelineUpdated));
+        Mod.Core.Events.Build.GameItem.Removed.Disable(new Action<GameItem.Removed>(OnItemRemoved));
+        Mod.Core.Events.Build.GameItem.Registered.Disable(new Action<GameItem.Registered>(OnItemRegistered));
+        Mod.Core.Events.Build.GameItem.Destroyed.Disable(new Action<GameItem.Destroyed>(OnItemDestroyed));
+        Mod.Core.Events.CharacterEvents.Student.Destroyed.Disable(new Action<Student.Destroyed>(OnStudentDestroyed));
       }
       --_enabledCounter;
     }

@@ -186,9 +186,9 @@ public static partial class BuildAlgorithms
 		outRayDistance = 0f;
 		hitPlot = null;
 		// Components are copied out in query order and walked in step with
-		// campusState.GetFloorAreaPlotInstances(); a plot whose entry at the same index does not match is
+		// campusState.floorAreaPlots; a plot whose entry at the same index does not match is
 		// skipped, so the two orders must agree.
-		EntityQuery entityQuery = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.CreateEntityQuery(ComponentType.ReadOnly<FloorAreaPlot>(), ComponentType.ReadOnly<PlotBounds>());
+		EntityQuery entityQuery = campusState.entityManager.CreateEntityQuery(ComponentType.ReadOnly<FloorAreaPlot>(), ComponentType.ReadOnly<PlotBounds>());
 		try
 		{
 			NativeArray<FloorAreaPlot> floorAreaPlots = entityQuery.ToComponentDataArray<FloorAreaPlot>(Allocator.Temp);

@@ -15,6 +15,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.Rendering.Universal;
 using UnityEngine.ResourceManagement.AsyncOperations;
 using UnityEngine.UI;
+using Localization = I2.Loc.LocalizationManager;
 
 namespace JALTETOR
 {
@@ -370,7 +371,7 @@ namespace JALTETOR
 				return;
 			}
 
-			if (!UIManager.Instance.AnyBlockingMenusOpen())
+			if (!BELLENO.AlertManager.Instance.AnyAlertOpen())
 			{
 				if (NarrativeController.SubmenuActive == NarrativeController.SubmenuType.kNone)
 				{
@@ -941,7 +942,7 @@ namespace JALTETOR
 
 		private void RefreshMaxCapacity()
 		{
-			_textRoomCapacity.text = JALTETOR.BuildManager.ActiveBuildRoomInstance.MaxCapacity.ToString("#,###,##0", System.Globalization.CultureInfo.CurrentCulture);
+			_textRoomCapacity.text = JALTETOR.BuildManager.ActiveBuildRoomInstance.MaxCapacity.ToString("#,###,##0", Localization.CurrentCulture);
 
 			// The scale ping and the parent off/on toggle happen only when capacity grows past the
 			// cached value. A smaller value updates the text with no ping and leaves the cache at
@@ -990,7 +991,7 @@ namespace JALTETOR
 				rootTransform.gameObject.SetActive(true);
 			}
 
-			_textRoomCost.text = JALTETOR.BuildManager.ActiveBuildRoomInstance.CurrentValue.Format(System.Globalization.CultureInfo.CurrentCulture);
+			_textRoomCost.text = JALTETOR.BuildManager.ActiveBuildRoomInstance.CurrentValue.Format(Localization.CurrentCulture);
 		}
 
 		private void SetButtonStatus(UIButton button, bool bEnabled, bool bSelected)
@@ -1022,7 +1023,7 @@ namespace JALTETOR
 				// with z set to 0.
 				JALTETOR.BuildEvents.CursorBuild.TileAreaComplete e = new JALTETOR.BuildEvents.CursorBuild.TileAreaComplete(new Vector3Int(JALTETOR.BuildManager.ActiveBuildRoomInstance.CurrentDimensions.x, JALTETOR.BuildManager.ActiveBuildRoomInstance.CurrentDimensions.y, 0));
 
-				GameEvents.Instance.TriggerEvent(e);
+				EventBus.Publish<JALTETOR.BuildEvents.CursorBuild.TileAreaComplete>(e);
 			}
 
 			// The tick also needs the room to be larger than the minimum; the warning colour

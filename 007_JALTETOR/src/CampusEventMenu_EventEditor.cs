@@ -153,8 +153,8 @@ namespace JALTETOR
             this.ClearListeners();
             
             // Release the addressables
-            this._selectedRoomIconOperationHandle.Release();
-            this._eventTypeIconOperationHandle.Release();
+            this._selectedRoomIcon.ReleaseAddressableSpriteAsset(ref this._selectedRoomIconOperationHandle);
+            this._eventTypeIcon.ReleaseAddressableSpriteAsset(ref this._eventTypeIconOperationHandle, false);
         }
 
         private void SetupListeners()
@@ -270,7 +270,7 @@ namespace JALTETOR
                 return;
             
             // Refresh Room
-            this._selectedRoomIconOperationHandle = this._selectedRoomIcon.LoadSpriteAsync(this._parentHub.CurrentRoom.RoomIconAsset, this._selectedRoomIconOperationHandle);
+            this._selectedRoomIcon.SetAsSpriteAssetReference(this._parentHub.CurrentRoom.RoomIconAsset, ref this._selectedRoomIconOperationHandle);
             this._selectedRoomName.text = this._parentHub.CurrentRoom.LocalisedRoomName.GetLocalisedString();
 
             if (this._parentHub.CurrentRoom.ScreenshotTexture != null)
@@ -285,7 +285,7 @@ namespace JALTETOR
             }
 
             // Refresh Event type Icon
-            this._eventTypeIconOperationHandle = this._eventTypeIcon.LoadSpriteAsync(eventDefinition.Icon, this._eventTypeIconOperationHandle);
+            this._eventTypeIcon.SetAsSpriteAssetReference(eventDefinition.EventTypeDefinition.EventTypeIconAssetReference, ref this._eventTypeIconOperationHandle);
             
             // Refresh Event Challenge Rewards
             this.PopulateChallengeRewards();
@@ -617,19 +617,19 @@ namespace JALTETOR
                     case EPromptState.None:
                         if (currentFocus == this._roomSelectorButton)
                         {
-                            this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { this._changeRoomSelectionPrompt });
+                            this._parentHub.PlayerInputPrompts.SetPromptData(this._changeRoomSelectionPrompt);
                             this._currentPromptState = EPromptState.HighlightRoomSelector;
                         }
                         else if (currentFocus == this._startEventButton)
                         {
-                            this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { this._bookEventPrompt });
+                            this._parentHub.PlayerInputPrompts.SetPromptData(this._bookEventPrompt);
                             this._currentPromptState = EPromptState.HighlightBookEvent;
                         }
                         else if (this._toggleFocus != null && currentFocus == this._toggleFocus.FocusObject.GetComponent<UINavigationFocus>())
                         {
                             if (this._eventCanBeRepeated)
                             {
-                                this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { this._toggleAnnualRepeatPrompt });
+                                this._parentHub.PlayerInputPrompts.SetPromptData(this._toggleAnnualRepeatPrompt);
                                 this._currentPromptState = EPromptState.HighlightAnnualRepeat;
                             }
                             else
@@ -644,7 +644,7 @@ namespace JALTETOR
                             {
                                 // Empty prompt data clears the prompt bar while the timeline is
                                 // focused.
-                                this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { new HubMenuInputPrompt.PromptData() });
+                                this._parentHub.PlayerInputPrompts.SetPromptData(new HubMenuInputPrompt.PromptData());
                                 this._currentPromptState = EPromptState.HighlightTimeline;   
                             }
                         }
@@ -690,7 +690,7 @@ namespace JALTETOR
                             // Moving off the name edit while the editor is focused shows the
                             // rename prompt.
                             this._currentPromptState = EPromptState.SelectedEventBody;
-                            this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { this._renameEventPrompt });
+                            this._parentHub.PlayerInputPrompts.SetPromptData(this._renameEventPrompt);
                         }
                         break;
                     case EPromptState.SelectedEventBody:
@@ -699,7 +699,7 @@ namespace JALTETOR
                         if (currentFocus == this._eventNameEdit || !this._editorFocused)
                         {
                             this._currentPromptState = EPromptState.HighlightEventBody;
-                            this._parentHub.PlayerInputPrompts.SetPromptData(new List<HubMenuInputPrompt.PromptData> { new HubMenuInputPrompt.PromptData() });
+                            this._parentHub.PlayerInputPrompts.SetPromptData(new HubMenuInputPrompt.PromptData());
                         }
                         break;
                     case EPromptState.HighlightEventTimeChanger:

@@ -102,18 +102,23 @@ namespace JALTETOR
 		private ESalaryReviewTiming salaryReviewTiming;
 
 		/// <summary>
-		/// How many salary levels there are to pick from.
+		/// How many states there are to pick from.
 		/// </summary>
-		public int StateCount() => SalaryPayIncrease != null ? SalaryPayIncrease.Length : 0;
-
-		private readonly System.Collections.Generic.Dictionary<EStaffType, int> _salaryStates = new System.Collections.Generic.Dictionary<EStaffType, int>();
+		public int StateCount() => AvailableStates != null ? AvailableStates.Length : 0;
 
 		/// <summary>
-		/// The salary level picked for a type of staff: an index into SalaryPayIncrease (0 until one
-		/// is picked).
+		/// One state the policy can be set to, and its amount in percent.
 		/// </summary>
-		public int GetSalaryState(EStaffType type) => _salaryStates.TryGetValue(type, out int state) ? state : 0;
+		public struct PolicyState
+		{
+			public float StateAmount;
+		}
 
-		public void SetSalaryState(EStaffType type, int state) => _salaryStates[type] = state;
+		public PolicyState[] AvailableStates;
+
+		/// <summary>
+		/// The picked state: an index into AvailableStates.
+		/// </summary>
+		public int State;
 	}
 }

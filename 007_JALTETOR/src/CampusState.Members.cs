@@ -7,6 +7,11 @@ namespace JALTETOR
         /// </summary>
         public ActivityController ActivityController { get; } = new ActivityController();
 
+        /// <summary>
+        /// The entities of the world the campus lives in.
+        /// </summary>
+        public Unity.Entities.EntityManager entityManager => Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
+
         /// <summary> The students' average attendance rate. </summary>
         public float AttendenceRateAverage { get; set; }
 

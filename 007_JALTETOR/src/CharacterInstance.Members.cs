@@ -38,5 +38,19 @@ namespace JALTETOR
             eligibilityScore = 0f;
             return campusEvent != null && campusEvent.IsValid;
         }
+
+        /// <summary>
+        /// A staff member placed in a room goes into the room's item set (for selling) as the item it
+        /// carries; none when it carries nothing.
+        /// </summary>
+        public static implicit operator GameItemInstance(CharacterInstance character)
+        {
+            if (character == null) return null;
+            foreach (var carried in CarriedItems)
+            {
+                if (carried.Value == character) return carried.Key;
+            }
+            return null;
+        }
     }
 }

@@ -209,9 +209,6 @@ namespace JALTETOR
             public CharacterModule.PartCategory Category;
 
             public CharacterModule.PartVariation PartVariation;
-
-            /// <summary> The mod the part comes from, when it comes from one. </summary>
-            public CharacterModuleMod Mod;
         }
 
         public string DescriptiveName;

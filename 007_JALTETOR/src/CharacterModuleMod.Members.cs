@@ -9,9 +9,7 @@ namespace JALTETOR
 
         public List<StaffTrait> StaffTraits;
 
-        /// <summary> The part the mod gives, and the renderer it is drawn with. </summary>
-        public CharacterModule.ModularPart Part;
-
+        /// <summary> The renderer the mod's part is drawn with. </summary>
         public UnityEngine.SkinnedMeshRenderer SkinnedMeshRenderer;
 
         /// <summary> What the mod does to the character, in order. </summary>

@@ -4,6 +4,7 @@ using System.Runtime.InteropServices;
 using TMPro;
 using BELLENO.Core;
 using BELLENO.Core.Localisation;
+using BELLENO.Core.Logging;
 using BELLENO.Core.UI;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -158,7 +159,7 @@ namespace JALTETOR
             // UpdateLearningRate would then index out of range.
             _learningRateColoursMaxIndex = _learningRateColours.Length - 1;
             _upgradeApplicants = CalculateUpgradeApplicants();
-            BELLENO.Core.Logging.Log.Info($"Upgrade value: {1}");
+            Log.Dev.Write("Upgrade value: " + 1);
 
             _courseName.text    = course.courseNameKey.ToLocalisedCourseName();
             _tabTitle.text      = course.courseNameKey.ToLocalisedCourseName();
@@ -172,11 +173,9 @@ namespace JALTETOR
             _courseIconOperationHandle = course.GetIconHandle();
             // The sprite is assigned when the load finishes, so the old icon can stay visible for
             // a short time after switching courses.
-            _courseIconOperationHandle.Completed += op =>
-            {
-                if (op.Status == UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationStatus.Succeeded) _courseIcon.sprite = op.Result;
-                else BELLENO.Core.Logging.Log.Error($"Failed to load course icon: {op.OperationException}");
-            };
+            _courseIconOperationHandle.LoadAssetAsFuture().Observe(
+                (s) => _courseIcon.sprite = s,
+                (ex) => Log.Dev.Error("Failed to load course icon: " + ex));
             
             // Tabs must be wired before SetupCourseEditButtons, because that method calls
             // ActivateTab. Each call to SetCourse adds another set of tab and end-edit handlers on
@@ -296,7 +295,7 @@ namespace JALTETOR
                 return;
             }
             
-            IElementWithInput element = focus.GetComponentInParent<IElementWithInput>();
+            IElementWithInput element = focus.Element as IElementWithInput;
             // Work is done only when the hovered element changes, so the scroll below is not
             // recalculated every frame.
             if (_hoveredElement == element)
@@ -442,68 +441,68 @@ namespace JALTETOR
                 case ETabState.StudentIntake:
                     RefreshChangesBorders();
                     _studentIntakeContent.SetActive(true);
-                    _studentIntakeTab.SetState(UINavigationFocus.EState.Selected);
+                    _studentIntakeTab.SetState(true);
                     _requirementsContent.SetActive(false);
-                    _requirementsTab.SetState(UINavigationFocus.EState.Normal);
+                    _requirementsTab.SetState(false);
                     _studentInfoContent.SetActive(false);
-                    _studentInfoTab.SetState(UINavigationFocus.EState.Normal);
+                    _studentInfoTab.SetState(false);
                     _courseOverviewContent.SetActive(false);
-                    _courseOverviewTab.SetState(UINavigationFocus.EState.Normal);
+                    _courseOverviewTab.SetState(false);
                     _courseInfoContent.SetActive(false);
-                    _courseInfoTab.SetState(UINavigationFocus.EState.Normal);
+                    _courseInfoTab.SetState(false);
                     // Every tab change resets the scroller to the top.
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);                     
                     break;
                 case ETabState.Requirements:
                     _studentIntakeContent.SetActive(false);
-                    _studentIntakeTab.SetState(UINavigationFocus.EState.Normal);
+                    _studentIntakeTab.SetState(false);
                     _requirementsContent.SetActive(true);
-                    _requirementsTab.SetState(UINavigationFocus.EState.Selected);
+                    _requirementsTab.SetState(true);
                     _studentInfoContent.SetActive(false);
-                    _studentInfoTab.SetState(UINavigationFocus.EState.Normal);
+                    _studentInfoTab.SetState(false);
                     _courseOverviewContent.SetActive(false);
-                    _courseOverviewTab.SetState(UINavigationFocus.EState.Normal);
+                    _courseOverviewTab.SetState(false);
                     _courseInfoContent.SetActive(false);
-                    _courseInfoTab.SetState(UINavigationFocus.EState.Normal);
+                    _courseInfoTab.SetState(false);
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);
                     break;
                 case ETabState.StudentInfo:
                     _studentIntakeContent.SetActive(false);
-                    _studentIntakeTab.SetState(UINavigationFocus.EState.Normal);
+                    _studentIntakeTab.SetState(false);
                     _requirementsContent.SetActive(false);
-                    _requirementsTab.SetState(UINavigationFocus.EState.Normal);
+                    _requirementsTab.SetState(false);
                     _studentInfoContent.SetActive(true);
-                    _studentInfoTab.SetState(UINavigationFocus.EState.Selected);
+                    _studentInfoTab.SetState(true);
                     _courseOverviewContent.SetActive(false);
-                    _courseOverviewTab.SetState(UINavigationFocus.EState.Normal);
+                    _courseOverviewTab.SetState(false);
                     _courseInfoContent.SetActive(false);
-                    _courseInfoTab.SetState(UINavigationFocus.EState.Normal);
+                    _courseInfoTab.SetState(false);
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);
                     break;  
                 case ETabState.CourseOverview:
                     _studentIntakeContent.SetActive(false);
-                    _studentIntakeTab.SetState(UINavigationFocus.EState.Normal);
+                    _studentIntakeTab.SetState(false);
                     _requirementsContent.SetActive(false);
-                    _requirementsTab.SetState(UINavigationFocus.EState.Normal);
+                    _requirementsTab.SetState(false);
                     _studentInfoContent.SetActive(false);
-                    _studentInfoTab.SetState(UINavigationFocus.EState.Normal);
+                    _studentInfoTab.SetState(false);
                     _courseOverviewContent.SetActive(true);
-                    _courseOverviewTab.SetState(UINavigationFocus.EState.Selected);
+                    _courseOverviewTab.SetState(true);
                     _courseInfoContent.SetActive(false);
-                    _courseInfoTab.SetState(UINavigationFocus.EState.Normal);
+                    _courseInfoTab.SetState(false);
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);
                     break;
                 case ETabState.CourseInfo:
                     _studentIntakeContent.SetActive(false);
-                    _studentIntakeTab.SetState(UINavigationFocus.EState.Normal);
+                    _studentIntakeTab.SetState(false);
                     _requirementsContent.SetActive(false);
-                    _requirementsTab.SetState(UINavigationFocus.EState.Normal);
+                    _requirementsTab.SetState(false);
                     _studentInfoContent.SetActive(false);
-                    _studentInfoTab.SetState(UINavigationFocus.EState.Normal);
+                    _studentInfoTab.SetState(false);
                     _courseOverviewContent.SetActive(false);
-                    _courseOverviewTab.SetState(UINavigationFocus.EState.Normal);
+                    _courseOverviewTab.SetState(false);
                     _courseInfoContent.SetActive(true);
-                    _courseInfoTab.SetState(UINavigationFocus.EState.Selected);
+                    _courseInfoTab.SetState(true);
                     _contentScroller.normalizedPosition = new Vector2(.5f, 1);
                     break;
                 default:
@@ -785,7 +784,7 @@ namespace JALTETOR
         
         private void UpdateApplicationsTooltip(TooltipWithTitle tooltip)
         {
-            var localisation = Localiser.instance;
+            var localisation = Singleton.Get<Localiser>();
             tooltip.Title.SetString(localisation.GetLocalisedString("TT_FinanceMenu_Applications_Title"));
             // These tooltip updates assume the spawned tooltip is a TooltipWithTitle with enough
             // entries in Widgets; a different type makes tooltip null here.
@@ -796,30 +795,30 @@ namespace JALTETOR
         
         private void UpdateStudentIntakeTooltip(TooltipWithTitle tooltip)
         {
-            var localisation = Localiser.instance;
-            var financeManager = FinanceManager.Instance;
+            var localisation = Singleton.Get<Localiser>();
+            var financeManager = Singleton.Get<FinanceManager>();
             
-            tooltip.Title.SetString(LocalisationSystem.GetText("TT_FinanceMenu_Students_Title"));
+            tooltip.Title.SetString(TermsAndConditions.GetTranslation("TT_FinanceMenu_Students_Title"));
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = "<b>" + _temporaryApplicantValue + 
-                "</b> " + LocalisationSystem.GetText("TT_CourseList_Applications", "applications per intake");
+                "</b> " + TermsAndConditions.GetTranslation("TT_CourseList_Applications", "applications per intake");
             
             tooltip.Widgets[1].GetComponentInChildren<TMP_Text>().text =
-                LocalisationSystem.GetText(
+                TermsAndConditions.GetTranslation(
                     "TT_CourseMenu_EditInspector_Intake_01", 
                     "Intakes do not directly affect your finances.");
             
             tooltip.Widgets[2].GetComponentInChildren<TMP_Text>().text = 
-                LocalisationSystem.GetText(
+                TermsAndConditions.GetTranslation(
                     "TT_CourseMenu_EditInspector_Intake_02", 
                     "You may only enroll one intake per campus per academic year.");
             
             tooltip.Widgets[3].GetComponentInChildren<TMP_Text>().text = 
-                LocalisationSystem.GetText(
+                TermsAndConditions.GetTranslation(
                     "TT_CourseMenu_EditInspector_Intake_03", 
                     "Particular combinations of intakes across courses can help you to manage your monthly income and investments.");
             
             tooltip.Widgets[4].GetComponentInChildren<TMP_Text>().text = 
-                LocalisationSystem.GetText(
+                TermsAndConditions.GetTranslation(
                     "TT_CourseMenu_EditInspector_Intake_04", 
                     "Each intake also incurs its own living costs.");
             
@@ -827,12 +826,12 @@ namespace JALTETOR
             // symbol and no decimals.
             tooltip.Widgets[5].GetComponentInChildren<TMP_Text>().text = 
                 "<b>" + financeManager.StaffLivingCost.ToString("C0") + "/year</b> " +
-                LocalisationSystem.GetText("TT_CourseMenu_EditInspector_Intake_05", "Is the living cost per 100 students.");
+                TermsAndConditions.GetTranslation("TT_CourseMenu_EditInspector_Intake_05", "Is the living cost per 100 students.");
         }
 
         private void UpdateTuitionFeesTooltip(TooltipWithTitle tooltip)
         {
-            var localisation = Localiser.instance;
+            var localisation = Singleton.Get<Localiser>();
             tooltip.Title.SetString(localisation.GetLocalisedString("TT_FinanceMenu_Price_Title"));
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = "<b>" 
                                                                          + _temporaryFeeValue.ToString("C0") + 
@@ -844,7 +843,7 @@ namespace JALTETOR
         /// </summary>
         private static void UpdateLearningRateTooltip(TooltipWithTitle tooltip)
         {
-            var localisation = Localiser.instance;
+            var localisation = Singleton.Get<Localiser>();
             tooltip.Title.SetString(localisation.GetLocalisedString("TT_CourseList_LearningRateTitle")); 
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text =
                 localisation.GetLocalisedString("TT_CourseList_LearningRateExample1");

@@ -300,7 +300,7 @@ namespace JALTETOR
 			// returned so the pool can reuse it.
 			LocalisedString localisedString = LocalisedString.TokenPool.Get();
 			localisedString.Key = this._courseDurationLocalisedString.Key;
-			localisedString.SetParameter("Num", this._course.Months.ToString());
+			localisedString.AddToken("{Num}", this._course.Months.ToString());
 			this._courseInfoDuration.text = localisedString.GetTranslation();
 			LocalisedString.TokenPool.Return(localisedString);
 			int num = 0;
@@ -312,7 +312,7 @@ namespace JALTETOR
 				UnityEngine.Object.Instantiate<Transform>(this._difficultyBackground.rectTransform.GetChild(0), this._difficultyBackground.rectTransform).SetAsFirstSibling();
 				LocalisedString localisedString2 = LocalisedString.TokenPool.Get();
 				localisedString2.Key = this._course.DifficultyName.Key;
-				localisedString2.SetParameter("Num", (num + 1).ToString());
+				localisedString2.ReplaceToken("{Num}", (num + 1).ToString());
 				this._difficultyText.text = localisedString2.GetTranslation();
 				LocalisedString.TokenPool.Return(localisedString2);
 				num++;

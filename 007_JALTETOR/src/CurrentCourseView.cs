@@ -114,14 +114,14 @@ namespace JALTETOR
         private void Awake()
         {
             _featureSettings = GameManager.Instance.FeatureSettings;
-            GameManager.Instance.FeatureSettings.OnFeatureChanged += OnFeatureChanged;
+            Game.VersionOverrideSystem.OnFeatureChanged += OnFeatureChanged;
 
             _upgradeInfoPanelToAnimate.gameObject.SetActive( false );
         }
 
         private void OnDestroy()
         {
-            GameManager.Instance.FeatureSettings.OnFeatureChanged -= OnFeatureChanged;
+            Game.VersionOverrideSystem.OnFeatureChanged -= OnFeatureChanged;
         }
 
         public void Setup( CourseManagementMenu parentHub, Action<CourseConfig> OnEdit = null )
@@ -550,7 +550,7 @@ namespace JALTETOR
         {
             // Assumes the stack holds a CourseManagementMenu under this key; a failed cast makes
             // the next line throw.
-            CourseManagementMenu courseManagementMenu = UIManager.Instance.GetMenu<CourseManagementMenu>();
+            CourseManagementMenu courseManagementMenu = BELLENO.Core.UIStackManager.Instance[ "CourseManagementMenu" ] as CourseManagementMenu;
             CourseTimelapseDisplayPanel courseManagementCourseTimelapseDisplay = courseManagementMenu.CourseManagementSlidingPanel as CourseTimelapseDisplayPanel;
             // While the timelapse panel is in its slide-interpolate mode the upgrade panel does
             // not open, and _focusingUpgradeButtons stays unchanged.
@@ -662,7 +662,7 @@ namespace JALTETOR
                     DOVirtual.Color ( _courseUpgradeBackgroundAffordColour, _courseUpgradeBackgroundDisabledColour, duration / 4, delegate ( Color value ) { _courseUpgradeBackground.color = value; } )
                         .OnComplete ( delegate
                         {
-                            CourseManagementMenu courseManagementMenu = UIManager.Instance.GetMenu<CourseManagementMenu>();
+                            CourseManagementMenu courseManagementMenu = BELLENO.Core.UIStackManager.Instance[ "CourseManagementMenu" ] as CourseManagementMenu;
                             courseManagementMenu.RefreshCoursePanel();
                             RefreshVisuals();
                         } );
@@ -689,7 +689,7 @@ namespace JALTETOR
                 .OnComplete ( delegate {
                     DOVirtual.Color ( _courseUpgradeBackgroundAffordColour, _courseUpgradeBackgroundDisabledColour, duration / 4, delegate ( Color value ) { _courseUpgradeBackground.color = value; } )
                         .OnComplete ( delegate {
-                            CourseManagementMenu courseManagementMenu = UIManager.Instance.GetMenu<CourseManagementMenu>();
+                            CourseManagementMenu courseManagementMenu = BELLENO.Core.UIStackManager.Instance[ "CourseManagementMenu" ] as CourseManagementMenu;
                             courseManagementMenu.RefreshCoursePanel();
                             RefreshVisuals();
                         } );

@@ -15,7 +15,7 @@ public class DepartureMethodDefinition_OnFoot : DepartureMethodDefinition
   }
 }
 
-public class DepartureMethod_OnFoot : DepartureMethod
+public class DepartureMethod_OnFoot : FallbackDepartureMethod
 {
   public override void ReadyToDepart(CharacterInstance departingCharacter)
   {

@@ -16,21 +16,21 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
 {
   private readonly List<DepartureMethod> _methods = [];
   private readonly List<DepartureMethod> _availableCache = [];
-  private readonly DepartureMethodDefinition _defaultMethod = ScriptableObject.CreateInstance<DepartureMethodDefinition_OnFoot>();
+  private readonly GameItemDefinition _defaultMethod;
   private Vector3 _defaultSpawnPoint = Vector3.one;
 
   public Vector3 DefaultSpawnPoint => _defaultSpawnPoint;
 
   private void CreateFallbackMethod()
   {
-      AddMethod(_defaultMethod.Create(Entity.Null));
+      AddMethod(_defaultMethod.Build.DepartureMethod.Create(_defaultMethod.StoredEntity));
   }
 
   public override void Destroy()
   {
     _methods.Clear();
-    GameEvents.Instance.RemoveListener<BuildEvents.Build.GameItem.Destroy>(OnItemDestroy);
-    GameEvents.Instance.RemoveListener<BuildEvents.Build.GameItem.Removed>(OnItemRemoved);
+    Mod.Core.Events.Build.GameItem.Destroy.Disable(OnItemDestroy);
+    Mod.Core.Events.Build.GameItem.Removed.Disable(OnItemRemoved);
   }
 
   public bool HasEnabledMethodForItem(GameItemInstance item)
@@ -67,7 +67,7 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
     {
       DepartureMethodSaveData saveData1 = new DepartureMethodSaveData();
       // Fallback methods are never saved, since FindAvailable creates one again on demand.
-      if (!method.Definition.SaveToWeb || method is DepartureMethod_OnFoot)
+      if (!method.Definition.SaveToWeb || method is FallbackDepartureMethod)
       {
         continue;
       }
@@ -92,10 +92,10 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
       {
         if (method.ItemEntityIndex == 0)
         {
-          BELLENO.Core.Logging.Log.Error($"Unable to load GameItemInstance for method <color=white>{method.ItemID}</color> because currently <b>loading null entity</b>.");
+          Mod.Error($"Unable to load GameItemInstance for method <color=white>{method.ItemID}</color> because currently <b>loading null entity</b>.");
         } else
         {
-          BELLENO.Core.Logging.Log.Error($"Unable to load GameItemInstance for method <color=white>{method.ItemID}</color> because it has not been loaded yet, ItemEntityIndex - <color=white>{method.ItemEntityIndex}</color> (we can debug this problem later if it causes some problem).");
+          Mod.Error($"Unable to load GameItemInstance for method <color=white>{method.ItemID}</color> because it has not been loaded yet, ItemEntityIndex - <color=white>{method.ItemEntityIndex}</color> (we can debug this problem later if it causes some problem).");
         }
         continue;
       }
@@ -104,7 +104,7 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
       DepartureMethodDefinition methodByItemId = _methods.Find(x => x.Entity.Equals(managed.Entity))?.Definition;
       if (methodByItemId == null)
       {
-        BELLENO.Core.Logging.Log.Error($"Unable to find departure method <color=white>{method.ItemID}</color>");
+        Mod.Error($"Unable to find departure method <color=white>{method.ItemID}</color>");
       } else
       {
         DepartureMethod method1 = methodByItemId.Create(managed.Entity);
@@ -185,7 +185,7 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
     }
     foreach (DepartureMethod method in _availableCache)
     {
-      if (method is DepartureMethod_OnFoot)
+      if (method is FallbackDepartureMethod)
         return method;
     }
     CreateFallbackMethod();

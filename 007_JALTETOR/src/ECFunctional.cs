@@ -10,6 +10,9 @@ namespace JALTETOR
 	{
 		public bool IsItemFunctional;
 
+		/// <summary> True when the item is not in working state. </summary>
+		public static bool operator !(ECFunctional functional) => !functional.IsItemFunctional;
+
 		/// <summary>
 		/// Each overload forwards to ESFollowFoFunctional in the default world; it must already
 		/// exist there.

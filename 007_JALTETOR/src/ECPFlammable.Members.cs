@@ -24,6 +24,9 @@ namespace JALTETOR
 
 		public Transform OurLocationOverrideTransform;
 
+		/// <summary> The component of the type on the item's own object, or null. </summary>
+		public T GetComponent<T>() where T : Component => OurTransform != null ? OurTransform.GetComponent<T>() : null;
+
 		public GameObject ExplosionVFX;
 
 		/// <summary> The sounds of the explosion, the voice line after it, and the fire while it burns. </summary>

@@ -1,13 +1,16 @@
+using BELLENO.Core.GOOSE;
+
 namespace JALTETOR;
 
 /// <summary>
-/// The status of a counting task.
+/// The statuses of a counting task, under the names its system gives them: each is the task
+/// control's status it stands for.
 /// </summary>
-public enum ECStatus
+public static class ECStatus
 {
-	Invalid,
-	Start,
-	Update,
-	Stop,
-	ForceStop
+	public const TaskStatus Invalid = TaskStatus.Fail;
+	public const TaskStatus Start = TaskStatus.Pending;
+	public const TaskStatus Update = TaskStatus.Ticking;
+	public const TaskStatus Stop = TaskStatus.Success;
+	public const TaskStatus ForceStop = TaskStatus.ForceStop;
 }

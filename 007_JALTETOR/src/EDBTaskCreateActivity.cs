@@ -84,11 +84,22 @@ namespace JALTETOR
         /// </summary>
         public override void CreateBlittable(ref EDBTaskCreateActivity element, GraphDefinition graph)
         {
-            element.TransitionOnSuccess = graph.GetTransitionBlittable(SuccessEvent, this);
-            element.TransitionOnFail = graph.GetTransitionBlittable(FailEvent, this);
+            element.TransitionOnSuccess = CreateTransition(graph, TransitionOnSuccess);
+            element.TransitionOnFail = CreateTransition(graph, TransitionOnFail);
             element.StoreActivityTo = StoreActivityTo.CreateBlittable();
             element.Join = Join;
         }
+        /// <summary>
+        /// The events the task leads on by: its success and fail events.
+        /// </summary>
+        public StaticString TransitionOnSuccess => SuccessEvent;
+        public StaticString TransitionOnFail => FailEvent;
+
+        /// <summary>
+        /// The graph's transition out of this task's state on the event.
+        /// </summary>
+        private TransitionBlittable CreateTransition(GraphDefinition graph, StaticString ev) => graph.GetTransitionBlittable(ev, this);
+
         /// <summary>
         /// This task listens to no events.
         /// </summary>
@@ -108,10 +119,10 @@ namespace JALTETOR
             // always fail.
             Debug.Assert(Definition == null || Definition.MaxInstances > 0, $"Activity definition {Definition?.name} has an allowed instancesize of 0, this will never be able to run.");
 
-            Debug.Assert(StoreActivityTo != null, "In order for this task to be of any value you need to StoreActivityTo (at least) one Activity Variable.");
+            Debug.Assert(StoreActivityTo != DynamicEntity_Activity.None, "In order for this task to be of any value you need to StoreActivityTo (at least) one Activity Variable.");
             // The null check comes first so IsValidForEntityType is only called on a real
             // variable.
-            Debug.Assert(StoreActivityTo == null || (StoreActivityTo as DynamicEntity_Activity).IsValidForEntityType(context.Name, context.GraphType), "The provided Dynamic Entity is not applicable to the graph definitions context");
+            Debug.Assert(StoreActivityTo == DynamicEntity_Activity.None || (StoreActivityTo as DynamicEntity_Activity).IsValidForEntityType(context.Name, context.GraphType), "The provided Dynamic Entity is not applicable to the graph definitions context");
         }
 
         /// <summary>

@@ -43,26 +43,26 @@ namespace JALTETOR
     {
         public override void CreateBlittable(ref EDBTaskRandomWait element, GraphDefinition graph)
         {
-            var value = MinTime.GetBlittable();
-            var value2 = MaxTime.GetBlittable();
+            var value = MinTime.GetValue(graph);
+            var value2 = MaxTime.GetValue(graph);
             // A plain number keeps the whole definition; anything else stores only the resolved
-            // reference (its slot in the graph's variable buffer).
-            if (!value.IsDynamic)
+            // Ref4Step reference.
+            if (value.IsNumber)
             {
                 element.MinTime = new FloatBlittable(MinTime);
             }
             else
             {
-                element.MinTime = value;
+                element.MinTime = new FloatBlittable(value.Ref4Step);
             }
-            if (!value2.IsDynamic)
+            if (value2.IsNumber)
             {
                 element.MaxTime = new FloatBlittable(MaxTime);
                 // Return early so the reference assignment below runs only when MaxTime is not a
                 // number.
                 return;
             }
-            element.MaxTime = value2;
+            element.MaxTime = new FloatBlittable(value2.Ref4Step);
         }
 
         protected override void RestoreSaveDataInternal(ref EDBTaskRandomWait element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
@@ -72,13 +72,13 @@ namespace JALTETOR
             element.RemainingTime = ((TaskRandomWaitSave)data).RemainingTime;
             // Saved references overwrite the built ones only when a restore mode is set and the
             // field holds a reference; numeric times keep their built value.
-            if (parameters.Restore != RestoreMode.None && element.MinTime.IsDynamic)
+            if (parameters.Restore != RestoreMode.None && element.MinTime.IsRef)
             {
-                element.MinTime.IndexInBuffer = ((TaskRandomWaitSave)data).MinTime;
+                element.MinTime.Ref4Step = ((TaskRandomWaitSave)data).MinTime;
             }
-            if (parameters.Restore != RestoreMode.None && element.MaxTime.IsDynamic)
+            if (parameters.Restore != RestoreMode.None && element.MaxTime.IsRef)
             {
-                element.MaxTime.IndexInBuffer = ((TaskRandomWaitSave)data).MaxTime;
+                element.MaxTime.Ref4Step = ((TaskRandomWaitSave)data).MaxTime;
             }
         }
 
@@ -87,18 +87,20 @@ namespace JALTETOR
             TaskRandomWaitSave taskRandomWaitSave = default;
             taskRandomWaitSave.UpdateTimer = element.UpdateTimer;
             taskRandomWaitSave.RemainingTime = element.RemainingTime;
-            // The reference is saved even for numeric times; restore reads it back only for reference
+            // Ref4Step is saved even for numeric times; restore reads it back only for reference
             // fields.
-            taskRandomWaitSave.MinTime = element.MinTime.IndexInBuffer;
-            taskRandomWaitSave.MaxTime = element.MaxTime.IndexInBuffer;
+            taskRandomWaitSave.MinTime = element.MinTime.Ref4Step;
+            taskRandomWaitSave.MaxTime = element.MaxTime.Ref4Step;
             return taskRandomWaitSave;
         }
 
         public override List<StaticString> GetEvents()
         {
             // Copy the base events rather than appending to the returned list.
-            List<StaticString> list = new List<StaticString>(base.GetEvents() ?? new List<StaticString>());
-            list.Add(SuccessEvent);
+            List<StaticString> list = new List<StaticString>(base.GetEvents());
+            list.Add(MinTime.Event);
+            list.Add(MaxTime.Event);
+            list.Add(TransitionWhenReached.Event);
             return list;
         }
 
@@ -106,8 +108,8 @@ namespace JALTETOR
         {
             // Both bounds are checked the same way under the "reference" label;
             // TransitionWhenReached is not validated here.
-            RaiseValidationIfNullOrEmpty(MinTime, "reference", context, state, withRuntimeLog);
-            RaiseValidationIfNullOrEmpty(MaxTime, "reference", context, state, withRuntimeLog);
+            MinTime.Validate(context, "reference", withRuntimeLog);
+            MaxTime.Validate(context, "reference", withRuntimeLog);
         }
 
         [SerializeReference]
@@ -115,5 +117,17 @@ namespace JALTETOR
 
         [SerializeReference]
         public IFloat MaxTime;
+
+        /// <summary>
+        /// The transition taken once the wait is over, named by the event that raises it.
+        /// </summary>
+        public EventTransition TransitionWhenReached = new EventTransition();
+
+        [Serializable]
+        public class EventTransition
+        {
+            [SerializeReference]
+            public StaticString Event;
+        }
     }
 }

@@ -53,15 +53,15 @@ namespace JALTETOR
         public UnityEngine.Object       Object;
 
         /// <summary>
-        /// Only Target is converted into the element; none of the definition's other values are
-        /// written into it.
+        /// Only the child node id for Target is registered here; none of the definition's values
+        /// are written into the element.
         /// </summary>
         public override void        CreateBlittable(
             ref EDBTaskTriggerAnimEvent   element,
             GraphDefinition               graph)
         {
             // NodeSearch is converted, not child nodes
-            element.Target          = Target.ToBlittable(graph);
+            var _ = GetChildNodeId(Target);
         }
 
         protected override void     ValidateDataInternal(
@@ -71,7 +71,7 @@ namespace JALTETOR
         {
             // Target is required, while each optional value is checked only when it has been
             // assigned.
-            UIDNode.Validate( Target, "Target", context, state, withRuntimeLog);
+            ValidateChildNodeNotNull( Target, "Target");
             // A null Function passes validation, so consumers must allow for an event with no
             // name.
             ValidateStaticDataNotNullIf( Function != null, Function, "Function");

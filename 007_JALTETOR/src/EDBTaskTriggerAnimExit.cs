@@ -51,17 +51,26 @@ namespace JALTETOR
         public TriggerAnimPhase             SuccessWhen;
         public AnimTier                     SuccessLayer;
 
+        /// <summary>
+        /// The transition taken on success, filled from the last of the event transitions.
+        /// </summary>
+        public TransitionBlittable          TransitionOnSuccess;
+        public List<TransitionDefinition>   eventTransition = new List<TransitionDefinition>();
+
         /// <inheritdoc />
         public override void                    CreateBlittable(
             ref EDBTaskTriggerAnimExit            element,
             GraphDefinition                 graph)
         {
             // NodeSearch is converted, not child nodes
-            element.Target                  = Target.ToBlittable(graph);
+            var _ = GetChildNodeId(Target);
 
             element.SuccessWhen             = SuccessWhen;
             element.SuccessLayer            = SuccessLayer;
-            element.TransitionOnSuccess     = graph.GetTransitionBlittable(SuccessEvent, this);
+            TransitionOnSuccess.CreateBlittableFrom(
+                0,
+                -1, 
+                eventTransition.Last());
 
             // A self target is cleared to a default search after conversion, so that the default
             // search stands for the owning entity.
@@ -126,7 +135,7 @@ namespace JALTETOR
             StateDefinition            state,
             bool                       withRuntimeLog)
         {
-            UIDNode.Validate( Target, "Target", context, state, withRuntimeLog);
+            ValidateChildNodeNotNull( Target, "Target");
         }
     }
 }

@@ -15,7 +15,7 @@ namespace JALTETOR
         {
             //We have to dereference Graphs outside of the job scope so we can pass them in
             GraphDatabase gd = Graphs;
-            GameEvents events = GameEvents.Instance;
+            GameEvents events = GameEntity.GetComponentData<GameEvents>(GameEnterSystem.PlayingModeGameEntity);
             //Spin through the action entities, then call into the action listener with the action graph
             Entities.ForEach((Entity actionEntity, ref ECAction action) =>
             {

@@ -16,7 +16,7 @@ namespace JALTETOR
         {
             //We have to dereference these outside of the job scope so we can pass them in
             GraphDatabase gd = Graphs;
-            GameEvents events = GameEvents.Instance;
+            GameEvents events = GameEntity.GetComponentData<GameEvents>(GameEnterSystem.PlayingModeGameEntity);
             //Spin through the action entities, check if they have actionevents on them, then call into the action 
             //listener with the action events graph
             Entities.ForEach((Entity actionEntity, ref ECAction action, ref ECActionEvents actionData) =>

@@ -46,7 +46,7 @@ namespace JALTETOR
 
                         // Only the server tags the entity for cleanup; on clients the entity keeps
                         // no action components after playback.
-                        if (GameNetworkManager.IsServer)
+                        if (this.World.IsServer())
                         {
                             ecb.AddComponent(actionEntity, new ECActionCleanup());
                         }

@@ -85,16 +85,16 @@ namespace JALTETOR
 			CanUseRoomData.Lookup.Read(this, out canUseRoomData);
 			ActivitySelectionConfigData.Lookup.Read(this, out activitySelectionConfigData);
 		}
-		/// <summary>
-		/// Characters need a writable controller and search interaction, plus transform, type and
-		/// attributes, to match.
-		/// </summary>
 		private T GetTableDataReadRW<T>() where T : struct
 		{
 			TableDataLookup<T>.Shared.Read(this, out T value);
 			return value;
 		}
 
+		/// <summary>
+		/// Characters need a writable controller and search interaction, plus transform, type and
+		/// attributes, to match.
+		/// </summary>
 		public static EntityQuery CreateQuery(ComponentSystemBase componentSystem)
 		{
 			EntityQueryBuilder builder = new EntityQueryBuilder(Allocator.Temp);
@@ -183,10 +183,11 @@ namespace JALTETOR
 			private void IterateEntities(ref ArchetypeChunk chunk, ref LambdaParameterValueProviders.Runtimes runtimes)
 			{
 				// Entities come from the provider bound to ECFloorArea, one per chunk element.
+				NativeArray<Entity> nodeEntities = runtimes.runtime_nodeEntity.Dereference(_ComponentDataFromEntity_ECFloorArea_0);
 				int length = chunk.Count;
 				for (int i = 0; i < length; ++i)
 				{
-					OriginalLambdaBody(runtimes.runtime_nodeEntity.For(i));
+					OriginalLambdaBody(nodeEntities[i]);
 				}
 			}
 
@@ -225,7 +226,7 @@ namespace JALTETOR
 			{
 				[ReadOnly]
 				private Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity forParameter_nodeEntity;
-				public void ScheduleTimeInitialize(ESDebugCharacterInteractionScores componentSystem) => forParameter_nodeEntity.ScheduleTimeInitialize(componentSystem);
+				public void ScheduleTimeInitialize(ESDebugCharacterInteractionScores componentSystem) => forParameter_nodeEntity = new Unity.Entities.CodeGeneratedJobForEach.LambdaParameterValueProvider_Entity(componentSystem, "nodeEntity", typeof(ECFloorArea), false);
 				public LambdaParameterValueProviders.Runtimes PrepareToExecuteOnEntitiesInMethod(ref ArchetypeChunk p0, int p1, int p2)
 				{
 					return new LambdaParameterValueProviders.Runtimes 

@@ -22,10 +22,9 @@ public class ESDestroyHandle : SystemBase, IGameSystemNeverDisable
 			.ForEach((in ECManagedEntityRef managedEntityRef) =>
 			{
 				// Graphs whose managed object is already gone send nothing.
-				if (managedEntityRef.Get(out ManagedEntity managed))
+				if (managedEntityRef.Managed != null)
 				{
-					// One program holds every entity, so the destroy is done here rather than sent to an owner.
-					managed.Destroy();
+					MessagePack<MMessageEntityDestroy>.Send(EntityManager, managedEntityRef.Author, managedEntityRef.Managed, 255, reason, null);
 				}
 			}).Run();
 	}

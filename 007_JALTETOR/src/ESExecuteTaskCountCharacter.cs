@@ -31,16 +31,17 @@ namespace JALTETOR
 						// the same order and length.
 						switch (taskControls[i].Status)
 						{
-							case TaskStatus.Pending:
+							case ECStatus.Start:
 								Start(graphEntity, tasks[i], ref taskControls.ElementAt(i), ref graph.Transition);
 								break;
-							case TaskStatus.Ticking:
+							case ECStatus.Update:
 							{
 								Update(graphEntity, graph.Transition, tasks[i], ref taskControls.ElementAt(i).Status, taskControls[i].UpdateTimer);
 							}
 							break;
-							case TaskStatus.Success:
-							case TaskStatus.Fail:
+							case ECStatus.Stop:
+							case ECStatus.Invalid:
+							case ECStatus.ForceStop:
 								ResetControlTask(ref taskControls.ElementAt(i), !tasks[i].KeepRunningIfComplete);
 								break;
 						}
@@ -82,13 +83,13 @@ namespace JALTETOR
 				
 				// Performing a transition or has no count threshold set up, set it to immediate complete
 				if (performedTransition || (task.SuccessMinCount <= 0 && task.FailMaxCount <= 0))
-					control.Status = TaskStatus.Success;
+					control.Status = ECStatus.Stop;
 				else
-					control.Status = TaskStatus.Ticking;
+					control.Status = ECStatus.Update;
 			}
 			else
 			{
-				control.Status = TaskStatus.Success;
+				control.Status = ECStatus.Stop;
 			}
 		}
 	}

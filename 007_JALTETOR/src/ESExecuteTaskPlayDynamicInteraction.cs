@@ -97,7 +97,7 @@ namespace JALTETOR
                 if (activities.Any(activity => activity.Value.activityUID == uid))
                     continue; // skip any activities that are busy
 
-                return LevelManager.Instance?.LevelConfig?.ItemDatabase?.Find(uid);
+                return ContentManager.Instance.Get<GameItemDefinition>(uid);
             }
 
             return null;

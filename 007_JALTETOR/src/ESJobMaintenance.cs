@@ -28,22 +28,22 @@ namespace JALTETOR
         {
             EntityCommandBuffer commandBuffer = _barrier.CreateCommandBuffer();
 
-            Entities.ForEach((Entity entity, in ECManagedEntityRef managedEntity, in ECCharacterAttributes attributes) =>
+            Entities.ForEach((in ECManagedEntityRef managedEntity, in ECCharacterAttributes attributes) =>
             {
                 // Unset references are left alone; only the malformed ones below are removed.
-                if (entity == Entity.Null)
+                if (managedEntity.entity == Entity.Null)
                 {
                     return;
                 }
 
-                if (entity.Index == 0 && entity.Version == 0)
+                if (managedEntity.entity.Index == 0 && managedEntity.entity.Version == 0)
                 {
-                    Debug.LogWarning($"<color=red>ESJobMaintenance managed entity({entity.Index}) != Entity.Null but index = 0. " +
+                    Debug.LogWarning($"<color=red>ESJobMaintenance managed entity({managedEntity.entity.Index}) != Entity.Null but index = 0. " +
                                      $"It's an invalid entity, like a bug or something weird happened while removing entities. Just remove the ECManagedEntityRef and carry on</color>");
 
                     // Removal goes through the command buffer because structural changes are not
                     // allowed inside the scheduled job; it plays back at end of simulation.
-                    commandBuffer.RemoveComponent<ECManagedEntityRef>(entity);
+                    commandBuffer.RemoveComponent<ECManagedEntityRef>(managedEntity.entity);
                     return;
                 }
             }).Schedule();

@@ -26,8 +26,8 @@ namespace JALTETOR
             GameEvents gameEvents = GameEvents.Instance;
             // Rates are read once per frame, outside the lambda, so every entity in the frame uses
             // the same values.
-            float teacherEnergyModifierDuringClass = LevelManager.Instance.LevelConfig.CampusConfig.TeacherEnergyModifierDuringClass;
-            float studentEnergyModifierDuringClass = LevelManager.Instance.LevelConfig.CampusConfig.StudentEnergyModifierDuringClass;
+            float teacherEnergyModifierDuringClass = StaffStatsManager.instance.Teacher.EnergyDepreciationModifierDuringClass;
+            float studentEnergyModifierDuringClass = StaffStatsManager.instance.Student.EnergyDepreciationModifierDuringClass;
             this._cfeCharisma.Update(this);
             ComponentDataFromEntity<ECStaffCharisma> charismaComponents = this._cfeCharisma;
 
@@ -38,8 +38,7 @@ namespace JALTETOR
                 .WithStoreEntityQueryInField(ref this._query)
                 .ForEach((in ECManagedEntityRef entityRef, in ECJobPastoralCare job, in ECRoomOccupant roomOccupant, in ECCharacterAttributes attributes) =>
                 {
-                    if (entityRef.Get(out StaffInstance staff))
-                        staff.UpdateCharisma(gameEvents, teacherEnergyModifierDuringClass, studentEnergyModifierDuringClass, deltaTime, charismaComponents);
+                    entityRef.EntityControllerAPI.UpdateCharisma(gameEvents, teacherEnergyModifierDuringClass, studentEnergyModifierDuringClass, deltaTime, charismaComponents);
                 })
                 .Run();
         }

@@ -45,9 +45,10 @@ namespace JALTETOR
                 if (this._query.CalculateEntityCount() != 0)
                 {
                     float deltaTime = World.Time.DeltaTime;
-                    float doctorEnergyModifierDuringSession = LevelManager.Instance.LevelConfig.CampusConfig.PatientTreatmentDoctorEnergyModifierDuringSession;
-                    float studentEnergyModifierDuringSession = LevelManager.Instance.LevelConfig.CampusConfig.PatientTreatmentStudentEnergyModifierDuringSession;
-                    float studentXPMultiplierPatientTreatment = LevelManager.Instance.LevelConfig.CampusConfig.StudentXPMultiplierPatientTreatment;
+                    float doctorEnergyModifierDuringSession = StaffStatsManager.instance.Teacher.EnergyDepreciationModifierDuringSession;
+                    float studentEnergyModifierDuringSession = StaffStatsManager.instance.Student.EnergyDepreciationModifierDuringSession;
+                    float studentXPMultiplierPatientTreatment = StaffStatsManager.instance.Student.XPMultiplierPatientTreatment;
+                    StaffStatsManager staffStatsManager = StaffStatsManager.instance;
 
                     // Lookups are refreshed every frame before use; the course lookup is not
                     // refreshed here.
@@ -59,10 +60,8 @@ namespace JALTETOR
 
                     // Snapshots of every patient and every student entity, built before the loop
                     // so the structural changes inside it do not alter them.
-                    NativeList<Entity> patients = new NativeList<Entity>(Allocator.TempJob);
-                    patients.AddRange(GetEntityQuery(typeof(ECPatient)).ToEntityArray(Allocator.Temp));
-                    NativeList<Entity> students = new NativeList<Entity>(Allocator.TempJob);
-                    students.AddRange(GetEntityQuery(typeof(ECStudent)).ToEntityArray(Allocator.Temp));
+                    NativeList<Entity> patients = Extensions.ToNativeList<Entity>(this._cfePatient.GetKeys(), Allocator.TempJob);
+                    NativeList<Entity> students = Extensions.ToNativeList<Entity>(this._cfeStudent.GetKeys(), Allocator.TempJob);
                     ComponentDataFromEntity<ECMedicalConsultationInfo> medicalConsultationInfos = this._cfeMedicalConsultationInfos;
                     ComponentDataFromEntity<ECPatient> patientComponents = this._cfePatient;
                     ComponentDataFromEntity<XPLevel> XPLevelComponents = this._cfeXP;
@@ -78,14 +77,14 @@ namespace JALTETOR
                         {
                             // Energy drops linearly with frame time; for example, a rate of 2 over
                             // a 0.5 s frame removes 1. No lower bound is applied here.
-                            ecDoctorAttributes.Energy = ecDoctorAttributes.Energy.Value - doctorEnergyModifierDuringSession * deltaTime;
+                            ecDoctorAttributes.Energy = ecDoctorAttributes.Energy - doctorEnergyModifierDuringSession * deltaTime;
+                            using (staffStatsManager.copy)
                             {
                                 // A fresh student array is built for each doctor and freed when
                                 // the call returns.
                                 using (NativeArray<Entity> studentArray = students.ToNativeArray(Allocator.TempJob))
                                 {
-                                    if (entityRef.Get(out StaffInstance doctor))
-                                        doctor.UpdatePatientTreatmentProgress(ecDoctorAttributes.Energy, studentEnergyModifierDuringSession, deltaTime, studentXPMultiplierPatientTreatment, job.roomEntity, patients, studentArray, patientComponents, XPLevelComponents, studentComponents, roomComponents, medicalConsultationInfos);
+                                    entityRef.EntityControllerAPI.UpdatePatientTreatmentProgress(ecDoctorAttributes.Energy, studentEnergyModifierDuringSession, deltaTime, studentXPMultiplierPatientTreatment, job.roomEntity, patients, studentArray, patientComponents, XPLevelComponents, studentComponents, roomComponents, medicalConsultationInfos);
                                 }
                             }
                         })

@@ -80,7 +80,7 @@ public class ESRoomOccupant : SystemBase
 			Entity = character.Entity,
 			Character = character.GetRef(),
 			CountTowardCapacity = countTowardCapacity,
-			ActivityState = character.Activities.CurrentAction,
+			ActivityState = character.Activities.CurrentStateRef.ResolveToReference(),
 			Appearance = character.Appearance,
 			Detail = character.CharacterDefinition,
 			IsReservedForEvent = character.IsReservedForEvent,
@@ -100,11 +100,8 @@ public class ESRoomOccupant : SystemBase
 		{
 			Character = character
 		};
-		foreach (EDBRoomGoingTo item in buffer.AsNativeArray().ArrayUtility_Filter(param, (OccupantParam param, EDBRoomGoingTo roomGoingTo) => roomGoingTo.Entity != param.Character))
+		foreach (EDBRoomGoingTo item in buffer.AsNativeArray().ArrayUtility_Filter(param, (OccupantParam param, EDBRoomGoingTo roomGoingTo) => roomGoingTo.Entity == param.Character))
 		{
-			// The filter clears every other character's entry, so only a kept entry is a match.
-			if (item.Entity == Entity.Null)
-				continue;
 			result = item;
 			return true;
 		}

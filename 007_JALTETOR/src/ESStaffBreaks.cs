@@ -7,7 +7,7 @@ using Unity.Entities;
 namespace JALTETOR
 {
     [UsedImplicitly]
-    public class ESStaffBreaks : SystemBase
+    public partial class ESStaffBreaks : SystemBase
     {
 
         private EndSimulationEntityCommandBufferSystem _barrier;
@@ -59,15 +59,14 @@ namespace JALTETOR
             _cfeTrainingInfo.Update(this);
 
             // Without the game time singleton, nothing is processed this frame.
-            if (!TryGetSingleton(out ECGameTime gameTime))
+            if (!gameManager.TryGetSingleton(out ECGameTime gameTime))
             {
                 return;
             }
 
             StaffBreaksManager staffBreaksManager = new StaffBreaksManager(gameTime.SessionStartTime);
 
-            StaffBreaksManagerConfig manager = LevelManager.Instance.LevelConfig.StaffBreaksManagerConfig;
-            float requestTimeOut = manager.RequestTimeoutInSeconds;
+            float requestTimeOut = manager.NumberOfInsts(LALKeyStaffBreakValues.REQUEST_TIMEOUT);
 
             EntityCommandBuffer commandBuffer = _barrier.CreateCommandBuffer();
 
@@ -77,13 +76,13 @@ namespace JALTETOR
             ComponentDataFromEntity<ECActionEvaluator> actionEvaluatorComponents = _cfeActionEvaluator;
             ComponentDataFromEntity<ECAction> actionComponents = _cfeAction;
 
-            RoomType staffRoomType = LevelManager.Instance.LevelConfig.CampusConfig.StaffRoomType;
-            float minimumBreakTime = manager.MinimumBreakTime;
-            float maximumBreakTime = manager.MaximumBreakTime;
-            float highNeed = manager.StaffBreakNeedHigh;
-            float energyRecover = manager.StaffEnergyRecovery;
-            float lowNeed = manager.StaffBreakNeedLow;
-            float breakCooldownTime = manager.BreakCooldownTime;
+            RoomType staffRoomType = RoomType.StaffRoom;
+            float minimumBreakTime = manager.NumberOfInsts(LALKeyStaffBreakValues.MINIMUM_BREAK_TIME);
+            float maximumBreakTime = manager.NumberOfInsts(LALKeyStaffBreakValues.MAXIMUM_BREAK_TIME);
+            float highNeed = manager.NumberOfInsts(LALKeyStaffBreakValues.HIGH_NEED);
+            float energyRecover = manager.NumberOfInsts(LALKeyStaffBreakValues.ENERGY_RECOVER);
+            float lowNeed = manager.NumberOfInsts(LALKeyStaffBreakValues.LOW_NEED);
+            float breakCooldownTime = manager.NumberOfInsts(LALKeyStaffBreakValues.BREAK_COOLDOWN_TIME);
 
             // Entities that carry both ECStaffBreak and ECPlayerRequestBreak have their managed
             // object passed the stored staffBreakOnBreak, and then their staff break state is
@@ -92,9 +91,9 @@ namespace JALTETOR
             Entities.WithoutBurst().ForEach((Entity entity, ref ECStaffBreak staffBreak, ref ECPlayerRequestBreak requestBreak, in ECManagedEntityRef managedEntityRef) =>
             {
 
-                if (managedEntityRef.Get(out StaffInstance staff) == true)
+                if (SM.IsValid(managedEntityRef.ID) == true)
                 {
-                    staff.modify(staffBreak.staffBreakOnBreak);
+                    SM.GetManaged(managedEntityRef.ID)?.modify(staffBreak.staffBreakOnBreak);
                 }
                 
                 // Structural changes go through the end-of-simulation buffer, since the query

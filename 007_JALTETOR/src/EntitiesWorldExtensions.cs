@@ -6,4 +6,6 @@ namespace JALTETOR;
 public static class EntitiesWorldExtensions
 {
 	public static bool IsClient(this Unity.Entities.World world) => Game.IsClient;
+
+	public static bool IsServer(this Unity.Entities.World world) => GameNetworkManager.IsServer;
 }

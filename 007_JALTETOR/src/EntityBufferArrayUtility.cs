@@ -12,17 +12,17 @@ namespace JALTETOR
     public static class EntityBufferArrayUtility
     {
         /// <summary>
-        /// A copy of the array, as long, in which every entry the predicate picks is cleared.
+        /// The entries the predicate picks, in order, in a new temporary array.
         /// </summary>
         public static NativeArray<T> ArrayUtility_Filter<T, P>(this NativeArray<T> array, P param, Func<P, T, bool> predicate) where T : struct
         {
-            NativeArray<T> result = new NativeArray<T>(array, Allocator.Temp);
-            for (int i = 0; i < result.Length; i++)
+            var picked = new System.Collections.Generic.List<T>();
+            foreach (T item in array)
             {
-                if (predicate(param, result[i]))
-                    result[i] = default;
+                if (predicate(param, item))
+                    picked.Add(item);
             }
-            return result;
+            return new NativeArray<T>(picked.ToArray(), Allocator.Temp);
         }
 
         /// <summary>

@@ -394,7 +394,7 @@ namespace JALTETOR
 					Quaternion _rotation = item.GetComponent<ECPTransform>().Rotation;
 					wreckageItem.GetComponent<ECPTransform>().SetPositionRotation(_position, _rotation);
 					ItemToPlacedItem(wreckageItem);
-					UnityEngine.Object.Destroy(item.GameObject);
+					UnityEngine.Object.Destroy(item.UnityObjects.Value.Value[0]);
 				}
 				else if (component.State != CurrentStateValue.ECP_CHARACTERSTATE_IN_VEHICLE && component.ReservedSpot.Item == item.Entity)
 				{
@@ -487,7 +487,7 @@ namespace JALTETOR
 
 		private void OnSetFlammableBurningInternal(Entity flammableEntity, ECPFlammable ecpFlammable, bool bIsBurning)
 		{
-			Transform component = ecpFlammable.OurTransform;
+			Transform component = ecpFlammable.GetComponent<Transform>();
 			if (bIsBurning)
 			{
 				// Marking an item burning again reuses its existing emitter, so a second loop is

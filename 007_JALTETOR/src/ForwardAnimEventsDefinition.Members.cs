@@ -19,5 +19,13 @@ namespace JALTETOR
         public class Both : ForwardAnimEventsDefinition
         {
         }
+
+        /// <summary>
+        /// The runtime component of the owning task: the recipient search resolved in the graph.
+        /// </summary>
+        public ForwardAnimEvents CreateBlittable(BELLENO.Core.GOOSE.ITaskDefinition owningTask, BELLENO.Core.GOOSE.GraphDefinition graph)
+        {
+            return new ForwardAnimEvents { Recipients = Recipients.ToBlittable(graph) };
+        }
     }
 }

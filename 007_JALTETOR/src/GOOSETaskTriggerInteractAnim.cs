@@ -98,7 +98,7 @@ public class TaskTriggerInteractAnimDefinition : TaskDefinition<EDBTaskTriggerIn
         element.ForwardEvents = ForwardEvents.Value;
         // ForwardTo is converted with this definition and graph; the other fields are copied
         // directly.
-        ForwardTo.SetComponent(ref element.ForwardTo);
+        element.ForwardTo = ForwardTo.CreateBlittable(this, graph);
         element.SuccessWhen = SuccessWhen;
         element.TransitionOnSuccess = graph.GetTransitionBlittable(SuccessEvent, this);
         element.TransitionOnFail = graph.GetTransitionBlittable(FailEvent, this);

@@ -17,6 +17,11 @@ public partial class Game
 
 	public ComponentDataFromEntity<ECInventory> Inventory { get; set; }
 
+	/// <summary>
+	/// The settings that switch the game's features on and off, and tell when one changes.
+	/// </summary>
+	public static GameFeatureSettings VersionOverrideSystem => GameManager.Instance.FeatureSettings;
+
 	/// <summary> Names used across the game's data. </summary>
 	public static class UPD
 	{

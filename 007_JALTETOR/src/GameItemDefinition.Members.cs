@@ -11,6 +11,20 @@ namespace JALTETOR
     public partial class GameItemDefinition : IDefinition
     {
         /// <summary>
+        /// What the item offers once built, such as the way students leave through it.
+        /// </summary>
+        public BuildData Build = new BuildData();
+
+        [Serializable]
+        public class BuildData
+        {
+            /// <summary>
+            /// The departure method the built item offers; null when it offers none.
+            /// </summary>
+            public DepartureMethodDefinition DepartureMethod;
+        }
+
+        /// <summary>
         /// The parts the item is made of beyond its own fields (for example a buildable attachment).
         /// </summary>
         public List<ScriptableObject> Components = new List<ScriptableObject>();

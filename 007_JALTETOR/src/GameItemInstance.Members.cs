@@ -19,6 +19,17 @@ public partial class GameItemInstance
 	public readonly GameItemAttribute Attribute = new GameItemAttribute();
 
 	/// <summary>
+	/// The item's ID component on its entity, added with the item's ID when it has none yet.
+	/// </summary>
+	public GameItemIDComponent GetOrCreateGameItemIDComponent()
+	{
+		Unity.Entities.EntityManager entityManager = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
+		if (!entityManager.HasComponent<GameItemIDComponent>(entity))
+			entityManager.AddComponentData(entity, new GameItemIDComponent { ID = ID });
+		return entityManager.GetComponentData<GameItemIDComponent>(entity);
+	}
+
+	/// <summary>
 	/// The item's own value, which the artefact valuation moves each update.
 	/// </summary>
 	public AttributeValue Attributes;
@@ -400,6 +411,9 @@ public partial class GameItemInstance
 	}
 	public GameObject _Target => GameObject;
 	public GameObject GameObjectInstance => GameObject;
+	/// <summary> The Unity objects made for the item; the first is its game object. </summary>
+	public System.Runtime.CompilerServices.StrongBox<System.Runtime.CompilerServices.StrongBox<UnityEngine.Object[]>> UnityObjects
+		=> new(new(new UnityEngine.Object[] { GameObject }));
 	public Unity.Entities.Entity entity => Entity;
 	public Unity.Entities.Entity SupplyChainEntity => Entity;
 	public int Id => Definition.ID;

@@ -91,6 +91,14 @@ namespace JALTETOR
             _promptsData = promptsData ?? new List<PromptData>();
         }
 
+        /// <summary>
+        /// Shows this one prompt in place of those shown before.
+        /// </summary>
+        public void SetPromptData(PromptData promptData)
+        {
+            SetPromptData(new List<PromptData> { promptData });
+        }
+
         public void ShowPrompt(PromptData promptData)
         {
             if (!_promptsData.Contains(promptData))

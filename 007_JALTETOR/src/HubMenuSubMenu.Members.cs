@@ -24,5 +24,15 @@ namespace JALTETOR
             _setFocusToStart = focusAfter;
             RefreshContent();
         }
+
+        /// <summary>
+        /// The data of the row the list has selected (the focused one); null when none is.
+        /// </summary>
+        protected ScrollViewItem.IData ListGetSelectedData() => _focusedButtonData;
+
+        /// <summary>
+        /// The sort and filter settings the list is built with.
+        /// </summary>
+        protected HubMenuListSortFilter GetSortFilter() => _sortFilter;
     }
 }

@@ -54,7 +54,7 @@ namespace JALTETOR
                 {
                     if (part.Category == CharacterModule.PartCategory.Head && part.PartVariation == CharacterModule.PartVariation.Nothing)
                     {
-                        return part.Mod;
+                        return (object)part as CharacterModuleMod;
                     }
                 }
                 return null;
@@ -221,7 +221,7 @@ namespace JALTETOR
                         GameObjectUtil.BeginInstantiateBodyAssetWithMaterials(
                             "Body",
                             character.Root,
-                            _partList[i].Mod.SkinnedMeshRenderer,
+                            ((object)_partList[i] as CharacterModuleMod).SkinnedMeshRenderer,
                             null,
                             character.Polish,
                             LayerMask.invalidLayer,
@@ -388,7 +388,7 @@ namespace JALTETOR
                 }
             }
             // Adds null when no head part with Nothing variation is in the current list.
-            _partList.Add(NoHead?.Part);
+            _partList.Add((CharacterModule.ModularPart)(object)NoHead);
 
             CreateHeadMeshes(illCharacter, false);  
         }

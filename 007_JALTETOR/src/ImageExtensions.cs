@@ -148,6 +148,25 @@ public static class ImageExtensions
 		return new SpriteAsyncOperationHandle(asyncOperationHandle);
 	}
 
+	/// <summary>
+	/// Loads the sprite into the image; the handle gives up the load it held and holds the new one.
+	/// </summary>
+	public static void SetAsSpriteAssetReference(this Image image, AssetReferenceT<Sprite> sprite, ref SpriteAsyncOperationHandle handle)
+	{
+		handle = image.LoadSpriteAsync(sprite, handle);
+	}
+
+	/// <summary>
+	/// Releases the handle's load and empties the handle; clearSprite also takes the sprite off the image.
+	/// </summary>
+	public static void ReleaseAddressableSpriteAsset(this Image image, ref SpriteAsyncOperationHandle handle, bool clearSprite = true)
+	{
+		if (clearSprite && image != null)
+			image.sprite = null;
+		handle.Release();
+		handle = default;
+	}
+
 	public static SpriteAsyncOperationHandle LoadSpriteAsync(this Image image, AssetReferenceT<Sprite> iconReference, SpriteAsyncOperationHandle iconOperationHandle)
 	{
 		float num = 1f;

@@ -371,7 +371,8 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// A message is shown only when it exists and allows display.
+		/// A message is shown only when it and its inner Message exist and the inner Message allows
+		/// display.
 		/// </summary>
 		private bool CanDisplay(MessageInbox message)
 		{
@@ -383,7 +384,7 @@ namespace JALTETOR
 			}
 			else
 			{
-				Message message2 = message;
+				Message message2 = message.Message;
 				bool flag3 = message2 == null;
 				if (flag3)
 				{
@@ -442,7 +443,7 @@ namespace JALTETOR
 		private void SelectMessage(InboxMessageItemData data)
 		{
 			MessageInbox message = data.Message;
-			EInboxMessageType messageType = message.MessageType;
+			EInboxMessageType messageType = message.Message.MessageType;
 			InboxMessageUI inboxMessageUI;
 			bool flag = !this.GetMessageUI(messageType, out inboxMessageUI);
 			if (!flag)

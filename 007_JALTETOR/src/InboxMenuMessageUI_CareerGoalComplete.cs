@@ -21,7 +21,7 @@ namespace JALTETOR
 			if (flag)
 			{
 				// Static goals are only logged; the view still goes on to show them.
-				Log.Error(LogChannel.Gameplay, $"Did not expect to receive a career goal item with the static flag.");
+				Log.GameFlow.Exception("Did not expect to receive a career goal item with the static flag.", null, null, 0);
 			}
 			SingletonMonoBehaviour<NewBadgeManager>.Instance.SeenBadge(this._instance.ID);
 			CareerBadgeDefinition badgeDefinition = this._instance.badgeDefinition;

@@ -284,7 +284,7 @@ namespace JALTETOR
 			FloorArea floor = Building.Instance.GetFloor( _plot.PlotZone.ParentEntrance.Data.FloorID );
 			Vector3 kingPosition = floor.FloorDesc.GetFloorPositionFromPartKind( PartitionKind.KingsThrone );
 			float revealRadius = CharacterManager.Instance.Boss.WeaknessRadiusInFeet;
-			float distance = Vector3.Distance( kingPosition, _plot.PlotZone.ParentEntrance.transform.position );
+			float distance = VectorUtility.Distance( kingPosition, _plot.PlotZone.ParentEntrance.transform.GetWorldPosition() );
 
 			// The weakness section shows only for plots whose entrance lies within the boss's
 			// weakness radius of the king's throne on that floor.

@@ -69,7 +69,7 @@ namespace JALTETOR
 				TxtUtils.ReplaceArgumentsMarkers( _textGoal, objectivesCountMax - objectivesCount > 0 ? LocalisationManager.instance.GetLocalisedString( _textGoal.text ) : "-" );
 			}
 
-			ObjectiveDefinition delegateDefinition = plot.ObjectivePlotBuild?.Definition;
+			ObjectiveDefinition delegateDefinition = plot.Definition;
 
 			if ( _progressBar != null )
 			{

@@ -35,11 +35,11 @@ namespace JALTETOR
 			int num = TutorialManager.Instance.SubjectTeachers(student).Count();
             // The course progress widget and the block that follows both need a production year of
             // 2022 or later.
-            if (student.PastStudentsData.ProductionYear >= 2022u)
+            if (student.PastSchoolData.ProductionYear >= 2022u)
             {
 				this.AddElement<WidgetCourseProgress>().Initialise(student, new Action<WidgetCourseProgress>(base.NextFirst));
 			}
-			if (num >= 0 && student.PastStudentsData.ProductionYear >= 2022u)
+			if (num >= 0 && student.PastSchoolData.ProductionYear >= 2022u)
 			{
 				this.AddElement<LayoutGroupFill>();
                 if(string.IsNullOrEmpty(student.PastStudentsData.CurrentRole))
@@ -78,15 +78,15 @@ namespace JALTETOR
 					widgetActivity.description.SetText("Past School");
 					widgetActivity.parentLayoutGroupFill.SetDesiredWidth(300f);
 				}));
-				this.AddElement<WidgetAssignment>().Initialise(student, student.PastStudentsData.DeadlineGrade, false);
-				this.AddElement<WidgetFeelings>().Initialise(student, student.PastStudentsData.WellbeingReason1, false);
-				this.AddElement<WidgetFeelings>().Initialise(student, student.PastStudentsData.WellbeingReason2, false);
-				this.AddElement<WidgetFeelings>().Initialise(student, student.PastStudentsData.WellbeingReason1, false);
+				this.AddElement<WidgetAssignment>().Initialise(student, student.PastSchoolData.DeadlineGrade, false);
+				this.AddElement<WidgetFeelings>().Initialise(student, student.PastSchoolData.WellbeingReason1, false);
+				this.AddElement<WidgetFeelings>().Initialise(student, student.PastSchoolData.WellbeingReason2, false);
+				this.AddElement<WidgetFeelings>().Initialise(student, student.PastSchoolData.WellbeingReason1, false);
 				// The first trait shown hides its left indicator line; traits that are skipped do
 				// not use up this flag.
 				bool firstTrait;
 				firstTrait = true;
-				student.PastStudentsData.Traits.ForEach(delegate(Trait trait)
+				student.PastSchoolData.Traits.ForEach(delegate(Trait trait)
 				{
 					// Only traits in the public list that are not hidden get a widget.
 					if (!Enumerable.Contains<Trait>(StudentTraits.PublicTraits, trait) || StudentTraits.IsHiddenTrait(trait))

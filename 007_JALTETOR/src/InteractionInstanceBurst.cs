@@ -12,7 +12,7 @@ public static partial class InteractionInstanceBurst
 	/// </summary>
 	public static bool IsValid([In] in ECInteractionValid valid, [In] in ECFunctional functional)
 	{
-		if (!functional.IsItemFunctional)
+		if (!functional)
 		{
 			return false;
 		}

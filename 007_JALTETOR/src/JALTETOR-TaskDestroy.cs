@@ -44,28 +44,31 @@ public class ESExecuteTaskDestroy : ESExecuteTask<EDBTaskDestroy>
 	/// </summary>
 	protected override void UpdateAll()
 	{
-		EntityCommandBuffer.ParallelWriter commandBuffer = DefaultBarrier.CreateCommandBuffer().AsParallelWriter();
+		EntityCommandBuffer.ParallelWriter commandBuffer = GetCommandBuffer(true).AsParallelWriter();
 		Entities
 			.WithAll<ECConstTask, ECGraphComplete, EBTagExecuteTask>()
 			.WithNone<EBTagControlTaskEnabled, EBTagControlTaskCompleted>()
 			.ForEach((Entity graphEntity, int entityInQueryIndex, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskDestroy> tasks) =>
 			{
-				// Graphs without a managed object are skipped, so nothing is destroyed for them.
-				if (EntityManager.HasComponent<ECManagedEntityRef>(graphEntity) && EntityManager.GetComponentData<ECManagedEntityRef>(graphEntity).Get(out ManagedEntity managed))
+				// Graphs without a valid managed instance are skipped, so no destroy message is
+				// sent for them.
+				if (graph.Instance.Ref.Managed != ECCInstanceRef.Invalid.Managed)
 				{
-					// Always reads the first task control of the graph, so several destroy tasks
+					// Always reads the first destroy task of the graph, so several destroy tasks
 					// in one graph act once.
-					EDBControlTask control = taskControls[0];
-					Start(managed, ref control, commandBuffer, entityInQueryIndex);
+					ECConstTask constTask = BELLENO.Core.GOOSE.ESExecuteTask.GetConstTask<EDBTaskDestroy>(graph, 0);
+					EDBControlTask control = BELLENO.Core.GOOSE.ESExecuteTask.TaskControlParent<EDBTaskDestroy>(graph, entityInQueryIndex, constTask.TaskEntity, taskControls);
+					Start(graph, ref control, commandBuffer, entityInQueryIndex);
 				}
 			}).ScheduleParallel();
 	}
 
-	private static void Start(ManagedEntity managed, ref EDBControlTask control, EntityCommandBuffer.ParallelWriter commandBuffer, int jobIndex)
+	private static void Start(ECGraph ecGraph, ref EDBControlTask control, EntityCommandBuffer.ParallelWriter commandBuffer, int jobIndex)
 	{
-		// Destroys the graph's own managed object (one program holds every entity, so the destroy
-		// is done here rather than sent to an owner); the control and command buffer are not used.
-		managed.Destroy();
+		ECCInstance ecInstance = ecGraph.Instance;
+		// Sends the destroy message for the graph's own managed object; the control and command
+		// buffer are not used.
+		MessagePack<MMessageEntityDestroy>.Send(ecInstance.ComponentSystemBase.EntityManager, ecInstance.Ref.Author, ecInstance.Ref.Managed, 255, "Destroy Task", null);
 		return;
 	}
 }

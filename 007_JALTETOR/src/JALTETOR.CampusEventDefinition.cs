@@ -35,6 +35,8 @@ public class CampusEventDefinition : ScriptableObjectWithID, IPreloadedObject, I
 
   public CampusEventType EventType;
 
+  public CampusEventTypeDefinition EventTypeDefinition;
+
   /// <summary>
   /// FormerlySerializedAs lets Unity load values saved under the old field name into this one, so
   /// removing the attribute would reset this field in existing assets to zero.

@@ -12,7 +12,7 @@ namespace JALTETOR;
 /// them with an outcome score.
 /// </summary>
 [Token(Token = "0x2000D1C")]
-public class ChallengeInstance_StaffOnTour : Challenge
+public partial class ChallengeInstance_StaffOnTour : Challenge
 {
 	/// <summary>
 	/// Time already spent on tour. It is saved, so the tour resumes where it stopped.

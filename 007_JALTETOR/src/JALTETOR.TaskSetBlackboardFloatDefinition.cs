@@ -65,7 +65,7 @@ namespace JALTETOR
         /// <summary>
         /// Called once per update to update all of the tasks handled by this system.
         /// </summary>
-        protected override void UpdateAll()
+        protected override unsafe void UpdateAll()
         {
             // Check if game is paused. If so, skip the update and do nothing.
             if (SystemShouldPause()) return;
@@ -99,22 +99,31 @@ namespace JALTETOR
                         ? graphEntity
                         : graph.BlackboardEntity;
                     
-                    // The blackboard keeps its floats in its EDBFloat buffer, each under its
-                    // variable's hash.
-                    if (EntityManager.HasBuffer<EDBFloat>(graphBlackboardEntity))
+                    // Use the true ref index from the graph, counting blackboards before as well.
+                    var idxInBlackboardLookup = graph.BlackboardRefIndex + task.Search.UseIndex;
+                    // Taken by ref so the lookup entry is read in place rather than copied.
+                    ref var blackboardLookup = ref graph.BlackboardLookups.ElementAt(idxInBlackboardLookup);
+                    
+                    // Actually fetch the blackboard
+                    UnsafeBlackboard* unsafeRef =
+                        (UnsafeBlackboard*)EntityManager.GetComponentDataRawRW(graphBlackboardEntity, blackboardLookup.TypeIndex);
+                    // A Flipflop lookup means the live data is in the paired blackboard, so the
+                    // write goes through Other.
+                    if (blackboardLookup.Flipflop)
                     {
-                        DynamicBuffer<EDBFloat> floats = EntityManager.GetBuffer<EDBFloat>(graphBlackboardEntity);
-                        for (int index = 0; index < floats.Length; index++)
-                        {
-                            if (floats[index].NameHash != task.VariableHash)
-                                continue;
-                            // The source is read from graph.BlackboardEntity even when the Graph
-                            // search base targets graphEntity.
-                            EDBFloat variable = floats[index];
-                            variable.Value = task.SourceValue.GetIn(graph.BlackboardEntity);
-                            floats[index] = variable;
-                            break;
-                        }
+                        unsafeRef = unsafeRef->Other;
+                    }
+                    
+                    // Now, with the blackboard in hand, search for a variable by type and name.
+                    if (unsafeRef->TryGetIndexOfHash(task.VariableHash, out var index))
+                    {
+                        // The return value of TryGetValue is ignored, so valueToSet is written
+                        // even if the fetch fails. The source is read from graph.BlackboardEntity
+                        // even when the Graph search base targets graphEntity.
+                        task.SourceValue.TryGetValue(graph.BlackboardEntity, EntityManager, out var valueToSet);
+                        // The write size comes from the float type info, matching the type folded
+                        // into VariableHash.
+                        unsafeRef->SetRaw(task.VariableHash, &valueToSet, TypeManager.GetTypeInfo<float>().TypeSize);
                     }
                     
                     // If the hash is absent the task quietly writes nothing and reports no error.

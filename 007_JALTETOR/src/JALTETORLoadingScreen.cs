@@ -73,9 +73,9 @@ namespace JALTETOR
             string str = "JALTETOR_Title_RuleStreet_10A_Gl023_010_i18n";
             string str2 = "JALTETOR_Subtitle_RuleStreet_10A_Gl023_010_i18n";
             string str3 = "JALTETOR_Body_RuleStreet_10A_Gl023_010_i18n";
-            string subTitle = BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString(str2);
-            string body = BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString(str3);
-            string title = BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString(str);
+            string subTitle = ToursManager.ResourceStringProvider.GetString(str2);
+            string body = ToursManager.ResourceStringProvider.GetString(str3);
+            string title = ToursManager.ResourceStringProvider.GetString(str);
             // Both image references are null, so SetupVisuals skips both loads and only sets the
             // text.
             AssetReferenceT<Sprite> backgroundRef = null;
@@ -116,11 +116,33 @@ namespace JALTETOR
             // The object has to be active before the animator can be triggered and polled.
             base.gameObject.SetActive(true);
             bool allowInput = true;
-            // Input stays allowed unless a saved level is loading (a new game allows input).
-            Level loadingLevel = LevelManager.Instance != null ? LevelManager.Instance.Level : null;
-            if (loadingLevel != null && loadingLevel.IsLoadingFromSaveData)
+            // Input stays allowed unless a save-system load that is not a NewGame is found.
+            if (GlobalState.Current != null)
             {
-                allowInput = false;
+                List<BELLENO.Core.StateManager> targetStack = GlobalState.Current.stateMachine.CurrentState.GetTargetStack(false);
+                if (targetStack.Count > 0)
+                {
+                    SaveSystemLoadState loadingState = LoadState;
+                    bool found = false;
+                    // Stacks are scanned from the top down and the first StateSaveSystemLoadState
+                    // found wins. The found flag also ends the outer loop.
+                    for (int i = targetStack.Count - 1; i >= 0 && !found; i--)
+                    {
+                        foreach (BELLENO.Core.StateMachine.State state in targetStack[i].CurrentState.GetTargetStack(false))
+                        {
+                            StateSaveSystemLoadState saveSystemState = state as StateSaveSystemLoadState;
+                            if (saveSystemState != null)
+                            {
+                                loadingState = saveSystemState;
+                                found = true;
+                                break;
+                            }
+                        }
+                    }
+                    // If no state is found, the inherited LoadState is used. A null load state, or
+                    // a new game, allows input.
+                    allowInput = (loadingState == null || loadingState.Context.Mode == SaveSystemLoadState.LoadMode.NewGame);
+                }
             }
             _pageAnimator.SetTrigger("Show");
             this.SetPageAnimationSpeedForFastLoadingSpeed();
@@ -153,7 +175,7 @@ namespace JALTETOR
             {
                 if (_background != null)
                 {
-                    _background.color = UnityEngine.Color.Lerp(color, color2, blend);
+                    _background.color = BELLENO.Extensions.ColorExtensions.Lerp(color, color2, blend);
                 }
                 if (_fade != null)
                 {

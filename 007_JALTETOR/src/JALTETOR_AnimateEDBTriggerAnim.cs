@@ -57,7 +57,7 @@ namespace JALTETOR
       StateDefinition state,
       bool withRuntimeLog)
     {
-      (owningTask as CoreTaskDefinition)?.RaiseValidationIfEmpty(this.Value, "Value", context, state, withRuntimeLog);
+      this.Value.TryValidation(owningTask, context, state, "Value", "Error while trying to validate the INT");
     }
   }
 
@@ -160,7 +160,7 @@ namespace JALTETOR
       in TaskRestoreParameters parameters)
     {
       // Only the phase is restored; the remaining fields come from CreateBlittable.
-      TaskTriggerAnimSaveData local = (TaskTriggerAnimSaveData) data;
+      ref TaskTriggerAnimSaveData local = ref data.GetBlittable<TaskTriggerAnimSaveData>();
       element.CurrentPhase = local.CurrentPhase;
     }
 
@@ -170,7 +170,7 @@ namespace JALTETOR
       // The index is saved with the phase so the saved entry matches its task slot in the graph.
       animSaveData._idxInGraph = element.IdxInGraph;
       animSaveData.CurrentPhase = element.CurrentPhase;
-      return animSaveData;
+      return AllocableUntyped.Create<TaskTriggerAnimSaveData>(animSaveData);
     }
 
     private IEnumerable<TriggerAnimPhase> FilterSuccessWhen()
@@ -182,17 +182,19 @@ namespace JALTETOR
     {
       get
       {
-        // True only for Self searches, recursive or not, that filter on nothing.
+        // True only for Self or SelfRecursive searches that filter on no tags.
         return this.Target.FindAmong == TargetType.Self && this.Target.FilterOptions == TargetFilterOptions.None;
       }
     }
 
     /// <summary>
-    /// SyncRandom and AimAt are read when the task starts; the task raises no events of its own.
+    /// Collects the events that SyncRandom and AimAt depend on, in that order.
     /// </summary>
     public override List<StaticString> GetEvents()
     {
       List<StaticString> list = new List<StaticString>();
+      this.SyncRandom.AddEvents(list);
+      this.AimAt.AddEvents(list);
       return list;
     }
 
@@ -206,10 +208,10 @@ namespace JALTETOR
       bool withRuntimeLog)
     {
       base.ValidateDataInternal(context, state, withRuntimeLog);
-      UIDNode.Validate(this.Target, "Target", context, state, withRuntimeLog);
-      this.RaiseValidationIfEmpty(this.SyncRandom, "SyncRandom", context, state, withRuntimeLog);
+      this.Target.TryValidation((TaskDefinition<EDBTaskTriggerAnim>) this, context, state, "Target", "Error while trying to validate the NODE", (SNode.ValidationException) null);
+      this.SyncRandom.TryValidation((ITaskDefinition) this, context, state, "SyncRandom", "Error while trying to validate the BOOL");
       this.AnimOptionalID.ValidateData((ITaskDefinition) this, context, state, withRuntimeLog);
-      this.RaiseValidationIfEmpty(this.AimAt, "AimAt", context, state, withRuntimeLog);
+      this.AimAt.TryValidation((ITaskDefinition) this, context, state, "AimAt", "Error while trying to validate the ENTITY", (SNode.ValidationException) null);
     }
   }
 
@@ -252,7 +254,7 @@ namespace JALTETOR
       if (nextsint == 0)
       {
         Random random1 = random;
-        float3 position = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<Unity.Transforms.Translation>(graphEntity).Value;
+        float3 position = graphEntity.GetPosition();
         string n = "anim";
         string ty = "EDBTaskTriggerAnim";
         string td = "";
@@ -262,8 +264,7 @@ namespace JALTETOR
         StaticString tt = new StaticString(ty);
         StaticString tp = new StaticString(td);
         int x = seed;
-        random1.InitState((uint) (f3Seed.GetHashCode() ^ tn.RuntimeHash ^ tt.RuntimeHash ^ tp.RuntimeHash ^ x) | 1u);
-        nextsint -= random1.NextInt(-1, 2);
+        nextsint -= (int) random1.Nextss(-1, 2, f3Seed, tn, tt, tp, x);
       }
       // Speed factor: 1 when the range is zero, otherwise a random value between max(1 - range,
       // 0.1) and 1 + range. With range 0.3 it falls in [0.7, 1.3]; with range 2 the low end is
@@ -274,14 +275,13 @@ namespace JALTETOR
       // transition stays on the current track.
       if (task.Target.GetSingle(graphEntity, out aE, true))
       {
-        Unity.Entities.EntityManager entityManager = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
-        AnimComponentBlittable local1 = entityManager.GetComponentData<AnimComponentBlittable>(aE);
-        // The switch event is created anew and set field by field, so settings from an earlier
-        // request cannot carry over.
-        local1.EventOnSwitchBlittable = new AnimComponentBlittable.SwitchEvent();
+        ref AnimComponentBlittable local1 = ref aE.GetComponentDataAsRef<AnimComponentBlittable>();
+        // The switch event is reset field by field after CreateOrReuse, so settings from an
+        // earlier request cannot carry over.
+        local1.EventOnSwitchBlittable = SFighter_Animation.EventOnSwitchBlittable.CreateOrReuse();
         local1.EventOnSwitchBlittable.AnimAction = task.Animation;
         local1.EventOnSwitchBlittable.Flags = 0U;
-        local1.EventOnSwitchBlittable.Error = AnimComponentBlittable.SwitchError.NoError;
+        local1.EventOnSwitchBlittable.Error = SFighter_Animation.EventOnSwitchBlittable.Error.NoError;
         local1.EventOnSwitchBlittable.AnimVariantId = instant.Value;
         local1.EventOnSwitchBlittable.RandomLength = nextsint;
         // ForceRestart with a zero frame offset starts the animation from its first frame even if
@@ -291,7 +291,6 @@ namespace JALTETOR
         // The variant plays at the inverse of the factor, so a factor of 1.25 gives a length
         // multiplier of 0.8.
         local1.EventOnSwitchBlittable.LengthSpeedMultiplier = 1f / num;
-        entityManager.SetComponentData(aE, local1);
         transition.Track = TransitionBlittable.ETrack.Next;
         transition.Mode = TransitionBlittable.EMode.Activating;
       }

@@ -14,6 +14,9 @@ namespace JALTETOR
 
         public static readonly Level Invalid = new Level();
 
+        /// <summary> The resolver the level's objects are made with. </summary>
+        public static DependencyResolver DependencyResolver { get; } = new DependencyResolver();
+
         public LevelType Type;
 
         public LevelConfig Config { get; set; }
@@ -99,5 +102,8 @@ namespace JALTETOR
 
         /// <summary> The name the campus is saved under: its level config's name. </summary>
         public string CampusSaveName() => Config != null ? Config.name : "";
+
+        /// <summary> The level's name: its level config's name. </summary>
+        public string name => Config != null ? Config.name : "";
     }
 }

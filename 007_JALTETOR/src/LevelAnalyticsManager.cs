@@ -254,7 +254,7 @@ namespace JALTETOR
 
         private void SendAwardStarData(int levelID, LevelStarRank newRank)
         {
-            DevTools.WriteToConsoleAndLog($"Send Award Star for {_level.Config.name}");
+            DevTools.WriteToConsoleAndLog($"Send Award Star for {_level.name}");
             AnalyticsGameEvent.Send("presence")
                 .Add("AwardedStar", true)
                 .Add("Level", levelID)

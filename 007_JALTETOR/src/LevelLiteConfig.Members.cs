@@ -14,6 +14,12 @@ namespace JALTETOR
         public AssetReference LevelConfigReference;
 
         /// <summary>
+        /// The full level config a description stands for, once LevelConfigReference is loaded
+        /// (null before).
+        /// </summary>
+        public static implicit operator LevelConfig(LevelLiteConfig levelLiteConfig) => levelLiteConfig != null ? levelLiteConfig.LevelConfigReference?.Asset as LevelConfig : null;
+
+        /// <summary>
         /// The DLC the level comes with, or null for a level of the base game.
         /// </summary>
         public BELLENO.DLCConfig DLCConfig;

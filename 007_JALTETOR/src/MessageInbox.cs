@@ -17,6 +17,11 @@ namespace JALTETOR
 
         public MessageInboxDefinition Definition => (MessageInboxDefinition)base.defn;
 
+        /// <summary>
+        /// The message this inbox entry carries; the entry is itself that message.
+        /// </summary>
+        public MessageInbox Message => this;
+
         private float Time => UnityEngine.Time.time;
         /// <summary>
         /// An unread message with TimeoutInSeconds 0 counts as timed out at once; with 30 it times

@@ -130,6 +130,34 @@ namespace JALTETOR
         public void OnUpdate()
         {
         }
+
+        private static MessagePopup _instance;
+
+        /// <summary>
+        /// The popup shared by the screens that show one definition at a time.
+        /// </summary>
+        public static MessagePopup Instance => _instance ??= new MessagePopup();
+
+        /// <summary> Whether the popup is open. </summary>
+        public bool Active => CurrentStatus == Status.Open;
+
+        /// <summary> The definition shown, as it was before any override was cloned from it. </summary>
+        public MessagePopupDefinition CurrentDefinition => (defn as MessagePopupDefinition)?.definition;
+
+        /// <summary>
+        /// Shows the definition, handing the data to the menu that shows it.
+        /// </summary>
+        public void Show(MessagePopupDefinition definition, object data)
+        {
+            SetDefinition(definition);
+            Data = data;
+            Send();
+        }
+
+        public void Close()
+        {
+            ForceHide();
+        }
     }
     /// <summary>
     /// Holds all the config for a displaying a MessagePopup, including background and dialog prefabs.
@@ -174,6 +202,48 @@ namespace JALTETOR
         public MessagePopupDefinition(Func<int, bool> response)
         {
             Response = response;
+        }
+
+        /// <summary>
+        /// What a click on one of the popup's buttons does, by choice index: an override replaces
+        /// the definition's response for that button.
+        /// </summary>
+        public class ChoiceButton
+        {
+            [NonSerialized]
+            public Func<int, bool> overrideOnClicked;
+        }
+
+        public ChoiceButton[] choiceButtons = { new ChoiceButton(), new ChoiceButton(), new ChoiceButton() };
+
+        [NonSerialized]
+        private MessagePopupDefinition _clonedFrom;
+
+        /// <summary> The definition this one was cloned from by CloneAndOverride; itself otherwise. </summary>
+        public MessagePopupDefinition definition => _clonedFrom ?? this;
+
+        /// <summary>
+        /// A copy whose buttons can be overridden without changing this definition; a button with
+        /// no override answers with this definition's response.
+        /// </summary>
+        public MessagePopupDefinition CloneAndOverride()
+        {
+            var clone = (MessagePopupDefinition)MemberwiseClone();
+            clone._clonedFrom = definition;
+            clone.choiceButtons = new ChoiceButton[choiceButtons.Length];
+            for (int i = 0; i < choiceButtons.Length; i++)
+            {
+                clone.choiceButtons[i] = new ChoiceButton { overrideOnClicked = choiceButtons[i]?.overrideOnClicked };
+            }
+            var response = Response;
+            clone.Response = choice =>
+            {
+                var button = choice >= 0 && choice < clone.choiceButtons.Length ? clone.choiceButtons[choice] : null;
+                if (button?.overrideOnClicked != null)
+                    return button.overrideOnClicked(choice);
+                return response == null || response(choice);
+            };
+            return clone;
         }
 
         public void SetDefaultChoice(int choice)
@@ -221,6 +291,13 @@ namespace JALTETOR
     public class MessagePopup2Button : MessagePopup
     {
         private MessagePopup2ButtonDefinition Definition => (MessagePopup2ButtonDefinition)defn;
+
+        private static MessagePopup2Button _instance2Button;
+
+        /// <summary>
+        /// The two-button popup shared by the screens that ask one question at a time.
+        /// </summary>
+        public static new MessagePopup2Button Instance => _instance2Button ??= new MessagePopup2Button();
 
         public override string ToString()
         {

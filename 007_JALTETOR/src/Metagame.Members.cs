@@ -7,6 +7,9 @@ namespace JALTETOR
 		/// </summary>
 		public const string REP_FORMAT = "0.0";
 
+		/// <summary> True when there is no metagame. </summary>
+		public static bool operator !(Metagame metagame) => metagame is null;
+
 		/// <summary>
 		/// Where rewards given during the career are reported.
 		/// </summary>

@@ -565,7 +565,7 @@ namespace JALTETOR
 
         private IEnumerator OpenProductPageForDLC(IDLCConfig dlcConfig)
         {
-            var id = (dlcConfig as BELLENO.DLCConfig)?.DLCId;
+            var id = dlcConfig.DLCId;
             var productOperation = PlatformRoot.Instance.CoreServices.DLC.OpenProductPage(id);
             yield return productOperation;
         }
@@ -763,7 +763,7 @@ namespace JALTETOR
             }
 
             // SetupForLevel must have run first, because it assigns this callback.
-            _loadLevelAction(levelLiteConfig.LevelConfigReference.Asset as LevelConfig, loadMode);
+            _loadLevelAction(levelLiteConfig, loadMode);
         }
         
         void RefreshFriends()

@@ -1,16 +1,14 @@
+using BELLENO.Core.Loading;
 using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using UnityEngine;
 
 namespace JALTETOR
 {
-	public class OverviewMenuPolicyScreen : MonoBehaviour
+	public partial class OverviewMenuPolicyScreen : MonoBehaviour
 	{
 		[SerializeField]
 		private Transform _rootContent;
-
-		[SerializeField]
-		private GameObject _policySliderPrefab;
 
 		private WidgetTextAndSlider _teacherSlider;
 		private WidgetTextAndSlider _janitorSlider;
@@ -22,9 +20,9 @@ namespace JALTETOR
 		/// </summary>
 		private void OnEnable()
 		{
-			_teacherSlider = AddSalarySlider("Teacher Salary", EStaffType.Teacher, CampusPolicy.Instance);
-			_janitorSlider = AddSalarySlider("Janitor Salary", EStaffType.Janitor, CampusPolicy.Instance);
-			_assistantSlider = AddSalarySlider("Admin Salary", EStaffType.Assistant, CampusPolicy.Instance);
+			_teacherSlider = AddSalarySlider("Teacher Salary", EStaffType.Teacher, DataStore<CampusPolicies>.Data.Teacher.Value);
+			_janitorSlider = AddSalarySlider("Janitor Salary", EStaffType.Janitor, DataStore<CampusPolicies>.Data.Janitor.Value);
+			_assistantSlider = AddSalarySlider("Admin Salary", EStaffType.Assistant, DataStore<CampusPolicies>.Data.Assistant.Value);
 		}
 
 		private void OnDisable()
@@ -35,31 +33,49 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// The field is nulled so that a destroyed instance is not kept referenced.
+		/// The field is nulled so that a stale pooled instance is not kept referenced after it is
+		/// handed back.
 		/// </summary>
 		private static void ReturnToPool(ref WidgetTextAndSlider instance)
 		{
-			Destroy(instance.gameObject);
+			SLoader.ReturnToPool(instance.gameObject);
 			instance = null;
 		}
 
 		private WidgetTextAndSlider AddSalarySlider(string label, EStaffType type, CampusPolicy policy)
 		{
-			var widget = Instantiate(_policySliderPrefab, _rootContent).GetComponent<WidgetTextAndSlider>();
+			var widget = SLoader.SpawnObject(_ViewData.PolicySliderPrefab, _rootContent).GetComponent<WidgetTextAndSlider>();
 			// The lambda captures this slider's policy and staff type, so each slider writes only
-			// its own staff type's state.
-			widget.Set(label, 0, policy.StateCount()-1, policy.GetSalaryState(type),
-				value => policy.SetSalaryState(type, (int)value),
-				value =>
+			// its own policy.
+			widget.OnValueChange.AddListener(value => PolicyManager.SetPolicyState(policy, type, value));
+			widget.Set(new TextAndSliderData()
+			{
+				Label = label,
+				ContextString = x => "Slider Context",
+				Slider = new SliderData()
 				{
-					// The slider value is an index into SalaryPayIncrease. Values outside it
-					// show "-" instead of throwing.
-					int index = (int)value;
-					if (policy.SalaryPayIncrease == null || index < 0 || index >= policy.SalaryPayIncrease.Length)
-						return "-";
+					CanBeSelected = policy.AvailableStates.Length > 1,
 
-					return policy.SalaryPayIncrease[index].ToString() + "%";
-				});
+					Representation = ESliderRepresentation.ToolTipOnHover,
+
+					DisplayValueMapping = value =>
+					{
+						// The slider value is an index into AvailableStates. Values outside it
+						// show "-" instead of throwing.
+						int index = (int)value;
+						if (index < 0 || index >= policy.AvailableStates.Length)
+							return "-";
+
+						return policy.AvailableStates[index].StateAmount.ToString() + "%";
+					},
+
+					MinMaxValue = new Vector2(0, policy.StateCount()-1),
+					StepSize = 1,
+
+					Value = policy.State,
+
+				},
+			});
 
 			return widget;
 		}

@@ -41,7 +41,7 @@ namespace JALTETOR
 			for (int i = 0; i < _tabs.Length; i++)
 			{
 				ETab tab = (ETab)i;
-				_tabs[i].onClick.AddListener(() => ShowTab(tab));
+				_tabs[i].Toggle.OnClick.AddListener(() => ShowTab(tab));
 			}
 
 			DataStore<SchoolKPIs>.Data[SchoolKPIs.Keys.STUDENTSWITHNEWINTERESTS].OnValueChanged.AddListener(value => UpdateStudentsWantingNewInterests(), true);
@@ -67,9 +67,9 @@ namespace JALTETOR
 			{
 				bool active = ((ETab)i) == tab;
 				_rootTabs[i].SetActive(active);
-				// Setting the selection updates the tab's visuals without raising its click, so
+				// SetIsOnWithoutNotify updates the toggle visuals without raising its events, so
 				// ShowTab is not re-entered.
-				_tabs[i].IsSelected = active;
+				_tabs[i].Toggle.Toggle.SetIsOnWithoutNotify(active);
 			}
 		}
 
@@ -80,7 +80,7 @@ namespace JALTETOR
 			// The label is shown only when the count is positive. A count of zero or below hides
 			// it, though its text is still updated.
 			_textNewInterests.gameObject.SetActive(studentsWantingNewInterests > 0);
-			_textNewInterests.text = LocalisationManager.GetTranslatedString(_newInterestsString.Key, studentsWantingNewInterests);
+			_textNewInterests.text = _newInterestsString.ToStringFormatted(StringPatterns.NumberElements(studentsWantingNewInterests.ToString(), _newInterestsString.Tokens));
 		}
     }
 }

@@ -27,16 +27,5 @@ namespace JALTETOR
 		public string CurrentRole;
 
 		public string HappinessReason1;
-
-		/// <summary> The year the student's record was made. </summary>
-		public uint ProductionYear;
-
-		public float DeadlineGrade;
-
-		public string WellbeingReason1;
-
-		public string WellbeingReason2;
-
-		public System.Collections.Generic.List<Trait> Traits = new System.Collections.Generic.List<Trait>();
 	}
 }

@@ -5,11 +5,6 @@ namespace JALTETOR
 	public partial class PelteNiaCountyStatusUI
 	{
 		/// <summary>
-		/// The logout confirmation shown, closed when the player is logged out meanwhile.
-		/// </summary>
-		MessagePopup _logoutMessage;
-
-		/// <summary>
 		/// Seconds to frames at the target frame rate (60 when none is set).
 		/// </summary>
 		int FPSToTicks(float seconds)

@@ -238,7 +238,7 @@ namespace JALTETOR
 			{
 				if (!userProfileSaveDataHandler.PelteNiaCounty.IsLoggedIn)
 				{
-					_logoutMessage?.ForceHide();
+					MessagePopup2Button.Instance.Close();
 
 					_logoutMessageVisible = false;
 				}
@@ -513,22 +513,21 @@ namespace JALTETOR
 			var g2gManager = Singleton.Get<GalmeVoManager>();
 			g2gManager.FatalErrorReset();
 
-			_loginFailedMessage = new MessagePopup();
-			_loginFailedMessage.SetDefinition(_connectionFailedMessageDefinition);
-			// Only the first choice is handled here; the others keep the popup's own handling.
-			_loginFailedMessage.response = (choice) =>
+			_loginFailedMessage = MessagePopup.Instance;
+			var definitionOverride = _connectionFailedMessageDefinition.CloneAndOverride();
+			definitionOverride.choiceButtons[0].overrideOnClicked = (msgIDs) =>
 			{
-				return choice != 0 || ProcessConnectionFailedChoice(0);
+				return ProcessConnectionFailedChoice(0);
 			};
-			_loginFailedMessage.Send();
+			_loginFailedMessage.Show(definitionOverride, null);
 		}
 
 		void CloseLoginFailMessage()
 		{
-			if (_loginFailedMessage != null
-				&& _loginFailedMessage.CurrentStatus == Message.Status.Open)
+			if (MessagePopup.Instance.Active
+				&& MessagePopup.Instance.CurrentDefinition == _connectionFailedMessageDefinition.definition)
 			{
-				_loginFailedMessage.ForceHide();
+				MessagePopup.Instance.Close();
 			}
 		}
 

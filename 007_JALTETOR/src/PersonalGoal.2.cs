@@ -224,9 +224,9 @@ public partial class PersonalGoal_Job : PersonalGoal
 
     private void OnJobComplete(StaffJobEvents.JobComplete e)
     {
-        // The IsDestroyed check stops completions that arrive after the goal is destroyed from
-        // being counted.
-        if (e.Definition == Job && IsDestroyed == false)
+        // The MarkedForDeletion check stops completions that arrive between removal and Destroy
+        // from being counted.
+        if (e.Definition == Job && MarkedForDeletion == false)
         {
             NumComplete++;
         }
@@ -332,7 +332,7 @@ public partial class PersonalGoal_Training : PersonalGoal
     /// </summary>
     private void OnTrainingComplete(TrainingComplete e)
     {
-        if (IsTrainingForQualification() && IsDestroyed == false)
+        if (IsTrainingForQualification() && MarkedForDeletion == false)
         {
             // The count is not tied to a character or supply, only to ItemBehaviour's current
             // qualification at the time the event fires.

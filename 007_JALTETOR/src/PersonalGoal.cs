@@ -25,6 +25,12 @@ namespace JALTETOR
         private float _makingProgress;
         private bool _hasMissingRequirements;
 
+        /// <summary>
+        /// Set when the goal is taken off its character, before Destroy; a goal so marked counts no
+        /// more progress.
+        /// </summary>
+        public bool MarkedForDeletion { get; set; }
+
         public abstract PersonalGoalDefinition Definition { get; }
 
         public abstract AssetReferenceAtlasedSprite MissingItemIcon { get; }

@@ -28,7 +28,7 @@ public class RadioUI : AnimatedMenuBase
         // on when it casts the index back to RadioAdvertFreq.
         foreach (RadioAdvertFreq freq in Enum.GetValues(typeof(RadioAdvertFreq)))
         {
-            var localized = BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString($"RadioAdvertFrequency.{freq.ToString()}");
+            var localized = this.GetLocalizedText($"RadioAdvertFrequency.{freq.ToString()}");
             var data = new TMPro.TMP_Dropdown.OptionData()
             {
                 text = localized
@@ -52,7 +52,7 @@ public class RadioUI : AnimatedMenuBase
             radio.AdvertCounter = 0;
         });
 
-        var levelPrefabPool = LevelManager.Instance.GetPrefabPool(true);
+        var levelPrefabPool = BELLENO.Core.Singleton.Get<LevelManager>().GetPrefabPool(true);
         foreach (var DJ in radio.DJs)
         {
             var toggle = Instantiate(this._prefabDJToggle, this._rootDJList);
@@ -65,7 +65,7 @@ public class RadioUI : AnimatedMenuBase
             {
                 if (levelPrefabPool.TryGetPrefab(DJ.LocalizationKey, out var prefab) == true)
                 {
-                    var obj = Instantiate(prefab, toggle.transform);
+                    var obj = prefab.Instantiate(toggle.transform, Level.DependencyResolver);
                     t.SetWidget(obj);
                 }
                 else
@@ -89,6 +89,14 @@ public class RadioUI : AnimatedMenuBase
     private GameObject GetDJToggle(int index, LevelPrefabPool prefabPool)
     {
         return null;
+    }
+
+    /// <summary>
+    /// The text of a localisation term in the current language.
+    /// </summary>
+    private string GetLocalizedText(string term)
+    {
+        return BELLENO.Core.Localisation.LocalisationManager.instance.GetLocalisedString(term);
     }
 
     public override void CloseMenu(IHUDElement requestFrom = null)

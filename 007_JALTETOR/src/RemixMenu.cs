@@ -69,8 +69,7 @@ public partial class RemixMenu : AnimatedMenuBase
         }
 #endif
 
-        this._inspector.UpdateInput();
-        var inputUpdated = false;
+        var inputUpdated = this._inspector.UpdateInput();
         this._challengeList.UpdateInput();
         
         if (this._inputPrompt.isActiveAndEnabled == false && inputUpdated == false && this._selectedChallenge != null)

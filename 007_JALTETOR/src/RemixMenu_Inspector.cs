@@ -333,8 +333,9 @@ public partial class RemixMenu_Inspector : MonoBehaviour
 	/// </summary>
 	[Token(Token = "0x600824C")]
 	[Address(RVA = "0xBBED30", Offset = "0xBBD730", VA = "0x180BBED30")]
-	public void UpdateInput()
+	public bool UpdateInput()
 	{
+		return default;
 	}
 
 	[Token(Token = "0x600824D")]

@@ -72,7 +72,7 @@ namespace JALTETOR
 
 			// Removed before the optional re-add so a reused row never stacks the ping-stop
 			// handler on OnSelect.
-			_button.onSelect.RemoveListener(_ping.StopPing);
+			_button.onSelect.SafeRemoveListener(_ping.StopPing);
 
 			_rootDefault.SetActive(false);
 			_rootNewProject.SetActive(isNewProject);
@@ -81,7 +81,7 @@ namespace JALTETOR
 
 			if (isNewProject)
 			{
-				_button.onSelect.AddListener(_ping.StopPing);
+				_button.onSelect.SafeAddListener(_ping.StopPing);
 				_ping.gameObject.SetActive(true);
 			}
 			else
@@ -101,7 +101,7 @@ namespace JALTETOR
 
 				LocalizableTooltipManager.SetLocalizedText(_textNameNotStarted, _definition.ItemName);
 
-				ColorBlock colors = _button.GetComponent<Selectable>().colors;
+				ColorBlock colors = _button.Component.colors;
 
 				// Any type other than COMMERCIAL gets the academic colours.
 				if (_project.RecipeDefinition.ProjectType == EResearchProjectType.Commercial)
@@ -115,15 +115,19 @@ namespace JALTETOR
 					colors.highlightedColor = _colorAcademicHover;
 				}
 
-				_button.GetComponent<Selectable>().colors = colors;
+				_button.Component.colors = colors;
 			}
 
 			// Reloads only when the sprite name differs from the definition's icon, so refreshing
 			// the same project again starts no new load.
-			if (_definition != null && (_icon.sprite == null || _icon.sprite.name != _definition.Icon.Asset?.name))
+			if (_definition != null && (_icon.sprite == null || _icon.sprite.name != _definition.Icon.Name))
 			{
-				// The load sets the icon's sprite when it completes.
-				_iconOperationHandle = _icon.LoadSpriteAsync(_definition.Icon);
+				_iconOperationHandle.LoadFromAddressableRoomSpriteAsync(_definition.Icon);
+				// A handler is added on every load through the shared handle.
+				_iconOperationHandle.OnComplete += delegate (BELLENOSprite sprite)
+				{
+					_icon.sprite = sprite;
+				};
 			}
 		}
 

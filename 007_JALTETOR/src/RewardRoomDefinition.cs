@@ -47,13 +47,13 @@ public class RewardRoomDefinition : IRewardUnlockItem, IReward
     {
         // All or nothing: if even one room is already available, none are added and the reward
         // reports it was not applied.
-        if (_rooms.Any((RoomLiteDefinition def) => metagame.AvailableRooms.Contains(def.DefinitionID)))
+        if (_rooms.Any((RoomLiteDefinition def) => metagame.AvailableRooms.Contains(new RoomName(def.LevelName))))
         {
             return false;
         }
         // Only reached when no listed room is available yet, so this never adds a duplicate from
         // the metagame's side.
-        metagame.AvailableRooms.AddRange(_rooms.Select((RoomLiteDefinition def) => def.DefinitionID));
+        metagame.AvailableRooms.AddRange(_rooms.Select((RoomLiteDefinition def) => new RoomName(def.LevelName)));
         if (showUnlockNotification)
         {
             GameHud.Instance.ShowUnlockNotification(this);

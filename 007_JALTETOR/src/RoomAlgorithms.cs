@@ -175,7 +175,7 @@ public static class RoomAlgorithms
 				{
 					ECPlacedStaff eCPlacedStaff = entityManager.GetComponentData<ECPlacedStaff>(placedItemEntity);
 					CharacterInstance characterInstance = ServiceLocator.Instance.DefinitionsService.GetCharacterInstance(eCPlacedStaff.StaffID);
-					if ((object)characterInstance is GameItemInstance staffItem) items.Add(staffItem);
+					items.Add(characterInstance);
 				}
 			}
 		}

@@ -40,13 +40,14 @@ namespace JALTETOR
 
         public override void Apply(RoomInstance room, Entity source)
         {
-            // Scales by the room's maintenance level when the room has one. With value 4 and
+            // Scales by the facility's maintenance level when a facility exists. With value 4 and
             // maintenance 0.5 the room gets 2.
             float value = _value;
-            var entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
-            if (entityManager.HasComponent<ECMaintenance>(room.Entity))
+            Facility facility = TycoonRuntime.World.FacilityManager.Get((int) room.FacilityID);
+            if (facility != null)
             {
-                value *= entityManager.GetComponentData<ECMaintenance>(room.Entity).Level.Value;
+                var maintEntity = facility.OutputBuffer.OtherEntityFromEC<ECMaintenance>();
+                value *= EntityAccessor.GetComponent<ECMaintenance>(maintEntity).Level.Value;
             }
 
             // A zero or negative scaled value is never applied, so rooms with no upkeep get
@@ -81,13 +82,9 @@ namespace JALTETOR
         public float GetAttributeValue(GameItemInstance roomItem)
         {
             float retValue = 0.0f;
-            // Reads the item's maintenance; the result stays 0 when it has none.
-            var entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
-            if (entityManager.HasComponent<ECMaintenance>(roomItem.SupplyChainEntity))
-            {
-                var maintenance = entityManager.GetComponentData<ECMaintenance>(roomItem.SupplyChainEntity);
-                retValue = GetAttributeValue(ref maintenance);
-            }
+            // Reads maintenance through a read-only lease and writes the result into retValue; it
+            // stays 0 when the callback does not run.
+            using (EntityAccessor.GetComponentReadOnlyLease<ECMaintenance>(roomItem.SupplyChainEntity, ref retValue, maintenance => GetAttributeValue(ref maintenance))) { }
             return retValue;
         }
 

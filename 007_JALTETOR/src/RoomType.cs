@@ -53,6 +53,11 @@ namespace JALTETOR
 		public static RoomType DOOR_MOUNT;
 
 		/// <summary>
+		/// The staff room type: the one the loaded level's campus config names.
+		/// </summary>
+		public static RoomType StaffRoom => LevelManager.Instance?.LevelConfig?.CampusConfig?.StaffRoomType;
+
+		/// <summary>
 		/// The room types that sit directly inside this one.
 		/// </summary>
 		public RoomType[] AdultChildren;

@@ -6,7 +6,7 @@ namespace JALTETOR;
 /// <summary>
 /// Designer-tuned break settings; Categories gives per-StaffType slider defaults and limits.
 /// </summary>
-public class StaffBreaksManagerConfig : ScriptableObjectWithID
+public partial class StaffBreaksManagerConfig : ScriptableObjectWithID
 {
 	[Serializable]
 	public class StaffCategory

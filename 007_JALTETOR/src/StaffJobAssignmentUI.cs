@@ -789,7 +789,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
             for (int i = 0; i < currentStaffOnTourChallenges.Count; i++)
             {
                 ChallengeInstance_StaffOnTour item = currentStaffOnTourChallenges[i];
-                if (item.Staff.StaffType == TabToStaffType(_currentTab))
+                if (item.StaffType == TabToStaffType(_currentTab))
                 {
                     _cacheStaffOnTour.Add(item);
                 }

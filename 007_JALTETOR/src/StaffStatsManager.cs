@@ -15,7 +15,7 @@ namespace JALTETOR;
 /// <summary>
 /// Keeps a running count of each staff member's stats, keyed by the live staff instance.
 /// </summary>
-public class StaffStatsManager : IGameSystem
+public partial class StaffStatsManager : IGameSystem
 {
 	/// <summary>
 	/// Holds an inner map per staff member, so only stats that have been recorded take up space.

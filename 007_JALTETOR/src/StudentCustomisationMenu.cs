@@ -159,7 +159,7 @@ namespace JALTETOR
                 {
                     if (ControllerActionManager.Instance.GetMenuActionReleased(_selectPrompt.ButtonType) || ControllerActionManager.Instance.GetMenuActionReleased(_unlockPrompt.ButtonType))
                     {
-                        CustomisationItemData dataSelected = _focusedButtonData as CustomisationItemData;
+                        CustomisationItemData dataSelected = ListGetSelectedData() as CustomisationItemData;
                         if (_buttonNextStaff && dataSelected != null && dataSelected.Index == 0)
                         {
                             OnCycleRight();
@@ -175,7 +175,7 @@ namespace JALTETOR
                 {
                     if (ControllerActionManager.Instance.GetMenuActionReleased(HubMenuInputPrompt.EButtonType.Cancel))
                     {
-                        CustomisationItemData dataSelected = _focusedButtonData as CustomisationItemData;
+                        CustomisationItemData dataSelected = ListGetSelectedData() as CustomisationItemData;
                         if (_buttonPreviousStaff && dataSelected != null && dataSelected.Index == 0)
                         {
                             OnCycleLeft();
@@ -205,7 +205,7 @@ namespace JALTETOR
         /// </summary>
         private void Cycle(int dir)
         {
-            if(Metagame.Instance == null || Metagame.Instance.GameMode == null)
+            if(!Metagame.Instance || Metagame.Instance.GameMode == null)
             {
                 return;
 			}
@@ -261,7 +261,7 @@ namespace JALTETOR
 		/// </summary>
 		private void SetStudent(StudentInstance student)
         {
-            if (_student == null)
+            if (!_student)
             {
                 return;
             }
@@ -545,18 +545,18 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// The passed filter is replaced by the menu's own _sortFilter. Prompts refresh after the data, so
+        /// The passed filter is replaced by GetSortFilter(). Prompts refresh after the data, so
         /// they follow the new selection.
         /// </summary>
         protected override void RebuildItemsAndRefreshData(HubMenuListSortFilter sortFilter)
         {
-            base.RebuildItemsAndRefreshData(_sortFilter);
+            base.RebuildItemsAndRefreshData(GetSortFilter());
             RefreshPrompts();
         }
 
         protected override void RefreshData(HubMenuListSortFilter sortFilter)
         {
-            base.RefreshData(_sortFilter);
+            base.RefreshData(GetSortFilter());
             RefreshPrompts();
         }
 
@@ -590,7 +590,7 @@ namespace JALTETOR
             _unlockPrompt.Hide();
             _unlockPrompt.UpdateHighlighted(false);
 
-            var dataSelected = _focusedButtonData as CustomisationItemData;
+            var dataSelected = ListGetSelectedData() as CustomisationItemData;
             if (dataSelected != null)
             {
                 if (dataSelected.IsUnlocked)

@@ -2,12 +2,18 @@ namespace JALTETOR;
 
 public partial class StudentInstance
 {
+	/// <summary> True when there is no student. </summary>
+	public static bool operator !(StudentInstance student) => student is null;
+
 	public readonly StudentInventory Inventory = new StudentInventory();
 
 	public StudentHappiness CurrentHappiness = new StudentHappiness();
 
 	/// <summary> The saved record of an archived student; null while the student is at school. </summary>
 	public PastStudentData PastStudentsData;
+
+	/// <summary> An archived student's record from their past school; null while the student is at school. </summary>
+	public PastSchoolData PastSchoolData;
 
 	/// <summary> The student's queue-management score, as the inspector's queue widget shows it. </summary>
 	public float lqm;

@@ -53,7 +53,7 @@ public partial class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, Su
         // found.
         if (World.EntityManager.HasComponent<EntityGUID>(student) == false)
         {
-            Log.Warning($"{nameof(OnMoleRevealed)} - Bad entity {student}");
+            Logger.Warning?.Log($"{nameof(OnMoleRevealed)} - Bad entity {student}");
             return;
         }
 
@@ -66,7 +66,7 @@ public partial class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, Su
         var studentNetworked = player.NetworkedObjects.GetNetworkedObject(studentGuid);
         if (studentNetworked == null)
         {
-            Log.Warning($"{nameof(OnMoleRevealed)} - Unknown NetworkedObject {studentGuid}");
+            Logger.Warning?.Log($"{nameof(OnMoleRevealed)} - Unknown NetworkedObject {studentGuid}");
             return;
         }
 
@@ -74,7 +74,7 @@ public partial class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, Su
         var studentCharacter = studentNetworked.TryCast<CharacterNetworked>();
         if (studentCharacter == null)
         {
-            Log.Warning($"{nameof(OnMoleRevealed)} - {studentGuid} isn't a character?");
+            Logger.Warning?.Log($"{nameof(OnMoleRevealed)} - {studentGuid} isn't a character?");
             return;
         }
 

@@ -187,7 +187,7 @@ namespace JALTETOR
                     _animator.SetTrigger(SwapParam);
                     _swapping = true;
                     UnregisterEvents();
-                    ApplicationManager.instance.SFX.PlaySFX(SFXDefines.ID.HUDMenuSelect);
+                    global::UIEvents.CallAction(EventMessageType.SFX, "Select");
                 }
                 _currentStaffInstance = staff;
                 _currentQualification = qualificationDefinition;

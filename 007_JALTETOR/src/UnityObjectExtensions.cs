@@ -1,7 +1,8 @@
 namespace JALTETOR;
 
 /// <summary>
-/// Null checks that also see an engine object that has been destroyed while references to it remain.
+/// Null checks that also see an engine object that has been destroyed while references to it remain,
+/// and making objects from prefabs.
 /// </summary>
 public static class UnityObjectExtensions
 {
@@ -19,4 +20,12 @@ public static class UnityObjectExtensions
 	/// The object itself, or a real null when it is missing or destroyed.
 	/// </summary>
 	public static T SafeNull<T>(this T obj, bool allowBuiltin = false) where T : class => obj.NotNull() ? obj : null;
+
+	/// <summary>
+	/// A copy of the prefab under the parent, made with the level's dependency resolver.
+	/// </summary>
+	public static UnityEngine.GameObject Instantiate(this UnityEngine.GameObject prefab, UnityEngine.Transform parent, DependencyResolver resolver)
+	{
+		return UnityEngine.Object.Instantiate(prefab, parent);
+	}
 }

@@ -13,7 +13,7 @@ public static class UniversityMetadataUtils
     public static bool TryGetRemixData(this OnlineMetadata metadata, RemixChallengeLiteConfig remixConfig, out OnlineRemixData data)
     {
         data = default;
-        return metadata.Body?.Remix != null && metadata.Body.Remix.ContData.TryGetValue(remixConfig.ContinentLabel, out data);
+        return metadata.Body.Remix != null && metadata.Body.Remix.ContData.TryGetValue(remixConfig.ContinentLabel, out data);
     }
 
     public static float GetScore(this OnlineMetadataUniversity metadata, UniversityLeaderboards type)

@@ -18,6 +18,19 @@ public class WidgetTextAndSlider : Widget
 	private Action<float> _onChanged;
 
 	/// <summary>
+	/// Raised with the slider's value whenever a slider set up from TextAndSliderData moves.
+	/// </summary>
+	public UnityEngine.Events.UnityEvent<float> OnValueChange { get; } = new UnityEngine.Events.UnityEvent<float>();
+
+	/// <summary>
+	/// Sets the label and the slider from data; moves of the slider are raised through OnValueChange.
+	/// </summary>
+	public void Set(TextAndSliderData data)
+	{
+		Set(data.Label, data.Slider.MinMaxValue.x, data.Slider.MinMaxValue.y, data.Slider.Value, OnValueChange.Invoke, data.Slider.DisplayValueMapping);
+	}
+
+	/// <summary>
 	/// The formatter is optional and is passed on to the slider unchanged, and so is any null.
 	/// </summary>
 	public void Set(string text, float min, float max, float value, Action<float> onChanged, [Optional] Func<float, string> formatter)

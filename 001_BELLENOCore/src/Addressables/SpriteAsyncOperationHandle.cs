@@ -169,6 +169,52 @@ public struct SpriteAsyncOperationHandle : IEnumerator, IEquatable<SpriteAsyncOp
     public bool IsValid() => m_InternalOp.IsValid();
 
     /// <summary>
+    /// The handle's load as a future: the sprite when it succeeds, its exception when it fails.
+    /// </summary>
+    public Future<Sprite> LoadAssetAsFuture()
+    {
+        AsyncOperationHandle<Sprite> operation = m_InternalOp;
+        return new Future<Sprite>((onValue, onError) => operation.Completed += op =>
+        {
+            if (op.Status == AsyncOperationStatus.Succeeded)
+                onValue?.Invoke(op.Result);
+            else
+                onError?.Invoke(op.OperationException);
+        });
+    }
+
+    /// <summary>
+    /// Loads the sprite the reference names into this handle, giving back the load it held.
+    /// </summary>
+    public void LoadFromAddressableRoomSpriteAsync(AssetReferenceT<Sprite> reference)
+    {
+        Release();
+        m_assetReference = reference;
+        m_InternalOp = reference != null ? UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<Sprite>(reference.RuntimeKey) : default;
+    }
+
+    /// <summary>
+    /// Run with the sprite when the current load succeeds (at once when it already has); a
+    /// handler added to a handle that holds no load is never run.
+    /// </summary>
+    public event Action<BELLENOSprite> OnComplete
+    {
+        add
+        {
+            if (!m_InternalOp.IsValid() || value == null)
+                return;
+            m_InternalOp.Completed += op =>
+            {
+                if (op.Status == AsyncOperationStatus.Succeeded)
+                    value(new BELLENOSprite(op.Result));
+            };
+        }
+        remove
+        {
+        }
+    }
+
+    /// <summary>
     /// Whether the load finished with a sprite.
     /// </summary>
     public bool Valid => Sprite != null;

@@ -163,6 +163,23 @@ namespace BELLENO.Core.Entities
             return Active.IsEnabled(entity);
         }
 
+        /// <summary>
+        /// The entity's position (its Translation).
+        /// </summary>
+        public static Unity.Mathematics.float3 GetPosition(this Entity entity)
+        {
+            return Active.GetComponentData<Unity.Transforms.Translation>(entity).Value;
+        }
+
+        /// <summary>
+        /// The entity's component, by reference: writes through it land in the entity.
+        /// </summary>
+        public static ref T GetComponentDataAsRef<T>(this Entity entity)
+            where T : struct, IComponentData
+        {
+            return ref Active.GetComponentDataRW<T>(entity).ValueRW;
+        }
+
         public static bool HasComponent<T>(this Entity entity)
             where T : struct, IComponentData
         {

@@ -34,6 +34,21 @@ namespace BELLENO.Core.Entities
         public object Ref { get; set; }
 
         /// <summary>
+        /// The managed object behind this entity, null once it is gone.
+        /// </summary>
+        public ManagedEntity Managed => Get(out ManagedEntity managed) ? managed : null;
+
+        /// <summary>
+        /// The entity of the managed object, the author of the messages sent about it.
+        /// </summary>
+        public Entity Author => Managed?.Entity ?? Entity.Null;
+
+        /// <summary>
+        /// The entity the managed object lives on; Entity.Null when the reference is unset.
+        /// </summary>
+        public Entity entity => Managed?.Entity ?? Entity.Null;
+
+        /// <summary>
         /// The object behind this entity: the one held in Ref, else the directory's entry for ID.
         /// </summary>
         public bool Get<T>(out T result) where T : class

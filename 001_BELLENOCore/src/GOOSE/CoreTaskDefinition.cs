@@ -35,12 +35,29 @@ namespace BELLENO.Core.GOOSE {
         public LogLevel ValidationLevel { get; protected set; } = LogLevel.Information;
         protected virtual void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
 
-        public virtual List<StaticString> GetEvents() => null;
+        public virtual List<StaticString> GetEvents() => events;
 
         /// <summary>
         /// The events the task raises, as its subclasses list them.
         /// </summary>
         protected List<StaticString> events = new List<StaticString>();
+
+        /// <summary>
+        /// The node searches the task registers as its child nodes; a node's id is its place here.
+        /// </summary>
+        protected List<NodeSearch> childNodes = new List<NodeSearch>();
+
+        /// <summary>
+        /// Registers the search as a child node of the task (once) and gives its id.
+        /// </summary>
+        protected int GetChildNodeId(NodeSearch node) {
+            int id = childNodes.IndexOf(node);
+            if (id < 0) {
+                id = childNodes.Count;
+                childNodes.Add(node);
+            }
+            return id;
+        }
 
         /// <summary>
         /// The task as validation messages name it.
@@ -105,6 +122,15 @@ namespace BELLENO.Core.GOOSE {
         /// </summary>
         protected void ValidateDataNotNullIf(bool condition, UnityEngine.Object data, string name) {
             if (condition && data == null) {
+                RaiseValidation($"{Name} {name} is not set.", null, null, false, LogLevel.Error);
+            }
+        }
+
+        /// <summary>
+        /// Raises an error when the search names no node to start from.
+        /// </summary>
+        protected void ValidateChildNodeNotNull(NodeSearch node, string name) {
+            if (node.Unassigned) {
                 RaiseValidation($"{Name} {name} is not set.", null, null, false, LogLevel.Error);
             }
         }

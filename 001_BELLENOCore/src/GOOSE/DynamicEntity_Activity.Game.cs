@@ -6,6 +6,11 @@ namespace BELLENO.Core.GOOSE
     public partial class DynamicEntity_Activity
     {
         /// <summary>
+        /// No activity variable.
+        /// </summary>
+        public static DynamicEntity_Activity None => null;
+
+        /// <summary>
         /// The activity the variable stands for.
         /// </summary>
         public JALTETOR.ActivityDefinition Definition;

@@ -18,6 +18,11 @@ public partial struct ECGraph
 
     public GraphStatus          GraphStatus;
 
+    /// <summary>
+    /// The instance the graph runs for: its owner and the system that runs it.
+    /// </summary>
+    public BELLENO.Core.Entities.ECCInstance Instance;
+
     public bool IsRunning => GraphStatus == GraphStatus.Running;
 
     /// <summary>

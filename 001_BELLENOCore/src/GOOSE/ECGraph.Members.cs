@@ -29,6 +29,9 @@ public partial struct ECGraph
     public Entity               BlackboardEntity;
     public int                  BlackboardRefIndex;
 
+    // Where each blackboard's component is found on its entity, by blackboard index.
+    public NativeList<BlackboardLookup> BlackboardLookups;
+
     public Entity               StateMachineEntity;
     public int                  CurrentID;
     public JALTETOR.TaskExecutionState CurrentState;

@@ -40,6 +40,17 @@ namespace BELLENO.Core.GOOSE
 	    {
 	        random.InitState((uint)System.Environment.TickCount | 1u);
 	    }
+	    /// <summary>
+	    /// A command buffer of the end-of-simulation barrier; with createBarrier the barrier is made
+	    /// when the world has none yet.
+	    /// </summary>
+	    protected EntityCommandBuffer GetCommandBuffer(bool createBarrier)
+	    {
+	        if (DefaultBarrier == null && createBarrier)
+	            DefaultBarrier = World.GetOrCreateSystem<EndSimulationEntityCommandBufferSystem>();
+	        return DefaultBarrier.CreateCommandBuffer();
+	    }
+
 	    public virtual void Register()
 	    {
 	    }

@@ -31,6 +31,28 @@ namespace BELLENO.Core.GOOSE
         public float StaticValue   { get => _staticValue; set => _staticValue = value; }
 
         /// <summary>
+        /// A fixed number, not a reference; IsRef is its opposite.
+        /// </summary>
+        public bool IsNumber => !_isDynamic;
+        public bool IsRef => _isDynamic;
+
+        /// <summary>
+        /// The reference a step reads the value through: the slot in the graph entity's buffer.
+        /// </summary>
+        public int Ref4Step { get => _indexInBuffer; set => _indexInBuffer = value; }
+
+        /// <summary>
+        /// A reference to the given slot of the graph entity's float buffer.
+        /// </summary>
+        public FloatBlittable(int ref4Step)
+        {
+            this = default;
+            _isNotNull = true;
+            _isDynamic = true;
+            _indexInBuffer = ref4Step;
+        }
+
+        /// <summary>
         /// The graph variable the value is read from (null for a fixed value), and its index.
         /// </summary>
         public GraphVariableReference FloatVar;
@@ -69,6 +91,22 @@ namespace BELLENO.Core.GOOSE
         /// Gives the name hash recorded in the graph entity's buffer for this variable.
         /// </summary>
         public int GetNameHashIn(Unity.Entities.Entity graphEntity) => this.GetNameHashIn<EDBFloat, FloatBlittable, float>(graphEntity);
+
+        /// <summary>
+        /// Reads the value through the given entity manager; false when nothing is linked or a
+        /// linked value's graph holds no float variables (value is then the fixed one).
+        /// </summary>
+        public bool TryGetValue(Entity graphEntity, EntityManager entityManager, out float value)
+        {
+            value = StaticValue;
+            if (!IsDynamic)
+                return IsNotNull;
+            if (!entityManager.HasBuffer<EDBFloat>(graphEntity))
+                return false;
+            DynamicBuffer<EDBFloat> buffer = entityManager.GetBuffer<EDBFloat>(graphEntity);
+            value = GetIn(in buffer);
+            return true;
+        }
     }
 
 

@@ -24,5 +24,26 @@ namespace BELLENO.Core.GOOSE
         /// blittable form, which the task element holds.
         /// </summary>
         public void AppendBlittable(Graph graph) { }
+
+        /// <summary>
+        /// The variable as the graph's tasks read it: a fixed number or a reference into the
+        /// graph entity's float buffer.
+        /// </summary>
+        public FloatBlittable GetValue(GraphDefinition graph) => GetBlittable();
+
+        /// <summary>
+        /// The event the variable raises; a float variable raises none of its own.
+        /// </summary>
+        public StaticString Event => null;
+
+        /// <summary>
+        /// Logs a warning naming the variable when it is neither a number nor linked to a graph
+        /// variable.
+        /// </summary>
+        public void Validate(GraphDefinition context, string name, bool withRuntimeLog)
+        {
+            if (IsNullOrEmpty())
+                BELLENO.Core.Logging.Log.Warning(context, BELLENO.Core.Logging.LogChannels.GOOSE, $"{context?.DebugName}: {name} is not set");
+        }
     }
 }

@@ -32,6 +32,11 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public int                  BaseSearch;
 
+        /// <summary>
+        /// Which of the graph's blackboards the search uses, counted from the graph's first one.
+        /// </summary>
+        public int                  UseIndex;
+
         public ITPSEnumerable<Node> SearchIn(Entity graphEntity) { return null; }
 
         /// <summary>
@@ -138,6 +143,24 @@ namespace BELLENO.Core.GOOSE
         public bool Unassigned => ReferenceEntity == null;
 
         public void ValidateData(ITaskDefinition owningTask, GraphDefinition context, StateDefinition state, bool withRuntimeLog) { }
+
+        /// <summary>
+        /// Validates the search for the task; a validation that fails (or an exception already met,
+        /// when given) is raised on the task as an error under the field's name.
+        /// </summary>
+        public void TryValidation(ITaskDefinition owningTask, GraphDefinition context, StateDefinition state, string name, string errorMessage, SNode.ValidationException exception)
+        {
+            try
+            {
+                if (exception != null)
+                    throw exception;
+                ValidateData(owningTask, context, state, true);
+            }
+            catch (Exception e)
+            {
+                owningTask.RaiseValidation($"{errorMessage} ({name}): {e.Message}", context, state, true, Logging.LogLevel.Error);
+            }
+        }
 
         /// <summary>
         /// Produces the compact SNodeSearch form; it currently returns an all-default value.

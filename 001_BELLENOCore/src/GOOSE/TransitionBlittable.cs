@@ -74,6 +74,18 @@ namespace BELLENO.Core.GOOSE
         public Unity.Collections.FixedString64Bytes ToStateDefinitionName;
 
         /// <summary>
+        /// Fills this transition from the authored one, between the given state indices.
+        /// </summary>
+        public void CreateBlittableFrom(int stateFrom, int stateToIndex, TransitionDefinition transition)
+        {
+            ID = transition.ID;
+            StateFrom = stateFrom;
+            StateToIndex = stateToIndex;
+            EventHash = transition.Event.GetStableHash();
+            IsHidden = transition.Hidden;
+        }
+
+        /// <summary>
         /// Whether the graph holds the state the transition names.
         /// </summary>
         public bool IsValid(GraphDefinition graph)

@@ -14,6 +14,7 @@ namespace BELLENO.Core.Localisation
         [SerializeField] private string _key;
         [SerializeField] private string _owner;
         private Dictionary<string, string> _parameters;
+        private Dictionary<string, string> _tokens;
 
         public LocalisedString()
         {
@@ -37,6 +38,7 @@ namespace BELLENO.Core.Localisation
                 localisedString._key = null;
                 localisedString._owner = null;
                 localisedString._parameters = null;
+                localisedString._tokens = null;
                 _free.Push(localisedString);
             }
         }
@@ -75,6 +77,26 @@ namespace BELLENO.Core.Localisation
             _onLocalisationTagValueChanged?.Invoke();
         }
 
+        /// <summary>
+        /// Adds a token (written as it stands in the text, e.g. "{Num}") and the value that fills it.
+        /// </summary>
+        public void AddToken(string token, string value)
+        {
+            if (_tokens == null)
+                _tokens = new Dictionary<string, string>();
+            _tokens.Add(token, value);
+        }
+
+        /// <summary>
+        /// Sets the value that fills the token, whether or not it was added before.
+        /// </summary>
+        public void ReplaceToken(string token, string value)
+        {
+            if (_tokens == null)
+                _tokens = new Dictionary<string, string>();
+            _tokens[token] = value;
+        }
+
         public string Term => _key;
 
         [NonSerialized] private UnityEngine.Events.UnityEvent _onLocalisationTagValueChanged;
@@ -108,7 +130,49 @@ namespace BELLENO.Core.Localisation
                 foreach (var parameter in _parameters)
                     text = text.Replace("{[" + parameter.Key + "]}", parameter.Value);
 
+            if (_tokens != null)
+                foreach (var token in _tokens)
+                    text = text.Replace(token.Key, token.Value);
+
             return text;
+        }
+
+        /// <summary>
+        /// The tokens written in the text in the current language ("{Num}"; parameters, written
+        /// "{[name]}", are no tokens).
+        /// </summary>
+        public string[] Tokens
+        {
+            get
+            {
+                string text = string.IsNullOrEmpty(_key) ? null : I2.Loc.LocalizationManager.GetTranslation(_key);
+                if (string.IsNullOrEmpty(text))
+                    text = _key ?? string.Empty;
+                var tokens = new List<string>();
+                foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(text, @"\{[^{}\[\]]+\}"))
+                {
+                    if (!tokens.Contains(match.Value))
+                        tokens.Add(match.Value);
+                }
+                return tokens.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The text with each token filled by the value given for it; tokens given no value keep
+        /// the ones added to this string.
+        /// </summary>
+        public string ToStringFormatted(Dictionary<string, string> values)
+        {
+            if (values == null || values.Count == 0)
+                return GetLocalisedString();
+            var formatted = new LocalisedString(_key, _parameters == null ? null : new Dictionary<string, string>(_parameters));
+            if (_tokens != null)
+                foreach (var token in _tokens)
+                    formatted.ReplaceToken(token.Key, token.Value);
+            foreach (var value in values)
+                formatted.ReplaceToken(value.Key, value.Value);
+            return formatted.GetLocalisedString();
         }
 
         public string Get() => GetLocalisedString();

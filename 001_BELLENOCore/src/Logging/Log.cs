@@ -11,6 +11,16 @@ namespace BELLENO.Core.Logging
         public static Logger Logger { get; set; }
 
         /// <summary>
+        /// The channel of messages about the flow of the game (Log.GameFlow.Exception(...)).
+        /// </summary>
+        public static readonly LogChannel GameFlow = new LogChannel("GameFlow");
+
+        /// <summary>
+        /// The channel of development messages (Log.Dev.Write(...), Log.Dev.Error(...)).
+        /// </summary>
+        public static readonly LogChannel Dev = new LogChannel("Dev");
+
+        /// <summary>
         /// True when the build has any logging channel on, so callers can skip building messages.
         /// </summary>
         public static bool IsAnyEnabled =>
@@ -292,6 +302,28 @@ namespace BELLENO.Core.Logging
         }
 
         public static implicit operator LogChannel(string name) => new LogChannel(name);
+
+        /// <summary>
+        /// Writes the message on this channel as information.
+        /// </summary>
+        public void Write(string message) => (Log.Logger ?? Logger.DefaultInstance).Write(LogLevel.Information, this, message);
+
+        /// <summary>
+        /// Writes the message on this channel as an error.
+        /// </summary>
+        public void Error(string message) => (Log.Logger ?? Logger.DefaultInstance).Write(LogLevel.Error, this, message);
+
+        /// <summary>
+        /// Writes an error on this channel: the message, the exception when there is one, and the
+        /// object it is about. The console here writes no stack trace, so no frames are skipped.
+        /// </summary>
+        public void Exception(string message, System.Exception exception, UnityEngine.Object context, int skipFrames)
+        {
+            string text = exception != null ? $"{message} {exception}" : message;
+            if (context != null)
+                text = $"{text} ({context.name})";
+            (Log.Logger ?? Logger.DefaultInstance).Write(LogLevel.Error, this, text);
+        }
 
         public override int GetHashCode()
         {

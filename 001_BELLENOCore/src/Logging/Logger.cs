@@ -27,6 +27,29 @@ namespace BELLENO.Core.Logging
 
         public LogLevel MinimumLevel { get; set; }
 
+        /// <summary>
+        /// Writes warnings through the default logger; null while it filters warnings out, so
+        /// the caller skips the message: Logger.Warning?.Log(...).
+        /// </summary>
+        public static LevelWriter Warning => GetIsDisabled(LogLevel.Warning) ? null : new LevelWriter(DefaultInstance, LogLevel.Warning);
+
+        /// <summary>
+        /// Writes messages of one level through a logger.
+        /// </summary>
+        public sealed class LevelWriter
+        {
+            private readonly Logger _logger;
+            private readonly LogLevel _level;
+
+            public LevelWriter(Logger logger, LogLevel level)
+            {
+                _logger = logger;
+                _level = level;
+            }
+
+            public void Log(string message) => _logger.Write(_level, null, message);
+        }
+
         public Logger(LogLevel minimumLevel)
         {
             MinimumLevel = minimumLevel;

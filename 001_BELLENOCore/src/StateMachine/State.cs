@@ -50,5 +50,20 @@ namespace BELLENO.Core.StateMachine
         /// </summary>
         /// <param name="resumingFrom">The State this State was resumed from.</param>
         public virtual void Resume(State resumingFrom) { }
+
+        /// <summary>
+        /// The state managers on the way down from this state: this one when it is a manager, then
+        /// each manager that is the current state of the one before. Outermost first, unless
+        /// innermostFirst.
+        /// </summary>
+        public System.Collections.Generic.List<BELLENO.Core.StateManager> GetTargetStack(bool innermostFirst)
+        {
+            var stack = new System.Collections.Generic.List<BELLENO.Core.StateManager>();
+            for (State state = this; state is BELLENO.Core.StateManager manager && !stack.Contains(manager); state = manager.CurrentState)
+                stack.Add(manager);
+            if (innermostFirst)
+                stack.Reverse();
+            return stack;
+        }
     }
 }

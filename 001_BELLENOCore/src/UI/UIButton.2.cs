@@ -346,6 +346,11 @@ namespace BELLENO.Core.UI
 
         public CanvasGroup CanvasGroup => GetComponent<CanvasGroup>();
 
+        /// <summary>
+        /// The selectable on the button's object, whose colours show the button's states.
+        /// </summary>
+        public UnityEngine.UI.Selectable Component => GetComponent<UnityEngine.UI.Selectable>();
+
         public RectTransform RectTransform => transform as RectTransform;
 
         public bool IsEnabled => interactable;

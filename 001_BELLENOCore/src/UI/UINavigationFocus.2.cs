@@ -28,6 +28,11 @@ namespace BELLENO.Core.UI
 		public Action onAcquireFocus;
 
 		/// <summary>
+		/// The input element this focus belongs to: the nearest one on its object or above it; null when none.
+		/// </summary>
+		public object Element => GetComponentInParent<JALTETOR.IElementWithInput>();
+
+		/// <summary>
 		/// The focus that held the selection before this one, where a cancel returns to.
 		/// </summary>
 		public UINavigationFocus PreviousSelection { get; private set; }

@@ -50,6 +50,23 @@ namespace BELLENO.Core.UI
 			}
 
 			/// <summary>
+			/// Adds the listener once: one already held is taken off first, so it is never held twice.
+			/// </summary>
+			public void SafeAddListener(Action action)
+			{
+				RemoveListener(action);
+				AddListener(action);
+			}
+
+			/// <summary>
+			/// Takes the listener off; a listener not held is ignored.
+			/// </summary>
+			public void SafeRemoveListener(Action action)
+			{
+				RemoveListener(action);
+			}
+
+			/// <summary>
 			/// The event as a Unity event: it has no persistent (Inspector-set) listeners, since a
 			/// plain Action is never serialised.
 			/// </summary>

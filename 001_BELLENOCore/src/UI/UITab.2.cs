@@ -74,6 +74,11 @@ namespace BELLENO.Core.UI
 		public Header Header => GetComponentInChildren<Header>(true);
 
 		/// <summary>
+		/// The on/off control the tab is clicked and shown selected through; null when it has none.
+		/// </summary>
+		public UIToggle Toggle => GetComponentInChildren<UIToggle>(true);
+
+		/// <summary>
 		/// The input that selects the tab, shown in the menu's prompt while the tab has focus.
 		/// </summary>
 		[SerializeField]
@@ -101,6 +106,14 @@ namespace BELLENO.Core.UI
 		public void SetState(TabState tabState)
 		{
 			IsSelected = tabState == TabState.Current;
+		}
+
+		/// <summary>
+		/// Shows the tab as selected, or as normal.
+		/// </summary>
+		public void SetState(bool selected)
+		{
+			SetState(selected ? EState.Selected : EState.Normal);
 		}
 	}
 }

@@ -37,6 +37,8 @@ namespace BELLENO
 
 		string IDLCConfig.ContainingFolder => ContainingFolder;
 
+		string IDLCConfig.DLCId => DLCId;
+
 		SteamDLCConfig IDLCConfig.Steam => Steam;
 
 		XboxDLCConfig IDLCConfig.Xbox => Xbox;

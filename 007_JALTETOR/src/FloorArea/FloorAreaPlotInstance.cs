@@ -111,6 +111,12 @@ public class FloorAreaPlotInstance : FloorAreaInstance
     public Objective GetObjectiveFloorPlotBuilt() => ObjectiveFloorPlotBuilt;
 
     /// <summary>
+    /// The definition of the objective of building this plot (null while the plot has none, as
+    /// LevelScenarioV2 allows); it hides the floor area definition for plots.
+    /// </summary>
+    public new ObjectiveDefinition Definition => ObjectivePlotBuild?.Definition;
+
+    /// <summary>
     /// The first room of the given kind on the plot's floor areas, or null.
     /// </summary>
     public T GetFirstInstanceOfThisRoomType<T>() where T : RoomInstance

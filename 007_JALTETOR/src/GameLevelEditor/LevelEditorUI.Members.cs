@@ -56,11 +56,6 @@ namespace JALTETOR.GameLevelEditor
             _plotOptionsWindowHandler = handler;
         }
 
-        private void OnGameItemDestroyed(BuildEvents.Build.GameItem.Destroy e)
-        {
-            OnGameItemDestroyed(e.Item);
-        }
-
         /// <summary>
         /// Folds the dropdown menu out, or back in when it is out: its buttons show only while it is
         /// out, the pop-out buttons (the last ones of the list, one a position) at their laid-out

@@ -613,24 +613,24 @@ namespace JALTETOR.GameLevelEditor
 
         private void AddListeners()
         {
-            GameEvents.Instance.AddListener<LevelEditorEvents.PlotHeightAmend>(OnPlotHeightAmend);
+            LevelEditorEvents.PlotHeightAmend.Listener += OnPlotHeightAmend;
             
-            GameEvents.Instance.AddListener<BuildEvents.CursorMode.CursorModeChange>(OnCursorModeChange);
+            GameplayEvents.BuildSystem.CursorMode.ModeChange.public_ModeChange.Listener += OnCursorModeChange;
 
-            GameEvents.Instance.AddListener<BuildEvents.Build.GameItem.Destroy>(OnGameItemDestroyed);
+            GameEvents.ItemEvents.GameItemDestroyed.Listener += OnGameItemDestroyed;
 
-            GameEvents.Instance.AddListener<LevelEditorEvents.PlotTilesChanged>(OnPlotTilesChanged);
+            LevelEditorEvents.PlotTilesChanged.Listener += OnPlotTilesChanged;
         }
 
         private void RemoveListeners()
         {
-            GameEvents.Instance.RemoveListener<LevelEditorEvents.PlotHeightAmend>(OnPlotHeightAmend);
+            LevelEditorEvents.PlotHeightAmend.Listener -= OnPlotHeightAmend;
 
-            GameEvents.Instance.RemoveListener<BuildEvents.CursorMode.CursorModeChange>(OnCursorModeChange);
+            GameplayEvents.BuildSystem.CursorMode.ModeChange.public_ModeChange.Listener -= OnCursorModeChange;
 
-            GameEvents.Instance.RemoveListener<BuildEvents.Build.GameItem.Destroy>(OnGameItemDestroyed);
+            GameEvents.ItemEvents.GameItemDestroyed.Listener -= OnGameItemDestroyed;
 
-            GameEvents.Instance.RemoveListener<LevelEditorEvents.PlotTilesChanged>(OnPlotTilesChanged);
+            LevelEditorEvents.PlotTilesChanged.Listener -= OnPlotTilesChanged;
         }
 
         #endregion // SETUP
@@ -1008,7 +1008,7 @@ namespace JALTETOR.GameLevelEditor
             {
                 // In gameplay, Reload restarts the segment, just as Reset does, instead of
                 // reloading the scenario.
-                GameManager.Instance.GameEvents.TriggerEvent(new LevelEditorEvents.SegmentGameplayRestart { PreserveItemPositions = true, ReloadScenario = false });
+                GameManager.Instance.GameEvents.SegmentEvents.SegmentGameplayRestart.Call(true, false);
             }
             else
             // Otherwise reload scenario, set camera position afterwards...
@@ -1127,7 +1127,7 @@ namespace JALTETOR.GameLevelEditor
             // If in gameplay, restart level preserving the item positions, otherwise reinit/reload the scenario...
             if (LevelEditorInstance.Status == LevelEditorInstance.EStatus.Gameplay)
             {
-                GameManager.Instance.GameEvents.TriggerEvent(new LevelEditorEvents.SegmentGameplayRestart { PreserveItemPositions = true, ReloadScenario = false });
+                GameManager.Instance.GameEvents.SegmentEvents.SegmentGameplayRestart.Call(true, false);
             }
             else
             {

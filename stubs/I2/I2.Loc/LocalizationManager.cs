@@ -50,6 +50,36 @@ namespace I2.Loc
 			}
 		}
 
+		/// <summary>
+		/// The culture of the current language, from its code; the invariant culture when the language has no
+		/// code that names a culture.
+		/// </summary>
+		public static System.Globalization.CultureInfo CurrentCulture
+		{
+			get
+			{
+				string language = CurrentLanguage;
+				foreach (LanguageSourceData source in Sources)
+				{
+					int index = source.GetLanguageIndex(language);
+					if (index < 0)
+						continue;
+					string code = source.mLanguages[index].Code;
+					if (string.IsNullOrEmpty(code))
+						break;
+					try
+					{
+						return System.Globalization.CultureInfo.GetCultureInfo(code.Replace('_', '-'));
+					}
+					catch (System.Globalization.CultureNotFoundException)
+					{
+						break;
+					}
+				}
+				return System.Globalization.CultureInfo.InvariantCulture;
+			}
+		}
+
 		/// <summary>The name of the language whose code (or name) is given, or null when no source has it.</summary>
 		public static string GetTranslatedLanguageName(string languageCode)
 		{

@@ -1,5 +1,7 @@
 // Stand-in for Unity.Entities' ComponentDataFromEntity, not the real one: only the members this project calls.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 
 namespace Unity.Entities
 {
@@ -37,6 +39,13 @@ namespace Unity.Entities
                     throw new InvalidOperationException($"ComponentDataFromEntity<{typeof(T).Name}> was created read-only.");
                 m_Store.SetData(entity, value);
             }
+        }
+
+        /// <summary>The living entities that hold the component.</summary>
+        public IEnumerable<Entity> GetKeys()
+        {
+            EntityStore store = m_Store;
+            return store.All().Where(e => store.Has(e, typeof(T))).ToList();
         }
 
         public void SetComponentEnabled(Entity entity, bool value) => m_Store.SetEnabled(entity, typeof(T), value);

@@ -212,6 +212,19 @@ namespace Unity.Entities
         /// <summary>Read-write access to the entity's component: writes through ValueRW land in the entity.</summary>
         public RefRW<T> GetComponentDataRW<T>(Entity entity) where T : struct => new RefRW<T>(Store.Read(entity, typeof(T)));
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<object, object> s_PinnedComponents = new System.Runtime.CompilerServices.ConditionalWeakTable<object, object>();
+
+        /// <summary>
+        /// A pointer to the entity's component of the given type, for reads and writes in place. The
+        /// stored value is pinned (once) so the pointer stays valid while the entity holds it.
+        /// </summary>
+        public unsafe void* GetComponentDataRawRW(Entity entity, TypeIndex typeIndex)
+        {
+            object box = Store.Read(entity, TypeManager.GetType(typeIndex));
+            object handle = s_PinnedComponents.GetValue(box, b => System.Runtime.InteropServices.GCHandle.Alloc(b, System.Runtime.InteropServices.GCHandleType.Pinned));
+            return (void*)((System.Runtime.InteropServices.GCHandle)handle).AddrOfPinnedObject();
+        }
+
         public void SetEnabled(Entity entity, bool enabled) => Store.Get(entity).EntityDisabled = !enabled;
 
         public bool IsEnabled(Entity entity) => !Store.Get(entity).EntityDisabled;

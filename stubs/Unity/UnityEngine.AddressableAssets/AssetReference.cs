@@ -52,6 +52,9 @@ namespace UnityEngine.AddressableAssets
 
         public virtual Object Asset => m_Operation.IsValid() ? m_Operation.Result as Object : null;
 
+        /// <summary>The name of the loaded asset; null until it is loaded.</summary>
+        public string Name => Asset != null ? Asset.name : null;
+
         public bool IsDone => m_Operation.IsDone;
 
         public bool IsValid() => m_Operation.IsValid();

@@ -36,6 +36,7 @@ namespace Security.Tests.SteamPlatform
 			public string DisplayName => DLCName.ToString();
 			public DLCName DLCName { get; set; }
 			public string ContainingFolder => DLCName.ToString();
+			public string DLCId => DLCName.ToString();
 			public SteamDLCConfig Steam { get; set; }
 			public XboxDLCConfig Xbox => default;
 			public PlaystationDLCConfig Playstation => default;

@@ -78,6 +78,15 @@ namespace JALTETOR.GameLevelEditor.LevelEditorEvents
     public class PlotTilesChanged : IGameEvent
     {
         public FloorAreaPlotInstance Plot;
+
+        /// <summary>
+        /// Adds or removes a handler of this event on the game's event bus.
+        /// </summary>
+        public static event System.Action<PlotTilesChanged> Listener
+        {
+            add => GameEvents.Instance.AddListener(value);
+            remove => GameEvents.Instance.RemoveListener(value);
+        }
     }
 
     public class ToggleEditorActivationItemStatus : IGameEvent

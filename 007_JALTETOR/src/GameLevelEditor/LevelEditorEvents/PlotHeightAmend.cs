@@ -9,5 +9,14 @@ namespace JALTETOR.GameLevelEditor.LevelEditorEvents
 	public class PlotHeightAmend : IGameEvent
 	{
 		public FloorAreaPlotInstance Plot;
+
+		/// <summary>
+		/// Adds or removes a handler of this event on the game's event bus.
+		/// </summary>
+		public static event System.Action<PlotHeightAmend> Listener
+		{
+			add => GameEvents.Instance.AddListener(value);
+			remove => GameEvents.Instance.RemoveListener(value);
+		}
 	}
 }

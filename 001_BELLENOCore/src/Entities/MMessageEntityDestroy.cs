@@ -1,0 +1,9 @@
+namespace BELLENO.Core.Entities
+{
+    /// <summary>
+    /// The message that asks the owner of a managed object to destroy it.
+    /// </summary>
+    public struct MMessageEntityDestroy
+    {
+    }
+}
