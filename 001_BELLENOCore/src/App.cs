@@ -83,7 +83,7 @@ namespace BELLENO.Core {
 
 		public LoadingScreen.EState LoadingScreenState {
 			get {
-				return (((_loadingScreen == null) ? LoadingScreen.EState.NotLoaded : _loadingScreen.CurrentState));
+				return (((_loadingScreen == null) ? LoadingScreen.EState.Hidden : _loadingScreen.CurrentState));
 			}
 		}
 
@@ -290,7 +290,7 @@ namespace BELLENO.Core {
 
 		private IEnumerator TransitionToNextGameMode() {
 			OnModeTransitionStarted?.Invoke();
-			if (_loadingScreen == null || _loadingScreen.CurrentState == LoadingScreen.EState.NotLoaded) {
+			if (_loadingScreen == null || _loadingScreen.CurrentState == LoadingScreen.EState.Hidden) {
 				yield return StartCoroutine(LoadLoadingScreen());
 				var screen = Instantiate(_loadingScreeenHandle.Result, _loadingScreenRoot).GetComponent<LoadingScreen>();
 				_loadingScreen = screen;
@@ -407,7 +407,7 @@ namespace BELLENO.Core {
 
 			_loadingScreen.FinishingOff();
 
-			while (_loadingScreen.CurrentState != LoadingScreen.EState.Visible)
+			while (_loadingScreen.CurrentState != LoadingScreen.EState.Idle)
 				yield return null;
 
 			yield return StartCoroutine(_loadingScreen.WhilePassing(LoadingScreen.EPhase.End));
@@ -416,7 +416,7 @@ namespace BELLENO.Core {
 
 			IsLoading = false;
 
-			while (_loadingScreen.CurrentState != LoadingScreen.EState.NotLoaded)
+			while (_loadingScreen.CurrentState != LoadingScreen.EState.Hidden)
 				yield return null;
 
 			_loadingScreen.Reset();

@@ -13,9 +13,7 @@ namespace BELLENO.Core
             Showing,
             Loading,
             Idle,
-            Hiding,
-            NotLoaded = Hidden,
-            Visible = Idle
+            Hiding
         }
 
         public enum EPhase
@@ -75,7 +73,7 @@ namespace BELLENO.Core
         }
 
         /// <summary>
-        /// The load is over: the screen stays up, Idle (Visible), until Outro.
+        /// The load is over: the screen stays up, Idle, until Outro.
         /// </summary>
         public void FinishingOff()
         {
@@ -92,7 +90,7 @@ namespace BELLENO.Core
         }
 
         /// <summary>
-        /// Hides the screen: Hiding, then Hidden (NotLoaded).
+        /// Hides the screen: Hiding, then Hidden.
         /// </summary>
         public IEnumerator Outro(bool isFadingInOutOfLevel)
         {

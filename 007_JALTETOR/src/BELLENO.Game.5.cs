@@ -310,7 +310,6 @@ namespace JALTETOR {
 		public enum Attributes
 		{
 			None = 0,
-			Default = None,
 			RequiresStraightEdgedNeighbors = 2,
 			HasNoTerrain = 4,
 			IgnoreBlends = 8,

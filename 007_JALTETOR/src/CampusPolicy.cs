@@ -75,7 +75,7 @@ namespace JALTETOR
 		{
 			// Saves older than the SalaryReviewTiming version carry no timing value, so their
 			// stored field is ignored and EveryMonth is used instead.
-			if (version >= LevelSaveDataVersion.SalaryReviewTiming)
+			if (version >= LevelSaveDataVersion.AdditionalCampusPolicyDataAdded)
 			{
 				this.SalaryReviewTiming = saveData.SalaryReviewTiming;
 			}

@@ -83,7 +83,7 @@ namespace JALTETOR
         {
             switch (antiAliasingMode)
             {
-                case LocalPreferences.VideoPreferences.AntiAliasingMode.None:
+                case LocalPreferences.VideoPreferences.AntiAliasingMode.Off:
                     return AntialiasingMode.None;
                 case LocalPreferences.VideoPreferences.AntiAliasingMode.FXAA:
                     return AntialiasingMode.FastApproximateAntialiasing;

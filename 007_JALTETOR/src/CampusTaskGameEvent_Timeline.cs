@@ -99,7 +99,7 @@ namespace JALTETOR
 
             control.HasStarted = true;
             control.HasFinished = false;
-            control.Result = ControlResultState.Unknown;
+            control.Result = StateResult.None;
 
             control.TimePassed = 0;
             // The task's configured timer is copied in, so countdowns change the control and never

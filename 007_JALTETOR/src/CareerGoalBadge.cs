@@ -29,10 +29,6 @@ namespace JALTETOR
         None,
         Bronze,
         Silver,
-        Gold,
-        /// <summary>
-        /// The first rank a goal can reach; ranks count up from here.
-        /// </summary>
-        R1 = Bronze
+        Gold
     }
 }

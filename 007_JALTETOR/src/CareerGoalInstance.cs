@@ -34,17 +34,17 @@ public partial class CareerGoalInstance : MustCallDestroy
 	/// </summary>
 	void InitObjectives(List<CareerGoalObjectiveDefinition> objectiveDefinitions, CareerGoalRank rank)
 	{
-		Objectives[(int)rank - (int)CareerGoalRank.R1] = new List<CareerGoalObjectiveInstance>(objectiveDefinitions.Count);
+		Objectives[(int)rank - (int)CareerGoalRank.Bronze] = new List<CareerGoalObjectiveInstance>(objectiveDefinitions.Count);
 		for (int i = 0; i < objectiveDefinitions.Count; ++i)
 		{
 			// Hidden goals pin themselves while their first rank is being built, once per
 			// objective; SetPinned ignores a repeat of the same value.
-			if (Definition.Hidden && rank == CareerGoalRank.R1)
+			if (Definition.Hidden && rank == CareerGoalRank.Bronze)
 			{
 				SetPinned(true);
 			}
 
-			Objectives[(int)rank - (int)CareerGoalRank.R1].Add(objectiveDefinitions[i].CreateInstance(this, rank, null));
+			Objectives[(int)rank - (int)CareerGoalRank.Bronze].Add(objectiveDefinitions[i].CreateInstance(this, rank, null));
 		}
 	}
 
@@ -61,7 +61,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 	{
 		if (IsActive())
 		{
-			foreach (var objective in Objectives[(int)GetActiveRank() - (int)CareerGoalRank.R1])
+			foreach (var objective in Objectives[(int)GetActiveRank() - (int)CareerGoalRank.Bronze])
 			{
 				if (objective is LevelObjectiveInstance levelRootObjective)
 					levelRootObjective.ResetSubgoalsRestoredFlag();
@@ -85,7 +85,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 		// active ranks.
 		for (int r = 0; r < Objectives.Length; ++r)
 		{
-			CareerGoalRank thisRank = CareerGoalRank.R1 + r;
+			CareerGoalRank thisRank = CareerGoalRank.Bronze + r;
 			// If we the rank is already claimed then we don't need to create and restore the objectives
 			if (!IsClaimed(thisRank))
 			{
@@ -102,7 +102,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 		// Replays completion from R1 so the single-rank complete flag is set again after loading.
 		if ((goalData.GoalStatus & CareerGoalStatus.FlagSingleRankComplete) != 0)
 		{
-			OnRankComplete(CareerGoalRank.R1);
+			OnRankComplete(CareerGoalRank.Bronze);
 		}
 	}
 
@@ -132,7 +132,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 				// Only save off active or claimed goals
 				var rankSaveData = new CareerGoalsSaveData.RankData();
 				rankSaveData.RankID = rank;
-				foreach (var objective in Objectives[(int)rank - (int)CareerGoalRank.R1])
+				foreach (var objective in Objectives[(int)rank - (int)CareerGoalRank.Bronze])
 				{
 					objective.Save(out var objectiveData);
 					rankSaveData.ObjectiveData.Add(objectiveData);
@@ -151,7 +151,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 		if ((CurrentGoalStatus & CareerGoalStatus.FlagInactive) != 0)
 		{
 			CurrentGoalStatus &= ~(CareerGoalStatus.FlagInactive | CareerGoalStatus.FlagDiscovered);
-			InitObjectives(Definition.RankObjectiveDefinitions[(int)CurrentActiveRank - (int)CareerGoalRank.R1], CurrentActiveRank);
+			InitObjectives(Definition.RankObjectiveDefinitions[(int)CurrentActiveRank - (int)CareerGoalRank.Bronze], CurrentActiveRank);
 		}
 	}
 
@@ -159,7 +159,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 	{
 		if (CurrentGoalStatus.Active())
 		{
-			var objectives = Objectives[(int)CurrentActiveRank - (int)CareerGoalRank.R1];
+			var objectives = Objectives[(int)CurrentActiveRank - (int)CareerGoalRank.Bronze];
 			foreach (var obj in objectives)
 			{
 				// The rank advances only after every objective of the current rank reports
@@ -169,11 +169,11 @@ public partial class CareerGoalInstance : MustCallDestroy
 			}
 			// A None rank steps to R1; past the last rank no further objectives are built, but the
 			// manager is still marked dirty.
-			CareerGoalRank rank = CurrentActiveRank != CareerGoalRank.None ? CurrentActiveRank + 1 : CareerGoalRank.R1;
-			if ((int)rank - (int)CareerGoalRank.R1 < Objectives.Length)
+			CareerGoalRank rank = CurrentActiveRank != CareerGoalRank.None ? CurrentActiveRank + 1 : CareerGoalRank.Bronze;
+			if ((int)rank - (int)CareerGoalRank.Bronze < Objectives.Length)
 			{
 				SetActiveRank(rank);
-				var newObjectives = Definition.RankObjectiveDefinitions[(int)rank - (int)CareerGoalRank.R1];
+				var newObjectives = Definition.RankObjectiveDefinitions[(int)rank - (int)CareerGoalRank.Bronze];
 				InitObjectives(newObjectives, rank);
 			}
 			var careerGoalsManager = ServiceLocator.Get<CareerGoalsManager>();
@@ -208,7 +208,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 		// notified even when the pinned state did not change.
 		if (pinned && (CurrentGoalStatus & CareerGoalStatus.AllClaimedFlags) == 0)
 		{
-			SetActiveRank(CareerGoalRank.R1);
+			SetActiveRank(CareerGoalRank.Bronze);
 		}
 
 		OnPinnedStateChanged?.Invoke();
@@ -216,7 +216,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 
 	public CareerGoalRank GetLowestGoalRankToClaim()
 	{
-		CareerGoalRank result = CareerGoalRank.R1;
+		CareerGoalRank result = CareerGoalRank.Bronze;
 		var status = CurrentGoalStatus & CareerGoalStatus.AllClaimableStatusFlags;
 		for (int r = 1; r <= Objectives.Length; ++r)
 		{
@@ -258,7 +258,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 		if ((CurrentGoalStatus & (CareerGoalStatus)((int)CareerGoalStatus.FlagSingleRankComplete << ((int)rank - 1))) == 0)
 		{
 			// If the previous rank is not complete then we need to mark it too
-			if (rank > CareerGoalRank.R1 && (CurrentGoalStatus & (CareerGoalStatus)((int)CareerGoalStatus.FlagSingleRankComplete << ((int)rank - 2))) == 0)
+			if (rank > CareerGoalRank.Bronze && (CurrentGoalStatus & (CareerGoalStatus)((int)CareerGoalStatus.FlagSingleRankComplete << ((int)rank - 2))) == 0)
 				OnRankComplete(rank - 1);
 
 			CurrentGoalStatus |= (CareerGoalStatus)((int)CareerGoalStatus.FlagSingleRankComplete << ((int)rank - 1));
@@ -352,7 +352,7 @@ public partial class CareerGoalInstance : MustCallDestroy
 	/// <summary>
 	/// A rank is active once its objectives have been built while the goal is active.
 	/// </summary>
-	public bool IsActive(CareerGoalRank rank) => IsActive() && Objectives[(int)rank - (int)CareerGoalRank.R1] != null;
+	public bool IsActive(CareerGoalRank rank) => IsActive() && Objectives[(int)rank - (int)CareerGoalRank.Bronze] != null;
 
 	public bool IsComplete(CareerGoalRank rank) => (CurrentGoalStatus & (CareerGoalStatus)((int)CareerGoalStatus.FlagSingleRankComplete << ((int)rank - 1))) != 0;
 

@@ -57,7 +57,7 @@ public partial class CareerGoalsManager : MustCallDestroy
 			return;
 		}
 
-		foreach (var objective in goal.Objectives[(int)rank - (int)CareerGoalRank.R1])
+		foreach (var objective in goal.Objectives[(int)rank - (int)CareerGoalRank.Bronze])
 		{
 			if (objective is CareerGoalObjectiveInstance goalObjective)
 			{
@@ -80,7 +80,7 @@ public partial class CareerGoalsManager : MustCallDestroy
 			return;
 		}
 
-		foreach (var objective in goal.Objectives[(int)rank - (int)CareerGoalRank.R1])
+		foreach (var objective in goal.Objectives[(int)rank - (int)CareerGoalRank.Bronze])
 		{
 			if (objective is CareerGoalObjectiveInstance goalObjective)
 			{
@@ -211,7 +211,7 @@ public partial class CareerGoalsManager : MustCallDestroy
 	private void InitObjectivesForGoal(CareerGoalInstance goal)
 	{
 		// Adds without a duplicate check, unlike AddPinnedObjective.
-		var objectives = goal.Objectives[(int)goal.CurrentActiveRank - (int)CareerGoalRank.R1];
+		var objectives = goal.Objectives[(int)goal.CurrentActiveRank - (int)CareerGoalRank.Bronze];
 		foreach (var objective in objectives)
 		{
 			var objInstance = objective as CareerGoalObjectiveInstance;

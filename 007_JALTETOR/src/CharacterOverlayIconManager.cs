@@ -412,7 +412,7 @@ namespace JALTETOR
 			// size of 20 the scale is 0.05 unless the cap is lower.
 			roomIconScale = Mathf.Min(1f / Camera.main.orthographicSize, _config.RoomIconMaxScale);
 
-			if ((_activeFilter & StaffOverviewFilter.Room) != 0)
+			if ((_activeFilter & StaffOverviewFilter.Rooms) != 0)
 			{
 				UpdateRoomIcons();
 			}
@@ -422,7 +422,7 @@ namespace JALTETOR
 				UpdateMaintenanceIcons();
 			}
 
-			if ((_activeFilter & StaffOverviewFilter.Plot) != 0)
+			if ((_activeFilter & StaffOverviewFilter.Plots) != 0)
 			{
 				UpdatePlotIcons();
 			}
@@ -444,30 +444,30 @@ namespace JALTETOR
 				_patientIconMesh.GameObject.transform.localScale = Vector3.one * iconScale;
 			}
 
-			if ((_activeFilter & StaffOverviewFilter.Assistants) != 0)
+			if ((_activeFilter & StaffOverviewFilter.Assistant) != 0)
 			{
 				AddCharacterIcons(ref _assistantNormalIconMesh, ref _assistantProblemIconMesh,
 					_characterManager.Assistants, EStaffType.Assistant, _config.AssistantColor);
 			}
 
-			if ((_activeFilter & StaffOverviewFilter.Janitors) != 0)
+			if ((_activeFilter & StaffOverviewFilter.Janitor) != 0)
 			{
 				AddCharacterIcons(ref _janitorNormalIconMesh, ref _janitorProblemIconMesh, _characterManager.Janitors,
 					EStaffType.Janitor, _config.MaintenanceColor);
 			}
 
-			if ((_activeFilter & StaffOverviewFilter.Teachers) != 0)
+			if ((_activeFilter & StaffOverviewFilter.Teacher) != 0)
 			{
 				AddCharacterIcons(ref _teacherNormalIconMesh, ref _teacherProblemIconMesh, _characterManager.Teachers,
 					EStaffType.Teacher, _config.TeacherColor);
 			}
 
-			if ((_activeFilter & StaffOverviewFilter.Students) != 0)
+			if ((_activeFilter & StaffOverviewFilter.Student) != 0)
 			{
 				AddCharacterIcons(ref _studentNormalIconMesh, ref _studentProblemIconMesh, _characterManager.Students);
 			}
 
-			if ((_activeFilter & StaffOverviewFilter.Vips) != 0)
+			if ((_activeFilter & StaffOverviewFilter.VIP) != 0)
 			{
 				AddCharacterIcons(ref _vipIconMesh, _characterManager.Customers.VipVisitors);
 			}
@@ -952,8 +952,8 @@ namespace JALTETOR
 			{
 				// With both janitors and assistants selected, their visible meshes are moved far
 				// off-screen until the next rebuild.
-				if ((filter & (StaffOverviewFilter.Janitors | StaffOverviewFilter.Assistants)) ==
-					(StaffOverviewFilter.Janitors | StaffOverviewFilter.Assistants))
+				if ((filter & (StaffOverviewFilter.Janitor | StaffOverviewFilter.Assistant)) ==
+					(StaffOverviewFilter.Janitor | StaffOverviewFilter.Assistant))
 				{
 					if (_assistantNormalIconMesh.GameObject.activeSelf)
 					{

@@ -9,8 +9,5 @@ public enum ECustomisationType
 	RoomWallInternal,
 	RoomWallExternal,
 	RoomFloor,
-	Wall,
-	WallInternal = RoomWallInternal,
-	WallExternal = RoomWallExternal,
-	Floor = RoomFloor
+	Wall
 }

@@ -31,17 +31,17 @@ namespace JALTETOR
 						// the same order and length.
 						switch (taskControls[i].Status)
 						{
-							case ECStatus.Start:
+							case TaskStatus.Pending:
 								Start(graphEntity, tasks[i], ref taskControls.ElementAt(i), ref graph.Transition);
 								break;
-							case ECStatus.Update:
+							case TaskStatus.Ticking:
 							{
 								Update(graphEntity, graph.Transition, tasks[i], ref taskControls.ElementAt(i).Status, taskControls[i].UpdateTimer);
 							}
 							break;
-							case ECStatus.Stop:
-							case ECStatus.Invalid:
-							case ECStatus.ForceStop:
+							case TaskStatus.Success:
+							case TaskStatus.Fail:
+							case TaskStatus.ForceStop:
 								ResetControlTask(ref taskControls.ElementAt(i), !tasks[i].KeepRunningIfComplete);
 								break;
 						}
@@ -83,13 +83,13 @@ namespace JALTETOR
 				
 				// Performing a transition or has no count threshold set up, set it to immediate complete
 				if (performedTransition || (task.SuccessMinCount <= 0 && task.FailMaxCount <= 0))
-					control.Status = ECStatus.Stop;
+					control.Status = TaskStatus.Success;
 				else
-					control.Status = ECStatus.Update;
+					control.Status = TaskStatus.Ticking;
 			}
 			else
 			{
-				control.Status = ECStatus.Stop;
+				control.Status = TaskStatus.Success;
 			}
 		}
 	}

@@ -40,7 +40,7 @@ namespace JALTETOR
 				// Keeps the task index and sets the started flag before any search, so it is set
 				// even when nothing matches.
 				control=new EDBControlTask(control.Index, true);
-				if (task.Search==NodeSearch.CurrentActivityGraph)
+				if (task.Search==NodeSearch.ActivityScope.CurrentActivityGraph)
 				{
 					// The search starts from the absolute subgraph that contains the active scene
 					// portal activity.
@@ -56,21 +56,21 @@ namespace JALTETOR
 				// for StackBottomUp.
 				ActivitiesToCheckIterator activitiesToCheckIterator=default(ActivitiesToCheckIterator);
 				int num;
-				if (task.Search==NodeSearch.Stack)
+				if (task.Search==NodeSearch.ActivityScope.Stack)
 				{
 					activitiesToCheckIterator=new ActivitiesToCheckIterator(ecGraph, ActivitiesToCheckIterator.mode.Active);
 					num=activitiesToCheckIterator.count-1;
 				}
 				else
 				{
-					if (task.Search==NodeSearch.StackBottomUp)
+					if (task.Search==NodeSearch.ActivityScope.StackBottomUp)
 					{
 						activitiesToCheckIterator=new ActivitiesToCheckIterator(ecGraph, ActivitiesToCheckIterator.mode.Active);
 						num=0;
 					}
 					else
 					{
-						Assert.IsTrue(task.Search==NodeSearch.Global);
+						Assert.IsTrue(task.Search==NodeSearch.ActivityScope.Global);
 						activitiesToCheckIterator=new ActivitiesToCheckIterator(ecGraph, ActivitiesToCheckIterator.mode.Totality);
 						num=activitiesToCheckIterator.count-1;
 					}
@@ -92,26 +92,26 @@ namespace JALTETOR
 					// Stack visits 3,2,1,0 and StackBottomUp visits 0,1,2,3.
 					int num4=task.Search switch
 					{
-						NodeSearch.Global => -1,
-						NodeSearch.Stack => -1,
-						NodeSearch.StackBottomUp => 1,
+						NodeSearch.ActivityScope.Global => -1,
+						NodeSearch.ActivityScope.Stack => -1,
+						NodeSearch.ActivityScope.StackBottomUp => 1,
 						_ => 0,
 					};
 					int num5=task.Search switch
 					{
-						NodeSearch.Global => activitiesToCheckIterator.count-1,
-						NodeSearch.Stack => activitiesToCheckIterator.count-1,
-						NodeSearch.StackBottomUp => 0,
+						NodeSearch.ActivityScope.Global => activitiesToCheckIterator.count-1,
+						NodeSearch.ActivityScope.Stack => activitiesToCheckIterator.count-1,
+						NodeSearch.ActivityScope.StackBottomUp => 0,
 						_ => 0,
 					};
 					int num6=task.Search switch
 					{
-						NodeSearch.Global => activitiesToCheckIterator.count,
-						NodeSearch.Stack => activitiesToCheckIterator.count,
-						NodeSearch.StackBottomUp => activitiesToCheckIterator.count,
+						NodeSearch.ActivityScope.Global => activitiesToCheckIterator.count,
+						NodeSearch.ActivityScope.Stack => activitiesToCheckIterator.count,
+						NodeSearch.ActivityScope.StackBottomUp => activitiesToCheckIterator.count,
 						_ => 0,
 					};
-					if (task.Search!=NodeSearch.CurrentActivityGraph)
+					if (task.Search!=NodeSearch.ActivityScope.CurrentActivityGraph)
 					{
 						// num2 counts the activities already visited, so the loop stops after num6
 						// of them.

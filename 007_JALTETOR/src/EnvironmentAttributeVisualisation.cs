@@ -74,30 +74,14 @@ namespace JALTETOR
             MaintenanceItem,
             RoomPrestige,
             Upgrades,
-            MaxAttributes,
-            GeneralRoomAttractiveness = EnvironmentAttractiveness,
-            AmbientTemperature = EnvironmentTemperature,
-            Hygiene = EnvironmentHygiene,
-            CharacterSpendAcademic = AcademicStudentScores,
-            CharacterSpendHappiness = CharacterHappiness,
-            CharacterSpendEnergy = CharacterEnergy,
-            CharacterSpendHunger = CharacterFood,
-            CharacterSpendThirst = CharacterDrink,
-            CharacterSpendHygiene = CharacterToiletComfort,
-            CharacterSpendHealth = CharacterHealth,
-            CharacterSpendSocial = CharacterSocial,
-            Maintenance = MaintenanceItem,
-            FurniturePrestige = RoomPrestige,
-            ImportantObjects = Upgrades
+            MaxAttributes
         }
 
         public enum CharacterFilterMode
         {
             AllCharacters = 0,
             StaffOnly,
-            StudentsOnly,
-            OnlyTeachers = StaffOnly,
-            OnlyStudents = StudentsOnly
+            StudentsOnly
         }
 
         /// <summary>

@@ -25,7 +25,7 @@ namespace JALTETOR
             for (int i = 0; i < count && i < taskControls.Length; i++)
             {
                 var control = taskControls[i];
-                control.Status = EDBControlTask.Closed;
+                control.Status = TaskStatus.Success;
                 taskControls[i] = control;
             }
         }

@@ -407,7 +407,7 @@ namespace JALTETOR
 		{
 			switch (customisationType)
 			{
-			case ECustomisationType.Floor:
+			case ECustomisationType.RoomFloor:
 				if (visualOverride != this._floorOverride)
 				{
 					if (this._floorOverride != null)
@@ -439,7 +439,7 @@ namespace JALTETOR
 				}
 				break;
 			// Same steps as for the floor, applied to the internal walls.
-			case ECustomisationType.WallInternal:
+			case ECustomisationType.RoomWallInternal:
 				if (visualOverride != this._wallInternalOverride)
 				{
 					if (this._wallInternalOverride != null)
@@ -469,7 +469,7 @@ namespace JALTETOR
 				}
 				break;
 			// Same steps as for the floor, applied to the external walls.
-			case ECustomisationType.WallExternal:
+			case ECustomisationType.RoomWallExternal:
 				if (visualOverride != this._wallExternalOverride)
 				{
 					if (this._wallExternalOverride != null)
@@ -511,13 +511,13 @@ namespace JALTETOR
 			{
 				switch (customisationType)
 				{
-				case ECustomisationType.Floor:
+				case ECustomisationType.RoomFloor:
 					this._overrideFloorTextureOperationHandle = visualOverride.GetTexturePreview(0);
 					return;
-				case ECustomisationType.WallInternal:
+				case ECustomisationType.RoomWallInternal:
 					this._overrideWallInternalTextureOperationHandle = visualOverride.GetTexturePreview(0);
 					return;
-				case ECustomisationType.WallExternal:
+				case ECustomisationType.RoomWallExternal:
 					this._overrideWallExternalTextureOperationHandle = visualOverride.GetTexturePreview(0);
 					return;
 				default:
@@ -532,13 +532,13 @@ namespace JALTETOR
 			{
 				switch (customisationType)
 				{
-				case ECustomisationType.Floor:
+				case ECustomisationType.RoomFloor:
 					this._overrideFloorMaterialOperationHandle = visualOverride.GetMaterialPreview();
 					return;
-				case ECustomisationType.WallInternal:
+				case ECustomisationType.RoomWallInternal:
 					this._overrideWallInternalMaterialOperationHandle = visualOverride.GetMaterialPreview();
 					return;
-				case ECustomisationType.WallExternal:
+				case ECustomisationType.RoomWallExternal:
 					this._overrideWallExternalMaterialOperationHandle = visualOverride.GetMaterialPreview();
 					return;
 				default:

@@ -249,7 +249,7 @@ public partial class ESExecuteTaskTriggerInteractAnim : ESExecuteTask<EDBTaskTri
             // way the phase returns to Inactive so the next tick starts the cycle afresh.
             if (task.SuccessWhen == TriggerAnimPhase.Finished) 
                 GOOSETask.SetResult(ref control, ref transition, true);
-            task.CurrentPhase = TriggerAnimPhase.Inactive;
+            task.CurrentPhase = TriggerAnimPhase.None;
             return;
         }
 

@@ -31,8 +31,6 @@ public class GameState
 		public readonly System.Collections.Generic.Dictionary<int, StaffJobInstance> jobs = new System.Collections.Generic.Dictionary<int, StaffJobInstance>();
 	}
 
-	public const EBaseState Tutorial = EBaseState.Tutorial;
-	
 	public static EGameMode GameMode { get; set; }
 	public static bool IsLoadingLevelState { get; set; }
 	public static PauseMenuManager PauseMenuManager { get; set; }

@@ -28,7 +28,7 @@ public class GlobalRoomVisualOverrideSelection : MustCallDestroy, IGameSystem
 		}
 		switch (customisationType)
 		{
-		case ECustomisationType.Floor:
+		case ECustomisationType.RoomFloor:
 			_visualFloorOverrideDictionary[roomInstance.Definition] = visualOverrideDefinition.ID;
 			break;
 		case ECustomisationType.Wall:
@@ -45,7 +45,7 @@ public class GlobalRoomVisualOverrideSelection : MustCallDestroy, IGameSystem
 		int value;
 		switch (customisationType)
 		{
-		case ECustomisationType.Floor:
+		case ECustomisationType.RoomFloor:
 			_visualFloorOverrideDictionary.TryGetValue(roomDefinition, out value);
 			break;
 		case ECustomisationType.Wall:

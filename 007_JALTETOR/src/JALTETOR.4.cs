@@ -166,12 +166,6 @@ namespace JALTETOR {
         Sand = 6,
         Path = 7,
         Foliage = 8,
-        // The level editor's names for the layers by number key.
-        Layer0 = Base,
-        Layer1 = Unbuilt,
-        Layer2 = Built,
-        Layer3 = BuiltUp,
-        Layer4 = NumLayers,
     }
 
     public enum EPlotState {

@@ -41,7 +41,7 @@ namespace JALTETOR
                     EDBControlTask item = controls[c];
                     // Only queued controls are considered, so a control that has already left the
                     // Queued state is never started again by this system.
-                    if (item.Status != EDBControlTask.NotOpened)
+                    if (item.Status != TaskStatus.Pending)
                     {
                         continue;
                     }
@@ -129,7 +129,7 @@ namespace JALTETOR
                 for (int c = 0; c < controls.Length; c++)
                 {
                     EDBControlTask item = controls[c];
-                    if (item.Status != EDBControlTask.NotOpened)
+                    if (item.Status != TaskStatus.Pending)
                     {
                         continue;
                     }

@@ -1780,7 +1780,7 @@ namespace JALTETOR
 
                         if (plotLayerRecord.LandscapeRecord != null)
                         {
-                            plotLayerRecord.LandscapeRecord.AttributeMap.ResetAll(LandscapeCellAttributeMap.Attributes.Default);
+                            plotLayerRecord.LandscapeRecord.AttributeMap.ResetAll(LandscapeCellAttributeMap.Attributes.None);
                             plotLayerRecord.LandscapeRecord.LandscapeObjectMap.ResetAll(MLandscaping.Default);
                             plotLayerRecord.LandscapeRecord.TerrainMap.ResetAll(MLandscaping.Default);
                         }

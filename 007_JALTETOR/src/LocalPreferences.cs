@@ -128,8 +128,7 @@ namespace JALTETOR
 				Off,
 				FXAA,
 				SMAA,
-				TAA,
-				None = Off
+				TAA
 			}
 			public enum AntiAliasingQualityMode
 			{

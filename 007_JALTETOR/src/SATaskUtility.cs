@@ -27,7 +27,7 @@ namespace JALTETOR
 				TaskState state = TaskState.Running;
 				if (callback(ref graph, ref control, ref transition, ref state, task))
 				{
-					control.Status = EDBControlTask.Closed;
+					control.Status = TaskStatus.Success;
 					if (!transition.IsInvalid)
 						control.Transition = transition;
 				}

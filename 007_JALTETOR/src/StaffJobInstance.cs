@@ -398,7 +398,7 @@ namespace JALTETOR
 				}
 			}
 			float num16 = 0f;
-			bool flag6 = Base.Instance.State.State == GameState.Tutorial;
+			bool flag6 = Base.Instance.State.State == EBaseState.Tutorial;
 			if (flag6)
 			{
 				if (breakdown != null)
@@ -702,7 +702,7 @@ namespace JALTETOR
 		{
 			// An unavailable job, or any job during the tutorial, clears pending player requests
 			// before assigning.
-			bool flag = !this.IsAvailable || Base.Instance.State.State == GameState.Tutorial;
+			bool flag = !this.IsAvailable || Base.Instance.State.State == EBaseState.Tutorial;
 			if (flag)
 			{
 				this.CancelPlayerRequest();
@@ -816,7 +816,7 @@ namespace JALTETOR
 		private void OnJobComplete(StaffInstance staff)
 		{
 			// Rank-up checks and ending the player request are skipped during the tutorial.
-			bool flag = Base.Instance.State.State == GameState.Tutorial;
+			bool flag = Base.Instance.State.State == EBaseState.Tutorial;
 			if (!flag)
 			{
 				staff.Qualifications.CheckForRankUp();

@@ -18,14 +18,6 @@ public enum StaffOverviewFilter
     Maintenance = 0x40,
     Plots = 0x80,
     Patients = 0x100,
-    // Plural names the overlay filters use for the same bits.
-    Assistants = Assistant,
-    Janitors = Janitor,
-    Students = Student,
-    Teachers = Teacher,
-    Vips = VIP,
-    Room = Rooms,
-    Plot = Plots,
     /// <summary>
     /// int.MaxValue sets every bit, so it also covers flags added later.
     /// </summary>

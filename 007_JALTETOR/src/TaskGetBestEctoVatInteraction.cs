@@ -96,9 +96,9 @@ namespace JALTETOR
         {
             // Only a task that has never started is moved to pending with its error cleared. In
             // any other LastState, control is left unchanged.
-            if (control.LastState == EDBControlTask.STATE_NOT_STARTED)
+            if (control.LastState == ETaskControlState.Undefined)
             {
-                control.State = EDBControlTask.STATE_PENDING;
+                control.State = ETaskControlState.Starting;
                 control.ErrorCode = EDBControlTask.ERROR_NONE;
                 return;
             }

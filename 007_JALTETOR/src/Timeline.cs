@@ -227,17 +227,17 @@ namespace JALTETOR
             PausePointPeriod = saveData.NewPausePointPeriod;
             // Version Zero saves have no pause flags, so both are cleared. Version One keeps only
             // pausedOnError, and the manual pause is restored from Two onward.
-            if (version == LevelSaveDataVersion.Zero)
+            if (version == LevelSaveDataVersion.Unversioned)
             {
                 Paused = false;
                 PausedOnError = false;
             }
-            else if (version == LevelSaveDataVersion.One)
+            else if (version == LevelSaveDataVersion.FirstVersion)
             {
                 Paused = false;
-                PausedOnError = saveData.pausedOnError && version.HasFlag(LevelSaveDataVersion.One);
+                PausedOnError = saveData.pausedOnError && version.HasFlag(LevelSaveDataVersion.FirstVersion);
             }
-            else if (version >= LevelSaveDataVersion.Two)
+            else if (version >= LevelSaveDataVersion.TimeAdded)
             {
                 Paused = saveData.TimelinePaused;
                 PausedOnError = saveData.pausedOnError;

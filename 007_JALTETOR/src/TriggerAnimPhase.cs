@@ -12,7 +12,6 @@ namespace JALTETOR
     Complete,
     Queued,
     // Phases of the interact-anim tasks, combined as flags.
-    Inactive = None,
     Entering = 1 << 3,
     Animating = 1 << 4,
     Exiting = 1 << 5,

@@ -143,8 +143,8 @@ namespace JALTETOR
 			_buttonRemoveVisualisation.onClick.AddListener(OnRemoveVisualisation);
 
 			_buttonFilterAll.onClick.AddListener(() => ChangeCharacterFilterMode(EnvironmentAttributeVisualisation.CharacterFilterMode.AllCharacters));
-			_buttonFilterStudents.onClick.AddListener(() => ChangeCharacterFilterMode(EnvironmentAttributeVisualisation.CharacterFilterMode.OnlyStudents));
-			_buttonFilterTeachers.onClick.AddListener(() => ChangeCharacterFilterMode(EnvironmentAttributeVisualisation.CharacterFilterMode.OnlyTeachers));
+			_buttonFilterStudents.onClick.AddListener(() => ChangeCharacterFilterMode(EnvironmentAttributeVisualisation.CharacterFilterMode.StudentsOnly));
+			_buttonFilterTeachers.onClick.AddListener(() => ChangeCharacterFilterMode(EnvironmentAttributeVisualisation.CharacterFilterMode.StaffOnly));
 
 			_buttonAttractiveness.onClick.AddListener(delegate { OnClickVisualisationMode(_buttonAttractiveness); });
 			_buttonTemperature.onClick.AddListener(delegate { OnClickVisualisationMode(_buttonTemperature); });
@@ -165,20 +165,20 @@ namespace JALTETOR
 			// instances, so a duplicate action name would throw when the dictionary is built.
 			_shortcutsToVisualisations = new Dictionary<InputAction, EnvironmentAttributeVisualisation.AttributeVisualisationMode>
 			{
-				{ GetInputAction("Visualisations.AttractivenessToggle"),		EnvironmentAttributeVisualisation.AttributeVisualisationMode.GeneralRoomAttractiveness },
-				{ GetInputAction("Visualisations.TemperatureToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.AmbientTemperature },
-				{ GetInputAction("Visualisations.HygieneToggle"),				EnvironmentAttributeVisualisation.AttributeVisualisationMode.Hygiene },
-				{ GetInputAction("Visualisations.RoomMaintenanceToggle"),		EnvironmentAttributeVisualisation.AttributeVisualisationMode.Maintenance },
-				{ GetInputAction("Visualisations.RoomPrestigeToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.FurniturePrestige },
-				{ GetInputAction("Visualisations.RoomUpgradesToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.ImportantObjects },
-				{ GetInputAction("Visualisations.HappinessToggle"),				EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendHappiness },
-				{ GetInputAction("Visualisations.EnergyDrainToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendEnergy },
-				{ GetInputAction("Visualisations.FoodHungerToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendHunger },
-				{ GetInputAction("Visualisations.DrinkThirstToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendThirst },
-				{ GetInputAction("Visualisations.ToiletComfortToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendHygiene },
-				{ GetInputAction("Visualisations.HealthToggle"),				EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendHealth },
-				{ GetInputAction("Visualisations.SocialToggle"),				EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendSocial },
-				{ GetInputAction("Visualisations.AssessmentScoreToggle"),		EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendAcademic },
+				{ GetInputAction("Visualisations.AttractivenessToggle"),		EnvironmentAttributeVisualisation.AttributeVisualisationMode.EnvironmentAttractiveness },
+				{ GetInputAction("Visualisations.TemperatureToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.EnvironmentTemperature },
+				{ GetInputAction("Visualisations.HygieneToggle"),				EnvironmentAttributeVisualisation.AttributeVisualisationMode.EnvironmentHygiene },
+				{ GetInputAction("Visualisations.RoomMaintenanceToggle"),		EnvironmentAttributeVisualisation.AttributeVisualisationMode.MaintenanceItem },
+				{ GetInputAction("Visualisations.RoomPrestigeToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.RoomPrestige },
+				{ GetInputAction("Visualisations.RoomUpgradesToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.Upgrades },
+				{ GetInputAction("Visualisations.HappinessToggle"),				EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterHappiness },
+				{ GetInputAction("Visualisations.EnergyDrainToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterEnergy },
+				{ GetInputAction("Visualisations.FoodHungerToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterFood },
+				{ GetInputAction("Visualisations.DrinkThirstToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterDrink },
+				{ GetInputAction("Visualisations.ToiletComfortToggle"),			EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterToiletComfort },
+				{ GetInputAction("Visualisations.HealthToggle"),				EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterHealth },
+				{ GetInputAction("Visualisations.SocialToggle"),				EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSocial },
+				{ GetInputAction("Visualisations.AssessmentScoreToggle"),		EnvironmentAttributeVisualisation.AttributeVisualisationMode.AcademicStudentScores },
 			};
 
 			// Shortcuts are registered globally, so they toggle overlays even while this panel is
@@ -357,13 +357,13 @@ namespace JALTETOR
 				SetButtonState(_buttonFilterAll, null);
 				_currentFilter = _buttonFilterAll;
 			}
-			else if (characterFilterMode == EnvironmentAttributeVisualisation.CharacterFilterMode.OnlyStudents && _currentFilter != _buttonFilterStudents)
+			else if (characterFilterMode == EnvironmentAttributeVisualisation.CharacterFilterMode.StudentsOnly && _currentFilter != _buttonFilterStudents)
 			{
 				SetButtonState(_currentFilter, null);
 				SetButtonState(_buttonFilterStudents, null);
 				_currentFilter = _buttonFilterStudents;
 			}
-			else if (characterFilterMode == EnvironmentAttributeVisualisation.CharacterFilterMode.OnlyTeachers && _currentFilter != _buttonFilterTeachers)
+			else if (characterFilterMode == EnvironmentAttributeVisualisation.CharacterFilterMode.StaffOnly && _currentFilter != _buttonFilterTeachers)
 			{
 				SetButtonState(_currentFilter, null);
 				SetButtonState(_buttonFilterTeachers, null);
@@ -375,59 +375,59 @@ namespace JALTETOR
 
 			switch (LocalPlayer.EnvironmentAttributeVisualisation.RequestedVisualisationMode)
 			{
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.GeneralRoomAttractiveness:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.EnvironmentAttractiveness:
 					selectedButton = _buttonAttractiveness;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.AmbientTemperature:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.EnvironmentTemperature:
 					selectedButton = _buttonTemperature;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.Hygiene:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.EnvironmentHygiene:
 					selectedButton = _buttonHygiene;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.Maintenance:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.MaintenanceItem:
 					selectedButton = _buttonMaintenance;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.FurniturePrestige:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.RoomPrestige:
 					selectedButton = _buttonRoomPrestige;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.ImportantObjects:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.Upgrades:
 					selectedButton = _buttonUpgrades;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendHappiness:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterHappiness:
 					selectedButton = _buttonHappiness;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendEnergy:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterEnergy:
 					selectedButton = _buttonEnergy;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendHunger:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterFood:
 					selectedButton = _buttonFood;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendThirst:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterDrink:
 					selectedButton = _buttonDrink;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendHygiene:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterToiletComfort:
 					selectedButton = _buttonToiletComfort;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendSocial:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSocial:
 					selectedButton = _buttonSocial;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendHealth:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterHealth:
 					selectedButton = _buttonHealth;
 					break;
 
-				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.CharacterSpendAcademic:
+				case EnvironmentAttributeVisualisation.AttributeVisualisationMode.AcademicStudentScores:
 					selectedButton = _buttonAssessmentScore;
 					break;
 			}

@@ -121,7 +121,7 @@ public partial struct ECGraph
             try
             {
                 start(i, control, state, tasks[i]);
-                control.Status = EDBControlTask.Closed;
+                control.Status = TaskStatus.Success;
             }
             catch (System.Exception e)
             {

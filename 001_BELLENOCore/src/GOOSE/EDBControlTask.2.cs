@@ -16,9 +16,6 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public JALTETOR.ETaskControlState LastState;
 
-        public const JALTETOR.ETaskControlState STATE_NOT_STARTED = JALTETOR.ETaskControlState.Undefined;
-        public const JALTETOR.ETaskControlState STATE_PENDING = JALTETOR.ETaskControlState.Starting;
-
         /// <summary>
         /// Running / killed flags of tasks that drive a playing clip or interaction.
         /// </summary>

@@ -66,12 +66,6 @@ namespace BELLENO.Core.GOOSE
         public bool IsOpened;
         public int TickCount;
 
-        // Life cycle of a control as the task systems see it: not opened (pending), opened
-        // (ticking), closed (succeeded).
-        public const TaskStatus NotOpened = TaskStatus.Pending;
-        public const TaskStatus Opened = TaskStatus.Ticking;
-        public const TaskStatus Closed = TaskStatus.Success;
-
         public bool IsIdle => Status == TaskStatus.Pending;
         public bool IsInside => Status == TaskStatus.Starting || Status == TaskStatus.Ticking;
         public bool IsCompleted { get => Status == TaskStatus.Success; set => Status = value ? TaskStatus.Success : TaskStatus.Ticking; }

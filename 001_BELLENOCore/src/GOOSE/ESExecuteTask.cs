@@ -68,8 +68,8 @@ namespace BELLENO.Core.GOOSE
 	    {
 	        // Closing from NotOpened is rejected in development builds only; release builds still
 	        // mark the task Closed.
-	        UnityEngine.Debug.Assert(control.Status != EDBControlTask.NotOpened, "Cannot close a task without opening it");
-	        control.Status = EDBControlTask.Closed;
+	        UnityEngine.Debug.Assert(control.Status != TaskStatus.Pending, "Cannot close a task without opening it");
+	        control.Status = TaskStatus.Success;
 	        ESExecuteTask<T>.SetTransition(ref transition, ref graph);
 	        tasks[i] = task;
 	        taskControls[i] = control;
@@ -81,8 +81,8 @@ namespace BELLENO.Core.GOOSE
 	    protected static void CloseTaskNoChanges([In] ref TransitionBlittable transition, ref ECGraph graph, [In] ref T task, ref EDBControlTask control, [In] ref int i,
 			ref DynamicBuffer<EDBControlTask> taskControls)
 	    {
-	        UnityEngine.Debug.Assert(control.Status != EDBControlTask.NotOpened, "Cannot close a task without opening it");
-	        control.Status = EDBControlTask.Closed;
+	        UnityEngine.Debug.Assert(control.Status != TaskStatus.Pending, "Cannot close a task without opening it");
+	        control.Status = TaskStatus.Success;
 	        ESExecuteTask<T>.SetTransition(ref transition, ref graph);
 	        taskControls[i] = control;
 	    }
@@ -151,9 +151,9 @@ namespace BELLENO.Core.GOOSE
 	        control = taskControls[i];
 	        task = tasks[i];
 	        transition = TransitionBlittable.Null;
-	        if (control.Status == EDBControlTask.Closed)
+	        if (control.Status == TaskStatus.Success)
 	        {
-	            control.Status = EDBControlTask.Opened;
+	            control.Status = TaskStatus.Ticking;
 	            control.IsOpened = true;
 	            control.TickCount = 0;
 	            SetTransition(ref transition, ref graph);

@@ -132,11 +132,6 @@ namespace BELLENO.Core.GOOSE
             Global
         }
 
-        public const ActivityScope CurrentActivityGraph = ActivityScope.CurrentActivityGraph;
-        public const ActivityScope Stack = ActivityScope.Stack;
-        public const ActivityScope StackBottomUp = ActivityScope.StackBottomUp;
-        public const ActivityScope Global = ActivityScope.Global;
-
         /// <summary>
         /// True while no reference entity is set.
         /// </summary>

@@ -653,19 +653,19 @@ namespace JALTETOR.GameLevelEditor
                         break;
 
                     case "1":
-                        SetCurrentLayer(EPlotLayer.Layer0);
+                        SetCurrentLayer(EPlotLayer.Base);
                         break;
                     case "2":
-                        SetCurrentLayer(EPlotLayer.Layer1);
+                        SetCurrentLayer(EPlotLayer.Unbuilt);
                         break;
                     case "3":
-                        SetCurrentLayer(EPlotLayer.Layer2);
+                        SetCurrentLayer(EPlotLayer.Built);
                         break;
                     case "4":
-                        SetCurrentLayer(EPlotLayer.Layer3);
+                        SetCurrentLayer(EPlotLayer.BuiltUp);
                         break;
                     case "5":
-                        SetCurrentLayer(EPlotLayer.Layer4);
+                        SetCurrentLayer(EPlotLayer.NumLayers);
                         break;
                 }
             }

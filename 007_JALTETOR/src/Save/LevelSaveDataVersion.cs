@@ -798,12 +798,6 @@ namespace JALTETOR.Save
         /// not a format of its own, so it should never be written into a save file as a real
         /// version.
         /// </summary>
-        OnePastLatest,
-
-        // The names some loaders use for the earliest versions and for the campus policy's timing field.
-        Zero = Unversioned,
-        One = FirstVersion,
-        Two = TimeAdded,
-        SalaryReviewTiming = AdditionalCampusPolicyDataAdded,
+        OnePastLatest
     }
 }

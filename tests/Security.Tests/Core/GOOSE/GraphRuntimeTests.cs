@@ -129,7 +129,7 @@ namespace Security.Tests.Core.GOOSE
 				Assert.Equal(TaskStatus.Ticking, controls[taskIndex].Status);
 				Assert.Equal(TransitionBlittable.Null, entityManager.GetComponentData<ECGraph>(entity).Transition);
 				system.Update();
-				Assert.Equal(EDBControlTask.Closed, controls[taskIndex].Status);
+				Assert.Equal(TaskStatus.Success, controls[taskIndex].Status);
 				Assert.Equal(1, entityManager.GetComponentData<ECGraph>(entity).Transition.StateToIndex);
 
 				var save = graph.Save();
