@@ -17,8 +17,6 @@ namespace BELLENO.Core
 
         public static string FileName = "player";
 
-        public static string GetFileName() => FileName;
-
         public static void GetPlayer(int index, out Player player, out BELLENO.Platform.IUser user)
         {
             if (!_players.TryGetValue(index, out player))

@@ -33,7 +33,6 @@ namespace CalviZa
 		public static Result NotChecked => new( Code.NotChecked );
 		public static Result ArraySizeMismatch => new( Code.ArraySizeMismatch );
 		public static Result Mismatch => new( Code.Mismatch );
-		public static Result OK => Success;
 		/// <summary>
 		/// The record held fewer members than the type has; those left out keep their values.
 		/// </summary>

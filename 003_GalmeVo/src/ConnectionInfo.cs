@@ -13,10 +13,6 @@ namespace GalmeVo
         public string APIKey { get; }
         public string EndPoint { get; }
         /// <summary>
-        /// The client's public key, under the name the login flow reads: the ClientID.
-        /// </summary>
-        public string publicKey => ClientID;
-        /// <summary>
         /// Seconds a web request may take; 0 (the default) waits without limit.
         /// </summary>
         public int timeout { get; init; }

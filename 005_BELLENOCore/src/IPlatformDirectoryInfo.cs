@@ -27,8 +27,6 @@ namespace BELLENO.Core
 
 		IPlatformDirectoryInfo[] GetDirectories();
 
-		IPlatformDirectoryInfo Combine(string name) => GetSubDirectory(name);
-
 		IPlatformFileInfo ToFileInfo() => GetParent().GetFile(GetName());
 	}
 }

@@ -31,7 +31,5 @@ namespace BELLENO.Core
 		void Rename(string newName);
 
 		long GetSize();
-
-		string FullName => GetDebugName();
 	}
 }

@@ -5,9 +5,5 @@ namespace JALTETOR
 	/// </summary>
 	public class AllowedEventSlotViewItem : SelectableRoomView
 	{
-		public void OnClickRoomView()
-		{
-			Select();
-		}
 	}
 }

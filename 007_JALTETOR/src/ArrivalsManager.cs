@@ -74,7 +74,7 @@ public partial class ArrivalsManager :
 
   public bool HasEnabledMethodForItem(GameItemInstance item)
   {
-    return TryFindMethodsForItem(item.entity);
+    return TryFindMethodsForItem(item.Entity);
   }
 
   /// <summary>
@@ -87,7 +87,7 @@ public partial class ArrivalsManager :
     while (index < _methods.Count)
     {
       ArrivalMethod method = _methods[index];
-      if (item.entity.Equals(method.Entity))
+      if (item.Entity.Equals(method.Entity))
       {
         method.IsEnabled = bEnable;
         if (!bEnable)
@@ -129,7 +129,7 @@ public partial class ArrivalsManager :
       {
         pendingArrivalValue = new PendingArrivalSaveData()
         {
-          CharacterID = Mod.Core.ManagedSaveEntities.FindIndex(pending.Character.SerializedGameObject.entity),
+          CharacterID = Mod.Core.ManagedSaveEntities.FindIndex(pending.Character.SerializedGameObject.Entity),
           DefinitionID = GetArrivalMethodByItemID(pending.Definition.ItemID, pending.Definition.DefinitionID).Definition.ItemID,
           Destination = pending.Destination.Value,
           ArrivalTime = pending.ArrivalTime
@@ -139,7 +139,7 @@ public partial class ArrivalsManager :
       {
         pendingArrivalValue = new PendingArrivalSaveData()
         {
-          CharacterID = Mod.Core.ManagedSaveEntities.FindIndex(pending.Character.SerializedGameObject.entity),
+          CharacterID = Mod.Core.ManagedSaveEntities.FindIndex(pending.Character.SerializedGameObject.Entity),
           DefinitionID = GetArrivalMethodByItemID(pending.Definition.ItemID, pending.Definition.DefinitionID).Definition.ItemID,
           ArrivalTime = pending.ArrivalTime
         };
@@ -346,7 +346,7 @@ public partial class ArrivalsManager :
     {
       // The method is flagged and unlisted but not destroyed here; the item's event owns that
       // step.
-      if (e.Item.entity.Equals(_methods[index].Entity))
+      if (e.Item.Entity.Equals(_methods[index].Entity))
       {
         _methods[index].IsBeingDestroyed = true;
         _methods.RemoveAt(index);
@@ -375,7 +375,7 @@ public partial class ArrivalsManager :
       {
         // Each compatible method is replaced by a fresh one bound to the new item; the old
         // instance is not destroyed.
-        _methods[index] = method.Definition.Create(e.Item.entity);
+        _methods[index] = method.Definition.Create(e.Item.Entity);
         ++index;
       }
     }

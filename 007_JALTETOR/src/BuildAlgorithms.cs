@@ -559,7 +559,7 @@ public static partial class BuildAlgorithms
 
 	public static Vector3 GetItemWallEdgeCentreWorldPosition(this GameItemInstance item)
 	{
-		return item.transform.TransformPoint(GetWallDirectionEdgeCentrePositionOffset(item.Direction));
+		return item.GameObjectTransform.TransformPoint(GetWallDirectionEdgeCentrePositionOffset(item.GridRotation));
 	}
 
 	public static List<Vector3> GetItemWallEdgeCentreWorldPositions(List<GameItemInstance> items)

@@ -1245,7 +1245,7 @@ namespace JALTETOR
 					// This reads _iconItemDefinition.Name, so the slot needs a definition here. It
 					// can be set above or by IsRequiredItemsSlotPlaced, which sets it to null when
 					// nothing matches.
-					currentUIElem._panel.GetComponent<Tooltip>().m_TooltipText = LocalisationUtility.GetItemName(currentUIElem._iconItemDefinition.Name, false, false);
+					currentUIElem._panel.GetComponent<Tooltip>().Text = LocalisationUtility.GetItemName(currentUIElem._iconItemDefinition.Name, false, false);
 					currentUIElem._panel.SetActive(true);
 				}
 				else
@@ -1266,7 +1266,7 @@ namespace JALTETOR
 						currentUIElem._tick.SetActive(false);
 					}
 
-					currentUIElem._panel.GetComponent<Tooltip>().m_TooltipText = LocalisationUtility.GetItemName(currentUIElem._iconItemDefinition.Name, false, false);
+					currentUIElem._panel.GetComponent<Tooltip>().Text = LocalisationUtility.GetItemName(currentUIElem._iconItemDefinition.Name, false, false);
 					currentUIElem._panel.SetActive(true);
 				}
 
@@ -1383,7 +1383,7 @@ namespace JALTETOR
 
 								string itemNameDisplay = currentUIElem._iconItemDefinition.Name;
 
-								currentUIElem._panel.GetComponent<Tooltip>().m_TooltipText = LocalisationUtility.GetItemName(itemNameDisplay, false, false);
+								currentUIElem._panel.GetComponent<Tooltip>().Text = LocalisationUtility.GetItemName(itemNameDisplay, false, false);
 							}
 						}
 					}
@@ -1395,7 +1395,7 @@ namespace JALTETOR
 						{
 							itemSprite = SpriteManager.LoadSpriteAsync(itemName + "#HUD");
 
-							currentUIElem._panel.GetComponent<Tooltip>().m_TooltipText = LocalisationUtility.GetItemName(itemName, false, false);
+							currentUIElem._panel.GetComponent<Tooltip>().Text = LocalisationUtility.GetItemName(itemName, false, false);
 						}
 						else
 						{
@@ -1405,11 +1405,11 @@ namespace JALTETOR
 							{
 								FilteredItemDefinition filteredItemDefn = new FilteredItemDefinition(itemName, _workingItemsList);
 
-								currentUIElem._panel.GetComponent<Tooltip>().m_TooltipText = LocalisationUtility.GetItemName(filteredItemDefn.GetItemName(), false, false);
+								currentUIElem._panel.GetComponent<Tooltip>().Text = LocalisationUtility.GetItemName(filteredItemDefn.GetItemName(), false, false);
 							}
 							else
 							{
-								currentUIElem._panel.GetComponent<Tooltip>().m_TooltipText = LocalisationUtility.GetItemName(itemName, false, false);
+								currentUIElem._panel.GetComponent<Tooltip>().Text = LocalisationUtility.GetItemName(itemName, false, false);
 							}
 						}
 
@@ -1428,7 +1428,7 @@ namespace JALTETOR
 										currentItem.item.typeName == itemName &&
 										currentItem.item.cat == ActiveItem.Category.DECO)
 									{
-										currentUIElem._panel.GetComponent<Tooltip>().m_TooltipText = DLCManager.Instance.GetItemDisplayName(currentItem, false, false);
+										currentUIElem._panel.GetComponent<Tooltip>().Text = DLCManager.Instance.GetItemDisplayName(currentItem, false, false);
 									}
 
 									break;
@@ -1472,7 +1472,7 @@ namespace JALTETOR
 				{
 					UIButton button = currentUIElem._panel.GetComponent<UIButton>();
 
-					button.SetInteractable(true);
+					button.interactable = true;
 					button.SetType(UIButtonType.Default);
 					// Slot buttons are reset on every refresh: interactable, default type and half
 					// scale.
@@ -1513,7 +1513,7 @@ namespace JALTETOR
 
 			foreach (GameItemInstance placedItem in items)
 			{
-				string placedItemName = placedItem.ItemDefinition.Name;
+				string placedItemName = placedItem.Definition.Name;
 
 				bool badMatch = false;
 
@@ -1547,7 +1547,7 @@ namespace JALTETOR
 				{
 					actualQuantity++;
 
-					retIconItemDefn = placedItem.ItemDefinition;
+					retIconItemDefn = placedItem.Definition;
 				}
 			}
 

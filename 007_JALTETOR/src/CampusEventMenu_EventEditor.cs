@@ -625,7 +625,7 @@ namespace JALTETOR
                             this._parentHub.PlayerInputPrompts.SetPromptData(this._bookEventPrompt);
                             this._currentPromptState = EPromptState.HighlightBookEvent;
                         }
-                        else if (this._toggleFocus != null && currentFocus == this._toggleFocus.FocusObject.GetComponent<UINavigationFocus>())
+                        else if (this._toggleFocus != null && currentFocus == this._toggleFocus.gameObject.GetComponent<UINavigationFocus>())
                         {
                             if (this._eventCanBeRepeated)
                             {
@@ -663,7 +663,7 @@ namespace JALTETOR
                     case EPromptState.InsideRoomSelector:
                         break;
                     case EPromptState.HighlightAnnualRepeat:
-                        if (this._toggleFocus == null || currentFocus != this._toggleFocus.FocusObject.GetComponent<UINavigationFocus>())
+                        if (this._toggleFocus == null || currentFocus != this._toggleFocus.gameObject.GetComponent<UINavigationFocus>())
                         {
                             this._currentPromptState = EPromptState.None;
                         }
@@ -897,9 +897,9 @@ namespace JALTETOR
         {
             // Only acts when item 0 is an AllowedEventSlotViewItem; otherwise nothing is selected
             // by default.
-            if (this._scrollViewContent.ItemAtIndex(0) is AllowedEventSlotViewItem eventSlotListItem)
+            if (this._scrollViewContent.GetChild(0) is AllowedEventSlotViewItem eventSlotListItem)
             {
-                eventSlotListItem.OnClickRoomView();
+                eventSlotListItem.Select();
                 this._scrollViewContent.ScrollTo(eventSlotListItem, true);
             }
         }
@@ -965,7 +965,7 @@ namespace JALTETOR
             }
 
             // Preview New View - 90% alpha
-            this._parentHub.CurrentSelectedRoom = this._selectedRoom.View;            
+            this._parentHub.CurrentSelectedRoom = this._selectedRoom.CurrentRoomView;            
             this._parentHub.CurrentSelectedRoom.RoomSelected = true;
 
             // Unpreview previous Room Visuals. - Do not take focus! This is only meant to previewable state
@@ -979,7 +979,7 @@ namespace JALTETOR
             
             this.RefreshVisuals();
             
-            this._parentHub.EventView.SetCurrentSelectedRoom(this._selectedRoom.View);
+            this._parentHub.EventView.SetCurrentSelectedRoom(this._selectedRoom.CurrentRoomView);
         }
         
         private void OnRepeatToggled(bool repeat)

@@ -179,26 +179,26 @@ namespace JALTETOR
         public static void PushGlobalLightingVariables(LightingManagerConfig lightingManagerConfig, ILightingRigController rigController, CubemapArray cubemapArray)
         {
             CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kExteriorLightingEnvironmentID, lightingManagerConfig.exteriorEnvironmentConfig);
-            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kClosedRoomLightingEnvironmentID, lightingManagerConfig.closedRoomConfig);
-            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kClosedRoomExteriorLightingEnvironmentID, lightingManagerConfig.closedRoomExteriorConfig);
+            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kClosedRoomLightingEnvironmentID, lightingManagerConfig.ClosedRoomLightingEnvironment);
+            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kClosedRoomExteriorLightingEnvironmentID, lightingManagerConfig.ClosedRoomExteriorLightingEnvironment);
             // The character photo, room blueprint, haunted room and first room environments all
             // start from the closed-room config.
-            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kCharacterPhotoLightingEnvironmentID, lightingManagerConfig.closedRoomConfig);
-            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kRoomBlueprintLightingEnvironmentID, lightingManagerConfig.closedRoomConfig);
-            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kHauntedRoomLightingEnvironmentID, lightingManagerConfig.closedRoomConfig);
-            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kFirstRoomLightingEnvironmentID, lightingManagerConfig.closedRoomConfig);
+            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kCharacterPhotoLightingEnvironmentID, lightingManagerConfig.ClosedRoomLightingEnvironment);
+            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kRoomBlueprintLightingEnvironmentID, lightingManagerConfig.ClosedRoomLightingEnvironment);
+            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kHauntedRoomLightingEnvironmentID, lightingManagerConfig.ClosedRoomLightingEnvironment);
+            CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(CampusRenderingUtils.kFirstRoomLightingEnvironmentID, lightingManagerConfig.ClosedRoomLightingEnvironment);
             // Slots 9 to 31 get the closed-room defaults so every slot in the 32-entry arrays
             // holds real data before upload; environment IDs and the fixed slots 18 and 28 written
             // below must stay under 32.
             for (int i = 9; i < 32; i++)
             {
-                CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(i, lightingManagerConfig.closedRoomConfig);
+                CampusRenderingUtils.PutLightingEnvironmentIntoGlobalParametersArray(i, lightingManagerConfig.ClosedRoomLightingEnvironment);
             }
             // These overrides must run after the environment fills above, because each fill resets
             // the slot's direct color and intensity to zero.
-            CampusRenderingUtils.AlterLightingValue_DirectColorAndIntensity(CampusRenderingUtils.kCharacterPhotoLightingEnvironmentID, new UnityEngine.Vector4(lightingManagerConfig.closedRoomConfig.pointLightColor.r, lightingManagerConfig.closedRoomConfig.pointLightColor.g, lightingManagerConfig.closedRoomConfig.pointLightColor.b, lightingManagerConfig.closedRoomConfig.pointLightIntensity));
+            CampusRenderingUtils.AlterLightingValue_DirectColorAndIntensity(CampusRenderingUtils.kCharacterPhotoLightingEnvironmentID, new UnityEngine.Vector4(lightingManagerConfig.ClosedRoomLightingEnvironment.RoomFalloffColor.r, lightingManagerConfig.ClosedRoomLightingEnvironment.RoomFalloffColor.g, lightingManagerConfig.ClosedRoomLightingEnvironment.RoomFalloffColor.b, lightingManagerConfig.ClosedRoomLightingEnvironment.pointLightIntensity));
             CampusRenderingUtils.AlterLightingValue_DirectColorAndIntensity(CampusRenderingUtils.kRoomBlueprintLightingEnvironmentID, new UnityEngine.Vector4(0f, 0f, 0f, 1f));
-            CampusRenderingUtils.AlterLightingValue_DirectColorAndIntensity(CampusRenderingUtils.kFirstRoomLightingEnvironmentID, new UnityEngine.Vector4(lightingManagerConfig.closedRoomConfig.pointLightColor.r, lightingManagerConfig.closedRoomConfig.pointLightColor.g, lightingManagerConfig.closedRoomConfig.pointLightColor.b, lightingManagerConfig.closedRoomConfig.pointLightIntensity));
+            CampusRenderingUtils.AlterLightingValue_DirectColorAndIntensity(CampusRenderingUtils.kFirstRoomLightingEnvironmentID, new UnityEngine.Vector4(lightingManagerConfig.ClosedRoomLightingEnvironment.RoomFalloffColor.r, lightingManagerConfig.ClosedRoomLightingEnvironment.RoomFalloffColor.g, lightingManagerConfig.ClosedRoomLightingEnvironment.RoomFalloffColor.b, lightingManagerConfig.ClosedRoomLightingEnvironment.pointLightIntensity));
             // Slot 28 is written directly from the tutorial outro flash color, as x, y, z, w into
             // r, g, b, intensity; if an environment ID equals 28 this replaces its value.
             CampusRenderingUtils.s_LightColorAndIntensity[28] = new UnityEngine.Vector4(lightingManagerConfig.tutorialOutroFlashColor.x, lightingManagerConfig.tutorialOutroFlashColor.y, lightingManagerConfig.tutorialOutroFlashColor.z, lightingManagerConfig.tutorialOutroFlashColor.w);
@@ -229,7 +229,7 @@ namespace JALTETOR
             // Direct color and intensity are always reset to zero here; callers that want direct
             // light set it afterwards through AlterLightingValue_DirectColorAndIntensity.
             CampusRenderingUtils.AlterLightingValue_DirectColorAndIntensity(index, value);
-            vector.x = environmentConfig.directionalLightIntensity;
+            vector.x = environmentConfig.MainLightIntensity;
             vector.y = environmentConfig.skyboxAmbientIntensity;
             vector.z = environmentConfig.skyboxReflectionIntensity;
             // The w component repeats skyboxAmbientIntensity, so y and w always match for every
@@ -237,16 +237,16 @@ namespace JALTETOR
             vector.w = environmentConfig.skyboxAmbientIntensity;
             CampusRenderingUtils.s_LightAmbienceColorAndIntensity[index] = vector;
             CampusRenderingUtils.s_LightingRoomFalloffVars[index] = new UnityEngine.Vector4(environmentConfig.pointLightIntensity, environmentConfig.pointLightRoomFalloff, 0f, 0f);
-            CampusRenderingUtils.s_LightingRoomFalloffColor[index] = new UnityEngine.Vector4(environmentConfig.pointLightColor.r, environmentConfig.pointLightColor.g, environmentConfig.pointLightColor.b, environmentConfig.pointLightColor.a);
+            CampusRenderingUtils.s_LightingRoomFalloffColor[index] = new UnityEngine.Vector4(environmentConfig.RoomFalloffColor.r, environmentConfig.RoomFalloffColor.g, environmentConfig.RoomFalloffColor.b, environmentConfig.RoomFalloffColor.a);
             // Each SH array takes one column of environmentConfig.spherical, columns 0 to 6 in
             // order; changing the column order changes which shader array gets which coefficients.
-            CampusRenderingUtils.s_LightingSHAr[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.spherical, 0);
-            CampusRenderingUtils.s_LightingSHAg[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.spherical, 1);
-            CampusRenderingUtils.s_LightingSHAb[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.spherical, 2);
-            CampusRenderingUtils.s_LightingSHBr[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.spherical, 3);
-            CampusRenderingUtils.s_LightingSHBg[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.spherical, 4);
-            CampusRenderingUtils.s_LightingSHBb[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.spherical, 5);
-            CampusRenderingUtils.s_LightingSHC[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.spherical, 6);
+            CampusRenderingUtils.s_LightingSHAr[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 0);
+            CampusRenderingUtils.s_LightingSHAg[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 1);
+            CampusRenderingUtils.s_LightingSHAb[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 2);
+            CampusRenderingUtils.s_LightingSHBr[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 3);
+            CampusRenderingUtils.s_LightingSHBg[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 4);
+            CampusRenderingUtils.s_LightingSHBb[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 5);
+            CampusRenderingUtils.s_LightingSHC[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 6);
             UnityEngine.Vector4 vector2 = default(UnityEngine.Vector4);
             vector2.x = environmentConfig.reflectionProbeFalloff;
             // The member id is stored as a float in y and travels to the shader with the other

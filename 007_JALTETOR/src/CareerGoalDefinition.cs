@@ -105,7 +105,5 @@ namespace JALTETOR
 		/// The objective lists by rank, from R1 (bronze) up.
 		/// </summary>
 		public List<CareerGoalObjectiveDefinition>[] RankObjectiveDefinitions => new[] { BronzeObjectives, SilverObjectives, GoldObjectives };
-
-		public LocalisedString Header => Title;
 }
 }

@@ -307,12 +307,12 @@ public partial class CareerGoalInstance : MustCallDestroy
 			if (Definition != null)
 			{
 				window.NextColumn(200, "Description", header);
-				window.Draw(new TooltipText($"{((Definition.Header != null && Definition.Header.Get() != null) ? Definition.Header : Definition.name)}", Definition.name));
+				window.Draw(new TooltipText($"{((Definition.Title != null && Definition.Title.GetLocalisedString() != null) ? Definition.Title : Definition.name)}", Definition.name));
 			}
 			else
 			{
 				window.NextColumn(400, "Description", header);
-				window.Draw(new TooltipText(((Definition.Header != null && Definition.Header.Get() != null) ? Definition.Header : Definition.name), Definition.name));
+				window.Draw(new TooltipText(((Definition.Title != null && Definition.Title.GetLocalisedString() != null) ? Definition.Title : Definition.name), Definition.name));
 			}
 
 			window.NextColumn(50, "Pinned", header);

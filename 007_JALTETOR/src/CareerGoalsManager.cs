@@ -39,7 +39,7 @@ public partial class CareerGoalsManager : MustCallDestroy
 					foreach (var objective in goal.Objectives[r])
 					{
 						if (objective is CareerGoalObjectiveInstance goalObjective)
-							LocManager.LocalVar(goal.Definition.Header, $"{r + 1}", goalObjective.Definition.Title);
+							LocManager.LocalVar(goal.Definition.Title, $"{r + 1}", goalObjective.Definition.Name);
 					}
 				}
 			}

@@ -91,12 +91,6 @@ namespace JALTETOR
 
         public AnimationManager AnimationController => Context.AnimationController;
 
-        public bool Enabled
-        {
-            get => enabled;
-            set => enabled = value;
-        }
-
         public void Initialise()
         {
             IsVisible = _isVisible;

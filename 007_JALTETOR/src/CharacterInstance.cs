@@ -114,7 +114,6 @@ namespace JALTETOR
 
         public virtual bool ShouldShowGoingToRoomStatusIcon => RoomIn is { IsRoomPart: true };
         public int GetStatusIconSortKey() => GetHashCode();
-        public string GetStatusIconSortName() => GetStatusIconName();
         public Unity.Entities.Entity GetStatusIconEntity() => Entity;
         public bool IsProxy { get; }
         public bool IsReady { get; private set; }
@@ -400,7 +399,7 @@ namespace JALTETOR
         public void SetEnabled(bool enable)
         {
             NavAgent.Enabled = enable;
-            CharacterComponent.Enabled = enable;
+            CharacterComponent.enabled = enable;
             SetActionsEnabled(enable);
         }
 
@@ -528,7 +527,6 @@ namespace JALTETOR
         public EHighlightState CurrentHighlight;
         public float DateTimeTotalTime;
         public void Dispose() { }
-        public Entity entity => Entity;
         public int GetQualificationLevel(QualificationDefinition arg0) => default;
         public bool HasAppliedAsTA(object arg0) => default;
         public bool HasRoom;

@@ -665,7 +665,7 @@ namespace JALTETOR
 							icon.SetFOV((int)(obstruction.Item2 + 1));
 							icon.GetComponent<ObstructedIcon>().OnValidate();
 							icon.GetComponentInChildren<SpriteRenderer>().sortingOrder = -(int)(obstruction.Item2 + 1);
-							icon.transform.position = item.BottomCenterPosition;
+							icon.transform.position = item.WorldPosition;
 							icon.transform.localScale = Vector3.one * 1.8f;
 
 							_maintIcons.Add(item, icon);

@@ -7,8 +7,6 @@ namespace JALTETOR
     {
         public static ClubManager Instance { get; private set; }
 
-        public static ClubManager instance => Instance;
-
         public void GetAllActualClubs(object arg0, System.Collections.Generic.List<ClubMembership> arg1) { }
         public ClubDefinition GetClubDefinition(object arg0) => default;
         public ClubMembership GetActualClub(CharacterUID arg0, int arg1) => default;

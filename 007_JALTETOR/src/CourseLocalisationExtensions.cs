@@ -7,17 +7,17 @@ namespace JALTETOR
 	{
 		public static string ToLocalisedCourseName(this string courseNameKey)
 		{
-			return LocalisationSystem.GetText(courseNameKey);
+			return LocalisationSystem.GetLocalisedValue(courseNameKey);
 		}
 
 		public static string ToLocalisedCourseDescription(this string courseNameKey)
 		{
-			return LocalisationSystem.GetText(courseNameKey + "_Description");
+			return LocalisationSystem.GetLocalisedValue(courseNameKey + "_Description");
 		}
 
 		public static string ToLocalisedDifficultyLevel(this int difficultyLevel)
 		{
-			return LocalisationSystem.GetText("Course_Difficulty_" + difficultyLevel);
+			return LocalisationSystem.GetLocalisedValue("Course_Difficulty_" + difficultyLevel);
 		}
 	}
 }

@@ -201,19 +201,19 @@ namespace JALTETOR
 
         private void SetupTabs()
         {
-            _studentIntakeTab.TitleLabel.text           = _studentIntakeTabTitle.Get();
+            _studentIntakeTab.TitleLabel.text           = _studentIntakeTabTitle.GetLocalisedString();
             _studentIntakeTab.onAcquireFocus   += () => ActivateTab(ETabState.StudentIntake);
             _studentIntakeTab.onSelect.AddListener(() => ActivateTab(ETabState.StudentIntake));
-            _requirementsTab.TitleLabel.text            = _requirementsTabTitle.Get();
+            _requirementsTab.TitleLabel.text            = _requirementsTabTitle.GetLocalisedString();
             _requirementsTab.onAcquireFocus    += () => ActivateTab(ETabState.Requirements);
             _requirementsTab.onSelect.AddListener(() => ActivateTab(ETabState.Requirements));
-            _studentInfoTab.TitleLabel.text             = _studentInfoTabTitle.Get();
+            _studentInfoTab.TitleLabel.text             = _studentInfoTabTitle.GetLocalisedString();
             _studentInfoTab.onAcquireFocus     += () => ActivateTab(ETabState.StudentInfo);
             _studentInfoTab.onSelect.AddListener(() => ActivateTab(ETabState.StudentInfo));
-            _courseOverviewTab.TitleLabel.text          = _courseOverviewTabTitle.Get();
+            _courseOverviewTab.TitleLabel.text          = _courseOverviewTabTitle.GetLocalisedString();
             _courseOverviewTab.onAcquireFocus  += () => ActivateTab(ETabState.CourseOverview);
             _courseOverviewTab.onSelect.AddListener(() => ActivateTab(ETabState.CourseOverview));
-            _courseInfoTab.TitleLabel.text              = _courseInfoTabTitle.Get();
+            _courseInfoTab.TitleLabel.text              = _courseInfoTabTitle.GetLocalisedString();
             _courseInfoTab.onAcquireFocus      += () => ActivateTab(ETabState.CourseInfo);
             _courseInfoTab.onSelect.AddListener(() => ActivateTab(ETabState.CourseInfo));
 
@@ -232,7 +232,7 @@ namespace JALTETOR
         private void SetupCourseEditButtons()
         {
             // Existing course change or course creation
-            _initialFeeValue = _course.Price;
+            _initialFeeValue = _course.TuitionFee;
             _initialApplicantValue = _course.CourseApplicantCount;
 
             _temporaryFeeValue = _initialFeeValue;
@@ -604,7 +604,7 @@ namespace JALTETOR
 
             _temporaryApplicantValue = newApplicantValue;
             // The stored value can be negative, but the displayed text is clamped to zero.
-            _textApplicants.SetString(Mathf.Max(0, newApplicantValue).ToString());
+            _textApplicants.Set(Mathf.Max(0, newApplicantValue).ToString());
         }
 
         private void UpdateLearningRate()
@@ -697,7 +697,7 @@ namespace JALTETOR
                 data.level      = int.Parse(reqSplit[1]);
                 var locVal      = int.Parse(reqSplit[2]);
                 data.quantityText = locVal.ToString();
-                data.quantityTextTooltip = string.Format(_qualifiedStaffFormatString.Get(), locVal);
+                data.quantityTextTooltip = string.Format(_qualifiedStaffFormatString.GetLocalisedString(), locVal);
                 // The requirement counts as met when the staff total reaches the required
                 // quantity, so a total of 9 satisfies a quantity of 9.
                 data.satisfied  = data.summinedValue >= locVal;
@@ -785,7 +785,7 @@ namespace JALTETOR
         private void UpdateApplicationsTooltip(TooltipWithTitle tooltip)
         {
             var localisation = Singleton.Get<Localiser>();
-            tooltip.Title.SetString(localisation.GetLocalisedString("TT_FinanceMenu_Applications_Title"));
+            tooltip.Title.Set(localisation.GetLocalisedString("TT_FinanceMenu_Applications_Title"));
             // These tooltip updates assume the spawned tooltip is a TooltipWithTitle with enough
             // entries in Widgets; a different type makes tooltip null here.
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = 
@@ -798,7 +798,7 @@ namespace JALTETOR
             var localisation = Singleton.Get<Localiser>();
             var financeManager = Singleton.Get<FinanceManager>();
             
-            tooltip.Title.SetString(TermsAndConditions.GetTranslation("TT_FinanceMenu_Students_Title"));
+            tooltip.Title.Set(TermsAndConditions.GetTranslation("TT_FinanceMenu_Students_Title"));
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = "<b>" + _temporaryApplicantValue + 
                 "</b> " + TermsAndConditions.GetTranslation("TT_CourseList_Applications", "applications per intake");
             
@@ -832,7 +832,7 @@ namespace JALTETOR
         private void UpdateTuitionFeesTooltip(TooltipWithTitle tooltip)
         {
             var localisation = Singleton.Get<Localiser>();
-            tooltip.Title.SetString(localisation.GetLocalisedString("TT_FinanceMenu_Price_Title"));
+            tooltip.Title.Set(localisation.GetLocalisedString("TT_FinanceMenu_Price_Title"));
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text = "<b>" 
                                                                          + _temporaryFeeValue.ToString("C0") + 
                                                                          "</b> " + localisation.GetLocalisedString("TT_CourseList_Cost");
@@ -844,7 +844,7 @@ namespace JALTETOR
         private static void UpdateLearningRateTooltip(TooltipWithTitle tooltip)
         {
             var localisation = Singleton.Get<Localiser>();
-            tooltip.Title.SetString(localisation.GetLocalisedString("TT_CourseList_LearningRateTitle")); 
+            tooltip.Title.Set(localisation.GetLocalisedString("TT_CourseList_LearningRateTitle")); 
             tooltip.Widgets[0].GetComponentInChildren<TMP_Text>().text =
                 localisation.GetLocalisedString("TT_CourseList_LearningRateExample1");
             tooltip.Widgets[1].GetComponentInChildren<TMP_Text>().text =

@@ -269,9 +269,9 @@ namespace JALTETOR
 			this._contentScroller.verticalNormalizedPosition = this._cachedScrollPosition;
 			this._contentScroller.verticalScrollbar.value = this._cachedScrollPosition;
 			this._courseName.text = this._course.CourseName.Key;
-			this._courseStartCost.text = this._course.TuitionFees.ToStringMoney();
-			this._tabTitle.text = this._course.CourseName.GetTranslation();
-			this._tuitionFees.text = this._course.TuitionFees.ToStringMoney();
+			this._courseStartCost.text = this._course.TuitionFee.ToStringMoney();
+			this._tabTitle.text = this._course.CourseName.GetLocalisedString();
+			this._tuitionFees.text = this._course.TuitionFee.ToStringMoney();
 			CourseConfig course = this._course;
 			int iconIndex = 0;
 			string atlasedIconID = course.GetAtlasedIconID(iconIndex);
@@ -301,7 +301,7 @@ namespace JALTETOR
 			LocalisedString localisedString = LocalisedString.TokenPool.Get();
 			localisedString.Key = this._courseDurationLocalisedString.Key;
 			localisedString.AddToken("{Num}", this._course.Months.ToString());
-			this._courseInfoDuration.text = localisedString.GetTranslation();
+			this._courseInfoDuration.text = localisedString.GetLocalisedString();
 			LocalisedString.TokenPool.Return(localisedString);
 			int num = 0;
 			// Clones the first pip until the pip count reaches DifficultyLevel. Pips are never
@@ -313,7 +313,7 @@ namespace JALTETOR
 				LocalisedString localisedString2 = LocalisedString.TokenPool.Get();
 				localisedString2.Key = this._course.DifficultyName.Key;
 				localisedString2.ReplaceToken("{Num}", (num + 1).ToString());
-				this._difficultyText.text = localisedString2.GetTranslation();
+				this._difficultyText.text = localisedString2.GetLocalisedString();
 				LocalisedString.TokenPool.Return(localisedString2);
 				num++;
 				// Width grows by 36 per pip; for example 4 pips give a width of 144. Each per-year
@@ -596,7 +596,7 @@ namespace JALTETOR
 					list.Add(selfStudyBuilding2);
 					WidgetCourseRequirement.Data data = new WidgetCourseRequirement.Data();
 					data.icon = selfStudyBuilding.IconReferenceSafe;
-					data.name = selfStudyBuilding.RoomName.GetTranslation();
+					data.name = selfStudyBuilding.RoomName.GetLocalisedString();
 					data.count = 1;
 					this._selfStudy.Add(data);
 				}
@@ -611,7 +611,7 @@ namespace JALTETOR
 						RoomConfig roomConfig = roomDefinition.GetRooms().First<RuntimeRoomConfig>();
 						WidgetCourseRequirement.Data data2 = new WidgetCourseRequirement.Data();
 						data2.icon = roomConfig.FacilityDefinition.IconReferenceSafe;
-						data2.name = roomConfig.RoomName.GetTranslation();
+						data2.name = roomConfig.RoomName.GetLocalisedString();
 						data2.count = 1;
 						this._rooms.Add(data2);
 					}
@@ -627,7 +627,7 @@ namespace JALTETOR
 						int num = UIUtil.GetStaffInSchool(teacher.Profession.QualificationRequirement);
 						WidgetCourseRequirement.Data data3 = new WidgetCourseRequirement.Data();
 						data3.icon = teacher.Profession.IconReferenceSafe;
-						data3.name = teacher.Profession.ProfessionRole.GetTranslation();
+						data3.name = teacher.Profession.ProfessionRole.GetLocalisedString();
 						// Shows at least 1 even when the school has no staff with this
 						// qualification.
 						data3.count = Mathf.Max(1, num);
@@ -645,7 +645,7 @@ namespace JALTETOR
 				RoomConfig roomConfig2 = roomDefinition2.GetRooms().First<RuntimeRoomConfig>();
 				WidgetCourseRequirement.Data data4 = new WidgetCourseRequirement.Data();
 				data4.icon = roomConfig2.FacilityDefinition.IconReferenceSafe;
-				data4.name = roomConfig2.RoomName.GetTranslation();
+				data4.name = roomConfig2.RoomName.GetLocalisedString();
 				data4.count = 1;
 				this.AddWidget<WidgetCourseRequirement>(this._prefabRoomRequired, this._rootRequirementRooms).Set(data4);
 				this._requirementsTab.enabled = true;

@@ -85,8 +85,8 @@ namespace JALTETOR
 		{
 			this._scrollFocused = null;
 			// The serialized scrollbars are replaced by the ones found under each focus object.
-			this._scrollRooms = this._focusRooms.FocusObject.GetComponentInChildren<Scrollbar>();
-			this._scrollTeachers = this._focusTeachers.FocusObject.GetComponentInChildren<Scrollbar>();
+			this._scrollRooms = this._focusRooms.gameObject.GetComponentInChildren<Scrollbar>();
+			this._scrollTeachers = this._focusTeachers.gameObject.GetComponentInChildren<Scrollbar>();
 			this._focusRooms.onAcquireFocus = new Action(this.OnRoomsHighlight);
 			this._focusTeachers.onAcquireFocus = new Action(this.OnTeachersHighlight);
 			this._buttonClose.onClick.AddListener(delegate()
@@ -166,13 +166,13 @@ namespace JALTETOR
 			foreach (KeyValuePair<RoomDefinition, int> keyValuePair in this._rooms)
 			{
 				UIUtil.GetAtlasedSpriteFromRoom(keyValuePair.Key);
-				this.CreateItem(keyValuePair.Key.RoomName.GetTranslation(), keyValuePair.Key.Facility.IconReferenceSafe, keyValuePair.Value, this._rootRooms, ref roomIndex);
+				this.CreateItem(keyValuePair.Key.LocalisedName.GetLocalisedString(), keyValuePair.Key.Facility.IconReferenceSafe, keyValuePair.Value, this._rootRooms, ref roomIndex);
 			}
 			int teacherIndex = 0;
 			foreach (KeyValuePair<QualificationDefinition, int> keyValuePair2 in this._teachers)
 			{
 				UIUtil.GetAtlasedSpriteFromProfession(keyValuePair2.Key);
-				this.CreateItem(keyValuePair2.Key.ProfessionRole.GetTranslation(), keyValuePair2.Key.IconReferenceSafe, keyValuePair2.Value, this._rootTeachers, ref teacherIndex);
+				this.CreateItem(keyValuePair2.Key.ProfessionRole.GetLocalisedString(), keyValuePair2.Key.IconReferenceSafe, keyValuePair2.Value, this._rootTeachers, ref teacherIndex);
 			}
 		}
 

@@ -51,7 +51,7 @@ public class CourseModuleDefinition : ScriptableObjectWithID , IValidateData
 	/// <summary>
 	/// Looked up again through the localised string on every read.
 	/// </summary>
-	public string DisplayName => Name.GetLocalisedValue();
+	public string DisplayName => Name.GetLocalisedString();
 	
 	public string ValidationText {  get; set; }
 	public LogLevel ValidationLevel { get; set; }

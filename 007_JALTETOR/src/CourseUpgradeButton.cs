@@ -29,9 +29,9 @@ namespace JALTETOR
 
 		public RectTransform rectTransform => (RectTransform)transform;
 
-		public bool LeftButtonInteractable => _leftButton != null && _leftButton.Interactable;
+		public bool LeftButtonInteractable => _leftButton != null && _leftButton.interactable;
 
-		public bool RightButtonInteractable => _rightButton != null && _rightButton.Interactable;
+		public bool RightButtonInteractable => _rightButton != null && _rightButton.interactable;
 
 		public void Setup(MonoBehaviour courseView)
 		{

@@ -160,7 +160,7 @@ namespace JALTETOR
             // with no upgrades as a course still to be started.
             _temporaryUpgradeCount = _course.upgrades.Count;
             _initialCourseLevel = _course.TemporaryLevel;
-            _courseNameForReadyToStartLayout.text = _courseNameForStartedLayout.text = LocalisationSystem.GetText( _course.courseNameKey );
+            _courseNameForReadyToStartLayout.text = _courseNameForStartedLayout.text = LocalisationSystem.GetLocalisedValue( _course.courseNameKey );
             // The images stay transparent until the async sprite loads finish, so no stale sprite
             // from a previous course shows. The handles are passed by ref so the provider can
             // reuse or replace them.
@@ -290,7 +290,7 @@ namespace JALTETOR
             {
                 if ( tuitionFeeDifference != 0 )
                 {
-                    _upgradeTuitionFeeValueText.text = String.Format ( _statDisplayFormatLocalisedString.Get(), currentTuitionFeeText, upgradeTuitionFeeText );
+                    _upgradeTuitionFeeValueText.text = String.Format ( _statDisplayFormatLocalisedString.GetLocalisedString(), currentTuitionFeeText, upgradeTuitionFeeText );
                     // A lower fee after the upgrade uses the upgraded colour. Format arguments are
                     // current first, then upgraded.
                     _upgradeTuitionFeeValueText.color = tuitionFeeDifference < 0 ? _upgradedLevelTextColour : _baseLevelTextColour;
@@ -322,15 +322,15 @@ namespace JALTETOR
             if ( !isUnstartable )
             {
                 _editButton.gameObject.SetActive ( true );
-                _editButton.Interactable = _upgradesEnabled && canEdit;
+                _editButton.interactable = _upgradesEnabled && canEdit;
             }
 
             _decrementLevelButton.gameObject.SetActive ( canEdit && !_course.IsAtLevel0ButNotFirstTimeStarting );
             // Lowering is allowed only when it is free and the course is not at level 0, unless
             // the course is currently conditionally started.
-            _decrementLevelButton.Interactable = _course.CanDecrementLevelFree () && ( ( !_course.IsAtLevel0ButNotFirstTimeStarting && !_course.IsAtLevel0ForFirstTime ) || _courseManager.CurrentlyConditionallyStarted ( _course.CourseID ) );
+            _decrementLevelButton.interactable = _course.CanDecrementLevelFree () && ( ( !_course.IsAtLevel0ButNotFirstTimeStarting && !_course.IsAtLevel0ForFirstTime ) || _courseManager.CurrentlyConditionallyStarted ( _course.CourseID ) );
             _incrementLevelButton.gameObject.SetActive ( canEdit );
-            _incrementLevelButton.Interactable = _course.CanIncrementLevelFree();
+            _incrementLevelButton.interactable = _course.CanIncrementLevelFree();
 
             var displayedSettings = _course.courseCustomisationFeatureSettings.Intersection ( _featureSettings );
 
@@ -393,7 +393,7 @@ namespace JALTETOR
             _lastKnownFocus = currentFocus;
             // Caches whether either level button can be used. RefreshVisuals reads this for the
             // upgrade arrow and the edit button, so it lags by one input pass.
-            _upgradesEnabled = ( _decrementLevelButton.Interactable || _incrementLevelButton.Interactable );
+            _upgradesEnabled = ( _decrementLevelButton.interactable || _incrementLevelButton.interactable );
 
             // While the panel is closed or closing, this card takes no extra navigation and clears
             // the upgrade-button focus flag.
@@ -717,7 +717,7 @@ namespace JALTETOR
             _incrementLevelButtonProxy.SlideStart();
             _decrementLevelButtonProxy.SlideStart();
             _lastKnownFocus = focus;
-            _upgradesEnabled = ( _decrementLevelButton.Interactable || _incrementLevelButton.Interactable);
+            _upgradesEnabled = ( _decrementLevelButton.interactable || _incrementLevelButton.interactable);
         }
 
         /// <summary>

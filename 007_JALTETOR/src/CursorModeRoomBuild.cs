@@ -2123,7 +2123,7 @@ namespace JALTETOR
             foreach (string itemName in itemNames)
             {
                 loggedTileName = itemName;
-                GameItemInstance placed = gridItems.Find(item => item.ItemDefinition != null && item.ItemDefinition.Name == itemName);
+                GameItemInstance placed = gridItems.Find(item => item.Definition != null && item.Definition.Name == itemName);
                 if (placed != null)
                 {
                     placedItemName = itemName;

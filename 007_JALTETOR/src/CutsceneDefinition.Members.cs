@@ -36,7 +36,6 @@ namespace JALTETOR
 
 			public class CutAudioClipList : List<CutAudioClip>
 			{
-				public int size => Count;
 			}
 
 			/// <summary>

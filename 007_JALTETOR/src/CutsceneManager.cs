@@ -96,12 +96,12 @@ public class CutsceneManager : IGameSystemUpdate
 
         if (_audioEmitter != null)
         {
-            _audioEmitter.StopAndDestroy(_audioEmitter.donorAudioLayer.EndNoFade);
+            _audioEmitter.StopAndDestroy(_audioEmitter.layer.EndNoFade);
         }
 
         if (_ambienceAudioEmitter != null)
         {
-            _ambienceAudioEmitter.StopAndDestroy(_ambienceAudioEmitter.donorAudioLayer.EndNoFade);
+            _ambienceAudioEmitter.StopAndDestroy(_ambienceAudioEmitter.layer.EndNoFade);
         }
     }
 
@@ -246,7 +246,7 @@ public class CutsceneManager : IGameSystemUpdate
             PublicLayer dialogueLayer = _audioEmitter.CreateNewLayer();
             // Several clips go into a shuffled random group so one of them plays without repeats;
             // a single clip is added directly.
-            if (_currentCut.audioClips.size > 1)
+            if (_currentCut.audioClips.Count > 1)
             {
                 dialogueLayer =
                     dialogueLayer.RandomClipGroup(playback: Playback.NO_REPEAT_SHUFFLE);

@@ -24,11 +24,6 @@ public class DLCManager : MonoBehaviour
 	public IReadOnlyList<string> DebugDLCLog => _debugLog;
 
 	/// <summary>
-	/// The manager set up at start (the same as Instance).
-	/// </summary>
-	public static DLCManager BOOTSTRAP => Instance;
-
-	/// <summary>
 	/// True while the manager loads add-on content; menus wait for it.
 	/// </summary>
 	public bool IsBusy { get; protected set; }

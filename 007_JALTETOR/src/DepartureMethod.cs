@@ -46,13 +46,13 @@ public abstract class DepartureMethod
     foreach (CharacterInstance characterInstance in _characters)
       keyValueList.Add(new LookupArray<CharacterInstance, DepartureCharacterSaveData>.KeyValue()
       {
-        Key = new EntityKey(characterInstance.SerializedGameObject.entity),
+        Key = new EntityKey(characterInstance.SerializedGameObject.Entity),
         Value = new DepartureCharacterSaveData() { IsDeparting = false }
       });
     foreach (CharacterInstance characterInstance in _departing)
       keyValueList.Add(new LookupArray<CharacterInstance, DepartureCharacterSaveData>.KeyValue()
       {
-        Key = new EntityKey(characterInstance.SerializedGameObject.entity),
+        Key = new EntityKey(characterInstance.SerializedGameObject.Entity),
         Value = new DepartureCharacterSaveData() { IsDeparting = true }
       });
     saveData.CharacterSaveData = keyValueList.ToArray();

@@ -26,8 +26,8 @@ public class DepartureMethod_OnFoot : FallbackDepartureMethod
   /// </summary>
   public override void Update()
   {
-      _departing.RemoveWhere(c => !BELLENO.Core.Entities.EntityManager.Exists(c.SerializedGameObject.entity));
-      _characters.RemoveWhere(c => !BELLENO.Core.Entities.EntityManager.Exists(c.SerializedGameObject.entity));
+      _departing.RemoveWhere(c => !BELLENO.Core.Entities.EntityManager.Exists(c.SerializedGameObject.Entity));
+      _characters.RemoveWhere(c => !BELLENO.Core.Entities.EntityManager.Exists(c.SerializedGameObject.Entity));
   }
 
   public override Vector3 Position() => Definition.Destination;

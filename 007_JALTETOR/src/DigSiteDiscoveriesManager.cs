@@ -112,14 +112,14 @@ public class DigSiteDiscoveriesManager : MustCallDestroy, IGameSystemUpdate
 
     private void AddListeners()
     {
-        EventManager.Listen<AcademicYearStart>(OnAcademicYearStart);
-        EventManager.Listen<BuildEvents.Build.Room.Destroyed>(OnRoomDestroyed);
+        EventManager.AddListener<AcademicYearStart>(OnAcademicYearStart);
+        EventManager.AddListener<BuildEvents.Build.Room.Destroyed>(OnRoomDestroyed);
     }
 
     private void RemoveListeners()
     {
-        EventManager.Unlisten<AcademicYearStart>(OnAcademicYearStart);
-        EventManager.Unlisten<BuildEvents.Build.Room.Destroyed>(OnRoomDestroyed);
+        EventManager.RemoveListener<AcademicYearStart>(OnAcademicYearStart);
+        EventManager.RemoveListener<BuildEvents.Build.Room.Destroyed>(OnRoomDestroyed);
 
         // Room managers unhook their own listeners here, so this must run before DestroyItems
         // clears the dictionary; Destroy calls the two in the other order.

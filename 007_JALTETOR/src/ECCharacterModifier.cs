@@ -46,7 +46,7 @@ namespace JALTETOR
                 modifier.Apply(ref attribute);
                 // A negative TimeInfo marks a modifier that never expires. Otherwise it expires
                 // once elapsed time passes TimeInfo by at least 0.0001, or when megaMashed is 2.
-                if ((modifier.TimeInfo >= 0) && ((CurrentTime - modifier.TimeInfo >= 0.0001f) ||
+                if ((modifier.EndTime >= 0) && ((CurrentTime - modifier.EndTime >= 0.0001f) ||
                                                  attribute.megaMashed == 2))
                 {
                     attribute.megaMashed = 1;

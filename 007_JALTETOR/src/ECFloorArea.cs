@@ -28,10 +28,6 @@ namespace JALTETOR
 
 		public BurstablePlane Plane;
 
-		/// <summary>The floor area entity itself is held by its room; these name the owning room.</summary>
-		public Entity floor => OwningRoom;
-		public Entity Value => OwningRoom;
-
 		/// <summary>
 		/// A random cell position inside the area, Width by Height cells from Anchor.
 		/// </summary>

@@ -13,8 +13,6 @@ namespace JALTETOR
 
         public bool Has(Entity entity) => HasWorld && entity != Entity.Null && Manager.Exists(entity) && Manager.HasComponent<T>(entity);
 
-        public bool HasComponent(Entity entity) => Has(entity);
-
         public T Get(Entity entity) => Manager.GetComponentData<T>(entity);
 
         public T this[Entity entity] => Get(entity);

@@ -16,8 +16,6 @@ namespace JALTETOR
         public BELLENO.Core.Grid.GridCoord GridCoord;
         public RoomType currentRoomType;
 
-        public Entity Value => Room;
-
         /// <summary>
         /// Unlike GetRoomIn, this does no existence or null checks on Room.
         /// </summary>

@@ -19,6 +19,6 @@ public struct ECTooltipStringsData : IComponentData
 	/// <summary> Translates the title for the current language. </summary>
 	public void FetchTranslations(LocalisedString title)
 	{
-		Title = title?.GetText() ?? string.Empty;
+		Title = title?.GetLocalisedString() ?? string.Empty;
 	}
 }

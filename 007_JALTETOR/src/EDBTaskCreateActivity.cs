@@ -84,16 +84,11 @@ namespace JALTETOR
         /// </summary>
         public override void CreateBlittable(ref EDBTaskCreateActivity element, GraphDefinition graph)
         {
-            element.TransitionOnSuccess = CreateTransition(graph, TransitionOnSuccess);
-            element.TransitionOnFail = CreateTransition(graph, TransitionOnFail);
+            element.TransitionOnSuccess = CreateTransition(graph, SuccessEvent);
+            element.TransitionOnFail = CreateTransition(graph, FailEvent);
             element.StoreActivityTo = StoreActivityTo.CreateBlittable();
             element.Join = Join;
         }
-        /// <summary>
-        /// The events the task leads on by: its success and fail events.
-        /// </summary>
-        public StaticString TransitionOnSuccess => SuccessEvent;
-        public StaticString TransitionOnFail => FailEvent;
 
         /// <summary>
         /// The graph's transition out of this task's state on the event.

@@ -53,7 +53,7 @@ namespace JALTETOR
             }
             else
             {
-                element.MinTime = new FloatBlittable(value.Ref4Step);
+                element.MinTime = new FloatBlittable(value.IndexInBuffer);
             }
             if (value2.IsNumber)
             {
@@ -62,7 +62,7 @@ namespace JALTETOR
                 // number.
                 return;
             }
-            element.MaxTime = new FloatBlittable(value2.Ref4Step);
+            element.MaxTime = new FloatBlittable(value2.IndexInBuffer);
         }
 
         protected override void RestoreSaveDataInternal(ref EDBTaskRandomWait element, Graph graph, in ITaskSaveData data, in TaskRestoreParameters parameters)
@@ -72,13 +72,13 @@ namespace JALTETOR
             element.RemainingTime = ((TaskRandomWaitSave)data).RemainingTime;
             // Saved references overwrite the built ones only when a restore mode is set and the
             // field holds a reference; numeric times keep their built value.
-            if (parameters.Restore != RestoreMode.None && element.MinTime.IsRef)
+            if (parameters.Restore != RestoreMode.None && element.MinTime.IsDynamic)
             {
-                element.MinTime.Ref4Step = ((TaskRandomWaitSave)data).MinTime;
+                element.MinTime.IndexInBuffer = ((TaskRandomWaitSave)data).MinTime;
             }
-            if (parameters.Restore != RestoreMode.None && element.MaxTime.IsRef)
+            if (parameters.Restore != RestoreMode.None && element.MaxTime.IsDynamic)
             {
-                element.MaxTime.Ref4Step = ((TaskRandomWaitSave)data).MaxTime;
+                element.MaxTime.IndexInBuffer = ((TaskRandomWaitSave)data).MaxTime;
             }
         }
 
@@ -89,8 +89,8 @@ namespace JALTETOR
             taskRandomWaitSave.RemainingTime = element.RemainingTime;
             // Ref4Step is saved even for numeric times; restore reads it back only for reference
             // fields.
-            taskRandomWaitSave.MinTime = element.MinTime.Ref4Step;
-            taskRandomWaitSave.MaxTime = element.MaxTime.Ref4Step;
+            taskRandomWaitSave.MinTime = element.MinTime.IndexInBuffer;
+            taskRandomWaitSave.MaxTime = element.MaxTime.IndexInBuffer;
             return taskRandomWaitSave;
         }
 

@@ -295,7 +295,7 @@ namespace JALTETOR
 					{
 						ECInventory ecinventory;
 						Game.Instance.Inventory.TryGetComponent(characterEntity, out ecinventory);
-						if (ecinventory.HasItem(item.ItemId, ECFunding.Source.Any))
+						if (ecinventory.HasItem(item.DefinitionID, ECFunding.Source.Any))
 						{
 							return true;
 						}
@@ -311,7 +311,7 @@ namespace JALTETOR
 					Entity characterEntity2 = characterInstance2.CharacterEntity;
 					ECInventory ecinventory2;
 					Game.Instance.Inventory.TryGetComponent(characterEntity2, out ecinventory2);
-					if (ecinventory2.HasItem(item.ItemId, ECFunding.Source.Any))
+					if (ecinventory2.HasItem(item.DefinitionID, ECFunding.Source.Any))
 					{
 						return true;
 					}

@@ -91,13 +91,13 @@ public class ESAreaBuildEffect : SystemBase
     /// </summary>
     public static void RemoveConstructionEffect(FloorAreaInstance floorArea)
     {
-        Entity buildingEntity = floorArea.InstanceEntity;
+        Entity buildingEntity = floorArea.Entity;
         ECAreaBuildEffect newEffect = World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<ECAreaBuildEffect>(buildingEntity);
         int entityID = -1;
 
         foreach (Entity entity in World.DefaultGameObjectInjectionWorld.GetExistingSystem<ESAreaBuildEffect>().areaEffectQuery.ToEntityArray(Allocator.Temp))
         {
-            if (World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<ECManagedEntityRef>(entity).ID == floorArea.Index)
+            if (World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<ECManagedEntityRef>(entity).ID == floorArea.ID)
             {
                 entityID = entity.Index;
                 // Setting elapsed equal to expected keeps later progress readings at exactly 1.

@@ -12,7 +12,7 @@ namespace JALTETOR
   {
     protected override void OnUpdate()
     {
-      ClubManager clubManager = ClubManager.instance;
+      ClubManager clubManager = ClubManager.Instance;
       float deltaTime = Time.DeltaTime;
       BELLENO.Core.GameEvents gameEvents = BELLENO.Core.GameEvents.Instance;
 

@@ -42,7 +42,7 @@ namespace JALTETOR
 							Group = item.Group
 						});
 					}
-					if (delayedGroupCreate.StoreCreated.IsValid)
+					if (delayedGroupCreate.StoreCreated.IsNotNull)
 					{
 						delayedGroupCreate.StoreCreated.InitialiseWithGraph(ref graph, item.Group);
 					}
@@ -78,7 +78,7 @@ namespace JALTETOR
 						{
 							if (!task.GroupDefinitionReferrer.IsValid)
 							{
-								if (!task.Parent.IsValid)
+								if (!task.Parent.IsNotNull)
 								{
 									Debug.LogError("Parent entity has group " + task.GroupID.ToString());
 									// With no group definition and no parent there is nothing to

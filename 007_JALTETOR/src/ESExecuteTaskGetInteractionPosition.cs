@@ -51,11 +51,11 @@ namespace JALTETOR
 					bool keepRunningIfComplete = edbtaskGetInteractionPosition.KeepRunningIfComplete;
 					// With an invalid interaction, StoreTo is left unchanged and the task still
 					// starts and transitions.
-					if (edbtaskGetInteractionPosition.Interaction.IsValid)
+					if (edbtaskGetInteractionPosition.Interaction.IsNotNull)
 					{
 						// Writes into the local copy of the buffer element, which is not written
 						// back to the buffer.
-						edbtaskGetInteractionPosition.StoreTo.Position = edbtaskGetInteractionPosition.Interaction.Blitted.Value.RootPosition;
+						edbtaskGetInteractionPosition.StoreTo.StaticValue = edbtaskGetInteractionPosition.Interaction.Blitted.Value.RootPosition;
 					}
 					ESExecuteTaskGetInteractionPosition.Start(graphEntity, ref edbtaskGetInteractionPosition, ref taskControls.ElementAt(edbtaskGetInteractionPosition.IdxInGraph));
 					graph.TransitionTo(keepRunningIfComplete);

@@ -49,7 +49,7 @@ namespace JALTETOR
                     {
                         EDBTaskGetNavLostInfo task = tasks[i];
                         EDBControlTask control = taskControls[i];
-                        if (!control.IsRunning)
+                        if (!control.IsInside)
                         {
                             continue;
                         }

@@ -252,7 +252,7 @@ namespace JALTETOR
             {
                 // The node status can revoke a started task. When it does, the task aborts instead
                 // of finishing, and the variable buffers are passed on to Abort.
-                if (graph.Node.Graph.Status.CanTask(task.TaskNode) is false)
+                if (graph.Node.Graph.Status.CanTask(task.IdxInGraph) is false)
                 {
                     control.CompleteIndex = graph.CurrentTaskIndex;
                     control.Abort(graphEntity, vectorVars, floatVars, entityVars);

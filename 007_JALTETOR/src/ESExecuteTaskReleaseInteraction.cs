@@ -92,7 +92,7 @@ namespace JALTETOR
 
                         // char2 is a copy taken before Start, so the interaction stored below is
                         // the one current before ExitInteraction.
-                        var char2 = EntityManager.GetComponentData<Char>(task.Character.Entity);
+                        var char2 = EntityManager.GetComponentData<Char>(task.Character.StaticValue);
                         Social socialGroup = default(Social);
 
                         // Exit-graph releases are queued whether or not Social is found. Start
@@ -102,10 +102,10 @@ namespace JALTETOR
                             Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.IdxInGraph));
                             DeferredRelease item = new DeferredRelease()
                             {
-                                Character = task.Character.Entity,
+                                Character = task.Character.StaticValue,
                                 ExitGraph = true,
                                 ExitSocialGroup = task.ExitSocialGroup,
-                                Interaction = char2.GetCurInteraction()
+                                Interaction = char2.CurInteraction
                             };
                             _cache.Add(item);
                         }
@@ -125,10 +125,10 @@ namespace JALTETOR
                                 Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.IdxInGraph));
                                 var item2 = new DeferredRelease
                                 {
-                                    Character = task.Character.Entity,
+                                    Character = task.Character.StaticValue,
                                     ExitGraph = false,
                                     ExitSocialGroup = true,
-                                    Interaction = char2.GetCurInteraction()
+                                    Interaction = char2.CurInteraction
                                 };
                                 _cache.Add(item2);
                             }

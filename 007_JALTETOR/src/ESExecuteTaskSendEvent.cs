@@ -54,17 +54,17 @@ namespace JALTETOR
                 string text = stringBuilder.ToString();
                 if (!(@char == Char.Null))
                 {
-                    task.LogWithTime( this.HostSimWorld.Time, base.World, @char.GUIDName.ToString(), text);
+                    task.LogWithTime( this.World.Time, base.World, @char.GUIDName.ToString(), text);
                 }
                 else
                 {
-                    task.LogWithTime( this.HostSimWorld.Time, base.World, "Graph: " + graphEntity, text);
+                    task.LogWithTime( this.World.Time, base.World, "Graph: " + graphEntity, text);
                 }
             }
 
             this._recipientsCache.Clear();
             // Get fills _recipientsCache and returns how many nodes it found.
-            int num = task.Search.Get( this.HostSimWorld, base.AvailableSearchNodes, base.SearchCache, _recipientsCache);
+            int num = task.Search.Get( this.World, base.AvailableSearchNodes, base.SearchCache, _recipientsCache);
             if (num == 0)
             {
                 // With no recipients and no character, the method returns before sending anything.
@@ -79,7 +79,7 @@ namespace JALTETOR
 
                 if (Log.IsAnyEnabled)
                 {
-                    task.LogWithTime( this.HostSimWorld.Time, base.World, @char, "No node to send an event");
+                    task.LogWithTime( this.World.Time, base.World, @char, "No node to send an event");
                 }
             }
             // With a valid character, this runs even when the search found zero nodes.

@@ -67,7 +67,7 @@ namespace JALTETOR
                 {
                     // Inside the bar path area the first path is always chosen, since every case
                     // sets A true; otherwise the student is stopped and set idle at once.
-                    if (marketingManager.infiniteBarPath.transform.Contains(characterController.transform.position))
+                    if (marketingManager.infiniteBarPath.transform.Contains(characterController.GameObjectTransform.position))
                     {
                         MarketingManager.PerformingPath performingPath = marketingManager.performingPath();
 

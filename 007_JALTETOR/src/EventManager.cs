@@ -19,10 +19,6 @@ public static class EventManager
 	/// </summary>
 	public static bool HasLogonInitalized { get; set; }
 
-	public static void Listen<T>(Action<T> listener) where T : IGameEvent => AddListener(listener);
-
-	public static void Unlisten<T>(Action<T> listener) where T : IGameEvent => RemoveListener(listener);
-
 	public static void AddListener<T>(Action<T> listener) where T : IGameEvent
 	{
 		GameEvents.Instance.AddListener(listener);

@@ -17,7 +17,7 @@ namespace JALTETOR
 		{
 			_itemName = itemName;
 			foreach (GameItemInstance item in items)
-				if (item.ItemDefinition != null && item.ItemDefinition.Name != null && item.ItemDefinition.Name.EndsWith(itemName))
+				if (item.Definition != null && item.Definition.Name != null && item.Definition.Name.EndsWith(itemName))
 					MatchingItems.Add(item);
 		}
 

@@ -4,7 +4,6 @@ namespace JALTETOR
 {
 	public partial class FloorAreaVisualBuilding
 	{
-		private FloorAreaVisualDefinition _definition => _visualDefinition;
 
 		private FloorAreaVisualDefinitionBuilding _definitionBuilding => _visualDefinition as FloorAreaVisualDefinitionBuilding;
 

@@ -13,7 +13,7 @@ namespace JALTETOR
 		{
 			get
 			{
-				return (FloorAreaVisualDefinitionBuilding)this._definition;
+				return (FloorAreaVisualDefinitionBuilding)this._visualDefinition;
 			}
 		}
 

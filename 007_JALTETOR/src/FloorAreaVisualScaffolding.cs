@@ -110,12 +110,12 @@ namespace JALTETOR
         public void RebuildWalls()
         {
             var attributesInternal = _floorArea.Building
-                .GetInternalWallTileAttributeArrayForBounds(_floorArea.BoundingBox, 0, _bUseFootprintTilesOnly);
+                .GetInternalWallTileAttributeArrayForBounds(_floorArea.GridBounds, 0, _bUseFootprintTilesOnly);
             BuildWallCorners(_internalCornersScaffolding, attributesInternal);
             BuildWallMesh(_internalWallMeshScaffolding, attributesInternal);
 
             var attributesExternal = _floorArea.Building
-                .GetExternalWallTileAttributeArrayForBounds(_floorArea.BoundingBox, 0, _bUseFootprintTilesOnly);
+                .GetExternalWallTileAttributeArrayForBounds(_floorArea.GridBounds, 0, _bUseFootprintTilesOnly);
             BuildWallCorners(_externalCornersScaffolding, attributesExternal);
             BuildWallMesh(_externalWallMeshScaffolding, attributesExternal);
         }
@@ -220,10 +220,10 @@ namespace JALTETOR
             //floor areas
             {
                 _internalCornersScaffolding?.Destroy();
-                _internalCornersScaffolding = new(_floorArea.Building, _floorArea.BoundingBox, false);
+                _internalCornersScaffolding = new(_floorArea.Building, _floorArea.GridBounds, false);
 
                 _externalCornersScaffolding?.Destroy();
-                _externalCornersScaffolding = new(_floorArea.Building, _floorArea.BoundingBox, true);
+                _externalCornersScaffolding = new(_floorArea.Building, _floorArea.GridBounds, true);
             }
         }
 

@@ -172,13 +172,13 @@ namespace JALTETOR
         public static void BuildInternalWallMesh(WallMeshRenderer wallMeshRenderer, FloorAreaInstance floorArea)
         {
             // These helpers build without any effect, using the default effect parameters.
-            var attributes = floorArea.Building.GetInternalWallTileAttributeArrayForBounds(floorArea.BoundingBox);
+            var attributes = floorArea.Building.GetInternalWallTileAttributeArrayForBounds(floorArea.GridBounds);
             BuildWallMesh(wallMeshRenderer, attributes, floorArea);
         }
 
         public static void BuildExternalWallMesh(WallMeshRenderer wallMeshRenderer, FloorAreaInstance floorArea)
         {
-            var attributes = floorArea.Building.GetExternalWallTileAttributeArrayForBounds(floorArea.BoundingBox);
+            var attributes = floorArea.Building.GetExternalWallTileAttributeArrayForBounds(floorArea.GridBounds);
             BuildWallMesh(wallMeshRenderer, attributes, floorArea);
         }
 

@@ -108,7 +108,7 @@ public partial class FrontendNewsFeedUIActionButtonControls : MonoBehaviour
         // The DLC branch wins whenever a DLC name is set, even if a URL is also set.
         if(actionDLCName != null)
         {
-            JALTETOR.DLCManager dlcManager = JALTETOR.DLCManager.BOOTSTRAP;
+            JALTETOR.DLCManager dlcManager = JALTETOR.DLCManager.Instance;
             if(dlcManager != null)
             {
                 IDLCConfig dlcConfig;

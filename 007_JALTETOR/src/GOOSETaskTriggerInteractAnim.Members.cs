@@ -14,8 +14,6 @@ public partial class ESExecuteTaskTriggerInteractAnim
 
     private JobHandle _requiredPrepareTickDependency;
 
-    private TimeData time => Time;
-
     private EndSimulationEntityCommandBufferSystem _barrier => World.GetOrCreateSystemManaged<EndSimulationEntityCommandBufferSystem>();
 
     /// <summary>

@@ -219,7 +219,7 @@ public partial class ESExecuteTaskTriggerInteractAnim : ESExecuteTask<EDBTaskTri
         var scheduleJob = new OnTickJob
         {
             hostInstance = this,
-            timeCtx = time,
+            timeCtx = Time,
             ecb = _barrier.CreateCommandBuffer(),
             dt = fixedDt,
             taskControls = controlsHandle,

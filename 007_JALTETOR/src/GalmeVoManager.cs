@@ -236,7 +236,7 @@ namespace JALTETOR
             bool valid = true;
             
             // Verify token is working and obtain local user data
-            JsonWebRequest verifyWebRequest = JsonWebRequest.Get(connectionInfo, "/v1/ingame/players/me", connectionInfo.publicKey, isRefresh);
+            JsonWebRequest verifyWebRequest = JsonWebRequest.Get(connectionInfo, "/v1/ingame/players/me", connectionInfo.ClientID, isRefresh);
             verifyWebRequest.Timeout(connectionInfo.timeout);
             verifyWebRequest.AddHeader("Authorization", "Bearer " + userToken);
             yield return verifyWebRequest.SendWebRequest();
@@ -293,11 +293,11 @@ namespace JALTETOR
         /// </summary>
         IEnumerator RefreshTokenCoroutine(ConnectionInfo connectionInfo, string accessToken, string refreshToken, bool requireConnection)
         {
-            var refreshTokenRequest = JsonWebRequest.Post(connectionInfo, "/oauth/token", connectionInfo.publicKey);
+            var refreshTokenRequest = JsonWebRequest.Post(connectionInfo, "/oauth/token", connectionInfo.ClientID);
             refreshTokenRequest.Timeout(connectionInfo.timeout);
 
             GalmeVo.RefreshTokenRequest.Request request = new GalmeVo.RefreshTokenRequest.Request();
-            request.client_id = connectionInfo.publicKey;
+            request.client_id = connectionInfo.ClientID;
             request.grant_type = "refresh_token";
             request.refresh_token = refreshToken;
 
@@ -359,7 +359,7 @@ namespace JALTETOR
             JsonWebRequest request = JsonWebRequest.Post(
                 connectionInfo, 
                 "/v1/ingame/players/login", 
-                connector: connectionInfo.publicKey,
+                connector: connectionInfo.ClientID,
                 isRefresh);
             LoginRequest.Request loginRequest = new LoginRequest.Request();
             loginRequest.username = username;
@@ -500,7 +500,7 @@ namespace JALTETOR
         
         IEnumerator GetInventoryCoroutine()
         {
-            JsonWebRequest request = JsonWebRequest.Get(connectionInfo, "/users/me/inventory", connectionInfo.publicKey);
+            JsonWebRequest request = JsonWebRequest.Get(connectionInfo, "/users/me/inventory", connectionInfo.ClientID);
             request.Timeout(connectionInfo.timeout);
             request.AddHeader("Authorization", "Bearer " + userToken);
             yield return request.SendWebRequest();

@@ -329,7 +329,7 @@ namespace JALTETOR
             }
 
             // An intermediate entity that is not a room must carry ECFloorArea for this indexer.
-            Entity entity3 = cfe.CFEFloorArea[entity2].floor;
+            Entity entity3 = cfe.CFEFloorArea[entity2].OwningRoom;
 
             if (entity3 == Entity.Null)
             {
@@ -341,7 +341,7 @@ namespace JALTETOR
                 return entity3;
             }
 
-            Entity entity4 = cfe.CFEFloorArea[entity3].floor;
+            Entity entity4 = cfe.CFEFloorArea[entity3].OwningRoom;
 
             // Anything deeper than two floor levels resolves to Entity.Null.
             return (entity4 != Entity.Null && cfe.CFERoom.HasComponent(entity4)) ? entity4 : Entity.Null;

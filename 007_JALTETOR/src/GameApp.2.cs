@@ -178,7 +178,6 @@ namespace JALTETOR
             }
             set => s_loadedAppSplashConfig = value;
         }
-        private AppSplashConfig appSplashConfig => s_appSplashConfig;
 
         /// <summary>
         /// Seconds to wait for the online services before the connecting message is dropped.

@@ -955,7 +955,7 @@ namespace JALTETOR
 
             RegisterCommand("fadetoblack", (_1) =>
             {
-                appSplashConfig.Hide(() => appStateAlreadySwitched = Platform.Instance.ExitApplicationState());
+                s_appSplashConfig.Hide(() => appStateAlreadySwitched = Platform.Instance.ExitApplicationState());
                 return new ConsoleCommandResult();
             });
 

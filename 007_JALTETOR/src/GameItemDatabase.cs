@@ -97,7 +97,7 @@ public class GameItemDatabase : ScriptableObjectWithID,
     {
         var results = new List<GameItemDefinition>();
 
-        for (var i = 0; i < idList.Count; i++)
+        for (var i = 0; i < idList.Length; i++)
         {
             // Strict mode throws on the first unknown id. Lenient mode skips it, so the results
             // can be shorter than idList and positions no longer match.

@@ -11,8 +11,6 @@ namespace JALTETOR
 
         public ItemIdentity NameIdentity;
 
-        public ItemIdentity NameHash => NameIdentity;
-
         public GameItemIconSpec IconSpec = new GameItemIconSpec();
 
         /// <summary>

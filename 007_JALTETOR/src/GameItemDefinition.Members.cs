@@ -85,11 +85,6 @@ namespace JALTETOR
         public string CategoryId;
 
         /// <summary>
-        /// The localisation key of the name the item is shown by.
-        /// </summary>
-        public string DisplayName => Name;
-
-        /// <summary>
         /// The item list filters the item is shown under.
         /// </summary>
         public List<ItemsListFilterBase> Filters = new List<ItemsListFilterBase>();

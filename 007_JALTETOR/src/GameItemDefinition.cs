@@ -66,8 +66,6 @@ namespace JALTETOR
 
         public long Id => ID;
 
-        public int DefinitionID => ID;
-
         public string DebugName => string.IsNullOrEmpty(InternalName) ? name : InternalName;
 
         /// <summary>

@@ -83,7 +83,6 @@ public class GameItemEntity
 	/// </summary>
 	public class WaypointList : List<Entity>
 	{
-		public int Length => Count;
 		public Entity Get(int index) => this[index];
 	}
 }

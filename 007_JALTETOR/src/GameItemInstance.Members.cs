@@ -24,9 +24,9 @@ public partial class GameItemInstance
 	public GameItemIDComponent GetOrCreateGameItemIDComponent()
 	{
 		Unity.Entities.EntityManager entityManager = Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager;
-		if (!entityManager.HasComponent<GameItemIDComponent>(entity))
-			entityManager.AddComponentData(entity, new GameItemIDComponent { ID = ID });
-		return entityManager.GetComponentData<GameItemIDComponent>(entity);
+		if (!entityManager.HasComponent<GameItemIDComponent>(Entity))
+			entityManager.AddComponentData(Entity, new GameItemIDComponent { ID = ID });
+		return entityManager.GetComponentData<GameItemIDComponent>(Entity);
 	}
 
 	/// <summary>
@@ -45,14 +45,7 @@ public partial class GameItemInstance
 		private set => _debugName = value;
 	}
 
-	public GameItemDefinition ItemDefinition => Definition;
-
 	public GameItemDefinition GetDefinition() => Definition;
-
-	/// <summary>
-	/// The transform of the item's game object.
-	/// </summary>
-	public Transform transform => GameObjectTransform;
 
 	/// <summary>
 	/// The item's reference object: the prefab its visual is made from.
@@ -365,16 +358,12 @@ public partial class GameItemInstance
 	/// </summary>
 	public static implicit operator bool(GameItemInstance item) => !(item is null) && !item.IsDestroyed;
 
-	public GameItemDefinition _gameItemDefinition => Definition;
 	public GameItemFlags _flags => Definition._flags;
-	public Quaternion _rotation => Rotation;
-	public GameItemBounds _bounds => Bounds;
 
 	/// <summary>
 	/// The map heights other items may be placed at on top of this one.
 	/// </summary>
 	public PlaceableTileTypes PlaceableTileTypes = new PlaceableTileTypes();
-	public float _TransformationRotation => LocalRotation;
 	public Vector3 _TargetPosition2 { get; set; }
 	public int[] _GeneralParamsInt { get; set; } = new int[1];
 	public FloorAreaInstance _LinkedUnattachedSubroomTemporary { get; set; }
@@ -409,21 +398,14 @@ public partial class GameItemInstance
 		WorldPosition = worldPosition;
 		ItemFirstPosition = worldPosition;
 	}
-	public GameObject _Target => GameObject;
-	public GameObject GameObjectInstance => GameObject;
 	/// <summary> The Unity objects made for the item; the first is its game object. </summary>
 	public System.Runtime.CompilerServices.StrongBox<System.Runtime.CompilerServices.StrongBox<UnityEngine.Object[]>> UnityObjects
 		=> new(new(new UnityEngine.Object[] { GameObject }));
-	public Unity.Entities.Entity entity => Entity;
-	public Unity.Entities.Entity SupplyChainEntity => Entity;
 	public int Id => Definition.ID;
 	public string itemTypeID => Definition.InternalName;
-	public EPlotLayer PlotLayer => PlotLayerCreatedIn;
-	public BELLENO.Core.Grid.GridDirection Direction => GridRotation;
 	public BELLENO.Core.Grid.GridDirection GetDirection() => GridRotation;
 	public CampusState GetCampusStateForItem() => _campusStateAtThisTime;
 	public string GetItemName() => DebugName;
-	public bool Valid => IsValid;
 	public EItemType Type { get; set; }
 	public EHighlightState CurrentHighlight { get; set; }
 	public bool CursorModeSelectSelectable { get; set; }
@@ -574,8 +556,6 @@ public partial class GameItemInstance
 
 	public GameItemProperties ItemProperties { get; } = new GameItemProperties();
 
-	public Vector3 BottomCenterPosition => WorldPosition;
-
 	public T DefinitionOf<T>() where T : class => Definition as T;
 
 	/// <summary> Whether something at the position blocks the item; nothing is recorded as blocking yet. </summary>
@@ -610,7 +590,7 @@ public partial class GameItemInstance
 
 	/// <summary> The referenced point of interest placed at the item's world pose. </summary>
 	public PathPointOfInterest PathPOIGetWorldPoint(PointOfInterestRef pointOfInterest) =>
-		new PathPointOfInterest { _point = WorldPosition, _rot = _rotation, _type = pointOfInterest != null ? pointOfInterest._type : 0 };
+		new PathPointOfInterest { _point = WorldPosition, _rot = Rotation, _type = pointOfInterest != null ? pointOfInterest._type : 0 };
 
 	/// <summary> The item as an owner of transport areas (null when it owns none). </summary>
 	public ITransportAreaInstanceOwner CastToITransportAreaInstanceOwner() => this as ITransportAreaInstanceOwner;

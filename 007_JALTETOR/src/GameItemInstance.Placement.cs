@@ -35,8 +35,6 @@ public partial class GameItemInstance
 
 	public readonly Dictionary<string, GameObject> CustomProperties = new Dictionary<string, GameObject>();
 
-	public Vector3 Pos => WorldPosition;
-
 	public string CategoryId => Definition != null ? Definition.CategoryId : null;
 
 	public bool IsEquipped { get; set; }

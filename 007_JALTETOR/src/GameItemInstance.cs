@@ -651,7 +651,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 				return;
 			}
 
-			GameLogger.Warning($"{DebugName}'s floor area := {FloorArea.DebugName} does not have a terrain-model yet");
+			GameLogger.Warning($"{DebugName}'s floor area := {FloorArea.Name} does not have a terrain-model yet");
 		}
 	}
 
@@ -756,7 +756,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			{
 				if (handle.Result == null)
 				{
-					GameLogger.LogError(ELogType.Addressables, $"Spawned prefab is null for [{DebugName}]");
+					GameLogger.Error(ELogType.Addressables, $"Spawned prefab is null for [{DebugName}]");
 				}
 				else
 				{
@@ -1530,7 +1530,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			BuildService.ChangeGridOccupiedState(ItemList, GridData, false, false);
 		}
 
-		if (EntityEntity.FollowingWaypoints.Length > 0)
+		if (EntityEntity.FollowingWaypoints.Count > 0)
 		{
 			EntityEntity.RemoveFollowingWaypoint(EntityEntity.FollowingWaypoints.Get(0));
 		}
@@ -1579,7 +1579,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 				return;
 			}
 
-			foreach (GameItemInstance gameItemInstance in room.ItemList)
+			foreach (GameItemInstance gameItemInstance in room.ItemInstances)
 			{
 				if (gameItemInstance.FloorArea != room && gameItemInstance.FloorArea.IsWithinBounds(gridBounds) && !gameItemInstance.Definition.IsHalfWallWindow)
 				{

@@ -8,7 +8,5 @@ namespace JALTETOR
     public class GameItemLiteDefinition : ScriptableObjectWithID, ILiteDefinition
     {
         public int DefinitionID { get; set; }
-
-        public int ItemId => DefinitionID;
     }
 }

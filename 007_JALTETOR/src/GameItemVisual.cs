@@ -267,7 +267,7 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 	{
 		if ((bool)_boundsVisual && (bool)Item)
 		{
-			_boundsVisual.BuildBoundsVisual(Item, Item.Valid, Item.HasThinking, Item.Offset);
+			_boundsVisual.BuildBoundsVisual(Item, Item.IsValid, Item.HasThinking, Item.Offset);
 		}
 	}
 

@@ -33,8 +33,6 @@ namespace JALTETOR
             Debug.LogError(Tag(logType, message));
         }
 
-        public static void LogError(ELogType logType, string message) => Error(logType, message);
-
         private static string Tag(ELogType logType, string message) => "[" + logType + "] " + message;
     }
 }

@@ -56,7 +56,7 @@ namespace JALTETOR
                 
                 // Prefabs without a Model component are still instantiated, just not enabled.
                 if (model != null)
-                    model.Enabled = true;
+                    model.enabled = true;
 
                 yield return null;
             }

@@ -116,7 +116,7 @@ namespace JALTETOR
 										if (pendingLocatorCache.Length > taskParams.AmongSearch.MemorizedLocatorWanted && taskParams.AmongSearch.MemorizedLocatorWanted >= 0)
 											continue;
 										// otherwise, add it. It's now the current candidate until we find another candidate with pending locator
-										Entity locatorEntity = graph.GetNodeDef(candidate.Entity).GetLocator();
+										Entity locatorEntity = graph.GetNodeDef(candidate.Entity).Locator;
 										// Only locators still present in the graph's pending set
 										// are cached, which keeps stale locators out of the list.
 										if (locatorEntity != Entity.Null && graph.PendingLocators.Contains(locatorEntity))
@@ -367,7 +367,7 @@ namespace JALTETOR
 						cfeSearchInteraction.Identifier = locator;
 						// The room is derived from the locator's owner node, so Room and
 						// Identifier stay consistent.
-						cfeSearchInteraction.Room = graph.GetNodeDef(locator).GetOwner();
+						cfeSearchInteraction.Room = graph.GetNodeDef(locator).Owner;
 						// I've dequeued a locator so I have to took the node it's in
 						return new SearchInteractionBurst(cfeSearchInteraction.Type, cfeSearchInteraction.Identifier, cfeSearchInteraction.Room, cfeSearchInteraction.Locators);
 
@@ -432,9 +432,9 @@ namespace JALTETOR
 				case SearchLocation.Property.Access:
 					// A non-occupant entity is used as its own room, so the floor-area fallback
 					// below runs only when the occupant's value is Null.
-					roomVariable = cfeOccupant.HasComponent(locationVariable) ? cfeOccupant[locationVariable].Value : locationVariable;
+					roomVariable = cfeOccupant.HasComponent(locationVariable) ? cfeOccupant[locationVariable].Room : locationVariable;
 					if (roomVariable == Entity.Null)
-						roomVariable = cfeFloorArea.HasComponent(locationVariable) ? cfeFloorArea[locationVariable].Value : locationVariable;
+						roomVariable = cfeFloorArea.HasComponent(locationVariable) ? cfeFloorArea[locationVariable].OwningRoom : locationVariable;
 					break;
 				//use room itself as source because it is already a room
 				case SearchLocation.Property.Room:

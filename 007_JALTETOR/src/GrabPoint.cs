@@ -95,7 +95,7 @@ namespace JALTETOR
 
         private void CreateVisual()
         {
-            Transform parentTransform = _extendableGameItem.transform;
+            Transform parentTransform = _extendableGameItem.GameObjectTransform;
             switch (_config.visualType)
             {
                 case GrabPointVisualType.MaterialChangeGameItem:
@@ -142,11 +142,11 @@ namespace JALTETOR
         }
         public virtual void CreateEntity()
         {
-            Vector3 extendableGameItemPosition = _extendableGameItem.transform.position;
+            Vector3 extendableGameItemPosition = _extendableGameItem.GameObjectTransform.position;
 
             extendableGameItemPosition.y += 8.0f;
 
-            Vector3 extendableGameItemForward = _extendableGameItem.transform.forward;
+            Vector3 extendableGameItemForward = _extendableGameItem.GameObjectTransform.forward;
             Vector3 hitForward = Vector3.zero;
 
             Vector3 worldSpawnPosition = Vector3.zero;

@@ -41,7 +41,7 @@ namespace JALTETOR
             {
                 if (graph != null && graph.Name == name)
                 {
-                    graphComponent = new ECGraphComponent { blackboard = graph.blackboard, actionEntity = graph.MainGraphEntity };
+                    graphComponent = new ECGraphComponent { blackboard = graph.VariableTree, actionEntity = graph.MainGraphEntity };
                     return true;
                 }
             }

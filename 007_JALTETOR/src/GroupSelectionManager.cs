@@ -328,7 +328,7 @@ namespace JALTETOR
                     bool bResult = BELLENO.Core.Utils.ReflectionUtils.CopyProperties(selectedEntity.Entity, copyEntity);
                     if (!bResult)
                     {
-                        BELLENO.Core.Utils.DebugUtils.AssertWarning("BELLENO.Core.Utils", "Failed to copy entity: " + LocalizationManager.GetTranslation(entityDefinition.DisplayName));
+                        BELLENO.Core.Utils.DebugUtils.AssertWarning("BELLENO.Core.Utils", "Failed to copy entity: " + LocalizationManager.GetTranslation(entityDefinition.Name));
                     }
 
                     if(selectedEntity.OriginalParentFloorArea != null)
@@ -345,7 +345,7 @@ namespace JALTETOR
                     copyEntity.RoomTemplate = roomTemplate;
                     copyEntity.RoomTemplate.SetCachedState(RoomTemplate.CachedState.Invalid);
                     copyEntity.SetCanInteract(false);
-                    if (selectedEntity.Entity.transform.parent == null)
+                    if (selectedEntity.Entity.GameObjectTransform.parent == null)
                     {
                         roomTemplate.AddChild(copyEntity, true);
                     }
@@ -427,8 +427,8 @@ namespace JALTETOR
         private void SetupGroupLeader(GameItemInstance entity)
         {
             _groupLeader = entity;
-            _groupLeaderPreviousPosition = _groupLeader.transform.position;
-            _groupLeaderPreviousRotationY = _groupLeader.transform.localEulerAngles.y;
+            _groupLeaderPreviousPosition = _groupLeader.GameObjectTransform.position;
+            _groupLeaderPreviousRotationY = _groupLeader.GameObjectTransform.localEulerAngles.y;
         }
 
         private void InitialiseChildEntitiesForMoving()
@@ -436,8 +436,8 @@ namespace JALTETOR
             _numInvalidChildItems = 0;
 
             var groupLeaderSelectedInfo = GetSelectedEntityInfo(_groupLeader);
-            var groupLeaderWorldPosition = _groupLeader.transform.position;
-            var groupLeaderParent = _groupLeader.transform.parent;
+            var groupLeaderWorldPosition = _groupLeader.GameObjectTransform.position;
+            var groupLeaderParent = _groupLeader.GameObjectTransform.parent;
             var selectedEntities = GetSelectedEntities();
 
             var parentFloorArea = groupLeaderSelectedInfo.OriginalParentFloorArea;
@@ -575,7 +575,7 @@ namespace JALTETOR
             var groupLeaderSelectedInfo = GetSelectedEntityInfo(_groupLeader);
             var selectedEntities = GetSelectedEntities();
 
-            var groupLeaderWorldPosition = _groupLeader.transform.position;
+            var groupLeaderWorldPosition = _groupLeader.GameObjectTransform.position;
             var parentFloorArea = groupLeaderSelectedInfo.OriginalParentFloorArea;
             bool bIsBaseplateAreaLeader = (parentFloorArea == null);
 
@@ -586,20 +586,20 @@ namespace JALTETOR
                 // Put children back into floor area's item container
                 foreach (var child in selectedEntities)
                 {
-                    parentFloorArea.AddChild(child, child.transform.position);
+                    parentFloorArea.AddChild(child, child.GameObjectTransform.position);
                     BELLENO.Core.Utils.ReflectionUtils.CallMethodOnAllInheritedClasses(child, "OnSetWorldPosition"); // Hack to fix Cursor's world position tracking
                 }
                 // The leader is re-added last, mirroring the unparent order in
                 // InitialiseChildEntitiesForMoving.
-                parentFloorArea.AddChild(_groupLeader, _groupLeader.transform.position); // Needs to be done after others, so group leader is final call
+                parentFloorArea.AddChild(_groupLeader, _groupLeader.GameObjectTransform.position); // Needs to be done after others, so group leader is final call
 
                 // Positions are set again only after every entity is back in the floor area, so
                 // each SetPosition runs with the final parent already in place.
                 foreach (var child in selectedEntities)
                 {
-                    child.SetPosition(child.transform.position);  // Hack to fix Cursor's world position tracking
+                    child.SetPosition(child.GameObjectTransform.position);  // Hack to fix Cursor's world position tracking
                 }
-                _groupLeader.SetPosition(_groupLeader.transform.position);  // Hack to fix Cursor's world position tracking
+                _groupLeader.SetPosition(_groupLeader.GameObjectTransform.position);  // Hack to fix Cursor's world position tracking
             }
 
             // Setup child entities for placement
@@ -673,7 +673,7 @@ namespace JALTETOR
             }
 
             var leaderSelectedEntityInfo = GetSelectedEntityInfo(_groupLeader);
-            var leaderTransform = _groupLeader.transform;
+            var leaderTransform = _groupLeader.GameObjectTransform;
 
             var currentGroupLeaderPosition = leaderTransform.position;
             var currentGroupLeaderRotationY = leaderTransform.localEulerAngles.y;
@@ -764,7 +764,7 @@ namespace JALTETOR
                     if (entityInfo.OriginalWorldPosition.x == -1)
                         continue;
 
-                    var entityTransform = entity.transform;
+                    var entityTransform = entity.GameObjectTransform;
 
                     // Update Position
                     entityTransform.position = currentGroupLeaderPosition + entityInfo.Offset;
@@ -793,7 +793,7 @@ namespace JALTETOR
                 var roomTemplate = entityInfo.Entity.GetRoomTemplate();
 
                 entityPreplaceValidationData.TestEntityState(entityInfo.Entity);
-                entityPreplaceValidationData.Result = LevelEditorHelper.GetItemPreplaceValidationResult(entityPreplaceValidationData.Result, entityInfo.Entity, entityInfo.Entity.Pos, roomTemplate, entityInfo.OriginalParentFloorArea, _blueprintFoorAreas, true);
+                entityPreplaceValidationData.Result = LevelEditorHelper.GetItemPreplaceValidationResult(entityPreplaceValidationData.Result, entityInfo.Entity, entityInfo.Entity.WorldPosition, roomTemplate, entityInfo.OriginalParentFloorArea, _blueprintFoorAreas, true);
 
                 // If Blueprint does NOT allow Blueprint Doors and this is not a WALL PIECES being placed in a DOOR MOUNT, Invalidate all of Blueprint Door's validation data
                 bool bCurrentlyPlacingWallPieceIntoDoorMount = (roomTemplate.GetParent()?.GetRoomType() == RoomType.DOOR_MOUNT &&
@@ -880,13 +880,13 @@ namespace JALTETOR
 
         private bool GetEntityPositionData(GameItemInstance entity, out Transform transform, out Vector3 worldPosition, out float worldRotationY)
         {
-            transform = entity.transform;
+            transform = entity.GameObjectTransform;
             worldPosition = transform.position;
             worldRotationY = transform.localEulerAngles.y;
 
             var editedEntities = _campusState.GetBlueprint().GetEditedEntities();
             var rootEntities = _campusState.GetBlueprint().GetRootEntities();
-            if ( !editedEntities.Contains(entity) || !rootEntities.Contains(entity) || entity.transform.parent != null)
+            if ( !editedEntities.Contains(entity) || !rootEntities.Contains(entity) || entity.GameObjectTransform.parent != null)
             {
                 return false;
             }
@@ -896,7 +896,7 @@ namespace JALTETOR
 
         private Vector3 GetEntityPosition(GameItemInstance entity)
         {
-            return entity.transform.position;
+            return entity.GameObjectTransform.position;
         }
 
         private void UpdateBlueprintFloorAreas()
@@ -967,7 +967,7 @@ namespace JALTETOR
                         // The asset's persistence id is cleared to -1 and the previous id queued
                         // for removal before the update events are raised.
                         player.SetAssetPersistenceIdById(containerItem.AssetId, -1);
-                        user.DLCService.StoreAssetsForRemoval(BELLENO.Core.Player.GetFileName(), new List<int> { currentAssetPersistenceId });
+                        user.DLCService.StoreAssetsForRemoval(BELLENO.Core.Player.FileName, new List<int> { currentAssetPersistenceId });
                         new AssetUpdated(containerItem.AssetId, containerItem.RequiresPersistentId, entityItem.Id).Raise();
                         new AssetUnselected(entityItem.Id).Raise();
                     }
@@ -999,7 +999,7 @@ namespace JALTETOR
 
         private void UpdateRoomItemInfoMenu()
         {
-            _roomItemInfoMenu.Setup(_groupLeader.Pos, _selectedEntities.Count, LevelEditorHelper.EditedItemHasValidMoneyCost(_groupLeader.Pos, _groupLeader, _groupLeader.Pos, _campusState.GetBlueprint().GetAllInstancesOfDefinition(_groupLeader.DefinitionId), false));
+            _roomItemInfoMenu.Setup(_groupLeader.WorldPosition, _selectedEntities.Count, LevelEditorHelper.EditedItemHasValidMoneyCost(_groupLeader.WorldPosition, _groupLeader, _groupLeader.WorldPosition, _campusState.GetBlueprint().GetAllInstancesOfDefinition(_groupLeader.DefinitionId), false));
             // The panel is enabled only when _numInvalidChildItems is 0; this class resets it to 0
             // and never increments it.
             _roomItemInfoMenu.SetEnabled(_numInvalidChildItems == 0 , true);

@@ -14,8 +14,6 @@ namespace JALTETOR
 
         public static bool Exists => Instance != null;
 
-        public static HUDManager IfExists => Instance;
-
         private readonly List<IHUDElement> _elements = new List<IHUDElement>();
 
         private IHUDElement _focusedElement;

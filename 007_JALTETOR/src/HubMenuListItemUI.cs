@@ -137,7 +137,7 @@ namespace JALTETOR
 			var item = dataIn as GameItemViewItem;
 
 			SetIcon(item.Icon, item is ModItemViewItem);
-			TitleText.text = item.Name.LocalisedValue;
+			TitleText.text = item.Name.GetLocalisedString();
 			_costTextHelper.FormatText((int)item.Cost);
 			ImageCostBackground.color = item.Cost > userState.Player.CurrencyCount ? ColorUnafforable : ColorAfforable;
 
@@ -205,7 +205,7 @@ namespace JALTETOR
 			tooltipIn.AltText.gameObject.SetActive(false);
 			var definition = (Data as GameItemViewItem)!.ItemDefinition as GameItemDefinition;
 			tooltipIn.MainText.text = definition!.Name;
-			tooltipIn.AltText.text = definition.DescriptionShort.LocalisedValue;
+			tooltipIn.AltText.text = definition.DescriptionShort.GetLocalisedString();
 		}
 
 		protected void HyperlinkTooltipDataProvider(Tooltip tooltipIn)
@@ -215,7 +215,7 @@ namespace JALTETOR
 			tooltipIn.Icon.gameObject.SetActive(false);
 			tooltipIn.Timer.gameObject.SetActive(false);
 			tooltipIn.AltText.gameObject.SetActive(false);
-			tooltipIn.MainText.text = _locHyperlinkTooltip.Get();
+			tooltipIn.MainText.text = _locHyperlinkTooltip.GetLocalisedString();
 		}
 
 		public override void SetFavorite(bool favorite)

@@ -12,7 +12,7 @@ namespace JALTETOR
 		/// </summary>
 		public static string GetLocalisedProjectName(string track, MarketingDefinition campaign, int level)
 		{
-			string name = campaign.DisplayName != null ? campaign.DisplayName.GetText() : track;
+			string name = campaign.DisplayName != null ? campaign.DisplayName.GetLocalisedString() : track;
 			return level > 1 ? $"{name} {level}" : name;
 		}
 
@@ -24,7 +24,7 @@ namespace JALTETOR
 			data.Clear();
 			for (int i = 0; i < marketing.Campaigns.Count; i++)
 			{
-				MarketingDefinition campaign = marketing.Campaigns[i].Definition;
+				MarketingDefinition campaign = marketing.Campaigns[i].MarketingCampaignDefinition;
 				data.Add(new MarketingCampaignData
 				{
 					Index = i,
@@ -36,6 +36,6 @@ namespace JALTETOR
 		}
 
 		public static string GetLocalisedTrackDesc(string track, MarketingDefinition campaign) =>
-			campaign.Description != null ? campaign.Description.GetText() : track;
+			campaign.Description != null ? campaign.Description.GetLocalisedString() : track;
 	}
 }

@@ -240,10 +240,10 @@ namespace JALTETOR
         {
             for(int i = 0; i < _inputPrompts.Length; i++ )
             {
-                _inputPrompts[i].SetActive(set);
+                _inputPrompts[i].Show(set);
             }
-            _sortingPrompt.SetActive(set);
-            _resetPrompt.SetActive(set);
+            _sortingPrompt.Show(set);
+            _resetPrompt.Show(set);
         }
         #region Filters
 

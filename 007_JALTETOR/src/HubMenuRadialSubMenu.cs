@@ -384,14 +384,14 @@ namespace JALTETOR
 
 		private void ShowDescription(List<HubMenuRadialSubMenu.RadialSubMenuDescription> descriptions, Sprite sprite, LocalisedString str)
 		{
-			descriptions[0].DescriptionText.SetTerm(str.Term);
+			descriptions[0].DescriptionText.SetTerm(str.Key);
 			descriptions[0].DescriptionIcon.sprite = sprite;
 			// Only the first description is shown, and only if it is not already mostly faded in;
 			// the rest get the same content but stay hidden.
 			descriptions[0].Show = (descriptions[0].FadeInPercent < 0.9f);
 			for (int i = 1; i < descriptions.Count; i++)
 			{
-				descriptions[i].DescriptionText.SetTerm(str.Term);
+				descriptions[i].DescriptionText.SetTerm(str.Key);
 				descriptions[i].DescriptionIcon.sprite = sprite;
 				descriptions[i].Show = false;
 			}
@@ -401,7 +401,7 @@ namespace JALTETOR
 		{
 			foreach (HubMenuRadialSubMenu.RadialSubMenuDescription radialSubMenuDescription in descriptions)
 			{
-				radialSubMenuDescription.DescriptionText.SetTerm(str.Term);
+				radialSubMenuDescription.DescriptionText.SetTerm(str.Key);
 				radialSubMenuDescription.DescriptionIcon.sprite = sprite;
 				radialSubMenuDescription.Show = false;
 				radialSubMenuDescription.FadeInPercent = 0f;

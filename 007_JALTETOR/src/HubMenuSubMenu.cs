@@ -127,10 +127,10 @@ namespace JALTETOR
 
             if (_buttonBack != null)
             {
-                _buttonBack.SetInteractable(true);
+                _buttonBack.interactable = true;
             }
 
-            _hudManager = HUDManager.IfExists;
+            _hudManager = HUDManager.Instance;
         }
 
         protected override void OnDestroy()
@@ -474,7 +474,7 @@ namespace JALTETOR
             }
             else
             {
-                _hudManager = HUDManager.IfExists;
+                _hudManager = HUDManager.Instance;
             }
         }
 
@@ -624,7 +624,7 @@ namespace JALTETOR
         {
             if (button != null)
             {
-                button.SetInteractable(bEnabled);
+                button.interactable = bEnabled;
                 button.SetButtonStatus(false, bSelected);
             }
         }

@@ -36,8 +36,6 @@ namespace JALTETOR
 		/// </summary>
 		public HubMenuUI menu => this;
 
-		public void TriggerSubmit() => OpenMenu();
-
 		/// <summary>
 		/// Whether the career button is enabled: the career hub is reachable from a level.
 		/// </summary>
@@ -563,14 +561,14 @@ namespace JALTETOR
 				return;
 			}
 
-			UIManager.Instance.GetUI<BuildMenu>().SetMenu(BuildLayout.ELayoutType.Rooms, false);
+			UIManager.Instance.GetMenu<BuildMenu>().SetMenu(BuildLayout.ELayoutType.Rooms, false);
 		}
 
 		public void OpenLandscapeMenu(ManagedEntity selectedEntity, bool skipCancelPrompt)
 		{
 			if (OpenSubMenu == ESubMenu.Landscaping)
 			{
-				UIManager.Instance.GetUI<BuildMenu>().SetMenu(BuildLayout.ELayoutType.Landscape, false);
+				UIManager.Instance.GetMenu<BuildMenu>().SetMenu(BuildLayout.ELayoutType.Landscape, false);
 				return;
 			}
 
@@ -594,7 +592,7 @@ namespace JALTETOR
 				return;
 			}
 
-			UIManager.Instance.GetUI<BuildMenu>().SetMenu(BuildLayout.ELayoutType.Items, false);
+			UIManager.Instance.GetMenu<BuildMenu>().SetMenu(BuildLayout.ELayoutType.Items, false);
 		}
 
 		private void ToggleItemMenu()
@@ -612,7 +610,7 @@ namespace JALTETOR
 		{
 			if (OpenSubMenu == ESubMenu.Landscaping)
 			{
-				UIManager.Instance.GetUI<BuildMenu>().SetMenu(BuildLayout.ELayoutType.Landscape, false);
+				UIManager.Instance.GetMenu<BuildMenu>().SetMenu(BuildLayout.ELayoutType.Landscape, false);
 				return;
 			}
 
@@ -1079,7 +1077,7 @@ namespace JALTETOR
 
 		public void ToggleCursorPlacementMode(ESubMenu menuType, bool enable)
 		{
-			BuildMenu menu = UIManager.Instance.GetUI<BuildMenu>();
+			BuildMenu menu = UIManager.Instance.GetMenu<BuildMenu>();
 			LayoutTooltip layoutTooltip = LayoutTooltipStack.Instance.Pop();
 			layoutTooltip.SetCallbacks(null);
 			Action toggled = () =>

@@ -28,10 +28,5 @@ namespace JALTETOR
         /// Adds the modifier's amount to the attribute it acts on.
         /// </summary>
         void Apply(ref ECCharacterAttributes attributes) => GetValue(ref attributes).Modify(Amount);
-
-        /// <summary>
-        /// The time the modifier expires at; negative for one that never does.
-        /// </summary>
-        float TimeInfo => EndTime;
     }
 }

@@ -19,10 +19,7 @@ namespace JALTETOR
         /// itself unless it says otherwise.
         object Bound => this;
 
-        /// Gets the object the icon focuses on when acted on: the bound object.
-        object _focusObject => Bound;
-
-        T GetFocusObject<T>() where T : class => _focusObject as T;
+        T GetFocusObject<T>() where T : class => Bound as T;
 
         /// Gets the room the icon reports on, when the emitter is a room's.
         RoomInstance _room => GetFocusObject<RoomInstance>();

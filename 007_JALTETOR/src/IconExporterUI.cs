@@ -888,7 +888,7 @@ namespace JALTETOR
                 {
                     timestamp = DateTime.UtcNow.ToFileTimeUtc(),
                     exporterVersion = "1.0.0",
-                    GUID = _selectedGameItemDefinition.NameHash.Hash.ToString("X8", System.Globalization.NumberFormatInfo.InvariantInfo)
+                    GUID = _selectedGameItemDefinition.NameIdentity.Hash.ToString("X8", System.Globalization.NumberFormatInfo.InvariantInfo)
                 };
                 var metadataBytes = MessagePackSerializer.Serialize(metadata);
                 var metadataEntry = zipFile.CreateEntry("metadata", System.IO.Compression.CompressionLevel.Optimal);
@@ -987,7 +987,7 @@ namespace JALTETOR
                 {
                     timestamp = DateTime.UtcNow.ToFileTimeUtc(),
                     exporterVersion = "1.0.0",
-                    GUID = itemDefinition.NameHash.Hash.ToString("X8", System.Globalization.NumberFormatInfo.InvariantInfo)
+                    GUID = itemDefinition.NameIdentity.Hash.ToString("X8", System.Globalization.NumberFormatInfo.InvariantInfo)
                 };
                 var metadataBytes = MessagePackSerializer.Serialize(metadata);
                 var metadataEntry = zipFile.CreateEntry("metadata", System.IO.Compression.CompressionLevel.Optimal);

@@ -100,7 +100,7 @@ namespace JALTETOR
             if (tab == null)
                 return;
             
-            tab.Menu.OnTabFocusChanged(focus);
+            tab.Menu.SetFocus(focus);
         }
 
         protected virtual InspectorTab GetDefaultTab() => null;
@@ -108,22 +108,17 @@ namespace JALTETOR
         /// <summary> True while one of the menu's tabs is selected. </summary>
         protected bool isAnyTabOpen => _selectedTab != null;
 
-        protected void OpenTab(InspectorTab tab) => SelectTab(tab);
-
         /// <summary> Forgets the inspected entity. </summary>
         protected void ClearInspectTarget() => _managedEntity = null;
 
         protected T GetCurrentInspected<T>(ManagedEntity managedEntity) where T : ManagedEntity => managedEntity as T;
 
-        /// <summary> A focus moved inside one of this menu's tabs: the menu takes it as its own focus. </summary>
-        public void OnTabFocusChanged(UINavigationFocus focus) => SetFocus(focus);
-
         /// <summary> Shows or hides every input prompt of the menu at once. </summary>
         private void UpdateVisibleActionImages(bool visible)
         {
-            _titlePlatformImage.Show(visible);
-            _scrollContentPlatformImage.Show(visible);
-            _buttonsPlatformImage.Show(visible);
+            _titlePlatformImage.SetVisible(visible);
+            _scrollContentPlatformImage.SetVisible(visible);
+            _buttonsPlatformImage.SetVisible(visible);
 
             foreach (var actionImage in _scrollbarActionImages)
                 actionImage.Show(visible);
@@ -244,7 +239,7 @@ namespace JALTETOR
             if (button == null)
                 return;
             
-            button.SetInteractable(enable);
+            button.interactable = enable;
             // Only visible buttons enter the navigation list. Their order sets their grid
             // positions.
             if (visible)
@@ -307,10 +302,10 @@ namespace JALTETOR
 
             // Each prompt is shown only while its area is not the one focused, so it shows where
             // input can switch to.
-            _titlePlatformImage.Show(_currentFocusState != InspectorFocusState.Title);
+            _titlePlatformImage.SetVisible(_currentFocusState != InspectorFocusState.Title);
             // The scroll prompt also needs a tab with something focusable; otherwise switching
             // into the scroll view has no target.
-            _scrollContentPlatformImage.Show(_currentFocusState != InspectorFocusState.ScrollView && _selectedTab != null && _selectedTab.HasFocusableWidgets());
+            _scrollContentPlatformImage.SetVisible(_currentFocusState != InspectorFocusState.ScrollView && _selectedTab != null && _selectedTab.HasFocusableWidgets());
 
             // While a focus captured during a tab switch is pending, directional and tab input is
             // ignored. SetFocusState clears it.

@@ -206,7 +206,7 @@ namespace JALTETOR
 				Action<Tooltip> onKeepOpenCallback = tooltip =>
 				{
 					var spawner = tooltip.ThisSpawner as TooltipSpawner;
-					if ( spawner ) spawner.SetText( _buttonPinWeakness.IsEnabled ? _locPinWeakness : _locUnpinWeakness );
+					if ( spawner ) spawner.SetText( _buttonPinWeakness.interactable ? _locPinWeakness : _locUnpinWeakness );
 				};
 
 				_tooltipPinWeakness.UpdateData( tooltipTextIndex );

@@ -44,14 +44,14 @@ namespace JALTETOR
 			{
 				this._staffPhotoUI.SetAnimatedParameter();
 				this._rootSatisfactionWarning.gameObject.SetActive(this._leaving);
-				this._buttonRename.SetInteractable(true);
-				this._buttonDismiss.SetInteractable(true);
-				this._buttonZone.SetInteractable(true);
-				this._buttonCustomise.SetInteractable(true);
-				this._buttonPickup.SetInteractable(true);
-				this._buttonTakeBreak.SetInteractable(true);
-				this._buttonTraining.SetInteractable(true);
-				this._buttonTimetable.SetInteractable(true);
+				this._buttonRename.interactable = true;
+				this._buttonDismiss.interactable = true;
+				this._buttonZone.interactable = true;
+				this._buttonCustomise.interactable = true;
+				this._buttonPickup.interactable = true;
+				this._buttonTakeBreak.interactable = true;
+				this._buttonTraining.interactable = true;
+				this._buttonTimetable.interactable = true;
 				// Focus goes to the pickup button so controller navigation starts on it.
 				ManagerRegistry.Get<UIManager>().SetSelectedButton(this._buttonPickup);
 			}
@@ -93,7 +93,7 @@ namespace JALTETOR
 						InspectorTab.Stats
 					};
 					int index = (int)this._defaultTabOverride;
-					base.OpenTab((index < array.Length) ? array[index] : this.GetDefaultTab());
+					base.SelectTab((index < array.Length) ? array[index] : this.GetDefaultTab());
 				}
 				// The override applies to a single Inspect call only.
 				this._defaultTabOverride = InspectorMenuStaff.ETabOverride.None;
@@ -133,8 +133,8 @@ namespace JALTETOR
 				bool flag2 = this._staff.Zone == null || this._staff.Zone.HasSystem<CleaningZoneSystem>();
 				if (flag2)
 				{
-					this._buttonCycleLeft.ButtonInteractable = false;
-					this._buttonCycleRight.ButtonInteractable = false;
+					this._buttonCycleLeft.interactable = false;
+					this._buttonCycleRight.interactable = false;
 					result = true;
 				}
 				else
@@ -142,14 +142,14 @@ namespace JALTETOR
 					bool held = this._staff.Held;
 					if (held)
 					{
-						this._buttonCycleLeft.ButtonInteractable = false;
-						this._buttonCycleRight.ButtonInteractable = false;
+						this._buttonCycleLeft.interactable = false;
+						this._buttonCycleRight.interactable = false;
 						result = true;
 					}
 					else
 					{
-						this._buttonCycleLeft.ButtonInteractable = true;
-						this._buttonCycleRight.ButtonInteractable = true;
+						this._buttonCycleLeft.interactable = true;
+						this._buttonCycleRight.interactable = true;
 						result = true;
 					}
 				}
@@ -170,7 +170,7 @@ namespace JALTETOR
 			bool result;
 			// Only effects keyed by this staff entity are walked, so the cost depends on that
 			// entity's effect count.
-			using (NativeMultiHashMap<Entity, SatisfactionEffectComponent>.Enumerator enumerator = this._worldManager.SystemRegistry.SatisfactionEffectSystem.populationSatisfactionEffects.GetValuesForKey(this._staff.entity))
+			using (NativeMultiHashMap<Entity, SatisfactionEffectComponent>.Enumerator enumerator = this._worldManager.SystemRegistry.SatisfactionEffectSystem.populationSatisfactionEffects.GetValuesForKey(this._staff.Entity))
 			{
 				while (enumerator.MoveNext())
 				{
@@ -199,30 +199,30 @@ namespace JALTETOR
 				if (flag2)
 				{
 					this._leaving = false;
-					this._buttonDismiss.SetInteractable(false);
+					this._buttonDismiss.interactable = false;
 					this._rootSatisfactionWarning.gameObject.SetActive(false);
 				}
 				else
 				{
 					this._leaving = this.IsThreateningToLeave();
 					this._buttonDismiss.SetLabelColor(LabelConfig.Color.DestructiveTertiary);
-					this._buttonDismiss.SetInteractable(true);
+					this._buttonDismiss.interactable = true;
 					this._rootSatisfactionWarning.gameObject.SetActive(this._leaving);
 				}
 				// Every action is locked while the staff member is held.
-				this._buttonPickup.ButtonInteractable = !this._held;
-				this._buttonDismiss.ButtonInteractable = !this._held;
-				this._buttonTraining.ButtonInteractable = !this._held;
-				this._buttonCycleLeft.ButtonInteractable = !this._held;
-				this._buttonCycleRight.ButtonInteractable = !this._held;
-				this._buttonTakeBreak.ButtonInteractable = !this._held;
-				this._buttonTimetable.ButtonInteractable = !this._held;
-				this._buttonZone.ButtonInteractable = !this._held;
-				this._buttonRename.ButtonInteractable = !this._held;
-				this._buttonCustomise.ButtonInteractable = !this._held;
+				this._buttonPickup.interactable = !this._held;
+				this._buttonDismiss.interactable = !this._held;
+				this._buttonTraining.interactable = !this._held;
+				this._buttonCycleLeft.interactable = !this._held;
+				this._buttonCycleRight.interactable = !this._held;
+				this._buttonTakeBreak.interactable = !this._held;
+				this._buttonTimetable.interactable = !this._held;
+				this._buttonZone.interactable = !this._held;
+				this._buttonRename.interactable = !this._held;
+				this._buttonCustomise.interactable = !this._held;
 				// Assigned last, so a staff member threatening to leave cannot be dismissed even
 				// when not held, overriding the line above.
-				this._buttonDismiss.ButtonInteractable = !this._leaving;
+				this._buttonDismiss.interactable = !this._leaving;
 				bool isTraining = this._isTraining;
 				if (isTraining)
 				{
@@ -267,7 +267,7 @@ namespace JALTETOR
 				if (flag2)
 				{
 					StaffStorageQuery currentQuery = this._worldManager.SystemRegistry.StaffStorageSystem.GetCurrentQuery(this._staff.Zone.Entity, this._staff.JobType, StaffStorageQuery.Job.None);
-					Entity entity = this._staff.entity;
+					Entity entity = this._staff.Entity;
 					this.SelectStaff(this._staff.Zone.FindNext(currentQuery, entity, dir));
 				}
 			}
@@ -279,7 +279,7 @@ namespace JALTETOR
 			bool result;
 			if (flag)
 			{
-				ManagerRegistry.Get<InspectorMenuController>().InspectEntity(InspectorTab.Stats, staff.entity);
+				ManagerRegistry.Get<InspectorMenuController>().InspectEntity(InspectorTab.Stats, staff.Entity);
 				result = true;
 			}
 			else
@@ -297,7 +297,7 @@ namespace JALTETOR
 				InspectorMenuController inspectorMenuController = ManagerRegistry.Get<InspectorMenuController>();
 				BeckonWidgetConfig config = new BeckonWidgetConfig
 				{
-					BeckonEntity = this._staff.entity
+					BeckonEntity = this._staff.Entity
 				};
 				// The photo animation is restarted before the menu closes for the worldspace
 				// widget.
@@ -315,7 +315,7 @@ namespace JALTETOR
 			InspectorMenuController inspectorMenuController = ManagerRegistry.Get<InspectorMenuController>();
 			StaffZoneConfig config = new StaffZoneConfig
 			{
-				StaffEntity = this._staff.entity,
+				StaffEntity = this._staff.Entity,
 				ZoneEntity = (this._staff.Zone.IsRealEntity() ? this._staff.Zone.Entity : Entity.Null)
 			};
 			this._staffPhotoUI.SetAnimatedParameter();
@@ -350,10 +350,10 @@ namespace JALTETOR
 								// The inspector is pointed at the entity before removal; the log
 								// line reads the entity index after Remove, which relies on _staff
 								// still being set.
-								inspectorMenuController.InspectEntity(this._staff.entity, false);
+								inspectorMenuController.InspectEntity(this._staff.Entity, false);
 								this._staff.Destroy();
 								base.ClearInspectTarget();
-								Debug.LogWarning("Dismissing staff " + this._staff.entity.Index.ToString());
+								Debug.LogWarning("Dismissing staff " + this._staff.Entity.Index.ToString());
 								result = true;
 							}
 						}
@@ -388,10 +388,10 @@ namespace JALTETOR
 							}
 							else
 							{
-								inspectorMenuController.InspectEntity(this._staff.entity, false);
+								inspectorMenuController.InspectEntity(this._staff.Entity, false);
 								this._staff.Destroy();
 								base.ClearInspectTarget();
-								Debug.LogWarning("Dismissing staff " + this._staff.entity.Index.ToString());
+								Debug.LogWarning("Dismissing staff " + this._staff.Entity.Index.ToString());
 								result = true;
 							}
 						}
@@ -429,19 +429,19 @@ namespace JALTETOR
 				if (isTraining)
 				{
 					this._isTraining = false;
-					bool flag2 = staffTimetableSystem.GetTimetableActivity(this._staff.entity) != TimetableActivity.TRAINING;
+					bool flag2 = staffTimetableSystem.GetTimetableActivity(this._staff.Entity) != TimetableActivity.TRAINING;
 					if (!flag2)
 					{
-						staffTimetableSystem.SetTimetableActivity(this._staff.entity, TimetableActivity.WORK, true);
+						staffTimetableSystem.SetTimetableActivity(this._staff.Entity, TimetableActivity.WORK, true);
 					}
 				}
 				else
 				{
 					this._isTraining = true;
-					bool flag3 = staffTimetableSystem.GetTimetableActivity(this._staff.entity) != TimetableActivity.WORK;
+					bool flag3 = staffTimetableSystem.GetTimetableActivity(this._staff.Entity) != TimetableActivity.WORK;
 					if (!flag3)
 					{
-						staffTimetableSystem.SetTimetableActivity(this._staff.entity, TimetableActivity.TRAINING, true);
+						staffTimetableSystem.SetTimetableActivity(this._staff.Entity, TimetableActivity.TRAINING, true);
 					}
 				}
 				this.RefreshButtons();
@@ -462,19 +462,19 @@ namespace JALTETOR
 				if (isOnBreak)
 				{
 					this._isOnBreak = false;
-					bool flag2 = staffTimetableSystem.GetTimetableActivity(this._staff.entity) != TimetableActivity.BREAK;
+					bool flag2 = staffTimetableSystem.GetTimetableActivity(this._staff.Entity) != TimetableActivity.BREAK;
 					if (!flag2)
 					{
-						staffTimetableSystem.SetTimetableActivity(this._staff.entity, TimetableActivity.WORK, true);
+						staffTimetableSystem.SetTimetableActivity(this._staff.Entity, TimetableActivity.WORK, true);
 					}
 				}
 				else
 				{
 					this._isOnBreak = true;
-					bool flag3 = staffTimetableSystem.GetTimetableActivity(this._staff.entity) != TimetableActivity.WORK;
+					bool flag3 = staffTimetableSystem.GetTimetableActivity(this._staff.Entity) != TimetableActivity.WORK;
 					if (!flag3)
 					{
-						staffTimetableSystem.SetTimetableActivity(this._staff.entity, TimetableActivity.BREAK, true);
+						staffTimetableSystem.SetTimetableActivity(this._staff.Entity, TimetableActivity.BREAK, true);
 					}
 				}
 				this.RefreshButtons();
@@ -524,8 +524,8 @@ namespace JALTETOR
 				current.SetSelectedGameObject(this._inputName.gameObject);
 				this._inputName.gameObject.SetActive(true);
 				this._cancelInputPrompt.SetActive(true);
-				this._buttonCycleLeft.SetInteractable(false);
-				this._buttonCycleRight.SetInteractable(false);
+				this._buttonCycleLeft.interactable = false;
+				this._buttonCycleRight.interactable = false;
 				bool flag2 = current.currentInputModule != null;
 				if (flag2)
 				{
@@ -593,7 +593,7 @@ namespace JALTETOR
 				while (enumerator.MoveNext())
 				{
 					StaffTrainingSystem.ActivitySatisfactionParameters current = enumerator.Current;
-					bool flag = current.entities.Contains(this._staff.entity);
+					bool flag = current.entities.Contains(this._staff.Entity);
 					if (!flag)
 					{
 						this._isTraining = false;
@@ -602,7 +602,7 @@ namespace JALTETOR
 					}
 				}
 			}
-			using (NativeMultiHashMap<Entity, SatisfactionEffectComponent>.Enumerator enumerator2 = this._worldManager.SystemRegistry.SatisfactionEffectSystem.populationSatisfactionEffects.GetValuesForKey(this._staff.entity))
+			using (NativeMultiHashMap<Entity, SatisfactionEffectComponent>.Enumerator enumerator2 = this._worldManager.SystemRegistry.SatisfactionEffectSystem.populationSatisfactionEffects.GetValuesForKey(this._staff.Entity))
 			{
 				while (enumerator2.MoveNext())
 				{
@@ -638,8 +638,8 @@ namespace JALTETOR
 			// Only the left cycle button is tied to the break state; the right one is always
 			// re-enabled.
 			bool active = this._staff.TimetableActivity.ValueRO.m_Current != TimetableActivity.BREAK;
-			this._buttonCycleLeft.SetInteractable(active);
-			this._buttonCycleRight.SetInteractable(true);
+			this._buttonCycleLeft.interactable = active;
+			this._buttonCycleRight.interactable = true;
 			EventSystem current = EventSystem.current;
 			bool flag = current != null && current.currentInputModule != null;
 			if (flag)

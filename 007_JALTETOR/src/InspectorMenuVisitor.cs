@@ -96,10 +96,10 @@ namespace JALTETOR
 
 		private void InspectVisitor()
 		{
-			this._textName.SetText(this._visitor.name);
+			this._textName.SetText(this._visitor.DisplayName);
 			this._textName.gameObject.SetActive(true);
 			this._characterTitle.SetText(this._visitor.GetTitle(false));
-			this._photoUI.Setup(this._visitor.characterClass);
+			this._photoUI.Setup(this._visitor.Definition);
 		}
 
 		public override BELLENO.Core.UI.UINavigationFocus GetInitialFocus()
@@ -118,7 +118,7 @@ namespace JALTETOR
 		
 		private void UpdateVisitor()
 		{
-			this._description.SetText(DynamicStringManager.Format(this._visitor.AI.Description, this._visitor));
+			this._description.SetText(DynamicStringManager.Format(this._visitor.Definition.Description, this._visitor));
 		}
 
 		private RoomInstance GetActivityRoom()

@@ -30,21 +30,21 @@ namespace JALTETOR
 					bool? canEdit = currentInspected.canEdit;
 					// canEdit must be exactly true, and the staff member researching, for the
 					// value to come from the calculator system instead of the world queries.
-					bool flag = canEdit != null && canEdit.GetValueOrDefault() && this._worldManager.SystemRegistry.StaffResearchSystem.IsResearching(currentInspected.entity, out StaffResearchSystem.EResearchCurrentStatus _);
+					bool flag = canEdit != null && canEdit.GetValueOrDefault() && this._worldManager.SystemRegistry.StaffResearchSystem.IsResearching(currentInspected.Entity, out StaffResearchSystem.EResearchCurrentStatus _);
 					if (flag)
 					{
 						// This bar shows the Pay major, despite its career sprite and label.
-						result = SystemRegistry.SatisfactionCalculatorSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Pay);
+						result = SystemRegistry.SatisfactionCalculatorSystem.GetSatisfaction(currentInspected.Entity, StaffSatisfactionMajor.Pay);
 					}
 					else
 					{
-						result = this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Pay);
+						result = this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.Entity, StaffSatisfactionMajor.Pay);
 					}
 				}
 				return result;
 			});
-			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteNeeds, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionNeeds), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Training));
-			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteEnvironment, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionEnvironment), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Contentment));
+			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteNeeds, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionNeeds), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.Entity, StaffSatisfactionMajor.Training));
+			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteEnvironment, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionEnvironment), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.Entity, StaffSatisfactionMajor.Contentment));
 			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteThermalComfort, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.SatisfactionThermalComfort), delegate
 			{
 				float result;
@@ -55,21 +55,21 @@ namespace JALTETOR
 				else
 				{
 					bool? canEdit = currentInspected.canEdit;
-					bool flag = canEdit != null && canEdit.GetValueOrDefault() && this._worldManager.SystemRegistry.StaffResearchSystem.IsResearching(currentInspected.entity, out StaffResearchSystem.EResearchCurrentStatus _);
+					bool flag = canEdit != null && canEdit.GetValueOrDefault() && this._worldManager.SystemRegistry.StaffResearchSystem.IsResearching(currentInspected.Entity, out StaffResearchSystem.EResearchCurrentStatus _);
 					if (flag)
 					{
 						// The two sources read different majors, Comfort and Transienttemperature,
 						// for the same bar.
-						result = SystemRegistry.SatisfactionCalculatorSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Comfort);
+						result = SystemRegistry.SatisfactionCalculatorSystem.GetSatisfaction(currentInspected.Entity, StaffSatisfactionMajor.Comfort);
 					}
 					else
 					{
-						result = this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.entity, StaffSatisfactionMajor.Transienttemperature);
+						result = this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetSatisfaction(currentInspected.Entity, StaffSatisfactionMajor.Transienttemperature);
 					}
 				}
 				return result;
 			});
-			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteSalary, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.StaffSatisfactionRating), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetTotalSatisfaction(currentInspected.entity, null, false));
+			this.AddBar(this._uiManager.GetMenu<InspectorMenu>().BarConfig, this._spriteSalary, LocalisationExtensions.GetDefaultLocalisedString(LocaKeys.StaffSatisfactionRating), () => (currentInspected == null) ? 0f : this._worldManager.SystemRegistry.WorldStaffQueriesSystem.GetTotalSatisfaction(currentInspected.Entity, null, false));
 		}
 
 		/// <summary>

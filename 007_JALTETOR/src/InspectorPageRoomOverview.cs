@@ -185,7 +185,7 @@ namespace JALTETOR
                 break;
               }
 
-              rating.Setup(_room);
+              rating.Set(_room);
               break;
             }
 

@@ -83,7 +83,7 @@ namespace JALTETOR
 		{
 			// A different character forces a rebuild even when its effect list matches the cached
 			// one.
-			bool flag = !this.IsDirty(statusEffects) && this._lastCharacter == character.entity;
+			bool flag = !this.IsDirty(statusEffects) && this._lastCharacter == character.Entity;
 			bool result;
 			if (flag)
 			{
@@ -94,7 +94,7 @@ namespace JALTETOR
 				// Reset runs before the empty check, so switching to a character with no effects
 				// still removes the previous bullets.
 				this.Reset();
-				this._lastCharacter = character.entity;
+				this._lastCharacter = character.Entity;
 				bool flag2 = statusEffects == null || statusEffects.Count <= 0;
 				if (flag2)
 				{

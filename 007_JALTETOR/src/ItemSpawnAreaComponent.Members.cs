@@ -13,7 +13,7 @@ public partial class ItemSpawnAreaComponent
 	{
 		foreach (GameItemInstance item in ManagedEntityDirectory.All.OfType<GameItemInstance>())
 		{
-			Vector3 offset = item.transform.position - point;
+			Vector3 offset = item.GameObjectTransform.position - point;
 			offset.y = 0f;
 			if (offset.magnitude < MinDistance)
 			{

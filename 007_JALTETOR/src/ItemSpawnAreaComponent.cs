@@ -139,7 +139,7 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 				}
 				if (blocker != null)
 				{
-					Vector3 away = blocker.transform.position - position;
+					Vector3 away = blocker.GameObjectTransform.position - position;
 					// Only blockers within _radiusInner of the base position are pushed against; a
 					// farther blocker leaves the candidate accepted as it stands.
 					if (away.magnitude <= _radiusInner)
@@ -150,7 +150,7 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 						Bounds pushedBounds = item.Bounds.Combined;
 						// Each retry moves the probe one unit farther along the blocker-to-base
 						// direction, for example 1, then 2, then 3 units.
-						pushedBounds.center = blocker.transform.position + away.normalized * step;
+						pushedBounds.center = blocker.GameObjectTransform.position + away.normalized * step;
 						try
 						{
 							if (!(FPhysics.OverlapCount(BoundsUtils.PhysicsOverlapRadiusCenter(pushedBounds), pushedBounds, ~Constants.LayerRoomIgnores) > 0))

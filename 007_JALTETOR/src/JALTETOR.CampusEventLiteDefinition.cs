@@ -22,11 +22,6 @@ public class CampusEventLiteDefinition : ScriptableObjectWithID, IEquatable<Camp
   /// </summary>
   public LocalisedString UnlockDescription;
 
-  /// <summary>
-  /// The lite event's type, by which the campus unlocks it: its definition id.
-  /// </summary>
-  public int EventLiteType => DefinitionID;
-
   public int CostBase;
 
   public string DisplayName { get => null; }

@@ -43,8 +43,6 @@ public partial class CourseConfig
 	public bool HasTeachers;
 	public bool IsHiring;
 
-	public int Price => TuitionFee;
-	public int TuitionFees => TuitionFee;
 	public bool IsActiveNextYear => IsRunning || StartingNextYear;
 	public bool IsAtLevel0ForFirstTime => Level == 0 && DayStarted == 0;
 	public bool IsAtLevel0ButNotFirstTimeStarting => Level == 0 && DayStarted != 0;

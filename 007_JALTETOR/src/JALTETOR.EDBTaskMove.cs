@@ -65,11 +65,6 @@ public struct EDBTaskMove : ITaskComponent, IBufferElementData, IComponentTimer
 	/// </summary>
 	public Entity OccupantEntity;
 
-	/// <summary>
-	/// The task's node in the graph, as the graph's status is asked about it.
-	/// </summary>
-	public int TaskNode => IdxInGraph;
-
 	// A mover this close to its target (in metres) has arrived.
 	private const float ArrivedDistance = 0.1f;
 

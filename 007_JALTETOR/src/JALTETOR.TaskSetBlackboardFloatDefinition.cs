@@ -32,7 +32,7 @@ namespace JALTETOR
             element.SourceValue = SourceValue != null ? new FloatBlittable(SourceValue) : FloatBlittable.Zero;
             
             // Create a 'key' for the blackboard variable as both the variable type and the name.
-            int variableNameID = StaticString.GetStaticStringID(VariableName.Key);
+            int variableNameID = StaticString.GetStaticStringID(VariableName.Value);
             // The type index is part of the hash, so a variable with the same name but another
             // type gives a different hash.
             TypeIndex typeIndex = TypeManager.GetTypeIndex<float>();
@@ -47,7 +47,7 @@ namespace JALTETOR
             base.ValidateDataInternal(context, state, withRuntimeLog);
             
             // A default key counts as no name, the same as a null reference.
-            if (VariableName == null || VariableName.Key == default)
+            if (VariableName == null || VariableName.Value == default)
             {
                 ValidationResults.Add(RuntimeValidation.Create(context, state, this,
                     "You must specify a variable name."));

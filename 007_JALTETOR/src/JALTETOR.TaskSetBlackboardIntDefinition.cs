@@ -30,7 +30,7 @@ namespace JALTETOR
             element.SourceValue = SourceValue != null ? new IntBlittable(SourceValue) : IntBlittable.Zero;
             
             // Create a 'key' for the blackboard variable as both the variable type and the name.
-            int variableNameID = StaticString.GetStaticStringID(VariableName.Key);
+            int variableNameID = StaticString.GetStaticStringID(VariableName.Value);
             // Int type index, so this hash never matches a float variable that has the same name.
             TypeIndex typeIndex = TypeManager.GetTypeIndex<int>();
             element.VariableHash = AbstractBlackboardVariable.CreateVariableHash(typeIndex, variableNameID);
@@ -42,7 +42,7 @@ namespace JALTETOR
             base.ValidateDataInternal(context, state, withRuntimeLog);
             
             // Both a null reference and a default key are reported as a missing name.
-            if (VariableName == null || VariableName.Key == default)
+            if (VariableName == null || VariableName.Value == default)
             {
                 ValidationResults.Add(RuntimeValidation.Create(context, state, this,
                     "You must specify a variable name."));

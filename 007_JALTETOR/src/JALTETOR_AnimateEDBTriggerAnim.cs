@@ -47,7 +47,7 @@ namespace JALTETOR
     public AnimIntParamBlittable CreateBlittable()
     {
       AnimIntParamBlittable animIntParamBlittable;
-      animIntParamBlittable.Value = this.Value.CreateBlittable();
+      animIntParamBlittable.Value = this.Value.GetBlittable();
       return animIntParamBlittable;
     }
 

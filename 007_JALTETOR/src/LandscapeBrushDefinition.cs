@@ -85,8 +85,6 @@ public class LandscapeBrushDefinition : ScriptableObjectWithID, IKudoshUnlockabl
   /// </summary>
   public LandscapeBrushShowSplatMode ShowSplatPlaceMode;
 
-  public string Name => name;
-
   /// <summary>
   /// Empty as shown. Attributes is NonSerialized, so it is not saved with the asset and has to be
   /// assigned at runtime.

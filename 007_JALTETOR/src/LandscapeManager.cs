@@ -368,7 +368,7 @@ namespace JALTETOR
 
 			foreach (LandscapeBrush brushLayer in BrushList)
 			{
-				BELLENODebug.Log(BELLENODebug.LogType.Landscape, $"Landscape-Build -  + Waiting for {brushLayer.Definition.Name} to report non-zero tool sizes...");
+				BELLENODebug.Log(BELLENODebug.LogType.Landscape, $"Landscape-Build -  + Waiting for {brushLayer.Definition.name} to report non-zero tool sizes...");
 				// This polls once per frame with no timeout. A brush that never reports its tool
 				// sizes keeps the coroutine here for good.
 				while (!brushLayer.HasInitialisedToolSizes)

@@ -335,13 +335,13 @@ namespace JALTETOR
         {
             bool JobRoleCondition(StaffInstance staff, StaffOccupationDefinition.EJobRole jobRole)
             {
-                return staff.StaffDefinition.JobRole == jobRole;
+                return staff.Definition.JobRole == jobRole;
             }
             gameEvent
                 .Add("Users", _campusState.StaffInstances.Count)
-                .Add("Func_User", _campusState.StaffInstances.Count(staff => staff.StaffDefinition.StaffOccupation == EStaffOccupation.Asset))
-                .Add("Econ_User", _campusState.StaffInstances.Count(staff => staff.StaffDefinition.StaffOccupation == EStaffOccupation.Expense))
-                .Add("Rep_User", _campusState.StaffInstances.Count(staff => staff.StaffDefinition.StaffOccupation == EStaffOccupation.Score))
+                .Add("Func_User", _campusState.StaffInstances.Count(staff => staff.Definition.StaffOccupation == EStaffOccupation.Asset))
+                .Add("Econ_User", _campusState.StaffInstances.Count(staff => staff.Definition.StaffOccupation == EStaffOccupation.Expense))
+                .Add("Rep_User", _campusState.StaffInstances.Count(staff => staff.Definition.StaffOccupation == EStaffOccupation.Score))
 
                 // Went for simplified naming because it doesn't seem to be vital
                 .Add("JR_TeacherJunior", _campusState.StaffInstances.Count(staff => JobRoleCondition(staff, StaffOccupationDefinition.EJobRole.TeacherJunior)))
@@ -361,9 +361,9 @@ namespace JALTETOR
             // The three lists line up in staff order, so the nth entries describe the same staff
             // member.
             gameEvent
-                .Add("Users_Name", _campusState.StaffInstances.Select(staff => staff.StaffDefinition.name))
-                .Add("Users_Id", _campusState.StaffInstances.Select(staff => staff.StaffDefinition.UniqueIdentifier.SaveString))
-                .Add("Users_Salary", _campusState.StaffInstances.Select(staff => staff.StaffDefinition.Salary.value));
+                .Add("Users_Name", _campusState.StaffInstances.Select(staff => staff.Definition.name))
+                .Add("Users_Id", _campusState.StaffInstances.Select(staff => staff.Definition.UniqueIdentifier.SaveString))
+                .Add("Users_Salary", _campusState.StaffInstances.Select(staff => staff.Definition.Salary.value));
         }
 
         private void AddIndividualCourseStats(ref AnalyticsGameEvent gameEvent)
@@ -398,28 +398,28 @@ namespace JALTETOR
                 OldList.Add(student);
 
                 // if not already a student in progress (assumes new students are non-realtime)
-                if (!NewList.Any(s => s.UniqueStudentId == student.UniqueStudentId))
+                if (!NewList.Any(s => s.StudentID == student.StudentID))
                 {
                     gameEvent
-                        .Add($"Student_{student.UniqueStudentInPlayId}", studentGameEvent.AsSerializable)
+                        .Add($"Student_{student.StudentID}", studentGameEvent.AsSerializable)
                         // Student Demographic
-                        .Add($"Student_{student.UniqueStudentInPlayId}_Name", student.Definition.StudentName.value)
-                        .Add($"Student_{student.UniqueStudentInPlayId}_ScholarshipProgramName", student.Definition.ScholarshipTimeline.ToString())
-                        .Add($"Student_{student.UniqueStudentInPlayId}_ScholarshipProgramID", student.ScholarshipForecast.IndexOfScholarshipPhase)
-                        .Add($"Student_{student.UniqueStudentInPlayId}_ScholarshipProgramDepth", student.Definition.ScholarshipTimeline.Duration)
-                        .Add($"Student_{student.UniqueStudentInPlayId}_GraduationTimelineName", student.GraduationForecast.GraduationTimelineDefinition.Name)
-                        .Add($"Student_{student.UniqueStudentInPlayId}_GraduationTimelineID", student.GraduationForecast.IndexOfGraduationPhase)
-                        .Add($"Student_{student.UniqueStudentInPlayId}_GraduationTimelineDepth", student.GraduationForecast.GraduationTimelineDefinition.Duration)
-                        .Add($"Student_{student.UniqueStudentInPlayId}_Course", student.University.Definition.AqmcsCourseName);
+                        .Add($"Student_{student.StudentID}_Name", student.Definition.StudentName.value)
+                        .Add($"Student_{student.StudentID}_ScholarshipProgramName", student.Definition.ScholarshipTimeline.ToString())
+                        .Add($"Student_{student.StudentID}_ScholarshipProgramID", student.ScholarshipForecast.IndexOfScholarshipPhase)
+                        .Add($"Student_{student.StudentID}_ScholarshipProgramDepth", student.Definition.ScholarshipTimeline.Duration)
+                        .Add($"Student_{student.StudentID}_GraduationTimelineName", student.GraduationForecast.GraduationTimelineDefinition.Name)
+                        .Add($"Student_{student.StudentID}_GraduationTimelineID", student.GraduationForecast.IndexOfGraduationPhase)
+                        .Add($"Student_{student.StudentID}_GraduationTimelineDepth", student.GraduationForecast.GraduationTimelineDefinition.Duration)
+                        .Add($"Student_{student.StudentID}_Course", student.University.Definition.AqmcsCourseName);
                     
                     // BTEC attendance fields are sent only for BTEC metagames.
                     if(BELLENO.Core.Images.Metagame.IsBTECMetagame(_metagame))
                     {
                         gameEvent
-                            .Add($"Student_{student.UniqueStudentInPlayId}_Btec_AttendanceTotal", student.BTECAttendance.AttendanceTotal.RawValue)
-                            .Add($"Student_{student.UniqueStudentInPlayId}_Btec_AttendancePossible", student.BTECAttendance.AttendancePossible.RawValue)
-                            .Add($"Student_{student.UniqueStudentInPlayId}_Btec_TextPosition", student.BTECAttendance.TextPosition)
-                            .Add($"Student_{student.UniqueStudentInPlayId}_Btec_ResitStatus", (int) student.ResitStatus);
+                            .Add($"Student_{student.StudentID}_Btec_AttendanceTotal", student.BTECAttendance.AttendanceTotal.RawValue)
+                            .Add($"Student_{student.StudentID}_Btec_AttendancePossible", student.BTECAttendance.AttendancePossible.RawValue)
+                            .Add($"Student_{student.StudentID}_Btec_TextPosition", student.BTECAttendance.TextPosition)
+                            .Add($"Student_{student.StudentID}_Btec_ResitStatus", (int) student.ResitStatus);
                     }    
                     
                     NewList.Add(student);
@@ -428,8 +428,8 @@ namespace JALTETOR
             
             // Ids are joined with ';'; an empty campus gives empty strings.
             gameEvent
-                .Add("Students", string.Join(";",OldList.Select(x=>x.UniqueStudentInPlayId)))
-                .Add("New_Students", string.Join(";", NewList.Select(x => x.UniqueStudentInPlayId)));
+                .Add("Students", string.Join(";",OldList.Select(x=>x.StudentID)))
+                .Add("New_Students", string.Join(";", NewList.Select(x => x.StudentID)));
         }
 
         /// <summary>

@@ -17,8 +17,6 @@ namespace JALTETOR
 
         public EPlotLayer PlotLayerType { get; private set; }
 
-        public EPlotLayer PlotLayerIndex => PlotLayerType;
-
         public FloorAreaInstance FloorAreaInstance { get; set; }
 
         public List<GameItemInstance> Items
@@ -137,13 +135,6 @@ namespace JALTETOR
         /// Ground cover of a layer whose plot is not built yet is hidden.
         /// </summary>
         public void ModifyPlotLayer() => SetGroundCoverVisibility(FloorAreaInstance == null || FloorAreaInstance.PlotState == EPlotState.Built);
-
-        /// <summary>
-        /// The landscape was changed by the user or opened for editing: the ground cover follows.
-        /// </summary>
-        public void RefreshLandscapeTerrainMapUserChange() => RefreshGroundCoverVisibility();
-
-        public void RefreshLandscapeOpen() => RefreshGroundCoverVisibility();
 
         private Landscape GetLandscape()
         {

@@ -40,8 +40,6 @@ namespace JALTETOR
         public string LockedDescription;
         public string LockedImage;
 
-        public int LevelID => UniqueID;
-
         public string Description => LocalisedDescription;
 
         /// <summary>

@@ -70,7 +70,7 @@ namespace JALTETOR
 
             public void ResetAll(int value)
             {
-                ArrayUtilities.ResetAll(_arrayer, value);
+                ArrayUtilities.ResetAll(Data, value);
             }
         }
 
@@ -87,7 +87,7 @@ namespace JALTETOR
 
             public void ResetAll(LandscapeCellAttributeMap.Attributes value)
             {
-                ArrayUtilities.ResetAll(_arrayer, value);
+                ArrayUtilities.ResetAll(Data, value);
             }
         }
 
@@ -1345,7 +1345,7 @@ namespace JALTETOR
 
             if (createdGameItem && gameItem != null && gameItem._BaseItem != null)
             {
-                Vector3 itemPosition = floorArea.transform.position + gameItem.transform.localPosition;
+                Vector3 itemPosition = floorArea.transform.position + gameItem.GameObjectTransform.localPosition;
 
                 switch (space)
                 {
@@ -2095,13 +2095,13 @@ namespace JALTETOR
                     PlotActivationItemRecord plotActivationItemRecord = new PlotActivationItemRecord();
 
                     // Backup current world position
-                    Vector3 position = item._Target.transform.position;
+                    Vector3 position = item.GameObject.transform.position;
 
                     // This method retrieves the world position of the item
                     plotActivationItemRecord.WorldPosition = item._BaseItem.ItemFirstPosition;
 
                     // Restore world position of item
-                    item._Target.transform.position = position;
+                    item.GameObject.transform.position = position;
 
                     plotActivationItemRecord.DefinitionID = item.GetDefinition().Id;
 
@@ -2173,7 +2173,7 @@ namespace JALTETOR
         /// <returns></returns>
         public static LevelScenarioV2.PlotLayerRecord CreatePlotLayerRecord(LevelScenarioContext context, FloorAreaPlotInstance plot, LevelEditorPlotLayer plotLayerInstance)
         {
-            int plotLayer = (int)plotLayerInstance.PlotLayerIndex;
+            int plotLayer = (int)plotLayerInstance.PlotLayerType;
 
             GameDebug.Assert(plot.FloorAreasForThisPlot[plotLayer] != null);
 
@@ -2189,7 +2189,7 @@ namespace JALTETOR
                 plotLayerRecord = new PlotLayerRecord();
             }
 
-            CreatePlotLayerRecord(context, plot, plotLayerInstance, plotLayerInstance.PlotLayerIndex, ref plotLayerRecord);
+            CreatePlotLayerRecord(context, plot, plotLayerInstance, plotLayerInstance.PlotLayerType, ref plotLayerRecord);
 
             return plotLayerRecord;
         }
@@ -2256,12 +2256,12 @@ namespace JALTETOR
 
                     itemRecord.DefinitionID = definition.Id;
 
-                    itemRecord.PlotLayer = item.PlotLayer;
+                    itemRecord.PlotLayer = item.PlotLayerCreatedIn;
 
-                    itemRecord.LocalPosition = item.transform.localPosition;
+                    itemRecord.LocalPosition = item.GameObjectTransform.localPosition;
                     itemRecord.LocalPosition2 = item._TargetPosition2;
 
-                    itemRecord.LocalRotation = item._TransformationRotation;
+                    itemRecord.LocalRotation = item.LocalRotation;
 
                     if (TInventory.HasFlag(itemRecord.ItemFlags, MInventory.ItemFlags.SubRoomReceiver))
                     {
@@ -2396,7 +2396,7 @@ namespace JALTETOR
                     }
 
                     record.DefinitionID = definition.Id;
-                    record.LocalPosition = itemInstance.transform.position;
+                    record.LocalPosition = itemInstance.GameObjectTransform.position;
 
                     record.PlotLayer = roomRecordFlat.PlotLayer;
 
@@ -2536,8 +2536,8 @@ namespace JALTETOR
         {
             foreach (ItemRecord itemRecord in itemRecords)
             {
-                GameItemInstance item = ((itemRecord is PlotActivationItemRecord) ? EditorInstantiatePlotActivationItem(context, itemRecord, plot._FloorAreas[(int)plotLayer], ESpawnSpace.Local, 0)
-                    : EditorInstantiateItem(context, itemRecord, plot._FloorAreas[(int)plotLayer], ESpawnSpace.Local));
+                GameItemInstance item = ((itemRecord is PlotActivationItemRecord) ? EditorInstantiatePlotActivationItem(context, itemRecord, plot.FloorAreasForThisPlot[(int)plotLayer], ESpawnSpace.Local, 0)
+                    : EditorInstantiateItem(context, itemRecord, plot.FloorAreasForThisPlot[(int)plotLayer], ESpawnSpace.Local));
 
                 // ensure the item will save
                 if (item != null && context._spawnedItemInstances != null)

@@ -335,7 +335,7 @@ namespace JALTETOR
 			// menu.
 			if (LevelScene.Instance.InputManager.GetButtonDown(InputManager.MappableInput.UI_QUICK_BUTTON_1, InputManager.ActionGroup.STANDARD))
 			{
-				HubMenuUI.menu.TriggerSubmit();
+				HubMenuUI.menu.OpenMenu();
 			}
 			else
 			{
@@ -412,7 +412,7 @@ namespace JALTETOR
 			{
 				InspectorUI.Close();
 			}
-			ObjectivesUI.OnTimelineSetVisible();
+			ObjectivesUI.OpenMenu();
 			// The build menu is hidden instantly only while _hideCount is zero. This happens on
 			// both show and hide.
 			if (_hideCount == 0)

@@ -9,20 +9,6 @@ namespace JALTETOR;
 /// </summary>
 public partial class LightingEnvironmentConfig
 {
-	/// <summary>
-	/// The directional (main) light's intensity.
-	/// </summary>
-	public float directionalLightIntensity => MainLightIntensity;
-
-	/// <summary>
-	/// The colour of the room lights, which the renderer uses as the room falloff colour.
-	/// </summary>
-	public Color pointLightColor => RoomFalloffColor;
-
-	/// <summary>
-	/// The spherical harmonics of the environment's ambient light.
-	/// </summary>
-	public SphericalHarmonicsCoefficients spherical => SphericalHarmonics;
 
 	public float pointLightIntensity;
 

@@ -8,9 +8,6 @@ namespace JALTETOR
     /// </summary>
     public partial class LightingManagerConfig
     {
-        public LightingEnvironmentConfig closedRoomConfig => ClosedRoomLightingEnvironment;
-
-        public LightingEnvironmentConfig closedRoomExteriorConfig => ClosedRoomExteriorLightingEnvironment;
 
         /// <summary>
         /// The lighting environment of the campus exterior.

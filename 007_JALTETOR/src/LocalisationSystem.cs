@@ -19,11 +19,6 @@ namespace JALTETOR
 			return string.IsNullOrEmpty(text) ? term : text;
 		}
 
-		public static string GetText(string term)
-		{
-			return GetLocalisedValue(term);
-		}
-
 		/// <summary>
 		/// The term's text, or the fallback when the term has no translation.
 		/// </summary>

@@ -7,7 +7,7 @@ namespace JALTETOR
 	{
 		public static string GetItemName(string itemName, bool plural, bool lowerCase)
 		{
-			string text = LocalisationSystem.GetText(plural ? itemName + "_Plural" : itemName);
+			string text = LocalisationSystem.GetLocalisedValue(plural ? itemName + "_Plural" : itemName);
 			return lowerCase ? text.ToLowerInvariant() : text;
 		}
 	}

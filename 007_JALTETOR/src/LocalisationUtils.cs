@@ -26,7 +26,7 @@ namespace JALTETOR
         public static StringSourceCategory TryGetText(LocalisedString source, out string originalContent, out string term, out string owner, out string displayString, out string translation)
         {
             originalContent = source?.Key;
-            term = source?.Term;
+            term = source?.Key;
             owner = source?.Owner;
             displayString = term;
             translation = null;

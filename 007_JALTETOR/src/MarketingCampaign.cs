@@ -10,8 +10,6 @@ namespace JALTETOR
         /// </summary>
         public MarketingDefinition MarketingCampaignDefinition { get; set; }
 
-        public MarketingDefinition Definition => MarketingCampaignDefinition;
-
         public int Id { get; set; }
 
         public MarketingCampaignData Data { get; set; }

@@ -101,7 +101,7 @@ namespace JALTETOR
 						requirement.gameObject.SetActive(false);
 					}
 				}
-				this._buttonStart.SetInteractable(meetsRequirements);
+				this._buttonStart.interactable = meetsRequirements;
 			}
 		}
 

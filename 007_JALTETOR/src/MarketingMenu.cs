@@ -162,7 +162,7 @@ namespace JALTETOR
 		{
 			for (int i = this._scrollViewContent.ItemCount - 1; i >= 0; i--)
 			{
-				ScrollViewItem item = this._scrollViewContent.GetItemAt(i);
+				ScrollViewItem item = this._scrollViewContent.GetChild(i);
 				MarketingMenuCampaignItem projectItem = item as MarketingMenuCampaignItem;
 				bool flag = projectItem != null;
 				if (flag)
@@ -210,7 +210,7 @@ namespace JALTETOR
 			{
 				this._focusFirstItemOnRefresh = false;
 				// Assumes at least one ready item exists after a refresh.
-				UIServices.UINavigation.Focus(this._scrollViewContent.ReadyItems[0].FocusTarget, false);
+				UIServices.UINavigation.Focus(this._scrollViewContent.Items[0].NavigationFocus, false);
 			}
 		}
 
@@ -320,7 +320,7 @@ namespace JALTETOR
 				projectItem.Button.OnPressed = delegate()
 				{
 					// A default entry closes the inspector and returns focus to the list.
-					bool flag2 = Services.MarketingService.CampaignIsDefault(projectItem.NavigationFocus.FocusObject.GetComponent<ScrollViewItem>().Data.Index);
+					bool flag2 = Services.MarketingService.CampaignIsDefault(projectItem.NavigationFocus.gameObject.GetComponent<ScrollViewItem>().Data.Index);
 					if (flag2)
 					{
 						bool flag3 = this._activeInspector != null;
@@ -332,7 +332,7 @@ namespace JALTETOR
 						}
 						this._activeFilterUI.gameObject.SetActive(true);
 						this._scrollViewContent.Focus(false);
-						this._scrollViewContent.Refresh();
+						this._scrollViewContent.RefreshItems();
 					}
 					else
 					{
@@ -374,7 +374,7 @@ namespace JALTETOR
 					int index = this._scrollViewContent.Index;
 					// The scroll index is used for both Campaigns and CampaignInstances, so the
 					// two lists must line up index for index.
-					List<CourseRequirement> requirements = Services.MarketingService.Campaigns[index].Definition.Requirements;
+					List<CourseRequirement> requirements = Services.MarketingService.Campaigns[index].MarketingCampaignDefinition.Requirements;
 					bool canEvaluateRequirements = requirements.Count > 0 && this._room != null;
 					CourseEvaluationResults requirementEvaluationResults;
 					bool flag3 = canEvaluateRequirements && Services.TrainingCourse.EvaluateCourseRequirements(this._room, Services.MarketingService.Campaigns[index], requirements, out requirementEvaluationResults);
@@ -396,13 +396,13 @@ namespace JALTETOR
 
 		private void FocusUpdated(UINavigationFocus uiNavigationFocus)
 		{
-			MarketingMenuCampaignItem projectItem = uiNavigationFocus.FocusObject.GetComponentInParent<MarketingMenuCampaignItem>();
+			MarketingMenuCampaignItem projectItem = uiNavigationFocus.gameObject.GetComponentInParent<MarketingMenuCampaignItem>();
 			bool flag = projectItem != null;
 			if (flag)
 			{
 				// Focusing an item also selects its campaign, then fills whichever inspector is
 				// currently visible.
-				Services.MarketingService.SelectCampaign(Services.MarketingService.Campaigns[projectItem.Data.Index].Definition);
+				Services.MarketingService.SelectCampaign(Services.MarketingService.Campaigns[projectItem.Data.Index].MarketingCampaignDefinition);
 				UIServices.SoundPlayer.Play("UI_Select", null);
 				MarketingCampaignInspector activeInspector = null;
 				foreach (MarketingCampaignInspector marketingCampaignInspector in this._inspectors)
@@ -416,7 +416,7 @@ namespace JALTETOR
 				bool flag3 = activeInspector != null;
 				if (flag3)
 				{
-					activeInspector.Set(Services.MarketingService.Campaigns[projectItem.Data.Index].Definition, this._room);
+					activeInspector.Set(Services.MarketingService.Campaigns[projectItem.Data.Index].MarketingCampaignDefinition, this._room);
 				}
 			}
 		}

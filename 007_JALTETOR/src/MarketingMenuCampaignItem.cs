@@ -121,7 +121,7 @@ namespace JALTETOR
 			}
 			// Every row stays pressable, including locked ones, and the press handler decides what
 			// happens.
-			this._button.SetInteractable(true);
+			this._button.interactable = true;
 		}
 
 		private void OnDestroy()

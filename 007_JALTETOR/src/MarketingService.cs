@@ -25,7 +25,7 @@ namespace JALTETOR
 		/// <summary>
 		/// An entry with no campaign behind it is the list's default entry.
 		/// </summary>
-		public bool CampaignIsDefault(int index) => index < 0 || index >= Campaigns.Count || Campaigns[index].Definition == null;
+		public bool CampaignIsDefault(int index) => index < 0 || index >= Campaigns.Count || Campaigns[index].MarketingCampaignDefinition == null;
 
 		public void SelectCampaign(MarketingDefinition campaign) => SelectedCampaign = campaign;
 
@@ -38,7 +38,7 @@ namespace JALTETOR
 			if (campaign == null)
 				return;
 			campaign.CurrentProgressPercentage = campaign.MinProgressPercentage;
-			OnOwnedCampaignsUpdated?.Invoke(campaign.Definition);
+			OnOwnedCampaignsUpdated?.Invoke(campaign.MarketingCampaignDefinition);
 		}
 	}
 }

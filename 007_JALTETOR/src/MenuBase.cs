@@ -61,11 +61,6 @@ namespace JALTETOR
 
         public event Action<UINavigationFocus> focusChanged;
 
-        /// <summary>
-        /// Whether the menu takes input: while it is open.
-        /// </summary>
-        public bool interactable => IsOpen;
-
         public virtual bool AllowClosing()
         {
             return CloseOnBackPressed;

@@ -32,6 +32,6 @@ public class MessageAdvisor : Message
 	{
 		// Throws if the definition is not a MessageAdvisorDefinition, since Definition would then
 		// be null.
-		return Definition.ActionString.Get();
+		return Definition.ActionString.GetLocalisedString();
 	}
 }

@@ -153,11 +153,6 @@ namespace JALTETOR
             Data = data;
             Send();
         }
-
-        public void Close()
-        {
-            ForceHide();
-        }
     }
     /// <summary>
     /// Holds all the config for a displaying a MessagePopup, including background and dialog prefabs.

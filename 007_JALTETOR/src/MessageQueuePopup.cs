@@ -484,7 +484,7 @@ namespace JALTETOR
 				}
 				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition = x.Definition as MessagePopup2ButtonDefinition;
 				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition2 = message.Definition as MessagePopup2ButtonDefinition;
-				return ((messagePopup2ButtonDefinition?.headerText == messagePopup2ButtonDefinition2?.headerText) && (messagePopup2ButtonDefinition?.bodyText == messagePopup2ButtonDefinition2?.bodyText)) && (messagePopup2ButtonDefinition?.button1text.Text() == messagePopup2ButtonDefinition2?.button1text.Text());
+				return ((messagePopup2ButtonDefinition?.headerText == messagePopup2ButtonDefinition2?.headerText) && (messagePopup2ButtonDefinition?.bodyText == messagePopup2ButtonDefinition2?.bodyText)) && (messagePopup2ButtonDefinition?.button1text.GetLocalisedString() == messagePopup2ButtonDefinition2?.button1text.GetLocalisedString());
 			});
 			if (messagePopup != null)
 			{
@@ -535,7 +535,7 @@ namespace JALTETOR
 				// current message.
 				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition = _currentMessage?.Definition as MessagePopup2ButtonDefinition;
 				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition2 = item;
-				if ((!(messagePopup2ButtonDefinition?.headerText == messagePopup2ButtonDefinition2?.headerText) || !(messagePopup2ButtonDefinition?.bodyText == messagePopup2ButtonDefinition2?.bodyText) || !(messagePopup2ButtonDefinition?.button1text.Text() == messagePopup2ButtonDefinition2?.button1text.Text())) && messagePopup2ButtonDefinition2?.popup2Definition != null)
+				if ((!(messagePopup2ButtonDefinition?.headerText == messagePopup2ButtonDefinition2?.headerText) || !(messagePopup2ButtonDefinition?.bodyText == messagePopup2ButtonDefinition2?.bodyText) || !(messagePopup2ButtonDefinition?.button1text.GetLocalisedString() == messagePopup2ButtonDefinition2?.button1text.GetLocalisedString())) && messagePopup2ButtonDefinition2?.popup2Definition != null)
 				{
 					_currentMessage = messagePopup2ButtonDefinition2.popup2Definition;
 					_currentMessage.PostShow();
@@ -794,7 +794,7 @@ namespace JALTETOR
 			// localisation has not loaded yet.
 			messagePopup2ButtonDefinition.customizeWidgetCallback = delegate (MessagePopupUI widget)
 			{
-				widget.SetButtonText(0, LocalisationSystem.IsLocLoaded ? messagePopup2ButtonDefinition.button1text.Text() : "OKAY");
+				widget.SetButtonText(0, LocalisationSystem.IsLocLoaded ? messagePopup2ButtonDefinition.button1text.GetLocalisedString() : "OKAY");
 			};
 			MessagePopup message = new MessagePopup();
 			message.SetDefinition(messagePopup2ButtonDefinition);

@@ -450,9 +450,9 @@ namespace JALTETOR
                         break;
                 }
                 
-                _buttonStart.Interactable = false;
-                _buttonRestart.Interactable = false;
-                _buttonContinue.Interactable = false;
+                _buttonStart.interactable = false;
+                _buttonRestart.interactable = false;
+                _buttonContinue.interactable = false;
                 
                 _buttonStart.gameObject.SetActive(false);
                 _buttonRestart.gameObject.SetActive(false);
@@ -651,9 +651,9 @@ namespace JALTETOR
 
         void SetButtonsInteractable(bool interactable)
         {
-            _buttonStart.Interactable = interactable;
-            _buttonRestart.Interactable = interactable;
-            _buttonContinue.Interactable = interactable;
+            _buttonStart.interactable = interactable;
+            _buttonRestart.interactable = interactable;
+            _buttonContinue.interactable = interactable;
         }
 
         void UpdateCoursesPages()

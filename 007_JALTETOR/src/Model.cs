@@ -7,10 +7,5 @@ namespace JALTETOR
     /// </summary>
     public class Model : MonoBehaviour
     {
-        public bool Enabled
-        {
-            get => enabled;
-            set => enabled = value;
-        }
     }
 }

@@ -65,7 +65,7 @@ namespace JALTETOR
 
 		private LocalisedString GetTitleText()
 		{
-			return Definition.Title;
+			return Definition.Name;
 		}
 
 		public override void CreateEntity()

@@ -95,16 +95,6 @@ namespace JALTETOR
 
 		public ObjectiveRewardTable RewardTable => new ObjectiveRewardTable(this);
 
-		/// <summary>
-		/// Localised name. A set, translated term returns its text directly; a null or empty term
-		/// falls back to a key derived from the asset name, and a bad or untranslated term reuses
-		/// its own key, both wrapped in a missing-data tag.
-		/// </summary>
-		/// <summary>
-		/// The objective's name, as goal lists title it.
-		/// </summary>
-		public LocalisedString Title => Name;
-
 		public string DisplayName
 		{
 			get
@@ -184,7 +174,7 @@ namespace JALTETOR
 					RewardItem rewardItem = rewards[i] as RewardItem;
 					// Quantity 1 shows the bare item name; larger quantities show the name plus
 					// N-1, so 3 items read as name +2.
-					string text2 = ((rewardItem.ItemQuantity == 1) ? rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetText() : (I2.Loc.ScriptLocalization.Format("Objective/RewardsStart2", rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetText()) + I2.Loc.ScriptLocalization.Format("Terms/PlusN", rewardItem.ItemQuantity - 1) + I2.Loc.ScriptLocalization.Get("Objective/RewardsEnd2")));
+					string text2 = ((rewardItem.ItemQuantity == 1) ? rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetLocalisedString() : (I2.Loc.ScriptLocalization.Format("Objective/RewardsStart2", rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetLocalisedString()) + I2.Loc.ScriptLocalization.Format("Terms/PlusN", rewardItem.ItemQuantity - 1) + I2.Loc.ScriptLocalization.Get("Objective/RewardsEnd2")));
 					// The first entry gets no leading separator, so a list never starts with one.
 					text = ((i != 0) ? (text + I2.Loc.ScriptLocalization.Format("Objective/RewardsItemOnwards", text2)) : (text + text2));
 				}

@@ -13,7 +13,7 @@ public class ObjectiveTooltipFetcher
 
 	public (string, ECTooltipStringsData) Get()
 	{
-		string key = Tooltip?.Term;
+		string key = Tooltip?.Key;
 		return (key, new ECTooltipStringsData { Key = key ?? string.Empty });
 	}
 }

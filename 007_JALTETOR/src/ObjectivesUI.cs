@@ -29,11 +29,6 @@ public class ObjectivesUI : AnimatedMenuBase
 
     public void ShowContinueButton() => ContinueButtonShown = true;
 
-    /// <summary>
-    /// The timeline came back into view: the objectives show again.
-    /// </summary>
-    public void OnTimelineSetVisible() => OpenMenu();
-
     [Serializable]
     private class FocusChangeImage
     {

@@ -32,7 +32,7 @@ public class OnlineMetadataBody : IOnlineMetadataBody
     /// </summary>
     public int TryGetUniversityData(LevelLiteConfig levelConfig, out OnlineMetadataUniversity data)
     {
-        return this.TryGetUniversityData(levelConfig.LevelID, out data);
+        return this.TryGetUniversityData(levelConfig.UniqueID, out data);
     }
 
     public int TryGetUniversityData(int levelID, out OnlineMetadataUniversity data)

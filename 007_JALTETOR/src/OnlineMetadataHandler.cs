@@ -263,7 +263,7 @@ public partial class OnlineMetadataHandler : MustCallDestroy
         }
 
         OnlineMetadataUniversity uniData = this.LocalPlayerData.Body.Univs
-            .Find((OnlineMetadataUniversity x) => x.LevelID == level.LevelID);
+            .Find((OnlineMetadataUniversity x) => x.LevelID == level.UniqueID);
 
         if (uniData != null)
         {
@@ -275,7 +275,7 @@ public partial class OnlineMetadataHandler : MustCallDestroy
             this.LocalPlayerData.Body.Univs.Add(new(level));
         }
 
-        this.LocalPlayerData.Body.LastLvl = level.LevelID;
+        this.LocalPlayerData.Body.LastLvl = level.UniqueID;
 
         // Metagame stats are recalculated from all universities after this campus changes.
         this.LocalPlayerData.Body.Metagame.Update(this.LocalPlayerData.Body.Univs);
@@ -363,6 +363,6 @@ public partial class OnlineMetadataHandler : MustCallDestroy
     /// </summary>
     private int GetLocalPlayerLevelScore()
     {
-        return LevelManager.Instance?.LevelConfig?.LiteConfig?.LevelID ?? 0;
+        return LevelManager.Instance?.LevelConfig?.LiteConfig?.UniqueID ?? 0;
     }
 }

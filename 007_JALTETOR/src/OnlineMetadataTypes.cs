@@ -111,7 +111,7 @@ namespace JALTETOR
 
         public OnlineMetadataUniversity(LevelLiteConfig level)
         {
-            LevelID = level.LevelID;
+            LevelID = level.UniqueID;
         }
 
         /// <summary>

@@ -788,7 +788,7 @@ namespace JALTETOR
                     
                     // Plays the scroll-in animation with its sound before the provider swaps in
                     // the new rows.
-                    _sixty.audio.OnAnimatorPlay(_scrollViewContent.ScrollIn);
+                    _sixty.audio.OnAnimatorPlay(_scrollViewContent.Jump);
                     _scrollViewContent.OverrideDataProvider(this);
                     // Removing before adding keeps exactly one subscription, however many times
                     // the Skills page is refreshed.

@@ -21,13 +21,6 @@ namespace JALTETOR {
         Animator _animator;
 
         /// <summary>
-        /// Turns the pause menu's own buttons on or off while a submenu has the input.
-        /// </summary>
-        void SetInputs(bool enabled) {
-            SetButtonsInteractable(enabled);
-        }
-
-        /// <summary>
         /// Gives up the focus while another menu is shown over the pause menu.
         /// </summary>
         void OnExitMenu() {

@@ -35,13 +35,13 @@ namespace JALTETOR {
             /// because isMetamap is false.
             /// </summary>
             public void Setup(UnityEngine.Events.UnityAction listener, bool isMetamap, bool isRemix, bool isSandbox) {
-                Button.Interactable = false;
+                Button.interactable = false;
                 Button.OnClick.AddListener(listener.Invoke);
                 Button.gameObject.SetActive((ShowInMetamap && isMetamap) || (ShowInLevel && !isMetamap) || (ShowInRemix && isRemix) || (ShowInSandbox && isSandbox));
             }
 
             public void SetInteractable(bool interactable) {
-                Button.Interactable = interactable;
+                Button.interactable = interactable;
             }
         }
 
@@ -243,7 +243,7 @@ namespace JALTETOR {
         void SetQuickLoadButtonState() {
             // Quick load is allowed only away from the metamap and once Objective is above 1, so
             // Objective 0 or 1 disables it. Runs only after a save-system refresh.
-            _quickLoadButton.Button.Interactable = !_isOnMetamap && SaveDataManager.Instance.Data.Objective > 1;
+            _quickLoadButton.Button.interactable = !_isOnMetamap && SaveDataManager.Instance.Data.Objective > 1;
         }
 
         void OpenMetagameMap() {
@@ -287,13 +287,13 @@ namespace JALTETOR {
         }
 
         void OnSubmenuOpen() {
-            SetInputs(false);
+            SetButtonsInteractable(false);
             _inputPrompt.gameObject.SetActive(false);
             SubmenuOpen?.Invoke();
         }
 
         void OnSubmenuClosed(IHUDElement requester = null) {
-            SetInputs(true);
+            SetButtonsInteractable(true);
             _inputPrompt.gameObject.SetActive(true);
             // Releases the addressable loaded in OpenMenu; it has to be paired with exactly one
             // load.

@@ -238,7 +238,7 @@ namespace JALTETOR
 			{
 				if (!userProfileSaveDataHandler.PelteNiaCounty.IsLoggedIn)
 				{
-					MessagePopup2Button.Instance.Close();
+					MessagePopup2Button.Instance.ForceHide();
 
 					_logoutMessageVisible = false;
 				}
@@ -527,7 +527,7 @@ namespace JALTETOR
 			if (MessagePopup.Instance.Active
 				&& MessagePopup.Instance.CurrentDefinition == _connectionFailedMessageDefinition.definition)
 			{
-				MessagePopup.Instance.Close();
+				MessagePopup.Instance.ForceHide();
 			}
 		}
 

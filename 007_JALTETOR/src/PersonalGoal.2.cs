@@ -355,7 +355,7 @@ public partial class PersonalGoal_Training : PersonalGoal
         // False when the item gives no qualification. Matching is by the inner Qualification
         // identity, not by definition object.
         return TrainingSupply.GetQualification(ItemBehaviour, out var qualification) &&
-            qualification.Qualification == _definition.Qualification.Qualification;
+            qualification.ID == _definition.Qualification.ID;
     }
 
     public override bool IsComplete()

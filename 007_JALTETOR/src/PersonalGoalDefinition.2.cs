@@ -56,7 +56,7 @@ public class PersonalGoal_RoomDefinition : PersonalGoalDefinition
     {
         // Scans every room on each call, and GetTitle, GetWantsMessage, GetButtonText and
         // IsButtonValid each call it again.
-        return JALTETORManager.ECWorld.ECMainRoomSpace.DistanceFromStaff.FindRooms(world: JALTETORManager.ECSimulationSingleton.ManagedWorldUnsafe).Any(x => JALTETORManager.ECRoom.HasComponent(x) && JALTETORManager.ECRoom.Get(x).RoomDefinitionReference.BlobAssetReference == Room.ID);
+        return JALTETORManager.ECWorld.ECMainRoomSpace.DistanceFromStaff.FindRooms(world: JALTETORManager.ECSimulationSingleton.ManagedWorldUnsafe).Any(x => JALTETORManager.ECRoom.Has(x) && JALTETORManager.ECRoom.Get(x).RoomDefinitionReference.BlobAssetReference == Room.ID);
     }
 
     public override bool IsButtonValid(out AssetReferenceAtlasedSprite requiresIcon, out string requiresText)
@@ -115,7 +115,7 @@ public class PersonalGoal_TrainingDefinition : PersonalGoalDefinition
         if (!JALTETORManager.Instance.SupervisorTrainingRoomDefinition.Graph && !ECLock.ECDrivenSegments.IsSegmentDriven(character.Instance, EDrivenSegment.StaffPlacement) && !CharacterUtility.FindAllCharactersAssignedToStaffPlacementDriver(JALTETORManager.ECMainRoomSpace.DistanceFromStaff, character.Instance).Contains(character.Instance)) return false;
         // When no mapping entry exists, there is no prerequisite. Otherwise the character must
         // hold the expected qualification at the required stage or higher.
-        var requirements = JALTETORManager.Instance.QualificationRequirementsMapping.Data.Entries.FirstOrDefault(x => x.SupervisorQualification.Qualification == Qualification.Qualification);
+        var requirements = JALTETORManager.Instance.QualificationRequirementsMapping.Data.Entries.FirstOrDefault(x => x.SupervisorQualification.ID == Qualification.ID);
         // The global cap on supervisor trainings in progress applies even when no prerequisite
         // exists.
         return ((requirements == null || DynamicBufferUtility.BufferContainsComponentData(JALTETORManager.Instance.CharacterSheetSeed.Seed.ECCurrentQualification, character.Instance, x => x.QualificationDefinitionReference.BlobAssetReference == requirements.ExpectedQualification.ID && x.CurrentStage >= requirements.RequiredStage)) && JALTETORManager.Instance.NumSupervisorTrainingsInProgress < JALTETORManager.Instance.NumSupervisorTrainingsMax)

@@ -22,11 +22,6 @@ namespace BELLENO.Game
             gameObject.SetActive(visible);
         }
 
-        public void Show(bool show)
-        {
-            SetVisible(show);
-        }
-
         /// <summary>
         /// Goes back to the image's own action and clears the image shown; the image has nothing to
         /// change back or clear beyond what it shows.

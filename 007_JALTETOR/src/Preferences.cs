@@ -80,12 +80,12 @@ namespace JALTETOR
         /// <summary>
         /// The directory path that preferences are saved into on disk.
         /// </summary>
-        public static IPlatformDirectoryInfo PreferencesDirectoryPath { get { return PlatformServiceProvider.Instance.PersistentData.RootDirectory.Combine(PreferencesFileName); } }
+        public static IPlatformDirectoryInfo PreferencesDirectoryPath { get { return PlatformServiceProvider.Instance.PersistentData.RootDirectory.GetSubDirectory(PreferencesFileName); } }
 
         /// <summary>
         /// The full file path that preferences are saved into on disk.
         /// </summary>
-        public static IPlatformFileInfo PreferencesFilePath { get { return PlatformServiceProvider.Instance.PersistentData.RootDirectory.Combine(PreferencesFileName).ToFileInfo(); } }
+        public static IPlatformFileInfo PreferencesFilePath { get { return PlatformServiceProvider.Instance.PersistentData.RootDirectory.GetSubDirectory(PreferencesFileName).ToFileInfo(); } }
 
         /// <summary>
         /// Attempt to load an existing Preferences file, or create a new one if none exist or there are errors. If preferences file exists but some are invalid, the most appropriate
@@ -105,7 +105,7 @@ namespace JALTETOR
                 {
                     // The path is read through File directly, so the platform file info is only
                     // used here for its existence check and full name.
-                    string jsonString = File.ReadAllText(file.FullName);
+                    string jsonString = File.ReadAllText(file.GetDebugName());
                     // Floating-point JSON numbers are parsed as double and converted when assigned
                     // to the float sensitivity fields. For example, 1.5 in the file becomes 1.5f.
                     var deserializerSettings = new JsonSerializerSettings
@@ -125,7 +125,7 @@ namespace JALTETOR
                     // only written to the log.
                     bool validityCheck = ValidatePreferences(prefs, ref validityCheckMessages, platformLanguage);
                     Log.Info(nameof(Preferences),
-                        $"Loaded {Path.GetFullPath(PreferencesFilePath.FullName)}\nError in prefs: {!validityCheck}\n{validityCheckMessages}");
+                        $"Loaded {Path.GetFullPath(PreferencesFilePath.GetDebugName())}\nError in prefs: {!validityCheck}\n{validityCheckMessages}");
                     // When a value is out of range, the file is rewritten from the loaded values
                     // as they stand and the same object is returned.
                     if (!validityCheck)
@@ -229,13 +229,13 @@ namespace JALTETOR
         {
             // The resolved path is used only for the log line, while the write uses the unresolved
             // FullName.
-            var path = Path.GetFullPath(PreferencesFilePath.FullName);
+            var path = Path.GetFullPath(PreferencesFilePath.GetDebugName());
             // The value passes through ToJson_Preferences before JSON serialisation, so saved keys
             // follow the generated serialiser rather than the public property names.
             string jsonString = JsonConvert.SerializeObject(Serialisation.ToJson_Preferences(this), Formatting.Indented);
             // WriteAllText replaces the whole file on each save. Exceptions from the write are not
             // caught here.
-            File.WriteAllText(PreferencesFilePath.FullName, jsonString);
+            File.WriteAllText(PreferencesFilePath.GetDebugName(), jsonString);
             Log.Info(nameof(Preferences), $"Saved {path}\n{jsonString}");
         }
 

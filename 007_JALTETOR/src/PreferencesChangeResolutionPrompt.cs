@@ -58,7 +58,7 @@ public class PreferencesChangeResolutionPrompt : MonoBehaviour
 			_remainingTime -= UITime.deltaTime;
 
 			// Format countdown message to reflect the remaining time to undo
-			_countdownText.text = string.Format(_countdownString.Get(), Mathf.CeilToInt(_remainingTime));
+			_countdownText.text = string.Format(_countdownString.GetLocalisedString(), Mathf.CeilToInt(_remainingTime));
 
 			if (_remainingTime <= 0.0f)
 			{

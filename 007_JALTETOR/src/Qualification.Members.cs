@@ -15,11 +15,6 @@ namespace JALTETOR
         public string IconKey;
 
         /// <summary>
-        /// The qualification's identity (its ID): two definitions of one qualification compare equal by it.
-        /// </summary>
-        public int Qualification => ID;
-
-        /// <summary>
         /// Why a qualification cannot be trained yet; Locked hides it from the lists.
         /// </summary>
         public enum ETrainRequirementType

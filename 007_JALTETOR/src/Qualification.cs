@@ -103,11 +103,6 @@ namespace JALTETOR
         public string ShortDescriptionDisplay { get; }
 
         /// <summary>
-        /// The qualification's icon, as requirements and inspectors show it.
-        /// </summary>
-        public AssetReferenceAtlasedSprite SpriteReference => Icon;
-
-        /// <summary>
         /// The names of the modifiers this qualification gives, one a line, as their HUD shows them.
         /// </summary>
         public string GetModifierDescription()
@@ -279,8 +274,8 @@ namespace JALTETOR
 
         // Term keys of the definition's texts, and its icon; null without a definition.
         public string DisplayName => Definition?.NameKey;
-        public string DisplayDesc1 => Definition?.DescriptionLong?.Term;
-        public string DisplayDesc2 => Definition?.FlavorText?.Term;
+        public string DisplayDesc1 => Definition?.DescriptionLong?.Key;
+        public string DisplayDesc2 => Definition?.FlavorText?.Key;
         public AssetReferenceAtlasedSprite DisplayIcon => Definition?.IconFlatReference;
 
         public bool HasAttribute(EQualificationAttributes attribute)

@@ -16,15 +16,6 @@ public struct RaycastFloorAreaHit
 	public GridCoord WorldGridCoord; // 0x28
 
 	/// <summary>
-	/// The floor area hit; another name for Area.
-	/// </summary>
-	public FloorAreaInstance instance
-	{
-		get => Area;
-		set => Area = value;
-	}
-
-	/// <summary>
 	/// Whether the ray picked a cell or a vertex between cells.
 	/// </summary>
 	public RaycastType raycastType;

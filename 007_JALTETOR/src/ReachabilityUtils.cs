@@ -15,7 +15,7 @@ namespace JALTETOR
     {
       if (item == null)
         return false;
-      GameItemDefinition gameItemDefinition = item._gameItemDefinition;
+      GameItemDefinition gameItemDefinition = item.Definition;
       if (gameItemDefinition == null)
         return false;
       GameItemFlags flags = gameItemDefinition._flags;
@@ -42,7 +42,7 @@ namespace JALTETOR
       ReachabilityUtils.EnsureGameObjectsListExists(ref navObstacleGameObjects);
       for (int index = 0; index < itemNavObstacleLocalNavBounds.Count; ++index)
       {
-        GameObject navObstacleGameObject = ReachabilityUtils.CreateNavObstacleGameObject(navObstacleParentObject, itemNavObstacleLocalNavBounds[index], item._gameItemDefinition);
+        GameObject navObstacleGameObject = ReachabilityUtils.CreateNavObstacleGameObject(navObstacleParentObject, itemNavObstacleLocalNavBounds[index], item.Definition);
         navObstacleGameObjects.Add(navObstacleGameObject);
       }
     }
@@ -76,7 +76,7 @@ namespace JALTETOR
             ReachabilityUtils.EnsureGameObjectsListExists(ref navObstacleGameObjects);
             for (int index = 0; index < itemNavObstacleLocalNavBounds.Count; ++index)
             {
-              GameObject navObstacleGameObject = ReachabilityUtils.CreateNavObstacleGameObject(navObstacleParentObject, itemNavObstacleLocalNavBounds[index], item._gameItemDefinition);
+              GameObject navObstacleGameObject = ReachabilityUtils.CreateNavObstacleGameObject(navObstacleParentObject, itemNavObstacleLocalNavBounds[index], item.Definition);
               navObstacleGameObjects.Add(navObstacleGameObject);
             }
           }
@@ -89,7 +89,7 @@ namespace JALTETOR
               GameObject navObstacleGameObject = navObstacleGameObjects[index];
               List<NavObstacleBounds> obstacleBoundsList = itemNavObstacleLocalNavBounds;
               NavObstacleBounds navBounds = obstacleBoundsList[index];
-              GameItemDefinition gameItemDefinition = item._gameItemDefinition;
+              GameItemDefinition gameItemDefinition = item.Definition;
               // GetComponent returns null when the object has lost its NavMeshObstacle;
               // UpdateNavObstacleComponent then skips it.
               ReachabilityUtils.UpdateNavObstacleComponent(navObstacleGameObject.GetComponent<NavMeshObstacle>(), navBounds, gameItemDefinition);
@@ -108,7 +108,7 @@ namespace JALTETOR
       if (navObstacleGameObjects == null || item == null)
         return;
       foreach (GameObject navObstacleGameObject in navObstacleGameObjects)
-        ReachabilityUtils.UpdateNavObstaclePosition(navObstacleGameObject, item.WorldPosition, item._rotation);
+        ReachabilityUtils.UpdateNavObstaclePosition(navObstacleGameObject, item.WorldPosition, item.Rotation);
     }
 
     public static void UpdateNavObstaclePosition(GameObject navObstacleGameObject, Vector3 itemWorldPosition, Quaternion itemWorldRotation)
@@ -187,7 +187,7 @@ namespace JALTETOR
 
     private static List<NavObstacleBounds> GetItemNavObstacleLocalNavBoundsFromItemBounds(GameItemInstance item)
     {
-      Bounds bounds = item._bounds.ToBounds();
+      Bounds bounds = item.Bounds.ToBounds();
       List<NavObstacleBounds> bindings = new List<NavObstacleBounds>();
       bindings.Add(new NavObstacleBounds(bounds.min, bounds.max));
       return bindings;
@@ -238,7 +238,7 @@ namespace JALTETOR
     {
       if (item == null)
         return false;
-      GameItemDefinition gameItemDefinition = item._gameItemDefinition;
+      GameItemDefinition gameItemDefinition = item.Definition;
       if (gameItemDefinition == null)
         return false;
       GameItemFlags flags = gameItemDefinition._flags;

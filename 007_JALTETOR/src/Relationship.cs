@@ -24,7 +24,7 @@ public class Relationship
         RelationType = Type,
         Student1ID = Student1.StudentID,
         Student2ID = Student2.StudentID,
-        XPLevel = new XPLevelSaveData { Level = XP.Level, XP = XP.TotalXPPoints }
+        XPLevel = new XPLevelSaveData { Level = XP.Level, XP = XP.XP }
     };
 
     public StudentInstance GetPartner(StudentInstance studentInstance)

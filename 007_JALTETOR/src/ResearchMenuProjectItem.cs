@@ -31,7 +31,7 @@ namespace JALTETOR
 			_rootInProgress.SetActive(false);
 			_rootNotStarted.SetActive(false);
 
-			_button.Interactable = false;
+			_button.interactable = false;
 		}
 
 		/// <summary>
@@ -89,7 +89,7 @@ namespace JALTETOR
 				_ping.gameObject.SetActive(false);
 			}
 
-			_button.Interactable = true;
+			_button.interactable = true;
 			_definition = _project.RecipeDefinition;
 
 			if (_definition != null)

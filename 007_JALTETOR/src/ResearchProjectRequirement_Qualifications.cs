@@ -33,9 +33,9 @@ public class ResearchProjectRequirement_Qualifications : IResearchProjectRequire
 			{
 				foreach (Qualification qualification in _qualifications)
 				{
-					if (qualification.Definition != null && qualification.Definition.SpriteReference != null)
+					if (qualification.Definition != null && qualification.Definition.Icon != null)
 					{
-						return qualification.Definition.SpriteReference;
+						return qualification.Definition.Icon;
 					}
 				}
 			}

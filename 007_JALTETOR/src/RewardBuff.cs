@@ -64,7 +64,7 @@ namespace JALTETOR
 				addThisRewardEvent2.Name = name;
 				addThisRewardEvent2.RewardIcon = GetIcon();
 				addThisRewardEvent2.Title = GetDisplayText();
-				addThisRewardEvent2.Description = Description.GetText();
+				addThisRewardEvent2.Description = Description.GetLocalisedString();
 				// 0 adds the entry to the HUD and -1 removes it; Unapply relies on the same
 				// identifier to match.
 				addThisRewardEvent2.displayType = ((!bApply) ? (-1) : 0);
@@ -114,14 +114,14 @@ namespace JALTETOR
 				RecoverySessionDefinition sessionDef = StateModifierDefinitionDatabase.GetSessionDef(IllnessType, TreatmentRoomType);
 				// TreatmentRoomType indexes the room list directly, so -1 or an out-of-range value
 				// throws here.
-				return UnityEngine.Object.Instantiate(Definitions.GetDefaultTreatmentRoomTypesDatabase().AllRoomTypesList[TreatmentRoomType]).Name.GetText() + ": " + sessionDef.Name.GetText();
+				return UnityEngine.Object.Instantiate(Definitions.GetDefaultTreatmentRoomTypesDatabase().AllRoomTypesList[TreatmentRoomType]).Name.GetLocalisedString() + ": " + sessionDef.Name.GetLocalisedString();
 			}
 			LocalisationUtils.TryGetText(Description, out var _, out var key, out var _, out var displayString, out var _);
 			// Non-final builds show the raw key in small text unless it begins with "%", making
 			// untranslated buffs visible during testing.
 			if (!Constants.IsFinalBuild)
 			{
-				return (!key.StartsWith("%")) ? ("<size=14>" + key.ToString() + "</size>") : Description.GetText();
+				return (!key.StartsWith("%")) ? ("<size=14>" + key.ToString() + "</size>") : Description.GetLocalisedString();
 			}
 			// Final builds fall back to a fixed English label when no translated text exists.
 			return displayString ?? "Reward Description";

@@ -33,7 +33,7 @@ namespace JALTETOR
 		/// </summary>
 		public AssetReferenceAtlasedSprite Icon => _campusEvent.IconReference;
 
-		public string DisplayText => _campusEvent.LocalisedName.GetText();
+		public string DisplayText => _campusEvent.LocalisedName.GetLocalisedString();
 
 		public string TypeText => "Campus Event";
 
@@ -41,14 +41,14 @@ namespace JALTETOR
 
 		public bool Apply(Entity giver, Metagame metagame, bool showUnlockNotification)
 		{
-			metagame.CampusUnlockableSystem.UnlockCampusEventLite(CampusEventLiteDef.EventLiteType);
+			metagame.CampusUnlockableSystem.UnlockCampusEventLite(CampusEventLiteDef.DefinitionID);
 			// The unlock itself always happens; the flag only controls whether the popup is shown.
 			if (showUnlockNotification)
 			{
 				AssetReferenceAtlasedSprite icon = Icon;
 				// Empty unlock description falls back to the event title so the popup body is
 				// never blank.
-				string text = (_campusEvent.UnlockDescription.IsEmpty ? _campusEvent.LocalisedName.GetText() : _campusEvent.UnlockDescription.GetText());
+				string text = (_campusEvent.UnlockDescription.IsEmpty ? _campusEvent.LocalisedName.GetLocalisedString() : _campusEvent.UnlockDescription.GetLocalisedString());
 				string unlockedTitle = GetUnlockedTitle();
 				UnlockableType type = UnlockableType.CampusEvent;
 				// The popup action opens the tablet on the calendar tab, where the new event
@@ -61,7 +61,7 @@ namespace JALTETOR
 
 		public void Unapply(Entity taker, Metagame metagame)
 		{
-			metagame.CampusUnlockableSystem.LockCampusEventLite(CampusEventLiteDef.EventLiteType);
+			metagame.CampusUnlockableSystem.LockCampusEventLite(CampusEventLiteDef.DefinitionID);
 		}
 
 		/// <summary>
@@ -70,11 +70,11 @@ namespace JALTETOR
 		/// </summary>
 		public string GetUnlockedTitle()
 		{
-			if (_isUnlockedUnlockableName != null && !string.IsNullOrWhiteSpace(_isUnlockedUnlockableName.IsUnlockedText.GetText()))
+			if (_isUnlockedUnlockableName != null && !string.IsNullOrWhiteSpace(_isUnlockedUnlockableName.IsUnlockedText.GetLocalisedString()))
 			{
-				return _isUnlockedUnlockableName.IsUnlockedText.GetText();
+				return _isUnlockedUnlockableName.IsUnlockedText.GetLocalisedString();
 			}
-			return Localisation.NEW_CAMPUS_EVENT.GetText();
+			return Localisation.NEW_CAMPUS_EVENT.GetLocalisedString();
 		}
 
 		public AssetReferenceAtlasedSprite GetUnlockedIcon()
@@ -88,15 +88,15 @@ namespace JALTETOR
 		/// </summary>
 		public string GetUnlockedDescription()
 		{
-			if (_isUnlockedUnlockableName != null && !string.IsNullOrWhiteSpace(_isUnlockedUnlockableName.Description.GetText()))
+			if (_isUnlockedUnlockableName != null && !string.IsNullOrWhiteSpace(_isUnlockedUnlockableName.Description.GetLocalisedString()))
 			{
-				return _isUnlockedUnlockableName.Description.GetText();
+				return _isUnlockedUnlockableName.Description.GetLocalisedString();
 			}
 			if (!_campusEvent.UnlockDescription.IsEmpty)
 			{
-				return _campusEvent.UnlockDescription.GetText();
+				return _campusEvent.UnlockDescription.GetLocalisedString();
 			}
-			return _campusEvent.LocalisedName.GetText();
+			return _campusEvent.LocalisedName.GetLocalisedString();
 		}
 
 		public string GetUnlockedAction()
@@ -105,7 +105,7 @@ namespace JALTETOR
 			{
 				return _isUnlockedUnlockableName.UnlockItemTopicName;
 			}
-			return Localisation.TABLET_SUITE_FUNCTIONS_CAMPUS_CALENDAR.GetText();
+			return Localisation.TABLET_SUITE_FUNCTIONS_CAMPUS_CALENDAR.GetLocalisedString();
 		}
 
 		public void OnUnlockedAction()

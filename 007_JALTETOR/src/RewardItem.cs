@@ -14,7 +14,7 @@ namespace JALTETOR
 
         public AssetReferenceAtlasedSprite Icon => RewardItemDefinition?.Icon;
 
-        public string DisplayText => RewardItemDefinition?.UIViewData?.Link?.LocalisedString?.GetText();
+        public string DisplayText => RewardItemDefinition?.UIViewData?.Link?.LocalisedString?.GetLocalisedString();
 
         public string TypeText => RewardItemDefinition?.TypeText;
 

@@ -378,7 +378,7 @@ public static class RoomAlgorithms
 				else
 				{
 					flag = floorPlan.OccupiedCells.Contains(new GridCoord(i, j));
-					if ((float)(floorPlan.BaseCellPosition.X + j) == math.round(worldPosition.z))
+					if ((float)(floorPlan.Anchor.X + j) == math.round(worldPosition.z))
 					{
 						flag = true;
 					}
@@ -520,7 +520,7 @@ public static class RoomAlgorithms
 				for (int j = 0; j < val4.Length; j++)
 				{
 					EDBRooms val5 = val4[j];
-					if (val5.RoomID == item.DefinitionID)
+					if (val5.RoomID == item.ID)
 					{
 						list.Add(roomInstanceFromEntity);
 						break;

@@ -12,10 +12,5 @@ namespace JALTETOR
             : base(context, savedID)
         {
         }
-
-        /// <summary>
-        /// The items in the room.
-        /// </summary>
-        public List<GameItemInstance> ItemList => ItemInstances;
     }
 }

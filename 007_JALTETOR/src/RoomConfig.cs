@@ -10,7 +10,7 @@ namespace JALTETOR
 	{
 		public RoomDefinition RoomDefinition;
 
-		public LocalisedString RoomName => RoomDefinition != null ? RoomDefinition.RoomName : new LocalisedString();
+		public LocalisedString RoomName => RoomDefinition != null ? RoomDefinition.LocalisedName : new LocalisedString();
 
 		public FacilityDefinition FacilityDefinition => RoomDefinition != null ? RoomDefinition.Facility : null;
 

@@ -39,8 +39,6 @@ public partial class RoomDefinition : EntityDefinition, IKudoshUnlockable, IUnlo
 
 	public LocalisedString LocalisedName { get; }
 
-	public LocalisedString RoomName => LocalisedName;
-
 	public FacilityDefinition Facility { get; set; }
 
 	public AssetReferenceAtlasedSprite Icon { get; }

@@ -84,7 +84,7 @@ namespace JALTETOR
             float retValue = 0.0f;
             // Reads maintenance through a read-only lease and writes the result into retValue; it
             // stays 0 when the callback does not run.
-            using (EntityAccessor.GetComponentReadOnlyLease<ECMaintenance>(roomItem.SupplyChainEntity, ref retValue, maintenance => GetAttributeValue(ref maintenance))) { }
+            using (EntityAccessor.GetComponentReadOnlyLease<ECMaintenance>(roomItem.Entity, ref retValue, maintenance => GetAttributeValue(ref maintenance))) { }
             return retValue;
         }
 

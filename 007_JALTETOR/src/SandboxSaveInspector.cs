@@ -91,9 +91,9 @@ namespace JALTETOR
             _parentMenu = parentMenu;
             _buttonSaveStart.CancelSelectCallback = () => { _parentMenu.SelectionMenu.NavigateFocus(_buttonSaveStart);};
             // Both buttons submit to the same selection handler.
-            _buttonSaveStart.SubmitCallback = _parentMenu.OnSandboxSelected;
+            _buttonSaveStart.SubmitCallback = _parentMenu.StartSandbox;
             _buttonSaveEdit.CancelSelectCallback = () => { _parentMenu.SelectionMenu.NavigateFocus(_buttonSaveEdit);};
-            _buttonSaveEdit.SubmitCallback = _parentMenu.OnSandboxSelected;
+            _buttonSaveEdit.SubmitCallback = _parentMenu.StartSandbox;
             _parentMenu.SelectionMenu.AddInspector(this);
 
             _gameMode = _parentMenu.GameMode;
@@ -137,7 +137,7 @@ namespace JALTETOR
             _campusLevelText.text = campusLevel.ToString();
             _campusLevelProgressBar.Progress = progressRaw;
             // Happiness always shows a fixed half-full bar, not a value from the save.
-            _averageHappinessProgressBar.SetProgress(0.5f, true);
+            _averageHappinessProgressBar.Set(0.5f, true);
 
             for(int i = 0; i < _courseIcons.Count; i++)
             {

@@ -97,7 +97,7 @@ public class SandboxSaveThumbnail : UIButton
 		base.Highlight();
 		// Border swaps are skipped for non-interactable slots, which keep whatever border state
 		// they had.
-		if (base.Interactable)
+		if (base.interactable)
 		{
 			_borderIdle.SetActive(false);
 			_borderSelected.SetActive(true);
@@ -107,7 +107,7 @@ public class SandboxSaveThumbnail : UIButton
 	public override void Unhighlight()
 	{
 		base.Unhighlight();
-		if (base.Interactable)
+		if (base.interactable)
 		{
 			_borderIdle.SetActive(true);
 			_borderSelected.SetActive(false);
@@ -118,7 +118,7 @@ public class SandboxSaveThumbnail : UIButton
 	{
 		// Tries a synchronous load first and falls back to an async handle only when that returns
 		// null. Only the async path keeps a handle that OnDestroy releases.
-		if (base.Interactable)
+		if (base.interactable)
 		{
 			Sprite result = SceneManager<Lvl_HUB_Sandbox>.Instance.GetLevelScreenshot(SaveData.SandboxSaveData.LevelID).WaitForCompletion();
 			if (result != null)
@@ -133,15 +133,15 @@ public class SandboxSaveThumbnail : UIButton
 		}
 		if (_text != null)
 		{
-			base.Text = ((!base.Interactable) ? new GameStringValue(GlobalStringTable.MenusPath, "HUB_SANDBOX_WARNING_NEW_VERSION_AVAILABLE") : new GameStringValue(SaveData.SandboxSaveData.UserDefinedName));
+			base.SetText((!base.interactable) ? new GameStringValue(GlobalStringTable.MenusPath, "HUB_SANDBOX_WARNING_NEW_VERSION_AVAILABLE") : new GameStringValue(SaveData.SandboxSaveData.UserDefinedName));
 		}
 		// This reads the warning icon's state from before this refresh, since the icon is only
 		// updated after it. The empty container and add icon therefore depend on the previous
 		// refresh's warning state.
-		_containerEmpty.SetActive(!base.Interactable && !_iconWarning.activeSelf);
-		_containerSaveInfo.SetActive(base.Interactable);
-		_iconAdd.SetActive(!base.Interactable && !_iconWarning.activeSelf);
-		_iconWarning.SetActive(!base.Interactable);
+		_containerEmpty.SetActive(!base.interactable && !_iconWarning.activeSelf);
+		_containerSaveInfo.SetActive(base.interactable);
+		_iconAdd.SetActive(!base.interactable && !_iconWarning.activeSelf);
+		_iconWarning.SetActive(!base.interactable);
 	}
 
 	protected override void OnDestroy()
@@ -157,7 +157,7 @@ public class SandboxSaveThumbnail : UIButton
 	private void OnDeletePressed()
 	{
 		GameStringValue gameStringValue = new GameStringValue(SaveData.SandboxSaveData.UserDefinedName);
-		_parentMenu.SandboxMenu.GetComponent<SandboxMenu>().ShowConfirmationPrompt(new GameStringValue(GlobalStringTable.MenusPath, "HUB_SANDBOX_CONFIRM_DELETE").GetText(), new GameStringValue(GlobalStringTable.MenusPath, "HUB_DELETE").GetText(), gameStringValue.GetText() ?? "", delegate
+		_parentMenu.SandboxMenu.GetComponent<SandboxMenu>().ShowConfirmationPrompt(new GameStringValue(GlobalStringTable.MenusPath, "HUB_SANDBOX_CONFIRM_DELETE").GetLocalisedString(), new GameStringValue(GlobalStringTable.MenusPath, "HUB_DELETE").GetLocalisedString(), gameStringValue.GetLocalisedString() ?? "", delegate
 		{
 			_parentMenu.SandboxMenu.GetComponent<SandboxMenu>().StartCoroutine(_parentMenu.SandboxMenu.DeleteSandboxSave(SlotIndex));
 		});

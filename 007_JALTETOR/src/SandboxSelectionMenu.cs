@@ -473,11 +473,6 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 		return !OnlineManager.IsLoggedOn();
 	}
 
-	public void OnSandboxSelected()
-	{
-		StartSandbox();
-	}
-
 	public void StartSandbox()
 	{
 		if (_gameMode != null && !(_currentSelected == null))
@@ -611,7 +606,7 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 		// the confirmation returns 1.
 		if (!(_deleteSavePrompt == null))
 		{
-			_containerSaveInfo.GetComponent<SandboxMenu>().ShowConfirmationPrompt(_deleteSavePrompt.Heading.GetText(), _deleteSavePrompt.Button_Accept.GetText(), _deleteSavePrompt.WarningText.GetText(), delegate(int response)
+			_containerSaveInfo.GetComponent<SandboxMenu>().ShowConfirmationPrompt(_deleteSavePrompt.Heading.GetLocalisedString(), _deleteSavePrompt.Button_Accept.GetLocalisedString(), _deleteSavePrompt.WarningText.GetLocalisedString(), delegate(int response)
 			{
 				if (response == 1)
 				{

@@ -15,7 +15,6 @@ namespace JALTETOR
 
         /// <summary> The room this row shows. </summary>
         public RoomInstance CurrentRoomView { get; private set; }
-        public RoomInstance View => CurrentRoomView;
 
         public override UINavigationFocus NavigationFocus => null;
 

@@ -82,7 +82,7 @@ namespace JALTETOR
 		public class TrainingCourseService
 		{
 			public bool EvaluateCourseRequirements(RoomInstance room, MarketingCampaign campaign, List<CourseRequirement> requirements, out CourseEvaluationResults results) =>
-				EvaluateCourseRequirements(room, campaign?.Definition, requirements, out results);
+				EvaluateCourseRequirements(room, campaign?.MarketingCampaignDefinition, requirements, out results);
 
 			public bool EvaluateCourseRequirements(RoomInstance room, MarketingDefinition campaign, List<CourseRequirement> requirements, out CourseEvaluationResults results)
 			{

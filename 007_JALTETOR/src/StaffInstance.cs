@@ -138,7 +138,6 @@ namespace JALTETOR
         // Members called across the project (job assignment, training, overlays, timetable widgets).
         public Entity AssignedJobEntity { get; private set; }
         public Entity PreviousJobEntity { get; private set; }
-        public StaffJobInstance CurrentJob => Job;
         public StaffJobInstance CurrentPerformingJob { get; set; }
         public StaffJobInstance PreviousJob { get; private set; }
         public List<StaffJobInstance> SpecialistOnlyJobs = new List<StaffJobInstance>();
@@ -146,13 +145,11 @@ namespace JALTETOR
         public List<LessonInstance> SubstitutedActivities = new List<LessonInstance>();
         public RoomInstance SubstitutedAtLocation { get; set; }
         public RoomInstance InTransitionTo { get; set; }
-        public StaffDefinition StaffDefinition => Definition;
         public EStaffType StaffType { get; set; }
         public StaffRank StaffRank { get; set; }
         public StaffQuickActionCode QuickAction { get; set; }
         public ECTrainingInfo trainingInfo;
         public CharacterInstance Character => this;
-        public Entity entity => Entity;
         public Vector3 BottomCenterPosition { get; set; }
         public Vector3 BottomDirection { get; set; } = Vector3.down;
         public Vector3 PositionCurrent { get; set; }
@@ -162,14 +159,13 @@ namespace JALTETOR
         public bool IsCampusModStaff { get; set; }
         public bool IsAvailableForAnyJob => Job == null && JobAssigned == null;
         /// <summary> In the room of the job the staff member does now. </summary>
-        public bool IsAtDesk() => CurrentJob != null && CurrentJob.RoomIn != null && RoomIn == CurrentJob.RoomIn;
+        public bool IsAtDesk() => Job != null && Job.RoomIn != null && RoomIn == Job.RoomIn;
         public bool HasMet { get; set; }
         public bool Held { get; set; }
         public bool CanRename { get; set; } = true;
         public bool canEdit { get; set; } = true;
         public int InvokeCreateStaffBadgeUI { get; set; }
         public int NumQualifications => qualifications.Count;
-        public int RankStarCount => Rank;
         public int JobTitleLevelCached { get; set; }
 
         /// <summary>
@@ -325,14 +321,12 @@ namespace JALTETOR
         /// <summary> Hands the staff member the entity of the break they have just been given. </summary>
         public void modify(Entity breakHandle) => BreakHandle = breakHandle;
         public StaffTrainingProgress TrainingProgress = new StaffTrainingProgress();
-        public StaffTrainingProgress trainingProgress => TrainingProgress;
         public StaffTrainingProgress traineeResponse => TrainingProgress;
         public class StaffTrainingProgress
         {
             public QualificationDefinition CurrentTraining;
             public int num;
             public int den;
-            public QualificationDefinition qualification => CurrentTraining;
             public float Normalized => den == 0 ? 0f : (float)num / den;
         }
     }

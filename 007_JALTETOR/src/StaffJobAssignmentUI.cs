@@ -460,7 +460,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         _data.AddRange(list);
         // Pools are rebuilt only after _data is refilled, because the scroll view reads items back
         // through GetItemData and GetItemDataCount.
-        _scrollViewContent.SetupPoolsAndInitElements();
+        _scrollViewContent.RefreshItems();
         foreach (ScrollViewItem item in _scrollViewContent.Items)
         {
             StaffJobAssignmentUI_ListMember obj = (StaffJobAssignmentUI_ListMember)item;

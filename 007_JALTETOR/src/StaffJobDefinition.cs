@@ -50,8 +50,6 @@ public abstract class StaffJobDefinition : ScriptableObjectWithID, IHasLiteDefin
 
 	public bool ShowMissingStaffIcon;
 
-	public IStaffJobScorer[] JobScorers => Scorers;
-
 	/// <summary>
 	/// Score penalty weight against dropping the job for the staff already on it; 0 for none.
 	/// </summary>

@@ -540,7 +540,7 @@ namespace JALTETOR
 			else
 			{
 				float num19 = 0f;
-				IStaffJobScorer[] jobScorers = this.Definition.JobScorers;
+				IStaffJobScorer[] jobScorers = this.Definition.Scorers;
 				for (int i = 0; i < jobScorers.Length; i++)
 				{
 					float num20 = jobScorers[i].CalculateScore(this, staff);

@@ -171,10 +171,7 @@ namespace JALTETOR {
 		public void CancelPendingPhotoRequest() {
 		}
 
-		/// <summary> Drops the shown photo and any pending request. </summary>
-		public void Clear() => CancelPendingPhotoRequest();
-
-		public void Reset() => Clear();
+		public void Reset() => CancelPendingPhotoRequest();
 
 		/// <summary> Starts and stops the animated pose of the pictured character. </summary>
 		public void SetAnimatedParameter() {

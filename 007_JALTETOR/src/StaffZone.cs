@@ -26,7 +26,7 @@ namespace JALTETOR
         /// </summary>
         public StaffInstance FindNext(StaffStorageQuery query, Entity current, int dir)
         {
-            int index = Staff.FindIndex(staff => staff != null && staff.entity == current);
+            int index = Staff.FindIndex(staff => staff != null && staff.Entity == current);
             if (index < 0 || Staff.Count < 2)
                 return null;
             int next = ((index + dir) % Staff.Count + Staff.Count) % Staff.Count;

@@ -25,8 +25,6 @@ namespace JALTETOR
         /// <summary> True once the icon has been shown; until then it takes no completion or cancel. </summary>
         public bool IsKnown { get; private set; }
 
-        protected IStatusIconEmitter _emitter => Emitter;
-
         /// <summary> The image the icon's sprite is shown in. </summary>
         [SerializeField]
         protected UnityEngine.UI.Image _icon;
@@ -37,9 +35,6 @@ namespace JALTETOR
         public virtual void OnVisible(IStatusIconEmitter emitter) => IsKnown = true;
 
         public void Hide() => gameObject.SetActive(false);
-
-        /// <summary> Closes the icon, as its close button does. </summary>
-        public void CloseButtonHandler() => Destroy();
 
         public virtual bool HasTimedOut() => false;
 

@@ -33,11 +33,11 @@ namespace JALTETOR
 		/// </summary>
 		public new void OnUpdate()
 		{
-			if (SetMissingRoomIconFromJob(this._emitter._room, this._emitter._jobInstanceId))
+			if (SetMissingRoomIconFromJob(this.Emitter._room, this.Emitter._jobInstanceId))
 			{
 				return;
 			}
-			this.SetMissingItemIconFromJob(this._emitter._jobInstanceId);
+			this.SetMissingItemIconFromJob(this.Emitter._jobInstanceId);
 		}
 
 		private bool SetMissingRoomIconFromJob(RoomInstance room, int jobInstanceID)

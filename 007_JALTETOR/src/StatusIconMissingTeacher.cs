@@ -32,7 +32,7 @@ namespace JALTETOR
 			TrainingResultInstance trainingResultInstance;
 			// Every link in the chain must resolve. Any null or failed lookup logs an error and
 			// leaves both icons untouched.
-			if (this._emitter != null && this._emitter._trainingGroup != null && this._emitter._trainingGroup._sessionInstance != null && this._emitter._trainingGroup._sessionInstance.TryGetSessionInstance(out trainingSessionInstance) && trainingSessionInstance._trainingResult != null && trainingSessionInstance._trainingResult.TryGetResult(out trainingResultInstance))
+			if (this.Emitter != null && this.Emitter._trainingGroup != null && this.Emitter._trainingGroup._sessionInstance != null && this.Emitter._trainingGroup._sessionInstance.TryGetSessionInstance(out trainingSessionInstance) && trainingSessionInstance._trainingResult != null && trainingSessionInstance._trainingResult.TryGetResult(out trainingResultInstance))
 			{
 				this._staffDefinition = trainingResultInstance._staffDefinition;
 				this._qualificationDefinition = trainingResultInstance._qualificationDefinition;

@@ -59,7 +59,7 @@ namespace JALTETOR
 
 		public new void OnUpdate()
 		{
-			if (this._emitter == null)
+			if (this.Emitter == null)
 			{
 				return;
 			}
@@ -67,7 +67,7 @@ namespace JALTETOR
 			{
 				return;
 			}
-			CharacterInstance focusObject = this._emitter.GetFocusObject<CharacterInstance>();
+			CharacterInstance focusObject = this.Emitter.GetFocusObject<CharacterInstance>();
 			// A met goal fires COMPLETE and returns, so no progress trigger follows in that frame.
 			if (focusObject != null && focusObject.IsPersonalGoalMet())
 			{
@@ -88,7 +88,7 @@ namespace JALTETOR
 				this._animator.SetTrigger(StatusIconPersonalGoal.PARAM_REMINDER);
 			}
 			// One of TOO_FAR or PROGRESS is set on every update that gets this far.
-			if (this._character != null && !this._emitter.CanPathfindToFocusObject())
+			if (this._character != null && !this.Emitter.CanPathfindToFocusObject())
 			{
 				this._animator.SetTrigger(StatusIconPersonalGoal.PARAM_TOO_FAR);
 			}

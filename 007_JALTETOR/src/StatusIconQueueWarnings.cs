@@ -13,7 +13,7 @@ namespace JALTETOR
 
 		public new void OnUpdate()
 		{
-			if (this._emitter == null || this._emitter._focusObject == null)
+			if (this.Emitter == null || this.Emitter.Bound == null)
 			{
 				return;
 			}

@@ -36,7 +36,7 @@ namespace JALTETOR
 			this._researchManager = GameState.instance.hospital.researchManager;
 			RoomList roomList;
 			RoomDefinition roomDefinition;
-			if (TPPathUtils.TryResolveIconPath(emitter.GetFocusObject<TreatmentRoomInstance>().m_Room.path, "Prs", out roomList.guid) && Assets.Interactive.Resolve(roomList, out roomDefinition))
+			if (TPPathUtils.TryResolveIconPath(emitter.GetFocusObject<TreatmentRoomInstance>().Definition.path, "Prs", out roomList.guid) && Assets.Interactive.Resolve(roomList, out roomDefinition))
 			{
 				this._iconAsyncOperation = TPAMManager.instance.GetIconSpriteAsync(roomDefinition.icon.blank);
 				this._icon.enabled = true;
@@ -57,7 +57,7 @@ namespace JALTETOR
 
 		public new void OnUpdate()
 		{
-			if (this._emitter == null)
+			if (this.Emitter == null)
 			{
 				return;
 			}
@@ -78,7 +78,7 @@ namespace JALTETOR
 				this._researchManager.ResetResearchCompleted();
 				return;
 			}
-			this.CloseButtonHandler();
+			this.Destroy();
 		}
 
 		public void SetCancelled()

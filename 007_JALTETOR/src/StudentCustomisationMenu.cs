@@ -358,7 +358,7 @@ namespace JALTETOR
         /// </summary>
         private void RefreshUI()
         {
-            _staffPhotoUI.Clear();
+            _staffPhotoUI.CancelPendingPhotoRequest();
             _staffPhotoUI.SetVisualDefinition(_student.Definition);
 
             if (_textName)

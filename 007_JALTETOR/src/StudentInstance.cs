@@ -82,8 +82,6 @@ namespace JALTETOR
     
         // Members called across the project (overlays, inspectors, relationships, analytics).
         public int StudentID { get; set; }
-        public int UniqueStudentId => StudentID;
-        public int UniqueStudentInPlayId => StudentID;
         public List<ClubMembership> ClubMemberships = new List<ClubMembership>();
         public Transform transform;
         public Vector3 BottomCenterPosition { get; set; }

@@ -11,7 +11,7 @@ public class SubGoal_EarnClubXP : SubGoal<SubGoal_EarnClubXPDefinition, SubGoal_
     {
     }
 
-    protected override string ProgressMessageImpl => Goal_EarnClubXpDefinition.SubGoalDescription_EarnClubXP.GetTranslatedString();
+    protected override string ProgressMessageImpl => Goal_EarnClubXpDefinition.SubGoalDescription_EarnClubXP.GetLocalisedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EarnClubXPSaveData
     {
         CurrentXP = CurrentAmount.Value
@@ -28,7 +28,7 @@ public class SubGoal_EarnClubXP : SubGoal<SubGoal_EarnClubXPDefinition, SubGoal_
     /// </summary>
     public override float CurrentProgress => Mathf.Clamp01((float)CurrentAmount.Value / Target);
     public override bool ShowProgressBar => true;
-    protected override string MessageImpl => $"{Goal_EarnClubXpDefinition.SubGoalDescription_EarnClubXP.GetTranslatedString()} ({CurrentAmount.Value}/{Target})";
+    protected override string MessageImpl => $"{Goal_EarnClubXpDefinition.SubGoalDescription_EarnClubXP.GetLocalisedString()} ({CurrentAmount.Value}/{Target})";
     protected override void OnActivate()
     {
     }

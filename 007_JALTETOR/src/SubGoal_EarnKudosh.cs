@@ -10,7 +10,7 @@ public class SubGoal_EarnKudosh : SubGoal<SubGoal_EarnKudoshDefinition, SubGoal_
     {
     }
 
-    protected override string ProgressMessageImpl => Goal_EarnKudoshDefinition.SubGoalDescription_EarnKudosh.GetTranslatedString();
+    protected override string ProgressMessageImpl => Goal_EarnKudoshDefinition.SubGoalDescription_EarnKudosh.GetLocalisedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EarnKudoshSaveData()
     {
         AmountEarned = CurrentAmount.Value
@@ -26,7 +26,7 @@ public class SubGoal_EarnKudosh : SubGoal<SubGoal_EarnKudoshDefinition, SubGoal_
     /// </summary>
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;
     public override bool ShowProgressBar => true;
-    protected override string MessageImpl => $"{Goal_EarnKudoshDefinition.SubGoalDescription_EarnKudosh.GetTranslatedString()} ({CurrentAmount.Value}/{Target})";
+    protected override string MessageImpl => $"{Goal_EarnKudoshDefinition.SubGoalDescription_EarnKudosh.GetLocalisedString()} ({CurrentAmount.Value}/{Target})";
     protected override void OnActivate()
     {
         

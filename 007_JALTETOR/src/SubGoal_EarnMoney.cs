@@ -12,7 +12,7 @@ public class SubGoal_EarnMoney : SubGoal<SubGoal_EarnMoneyDefinition, SubGoal_Ea
     {
     }
 
-    protected override string ProgressMessageImpl => Goal_EarnMoneyDefinition.SubGoalDescription_EarnMoney.GetTranslatedString();
+    protected override string ProgressMessageImpl => Goal_EarnMoneyDefinition.SubGoalDescription_EarnMoney.GetLocalisedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EarnMoneySaveData()
     {
         AmountEarned = CurrentAmount.Value
@@ -25,7 +25,7 @@ public class SubGoal_EarnMoney : SubGoal<SubGoal_EarnMoneyDefinition, SubGoal_Ea
 
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;
     public override bool ShowProgressBar => true;
-    protected override string MessageImpl => $"{Goal_EarnMoneyDefinition.SubGoalDescription_EarnMoney.GetTranslatedString()} ({CurrentAmount.Value}/{Target})";
+    protected override string MessageImpl => $"{Goal_EarnMoneyDefinition.SubGoalDescription_EarnMoney.GetLocalisedString()} ({CurrentAmount.Value}/{Target})";
 
     protected override void OnActivate()
     {

@@ -11,7 +11,7 @@ public class SubGoal_EarnXP : SubGoal<SubGoal_EarnXPDefinition, SubGoal_EarnXPSa
     {
     }
 
-    protected override string ProgressMessageImpl => Goal_EarnXpDefinition.SubGoalDescription_EarnXP.GetTranslatedString();
+    protected override string ProgressMessageImpl => Goal_EarnXpDefinition.SubGoalDescription_EarnXP.GetLocalisedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_EarnXPSaveData()
     {
         CurrentAmount = CurrentAmount.Value
@@ -24,7 +24,7 @@ public class SubGoal_EarnXP : SubGoal<SubGoal_EarnXPDefinition, SubGoal_EarnXPSa
 
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;
     public override bool ShowProgressBar => true;
-    protected override string MessageImpl => $"{Goal_EarnXpDefinition.SubGoalDescription_EarnXP.GetTranslatedString()} ({CurrentAmount.Value}/{Target})";
+    protected override string MessageImpl => $"{Goal_EarnXpDefinition.SubGoalDescription_EarnXP.GetLocalisedString()} ({CurrentAmount.Value}/{Target})";
     protected override void OnActivate()
     {
     }

@@ -11,8 +11,8 @@ public class SubGoal_EndOfYearCeremony : SubGoal<SubGoal_EndOfYearCeremonyDefini
     }
 
     public override bool ShowProgressBar => false;
-    protected override string MessageImpl => Goal_EndOfYearCeremonyDefinition.SubGoalDescription_EndOfYearCeremony.GetTranslatedString();
-    protected override string ProgressMessageImpl => Goal_EndOfYearCeremonyDefinition.SubGoalDescription_EndOfYearCeremony.GetTranslatedString();
+    protected override string MessageImpl => Goal_EndOfYearCeremonyDefinition.SubGoalDescription_EndOfYearCeremony.GetLocalisedString();
+    protected override string ProgressMessageImpl => Goal_EndOfYearCeremonyDefinition.SubGoalDescription_EndOfYearCeremony.GetLocalisedString();
 
     /// <summary>
     /// Returned unscaled, so progress is 0 or 1 rather than a share of Target.

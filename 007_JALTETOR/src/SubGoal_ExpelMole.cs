@@ -12,7 +12,7 @@ public partial class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, Su
     {
     }
 
-    protected override string ProgressMessageImpl => Goal_ExpelMoleDefinition.SubGoalDescription_ExpelMole.GetTranslatedString();
+    protected override string ProgressMessageImpl => Goal_ExpelMoleDefinition.SubGoalDescription_ExpelMole.GetLocalisedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_ExpelMoleSaveData()
     {
         CurrentCount = CurrentAmount.Value
@@ -25,7 +25,7 @@ public partial class SubGoal_ExpelMole : SubGoal<SubGoal_ExpelMoleDefinition, Su
 
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;
     public override bool ShowProgressBar => true;
-    protected override string MessageImpl => $"{Goal_ExpelMoleDefinition.SubGoalDescription_ExpelMole.GetTranslatedString()} ({CurrentAmount.Value}/{Target})";
+    protected override string MessageImpl => $"{Goal_ExpelMoleDefinition.SubGoalDescription_ExpelMole.GetLocalisedString()} ({CurrentAmount.Value}/{Target})";
     
     protected override void OnActivate()
     {

@@ -11,7 +11,7 @@ public class SubGoal_ExpelStudent : SubGoal<SubGoal_ExpelStudentDefinition, SubG
     {
     }
 
-    protected override string ProgressMessageImpl => Goal_ExpelStudentDefinition.SubGoalDescription_ExpelStudent.GetTranslatedString();
+    protected override string ProgressMessageImpl => Goal_ExpelStudentDefinition.SubGoalDescription_ExpelStudent.GetLocalisedString();
     protected override ISubGoalSaveData SaveInternal() => new SubGoal_ExpelStudentSaveData()
     {
         CurrentCount = CurrentAmount.Value
@@ -24,7 +24,7 @@ public class SubGoal_ExpelStudent : SubGoal<SubGoal_ExpelStudentDefinition, SubG
 
     public override float CurrentProgress => (float)CurrentAmount.Value / Target;
     public override bool ShowProgressBar => true;
-    protected override string MessageImpl => $"{Goal_ExpelStudentDefinition.SubGoalDescription_ExpelStudent.GetTranslatedString()} ({CurrentAmount.Value}/{Target})";
+    protected override string MessageImpl => $"{Goal_ExpelStudentDefinition.SubGoalDescription_ExpelStudent.GetLocalisedString()} ({CurrentAmount.Value}/{Target})";
     protected override void OnActivate()
     {
     }

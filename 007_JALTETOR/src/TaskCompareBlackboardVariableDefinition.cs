@@ -104,7 +104,7 @@ public partial class TaskCompareBlackboardVariableDefinition : TaskDefinition<ED
     {
       // Float and any other types are reported as unsupported here even though the element has a
       // float operand field.
-      this.Log("Variable " + this.VariableName.Key + " in " + context.Context.LogQString() + " not handled by this task!");
+      this.Log("Variable " + this.VariableName.Value + " in " + context.Context.LogQString() + " not handled by this task!");
     }
   }
 }

@@ -20,9 +20,9 @@ namespace JALTETOR
         /// </summary>
         public override void CreateBlittable(ref EDBTaskCompareGraphBool element, GraphDefinition graph)
         {
-            element.Source = new BoolBlittable(Source, graph.blackboard);
+            element.Source = new BoolBlittable(Source, graph.VariableTree);
             element.VariableOperation = VariableOperation;
-            element.CompareTo = new BoolBlittable(CompareTo, graph.blackboard);
+            element.CompareTo = new BoolBlittable(CompareTo, graph.VariableTree);
         }
 
         public override List<StaticString> GetEvents()

@@ -20,9 +20,9 @@ namespace JALTETOR
         /// </summary>
         public override void CreateBlittable(ref EDBTaskCompareGraphFloat element, GraphDefinition graph)
         {
-            element.Source = new FloatBlittable(Source, graph.blackboard);
+            element.Source = new FloatBlittable(Source, graph.VariableTree);
             element.VariableOperation = VariableOperation;
-            element.CompareTo = new FloatBlittable(CompareTo, graph.blackboard);
+            element.CompareTo = new FloatBlittable(CompareTo, graph.VariableTree);
         }
 
         public override List<StaticString> GetEvents()

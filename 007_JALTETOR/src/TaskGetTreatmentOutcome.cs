@@ -50,17 +50,17 @@ namespace JALTETOR
 
             // Unlike Target, this assert has no message naming the task key.
             Assert.IsNotNull(Location);
-            Assert.IsNotNull(Target, key + " - Target is not Valid");
+            Assert.IsNotNull(Target, Name + " - Target is not Valid");
 
             // An empty target state name means no transition; it is reset to Empty instead of
             // being validated, so an unset branch stays allowed.
             if (TransitionSuccess.ToStateDefinitionName.ToString().Length > 0)
-                Assert.IsTrue(TransitionSuccess.IsValid(context), key + " - TransitionSuccess is not valid");
+                Assert.IsTrue(TransitionSuccess.IsValid(context), Name + " - TransitionSuccess is not valid");
             else
                 TransitionSuccess = TransitionBlittable.Null;
 
             if (TransitionFail.ToStateDefinitionName.ToString().Length > 0)
-                Assert.IsTrue(TransitionFail.IsValid(context), key + " - TransitionFail is not valid");
+                Assert.IsTrue(TransitionFail.IsValid(context), Name + " - TransitionFail is not valid");
             else
                 TransitionFail = TransitionBlittable.Null;
         }

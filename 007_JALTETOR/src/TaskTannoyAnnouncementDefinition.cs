@@ -21,7 +21,7 @@ namespace JALTETOR
         protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
         {
             // Warn if the announcement has not been found.
-            if (!TannoyAnnouncementUtils.TryValidateText(EventName, context.DebugName, context))
+            if (!TannoyAnnouncementUtils.TryValidateText(EventName, context.Name, context))
             {
                 RaiseValidation("The tannoy announcement is unknown. This task will do nothing!", context, state, withRuntimeLog, BELLENO.Core.Logging.LogLevel.Warning);
             }

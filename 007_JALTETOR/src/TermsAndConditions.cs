@@ -7,7 +7,7 @@ namespace JALTETOR
 	{
 		public static string GetTranslation(string term)
 		{
-			return LocalisationSystem.GetText(term);
+			return LocalisationSystem.GetLocalisedValue(term);
 		}
 
 		/// <summary>

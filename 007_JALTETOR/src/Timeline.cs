@@ -113,18 +113,18 @@ namespace JALTETOR
             }
         }
         public static int YearStartMonth { get { return Timeline.Config.YearStartMonth; } }
-        public static int PeriodsPerYear { get { return Timeline.Config.Periods() + Timeline.Config.SummerBreakPeriods; } }
+        public static int PeriodsPerYear { get { return Timeline.Config.Periods() + Timeline.Config.SummerBreakPeriodsPerYear; } }
         public static int MonthsPerYear { get { return Timeline.YearStartMonth + 1; } }
         public static int AcademicPeriodsPerYear { get { return Timeline.Config.Periods(); } }
-        public static int SummerBreakPeriods { get { return Timeline.Config.SummerBreakPeriods; } }
-        public static float PeriodDurationInSeconds { get { return Timeline.Config.SecondsPerPeriod; } }
+        public static int SummerBreakPeriods { get { return Timeline.Config.SummerBreakPeriodsPerYear; } }
+        public static float PeriodDurationInSeconds { get { return Timeline.Config.PeriodDurationInSeconds; } }
         public static float TotalSecondsInYear { get { return Timeline.Instance.YearSeconds; } }
         public static float SecondsPerMonth { get { return SecondsPerDay * (float)Timeline.Config.DaysPerMonth * (float)Timeline.Config.AcademicDaysPerMonth; } }
         /// <summary>
         /// Example: SecondsPerPeriod=60, DaysPerMonth=30, AcademicDaysPerMonth=2 gives 60 / 60 = 1
         /// s per day.
         /// </summary>
-        public static float SecondsPerDay { get { return (float)Timeline.Config.SecondsPerPeriod / ((float)Timeline.Config.DaysPerMonth * (float)Timeline.Config.AcademicDaysPerMonth); } }
+        public static float SecondsPerDay { get { return (float)Timeline.Config.PeriodDurationInSeconds / ((float)Timeline.Config.DaysPerMonth * (float)Timeline.Config.AcademicDaysPerMonth); } }
         public static float DaysPerPeriod { get { return 30.438f; } }
 
         public void SetPausePoint(int year, float period)
@@ -150,7 +150,7 @@ namespace JALTETOR
         public int TotalMonths { get { return Mathf.FloorToInt(Year * (Timeline.YearStartMonth + 1.5f) + Month + 0.1f); } }
 
         public float TotalSeconds { get { return SecondsIntoYearNoError + (Year * Timeline.TotalSecondsInYear); } }
-        public float YearSeconds { get { return ConvertUtils.HoursToSeconds(Timeline.YearStartMonth / 2) + (((float)Timeline.Config.AcademicPeriodsPerYear * Timeline.Config.SecondsPerPeriod) * ((float)Timeline.YearStartMonth / 8.5f)); } }
+        public float YearSeconds { get { return ConvertUtils.HoursToSeconds(Timeline.YearStartMonth / 2) + (((float)Timeline.Config.AcademicPeriodsPerYear * Timeline.Config.PeriodDurationInSeconds) * ((float)Timeline.YearStartMonth / 8.5f)); } }
 
 
         private void CheckPausePoint()
@@ -332,7 +332,7 @@ namespace JALTETOR
                 // A period ends once scaled elapsed time reaches SecondsPerPeriod times
                 // LastPeriodMultiplyer; any overshoot is dropped when NextPeriod zeroes
                 // ElapsedPeriodTime.
-                if (this.ElapsedPeriodTime >= Timeline.Config.SecondsPerPeriod * Timeline.Config.LastPeriodMultiplyer)
+                if (this.ElapsedPeriodTime >= Timeline.Config.PeriodDurationInSeconds * Timeline.Config.LastPeriodMultiplyer)
                 {
                     NextPeriod();
                 }
@@ -419,7 +419,7 @@ namespace JALTETOR
             // Summer break begins only when Period is inside [Periods(), Periods() +
             // SummerBreakPeriods) and TotalDays divides evenly by AcademicDaysPerMonth; when it
             // matches, NextPeriod returns here and no year-end check runs.
-            if (this.Period >= Timeline.Config.Periods() && this.Period < (Timeline.Config.SummerBreakPeriods + Timeline.Config.Periods()) && this.TotalDays % (int)Timeline.Config.AcademicDaysPerMonth == 0)
+            if (this.Period >= Timeline.Config.Periods() && this.Period < (Timeline.Config.SummerBreakPeriodsPerYear + Timeline.Config.Periods()) && this.TotalDays % (int)Timeline.Config.AcademicDaysPerMonth == 0)
             {
                 this.SetStage(Timeline.EStage.Break);
                 return;
@@ -427,7 +427,7 @@ namespace JALTETOR
             // The year ends only from the Break stage, once Period reaches the full count of
             // academic plus break periods. Running is set before EndYear, so SetStage compares the
             // not-yet-reset Period against TotalPeriods.
-            if(this.Stage == Timeline.EStage.Break && (this.Period >= Timeline.Config.SummerBreakPeriods + Timeline.Config.Periods()))
+            if(this.Stage == Timeline.EStage.Break && (this.Period >= Timeline.Config.SummerBreakPeriodsPerYear + Timeline.Config.Periods()))
             {
                 this.SetStage(Timeline.EStage.Running);
                 this.EndYear();
@@ -455,7 +455,7 @@ namespace JALTETOR
         public static float GetPeriodInSeconds(int period)
         {
             float result;
-            result = (float)period * Timeline.Config.SecondsPerPeriod / (float)Timeline.Config.AcademicMonths_;
+            result = (float)period * Timeline.Config.PeriodDurationInSeconds / (float)Timeline.Config.AcademicMonths_;
             return result;
         }
         public string GetCurrentGameTimeString()
@@ -471,9 +471,9 @@ namespace JALTETOR
             // Example: Periods()=8, AcademicPeriodMonths()=4, SummerBreakPeriods=2, Period=5 gives
             // (5+1)/(8/4)=3, so num = 5 - 3*2 = -1. Integer division throws if
             // Periods()/AcademicPeriodMonths() is 0.
-            int num = Period - (((Period + 1) / (Timeline.Config.Periods() / Timeline.Config.AcademicPeriodMonths())) * Timeline.Config.SummerBreakPeriods);
+            int num = Period - (((Period + 1) / (Timeline.Config.Periods() / Timeline.Config.AcademicPeriodMonths())) * Timeline.Config.SummerBreakPeriodsPerYear);
 
-            return ((float)num / ((float)Timeline.Config.AcademicPeriodsPerYear + (float)Timeline.Config.SummerBreakPeriods)) * Timeline.TotalSecondsInYear;
+            return ((float)num / ((float)Timeline.Config.AcademicPeriodsPerYear + (float)Timeline.Config.SummerBreakPeriodsPerYear)) * Timeline.TotalSecondsInYear;
         }
         public void OnPostLoad()
         {

@@ -28,7 +28,5 @@ namespace JALTETOR
     public int Periods() { return PeriodsPerYear - SummerBreakPeriodsPerYear; }
     public int AcademicPeriodsPerYear { get { return Periods(); } }
     public int AcademicPeriodMonths() { return AcademicMonths_; }
-    public int SummerBreakPeriods { get { return SummerBreakPeriodsPerYear; } }
-    public float SecondsPerPeriod { get { return PeriodDurationInSeconds; } }
   }
 }

@@ -73,13 +73,6 @@ public class Tooltip : MonoBehaviour
     public UnityEngine.UI.Image Icon;
     public TMP_Text Timer;
 
-    /// <summary> Text set directly on the tooltip, shown when it is spawned. </summary>
-    public string m_TooltipText
-    {
-        get => Text;
-        set => Text = value;
-    }
-
     /// <summary> Fills the text each time the tooltip is shown. </summary>
     public System.Func<string> TooltipTextSetter { get; set; }
 

@@ -35,14 +35,7 @@ namespace JALTETOR
         /// <summary> Which of the spawner's texts the tooltip shows (see <see cref="UpdateData"/>). </summary>
         public int DataIndex { get; private set; } = -1;
 
-        public void Init()
-        {
-            Hide();
-        }
-
         public void SetDataProvider(Action<Tooltip> provider) => TooltipDataProvider = provider;
-
-        public void Set(Action<Tooltip> provider) => SetDataProvider(provider);
 
         public void SetText(string value) => text = value;
 

@@ -147,7 +147,7 @@ namespace JALTETOR
                 return;
             }
 
-            qualificationsList.Hide();
+            qualificationsList.HideInstant();
         }
 
         public void CloseInspector()
@@ -243,7 +243,7 @@ namespace JALTETOR
 
         private void OpenInspector(StaffInstance staff, [Optional] QualificationDefinition openToQualification)
         {
-            this._qualificationInspector.Show(staff, openToQualification);
+            this._qualificationInspector.SetQualificationData(staff, openToQualification);
             this._staffSelection.HighlightStaff(staff, false);
         }
 

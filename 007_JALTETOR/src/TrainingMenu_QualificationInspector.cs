@@ -123,11 +123,6 @@ namespace JALTETOR
         /// <summary> The qualification shown. </summary>
         public QualificationDefinition Qualification => _currentQualification;
 
-        public void Show(StaffInstance staff, QualificationDefinition qualificationDefinition)
-        {
-            SetQualificationData(staff, qualificationDefinition);
-        }
-
         /// <summary> Closes at once, without the hide animation. </summary>
         public void HideInstant()
         {

@@ -144,11 +144,6 @@ namespace JALTETOR
             ResetFocus();
         }
 
-        public void Hide()
-        {
-            HideInstant();
-        }
-
         public void HideInstant()
         {
             gameObject.SetActive(false);
@@ -198,7 +193,7 @@ namespace JALTETOR
             // training started or cancelled here.
             _staff.UpdateState(currentPlayerData.CourseManager);
             for (int i = 0; i < _qualificationsElements.Length; i++)
-                _qualificationsElements[i].Cleanup();
+                _qualificationsElements[i].Destroy();
             _data.Clear();
         }
 
@@ -446,7 +441,7 @@ namespace JALTETOR
         {
             // Picking the qualification already in training cancels it by passing null; any other
             // choice starts or switches training.
-            if (qualification != _staff.CurrentJob?.Qualification)
+            if (qualification != _staff.Job?.Qualification)
             {
                 Game.TrainingManager.ChangeOrResetStaffTraining(_staff, qualification);
 
@@ -459,7 +454,7 @@ namespace JALTETOR
                 _parentMenu.UpdateStaff(_staff);
             }
             RefreshStaffInfo();
-            RefreshQualificationButtonStates(_staff.CurrentJob?.Qualification);
+            RefreshQualificationButtonStates(_staff.Job?.Qualification);
             // Closes any open filter after the change, as a switch back to the overview does.
             OnSubMenuSwitched(TrainingMenu.TrainingSubMenu.Overview);
         }

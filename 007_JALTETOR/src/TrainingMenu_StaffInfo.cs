@@ -38,7 +38,7 @@ namespace JALTETOR
             _textTitle.text = staff.Definition.GetHeadhuntingTitle();
             _staffPhoto.Init(staff);
             _staffPhoto.MapGraphic.SetEnabled(false);
-            _widgetRankStars.SetCount(staff.RankStarCount);
+            _widgetRankStars.SetCount(staff.Rank);
             _widgetQualifications.Init(staff);
             // At most two slots are used even if more buttons are assigned; the rest are hidden.
             _numSlots = Math.Min(_slotButtons.Length, 2);
@@ -100,7 +100,7 @@ namespace JALTETOR
 
                             // Clicking the slot that is already training marks it as not in
                             // progress, since the selection toggles that training off.
-                            this.SelectButton(buttonIndex, qualificationDef != _staff.CurrentJob?.Qualification);
+                            this.SelectButton(buttonIndex, qualificationDef != _staff.Job?.Qualification);
                             onSelectQualification.Invoke(qualificationDef);
                         });
                         continue;

@@ -5,6 +5,5 @@ namespace JALTETOR
 	/// </summary>
 	public class TreatmentRoomInstance : RoomInstance
 	{
-		public RoomDefinition m_Room => Definition;
 	}
 }

@@ -22,7 +22,7 @@ namespace JALTETOR
             // Stamped in UTC at creation.
             message.CreationUtcTimeStamp = DateTime.UtcNow;
             message.defn = this;
-            message.ResponseOverride = response;
+            message.response = response;
             return message;
         }
     }
@@ -35,13 +35,6 @@ namespace JALTETOR
         public HashSet<Entity> Patients = new HashSet<Entity>();
 
         public DateTime CreationUtcTimeStamp;
-
-        /// <summary> The message's response handler (run on the player's choice). </summary>
-        public Func<int, bool> ResponseOverride
-        {
-            get => response;
-            set => response = value;
-        }
 
         /// <summary>
         /// Title is a localisation key holding a {charactername} placeholder.

@@ -52,8 +52,6 @@ namespace JALTETOR
             return UnityEngine.Object.FindObjectOfType<T>(true);
         }
 
-        public T GetUI<T>() where T : Component => GetMenu<T>();
-
         public bool IsMenuPicked(Component menu) => menu != null && _openMenus.Contains(menu);
 
         public T OpenMenu<T>(bool closeOthers = true, Action<IHUDElement> onClosed = null) where T : Component

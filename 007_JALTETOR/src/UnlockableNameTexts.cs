@@ -20,7 +20,7 @@ namespace JALTETOR
 			/// <summary>
 			/// The name of the topic the unlocked item leads to.
 			/// </summary>
-			public string UnlockItemTopicName => Text(name, "Topic").GetText();
+			public string UnlockItemTopicName => Text(name, "Topic").GetLocalisedString();
 		}
 
 		private static LocalisedString Text(UnlockableName name, string part) =>

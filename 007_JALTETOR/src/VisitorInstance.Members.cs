@@ -5,18 +5,11 @@ namespace JALTETOR
 		/// <summary> What the visitor is doing now; null while it does nothing. </summary>
 		public VisitorActivity activity;
 
-		public string name => DisplayName;
-
 		public UnityEngine.Vector3 BottomCenterPosition { get; set; }
 
 		public UnityEngine.Vector3 BottomDirection { get; set; } = UnityEngine.Vector3.down;
 
 		public bool IsInside { get; set; }
-
-		/// <summary> The definition that describes the visitor's behaviour to the player. </summary>
-		public VisitorDefinition AI => Definition;
-
-		public VisitorDefinition characterClass => Definition;
 
 		public string GetTitle(bool shortTitle)
 		{

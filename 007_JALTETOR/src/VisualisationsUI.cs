@@ -241,7 +241,7 @@ namespace JALTETOR
 		public override void SetFocus(UINavigationFocus focus)
 		{
 			// Don't let a focus be set on this element if it's not visible or interactable, BUT do let it set to none!
-			if (focus == null || interactable)
+			if (focus == null || IsOpen)
 			{
 				base.SetFocus(focus);
 			}
@@ -254,9 +254,9 @@ namespace JALTETOR
 			// Maximised only when interactable, focused and not minimised. A minimised panel still
 			// shows when it gets focus, and an unminimised panel shows whenever it is
 			// interactable.
-			_animator.SetBool(_IsMaximisedParam, interactable && focused && !_isMinimised);
-			_titleBarGameObject.SetActive(interactable && focused);
-			_animator.SetBool(_IsShowingParam, interactable && (!_isMinimised || focused));
+			_animator.SetBool(_IsMaximisedParam, IsOpen && focused && !_isMinimised);
+			_titleBarGameObject.SetActive(IsOpen && focused);
+			_animator.SetBool(_IsShowingParam, IsOpen && (!_isMinimised || focused));
 
 			// Only applies in 2D navigation with no other hub UIs visible. Without this, arrow
 			// keys used to move through the menu would also move the controllable character.
@@ -287,11 +287,11 @@ namespace JALTETOR
 			// students subtitle is normally the one shown.
 			if (_worldMoveMode)
 			{
-				_generalTitleText.text = _locSubTitleStaff.GetText();
+				_generalTitleText.text = _locSubTitleStaff.GetLocalisedString();
 			}
 			else
 			{
-				_generalTitleText.text = _locSubTitleStudents.GetText();
+				_generalTitleText.text = _locSubTitleStudents.GetLocalisedString();
 			}
 			_generalTitleText.gameObject.SetActive(true);
 

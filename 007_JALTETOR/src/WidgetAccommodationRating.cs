@@ -30,9 +30,5 @@ namespace JALTETOR {
 
 		public override void Destroy() {
 		}
-
-		public void Setup(RoomInstance room) {
-			Set(room);
-		}
 	}
 }

@@ -147,7 +147,7 @@ namespace JALTETOR
 					return;
 				}
 
-				onRequestTooltip.Set(_tooltipText.Get());
+				onRequestTooltip.Set(_tooltipText.GetLocalisedString());
 				onRequestTooltip.SetAutoSize(true);
 			};
 
@@ -155,13 +155,13 @@ namespace JALTETOR
 			if(clipRect == null)
 			{
 				_tooltipSpawner.PositionSelfOverride = null;
-				_tooltipSpawner.Init();
+				_tooltipSpawner.Hide();
 
 				return;
 			}
 
 			_tooltipSpawner.PositionSelfOverride = clipRect.Value;
-			_tooltipSpawner.Init();
+			_tooltipSpawner.Hide();
 		}
 
 		public virtual void SetEnabled(bool enable)
@@ -178,7 +178,7 @@ namespace JALTETOR
 
 			// The string is resolved now, so the shown text does not follow a later language
 			// change.
-			var tooltipText = tooltip.Get();
+			var tooltipText = tooltip.GetLocalisedString();
 			SetWithTooltip(value, tooltipText, bForceReset);
 		}
 
@@ -220,8 +220,6 @@ namespace JALTETOR
 		public void SetMaxValue(float maxValue) => _maxValue = maxValue;
 
 		public void SetValue(float value) => Set(_maxValue != 0f ? value / _maxValue : 0f);
-
-		public void SetProgress(float value, bool bForceReset) => Set(value, bForceReset);
 
 		public void Setup(float progress) => Set(progress, true);
 

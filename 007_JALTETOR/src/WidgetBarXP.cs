@@ -26,7 +26,7 @@ namespace JALTETOR
 			_imageFill.fillAmount = xp.PercentageToNextLevel;
 			_textLevel.text = string.Format(_locLevel, intValue.ToString());
 			// Progress and XPToNextLevel are truncated toward zero, so 99.9 shows as 99.
-			_textXP.text = string.Format(_locXP, (int)xp.Progress, (int)xp.XPToNextLevel);
+			_textXP.text = string.Format(_locXP, (int)xp.XP, (int)xp.XPToNextLevel);
 		}
 
 		public override void Destroy()

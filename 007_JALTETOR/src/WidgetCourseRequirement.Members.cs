@@ -13,7 +13,7 @@ public partial class WidgetCourseRequirement
     {
         Requirement = requirement;
         if (_textMain != null && requirement != null && requirement.DisplayText != null)
-            _textMain.text = requirement.DisplayText.GetText();
+            _textMain.text = requirement.DisplayText.GetLocalisedString();
     }
 
     public void SetState(CourseRequirementState state, Services.Localisation localisation)

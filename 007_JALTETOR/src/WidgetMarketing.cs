@@ -218,12 +218,12 @@ namespace JALTETOR
         {
             _func = func;
 
-            UpdateWidget();
+            Refresh();
         }
 
         public override void Refresh()
         {
-            UpdateWidget();
+            Refresh();
         }
 
         public override void SetNavigationOnUp(UINavigationFocus focus)

@@ -24,7 +24,7 @@ namespace JALTETOR
             }
             else
             {
-                _textTitle.text = _locDefaultTitle.Get();
+                _textTitle.text = _locDefaultTitle.GetLocalisedString();
             }
         }
     }

@@ -23,7 +23,7 @@ namespace JALTETOR
         {
             _item = item;
 
-            UpdateWidget();
+            Refresh();
         }
 
         public override void Destroy()
@@ -33,7 +33,7 @@ namespace JALTETOR
 
         public override void Refresh()
         {
-            UpdateWidget();
+            Refresh();
         }
     }
 }

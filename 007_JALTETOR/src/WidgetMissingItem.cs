@@ -55,7 +55,7 @@ namespace JALTETOR
         {
             _func = func;
 
-            UpdateWidget();
+            Refresh();
         }
 
         private void OnClick()
@@ -70,7 +70,7 @@ namespace JALTETOR
 
         public override void Refresh()
         {
-            UpdateWidget();
+            Refresh();
         }
 
         /// <summary> The missing item and how many of it the room lacks. </summary>

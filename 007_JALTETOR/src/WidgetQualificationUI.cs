@@ -123,9 +123,6 @@ namespace JALTETOR {
             _staff = staff;
         }
 
-        /// <summary> Resets the widget to its default state (as Destroy does). </summary>
-        public void Cleanup() => Destroy();
-
         /// <summary> The widget's own navigation focus, the first of its list. </summary>
         public UINavigationFocus GetFirstListElement() => NavigationFocus;
 
@@ -269,7 +266,7 @@ namespace JALTETOR {
         {
             // The postfix is added when the tooltip is built, so it reflects level and progress at
             // that time.
-            _tooltipSpawner.Set(tooltip => tooltip.SetText(tooltipText + GetTooltipPostfix()));
+            _tooltipSpawner.SetDataProvider(tooltip => tooltip.SetText(tooltipText + GetTooltipPostfix()));
         }
         private void SetIcon(AssetReferenceAtlasedSprite icon)
         {

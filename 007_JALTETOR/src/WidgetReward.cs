@@ -35,7 +35,7 @@ namespace JALTETOR
 		{
 			CourseReward = reward;
 			if (MetadataText != null && reward?.DisplayText != null)
-				MetadataText.text = reward.DisplayText.GetText();
+				MetadataText.text = reward.DisplayText.GetLocalisedString();
 			gameObject.SetActive(true);
 		}
 

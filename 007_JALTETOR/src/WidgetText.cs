@@ -37,8 +37,6 @@ public class WidgetText : WidgetUpdate
 		}
 	}
 
-	public void SetString(string text) => Set(text);
-
 	public Sprite Icon { get; private set; }
 
 	/// <summary> Shows the value beside the icon; the label names it. </summary>

@@ -16,10 +16,10 @@ namespace JALTETOR {
 		/// the label is the same either way.
 		/// </summary>
 		public void Set(StaffInstance staff) {
-			_barProgress.Set(staff.trainingProgress.num, staff.trainingProgress.den);
-			_textLevel.text = staff.traineeResponse.qualification.name;
-			if(staff.trainingProgress.num >= 100) {
-				_textLevel.text = staff.traineeResponse.qualification.name;
+			_barProgress.Set(staff.TrainingProgress.num, staff.TrainingProgress.den);
+			_textLevel.text = staff.traineeResponse.CurrentTraining.name;
+			if(staff.TrainingProgress.num >= 100) {
+				_textLevel.text = staff.traineeResponse.CurrentTraining.name;
 			}
 		}
 

@@ -53,12 +53,12 @@ namespace JALTETOR {
             if (_hasTrainingInfo) {
                 // Leaves early when the denominator is zero or negative, before any division, so
                 // the labels keep their previous text.
-                if (_staffInstance.trainingProgress.den <= 0) return;
-                _textProjectName.text = _staffInstance.traineeResponse.qualification.name;
+                if (_staffInstance.TrainingProgress.den <= 0) return;
+                _textProjectName.text = _staffInstance.traineeResponse.CurrentTraining.name;
                 _textProjectName.color = _colorNameRunning;
                 _textTrainingProgress.text =
-                    string.Format("{0}%", Math.Round(_staffInstance.trainingProgress.Normalized * 100d));
-                _barProgress.Set(_staffInstance.trainingProgress.num, _staffInstance.trainingProgress.den);
+                    string.Format("{0}%", Math.Round(_staffInstance.TrainingProgress.Normalized * 100d));
+                _barProgress.Set(_staffInstance.TrainingProgress.num, _staffInstance.TrainingProgress.den);
 
                 // _qualification is never assigned in the shown code, so this load depends on it
                 // being set elsewhere.
@@ -72,7 +72,7 @@ namespace JALTETOR {
                 // The scheduled-session data is retitled with the qualification and clicks open
                 // the training menu. Showing it turns on the in-progress roots again.
                 if (data != null) {
-                    data.title = _staffInstance.traineeResponse.qualification.name;
+                    data.title = _staffInstance.traineeResponse.CurrentTraining.name;
                     data.onButtonClick = OnOpenTrainingMenu;
 
                     _widgetTrainingScheduled.Set(data);

@@ -7,8 +7,5 @@ namespace JALTETOR {
 		public virtual void Refresh()
 		{
 		}
-
-		/// <summary> Re-reads the shown state; the widgets call this after their data changes. </summary>
-		protected void UpdateWidget() => Refresh();
 	}
 }

@@ -13,8 +13,6 @@ namespace JALTETOR
         /// <summary> XP the current level needs before the next one. </summary>
         public float XPToNextLevel;
 
-        public float Progress => XP;
-        public float TotalXPPoints => XP;
         public float PercentageToNextLevel => XPToNextLevel > 0f ? XP / XPToNextLevel : 0f;
     }
 }

@@ -101,7 +101,7 @@ namespace JALTETOR
 		public string GetCharacterModifierContainerDisplayName()
 		{
 			// Always uses the male name, whatever the character's sex.
-			return Singleton<SimulationMechanismManager>.Instance.GetCount(this) + " (" + this.NameMale.Get() + ")";
+			return Singleton<SimulationMechanismManager>.Instance.GetCount(this) + " (" + this.NameMale.GetLocalisedString() + ")";
 		}
 
 		public LocalisedString GetName(ESex sex)

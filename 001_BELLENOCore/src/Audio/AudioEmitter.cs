@@ -241,8 +241,6 @@ namespace BELLENO.Core.Audio
 		/// </summary>
 		public AudioPublic.PublicLayer layer { get; private set; } = new AudioPublic.PublicLayer();
 
-		public AudioPublic.PublicLayer donorAudioLayer => layer;
-
 		/// <summary>
 		/// The transform the emitter follows; null leaves it where it is.
 		/// </summary>
@@ -394,14 +392,9 @@ namespace BELLENO.Core.Audio
 		public bool IsPlaying => _isAssigned;
 
 		/// <summary>
-		/// Tells this emitter apart from the others of the pool.
-		/// </summary>
-		public int UniqueHashcode => GetHashCode();
-
-		/// <summary>
 		/// The event the emitter plays, by its path (the event's name).
 		/// </summary>
-		public FMODUnity.EventReference EventReference => new FMODUnity.EventReference { Path = _audioEvent?.Name };
+		public FMODUnity.EventReference EventReference => new FMODUnity.EventReference { Path = _audioEvent?.EventName };
 
 		/// <summary>
 		/// Plays the audio event of that name once through the audio manager; null when it can't play.

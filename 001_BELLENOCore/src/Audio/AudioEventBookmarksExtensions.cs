@@ -8,7 +8,7 @@ namespace BELLENO.Core.Audio
         /// </summary>
         public static bool IsAudioEventBookmarked(this AudioEventBookmarks eventBookmarks, AudioEvent audioEvent, AudioImpact.Severity severity, AudioImpact.SolveType solveType, AudioEventBookmarks bookmarks)
         {
-            return audioEvent != null && bookmarks?.ClipsToPlay != null && bookmarks.ClipsToPlay.ContainsKey(audioEvent.Name.GetHashCode());
+            return audioEvent != null && bookmarks?.ClipsToPlay != null && bookmarks.ClipsToPlay.ContainsKey(audioEvent.EventName.GetHashCode());
         }
     }
 }

@@ -322,7 +322,7 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGa
 
         if (emitter == null)
         {
-            Debug.LogErrorFormat("Could not play {0}, no more free emitters available!", audioEvent.Name);
+            Debug.LogErrorFormat("Could not play {0}, no more free emitters available!", audioEvent.EventName);
             return null;
         }
         
@@ -528,7 +528,7 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGa
             return null;
         }
         
-        return AudioManager.Instance._emitterPool.Find(x => x.UniqueHashcode == hash);
+        return AudioManager.Instance._emitterPool.Find(x => x.GetHashCode() == hash);
     }
 
     private void UpdateActiveMixerSnapshot()

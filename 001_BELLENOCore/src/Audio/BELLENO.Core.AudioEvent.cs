@@ -99,8 +99,6 @@ namespace BELLENO.Core.Audio
 
 		public bool PlayClipsOrderedAndShuffled;
 
-		public string Name => EventName;
-
 		/// <summary>
 		/// Plays the event on an emitter, the clip picked at random by weight.
 		/// </summary>

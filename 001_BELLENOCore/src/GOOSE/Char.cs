@@ -19,8 +19,6 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public static Char Null => default;
 
-        public JALTETOR.InteractionInstance GetCurInteraction() => CurInteraction;
-
         /// <summary>
         /// The social group the character is in, if it is in one.
         /// </summary>

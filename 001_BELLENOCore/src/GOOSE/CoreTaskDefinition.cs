@@ -60,11 +60,6 @@ namespace BELLENO.Core.GOOSE {
         }
 
         /// <summary>
-        /// The task as validation messages name it.
-        /// </summary>
-        protected string key => Name;
-
-        /// <summary>
         /// The state index a search holds when it points at no other state.
         /// </summary>
         protected const int StateNoneIndex = -1;
@@ -78,7 +73,7 @@ namespace BELLENO.Core.GOOSE {
         
         public void RaiseValidation(string text, GraphDefinition context, StateDefinition state, bool withRuntimeLog, LogLevel level) {
             // With a null context the text starts with ": ".
-            ValidationText = $"{context?.DebugName}: {text}";
+            ValidationText = $"{context?.Name}: {text}";
             ValidationLevel = level;
             // Levels not listed here are stored without logging.
             switch (level) {

@@ -6,7 +6,5 @@ namespace BELLENO.Core.GOOSE
     public static class DataVersioning
     {
         public const int CoreVersion = 1;
-
-        public static int GetCoreVersion() => CoreVersion;
     }
 }

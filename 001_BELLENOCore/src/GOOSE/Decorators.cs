@@ -151,7 +151,7 @@ namespace BELLENO.Core.GOOSE
                     // A null child is usually a serialized reference whose type could not be
                     // resolved, so the log names the decorator type to locate it.
                     Debug.LogError(
-                        $"[GOOSE:{context.DebugName}][state:{state.GetType().Name}] has at least one " +
+                        $"[GOOSE:{context.Name}][state:{state.GetType().Name}] has at least one " +
                         $"invalid task of Decorator type {GetType()}. Create a decorator named {GetType()} in the task search paths. This " +
                         $"node will be rendered invalid and will not execute properly, instead it will aways return the status {TaskStatus.Pending}.");
                     // Validation continues past a null child so that every bad entry under this
@@ -242,7 +242,7 @@ namespace BELLENO.Core.GOOSE
         {
             // A null list falls back to the state's own traversal, so indices are relative to that
             // state.
-            bfList ??= stateDefinition.BreadthFirstList;
+            bfList ??= stateDefinition.GetBreadthFirstList();
             // IndexOf compares by reference equality here, so this exact instance must be in the
             // list; if it is absent the result is -1 and the write at the end of this method
             // throws.
@@ -292,7 +292,7 @@ namespace BELLENO.Core.GOOSE
         /// <returns>true if the order of node types in the BFS lists matches between the provided definitions.</returns>
         public bool CheckBlittableMismatch(GraphDefinition graphDefinition, StateDefinition stateDefinition, List<ITaskNode> bfList)
         {
-            bfList ??= stateDefinition.BreadthFirstList;
+            bfList ??= stateDefinition.GetBreadthFirstList();
             var thisIdx = bfList.IndexOf(this);
             var thisType = this.GetType();
             // A decorator missing from the list gives index -1, and the indexer then throws before

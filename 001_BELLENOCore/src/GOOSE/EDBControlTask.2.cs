@@ -77,7 +77,6 @@ namespace BELLENO.Core.GOOSE
         }
 
         public bool IsActive { get => IsInside; set => Status = value ? TaskStatus.Ticking : TaskStatus.Pending; }
-        public bool IsRunning => IsInside;
         public bool IsRunningOrPending => IsInside || IsIdle;
 
         /// <summary>

@@ -20,10 +20,9 @@ namespace BELLENO.Core.GOOSE
 	    protected static readonly string DataTask = typeof(T).Name;
 
 	    /// <summary>
-	    /// The world the simulation runs in; the nodes this system's searches are limited to (null
-	    /// for any); what each search's reference node found this update.
+	    /// The nodes this system's searches are limited to (null for any); what each search's
+	    /// reference node found this update.
 	    /// </summary>
-	    protected Unity.Entities.World HostSimWorld => World;
 	    protected virtual BELLENO.Core.Utils.BELLENOList<Node> AvailableSearchNodes => null;
 	    protected readonly System.Collections.Generic.Dictionary<Node, BELLENO.Core.Utils.BELLENOList<Node>> SearchCache = new System.Collections.Generic.Dictionary<Node, BELLENO.Core.Utils.BELLENOList<Node>>();
 

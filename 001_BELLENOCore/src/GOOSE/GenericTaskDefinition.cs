@@ -72,7 +72,7 @@ namespace BELLENO.Core.GOOSE {
         public ITaskSaveData Save(Graph graph, int idxInGraph) {
             var processedData = new ProcessedTaskSaveData {
                 Index = idxInGraph,
-                Version = DataVersioning.GetCoreVersion(),
+                Version = DataVersioning.CoreVersion,
                 UID = UID,
                 SerializationType = "Unity",
                 CoreData = JsonSerialization.ToJson(Blittable),

@@ -185,13 +185,13 @@ namespace BELLENO.Core.GOOSE
             Definition.SetActiveState(Node.World.MDomain, Entity, _activeStateIndexSync);
             // An index out of range, or a null definition, falls back to SwitchState instead of
             // throwing.
-            var newState                                    = ecGraph.Definition != null && ecGraph.Definition.StateDefinitions.Count > stateIndex 
-                                                                  ? ecGraph.Definition.StateDefinitions[stateIndex] 
+            var newState                                    = ecGraph.Definition != null && ecGraph.Definition.States.Count > stateIndex 
+                                                                  ? ecGraph.Definition.States[stateIndex] 
                                                                   : StateDefinition.SwitchState;
             // IndexOf returns -1 when SwitchState is not in the list, and -1 means no mount
             // applies below. This line dereferences ecGraph.Definition, so the null fallback above
             // does not help past this point.
-            _activeStateIndexSync                                  = Array.IndexOf(ecGraph.Definition.StateDefinitions.ToArray(), newState);
+            _activeStateIndexSync                                  = Array.IndexOf(ecGraph.Definition.States.ToArray(), newState);
             var mountList                                   = ecGraph.Mounts;
             // Get mount component type.
             var mountIndex                                  = -1;
@@ -206,7 +206,7 @@ namespace BELLENO.Core.GOOSE
             var entityManager                               = Node.World.MDomain.EntityManager;
             // The match is by ActionHash, so another state sharing the new state's action is
             // treated as the one already present.
-            var endExistingAction                           = Definition.StateDefinitions.Find((x) => x.ActionHash == newState.ActionHash);
+            var endExistingAction                           = Definition.States.Find((x) => x.ActionHash == newState.ActionHash);
             // Bootstrapping applies when no state shares the action or when the matching state has
             // no start bootstrap yet; line 639 takes the other branch.
             var isStartBootstrap                            = endExistingAction is { HasStartBootstrap: false } || endExistingAction == null;
@@ -226,14 +226,14 @@ namespace BELLENO.Core.GOOSE
             }
             // Exactly one action component is left enabled, the one for the active index; states
             // with a zero blob size have no component and are skipped.
-            for (var index = 0; index < Definition.StateDefinitions.Count; index++)
+            for (var index = 0; index < Definition.States.Count; index++)
             {
-                var state = Definition.StateDefinitions[index];
+                var state = Definition.States[index];
                 if (state.ActionDefinition != null && state.ActionDefinition.BlobSize != 0)
                 {
                     // Enableable components are toggled instead of added or removed, which avoids
                     // structural changes and archetype moves.
-                    entityManager.SetComponentEnabled(Entity, state.ActionDefinition.ReadComponentType(), index == _activeStateIndexSync);
+                    entityManager.SetComponentEnabled(Entity, state.ActionDefinition.ComponentType, index == _activeStateIndexSync);
                 }
             }
             // Update existing controls and settings
@@ -256,8 +256,8 @@ namespace BELLENO.Core.GOOSE
             // its type stays on the entity.
             if (wasMounted && !mountDefinition.HasMountRefs)
             {
-                var mountEntity = Node.World.MDomain.EntityManager.AddComponent(Entity, mountDefinition.ReadComponentType()); 
-                Node.World.MDomain.EntityManager.SetComponentEnabled(Entity, mountDefinition.ReadComponentType(), false);
+                var mountEntity = Node.World.MDomain.EntityManager.AddComponent(Entity, mountDefinition.MountType); 
+                Node.World.MDomain.EntityManager.SetComponentEnabled(Entity, mountDefinition.MountType, false);
             }
         }
 
@@ -272,8 +272,8 @@ namespace BELLENO.Core.GOOSE
             Definition.SetActiveState(Node.World.MDomain, Entity, _activeStateIndexSync);
             // Both transitions start as NotEvent so that GetSpecificGraph sees no pending
             // transition.
-            var not1            = new TransitionBlittable {Value = TransitionBlittable.NotEvent};
-            var not2            = new TransitionBlittable {Value = TransitionBlittable.NotEvent};
+            var not1            = new TransitionBlittable {EventHash = TransitionBlittable.NotEvent};
+            var not2            = new TransitionBlittable {EventHash = TransitionBlittable.NotEvent};
             var mountDef        = new MountBlittable();
                             
             // A null action means no action components to disable.

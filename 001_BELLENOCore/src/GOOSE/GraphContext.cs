@@ -15,12 +15,12 @@ namespace BELLENO.Core.GOOSE
         /// <summary>
         /// The variable tree that the graph's values are evaluated against.
         /// </summary>
-        public GraphVariableTree Document => _graph.blackboard;
+        public GraphVariableTree Document => _graph.VariableTree;
 
         /// <summary>
         /// The graph's name, quoted, for log lines.
         /// </summary>
-        public string LogQString() => "'" + _graph.DebugName + "'";
+        public string LogQString() => "'" + _graph.Name + "'";
 
         /// <summary>
         /// The selector events the context raises.

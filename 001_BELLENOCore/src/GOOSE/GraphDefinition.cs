@@ -33,8 +33,6 @@ namespace BELLENO.Core.GOOSE
 		/// <summary> The skeleton graph this graph runs on; null in the interaction builder. </summary>
 		public GraphDefinition SkeletonGraph;
 
-		public string DebugName => Name;
-
 		/// <summary>
 		/// The graph that runs on the given entity, null when it runs none.
 		/// </summary>
@@ -60,14 +58,7 @@ namespace BELLENO.Core.GOOSE
 		/// </summary>
 		public ActorReference IsOnActor;
 
-		public List<StateDefinition> StateDefinitions => States;
-
 		public GraphVariableTree VariableTree = new GraphVariableTree();
-
-		/// <summary>
-		/// The graph's variables, as the task definitions resolve their operands against them.
-		/// </summary>
-		public GraphVariableTree blackboard => VariableTree;
 
 		/// <summary>
 		/// Index of each variable by its name hash.
@@ -169,7 +160,7 @@ namespace BELLENO.Core.GOOSE
 		{
 			ValidationText = message;
 			ValidationLevel = LogLevel.Error;
-			Debug.LogError($"{DebugName}: {message}");
+			Debug.LogError($"{Name}: {message}");
 		}
 
 		/// <summary>

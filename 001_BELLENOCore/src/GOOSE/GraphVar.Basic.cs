@@ -31,15 +31,9 @@ namespace BELLENO.Core.GOOSE
         public float StaticValue   { get => _staticValue; set => _staticValue = value; }
 
         /// <summary>
-        /// A fixed number, not a reference; IsRef is its opposite.
+        /// A fixed number, not a reference; IsDynamic is its opposite.
         /// </summary>
         public bool IsNumber => !_isDynamic;
-        public bool IsRef => _isDynamic;
-
-        /// <summary>
-        /// The reference a step reads the value through: the slot in the graph entity's buffer.
-        /// </summary>
-        public int Ref4Step { get => _indexInBuffer; set => _indexInBuffer = value; }
 
         /// <summary>
         /// A reference to the given slot of the graph entity's float buffer.
@@ -248,16 +242,9 @@ namespace BELLENO.Core.GOOSE
         }
 
         /// <summary>
-        /// Whether a variable is linked.
-        /// </summary>
-        public bool IsValid => IsNotNull;
-
-        /// <summary>
         /// The entity held.
         /// </summary>
         public static implicit operator Entity(EntityBlittable blittable) => blittable.StaticValue;
-
-        public Entity Entity => StaticValue;
 
         /// <summary>
         /// The node behind the entity held, if it has one.

@@ -80,7 +80,7 @@ namespace BELLENO.Core.GOOSE
 
             void FindFirstReference(IGraphVar varToCheck)
             {
-                var name = varToCheck.GetName();
+                var name = varToCheck.Name;
                 var lastOr = graph.VariableTree.LastOr;
                 // Only variables directly inside AND groups of the last OR node are searched.
                 var vars = lastOr.Childs.OfType<GraphAndGroup>().SelectMany(g => g.Childs).OfType<IGraphVar>();
@@ -96,7 +96,7 @@ namespace BELLENO.Core.GOOSE
                     if (item.GetType() != varToCheck.GetType())         // types mismatch
                         continue;
 
-                    if (item.ReferenceName != name)                     // names mismatch
+                    if (item.Name != name)                     // names mismatch
                         continue;
 
                     _candidates.Add(item);

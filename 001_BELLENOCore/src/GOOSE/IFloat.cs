@@ -43,7 +43,7 @@ namespace BELLENO.Core.GOOSE
         public void Validate(GraphDefinition context, string name, bool withRuntimeLog)
         {
             if (IsNullOrEmpty())
-                BELLENO.Core.Logging.Log.Warning(context, BELLENO.Core.Logging.LogChannels.GOOSE, $"{context?.DebugName}: {name} is not set");
+                BELLENO.Core.Logging.Log.Warning(context, BELLENO.Core.Logging.LogChannels.GOOSE, $"{context?.Name}: {name} is not set");
         }
     }
 }

@@ -10,13 +10,6 @@ namespace BELLENO.Core.GOOSE
     {
         public string Name { get; }
 
-        public string GetName() => Name;
-
-        /// <summary>
-        /// Name of the variable this one refers to; its own name unless it is a reference.
-        /// </summary>
-        public string ReferenceName => Name;
-
         /// <summary>
         /// The object that is serialized for this variable.
         /// </summary>

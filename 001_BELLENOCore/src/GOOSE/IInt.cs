@@ -18,7 +18,5 @@ namespace BELLENO.Core.GOOSE
         public void AppendComponent(ref IntBlittable blittable, Graph graph) => blittable = GetBlittable();
 
         public void CreateBlittable(ref IntBlittable blittable) => blittable = GetBlittable();
-
-        public IntBlittable CreateBlittable() => GetBlittable();
     }
 }

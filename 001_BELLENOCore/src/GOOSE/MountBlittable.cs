@@ -13,8 +13,6 @@ namespace BELLENO.Core.GOOSE
         public ComponentType MountType;
         public bool HasMountRefs;
 
-        public ComponentType ReadComponentType() => MountType;
-
         public void RemoveFromEntity(GraphDomain domain, Entity entity)
         {
             if (!HasMountRefs)

@@ -10,9 +10,5 @@ namespace BELLENO.Core.GOOSE
         public NodeOperation Operation;
         public Entity Locator;
         public Entity Owner;
-
-        public Entity GetLocator() => Locator;
-
-        public Entity GetOwner() => Owner;
     }
 }

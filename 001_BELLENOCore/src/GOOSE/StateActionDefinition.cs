@@ -14,7 +14,5 @@ namespace BELLENO.Core.GOOSE
         public ComponentType ComponentType;
         public int BlobSize;
         public List<ComponentType> NodeComponentTypes = new List<ComponentType>();
-
-        public ComponentType ReadComponentType() => ComponentType;
     }
 }

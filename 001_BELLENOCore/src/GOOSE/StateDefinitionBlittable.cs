@@ -74,7 +74,7 @@ namespace BELLENO.Core.GOOSE
 		/// <summary>
 		/// Identifies the state's action: states sharing an action share the hash; 0 for none.
 		/// </summary>
-		public int ActionHash => ActionDefinition == null ? 0 : ActionDefinition.ReadComponentType().GetHashCode();
+		public int ActionHash => ActionDefinition == null ? 0 : ActionDefinition.ComponentType.GetHashCode();
 
 		public bool HasStart => TaskTree != null;
 
@@ -200,8 +200,6 @@ namespace BELLENO.Core.GOOSE
 			TaskTree?.AppendBreadthFirstList(list, 0);
 			return list;
 		}
-
-		public List<ITaskNode> BreadthFirstList => GetBreadthFirstList();
 
 		public void BuildVersionHash(ref List<int> hashList)
 		{

@@ -70,8 +70,6 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public int RuntimeHash => _value.GetStableHash();
 
-        public string Key => _value;
-
         /// <summary>
         /// The id a string key is matched by at run time (its stable hash, as RuntimeHash).
         /// </summary>

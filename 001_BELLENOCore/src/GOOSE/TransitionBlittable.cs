@@ -119,11 +119,6 @@ namespace BELLENO.Core.GOOSE
         public bool IsInvalid => Equals(Null);
 
         /// <summary>
-        /// The event the transition waits for, by hash.
-        /// </summary>
-        public int Value { get => EventHash; set => EventHash = value; }
-
-        /// <summary>
         /// The bit of the target state (states 0 to 31); 0 for no target.
         /// </summary>
         public long Bitmask => StateToIndex >= 0 && StateToIndex < 32 ? 1L << StateToIndex : 0;

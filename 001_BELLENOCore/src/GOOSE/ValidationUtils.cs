@@ -12,7 +12,7 @@ namespace BELLENO.Core.GOOSE
         /// </summary>
         public static void LogError(GraphDefinition context, StateDefinition state, string message, bool withRuntimeLog)
         {
-            Log.Error(context, $"{context?.DebugName} [{state?.Name}]: {message}");
+            Log.Error(context, $"{context?.Name} [{state?.Name}]: {message}");
         }
     }
 }

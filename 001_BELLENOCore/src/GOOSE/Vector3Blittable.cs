@@ -22,11 +22,6 @@ namespace BELLENO.Core.GOOSE
         public float3 StaticValue   { get => _staticValue; set => _staticValue = value; }
 
         /// <summary>
-        /// The position held as the variable's fixed value.
-        /// </summary>
-        public float3 Position { get => _staticValue; set => _staticValue = value; }
-
-        /// <summary>
         /// The variable the vector is read from when it comes from outside the task (null when
         /// not), the kind of variable, and its index in the graph's variables.
         /// </summary>

@@ -97,8 +97,6 @@ namespace BELLENO.Core.Localisation
             _tokens[token] = value;
         }
 
-        public string Term => _key;
-
         [NonSerialized] private UnityEngine.Events.UnityEvent _onLocalisationTagValueChanged;
 
         /// <summary>
@@ -175,24 +173,10 @@ namespace BELLENO.Core.Localisation
             return formatted.GetLocalisedString();
         }
 
-        public string Get() => GetLocalisedString();
-
         /// <summary>
         /// The text with count filling its "{[COUNT]}" token.
         /// </summary>
         public string Get(int count) => GetLocalisedString().Replace("{[COUNT]}", count.ToString());
-
-        public string GetText() => GetLocalisedString();
-
-        public string Text() => GetLocalisedString();
-
-        public string GetTranslation() => GetLocalisedString();
-
-        public string GetLocalisedValue() => GetLocalisedString();
-
-        public string LocalisedValue => GetLocalisedString();
-
-        public string GetTranslatedString() => GetLocalisedString();
 
         public override string ToString() => GetLocalisedString();
 

@@ -44,11 +44,6 @@ namespace BELLENO.Core.Serialisation
             Data = data;
         }
 
-        /// <summary>
-        /// The array itself, for subclasses that work on it whole.
-        /// </summary>
-        protected T[,] _arrayer => Data;
-
         public T this[int x, int y]
         {
             get => Data[x, y];

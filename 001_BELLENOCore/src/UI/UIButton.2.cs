@@ -197,23 +197,6 @@ namespace BELLENO.Core.UI
         /// </summary>
         public ref UIEvent OnClick => ref onClick;
 
-        public bool Interactable
-        {
-            get => interactable;
-            set => interactable = value;
-        }
-
-        public bool ButtonInteractable
-        {
-            get => interactable;
-            set => interactable = value;
-        }
-
-        public void SetInteractable(bool value)
-        {
-            interactable = value;
-        }
-
         public bool Visible => !IsHidden;
 
         /// <summary>
@@ -298,8 +281,6 @@ namespace BELLENO.Core.UI
 
         protected TMPro.TMP_Text _text => Label;
 
-        public BELLENO.Core.Localisation.LocalisedString Text { set => SetText(value); }
-
         /// <summary>
         /// The button's navigation focus: the button itself.
         /// </summary>
@@ -352,8 +333,6 @@ namespace BELLENO.Core.UI
         public UnityEngine.UI.Selectable Component => GetComponent<UnityEngine.UI.Selectable>();
 
         public RectTransform RectTransform => transform as RectTransform;
-
-        public bool IsEnabled => interactable;
 
         public override void OnSubmit(UnityEngine.EventSystems.BaseEventData eventData)
         {

@@ -47,11 +47,6 @@ namespace BELLENO.Core.UI
 		/// </summary>
 		public bool HasFocus => EventSystem.current != null && EventSystem.current.currentSelectedGameObject == gameObject;
 
-		/// <summary>
-		/// The object that holds the focus.
-		/// </summary>
-		public GameObject FocusObject => gameObject;
-
 		public bool IsChildOf(Transform parent)
 		{
 			return transform.IsChildOf(parent);

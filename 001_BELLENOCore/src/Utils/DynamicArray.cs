@@ -43,8 +43,6 @@ namespace BELLENO.Core.Utils
             }
         }
 
-        public int Count => _length;
-
         /// <summary>
         /// A saved array taken as the dynamic array's items.
         /// </summary>

@@ -129,7 +129,7 @@ namespace JALTETOR.AOTFormatters
 			// version-1 record that is 1 - 1 = 0, so there is nothing more to read.
 			--length;
 			// No fields are restored, so the instance keeps whatever state it had before the call.
-			return CalviZa.Result.OK;
+			return CalviZa.Result.Success;
 		}
 
 		/// <summary>
@@ -242,7 +242,7 @@ namespace JALTETOR.AOTFormatters
 			var version = reader.ReadInt32();
 			// For a record written by Serialise, the remaining member count is 1 - 1 = 0.
 			--length;
-			return CalviZa.Result.OK;
+			return CalviZa.Result.Success;
 		}
 
 		static JALTETOR_SubGoal_StudentsGraduateSaveDataAotFormatter () {
@@ -349,7 +349,7 @@ namespace JALTETOR.AOTFormatters
 			// Any version value passes, and the method always returns OK.
 			var version = reader.ReadInt32();
 			--length;
-			return CalviZa.Result.OK;
+			return CalviZa.Result.Success;
 		}
 
 		static JALTETOR_SubGoal_StudentsHaveAccommodationSaveDataAotFormatter () {
@@ -453,7 +453,7 @@ namespace JALTETOR.AOTFormatters
 			// The version is read only to advance the reader. No check follows it.
 			var version = reader.ReadInt32();
 			--length;
-			return CalviZa.Result.OK;
+			return CalviZa.Result.Success;
 		}
 
 		static JALTETOR_SubGoal_StudentsJoinClubsSaveDataAotFormatter () {
@@ -556,7 +556,7 @@ namespace JALTETOR.AOTFormatters
 			// Any version is accepted, and the result is always OK.
 			var version = reader.ReadInt32();
 			--length;
-			return CalviZa.Result.OK;
+			return CalviZa.Result.Success;
 		}
 
 		static JALTETOR_SubGoal_StudentsMeetingCriteriaSaveDataAotFormatter () {
@@ -659,7 +659,7 @@ namespace JALTETOR.AOTFormatters
 			// The version is skipped without comparison, and OK is returned.
 			var version = reader.ReadInt32();
 			--length;
-			return CalviZa.Result.OK;
+			return CalviZa.Result.Success;
 		}
 
 		/// <summary>

@@ -29,7 +29,7 @@ public partial class FloorAreaInstance
         get
         {
             if (OccupiedCells.Count == 0)
-                return new TileCellBounds { Min = BaseCellPosition };
+                return new TileCellBounds { Min = Anchor };
             int minX = int.MaxValue, minY = int.MaxValue, maxX = int.MinValue, maxY = int.MinValue;
             foreach (var cell in OccupiedCells)
             {

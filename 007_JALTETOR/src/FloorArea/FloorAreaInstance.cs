@@ -57,15 +57,11 @@ public partial class FloorAreaInstance : ManagedEntity
     public Bounds Bounds { get; protected set; }
     /// <summary> The building this floor area stands in. </summary>
     public FloorAreaBuilding Building { get; set; }
-    /// <summary> The area's tile bounds on the grid. </summary>
-    public GridBounds BoundingBox => GridBounds;
     public MainScene _mainScene => GameManager._MainScene;
     public GridCoord Anchor { get; protected set; }
     public float cellSize { get; protected set; } = 1f;
     public float Height { get; protected set; }
     public float TileCount { get; protected set; }
-    public string DebugName => Name;
-    public Unity.Entities.Entity InstanceEntity => Entity;
 
     public RenovationState floorAreaRenovationState { get; set; }
     public ExpansionState floorAreaExpansionState { get; set; }
@@ -364,7 +360,6 @@ public partial class FloorAreaInstance : ManagedEntity
     }
 
     public Dictionary<int, List<ActivityAttributeScore>> AttributeScores { get; } = new Dictionary<int, List<ActivityAttributeScore>>();
-    public GridCoord BaseCellPosition => Anchor;
     public FloorPlan BuildPlan { get; } = new FloorPlan();
     public float2 CellsOffsetFractional { get; protected set; }
     public List<WallCoord> defaultWalls { get; set; }
@@ -376,7 +371,6 @@ public partial class FloorAreaInstance : ManagedEntity
     public double TimeSinceHumanSeen { get; set; }
     public LightingOverrideEnvironmentConfig EnvironmentOverride { get; set; }
     public Vector2Int Id => new Vector2Int(Anchor.X, Anchor.Y);
-    public int Index => ID;
     public ChunkRef GridChunk => new ChunkRef { Coord = Anchor };
     public FloorAreaPlotInstance CurrentPlot => GetPlotFloorArea();
 

@@ -182,7 +182,6 @@ public class FloorAreaPlotInstance : FloorAreaInstance
     /// The plot's floor area on each plot layer, by layer index.
     /// </summary>
     public FloorAreaInstance[] FloorAreasForThisPlot { get; } = new FloorAreaInstance[(int)EPlotLayer.NumLayers];
-    public FloorAreaInstance[] _FloorAreas => FloorAreasForThisPlot;
 
     /// <summary>
     /// The floor area of the plot's base layer; the plot itself while it has none.
@@ -208,7 +207,6 @@ public class FloorAreaPlotInstance : FloorAreaInstance
     public Vector2Int PlotSize => new Vector2Int(_TileSize.x, _TileSize.z);
     public Vector3 PositionAdjust { get; set; }
     public Vector3 SizeAdjust { get; set; }
-    public int PlotId => PlotUniqueId;
     public int[] OtherUniquePlotIDsToBuild { get; set; } = Array.Empty<int>();
     public GameObject PlotTileGroup { get; set; }
     public bool HasTileGroup => PlotTileGroup != null;

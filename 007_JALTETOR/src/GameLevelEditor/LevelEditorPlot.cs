@@ -240,7 +240,7 @@ namespace JALTETOR.GameLevelEditor
 			
 			if (_levelEditorOverlay != null)
 			{
-				_levelEditorOverlay.UpdateOverlay();
+				_levelEditorOverlay.Rebuild();
 			}
 
 			// Plot activation items
@@ -967,14 +967,14 @@ namespace JALTETOR.GameLevelEditor
 						// bounds.
 						if ((!string.IsNullOrEmpty(plot.PersistentPlotName))) 
 						{
-							LevelEditorDebug.LogWarning("Plot Persistent Name " + plot.PersistentPlotName + ", " + " plot id " + plot.PlotId + ", " + " type " + plot.PlotType + ".");
+							LevelEditorDebug.LogWarning("Plot Persistent Name " + plot.PersistentPlotName + ", " + " plot id " + plot.PlotUniqueId + ", " + " type " + plot.PlotType + ".");
 						} 
 						else if (plot.TitleAssetReference != null) 
 						{
 							FloorArea floorArea = plot.TitleAssetReference.GetObject();
 							if (floorArea != null) 
 							{
-							  LevelEditorDebug.LogWarning("Plot Persistent Name is empty, floor id " + floorArea.Id + ", " + " plot id " + plot.PlotId + ", " + " type " + plot.PlotType + ".");
+							  LevelEditorDebug.LogWarning("Plot Persistent Name is empty, floor id " + floorArea.Id + ", " + " plot id " + plot.PlotUniqueId + ", " + " type " + plot.PlotType + ".");
 							}
 						}
 
@@ -1256,7 +1256,7 @@ namespace JALTETOR.GameLevelEditor
 					{
 						PlotActivationItem plotActivationItem = null;
 
-						GameObject itemObject = item.GameObjectInstance;
+						GameObject itemObject = item.GameObject;
 
 						if (itemObject != null)
 						{
@@ -1570,7 +1570,7 @@ namespace JALTETOR.GameLevelEditor
 					return;
 				}
 				
-				sandPlotLayer.RefreshLandscapeTerrainMapUserChange();
+				sandPlotLayer.RefreshGroundCoverVisibility();
 				
 				// Update the landscape
 
@@ -1578,7 +1578,7 @@ namespace JALTETOR.GameLevelEditor
                 {
                     if (_plotLayerInstances[i] != null) 
                     {
-						_plotLayerInstances[i].RefreshLandscapeOpen();
+						_plotLayerInstances[i].RefreshGroundCoverVisibility();
 						break;
                     }
                 }
@@ -2137,7 +2137,7 @@ namespace JALTETOR.GameLevelEditor
 				return;
 			}
 			
-			_levelEditorOverlay.RefreshLayerTerrainIndicators();
+			_levelEditorOverlay.Rebuild();
 		}
 
 		// Private member data

@@ -667,19 +667,6 @@ namespace JALTETOR.GameLevelEditor
     }
 
     /// <summary>
-    /// The plot's tiles changed: the meshes are built again.
-    /// </summary>
-    public void UpdateOverlay()
-    {
-      Rebuild();
-    }
-
-    public void RefreshLayerTerrainIndicators()
-    {
-      Rebuild();
-    }
-
-    /// <summary>
     /// Per frame: the overlay changes only when rebuilt, so there is nothing to do.
     /// </summary>
     public void Update()

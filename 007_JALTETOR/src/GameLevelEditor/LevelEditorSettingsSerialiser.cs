@@ -88,7 +88,7 @@ namespace JALTETOR.GameLevelEditor
                 return false;
                 }
 
-            Debug.Log("QXL Scenario Settings Saved To: " + LevelEditorSettingsINIFilePath.FullName);
+            Debug.Log("QXL Scenario Settings Saved To: " + LevelEditorSettingsINIFilePath.GetDebugName());
 
             return true;
         }
@@ -97,7 +97,7 @@ namespace JALTETOR.GameLevelEditor
         {
             if (ReadAllScenariosSettingsStringsFromFile() == false)
             {
-                _lastOperationErrorString = "Failed to open settings data file "+ LevelEditorSettingsINIFilePath.FullName;
+                _lastOperationErrorString = "Failed to open settings data file "+ LevelEditorSettingsINIFilePath.GetDebugName();
                 return false;
             }
 
@@ -120,7 +120,7 @@ namespace JALTETOR.GameLevelEditor
                 return false;
             }
 
-            Debug.Log("QXL Scenario Settings Loaded From: " + LevelEditorSettingsINIFilePath.FullName);
+            Debug.Log("QXL Scenario Settings Loaded From: " + LevelEditorSettingsINIFilePath.GetDebugName());
 
             return true;
         }
@@ -148,7 +148,7 @@ namespace JALTETOR.GameLevelEditor
             // Add new settings per scenario split by tokens
             foreach (var scenarioSettings in _scenariosSettingsData)
             {
-                using (FileStream fileStream = System.IO.File.Open(LevelEditorSettingsINIFilePath.FullName, FileMode.Append))
+                using (FileStream fileStream = System.IO.File.Open(LevelEditorSettingsINIFilePath.GetDebugName(), FileMode.Append))
                 {
                     using (StreamWriter streamWriter = new StreamWriter(fileStream))
                     {
@@ -166,13 +166,13 @@ namespace JALTETOR.GameLevelEditor
         {
             if (LevelEditorSettingsINIFilePath.Exists() == false)
             {
-                _lastOperationErrorString = "Failed to open settings data file "+ LevelEditorSettingsINIFilePath.FullName;
+                _lastOperationErrorString = "Failed to open settings data file "+ LevelEditorSettingsINIFilePath.GetDebugName();
                 return false;
             }
 
             _scenariosSettingsData = new List<ScenarioSettingsData>();
 
-            using (FileStream fileStream = System.IO.File.Open(LevelEditorSettingsINIFilePath.FullName, FileMode.Open))
+            using (FileStream fileStream = System.IO.File.Open(LevelEditorSettingsINIFilePath.GetDebugName(), FileMode.Open))
             {
                 using (StreamReader streamReader = new StreamReader(fileStream))
                 {

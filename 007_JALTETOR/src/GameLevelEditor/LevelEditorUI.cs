@@ -462,7 +462,7 @@ namespace JALTETOR.GameLevelEditor
         {
             // An item outside every plot can affect any plot, so all material colours are
             // recomputed.
-            FloorAreaPlotInstance plot = LevelEditorInstance.FloorAreaInstance.GetFloorAreaPlotForPosition(item.transform.position);
+            FloorAreaPlotInstance plot = LevelEditorInstance.FloorAreaInstance.GetFloorAreaPlotForPosition(item.GameObjectTransform.position);
             if (plot != null)
             {
                 UpdatePlotUIItemOverlayVisuals(GetPlotUIItem(plot, out PlotUIItem plotUIItem) ? plotUIItem : null);
@@ -981,7 +981,7 @@ namespace JALTETOR.GameLevelEditor
 
         private static void SetButtonState(UIButton button, bool bEnabled, bool bSelected)
         {
-            button.Interactable = bEnabled;
+            button.interactable = bEnabled;
             button.isOn = bSelected;
         }
 

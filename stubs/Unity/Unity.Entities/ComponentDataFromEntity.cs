@@ -19,8 +19,6 @@ namespace Unity.Entities
 
         public bool HasComponent(Entity entity) => m_Store.Has(entity, typeof(T));
 
-        public bool Exists(Entity entity) => HasComponent(entity);
-
         public bool TryGetComponent(Entity entity, out T componentData)
         {
             bool has = HasComponent(entity);

@@ -125,8 +125,6 @@ namespace Unity.Entities
 
         public void AddComponent<T>(EntityQuery entityQuery) => AddComponent(entityQuery, ComponentType.ReadWrite<T>());
 
-        public void AddComponent(Entity entity, ComponentTypes types) => AddComponents(entity, types);
-
         public void AddComponents(Entity entity, ComponentTypes types)
         {
             for (int i = 0; i < types.Length; i++)

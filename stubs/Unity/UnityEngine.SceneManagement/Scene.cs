@@ -14,7 +14,6 @@ namespace UnityEngine.SceneManagement
 
         public int handle => m_Handle;
         public string name => SceneManager.NameOf(m_Handle);
-        public string path => name;
         public bool isLoaded => SceneManager.IsLoaded(m_Handle);
         public bool IsValid() => m_Handle != 0;
 

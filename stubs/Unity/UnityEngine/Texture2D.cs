@@ -96,7 +96,5 @@ namespace UnityEngine
             m_Pixels = new Color[width * height];
             return true;
         }
-
-        public bool Resize(int width, int height) => Reinitialize(width, height);
     }
 }

@@ -35,7 +35,7 @@ namespace Security.Tests.Core
 			AudioEmitter click = audio.PlayAudioEvent("Click");
 			Assert.NotNull(click);
 			Assert.True(click.IsPlaying);
-			Assert.Equal("Click", click.AudioEvent.Name);
+			Assert.Equal("Click", click.AudioEvent.EventName);
 			Assert.Equal("AudioListener", click.transform.parent.name);
 
 			Assert.Null(audio.PlayAudioEvent("Missing"));

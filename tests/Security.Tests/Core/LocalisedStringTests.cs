@@ -41,7 +41,7 @@ namespace Security.Tests.Core
 				Assert.Equal("Cancel", text.GetLocalisedString());
 
 				LocalizationManager.CurrentLanguage = "French";
-				Assert.Equal("Annuler", text.Text());
+				Assert.Equal("Annuler", text.GetLocalisedString());
 			});
 		}
 

@@ -326,7 +326,7 @@ namespace BELLENO.Core.UI.ScrollView
             float difference;
 
             var inBounds = IsRowWithinViewportBounds(CalculateIndex(_items.IndexOf(expandable)), out difference);
-            var amount = item.RectTransform.rect.height - difference;
+            var amount = item.rectTransform.rect.height - difference;
             if (!inBounds)
                 ScrollDownByAmount(Mathf.Sign(amount) * MaxRowHeight + amount);
         }
@@ -391,7 +391,7 @@ namespace BELLENO.Core.UI.ScrollView
             if (index < 0 || index >= _items.Count)
                 return false;
 
-            var rectTransform = _items[index].RectTransform;
+            var rectTransform = _items[index].rectTransform;
             if (rectTransform == null)
                 return false;
 

@@ -83,13 +83,6 @@ namespace BELLENO.Core.UI.ScrollView
             onRefreshed?.Invoke();
         }
 
-        public void Refresh() => RefreshItems();
-
-        /// <summary>
-        /// Makes the items for the provider's current data.
-        /// </summary>
-        public void SetupPoolsAndInitElements() => RefreshItems();
-
         /// <summary>
         /// Per-frame update: each shown item reads its input.
         /// </summary>
@@ -119,10 +112,6 @@ namespace BELLENO.Core.UI.ScrollView
         }
 
         public ScrollViewItem GetChild(int index) => index >= 0 && index < _items.Count ? _items[index] : null;
-
-        public ScrollViewItem GetItemAt(int index) => GetChild(index);
-
-        public ScrollViewItem ItemAtIndex(int index) => GetChild(index);
 
         public void RemoveAt(int index)
         {
@@ -167,18 +156,8 @@ namespace BELLENO.Core.UI.ScrollView
                 _scrollRect.verticalNormalizedPosition = 1f;
         }
 
-        /// <summary>
-        /// Brings the list in from its top.
-        /// </summary>
-        public void ScrollIn() => Jump();
-
         public event Action<UINavigationFocus> OnFocusChange;
         public event Action<BELLENO.Core.PlatformUtils.ControllerType> OnControllerChanged;
-
-        /// <summary>
-        /// The items shown, in order.
-        /// </summary>
-        public IReadOnlyList<ScrollViewItem> ReadyItems => _items;
 
         /// <summary>
         /// The index of the item last selected, and that item.

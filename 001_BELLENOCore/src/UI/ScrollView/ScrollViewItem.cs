@@ -27,14 +27,7 @@ namespace BELLENO.Core.UI.ScrollView
 
         public RectTransform rectTransform => _rectTransform != null ? _rectTransform : (_rectTransform = GetComponent<RectTransform>());
 
-        public RectTransform RectTransform => rectTransform;
-
         public abstract UINavigationFocus NavigationFocus { get; }
-
-        /// <summary>
-        /// What navigation focuses for this item.
-        /// </summary>
-        public UINavigationFocus FocusTarget => NavigationFocus;
 
         /// <summary>
         /// Stores the data and shows it.

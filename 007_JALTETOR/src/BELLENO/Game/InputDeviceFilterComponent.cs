@@ -33,8 +33,6 @@ namespace BELLENO.Game
 
         public void Hide() => Show(false);
 
-        public void SetActive(bool active) => Show(active);
-
         public void SetDeviceActive(ControllerType controllerType)
         {
             _activeControllerType = controllerType;
