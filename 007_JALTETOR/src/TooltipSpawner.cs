@@ -35,6 +35,12 @@ namespace JALTETOR
         /// <summary> Which of the spawner's texts the tooltip shows (see <see cref="UpdateData"/>). </summary>
         public int DataIndex { get; private set; } = -1;
 
+        /// <summary> Starts the spawner with no tooltip shown. </summary>
+        public void Init()
+        {
+            Hide();
+        }
+
         public void SetDataProvider(Action<Tooltip> provider) => TooltipDataProvider = provider;
 
         public void SetText(string value) => text = value;

@@ -155,13 +155,13 @@ namespace JALTETOR
 			if(clipRect == null)
 			{
 				_tooltipSpawner.PositionSelfOverride = null;
-				_tooltipSpawner.Hide();
+				_tooltipSpawner.Init();
 
 				return;
 			}
 
 			_tooltipSpawner.PositionSelfOverride = clipRect.Value;
-			_tooltipSpawner.Hide();
+			_tooltipSpawner.Init();
 		}
 
 		public virtual void SetEnabled(bool enable)
