@@ -4,27 +4,21 @@ namespace BELLENO.Core
 {
 	/// <summary>
 	/// The platform members the game's app calls: rich presence per place in the game, the
-	/// performance mode, and the user-change and app-state hooks of platforms that switch users.
+	/// performance mode hook, and the user-change and app-state hooks of platforms that switch users.
 	/// </summary>
 	public abstract partial class PlatformBase<T>
 	{
-		/// <summary>
-		/// The performance mode last asked for, and the screen resolution it was asked for at.
-		/// </summary>
-		public JALTETOR.PerformanceMode PerformanceMode { get; private set; } = JALTETOR.PerformanceMode.High;
-
-		public Resolution PerformanceResolution { get; private set; }
-
 		/// <summary>
 		/// The tag the game's per-platform settings are kept under; the desktop platform has the
 		/// first tag, and a platform with another one says so.
 		/// </summary>
 		public virtual JALTETOR.PlatformTag PlatformTag => default;
 
+		/// <summary>
+		/// A platform with performance modes applies the one asked for; the base platform has none.
+		/// </summary>
 		public virtual void SetPerformanceMode(Resolution resolution, JALTETOR.PerformanceMode mode)
 		{
-			PerformanceResolution = resolution;
-			PerformanceMode = mode;
 		}
 
 		public virtual void SetRichPresence_InMainMenu()

@@ -31,7 +31,6 @@ namespace JALTETOR
 
             public void ReAssignAcademicActivity(LessonInstance lesson, StaffInstance teacher, bool ignoreErrors, bool ignoreRoomErrors)
             {
-                lesson.teacher = teacher;
                 lesson.Teacher = teacher;
             }
         }

@@ -16,9 +16,9 @@ namespace JALTETOR
         public string[] TeacherTags;
 
         /// <summary>
-        /// The staff member who teaches the lesson, or null while it has none.
+        /// The staff member who teaches the lesson (the activity's Teacher), or null while it has none.
         /// </summary>
-        public StaffInstance teacher;
+        public StaffInstance teacher { get => Teacher; set => Teacher = value; }
 
         /// <summary>
         /// The subject area the lesson teaches.

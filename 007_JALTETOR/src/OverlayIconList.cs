@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 
@@ -10,8 +9,6 @@ namespace JALTETOR
 	[System.Serializable]
 	public class OverlayIconList
 	{
-		public List<Sprite> Sprites = new List<Sprite>();
-
 		/// <summary>
 		/// The reference's loaded sprite, or null while it is not loaded.
 		/// </summary>

@@ -11,8 +11,6 @@ namespace JALTETOR
 		int[] _counts;
 		float _timeToAnimate;
 
-		public IReadOnlyList<OverviewBar> Bars => _bars;
-
 		/// <summary>
 		/// Takes the bars and their new counts (by index) and sets each bar to its count.
 		/// </summary>

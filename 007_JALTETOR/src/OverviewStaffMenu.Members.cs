@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using I2.Loc;
 using TMPro;
 using UnityEngine;
 
@@ -139,7 +138,7 @@ namespace JALTETOR
 
         public class Loca
         {
-            public string GetUiString(string key) => LocalizationManager.GetTranslation(key) ?? key;
+            public string GetUiString(string key) => key.Translate();
         }
 
         public class Audio
@@ -171,7 +170,7 @@ namespace JALTETOR
         /// </summary>
         public static class BELLENOLocalization
         {
-            public static void Add(TMP_Text label, string key) => label.text = LocalizationManager.GetTranslation(key) ?? key;
+            public static void Add(TMP_Text label, string key) => label.text = key.Translate();
         }
 
         private static class OverviewUtils

@@ -155,7 +155,7 @@ namespace JALTETOR
 
 			public readonly Dictionary<StudentDefinitionID, string> StudentNames = new Dictionary<StudentDefinitionID, string>();
 
-			public string GetText(string key) => LocalizationManager.GetTranslation(key) ?? key;
+			public string GetText(string key) => key.Translate();
 
 			public string GetNameByDefinitionID(StudentDefinitionID id) => StudentNames.TryGetValue(id, out var name) ? name : id.ToString();
 

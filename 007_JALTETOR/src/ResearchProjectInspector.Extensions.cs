@@ -1,5 +1,4 @@
 using System;
-using I2.Loc;
 using TMPro;
 
 namespace JALTETOR
@@ -19,7 +18,7 @@ namespace JALTETOR
 		/// </summary>
 		public static void SetLocalizationTerm(this TMP_Text text, string term, Action<string> onTranslated)
 		{
-			string translated = LocalizationManager.GetTranslation(term) ?? term;
+			string translated = term.Translate();
 			text.text = translated;
 			onTranslated?.Invoke(translated);
 		}

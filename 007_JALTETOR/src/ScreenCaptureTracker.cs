@@ -13,8 +13,6 @@ namespace JALTETOR
         /// </summary>
         public float SuspendedUntil { get; private set; }
 
-        public bool EffectsSuspended => Time.unscaledTime < SuspendedUntil;
-
         public void SuspendEffectsForTime(float seconds)
         {
             SuspendedUntil = Mathf.Max(SuspendedUntil, Time.unscaledTime + seconds);

@@ -67,7 +67,7 @@ namespace JALTETOR
 		{
 			public event Action OnLanguageChanged;
 
-			public string Get(string term) => LocalizationManager.GetTranslation(term) ?? term;
+			public string Get(string term) => term.Translate();
 
 			public void ChangeLanguage(string language)
 			{

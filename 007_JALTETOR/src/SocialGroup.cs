@@ -14,8 +14,6 @@ namespace JALTETOR
 
         public ManagedEntity Owner { get; private set; }
 
-        public bool LockItem;
-
         public int Count => _members.Count;
 
         public SocialGroup SetOwner(ManagedEntity owner)

@@ -1,4 +1,3 @@
-using I2.Loc;
 using TMPro;
 
 namespace JALTETOR
@@ -13,7 +12,7 @@ namespace JALTETOR
         /// </summary>
         public static void SetLocalisedText(this TMP_Text text, string key, params object[] args)
         {
-            string translation = LocalizationManager.GetTranslation(key) ?? key;
+            string translation = key.Translate();
             text.text = args != null && args.Length > 0 ? string.Format(translation, args) : translation;
         }
 

@@ -8,6 +8,5 @@ namespace JALTETOR
   public static class TeamState
   {
     public static Entity TeamRed;
-    public static Entity TeamBlue;
   }
 }

@@ -15,8 +15,6 @@ namespace JALTETOR
 
 		public class TimeService
 		{
-			public float UnscaledTime => UnityEngine.Time.unscaledTime;
-
 			public Timetable Timetable { get; set; } = new Timetable();
 		}
 

@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using UnityEngine;
 
 namespace BELLENO.Core.Audio
@@ -26,29 +25,21 @@ namespace BELLENO.Core.Audio
 		}
 
 		/// <summary>
-		/// One layer of an emitter: the clips it plays, how it picks among them, and the design
-		/// variables set on it.
+		/// One layer of an emitter: how it picks among its clips, and whether it plays.
 		/// </summary>
 		public class PublicLayer
 		{
-			private readonly List<object> _clips = new List<object>();
-			private readonly Dictionary<DesignVariables, float> _designVariables = new Dictionary<DesignVariables, float>();
-
-			public IReadOnlyList<object> ClipList => _clips;
-
 			public Playback ClipPlayback { get; private set; } = Playback.ONCE;
 
 			public bool IsPlaying { get; private set; }
 
 			public PublicLayer Clip(Clips clip)
 			{
-				_clips.Add(clip);
 				return this;
 			}
 
 			public PublicLayer Clip(AudioClip clip)
 			{
-				_clips.Add(clip);
 				return this;
 			}
 
@@ -63,11 +54,8 @@ namespace BELLENO.Core.Audio
 
 			public PublicLayer ImmediateDesignVariable(DesignVariables variable, float value, Playback playback = Playback.ONCE)
 			{
-				_designVariables[variable] = value;
 				return this;
 			}
-
-			public float GetDesignVariable(DesignVariables variable) => _designVariables.TryGetValue(variable, out float value) ? value : 0f;
 
 			public PublicLayer Play()
 			{

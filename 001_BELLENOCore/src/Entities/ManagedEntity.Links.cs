@@ -4,7 +4,6 @@ namespace BELLENO.Core.Entities
 {
     public abstract partial class ManagedEntity
     {
-        private readonly HashSet<Unity.Entities.Entity> _socialGroupMembers = new HashSet<Unity.Entities.Entity>();
         private readonly List<ManagedEntityLink> _links = new List<ManagedEntityLink>();
 
         /// <summary>
@@ -12,13 +11,15 @@ namespace BELLENO.Core.Entities
         /// </summary>
         public string EntityType => GetType().Name;
 
-        public IReadOnlyCollection<Unity.Entities.Entity> SocialGroupMembers => _socialGroupMembers;
-
         public IReadOnlyList<ManagedEntityLink> Links => _links;
 
-        protected void SocialGroupAdd(Unity.Entities.Entity member) => _socialGroupMembers.Add(member);
+        protected void SocialGroupAdd(Unity.Entities.Entity member)
+        {
+        }
 
-        protected void SocialGroupRemove(Unity.Entities.Entity member) => _socialGroupMembers.Remove(member);
+        protected void SocialGroupRemove(Unity.Entities.Entity member)
+        {
+        }
 
         /// <summary>
         /// Restores membership of a saved social group; the caller sets the link's owner.
