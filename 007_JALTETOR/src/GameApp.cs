@@ -248,6 +248,8 @@ namespace JALTETOR
 
         private void InitialisePreferences()
         {
+            _localPreferences ??= LocalPreferences.LoadOrCreateNew();
+            LanguageUtility.AddLanguageSources();
             LanguageUtility.SetDisplayLanguage(_userProfile.DisplayLanguage);
             LanguageUtility.SetAudioLanguage(_userProfile.AudioLanguage);
 
@@ -1008,8 +1010,10 @@ namespace JALTETOR
             if (matchingLanguage != null)
             {
                 LocalizationManager.CurrentLanguage = LocalizationManager.GetTranslatedLanguageName(args[0]);
-                UIPreferences.GetWindow("Subtitles").transform
-                    .GetChildComponentByName<Localize>("OptionValue").OnLocalize(true);
+                Instance._userProfile.DisplayLanguage = args[0];
+                Instance.SaveUserProfile();
+                UIPreferences.GetWindow("Subtitles")?.transform
+                    .GetChildComponentByName<Localize>("OptionValue")?.OnLocalize(true);
                 return new ConsoleCommandResult($"Display language set to {args[0]}");
             }
 
@@ -1031,8 +1035,10 @@ namespace JALTETOR
             if (matchingLanguage != null)
             {
                 LanguageUtility.SetAudioLanguage(args[0]);
-                UIPreferences.GetWindow("Audio Subtitles").transform
-                    .GetChildComponentByName<Localize>("OptionValue").OnLocalize(true);
+                Instance._userProfile.AudioLanguage = args[0];
+                Instance.SaveUserProfile();
+                UIPreferences.GetWindow("Audio Subtitles")?.transform
+                    .GetChildComponentByName<Localize>("OptionValue")?.OnLocalize(true);
                 return new ConsoleCommandResult($"Audio language set to {args[0]}");
             }
 
@@ -1175,6 +1181,7 @@ namespace JALTETOR
                 Steam.Display.SetFullscreenResolution(Steam.Display.NativeDisplayResolution);
                 Steam.Display.SetWindowedResolution(Steam.Display.NativeDisplayResolution, fullscreen: false, useVSync: false);
                 _userProfile.DisplayMode = FullScreenMode.Windowed;
+                SaveUserProfile();
 
                 return new ConsoleCommandResult($"ResolutionMode changed to Windowed");
             }
@@ -1190,6 +1197,7 @@ namespace JALTETOR
                 Steam.Display.SetWindowedResolution(Steam.Display.NativeDisplayResolution);
                 Steam.Display.SetFullscreenResolution(Steam.Display.NativeDisplayResolution, vsync: useVSync);
                 _userProfile.DisplayMode = FullScreenMode.FullScreenWindow;
+                SaveUserProfile();
 
                 return new ConsoleCommandResult($"ResolutionMode changed to FullScreen");
             }
@@ -1211,6 +1219,7 @@ namespace JALTETOR
                 _userProfile.OptionMusic = newValue;
 
                 GameAudioManager.Instance.ApplyVolumeSettings(_userProfile);
+                SaveUserProfile();
 
                 return new ConsoleCommandResult($"Music volume set to {args[0]}");
             }
@@ -1232,6 +1241,7 @@ namespace JALTETOR
                 _userProfile.OptionTannoy = newValue;
 
                 GameAudioManager.Instance.ApplyVolumeSettings(_userProfile);
+                SaveUserProfile();
 
                 return new ConsoleCommandResult($"Tannoy volume set to {args[0]}");
             }
@@ -1253,6 +1263,7 @@ namespace JALTETOR
                 _userProfile.OptionRadio = newValue;
 
                 GameAudioManager.Instance.ApplyVolumeSettings(_userProfile);
+                SaveUserProfile();
 
                 return new ConsoleCommandResult($"Radio volume set to {args[0]}");
             }
@@ -1274,6 +1285,7 @@ namespace JALTETOR
                 _userProfile.OptionSfx = newValue;
 
                 GameAudioManager.Instance.ApplyVolumeSettings(_userProfile);
+                SaveUserProfile();
 
                 return new ConsoleCommandResult($"SFX volume set to {args[0]}");
             }
@@ -1285,30 +1297,35 @@ namespace JALTETOR
         {
             ProfileData.Preferences.Option_AntiAliasingMode = AAMode.Off;
             ProfileData.Instance.ApplyPreferences();
+            SaveUserProfile();
         }
 
         private void Debug_ForceAA_SMAA()
         {
             ProfileData.Preferences.Option_AntiAliasingMode = AAMode.SMAA;
             ProfileData.Instance.ApplyPreferences();
+            SaveUserProfile();
         }
 
         private void Debug_ForceAA_FXAA()
         {
             ProfileData.Preferences.Option_AntiAliasingMode = AAMode.FXAA;
             ProfileData.Instance.ApplyPreferences();
+            SaveUserProfile();
         }
 
         private void Debug_ForceVSyncOff()
         {
             ProfileData.Preferences.Option_VSync = false;
             ProfileData.Instance.ApplyPreferences();
+            SaveUserProfile();
         }
 
         private void Debug_ForceVSyncOn()
         {
             ProfileData.Preferences.Option_VSync = true;
             ProfileData.Instance.ApplyPreferences();
+            SaveUserProfile();
         }
 
         private ConsoleCommandResult Debug_SetGlobalLODBias(string[] args)

@@ -31,10 +31,24 @@ namespace JALTETOR
             MixerConfig = config;
         }
 
+        /// <summary>
+        /// The profile's volumes (0-1) set on the core audio manager's mixer, in decibels, as the
+        /// mixer levels its groups play through (-80 dB for silence).
+        /// </summary>
         public void ApplyVolumeSettings(UserProfile userProfile)
         {
             VolumeSettings = userProfile;
+            var audioManager = BELLENO.Core.Audio.AudioManager.Instance;
+            if (audioManager == null || userProfile == null)
+                return;
+            audioManager.SetMixerParam("MusicLevel", ToDecibels(userProfile.OptionMusic));
+            audioManager.SetMixerParam("RadioLevel", ToDecibels(userProfile.OptionRadio));
+            audioManager.SetMixerParam("SFXLevel", ToDecibels(userProfile.OptionSfx));
+            audioManager.SetMixerParam("TannoyLevel", ToDecibels(userProfile.OptionTannoy));
         }
+
+        public static float ToDecibels(float volume) =>
+            volume <= 0.0001f ? -80f : System.Math.Max(-80f, 20f * (float)System.Math.Log10(System.Math.Min(volume, 1f)));
 
         public void Update()
         {

@@ -11,7 +11,7 @@ namespace JALTETOR
 {
 	public partial class LocalPreferences
 	{
-		public class CommunityUnlockablePreferences
+		public class CommunityUnlockablePreferences : ISerialisationCallbacks
 		{
 			public CommunityUnlockablePreferences()
 			{
@@ -97,6 +97,15 @@ namespace JALTETOR
 			}
 
 			private UnlockablesInfo _info;
+
+			/// <summary>
+			/// A loaded block replaces the default info that the constructor set.
+			/// </summary>
+			public void OnAfterDeserialiseInstance() => ReadInUnlockableInfo();
+
+			public void OnBeforeSerialiseInstance() { }
+
+			public void OnAfterSerialiseInstance() { }
 			[SerialisedProperty]
 			private string _data;
 

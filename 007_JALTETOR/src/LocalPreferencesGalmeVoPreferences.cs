@@ -11,7 +11,7 @@ namespace JALTETOR
 {
 	public partial class LocalPreferences
 	{
-		public class GalmeVoPreferences
+		public class GalmeVoPreferences : ISerialisationCallbacks
 		{
 			public GalmeVoPreferences()
 			{
@@ -57,6 +57,10 @@ namespace JALTETOR
 					return;
 				}
 
+				_loginInfo.userName = userName.StringValue;
+				_loginInfo.userToken = userToken.StringValue;
+				_loginInfo.refreshToken = refreshToken.StringValue;
+
 				var jsonSerializer = new DataContractJsonSerializer(typeof(LoginInfo));
 				var ms = new MemoryStream();
 				using (GZipStream zipStream = new GZipStream(ms, CompressionMode.Compress, true))
@@ -95,6 +99,9 @@ namespace JALTETOR
 					readbackMemoryStream.Seek(0, SeekOrigin.Begin);
 
 					_loginInfo = (LoginInfo)jsonSerializer.ReadObject(readbackMemoryStream);
+					userName.SetValue(_loginInfo.userName);
+					userToken.SetValue(_loginInfo.userToken);
+					refreshToken.SetValue(_loginInfo.refreshToken);
 				}
 				catch (Exception e)
 				{
@@ -111,6 +118,9 @@ namespace JALTETOR
 				{
 				};
 				public string loginToken;
+				public string userName;
+				public string userToken;
+				public string refreshToken;
 				public List<UnlockableName> cachedUnlocks = new List<UnlockableName>();
 			}
 
@@ -118,6 +128,15 @@ namespace JALTETOR
 			private static readonly ObfuscationHelper ObfuscationHelper = new ObfuscationHelper(Seed);
 
 			private LoginInfo _loginInfo;
+
+			/// <summary>
+			/// A loaded block replaces the default login info that the constructor set.
+			/// </summary>
+			public void OnAfterDeserialiseInstance() => ReadInLoginInfo();
+
+			public void OnBeforeSerialiseInstance() { }
+
+			public void OnAfterSerialiseInstance() { }
 
 			public readonly StoredValue userName = new StoredValue();
 

@@ -112,12 +112,12 @@ namespace JALTETOR
                     {
                         FloatParseHandling = FloatParseHandling.Double
                     };
-                    // The JSON is first deserialised into a Preferences object and then passed
+                    // The JSON is first deserialised into a JSON object and then passed
                     // through the generated FromJson_Preferences step. SaveToFile reverses these
                     // two steps, so the file format depends on both.
                     Preferences prefs =
                         Serialisation.FromJson_Preferences(
-                            JsonConvert.DeserializeObject(jsonString, typeof(Preferences),
+                            JsonConvert.DeserializeObject(jsonString,
                                 deserializerSettings));
                     
                     string validityCheckMessages = string.Empty;
@@ -273,7 +273,7 @@ namespace JALTETOR
         /// <summary>
         /// Holds settings for controls.
         ///</summary>
-        public class ControlPreferences
+        public class ControlPreferences : ISerialisationCallbacks
         {
             /// <summary>
             /// When enabled, items being placed or moved with the mouse will align with colliders. When disabled, will place or move the item below or wherever the mouse is pointing.
@@ -448,16 +448,24 @@ namespace JALTETOR
             /// </summary>
             public void ApplyBindings(InputActions inputActions)
             {
-                // The stored bindings apply only after SetBindingsOverrides has set the dirty
-                // flag. A freshly constructed or loaded object starts with the flag false, so its
-                // stored JSON is not pushed until then. The flag is cleared after a push, so a
-                // second call in the same frame does nothing.
+                // The stored bindings apply once after SetBindingsOverrides or a load has set
+                // the dirty flag. The flag is cleared after a push, so a second call in the same
+                // frame does nothing.
                 if (_bindingsJson != null && _bindingsDirty)
                 {
                     inputActions.LoadBindingOverridesFromJson(_bindingsJson);
                     _bindingsDirty = false;
                 }
             }
+
+            /// <summary>
+            /// Loaded bindings have not been set on the actions yet, so they are pending.
+            /// </summary>
+            public void OnAfterDeserialiseInstance() => _bindingsDirty = _bindingsJson != null;
+
+            public void OnBeforeSerialiseInstance() { }
+
+            public void OnAfterSerialiseInstance() { }
 
             /// <summary>
             /// Apply the current controller setting to the game's input system immediately. Your settings may be overridden when a new preferences is loaded; this just applies the setting that is in the current preferences file.

@@ -39,7 +39,7 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// The resolution and window mode the game runs in.
+        /// The resolution and window mode the game runs in, set on the Screen.
         /// </summary>
         public static class Display
         {
@@ -64,6 +64,7 @@ namespace JALTETOR
                 CurrentResolution = resolution;
                 Fullscreen = fullscreen;
                 QualitySettings.vSyncCount = vsync ? 1 : 0;
+                Screen.SetResolution(resolution.width, resolution.height, fullscreen ? FullScreenMode.FullScreenWindow : FullScreenMode.Windowed);
             }
         }
     }

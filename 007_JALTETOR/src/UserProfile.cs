@@ -1,11 +1,12 @@
+using CalviZa;
 using JALTETOR.Save;
 using UnityEngine;
 
 namespace JALTETOR
 {
     /// <summary>
-    /// Profile flags kept in memory; they reach storage only when copied out through
-    /// WriteToSaveData.
+    /// The user's profile: flags and the chosen languages, display mode and volumes. Its
+    /// [SerialisedProperty] members are what SaveSystem.SaveUserProfile writes to the save storage.
     /// </summary>
     public class UserProfile
     {
@@ -20,36 +21,42 @@ namespace JALTETOR
 
         public void NotifySaveComplete() => OnSaveComplete?.Invoke();
 
+        [SerialisedProperty]
         public bool IsRemixUnlocked
         {
             get;
             set;
         }
 
+        [SerialisedProperty]
         public bool IsSandboxUnlocked
         {
             get;
             set;
         }
 
+        [SerialisedProperty]
         public bool HasSeenRemixIntro
         {
             get;
             set;
         }
 
+        [SerialisedProperty]
         public bool HasVisitedModIO
         {
             get;
             set;
         }
 
+        [SerialisedProperty]
         public bool HasLoggedIntoModIO
         {
             get;
             set;
         }
 
+        [SerialisedProperty]
         public ModIO.UserPortal LastModIOUserPortal
         {
             get;
@@ -70,30 +77,47 @@ namespace JALTETOR
             saveData.LastModIOUserPortal = this.LastModIOUserPortal;
         }
 
+        [SerialisedProperty]
         public string DisplayLanguage { get; set; }
 
+        [SerialisedProperty]
         public string AudioLanguage { get; set; }
 
-        public FullScreenMode DisplayMode { get; set; }
+        [SerialisedProperty]
+        public FullScreenMode DisplayMode { get; set; } = FullScreenMode.FullScreenWindow;
 
         /// <summary> Hash of the installed DLC packages when the profile was last saved. </summary>
+        [SerialisedProperty]
         public int DLCUnlocked { get; set; }
 
+        [SerialisedProperty]
         public float OptionMusic { get; set; } = 1f;
 
+        [SerialisedProperty]
         public float OptionRadio { get; set; } = 1f;
 
+        [SerialisedProperty]
         public float OptionSfx { get; set; } = 1f;
 
+        [SerialisedProperty]
         public float OptionTannoy { get; set; } = 1f;
+
+        /// <summary> The video preferences (vsync, anti-aliasing) that ProfileData applies. </summary>
+        [SerialisedProperty]
+        public ProfileData.PreferencesData VideoPreferences { get; set; } = new ProfileData.PreferencesData();
 
         /// <summary> Raised once the profile has been written. </summary>
         public event System.Action OnSaveComplete;
 
-        /// <summary> Hands the volume options to the audio manager. </summary>
+        /// <summary>
+        /// Hands the volume options to the audio manager, the display mode to the screen and the
+        /// video preferences to ProfileData.
+        /// </summary>
         public void ApplyPreferences()
         {
             GameAudioManager.Instance?.ApplyVolumeSettings(this);
+            Screen.fullScreenMode = DisplayMode;
+            ProfileData.Instance.ApplyPreferences();
         }
     }
 }

@@ -8,5 +8,16 @@ namespace BELLENO.Core.Localisation
     public static class AudioLocalisationController
     {
         public static event Action OnAudioLanguageChanged;
+
+        /// <summary>
+        /// Sets the language the audio plays in and, when it changes, tells the listeners.
+        /// </summary>
+        public static void SetAudioLanguage(BELLENO.Core.Audio.AudioManager.AudioLanguageInternal language)
+        {
+            if (BELLENO.Core.Audio.AudioManager.CurrentAudioLanguage == language)
+                return;
+            BELLENO.Core.Audio.AudioManager.CurrentAudioLanguage = language;
+            OnAudioLanguageChanged?.Invoke();
+        }
     }
 }

@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using BELLENO.Core;
+using CalviZa;
 
 namespace JALTETOR.Save
 {
     /// <summary>
     /// Keeps the save slots, the level save headers, the user profile and the account data, and
-    /// tells listeners when a save has been loaded.
+    /// tells listeners when a save has been loaded. The user profile and the account data are
+    /// written with the project's serialiser to the platform's save storage and read back from it.
     /// </summary>
     public class SaveSystem
     {
@@ -24,9 +27,18 @@ namespace JALTETOR.Save
         private readonly Dictionary<LevelConfig, (LevelSaveData? Save, SaveFileHeader Header)> _levelSaves =
             new Dictionary<LevelConfig, (LevelSaveData?, SaveFileHeader)>();
         private readonly List<MetagameSaveHeader> _slotHeaders = new List<MetagameSaveHeader>();
-        private readonly SaveData _saveData = new SaveData();
+        private SaveData _saveData = new SaveData();
         private UserProfile _userProfile;
         private int _operationsInProgress;
+
+        public const string UserProfileFileName = "UserProfile.sav";
+        public const string AccountDataFileName = "AccountData.sav";
+
+        private readonly Serialiser _serialiser = new Serialiser(new SerialisationConfig
+        {
+            FormatterResolverType = typeof(CalviZa.Resolvers.StandardResolver),
+            SerialiseAttributes = new[] { typeof(SerialisedPropertyAttribute) },
+        });
 
         public SaveSystem()
         {
@@ -44,22 +56,89 @@ namespace JALTETOR.Save
 
         public void Update() { }
 
+        /// <summary>
+        /// The profile read from the save storage the first time it is asked for; with none saved
+        /// (or none readable), a new profile with the defaults, or null if overrideNotFoundWithDefault is false.
+        /// </summary>
         public UserProfile LoadUserProfile(bool overrideNotFoundWithDefault = true)
         {
+            if (_userProfile == null)
+                _userProfile = Read<UserProfile>(UserProfileFileName);
             if (_userProfile == null && overrideNotFoundWithDefault)
                 _userProfile = new UserProfile();
             return _userProfile;
         }
 
-        public void SaveUserProfile(UserProfile userProfile) => _userProfile = userProfile;
+        public void SaveUserProfile(UserProfile userProfile)
+        {
+            _userProfile = userProfile;
+            if (Write(UserProfileFileName, userProfile))
+                userProfile.NotifySaveComplete();
+        }
 
-        public SaveData GetSaveData() => _saveData;
+        public SaveData GetSaveData()
+        {
+            if (!_accountDataRead)
+            {
+                _accountDataRead = true;
+                _saveData = Read<SaveData>(AccountDataFileName) ?? _saveData;
+            }
+            return _saveData;
+        }
 
-        public bool GetAccountUnlock(AccountUnlocks.UnlockType unlock) => _saveData.GetAccountUnlock(unlock);
+        private bool _accountDataRead;
 
-        public void SaveAccountData() => _operationsInProgress++;
+        public bool GetAccountUnlock(AccountUnlocks.UnlockType unlock) => GetSaveData().GetAccountUnlock(unlock);
 
-        public void SaveAccountData_WaitForCompletion() => _operationsInProgress = 0;
+        /// <summary> Writes the account data to the save storage; the write is done when this returns. </summary>
+        public void SaveAccountData()
+        {
+            _operationsInProgress++;
+            try
+            {
+                Write(AccountDataFileName, GetSaveData());
+            }
+            finally
+            {
+                _operationsInProgress--;
+            }
+        }
+
+        public void SaveAccountData_WaitForCompletion() { }
+
+        /// <summary> The platform's save storage folder, or null while there is no platform. </summary>
+        private static IPlatformDirectoryInfo SaveStorageRoot =>
+            (StorageHandler.Override ?? BELLENO.Core.Platform.Instance?.Storage)?.GetSaveStorage()?.GetRootDirectory();
+
+        private bool Write<T>(string fileName, T value)
+        {
+            IPlatformDirectoryInfo root = SaveStorageRoot;
+            if (root == null)
+            {
+                UnityEngine.Debug.LogWarning($"No platform save storage: {fileName} not saved.");
+                return false;
+            }
+            byte[] bytes = new byte[256];
+            _serialiser.Serialise(value, ref bytes, out int written);
+            using (var stream = root.GetFile(fileName).OpenWrite())
+                stream.Write(bytes, 0, written);
+            return true;
+        }
+
+        private T Read<T>(string fileName) where T : class
+        {
+            IPlatformFileInfo file = SaveStorageRoot?.GetFile(fileName);
+            if (file == null || !file.Exists())
+                return null;
+            T value = null;
+            Result result = _serialiser.Deserialise(ref value, file.Load());
+            if (result.Failed)
+            {
+                UnityEngine.Debug.LogWarning($"{fileName} could not be read ({result}); the defaults are used.");
+                return null;
+            }
+            return value;
+        }
 
         public void IntermediateLevelAutomaticSaveComplete() { }
 

@@ -7,7 +7,8 @@ namespace SimpleJSON2
 {
     /// <summary>
     /// Reads JSON nodes back into objects of the given type, the reverse of JSONSerialiser.
-    /// Members the JSON lacks keep the values the type's constructor gives them.
+    /// Members the JSON lacks keep the values the type's constructor gives them; an object with
+    /// serialisation callbacks is told when its members have been read.
     /// </summary>
     public class JSONDeserialiser
     {
@@ -67,6 +68,7 @@ namespace SimpleJSON2
                 if (jsonObject.TryGetPropertyValue(name, out JsonNode value))
                     JSONMembers.SetValue(member, result, ReadValue(value, memberType));
             }
+            (result as CalviZa.ISerialisationCallbacks)?.OnAfterDeserialiseInstance();
             return result;
         }
     }
