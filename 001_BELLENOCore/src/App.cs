@@ -143,6 +143,7 @@ namespace BELLENO.Core {
 
 			BacktraceClient = GetComponent<BacktraceClient>();
 
+			AnalyticsManager = new AnalyticsManager();
 			if (AnalyticsManager != null)
 				AnalyticsManager.OnUserChanged += AnalyticsUserChanged;
 
@@ -225,10 +226,16 @@ namespace BELLENO.Core {
 				LerpManager.Update(Time.unscaledDeltaTime);
 				World.Active?.Update();
 			}
+			using (_GameMode_Update_Marker.Auto()) {
+				if (GameMode != null && GameMode.IsRunning)
+					GameMode.OnUpdate();
+			}
 		}
 
 		protected virtual void LateUpdate() {
 			World.Active?.LateUpdate();
+			if (GameMode != null && GameMode.IsRunning)
+				GameMode.OnLateUpdate();
 			if (LowSystemMemoryMonitor.HasValue) {
 				if (LowSystemMemoryMonitor.Value.Update(Time.unscaledDeltaTime)) {
 					BacktraceClient.Send("Low System memory");
@@ -239,6 +246,8 @@ namespace BELLENO.Core {
 		private void FixedUpdate() {
 			LockStepInput.ScheduleNextUpdate();
 			World.Active?.FixedUpdate();
+			if (GameMode != null && GameMode.IsRunning)
+				GameMode.OnFixedUpdate();
 		}
 
 		private void OnBeginCameraRendering(ScriptableRenderContext context, Camera cam) {
@@ -249,6 +258,14 @@ namespace BELLENO.Core {
 
 		public void SetNextGameMode(GameModeConfig config) {
 			_nextGameModeConfig = config;
+		}
+
+		/// <summary>
+		/// Sets the next game mode and moves to it at the end of the frame.
+		/// </summary>
+		public void SetGameMode(GameModeConfig config) {
+			SetNextGameMode(config);
+			StartCoroutine(WaitAndTransitionToNextGameMode());
 		}
 
 		public void FirstTimeInitFrontend(GameModeConfig config) {
@@ -344,7 +361,8 @@ namespace BELLENO.Core {
 				GameMode.Init(gameModeConfig, this == null);
 				yield return StartCoroutine(GameMode.Load());
 			} else {
-				gameModeConfig.Cache_GameModeComponent_Handle.Release();
+				if (gameModeConfig.Cache_GameModeComponent_Handle.IsValid())
+					gameModeConfig.Cache_GameModeComponent_Handle.Release();
 				OnGameModeLoadFailure();
 				yield break;
 			}
@@ -490,6 +508,9 @@ namespace BELLENO.Core {
 			AudioListener.pause = false;
 		}
 
-		public virtual void PassLoadingScreen(ref AsyncOperationHandle<GameObject> assetRef, GameObject loadingScreen) { }
+		public virtual void PassLoadingScreen(ref AsyncOperationHandle<GameObject> assetRef, GameObject loadingScreen) {
+			_loadingScreeenHandle = assetRef;
+			_bootstapLoadingScreen = loadingScreen;
+		}
 	}
 }

@@ -267,11 +267,16 @@ namespace JALTETOR
         private GameObject UIRoot => _uiScaleManager != null ? _uiScaleManager.gameObject : gameObject;
 
         /// <summary>
-        /// Runs the after-start hooks that Initialise queued, once Unity starts the app.
+        /// Once Unity starts the app: preloads the configs and the user's profile, makes the inputs and
+        /// console commands (Unload), runs the after-start hooks that Initialise queued, then enters the
+        /// front end.
         /// </summary>
-        private void Start()
+        private IEnumerator Start()
         {
+            yield return StartCoroutine(PreloadConfig(null, null));
+            Unload();
             for (var i = 0; i < s_afterStart.Count; i++) s_afterStart[i]();
+            FirstTimeInitFrontend(Config.GameModeFrontendConfig);
         }
     }
 }

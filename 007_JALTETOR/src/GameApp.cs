@@ -318,7 +318,7 @@ namespace JALTETOR
                 yield return null;
             }
 
-            SetNextGameMode(new LevelGameModeConfig());
+            SetGameMode(new LevelGameModeConfig());
             GameUtils.SetupNewLevel(saveFile, levelConfig);
             PauseMenuScreen.Open();
             MessageQueue.PurgeMessageQueueOfData();
@@ -326,7 +326,7 @@ namespace JALTETOR
 
         public override void OnGameModeLoadFailure()
         {
-            SetNextGameMode(new FrontEndGameModeConfig());
+            SetGameMode(new FrontEndGameModeConfig());
         }
 
         protected override void OnPostLogin()
@@ -481,6 +481,7 @@ namespace JALTETOR
         {
             // Need this on quitting, just clean everything up
             GameAudioManager.Instance.CleanUp();
+            base.OnApplicationQuit();
         }
 
         #region Game state logic
@@ -545,7 +546,7 @@ namespace JALTETOR
         {
             EnableCameraControls(false);
 
-            SetNextGameMode(new FrontEndGameModeConfig(ConfigManager.FrontEndConfig.StartupVariation));
+            SetGameMode(new FrontEndGameModeConfig(ConfigManager.FrontEndConfig.StartupVariation));
 
             PasswordMenuScreen.CurrentPasswordIndex = 0;
 

@@ -11,9 +11,10 @@ namespace JALTETOR
         public class Music
         {
             /// <summary>
-            /// True once the music may be stopped (its fade out is done).
+            /// True while the music is still playing out and has to finish before it is deactivated;
+            /// no music object plays here, so it is never set.
             /// </summary>
-            public bool _canDeactivate = true;
+            public bool _canDeactivate;
         }
 
         private static GameAudioManager s_instance;

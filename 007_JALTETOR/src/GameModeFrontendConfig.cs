@@ -5,7 +5,7 @@ namespace JALTETOR
     /// <summary>
     /// Configuration asset of the front end game mode (the main menu), held by GameAppConfig.
     /// </summary>
-    public class GameModeFrontendConfig : GameModeConfig
+    public class GameModeFrontendConfig : FrontEndGameModeConfig
     {
     }
 }

@@ -6,7 +6,8 @@ namespace UnityEngine
 {
     /// <summary>
     /// Holds an animator's parameters and the state each layer was last told to play; plays no animation.
-    /// Triggers stay set until ResetTrigger or the next Update consumes them.
+    /// Triggers stay set until ResetTrigger or the next Update consumes them. With no controller to say
+    /// where a parameter leads, a trigger, or a bool set true, enters the state of its name at once.
     /// </summary>
     public class Animator : Behaviour
     {
@@ -47,11 +48,19 @@ namespace UnityEngine
         public int GetInteger(string name) => GetInteger(StringToHash(name));
         public int GetInteger(int id) => m_Ints.TryGetValue(id, out int v) ? v : 0;
         public void SetBool(string name, bool value) => SetBool(StringToHash(name), value);
-        public void SetBool(int id, bool value) => m_Bools[id] = value;
+        public void SetBool(int id, bool value)
+        {
+            m_Bools[id] = value;
+            if (value) Play(id);
+        }
         public bool GetBool(string name) => GetBool(StringToHash(name));
         public bool GetBool(int id) => m_Bools.TryGetValue(id, out bool v) && v;
         public void SetTrigger(string name) => SetTrigger(StringToHash(name));
-        public void SetTrigger(int id) => m_Triggers.Add(id);
+        public void SetTrigger(int id)
+        {
+            m_Triggers.Add(id);
+            Play(id);
+        }
         public void ResetTrigger(string name) => ResetTrigger(StringToHash(name));
         public void ResetTrigger(int id) => m_Triggers.Remove(id);
 

@@ -30,7 +30,19 @@ namespace UnityEngine
             while (m_Stack.Count > 0)
             {
                 IEnumerator top = m_Stack.Peek();
-                if (!top.MoveNext())
+                bool moved;
+                try
+                {
+                    moved = top.MoveNext();
+                }
+                catch (System.Exception e)
+                {
+                    // As in Unity: the exception is logged and the coroutine ends.
+                    Debug.LogException(e);
+                    m_Done = true;
+                    return false;
+                }
+                if (!moved)
                 {
                     m_Stack.Pop();
                     continue;
