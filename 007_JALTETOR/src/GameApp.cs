@@ -320,7 +320,7 @@ namespace JALTETOR
                 yield return null;
             }
 
-            SetNextGameMode(new LevelGameModeConfig());
+            SetGameMode(new LevelGameModeConfig());
             GameUtils.SetupNewLevel(saveFile, levelConfig);
             PauseMenuScreen.Open();
             MessageQueue.PurgeMessageQueueOfData();
@@ -328,7 +328,7 @@ namespace JALTETOR
 
         public override void OnGameModeLoadFailure()
         {
-            SetNextGameMode(new FrontEndGameModeConfig());
+            SetGameMode(new FrontEndGameModeConfig());
         }
 
         protected override void OnPostLogin()
@@ -483,6 +483,7 @@ namespace JALTETOR
         {
             // Need this on quitting, just clean everything up
             GameAudioManager.Instance.CleanUp();
+            base.OnApplicationQuit();
         }
 
         #region Game state logic
@@ -547,7 +548,7 @@ namespace JALTETOR
         {
             EnableCameraControls(false);
 
-            SetNextGameMode(new FrontEndGameModeConfig(ConfigManager.FrontEndConfig.StartupVariation));
+            SetGameMode(new FrontEndGameModeConfig(ConfigManager.FrontEndConfig.StartupVariation));
 
             PasswordMenuScreen.CurrentPasswordIndex = 0;
 
