@@ -7,7 +7,7 @@ namespace Security.Tests.Game
 {
 	/// <summary>
 	/// The player's preferences are written to the persistent data folder and read back on the next
-	/// start; the login token is written only inside its packed and obfuscated block.
+	/// start; the login details are written only inside their packed and obfuscated block.
 	/// </summary>
 	public class LocalPreferencesTests : IDisposable
 	{
@@ -31,14 +31,22 @@ namespace Security.Tests.Game
 			LocalPreferences preferences = LocalPreferences.LoadOrCreateNew();
 			preferences.Video.FramerateLimit = 48;
 			preferences.GalmeVo.loginToken = "token-1";
+			preferences.GalmeVo.userName.SetValue("alice");
+			preferences.GalmeVo.userToken.SetValue("user-token-1");
+			preferences.GalmeVo.refreshToken.SetValue("refresh-token-1");
 			preferences.SaveToFile();
 
 			string written = File.ReadAllText(Path.Combine(_folder, "UserPreferences", "Preferences.json"));
 			Assert.DoesNotContain("token-1", written);
+			Assert.DoesNotContain("alice", written);
 
 			LocalPreferences loaded = LocalPreferences.LoadOrCreateNew();
 			Assert.NotSame(preferences, loaded);
 			Assert.Equal(48, loaded.Video.FramerateLimit);
+			Assert.Equal("token-1", loaded.GalmeVo.loginToken);
+			Assert.Equal("alice", loaded.GalmeVo.userName.StringValue);
+			Assert.Equal("user-token-1", loaded.GalmeVo.userToken.StringValue);
+			Assert.Equal("refresh-token-1", loaded.GalmeVo.refreshToken.StringValue);
 		}
 	}
 }
