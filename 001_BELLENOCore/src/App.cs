@@ -116,6 +116,7 @@ namespace BELLENO.Core {
 		protected void InitialiseApp(AppConfig config) {
 			Instance = this;
 			Platform.Create();
+			Platform.Instance.Account.Login();
 
 			_appConfig = config;
 

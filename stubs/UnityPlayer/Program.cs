@@ -1,19 +1,21 @@
 // Stand-in for the Unity player, not the real one: it plays the player's part for this project and no more.
 using System;
 using System.Collections.Concurrent;
-using System.Diagnostics;
-using System.Linq;
 using System.Reflection;
 using System.Threading;
+using App = BELLENO.Core.App;
+using GameMode = BELLENO.Core.GameMode;
 using Unity.Entities;
 using UnityEngine;
+using Stopwatch = System.Diagnostics.Stopwatch;
 
 namespace UnityPlayer
 {
     /// <summary>
     /// Starts the game as the Unity player does: the [RuntimeInitializeOnLoadMethod] hooks, the default ECS
     /// world, the first scene (GameScene), then frames at 60 a second until Application.Quit. Standard input
-    /// is the player's window: its end closes the window, which quits the player.
+    /// is the player's window: typed lines reach the game at the next frame, and its end closes the window,
+    /// which quits the player.
     /// </summary>
     public static class Program
     {
@@ -23,53 +25,63 @@ namespace UnityPlayer
 
         public static int Main(string[] args)
         {
-            RunLoadHooks(RuntimeInitializeLoadType.BeforeSceneLoad);
-            var world = DefaultWorldInitialization.Initialize("Default World");
-            GameScene.Load();
-            RunLoadHooks(RuntimeInitializeLoadType.AfterSceneLoad);
-
+            World world = Start();
             new Thread(ReadInput) { IsBackground = true, Name = "Player input" }.Start();
 
+            int frames = 0;
+            bool modeRunning = false;
+            Application.quitting += () => Debug.Log($"Player: quitting after {frames} frames.");
             var clock = Stopwatch.StartNew();
             double last = 0;
-            while (true)
+            while (!EngineLoop.ExitCode.HasValue)
             {
                 double now = clock.Elapsed.TotalSeconds;
-                float deltaTime = (float)Math.Min(now - last, 0.1);
+                Frame(world, (float)Math.Min(now - last, 0.1));
                 last = now;
-                Frame(world, deltaTime);
-                if (WindowReady(clock.Elapsed.TotalSeconds))
+                frames++;
+                GameMode mode = App.Instance != null ? App.Instance.GameMode : null;
+                if (modeRunning != (mode != null && mode.IsRunning))
                 {
-                    while (s_Lines.TryTake(out string line))
+                    modeRunning = !modeRunning;
+                    Debug.Log(modeRunning ? $"Player: game mode {mode.GetType().Name} entered (frame {frames})." : "Player: game mode left.");
+                }
+                if (modeRunning || now > 10)
+                {
+                    while (!EngineLoop.ExitCode.HasValue && s_Lines.TryTake(out string line))
                     {
                         if (line == null)
                             Application.Quit();
-                        HandleLine(line);
+                        else
+                            HandleLine(line);
                     }
                 }
                 double wait = FrameSeconds - (clock.Elapsed.TotalSeconds - now);
                 if (wait > 0)
                     Thread.Sleep(TimeSpan.FromSeconds(wait));
             }
+            return EngineLoop.ExitCode.Value;
+        }
+
+        /// <summary>
+        /// What the player does before its first frame: the load hooks, the default ECS world and the first scene.
+        /// </summary>
+        public static World Start()
+        {
+            RunLoadHooks(RuntimeInitializeLoadType.BeforeSceneLoad);
+            World world = DefaultWorldInitialization.Initialize("Default World");
+            GameScene.Load();
+            RunLoadHooks(RuntimeInitializeLoadType.AfterSceneLoad);
+            LogPlatform();
+            return world;
         }
 
         /// <summary>One frame: the engine's behaviours, then the default world's root system groups, as the player loop does.</summary>
-        private static void Frame(World world, float deltaTime)
+        public static void Frame(World world, float deltaTime)
         {
             EngineLoop.Tick(deltaTime);
             world.GetExistingSystem<InitializationSystemGroup>()?.Update();
             world.GetExistingSystem<SimulationSystemGroup>()?.Update();
             world.GetExistingSystem<PresentationSystemGroup>()?.Update();
-        }
-
-        /// <summary>
-        /// The window takes typed lines once the game's first mode runs, or after a few seconds at the latest, so
-        /// that a start that failed can still be closed.
-        /// </summary>
-        private static bool WindowReady(double seconds)
-        {
-            var app = BELLENO.Core.App.Instance;
-            return seconds > 10 || (app != null && app.GameMode != null && app.GameMode.IsRunning);
         }
 
         /// <summary>A line typed into the player's window.</summary>
@@ -83,6 +95,20 @@ namespace UnityPlayer
             while ((line = Console.In.ReadLine()) != null)
                 s_Lines.Add(line);
             s_Lines.Add(null);
+        }
+
+        /// <summary>The platform the game made at its start, and the user signed in on it.</summary>
+        private static void LogPlatform()
+        {
+            var platform = BELLENO.Core.Platform.Instance;
+            var account = platform?.Account;
+            if (account == null)
+            {
+                Debug.LogWarning("Player: the game made no platform.");
+                return;
+            }
+            var player = account.GetPlayerInfo(account.GetLocalPlayerID());
+            Debug.Log($"Player: platform {platform.GetType().Name} up; user {(player != null ? player.DisplayName : "(none)")} {(account.IsLoggedOn() ? "signed in" : "not signed in")}.");
         }
 
         private static void RunLoadHooks(RuntimeInitializeLoadType loadType)

@@ -56,15 +56,19 @@ namespace UnityEngine
 
         public static void SetStackTraceLogType(LogType logType, StackTraceLogType stackTraceType) => s_StackTraceTypes[logType] = stackTraceType;
 
-        /// <summary>Ends the player: OnApplicationQuit on the behaviours, the quitting event, then the process.</summary>
+        /// <summary>
+        /// Ends the player: OnApplicationQuit on the behaviours, the quitting event, then, as in Unity, the player
+        /// stops after the frame: the host reads EngineLoop.ExitCode.
+        /// </summary>
         public static void Quit() => Quit(0);
 
         public static void Quit(int exitCode)
         {
+            if (EngineLoop.ExitCode.HasValue) return;
             EngineLoop.Broadcast("OnApplicationQuit");
             quitting?.Invoke();
             PlayerPrefs.Save();
-            Environment.Exit(exitCode);
+            EngineLoop.ExitCode = exitCode;
         }
 
         /// <summary>Opens the address with the system's handler.</summary>

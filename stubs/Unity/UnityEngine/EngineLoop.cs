@@ -26,6 +26,9 @@ namespace UnityEngine
         private static readonly List<KeyValuePair<Object, float>> s_PendingDestroys = new List<KeyValuePair<Object, float>>();
         private static readonly Dictionary<(Type, string, bool), MethodInfo> s_Methods = new Dictionary<(Type, string, bool), MethodInfo>();
 
+        /// <summary>Set by Application.Quit: the host stops running frames and exits with this code.</summary>
+        public static int? ExitCode { get; internal set; }
+
         /// <summary>Runs one frame of deltaTime seconds.</summary>
         public static void Tick(float deltaTime)
         {
