@@ -9,7 +9,6 @@ namespace Security.Tests.Game
 	/// The settings-menu preferences (Preferences.json) keep the key-binding overrides: written by
 	/// their serialised members and, once read back, pending until they are set on the input actions.
 	/// </summary>
-	[Collection("Settings")]
 	public class PreferencesTests : IDisposable
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "SecurityPrefs" + Guid.NewGuid().ToString("N"));

@@ -11,16 +11,11 @@ using Xunit;
 
 namespace Security.Tests.Game
 {
-	/// <summary> These tests set the platform, the Steam Cloud folder, the screen, the localisation and the audio manager: they run alone. </summary>
-	[CollectionDefinition("Settings", DisableParallelization = true)]
-	public class SettingsCollection { }
-
 	/// <summary>
 	/// The user profile and the account data are written with the project's serialiser to the
 	/// platform's save storage (Steam Cloud on the stand-in) and read back at the next start, where
 	/// the profile's settings are applied to what uses them.
 	/// </summary>
-	[Collection("Settings")]
 	public class UserProfileSaveTests : IDisposable
 	{
 		private readonly string _cloudFolder = Path.Combine(Path.GetTempPath(), "SecurityCloud" + Guid.NewGuid().ToString("N"));
