@@ -71,6 +71,82 @@ namespace JALTETOR
         private bool enableInputsNow;
 
         /// <summary>
+        /// Carries out at the update what the input console commands asked for: blocked or switched-off
+        /// inputs disable the active maps, switched-on inputs enable them.
+        /// </summary>
+        private void ApplyInputCommands()
+        {
+            if (blockInputs || disableInputsNow)
+            {
+                InputActionsDisableActive();
+                blockInputs = disableInputsNow = false;
+            }
+            else if (enableInputsNow)
+            {
+                InputActionsEnableActive();
+                enableInputsNow = false;
+            }
+        }
+
+        /// <summary>
+        /// The names of the console commands GameApp registered, so that they can be removed again.
+        /// </summary>
+        private readonly List<string> _consoleCommands = new List<string>();
+
+        private new void RegisterCommand(string command, Func<string[], ConsoleCommandResult> callback)
+        {
+            base.RegisterCommand(command, callback);
+            _consoleCommands.Add(command);
+        }
+
+        /// <summary>
+        /// The debug handlers, each under the name its usage text gives, else "debug_" and the rest of the
+        /// method's name.
+        /// </summary>
+        private (string name, Func<string[], ConsoleCommandResult> command)[] DebugCommands()
+        {
+            Func<string[], ConsoleCommandResult> Run(Action action) => _ => { action(); return new ConsoleCommandResult(); };
+            return new (string, Func<string[], ConsoleCommandResult>)[]
+            {
+                ("debug_setLanguage", Debug_SetLanguage),
+                ("debug_setAudioLanguage", Debug_SetAudioLanguage),
+                ("debug_setWorkerCount", Debug_SetWorkerCount),
+                ("debug_setPlatformPerf", Debug_SetPlatformPerf),
+                ("debug_UnlockDLC", Debug_UnlockDLC),
+                ("debug_UnlockDLCs", Debug_UnlockDLCs),
+                ("debug_SetDLCAvailable", Debug_SetDLCAvailable),
+                ("debug_setDLCUnavailable", Debug_SetDLCUnavailable),
+                ("debug_SetDLCsAvailable", Debug_SetDLCsAvailable),
+                ("debug_SetDLCsUnavailable", Debug_SetDLCsUnavailable),
+                ("debug_QuitToMenuDontSave", Run(Debug_QuitToMenuDontSave)),
+                ("debug_setResolutionWindowed", Debug_SetResolutionWindowed),
+                ("debug_setResolutionFullScreen", Debug_SetResolutionFullScreen),
+                ("debug_setMusicVolume", Debug_SetMusicVolume),
+                ("debug_setTannoyVolume", Debug_SetTannoyVolume),
+                ("debug_setRadioVolume", Debug_SetRadioVolume),
+                ("debug_setSFXVolume", Debug_SetSFXVolume),
+                ("debug_ForceAA_Off", Run(Debug_ForceAA_Off)),
+                ("debug_ForceAA_SMAA", Run(Debug_ForceAA_SMAA)),
+                ("debug_ForceAA_FXAA", Run(Debug_ForceAA_FXAA)),
+                ("debug_ForceVSyncOff", Run(Debug_ForceVSyncOff)),
+                ("debug_ForceVSyncOn", Run(Debug_ForceVSyncOn)),
+                ("debug_setGlobalLODBias", Debug_SetGlobalLODBias),
+                ("debug_showMissingTranslations", Debug_ShowMissingTranslations),
+                ("debug_LocText_SetMode_None", DebugLocText_SetMode_None),
+                ("debug_LocText_SetMode_AllTextItems", DebugLocText_SetMode_AllTextItems),
+                ("debug_LocText_SetMode_AllTranslatedItems", DebugLocText_SetMode_AllTranslatedItems),
+                ("debug_LocText_SetMode_ItemsMissingLocaliseComponent", DebugLocText_SetMode_ItemsMissingLocaliseComponent),
+                ("debug_LocText_ToggleShowLocKeys", DebugLocText_ToggleShowLocKeys),
+                ("debug_LocText_SetMode_ItemsLocaliseTermNone", DebugLocText_SetMode_ItemsLocaliseTermNone),
+                ("debug_LocText_SetMode_ItemsMissingTerm", DebugLocText_SetMode_ItemsMissingTerm),
+                ("debug_LocText_SetMode_ItemsMissingTranslation", DebugLocText_SetMode_ItemsMissingTranslation),
+                ("debug_LocText_SetMode_ItemsNonNoneMissingTranslation", DebugLocText_SetMode_ItemsNonNoneMissingTranslation),
+                ("debug_LocText_ToggleShowBorders", DebugLocText_ToggleShowBorders),
+                ("debug_SetTimeOffset", Debug_SetTimeOffset),
+            };
+        }
+
+        /// <summary>
         /// Watches the input devices and updates the UI when they change.
         /// </summary>
         private InputDevicesChangeObserver _inputChangeUI;
@@ -267,15 +343,15 @@ namespace JALTETOR
         private GameObject UIRoot => _uiScaleManager != null ? _uiScaleManager.gameObject : gameObject;
 
         /// <summary>
-        /// Once Unity starts the app: preloads the configs and the user's profile, makes the inputs and
-        /// console commands (Unload), runs the after-start hooks that Initialise queued, then enters the
-        /// front end.
+        /// Once Unity starts the app: makes the inputs and console commands (Unload) before the after-start
+        /// hooks that Initialise queued enable them (the last hook resets Steam), then preloads the configs,
+        /// the user's profile and Steam, and enters the front end.
         /// </summary>
         private IEnumerator Start()
         {
-            yield return StartCoroutine(PreloadConfig(null, null));
             Unload();
             for (var i = 0; i < s_afterStart.Count; i++) s_afterStart[i]();
+            yield return StartCoroutine(PreloadConfig(null, null));
             FirstTimeInitFrontend(Config.GameModeFrontendConfig);
         }
     }

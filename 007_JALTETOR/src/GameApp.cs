@@ -271,6 +271,7 @@ namespace JALTETOR
 
             InputActions = new InputActions();
             BELLENOInput.sActionHandles = InputActions;
+            _playerInput.actions = InputActions.asset;
             InputActions.GlobalCombat.SetCallbacks(InputDevicesManager.inOutOfFocusActions);
             InputActions.GlobalUIToggles.SetCallbacks(InputDevicesManager.inOutOfFocusActions);
 
@@ -400,6 +401,7 @@ namespace JALTETOR
                 ApprunloopUtils.MainThreadActionQueue.Update();
             }
             base.Update();
+            ApplyInputCommands();
 
             using (_MessageQueue_Update_Marker.Auto())
             {
@@ -980,6 +982,9 @@ namespace JALTETOR
                 return new ConsoleCommandResult("Hiding watermark.");
             });
 
+            foreach (var (name, command) in DebugCommands())
+                RegisterCommand(name, command);
+
             // Config dump should adhere to same rules as InitialiseConfigLoggingForDebug()
 #if CONFIG_DUMP_ENABLED
             RegisterCommand("dumpconfigs", (_1) =>
@@ -992,6 +997,9 @@ namespace JALTETOR
 
         private void UnregisterConsoleCommands()
         {
+            foreach (string name in _consoleCommands)
+                UnityConsoleProcessor.UnregisterCommand(name);
+            _consoleCommands.Clear();
         }
 
         private static ConsoleCommandResult Debug_SetLanguage(string[] args)

@@ -14,7 +14,7 @@ namespace UnityPlayer
     /// <summary>
     /// Starts the game as the Unity player does: the [RuntimeInitializeOnLoadMethod] hooks, the default ECS
     /// world, the first scene (GameScene), then frames at 60 a second until Application.Quit. Standard input
-    /// is the player's window: typed lines reach the game at the next frame, and its end closes the window,
+    /// is the player's window: a typed line reaches the game at the next frame, one a frame, and its end closes the window,
     /// which quits the player.
     /// </summary>
     public static class Program
@@ -47,7 +47,7 @@ namespace UnityPlayer
                 }
                 if (modeRunning || now > 10)
                 {
-                    while (!EngineLoop.ExitCode.HasValue && s_Lines.TryTake(out string line))
+                    if (s_Lines.TryTake(out string line))
                     {
                         if (line == null)
                             Application.Quit();
@@ -84,9 +84,10 @@ namespace UnityPlayer
             world.GetExistingSystem<PresentationSystemGroup>()?.Update();
         }
 
-        /// <summary>A line typed into the player's window.</summary>
+        /// <summary>A line typed into the player's window: a command for the game's console.</summary>
         private static void HandleLine(string line)
         {
+            UnityConsole.ConsoleUI.Submit(line);
         }
 
         private static void ReadInput()

@@ -1,32 +1,66 @@
 using BELLENO.Core;
 using JALTETOR;
+using UnityConsole;
 using UnityEngine;
-using Program = UnityPlayer.Program;
 using Xunit;
+using Program = UnityPlayer.Program;
 
 namespace Security.Tests.Game
 {
-	public class StartTests
+	/// <summary>The game started once by the player's own start, up to its front end.</summary>
+	public sealed class StartedGame
 	{
-		private static void RunFramesUntil(Unity.Entities.World world, System.Func<bool> done)
+		public Unity.Entities.World World { get; } = Program.Start();
+
+		public StartedGame()
+		{
+			RunFramesUntil(() => App.Instance.GameMode != null && App.Instance.GameMode.IsRunning);
+		}
+
+		public void RunFramesUntil(System.Func<bool> done)
 		{
 			for (int frame = 0; frame < 600 && !done(); frame++)
-				Program.Frame(world, 1f / 60f);
+				Program.Frame(World, 1f / 60f);
+		}
+	}
+
+	public class StartTests : IClassFixture<StartedGame>
+	{
+		private readonly StartedGame _game;
+
+		public StartTests(StartedGame game)
+		{
+			_game = game;
 		}
 
 		[Fact]
 		public void ThePlayerStartsTheGameIntoTheFrontEndAndQuitGameEndsIt()
 		{
-			Unity.Entities.World world = Program.Start();
-
 			Assert.True(BELLENO.Core.Platform.Instance.Account.IsLoggedOn());
-			RunFramesUntil(world, () => App.Instance.GameMode != null && App.Instance.GameMode.IsRunning);
 			Assert.IsType<GameModeFrontend>(App.Instance.GameMode);
 			Assert.NotNull(GameApp.Instance.InputActions);
 
 			GameApp.Instance.QuitGame();
-			RunFramesUntil(world, () => EngineLoop.ExitCode.HasValue);
+			_game.RunFramesUntil(() => EngineLoop.ExitCode.HasValue);
 			Assert.Equal(0, EngineLoop.ExitCode);
+		}
+
+		[Fact]
+		public void TypedCommandsReachTheGameAndAnswer()
+		{
+			Assert.True(ConsoleUI.Submit("showWatermark hello").Succeeded);
+			TMPro.TMP_Text watermark = GameObject.Find("Watermark").GetComponent<TMPro.TMP_Text>();
+			Assert.Equal("hello", watermark.text);
+			Assert.True(watermark.gameObject.activeSelf);
+
+			Assert.True(ConsoleUI.Submit("blockinputs").Succeeded);
+			_game.RunFramesUntil(() => !GameApp.Instance.InputActions.Global.enabled);
+			Assert.False(GameApp.Instance.InputActions.Global.enabled);
+
+			ConsoleCommandResult usage = ConsoleUI.Submit("debug_setMusicVolume");
+			Assert.False(usage.Succeeded);
+			Assert.StartsWith("Usage: debug_setMusicVolume", usage.Message);
+			Assert.False(ConsoleUI.Submit("nosuchcommand").Succeeded);
 		}
 	}
 }
