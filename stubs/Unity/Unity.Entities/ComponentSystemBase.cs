@@ -32,6 +32,7 @@ namespace Unity.Entities
         internal void CreateInstance(World world)
         {
             World = world;
+            ForEachLambdaJobDescription.CreateQueries(this);
             OnCreateForCompiler();
             OnCreate();
         }
@@ -111,23 +112,19 @@ namespace Unity.Entities
 
         internal void AfterUpdate() => LastSystemVersion = GlobalSystemVersion;
 
-        EntityQuery Register(EntityQuery query)
-        {
-            m_Queries.Add(query);
-            return query;
-        }
+        /// <summary>The system's query over these types: the one it already has, else a new one that gates its updates.</summary>
+        public EntityQuery GetEntityQuery(params ComponentType[] componentTypes) => RegisterQuery(EntityManager.CreateEntityQuery(componentTypes));
 
-        public EntityQuery GetEntityQuery(params ComponentType[] componentTypes) => Register(EntityManager.CreateEntityQuery(componentTypes));
+        public EntityQuery GetEntityQuery(params EntityQueryDesc[] queryDesc) => RegisterQuery(EntityManager.CreateEntityQuery(queryDesc));
 
-        public EntityQuery GetEntityQuery(params EntityQueryDesc[] queryDesc) => Register(EntityManager.CreateEntityQuery(queryDesc));
-
-        /// <summary>Keeps a query that Entities.ForEach builds anew on each update, once per distinct set of types.</summary>
-        internal void RegisterQuery(EntityQuery query)
+        /// <summary>Keeps a query once per distinct set of types, and gives back the one kept.</summary>
+        internal EntityQuery RegisterQuery(EntityQuery query)
         {
             foreach (var known in m_Queries)
                 if (known == query || known.SameTypes(query))
-                    return;
+                    return known;
             m_Queries.Add(query);
+            return query;
         }
 
         public void RequireForUpdate(EntityQuery query)
@@ -149,7 +146,7 @@ namespace Unity.Entities
 
         public BufferFromEntity<T> GetBufferFromEntity<T>(bool isReadOnly = false) where T : struct, IBufferElementData => new BufferFromEntity<T>(EntityManager.Store, isReadOnly);
 
-        EntityQuery SingletonQuery<T>() => Register(EntityManager.CreateEntityQuery(ComponentType.ReadOnly<T>()));
+        EntityQuery SingletonQuery<T>() => RegisterQuery(EntityManager.CreateEntityQuery(ComponentType.ReadOnly<T>()));
 
         public T GetSingleton<T>() => SingletonQuery<T>().GetSingleton<T>();
 

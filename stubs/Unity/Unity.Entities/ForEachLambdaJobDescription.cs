@@ -1,6 +1,9 @@
 // Stand-in for Unity.Entities' Entities.ForEach description, not the real one: only the members this project calls.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
 using Unity.Entities.UniversalDelegates;
 using Unity.Jobs;
 
@@ -85,9 +88,13 @@ namespace Unity.Entities
             return this;
         }
 
+        /// <summary>The field holds the query made at the system's creation (see CreateQueries); this ForEach runs over it, with the filters set on it.</summary>
         public ForEachLambdaJobDescription WithStoreEntityQueryInField(ref EntityQuery query)
         {
-            query = m_State.Query;
+            if (query != null && query.Store == m_State.Query.Store)
+                m_State.Query = query;
+            else
+                query = m_State.Query;
             return this;
         }
 
@@ -353,6 +360,94 @@ namespace Unity.Entities
                 LambdaParameter<T5>.Set(store, entity, a5);
             };
             return this;
+        }
+
+        static readonly Dictionary<short, OpCode> s_OpCodes = typeof(OpCodes).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Select(f => (OpCode)f.GetValue(null)).ToDictionary(o => o.Value);
+
+        /// <summary>
+        /// What Unity's code generation does before a system's OnCreate: each Entities.ForEach written in the system's
+        /// methods gets its query from its With... calls and its lambda's parameters, registered with the system (so that
+        /// the system runs only once one of them matches an entity) and stored in the field given to
+        /// WithStoreEntityQueryInField. Read here from the methods' IL, in the order the calls are written.
+        /// </summary>
+        internal static void CreateQueries(ComponentSystemBase system)
+        {
+            var entities = typeof(SystemBase).GetProperty("Entities", BindingFlags.Instance | BindingFlags.NonPublic).GetMethod;
+            for (var type = system.GetType(); type != null && type.Assembly != typeof(SystemBase).Assembly; type = type.BaseType)
+            {
+                var typeArgs = type.IsGenericType ? type.GetGenericArguments() : null;
+                foreach (var method in type.GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var il = method.GetMethodBody()?.GetILAsByteArray();
+                    if (il == null)
+                        continue;
+                    var methodArgs = method.IsGenericMethod ? method.GetGenericArguments() : null;
+                    EntityQuery query = null;
+                    var fields = new List<FieldInfo>();
+                    FieldInfo lastField = null;
+                    int lastInt = 0;
+                    for (int at = 0; at < il.Length;)
+                    {
+                        short value = il[at] == 0xFE ? (short)(0xFE00 | il[at + 1]) : il[at];
+                        var op = s_OpCodes[value];
+                        at += op.Size;
+                        int token = at + 4 <= il.Length ? BitConverter.ToInt32(il, at) : 0;
+                        if (op == OpCodes.Ldflda || op == OpCodes.Ldsflda)
+                            lastField = method.Module.ResolveField(token, typeArgs, methodArgs);
+                        else if (op == OpCodes.Ldc_I4 || op == OpCodes.Ldc_I4_S)
+                            lastInt = op == OpCodes.Ldc_I4 ? token : (sbyte)il[at];
+                        else if (op.Value >= OpCodes.Ldc_I4_M1.Value && op.Value <= OpCodes.Ldc_I4_8.Value)
+                            lastInt = op.Value - OpCodes.Ldc_I4_0.Value;
+                        else if ((op == OpCodes.Call || op == OpCodes.Callvirt) && method.Module.ResolveMethod(token, typeArgs, methodArgs) is MethodInfo called)
+                        {
+                            if (called == entities)
+                            {
+                                query = new EntityQuery(system.EntityManager.Store);
+                                fields.Clear();
+                            }
+                            else if (query != null && called.DeclaringType == typeof(ForEachLambdaJobDescription))
+                            {
+                                var args = called.IsGenericMethod ? called.GetGenericArguments() : Type.EmptyTypes;
+                                switch (called.Name)
+                                {
+                                    case nameof(WithAll): AddTypes(args, query.AllTypes); break;
+                                    case nameof(WithAny): AddTypes(args, query.AnyTypes); break;
+                                    case nameof(WithNone): AddTypes(args, query.NoneTypes); break;
+                                    case nameof(WithEntityQueryOptions): query.Options = (EntityQueryOptions)lastInt; break;
+                                    case nameof(WithStoreEntityQueryInField): fields.Add(lastField); break;
+                                    case nameof(ForEach):
+                                        AddTypes(args.Select(t => (Type)typeof(LambdaParameter<>).MakeGenericType(t).GetField(nameof(LambdaParameter<int>.ComponentType)).GetValue(null))
+                                            .Where(t => t != null).ToArray(), query.AllTypes);
+                                        break;
+                                    case nameof(Run): case nameof(Schedule): case nameof(ScheduleParallel):
+                                        query = system.RegisterQuery(query);
+                                        foreach (var field in fields)
+                                            field.SetValue(system, query);
+                                        query = null;
+                                        break;
+                                }
+                            }
+                        }
+                        at += op.OperandType switch
+                        {
+                            OperandType.InlineNone => 0,
+                            OperandType.ShortInlineBrTarget or OperandType.ShortInlineI or OperandType.ShortInlineVar => 1,
+                            OperandType.InlineVar => 2,
+                            OperandType.InlineI8 or OperandType.InlineR => 8,
+                            OperandType.InlineSwitch => 4 + 4 * token,
+                            _ => 4,
+                        };
+                    }
+                }
+            }
+        }
+
+        static void AddTypes(Type[] types, List<Type> into)
+        {
+            foreach (var type in types)
+                if (!into.Contains(type))
+                    into.Add(type);
         }
 
         /// <summary>Runs the lambda for each matching entity; an entity changed by an earlier call so that it no longer matches is skipped.</summary>
