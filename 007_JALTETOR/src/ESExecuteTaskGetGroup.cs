@@ -13,11 +13,11 @@ namespace JALTETOR
 	/// </summary>
 	public class ESExecuteTaskGetGroup : ESExecuteTask<EDBTaskGetGroup>, ISystemPauseWithGame
 	{
-		private List<ESExecuteTaskGetGroup.DelayedGroupCreate> _creates;
+		private List<ESExecuteTaskGetGroup.DelayedGroupCreate> _creates = new List<ESExecuteTaskGetGroup.DelayedGroupCreate>();
 
-		private List<ESExecuteTaskGetGroup.DelayedJoin> _joins;
+		private List<ESExecuteTaskGetGroup.DelayedJoin> _joins = new List<ESExecuteTaskGetGroup.DelayedJoin>();
 
-		private List<ActivitySubGroup> _created;
+		private List<ActivitySubGroup> _created = new List<ActivitySubGroup>();
 
 		protected override void UpdateAll()
 		{

@@ -51,7 +51,9 @@ namespace JALTETOR{
 
         public static EntityQuery CreateTaskQuery(ComponentSystemBase componentSystem)
         {
-            return default;
+            // The lambda's parameters: the graph and its tasks read, its controls and variables written.
+            return componentSystem.GetEntityQuery(ComponentType.ReadOnly<BELLENO.Core.GOOSE.ECGraph>(), ComponentType.ReadWrite<BELLENO.Core.GOOSE.EDBControlTask>(),
+                ComponentType.ReadWrite<BELLENO.Core.GOOSE.EDBVector3>(), ComponentType.ReadOnly<EDBTaskOperatorGraphVector3>());
         }
 
         /// <summary>

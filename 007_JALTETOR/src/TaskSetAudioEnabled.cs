@@ -27,6 +27,12 @@ namespace JALTETOR
         EntityQuery m_group;
         ProfilerMarker m_start;
 
+        protected override void OnCreate()
+        {
+            base.OnCreate();
+            m_group = GetEntityQuery(ComponentType.ReadWrite<ECGraph>(), ComponentType.ReadWrite<EDBControlTask>(), ComponentType.ReadOnly<EDBTaskSetAudioEnabled>());
+        }
+
         protected override void UpdateAll()
         {
             Dependency = Schedule(m_group, Dependency);
