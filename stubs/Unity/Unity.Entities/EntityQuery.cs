@@ -64,7 +64,9 @@ namespace Unity.Entities
                 into.Add(managed);
         }
 
-        internal bool Matches(EntityStore.Slot slot)
+        internal bool Matches(EntityStore.Slot slot) => Matches(slot, true);
+
+        bool Matches(EntityStore.Slot slot, bool filtered)
         {
             bool ignoreEnabled = (Options & EntityQueryOptions.IgnoreComponentEnabledState) != 0;
             foreach (var type in AllTypes)
@@ -75,9 +77,10 @@ namespace Unity.Entities
                     return false;
             if (AnyTypes.Count > 0 && !AnyTypes.Any(t => slot.Components.ContainsKey(t) && (ignoreEnabled || !slot.Disabled.Contains(t))))
                 return false;
-            foreach (var filter in m_SharedFilters)
-                if (!slot.Components.TryGetValue(filter.Key, out var value) || !Equals(value, filter.Value))
-                    return false;
+            if (filtered)
+                foreach (var filter in m_SharedFilters)
+                    if (!slot.Components.TryGetValue(filter.Key, out var value) || !Equals(value, filter.Value))
+                        return false;
             return true;
         }
 
@@ -98,11 +101,11 @@ namespace Unity.Entities
 
         public bool IsEmpty => !Store.All().Any(e => Matches(Store.Get(e)));
 
-        public bool IsEmptyIgnoreFilter => IsEmpty;
+        public bool IsEmptyIgnoreFilter => !Store.All().Any(e => Matches(Store.Get(e), false));
 
         public int CalculateEntityCount() => Entities().Count;
 
-        public int CalculateEntityCountWithoutFiltering() => Entities().Count;
+        public int CalculateEntityCountWithoutFiltering() => Store.All().Count(e => Matches(Store.Get(e), false));
 
         public NativeArray<Entity> ToEntityArray(Allocator allocator) => new NativeArray<Entity>(Entities().ToArray(), allocator);
 
