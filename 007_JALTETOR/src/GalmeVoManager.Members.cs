@@ -1,3 +1,5 @@
+using GalmeVo;
+
 namespace JALTETOR
 {
     /// <summary>
@@ -5,9 +7,10 @@ namespace JALTETOR
     /// </summary>
     public partial class GalmeVoManager
     {
-        private static GalmeVoManager _instance;
-
-        public static GalmeVoManager Instance => _instance ??= new GalmeVoManager();
+        /// <summary>
+        /// The manager that the OnlineManager made and registered; null before it has.
+        /// </summary>
+        public static GalmeVoManager Instance => BELLENO.Core.Singleton.Get<GalmeVoManager>();
 
         public GameApp Parent => GameApp.Instance;
 
@@ -24,6 +27,17 @@ namespace JALTETOR
         /// Run when the online rooms can be joined; cleared when the status screen lets go of the manager.
         /// </summary>
         public System.Action OnRoomsReadyToBeJoined;
+
+        /// <summary>
+        /// Sets what a login needs: the behaviour its coroutines run on, the save upload it writes
+        /// the vault credentials to, and the service it calls.
+        /// </summary>
+        public void Initialise(UnityEngine.MonoBehaviour behaviourToRunCoroutinesOn, SaveUpload upload, ConnectionInfo connection)
+        {
+            _behaviourToRunCoroutinesOn = behaviourToRunCoroutinesOn;
+            saveUpload = upload;
+            productionConnectionInfo = connection;
+        }
 
         /// <summary>
         /// Logs out, stopping any login under way, and waits a frame for the UI to catch up.

@@ -89,7 +89,7 @@ namespace JALTETOR
             preferences.userToken.StringValue != "" &&
             preferences.userName.StringValue != ""; 
 
-        private static readonly ConnectionInfo productionConnectionInfo = new ConnectionInfo();
+        private static ConnectionInfo productionConnectionInfo = new ConnectionInfo();
 
         private readonly HashSet<UnlockableName> _g2gUnlockedUnlockables = new ();
         
@@ -218,6 +218,7 @@ namespace JALTETOR
             ClearLoginInfo();
             preferences.userName.SetValue("");
             preferences.userToken.SetValue("");
+            WriteBackLocalPrefs();
             
             state = State.Offline;
         }
@@ -256,6 +257,7 @@ namespace JALTETOR
             {
                 // Preserve user specific data
                 _userData = JsonUtility.FromJson<GetUserDataRequest.SuccessResponse>(verifyWebRequest.Response.Data);
+                _userId = _userData.Id;
 
                 // This is here to be able to handle when the top level is dev mode but player is not.
                 bool playerIsInternal = _userData.role == User.Role.Dev || _userData.internal_tester;
@@ -372,13 +374,23 @@ namespace JALTETOR
             request.AddBody(loginRequest);
             yield return request.SendWebRequest();
             // Only Fail records an analytics event. Every non-success status drops to Offline, and
-            // neither path raises OnLoginFailed.
+            // neither path raises OnLoginFailed. A refused saved token is first refreshed with the
+            // saved refresh token, which verifies the new one.
             switch (request.Response.Status)
             {
                 case ResponseStatus.Success:
                     break;
                 case ResponseStatus.Fail:
                     AnalyticsManager?.RegisterEvent($"g2g_login_failed {username}_{LoginRequest.Response.INVALID_CREDENTIAL_RESPONSE_CODE}");
+                    if (isRefresh && preferences.refreshToken.StringValue != "")
+                    {
+                        yield return RefreshTokenCoroutine(connectionInfo, password, preferences.refreshToken.StringValue, true);
+                        if (_state == State.Online)
+                        {
+                            yield return PostLoginCoroutine();
+                            yield break;
+                        }
+                    }
                     state = State.Offline;
                     yield break;
                 default:
@@ -749,6 +761,7 @@ namespace JALTETOR
 
         private void WriteBackLocalPrefs()
         {
+            GalmeVoManager.Instance.Parent.Preferences.SaveToFile();
         }
         
         void OnPlatformUserLoggedOut()

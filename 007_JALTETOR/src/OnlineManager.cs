@@ -97,19 +97,41 @@ public class OnlineManager : MustCallDestroy
 	public OnlineManager(MonoBehaviour behaviourToRunCoroutinesOn)
 	{
 		BehaviourToRunCoroutinesOn = behaviourToRunCoroutinesOn;
+		Config = (behaviourToRunCoroutinesOn as GameApp)?.Config?.OnlineConfig;
 	}
 
 	/// <summary>
-	/// Starts the online services: the PlayFab set-up runs as a coroutine on the behaviour.
+	/// Starts the online services: the PlayFab set-up runs as a coroutine on the behaviour; the
+	/// GalmeVo manager is made, registered and set up once, then signs in with the saved sign-in
+	/// (if any), and the connectivity state follows that sign-in.
 	/// </summary>
 	public void Initialise()
 	{
 		SetConnectivityState(ConnectivityState.InProgress);
+		if (_galmeVo == null)
+		{
+			_galmeVo = new GalmeVoManager();
+			Singleton.Set(_galmeVo);
+			Singleton.Set(this);
+		}
+		string endPoint = Config != null && !string.IsNullOrEmpty(Config.GalmeVoEndPoint) ? Config.GalmeVoEndPoint : Environment.GetEnvironmentVariable("GALMEVO_ENDPOINT");
+		_galmeVo.Initialise(BehaviourToRunCoroutinesOn, new SaveUpload(), new GalmeVo.ConnectionInfo(Application.companyName, Application.productName, null, endPoint));
 		IEnumerator initPlayFab = OnlineManagerInitPlayFab(GetPlayFabConfig(Config));
 		if (initPlayFab != null && BehaviourToRunCoroutinesOn != null)
 		{
 			BehaviourToRunCoroutinesOn.StartCoroutine(initPlayFab);
 		}
+		BehaviourToRunCoroutinesOn?.StartCoroutine(SignInGalmeVo());
+	}
+
+	private IEnumerator SignInGalmeVo()
+	{
+		_galmeVo.OnPostGameAppLogin();
+		while (_galmeVo.IsBusy)
+		{
+			yield return null;
+		}
+		SetConnectivityState(_galmeVo.state == GalmeVoManager.State.Online ? ConnectivityState.Online : ConnectivityState.Offline);
 	}
 
 	private static PlayFabManager PlayFabInstance
@@ -124,7 +146,7 @@ public class OnlineManager : MustCallDestroy
 	{
 		get
 		{
-			return null;
+			return _galmeVo;
 		}
 	}
 
