@@ -153,8 +153,8 @@ public class PlayFabDataFile : BaseOnlineDataFile
         OnlineMetadataHandler.OnInitialDownloadCompleted -= this.Download;
 
         Online.GetCloudSave(this._playerID, this._fieldKey, this,
-            (_filename, _obj) => ((PlayFabDataFile)_obj).OnDownloadCompleted(_obj, DownloadResult.DownloadSuccess, OnlineResult.Success),
-            (_filename, _obj, _result, _onlineResult) => ((PlayFabDataFile)_obj).OnDownloadCompleted(_obj, _result, _onlineResult),
+            (_value, _obj) => ((PlayFabDataFile)_obj).OnDownloadCompleted(_value, DownloadResult.DownloadSuccess, OnlineResult.Success),
+            (_filename, _obj, _result, _onlineResult) => ((PlayFabDataFile)_obj).OnDownloadCompleted(((PlayFabDataFile)_obj)._fieldValueCached, _result, _onlineResult),
             this._playerInfo.IsLocalPlayer || forceTry // take a best effort at downloading other
                                                  // player's data
             );

@@ -143,6 +143,21 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
+		public void ACloudSaveComesBackAsUploaded()
+		{
+			SignIn("secret");
+			string uploaded = null, downloaded = null;
+
+			Online.SetCloudSave("Career", context => (string)context, "saved text", (key, context) => uploaded = key, (key, context) => uploaded = "failed");
+			Pump(() => uploaded != null);
+			Online.GetCloudSave(default, "Career", this, (value, context) => downloaded = value, (key, context, result, onlineResult) => downloaded = result.ToString(), true);
+			Pump(() => downloaded != null);
+
+			Assert.Equal("Career", uploaded);
+			Assert.Equal("saved text", downloaded);
+		}
+
+		[Fact]
 		public void TheInventoryUnlocksItsItems()
 		{
 			var unlocked = new List<UnlockableName>();
