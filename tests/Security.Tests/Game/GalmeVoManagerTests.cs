@@ -17,7 +17,6 @@ namespace Security.Tests.Game
 	/// (started here on a free port) through the GALMEVO_ENDPOINT setting; the app is a GameApp
 	/// that was never started, holding the unlockables, rewards and preferences the manager uses.
 	/// </summary>
-	[Collection("Persistent data path")]
 	public class GalmeVoManagerTests : IDisposable
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "SecurityG2G" + Guid.NewGuid().ToString("N"));
@@ -128,6 +127,22 @@ namespace Security.Tests.Game
 			Assert.Equal(GalmeVoManager.State.Online, next.state);
 			Assert.Equal(token, next.userToken);
 			Assert.True(InstanceFinder.NetworkInfoProvider.HasAccessToken);
+		}
+
+		[Fact]
+		public void WithTheServiceStoppedTheTitleLoginCallsBackOfflineAndKeepsTheSignIn()
+		{
+			string token = SignIn("secret").userToken;
+			_server.Stop();
+			GalmeVoManager next = Start();
+			bool calledBack = false;
+
+			NetworkDataProvider.Login(() => calledBack = true);
+			Pump(() => calledBack);
+
+			Assert.Equal(GalmeVoManager.State.Offline, next.state);
+			Assert.False(InstanceFinder.NetworkInfoProvider.HasAccessToken);
+			Assert.Equal(token, next.userToken);
 		}
 
 		[Fact]

@@ -9,7 +9,6 @@ namespace Security.Tests.Game
 	/// The player's preferences are written to the persistent data folder and read back on the next
 	/// start; the login token is written only inside its packed and obfuscated block.
 	/// </summary>
-	[Collection("Persistent data path")]
 	public class LocalPreferencesTests : IDisposable
 	{
 		private readonly string _folder = Path.Combine(Path.GetTempPath(), "SecurityPrefs" + Guid.NewGuid().ToString("N"));
