@@ -62,8 +62,10 @@ namespace JALTETOR.Save
         /// </summary>
         public UserProfile LoadUserProfile(bool overrideNotFoundWithDefault = true)
         {
-            if (_userProfile == null)
-                _userProfile = Read<UserProfile>(UserProfileFileName);
+            if (_userProfile == null && (_userProfile = Read<UserProfile>(UserProfileFileName)) != null)
+                UnityEngine.Debug.Log($"Loaded {UserProfileFileName}: display language {_userProfile.DisplayLanguage ?? "-"}, audio language {_userProfile.AudioLanguage ?? "-"}, " +
+                    $"{_userProfile.DisplayMode}, music {_userProfile.OptionMusic}, radio {_userProfile.OptionRadio}, SFX {_userProfile.OptionSfx}, tannoy {_userProfile.OptionTannoy}, " +
+                    $"vsync {_userProfile.VideoPreferences?.Option_VSync}, anti-aliasing {_userProfile.VideoPreferences?.Option_AntiAliasingMode}");
             if (_userProfile == null && overrideNotFoundWithDefault)
                 _userProfile = new UserProfile();
             return _userProfile;
