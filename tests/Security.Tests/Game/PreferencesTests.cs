@@ -18,11 +18,14 @@ namespace Security.Tests.Game
 		{
 			Environment.SetEnvironmentVariable("SECURITY_DATA_PATH", _folder);
 			Directory.CreateDirectory(_folder);
+			// Once a platform exists, the preferences live in its local storage instead.
+			File.Delete(Preferences.PreferencesFilePath.GetDebugName());
 		}
 
 		public void Dispose()
 		{
 			Environment.SetEnvironmentVariable("SECURITY_DATA_PATH", _previous);
+			File.Delete(Preferences.PreferencesFilePath.GetDebugName());
 			if (Directory.Exists(_folder)) Directory.Delete(_folder, true);
 		}
 
@@ -36,7 +39,7 @@ namespace Security.Tests.Game
 			preferences.Control.ZoomSensitivity = 2f;
 			preferences.SaveToFile();
 
-			Assert.Contains("UI/Submit", File.ReadAllText(Path.Combine(_folder, Preferences.PreferencesFileName)));
+			Assert.Contains("UI/Submit", File.ReadAllText(Preferences.PreferencesFilePath.GetDebugName()));
 			Preferences loaded = Preferences.LoadOrCreateNew(null);
 			Assert.NotSame(preferences, loaded);
 			Assert.Equal(2f, loaded.Control.ZoomSensitivity);

@@ -7,13 +7,17 @@ using Program = UnityPlayer.Program;
 
 namespace Security.Tests.Game
 {
-	/// <summary>The game started once by the player's own start, up to its front end.</summary>
+	/// <summary>The game started once by the player's own start, up to its front end, with its files in a folder of its own.</summary>
 	public sealed class StartedGame
 	{
-		public Unity.Entities.World World { get; } = Program.Start();
+		public Unity.Entities.World World { get; }
 
 		public StartedGame()
 		{
+			string folder = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "SecurityStart" + System.Guid.NewGuid().ToString("N"));
+			System.Environment.SetEnvironmentVariable("SECURITY_DATA_PATH", folder);
+			Steamworks.SteamRemoteStorage.Folder = System.IO.Path.Combine(folder, "SteamRemoteStorage");
+			World = Program.Start();
 			RunFramesUntil(() => App.Instance.GameMode != null && App.Instance.GameMode.IsRunning);
 		}
 
