@@ -7,8 +7,19 @@ namespace BELLENO.Core.UI
 	/// <summary>
 	/// The focus members the game's menus use beside the navigation links.
 	/// </summary>
-	public partial class UINavigationFocus
+	public partial class UINavigationFocus : IPointerClickHandler
 	{
+		/// <summary>
+		/// A click presses the element: the left button its primary press, the right its secondary one.
+		/// </summary>
+		public virtual void OnPointerClick(PointerEventData eventData)
+		{
+			if (eventData.button == PointerEventData.InputButton.Left)
+				PrimaryPress();
+			else if (eventData.button == PointerEventData.InputButton.Right)
+				SecondaryPress();
+		}
+
 		/// <summary>
 		/// How a menu shows the focus it starts on.
 		/// </summary>

@@ -31,22 +31,28 @@ namespace BELLENO.Core.UI
 
 			public void Invoke()
 			{
+				ev?.Invoke();
 			}
 
 			public void AddListener(Action action)
 			{
+				ev += action;
 			}
 
 			public void AddListenerOnce(Action action)
 			{
+				if (ev == null || Array.IndexOf(ev.GetInvocationList(), action) < 0)
+					ev += action;
 			}
 
 			public void RemoveListener(Action action)
 			{
+				ev -= action;
 			}
 
 			public void RemoveAllListeners()
 			{
+				ev = null;
 			}
 
 			/// <summary>
@@ -409,18 +415,23 @@ namespace BELLENO.Core.UI
 
 		public virtual void Select()
 		{
+			if (EventSystem.current != null && !EventSystem.current.alreadySelecting)
+				EventSystem.current.SetSelectedGameObject(gameObject);
 		}
 
 		public virtual void OnSubmit(BaseEventData eventData)
 		{
+			PrimaryPress();
 		}
 
 		public virtual void OnSelect(BaseEventData data)
 		{
+			onSelect.Invoke();
 		}
 
 		public virtual void OnDeselect(BaseEventData data)
 		{
+			onDeselect.Invoke();
 		}
 
 		public virtual void OnPointerEnter(PointerEventData data)
@@ -442,18 +453,24 @@ namespace BELLENO.Core.UI
 
 		public virtual void PrimaryPress()
 		{
+			if (interactable && isActiveAndEnabled)
+				onClick.Invoke();
 		}
 
 		public virtual void SecondaryPress()
 		{
+			if (_allowSecondaryPressAction && interactable && isActiveAndEnabled)
+				onSecondaryClick.Invoke();
 		}
 
 		public virtual void ForcePrimaryPress()
 		{
+			onClick.Invoke();
 		}
 
 		public virtual void ForceSecondaryPress()
 		{
+			onSecondaryClick.Invoke();
 		}
 
 		public virtual void OnVirtualCursorFocus(Action refreshCursorAction)

@@ -29,7 +29,7 @@ namespace UnityEngine.AddressableAssets
             Intersection = 2
         }
 
-        private static readonly List<IResourceLocator> _locators = new List<IResourceLocator>();
+        private static readonly List<IResourceLocator> _locators = new List<IResourceLocator> { ShippedPrefabs() };
         private static readonly Dictionary<object, IAsyncOperation> _resultToOperation = new Dictionary<object, IAsyncOperation>(ReferenceEqualityComparer.Instance);
 
         public static ResourceManager ResourceManager { get; } = new ResourceManager();
@@ -37,6 +37,35 @@ namespace UnityEngine.AddressableAssets
         public static IEnumerable<IResourceLocator> ResourceLocators => _locators;
 
         public static void AddResourceLocator(IResourceLocator locator, string localCatalogHash = null, IResourceLocation remoteCatalogLocation = null) => _locators.Add(locator);
+
+        /// <summary>
+        /// The catalog of the prefab files shipped in the program's "prefabs" folder, each under the
+        /// keys its file gives.
+        /// </summary>
+        private static IResourceLocator ShippedPrefabs()
+        {
+            ResourceLocationMap map = new ResourceLocationMap("Prefabs");
+            string folder = System.IO.Path.Combine(AppContext.BaseDirectory, "prefabs");
+            if (!System.IO.Directory.Exists(folder))
+                return map;
+            foreach (string file in System.IO.Directory.GetFiles(folder, "*" + PrefabFile.Extension))
+            {
+                try
+                {
+                    List<string> keys = PrefabFile.Addresses(file);
+                    if (keys.Count == 0)
+                        continue;
+                    ResourceLocationBase location = new ResourceLocationBase(keys[0], file, "PrefabFile", typeof(GameObject)) { Data = PrefabFile.Load(file) };
+                    foreach (string key in keys)
+                        map.Add(key, location);
+                }
+                catch (Exception e)
+                {
+                    Debug.LogError($"Prefab {file} not loaded: {e.Message}");
+                }
+            }
+            return map;
+        }
 
         private static object Evaluate(object key) => key is IKeyEvaluator evaluator ? evaluator.RuntimeKey : key;
 

@@ -6,7 +6,7 @@ using UnityEngine.EventSystems;
 namespace UnityEngine.UI
 {
     /// <summary>Holds isOn and raises onValueChanged when it changes (not for the WithoutNotify form).</summary>
-    public class Toggle : Selectable, ISubmitHandler
+    public class Toggle : Selectable, IPointerClickHandler, ISubmitHandler
     {
         [Serializable]
         public class ToggleEvent : UnityEvent<bool>
