@@ -1,5 +1,7 @@
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.AddressableAssets;
+using UnityEngine.ResourceManagement.AsyncOperations;
 
 namespace JALTETOR
 {
@@ -22,13 +24,45 @@ namespace JALTETOR
         public static bool IsSetUp { get; private set; }
         public static bool DelayPopupPending { get; private set; }
 
+        /// <summary>
+        /// The Addressables key of the front end's menus (the start screen, the online status
+        /// panel with its sign-in form); a project choice, as nothing names one.
+        /// </summary>
+        public const string MenusKey = "FrontEnd";
+
+        /// <summary>
+        /// The front end's menus, made by Setup; null before.
+        /// </summary>
+        public static GameObject Menus { get; private set; }
+
+        /// <summary>
+        /// Makes the front end's menus once.
+        /// </summary>
         public static void Setup()
         {
+            if (IsSetUp)
+                return;
+            var handle = Addressables.InstantiateAsync(MenusKey);
+            if (handle.Status != AsyncOperationStatus.Succeeded)
+            {
+                Debug.LogError("The front end's menus could not be made: " + handle.OperationException?.Message);
+                return;
+            }
+            Menus = handle.Result;
+            Object.DontDestroyOnLoad(Menus);
             IsSetUp = true;
         }
 
+        /// <summary>
+        /// Opens the front end's first screen, the start screen, in the menus.
+        /// </summary>
         public static void RepopulateNestedMenuScreen()
         {
+            if (Menus == null)
+                return;
+            var startScreen = Menus.GetComponentInChildren<FrontendUIStartScreen>(true);
+            if (startScreen != null && !startScreen.IsOpen)
+                startScreen.OpenMenu();
         }
 
         public static void CleanUpCoroutine()

@@ -1,3 +1,5 @@
+using UnityEngine.InputSystem;
+
 namespace JALTETOR
 {
 	public partial class FrontendUIStartScreen
@@ -8,6 +10,9 @@ namespace JALTETOR
 		/// <summary> True once a close has been asked for and not yet taken back. </summary>
 		private bool _closeMenuRequested;
 
+		/// <summary> Performed by any key of the keyboard. </summary>
+		private InputAction _anyKeyAction;
+
 		private void AcceptNextInput()
 		{
 			_acceptingInput = true;
@@ -16,6 +21,31 @@ namespace JALTETOR
 		private void ResetCloseMenuEvent()
 		{
 			_closeMenuRequested = false;
+		}
+
+		protected override void Awake()
+		{
+			base.Awake();
+			_anyKeyAction = new InputAction("AnyKey", InputActionType.Button, "<Keyboard>/anyKey");
+			_anyKeyAction.performed += context =>
+			{
+				// One press is taken while the screen is open; AcceptNextInput takes the next.
+				if (!IsOpen || !_acceptingInput)
+					return;
+				_acceptingInput = false;
+				OnAnyKeyPressed(context);
+			};
+		}
+
+		private void OnEnable()
+		{
+			_anyKeyAction.Enable();
+		}
+
+		protected override void OnDisable()
+		{
+			base.OnDisable();
+			_anyKeyAction.Disable();
 		}
 	}
 }

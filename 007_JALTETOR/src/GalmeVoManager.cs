@@ -371,8 +371,8 @@ namespace JALTETOR
             request.Timeout(connectionInfo.timeout);
             request.AddBody(loginRequest);
             yield return request.SendWebRequest();
-            // Only Fail records an analytics event. Every non-success status drops to Offline, and
-            // neither path raises OnLoginFailed.
+            // Only Fail records an analytics event; NotConnected shows the network error message.
+            // Every non-success status drops to Offline, and no path raises OnLoginFailed.
             switch (request.Response.Status)
             {
                 case ResponseStatus.Success:
@@ -380,6 +380,10 @@ namespace JALTETOR
                 case ResponseStatus.Fail:
                     AnalyticsManager?.RegisterEvent($"g2g_login_failed {username}_{LoginRequest.Response.INVALID_CREDENTIAL_RESPONSE_CODE}");
                     state = State.Offline;
+                    yield break;
+                case ResponseStatus.NotConnected:
+                    state = State.Offline;
+                    GameApp.Instance?.ShowNetworkErrorMessage();
                     yield break;
                 default:
                     state = State.Offline;

@@ -23,42 +23,68 @@ namespace JALTETOR
 
         public override void OpenMenu()
 		{
+			base.OpenMenu();
+			gameObject.SetActive(true);
+			_loginUIContainer.SetActive(true);
+			_animator.SetBool(animatorShowPropertyId, true);
 		}
 
 		public override void CloseMenu(IHUDElement requestFrom = null)
 		{
+			IsOpen = false;
+			_animator.SetBool(animatorShowPropertyId, false);
+			OnElementClose?.Invoke();
 		}
 
 		public override void UpdateInput()
 		{
+			if (IsOpen && GameApp.Instance != null && GameApp.Instance.InputActions != null && GameApp.Instance.InputActions.UI.Back.WasPressedThisFrame())
+				CloseMenu();
 		}
 
 		protected override void Awake()
 		{
+			_animator = GetComponent<Animator>();
 		}
 
 		private void OnEnable()
 		{
+			_loginButtonUI.onClick.AddListener(OnLoginClicked);
+			_backgroundButtonUI.onClick.AddListener(OnBackgroundClicked);
 		}
 
 		private void OnDisable()
 		{
+			_loginButtonUI.onClick.RemoveListener(OnLoginClicked);
+			_backgroundButtonUI.onClick.RemoveListener(OnBackgroundClicked);
 		}
 
 		protected override void Update()
 		{
+			// The form closes once the sign-in has gone through; it can't be sent again while one runs.
+			_loginButtonUI.interactable = !g2g.IsBusy;
+			if (IsOpen && g2g.state == GalmeVoManager.State.Online)
+				CloseMenu();
+			if (!IsOpen && _loginUIContainer.activeSelf && !_animator.GetBool(animatorShowPropertyId))
+				OnCloseAnimFinished();
+			UpdateInput();
 		}
 
 		private void OnBackgroundClicked()
 		{
+			CloseMenu();
 		}
 
 		private void OnLoginClicked()
 		{
+			g2g.TryLogin(_usernameInputFieldUI.text, _passwordInputFieldUI.text);
 		}
 
 		private void OnCloseAnimFinished()
 		{
+			_loginUIContainer.SetActive(false);
+			if (_destroySelfAfterFinishedCloseAnim)
+				Destroy(gameObject);
 		}
 
 		[SerializeField]

@@ -433,6 +433,8 @@ namespace JALTETOR
 
 		void DoLoginAction()
 		{
+			GetComponentInChildren<PelteNiaCountyLoginUI>(true)?.OpenMenu();
+
 			BELLENO.Core.Platform.Instance.Achievements.OnSignIn();
 
 			var statsManager = Singleton.Get<StatsManager>();

@@ -18,6 +18,8 @@ namespace UnityEngine.InputSystem.LowLevel
             if (control.device != null)
                 control.device.lastUpdateTime = currentTime;
             InputSystem.OnControlChanged(control);
+            if (control is Controls.KeyControl && control.device is Keyboard keyboard && keyboard.anyKey.isPressed != keyboard.AnyKeyPressed())
+                Change(keyboard.anyKey, keyboard.AnyKeyPressed() ? 1f : 0f);
         }
     }
 }

@@ -20,6 +20,18 @@ namespace UnityEngine.InputSystem
                 string keyName = key.ToString();
                 _keys[(int)key] = Add(new KeyControl(key, char.ToLowerInvariant(keyName[0]) + keyName.Substring(1)));
             }
+            anyKey = Add(new ButtonControl("anyKey"));
+        }
+
+        /// <summary>Pressed while any key is: InputState.Change sets it with each key.</summary>
+        public ButtonControl anyKey { get; }
+
+        internal bool AnyKeyPressed()
+        {
+            foreach (KeyControl key in _keys)
+                if (key != null && key.isPressed)
+                    return true;
+            return false;
         }
 
         public static Keyboard current { get; private set; }
