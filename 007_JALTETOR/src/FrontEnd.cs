@@ -26,7 +26,7 @@ namespace JALTETOR
 
         /// <summary>
         /// The Addressables key of the front end's menus (the start screen, the online status
-        /// panel with its sign-in form); a project choice, as nothing names one.
+        /// panel with its sign-in form, the popups); a project choice, as nothing names one.
         /// </summary>
         public const string MenusKey = "FrontEnd";
 
@@ -36,7 +36,7 @@ namespace JALTETOR
         public static GameObject Menus { get; private set; }
 
         /// <summary>
-        /// Makes the front end's menus once.
+        /// Makes the front end's menus once; their popups show the game's message queue.
         /// </summary>
         public static void Setup()
         {
@@ -50,6 +50,7 @@ namespace JALTETOR
             }
             Menus = handle.Result;
             Object.DontDestroyOnLoad(Menus);
+            Menus.GetComponentInChildren<PopupsUI>(true)?.Setup();
             IsSetUp = true;
         }
 

@@ -70,6 +70,39 @@ public class MessagePopupUI : AnimatedMenuBase
     /// </summary>
     public virtual void Setup(MessagePopup message)
     {
+        _messagePopup = message;
+        isClosing = false;
+        MessagePopupDefinition definition = message.Definition;
+        if (_title != null)
+        {
+            _title.text = definition.headerText;
+        }
+        if (_text != null)
+        {
+            _text.text = definition.bodyText;
+        }
+        if (definition.button1text != null && !definition.button1text.IsEmpty)
+        {
+            SetButtonText(0, definition.button1text);
+        }
+        CleanListeners();
+        if (_continueButton != null)
+        {
+            // The continue button is the message's first choice: its response is told and the message closes.
+            _continueButton.OnClick.AddListener(() =>
+            {
+                if (_messagePopup == null || isClosing)
+                {
+                    return;
+                }
+                if (_messagePopup.HasResponse())
+                {
+                    _messagePopup.HandleResponse(0);
+                }
+                _messagePopup.ForceHide();
+                CloseMenu();
+            });
+        }
     }
 
     /// <summary>
@@ -107,6 +140,8 @@ public class MessagePopupUI : AnimatedMenuBase
 
     public override void OpenMenu()
     {
+        isClosing = false;
+        base.OpenMenu();
     }
 
     /// <summary>
@@ -115,6 +150,16 @@ public class MessagePopupUI : AnimatedMenuBase
     /// </summary>
     public override void CloseMenu([Optional] IHUDElement requestFrom)
     {
+        if (isClosing)
+        {
+            return;
+        }
+        isClosing = true;
+        if (_animator != null)
+        {
+            _animator.SetTrigger(PARAM_CLOSE);
+        }
+        base.CloseMenu(requestFrom);
     }
 
     public override void UpdateInput()

@@ -97,6 +97,9 @@ public class OnlineManager : MustCallDestroy
 	public OnlineManager(MonoBehaviour behaviourToRunCoroutinesOn)
 	{
 		BehaviourToRunCoroutinesOn = behaviourToRunCoroutinesOn;
+		_galmeVo = GalmeVoManager.Instance;
+		Singleton.Set(this);
+		Singleton.Set(_galmeVo);
 	}
 
 	/// <summary>
@@ -124,7 +127,7 @@ public class OnlineManager : MustCallDestroy
 	{
 		get
 		{
-			return null;
+			return _galmeVo;
 		}
 	}
 

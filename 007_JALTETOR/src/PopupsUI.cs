@@ -44,14 +44,13 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// Returns null rather than the serialized content root, so callers must handle a missing
-		/// transform.
+		/// The serialized content root, which holds the popups' view.
 		/// </summary>
 		public Transform RootContent
 		{
 			get
 			{
-				return null;
+				return _rootContent;
 			}
 		}
 
@@ -74,20 +73,48 @@ namespace JALTETOR
 		{
 		}
 
+		/// <summary>
+		/// Shows the game's message queue: each message it opens in the view under the content root.
+		/// </summary>
 		public void Setup()
 		{
+			var queue = GameApp.Instance.MessageQueue;
+			queue.OnOpenMessage -= OnOpenMessage;
+			queue.OnOpenMessage += OnOpenMessage;
+			queue.OnCloseMessage -= OnCloseMessage;
+			queue.OnCloseMessage += OnCloseMessage;
+			if (queue.CurrentMessage != null && queue.CurrentMessage.UIInstance == null)
+				OnOpenMessage(queue.CurrentMessage);
 		}
 
 		private void OnDestroy()
 		{
+			if (GameApp.Instance == null || GameApp.Instance.MessageQueue == null)
+				return;
+			GameApp.Instance.MessageQueue.OnOpenMessage -= OnOpenMessage;
+			GameApp.Instance.MessageQueue.OnCloseMessage -= OnCloseMessage;
 		}
 
 		private void OnOpenMessage(MessagePopup message)
 		{
+			// The definition's own dialog when it names one, else the shared view under the content root.
+			MessagePopupUI view = message.Definition.DialogPrefab != null
+				? Instantiate(message.Definition.DialogPrefab, _rootContent)
+				: _rootContent.GetComponentInChildren<MessagePopupUI>(true);
+			if (_modalBackground != null)
+				_modalBackground.gameObject.SetActive(message.Definition.Modal);
+			view.Show(message, _rootContent);
 		}
 
 		private void OnCloseMessage(MessagePopup message)
 		{
+			if (_modalBackground != null)
+				_modalBackground.gameObject.SetActive(false);
+			if (message.UIInstance == null)
+				return;
+			message.UIInstance.CloseMenu();
+			if (message.Definition.DialogPrefab != null)
+				Destroy(message.UIInstance.gameObject);
 		}
 
 		[SerializeField]

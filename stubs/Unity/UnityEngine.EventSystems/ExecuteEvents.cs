@@ -31,7 +31,17 @@ namespace UnityEngine.EventSystems
                 if (component is T handler && (!(component is Behaviour behaviour) || behaviour.isActiveAndEnabled))
                     handlers.Add(handler);
             foreach (T handler in handlers)
-                functor(handler, eventData);
+            {
+                // A handler that throws is reported and the others still run, as in Unity.
+                try
+                {
+                    functor(handler, eventData);
+                }
+                catch (System.Exception e)
+                {
+                    Debug.LogException(e);
+                }
+            }
             return handlers.Count > 0;
         }
 
