@@ -29,11 +29,10 @@ namespace JALTETOR
 			_anyKeyAction = new InputAction("AnyKey", InputActionType.Button, "<Keyboard>/anyKey");
 			_anyKeyAction.performed += context =>
 			{
-				// One press is taken while the screen is open; AcceptNextInput takes the next.
-				if (!IsOpen || !_acceptingInput)
-					return;
-				_acceptingInput = false;
-				OnAnyKeyPressed(context);
+				// A press is taken while the screen is open and shows its key prompt, which the
+				// press hides and a failed login shows again.
+				if (IsOpen && (_anyKeyKBM.activeSelf || _anyKeyController.activeSelf))
+					OnAnyKeyPressed(context);
 			};
 		}
 
