@@ -65,8 +65,9 @@ namespace UnityPlayer
 		}
 
 		/// <summary>
-		/// The active objects that show or take something: their path, texts, buttons (whether they
-		/// can be pressed) and input fields' values; a popup's view is marked as such.
+		/// The active objects that show or take something: their path, texts, images' colours,
+		/// buttons (whether they can be pressed) and input fields' values; a popup's view is marked
+		/// as such.
 		/// </summary>
 		public static string Screen()
 		{
@@ -101,6 +102,9 @@ namespace UnityPlayer
 						break;
 					case UINavigationFocus focus when focus.isActiveAndEnabled:
 						parts.Add(focus.interactable ? "button" : "button (can't be pressed)");
+						break;
+					case Image image when image.isActiveAndEnabled:
+						parts.Add("image #" + ColorUtility.ToHtmlStringRGBA(image.color));
 						break;
 					case Selectable selectable when selectable.isActiveAndEnabled && (selectable is Button || selectable is Toggle):
 						parts.Add((selectable is Toggle toggle ? (toggle.isOn ? "toggle on" : "toggle off") : "button") + (selectable.IsInteractable() ? "" : " (can't be pressed)"));

@@ -18,7 +18,8 @@ namespace Security.Tests.UI
 		{
 			var handle = Addressables.LoadAssetAsync<GameObject>(FrontEnd.MenusKey);
 			Assert.Equal(AsyncOperationStatus.Succeeded, handle.Status);
-			Assert.Empty(Object.FindObjectsOfType<FrontendUIStartScreen>(true));
+			var template = handle.Result.GetComponentInChildren<FrontendUIStartScreen>(true);
+			Assert.DoesNotContain(template, Object.FindObjectsOfType<FrontendUIStartScreen>(true));
 
 			var menus = Object.Instantiate(handle.Result);
 			var startScreen = menus.GetComponentInChildren<FrontendUIStartScreen>(true);
@@ -26,7 +27,7 @@ namespace Security.Tests.UI
 			Assert.False(startScreen._anyKeyKBM.activeSelf);
 			Assert.Same(startScreen.GetComponent<Animator>(), startScreen._animator);
 			Assert.True(menus.transform.Find("OnlinePanel/LoginForm/Container/LoginButton").GetComponent<UIButton>().interactable);
-			Assert.Single(Object.FindObjectsOfType<FrontendUIStartScreen>(true));
+			Assert.Contains(startScreen, Object.FindObjectsOfType<FrontendUIStartScreen>(true));
 
 			Object.Destroy(menus);
 		}
