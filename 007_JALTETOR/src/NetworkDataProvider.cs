@@ -4,28 +4,37 @@ using System.Collections;
 namespace JALTETOR
 {
     /// <summary>
-    /// The online account service, reached through the GalmeVo manager.
+    /// The online account service, reached through the OnlineManager's GalmeVo manager.
     /// </summary>
     public static class NetworkDataProvider
     {
         /// <summary>
-        /// Signs in again with the credentials kept from the last sign-in, and calls onLoggedIn once
-        /// that is over (at once when there are none to sign in with, or a sign-in is already running).
+        /// Signs in with the saved sign-in, unless signed in already or a sign-in is under way, and
+        /// calls back when it is done, whether or not it succeeded
+        /// (InstanceFinder.NetworkInfoProvider.HasAccessToken tells which).
         /// </summary>
         public static void Login(Action onLoggedIn)
         {
-            if (!GalmeVoManager.Instance.TryAutoLogin() || GameApp.Instance == null)
+            OnlineManager onlineManager = GameApp.Instance?.OnlineManager;
+            GalmeVoManager galmeVo = onlineManager?.GalmeVo;
+            if (galmeVo == null || onlineManager.BehaviourToRunCoroutinesOn == null)
             {
                 onLoggedIn?.Invoke();
                 return;
             }
-            GameApp.Instance.StartCoroutine(WaitForLogin(onLoggedIn));
+            onlineManager.BehaviourToRunCoroutinesOn.StartCoroutine(LoginCoroutine(galmeVo, onLoggedIn));
         }
 
-        private static IEnumerator WaitForLogin(Action onLoggedIn)
+        private static IEnumerator LoginCoroutine(GalmeVoManager galmeVo, Action onLoggedIn)
         {
-            while (GalmeVoManager.Instance.IsBusy)
+            if (galmeVo.state != GalmeVoManager.State.Online)
+            {
+                galmeVo.TryAutoLogin();
+            }
+            while (galmeVo.IsBusy)
+            {
                 yield return null;
+            }
             onLoggedIn?.Invoke();
         }
     }
