@@ -98,6 +98,7 @@ public class OnlineManager : MustCallDestroy
 	{
 		BehaviourToRunCoroutinesOn = behaviourToRunCoroutinesOn;
 		Config = (behaviourToRunCoroutinesOn as GameApp)?.Config?.OnlineConfig;
+		Singleton.Set(this);
 	}
 
 	/// <summary>

@@ -85,6 +85,8 @@ namespace JALTETOR
 			_loginUIContainer.SetActive(false);
 			if (_destroySelfAfterFinishedCloseAnim)
 				Destroy(gameObject);
+			else
+				gameObject.SetActive(false);
 		}
 
 		[SerializeField]

@@ -1,3 +1,4 @@
+// Stand-in for the Unity player's input devices and screen, not the real ones: typed lines stand for the mouse, the keyboard and a look at the UI.
 using System;
 using System.Collections.Generic;
 using System.Linq;
