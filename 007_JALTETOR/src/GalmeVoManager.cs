@@ -373,9 +373,9 @@ namespace JALTETOR
             request.Timeout(connectionInfo.timeout);
             request.AddBody(loginRequest);
             yield return request.SendWebRequest();
-            // Only Fail records an analytics event. Every non-success status drops to Offline, and
-            // neither path raises OnLoginFailed. A refused saved token is first refreshed with the
-            // saved refresh token, which verifies the new one.
+            // Only Fail records an analytics event; NotConnected shows the network error message.
+            // Every non-success status drops to Offline, and no path raises OnLoginFailed. A refused
+            // saved token is first refreshed with the saved refresh token, which verifies the new one.
             switch (request.Response.Status)
             {
                 case ResponseStatus.Success:
@@ -392,6 +392,10 @@ namespace JALTETOR
                         }
                     }
                     state = State.Offline;
+                    yield break;
+                case ResponseStatus.NotConnected:
+                    state = State.Offline;
+                    GameApp.Instance?.ShowNetworkErrorMessage();
                     yield break;
                 default:
                     state = State.Offline;
