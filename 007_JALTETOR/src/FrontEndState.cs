@@ -3,7 +3,7 @@ namespace JALTETOR
     /// <summary>
     /// The app's state while the front end is shown.
     /// </summary>
-    public class FrontEndState
+    public class FrontEndState : IBootState_FullLoad
     {
         /// <summary>
         /// True while the DLC loading animation plays.

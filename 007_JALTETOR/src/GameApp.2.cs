@@ -344,12 +344,14 @@ namespace JALTETOR
 
         /// <summary>
         /// Once Unity starts the app: makes the inputs and console commands (Unload) before the after-start
-        /// hooks that Initialise queued enable them (the last hook resets Steam), then preloads the configs,
+        /// hooks that Initialise queued enable them (the last hook resets Steam); the app state it enters (the
+        /// front end, a full load) is the boot state; then it preloads the configs,
         /// the user's profile and Steam, and enters the front end.
         /// </summary>
         private IEnumerator Start()
         {
             Unload();
+            InstanceFinder.EventSystem.CurrentBootState = s_currentAppState;
             for (var i = 0; i < s_afterStart.Count; i++) s_afterStart[i]();
             yield return StartCoroutine(PreloadConfig(null, null));
             FirstTimeInitFrontend(Config.GameModeFrontendConfig);

@@ -82,11 +82,14 @@ namespace UnityPlayer
             world.GetExistingSystem<InitializationSystemGroup>()?.Update();
             world.GetExistingSystem<SimulationSystemGroup>()?.Update();
             world.GetExistingSystem<PresentationSystemGroup>()?.Update();
+            PlayerDevices.OnFrame();
         }
 
-        /// <summary>A line typed into the player's window: a command for the game's console.</summary>
+        /// <summary>A line typed into the player's window: the user's devices (PlayerDevices), else a command for the game's console.</summary>
         private static void HandleLine(string line)
         {
+            if (PlayerDevices.TryHandle(line))
+                return;
             UnityConsole.ConsoleUI.Submit(line);
         }
 
