@@ -7,5 +7,9 @@ namespace BELLENO.Core
     /// </summary>
     public class AchievementDataConfig : ScriptableObject
     {
+        /// <summary>
+        /// The game's achievements, set up on the platform at start.
+        /// </summary>
+        public AchievementData[] Achievements = new AchievementData[0];
     }
 }

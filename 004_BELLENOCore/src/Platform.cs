@@ -8,8 +8,8 @@ namespace BELLENO.Core
 {
     /// <summary>
     /// Steam-backed implementation of the platform layer: starts and stops the Steam API, relays
-    /// overlay and auth-ticket callbacks as notifications, asks Steam whether each DLC is installed,
-    /// and reports every other DLC and store feature as unsupported.
+    /// overlay and auth-ticket callbacks as notifications, asks Steam whether each DLC is installed
+    /// and owned, and reports every other DLC and store feature as unsupported.
     /// </summary>
     public partial class Platform : PlatformBase<Platform>
     {
@@ -181,8 +181,13 @@ namespace BELLENO.Core
             return false;
         }
 
+        /// <summary>
+        /// A DLC counts as purchased when the Steam user owns its app id.
+        /// </summary>
         protected override IEnumerator QueryPurchasedDLCs()
         {
+            foreach (IDLCConfig dlcConfig in DLCConfigs ?? new IDLCConfig[0])
+                _isDLCPurchased[dlcConfig.DLCName] = SteamApps.BIsSubscribedApp(new AppId_t(dlcConfig.Steam.AppId));
             yield break;
         }
 

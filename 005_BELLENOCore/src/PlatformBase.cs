@@ -399,14 +399,23 @@ namespace BELLENO.Core
 			return null;
 		}
 
+		/// <summary>
+		/// Asks the platform whether each configured DLC is installed.
+		/// </summary>
 		protected virtual IEnumerator QueryInstalledDLCs()
 		{
-			return null;
+			foreach (IDLCConfig dlc in DLCConfigs ?? new IDLCConfig[0])
+				_isDLCInstalled[dlc.DLCName] = IsDLCInstalled(dlc);
+			yield break;
 		}
 
+		/// <summary>
+		/// Asks the platform which DLCs are installed and purchased, then raises OnDLCsInitialized;
+		/// run at start and whenever the front end refreshes the DLCs.
+		/// </summary>
 		public virtual IEnumerator SetupDLCs()
 		{
-			return null;
+			return SetupDLCs_Impl(true);
 		}
 
 		/// <summary>
@@ -415,12 +424,19 @@ namespace BELLENO.Core
 		/// </summary>
 		protected virtual IEnumerator SetupDLCs_Impl(bool invokeEvent)
 		{
-			return null;
+			yield return QueryInstalledDLCs();
+			yield return QueryPurchasedDLCs();
+			IsDLCInitialized = true;
+			if (invokeEvent) SetupDLCs_InvokeEvent();
 		}
 
+		/// <summary>
+		/// Tells the listeners that the DLCs are set up, with the DLCs installed and purchased.
+		/// </summary>
 		protected void SetupDLCs_InvokeEvent()
 		{
-
+			List<DLCName> owned = (DLCConfigs ?? new IDLCConfig[0]).Where(d => IsDLCInstalled(d) && IsDLCPurchased(d)).Select(d => d.DLCName).ToList();
+			_onDLCsInitialized?.Invoke(IsDLCInitialized, owned);
 		}
 
 		public bool HasUninstalledDLCs(out List<DLCName> missing)

@@ -46,6 +46,14 @@ namespace JALTETOR
             return names;
         }
 
+        /// <summary>
+        /// Made at start: reads the game's consumable reward configs.
+        /// </summary>
+        public ConsumableRewardsManager()
+        {
+            ReadConfigs(GameApp.Instance?.Config?.ConsumableRewardConfigs ?? new ConsumableRewardConfig[0]);
+        }
+
         public void OnPostGameAppLogin()
         {
 		}
@@ -166,6 +174,17 @@ namespace JALTETOR
 
         private void TrySyncRewardStatesWithUserProfile()
         {
+            var profileData = ConsumableRewardsUserProfileData;
+            if (profileData == null)
+            {
+                return;
+            }
+
+            profileData.RewardStates = new List<ConsumableRewardsUserProfileDataEntry>();
+            foreach (var reward in _rewardMap.Values)
+            {
+                profileData.RewardStates.Add(new ConsumableRewardsUserProfileDataEntry { RewardName = reward.Name, RewardedCount = reward.RewardedCount, ConsumedCount = reward.ConsumedCount });
+            }
         }
         #endregion
 
@@ -194,7 +213,38 @@ namespace JALTETOR
         }
         #endregion
 
-        public void GetDataForConsumableReward(ConsumableRewardName arg0, object actionOnRewardComplete) { }
-        public void GiveConsumableReward(ConsumableRewardName arg0, bool arg1) { }
+        /// <summary>
+        /// Hands the reward's name to actionOnRewardComplete (an Action of ConsumableRewardName)
+        /// once its data is held; a reward with no config has none.
+        /// </summary>
+        public void GetDataForConsumableReward(ConsumableRewardName rewardName, object actionOnRewardComplete)
+        {
+            if (_rewardMap.ContainsKey(rewardName))
+            {
+                (actionOnRewardComplete as Action<ConsumableRewardName>)?.Invoke(rewardName);
+            }
+        }
+
+        /// <summary>
+        /// Records a reward given: one more rewarded, and one more used as well when it comes
+        /// already used up (isConsumed). A reward with no config is not given.
+        /// </summary>
+        public void GiveConsumableReward(ConsumableRewardName rewardName, bool isConsumed)
+        {
+            if (!_rewardMap.TryGetValue(rewardName, out var data))
+            {
+                UnityEngine.Debug.LogWarning($"No config for the consumable reward {rewardName}, so it is not given.");
+                return;
+            }
+
+            data.RewardedCount++;
+            if (isConsumed)
+            {
+                data.ConsumedCount++;
+            }
+
+            TrySyncRewardStatesWithUserProfile();
+            OnRewardGiven?.Invoke(rewardName);
+        }
     }
 }

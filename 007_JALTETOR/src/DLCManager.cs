@@ -42,9 +42,10 @@ public class DLCManager : MonoBehaviour
 	public bool IsDLCInstalled(IDLCConfig dlcConfig) => Platform.Instance.IsDLCInstalled(dlcConfig);
 
 	/// <summary>
-	/// The config of the add-on the level requires, or null when no known add-on is required.
+	/// The config of the add-on the level requires: null for a level of the base game, and null
+	/// too when no config names the add-on it requires.
 	/// </summary>
-	public IDLCConfig GetConfigForDLCLevel(LevelLiteConfig level) => Platform.Instance.FindDLCConfigForName(level.DLCRequirement);
+	public IDLCConfig GetConfigForDLCLevel(LevelLiteConfig level) => level.DLCRequirement == DLCName.Base ? null : Platform.Instance.FindDLCConfigForName(level.DLCRequirement);
 
 	/// <summary>
 	/// The config with the given id (else the level's own), and whether the platform has it installed and purchased.
@@ -57,12 +58,13 @@ public class DLCManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Answers 1 when the level needs no add-on or the one it needs is installed, else 0.
+	/// Answers 1 when the level needs no add-on, or the one it needs is installed and purchased;
+	/// else 0, also when no config names the add-on it needs.
 	/// </summary>
 	public void DLCActiveForLevelCheck(LevelLiteConfig level, Action<int> response)
 	{
 		var dlcConfig = GetConfigForDLCLevel(level);
-		response?.Invoke(dlcConfig == null || Platform.Instance.IsDLCInstalled(dlcConfig) ? 1 : 0);
+		response?.Invoke(level.DLCRequirement == DLCName.Base || IsDLCInstalled(dlcConfig) && IsDLCPurchased(dlcConfig) ? 1 : 0);
 	}
 
 	/// <summary>
@@ -72,9 +74,6 @@ public class DLCManager : MonoBehaviour
 
 	public static bool IsDLCInstalled(DLCName dlc) => Platform.Instance.IsDLCInstalled(dlc);
 
-	/// <summary>
-	/// The content of the given name; its add-on is the DLCName of that name (ignoring case), if any.
-	/// </summary>
 	/// <summary>
 	/// The DLC modules active in the game, added as each is activated.
 	/// </summary>
@@ -93,6 +92,9 @@ public class DLCManager : MonoBehaviour
 		return LocalisationUtility.GetItemName(item.item.typeName, plural, lowerCase);
 	}
 
+	/// <summary>
+	/// The content of the given name; its add-on is the DLCName of that name (ignoring case), if any.
+	/// </summary>
 	public DLCContent GetContent(string contentName)
 	{
 		IDLCConfig config = Enum.TryParse(contentName, true, out DLCName dlc) ? Platform.Instance.FindDLCConfigForName(dlc) : null;

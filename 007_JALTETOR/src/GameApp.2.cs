@@ -220,6 +220,17 @@ namespace JALTETOR
         }
 
         /// <summary>
+        /// The checkpoint the level being entered starts from: that of the latest level save (none
+        /// when there is no save system or save).
+        /// </summary>
+        private CheckpointMetadata GetTargetCheckpointMetadata()
+        {
+            CheckpointMetadata checkpointMetadata = default;
+            _saveSystem?.GetLatestSaveLevel(out _, out _, out _, out _, out checkpointMetadata);
+            return checkpointMetadata;
+        }
+
+        /// <summary>
         /// Shows a message holding one localised text; onClosed runs when it is closed.
         /// </summary>
         private MessagePopup ShowSimpleMessage(string locKey, Action onClosed)

@@ -205,6 +205,8 @@ namespace JALTETOR
                 Steam.Deinitialize();
 
                 // Override online component managers
+                Platform.Instance.Initialise(Config.DLCConfigs);
+                Platform.Instance.SetupAchievements(Config.AppConfig.AchievementConfig?.Achievements);
                 DLCManager.Instance = new SteamDLCManager();
 
                 StorageHandler.RegisterOverride(new SteamworksStorage());
@@ -320,6 +322,7 @@ namespace JALTETOR
 
             SetGameMode(new LevelGameModeConfig());
             GameUtils.SetupNewLevel(saveFile, levelConfig);
+            SetRichPresence_InLevel(levelConfig);
             PauseMenuScreen.Open();
             MessageQueue.PurgeMessageQueueOfData();
         }
@@ -829,17 +832,17 @@ namespace JALTETOR
 
         public void SetRichPresence_InLevel(LevelConfig levelConfig)
         {
-            Platform.Instance.RichPresence.SetRichPresence(RichPresenceIdentifier.InLevel);
+            Platform.Instance.SetRichPresence_InLevel(levelConfig, GetTargetCheckpointMetadata());
         }
 
         public void SetRichPresence_InMainMenu()
         {
-            Platform.Instance.RichPresence.SetRichPresence(RichPresenceIdentifier.InMainMenu);
+            Platform.Instance.SetRichPresence_InMainMenu();
         }
 
         public void SetRichPresence_InCountyMap()
         {
-            Platform.Instance.RichPresence.SetRichPresence(RichPresenceIdentifier.InCountyMap);
+            Platform.Instance.SetRichPresence_InCountyMap();
         }
 
         private void UpdateAltHeld()

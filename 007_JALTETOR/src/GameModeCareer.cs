@@ -319,6 +319,7 @@ namespace JALTETOR
             }
 
             OnLevelLoaded?.Invoke(_currentLevelConfig);
+            GameApp.Instance?.SetRichPresence_InLevel(_currentLevelConfig);
             // Moves the player to where it already is, which re-places it instantly before the
             // stage is initialised.
             gameSystems.PlayerController.MovePlayerInstantlyToPosition(PlayerLogic.LocalPlayerTransform.position, Quaternion.identity);

@@ -1,4 +1,5 @@
 using System.Collections;
+using BELLENO.Core;
 
 namespace JALTETOR
 {
@@ -12,10 +13,13 @@ namespace JALTETOR
         /// </summary>
         public static bool Loaded { get; private set; }
 
+        /// <summary>
+        /// Asks the platform again which DLCs are installed and purchased.
+        /// </summary>
         public static IEnumerator RefreshDLCCoroutine()
         {
             Loaded = false;
-            yield return null;
+            yield return Platform.Instance.SetupDLCs();
             Loaded = true;
         }
 

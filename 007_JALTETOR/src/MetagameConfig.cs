@@ -12,10 +12,8 @@ namespace JALTETOR
         /// </summary>
         public string MapScene;
 
-        /// <summary> The presence shown to friends; UpdatePresence sets it to this map. </summary>
-        public static string Presence { get; private set; }
-
-        public void UpdatePresence() => Presence = MapScene;
+        /// <summary> Shows the player's friends that they are on the county map. </summary>
+        public void UpdatePresence() => GameApp.Instance?.SetRichPresence_InCountyMap();
 
         public void OnUnloaded()
         {

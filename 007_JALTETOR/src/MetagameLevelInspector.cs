@@ -421,10 +421,10 @@ namespace JALTETOR
                 _levelDescriptionText.text = level.Description;
             }
 
-            // DLC ownership overrides the unlock state. An unpurchased DLC level hides all play
-            // buttons and shows only the store button.
+            // DLC ownership overrides the unlock state. An unpurchased DLC level (or one whose DLC
+            // has no config) hides all play buttons and shows only the store button.
             var dlcConfig = DLCManager.Instance.GetConfigForDLCLevel(level);
-            var dlcLocked = dlcConfig != null && !DLCManager.Instance.IsDLCPurchased(dlcConfig);
+            var dlcLocked = level.DLCRequirement != DLCName.Base && !DLCManager.Instance.IsDLCPurchased(dlcConfig);
             
             if (dlcLocked)
             {

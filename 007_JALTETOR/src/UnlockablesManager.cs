@@ -1,11 +1,12 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace JALTETOR
 {
     /// <summary>
-    /// Holds the lock state of every unlockable. All start locked; other systems (the online
-    /// inventory, rewards) unlock them.
+    /// Holds the lock state of every unlockable. All start locked but those the configs own by
+    /// default; other systems (the online inventory, rewards) unlock them.
     /// </summary>
     public class UnlockablesManager
     {
@@ -39,12 +40,32 @@ namespace JALTETOR
 
         public event Action<UnlockableName, LockState> OnLockStateChanged;
 
-        public void Init() { }
+        /// <summary>
+        /// Unlocks what the game's unlockable configs give every player here (owned by default on
+        /// the desktop build), and passes the online services' unlocks on to ContentUnlockableManager.
+        /// </summary>
+        public void Init()
+        {
+            foreach (UnlockableConfig config in GameApp.Instance?.Config?.UnlockableConfigs ?? new UnlockableConfig[0])
+            {
+                if (config != null && config.OwnedByDefault_Standalone)
+                    SetLockedState(config.UnlockableName, LockState.Unlocked);
+            }
+
+            GalmeVoManager.Instance.OnUnlockableUnlocked -= ContentUnlockableManager.OnUnlockableUnlocked;
+            GalmeVoManager.Instance.OnUnlockableUnlocked += ContentUnlockableManager.OnUnlockableUnlocked;
+        }
 
         /// <summary>
-        /// Whether the level's prerequisites are met; no level records any here, so all are.
+        /// Whether the level's prerequisites are met: each prerequisite that its config in the
+        /// current metagame lists is satisfied there. A level the metagame holds no config for has none.
         /// </summary>
-        public bool CheckLevelPrerequistes(string levelAssetName) => true;
+        public bool CheckLevelPrerequistes(string levelAssetName)
+        {
+            Metagame metagame = Metagame.Instance;
+            LevelLiteConfig level = metagame?.Levels?.Select(l => l?.LiteConfig).FirstOrDefault(l => l != null && l.AddressableAssetName == levelAssetName);
+            return level == null || level.LevelPrerequisites.All(prerequisite => prerequisite == null || prerequisite.IsSatisfied(metagame));
+        }
 
         /// <summary> What unlocks a course: an asset, and levels to complete first. </summary>
         public class CoursePrerequisite

@@ -5,7 +5,7 @@ namespace JALTETOR
 {
     /// <summary>
     /// Profile flags kept in memory; they reach storage only when copied out through
-    /// WriteToSaveData.
+    /// WriteToSaveData, which also takes the platform's achievement progress.
     /// </summary>
     public class UserProfile
     {
@@ -68,6 +68,8 @@ namespace JALTETOR
             saveData.HasVisitedModIO = this.HasVisitedModIO;
             saveData.HasLoggedIntoModIO = this.HasLoggedIntoModIO;
             saveData.LastModIOUserPortal = this.LastModIOUserPortal;
+            saveData.AchievementProgressData ??= new BELLENO.Core.PlatformAchievementSaveData();
+            BELLENO.Core.Platform.Instance?.Achievements?.GetProgressToSave(ref saveData.AchievementProgressData);
         }
 
         public string DisplayLanguage { get; set; }

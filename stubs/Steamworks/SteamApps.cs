@@ -16,6 +16,12 @@ namespace Steamworks
 			lock (OwnedDlc) return OwnedDlc.Contains(appID);
 		}
 
+		/// <summary>Whether the user holds the licence of the app (a DLC's app id: whether they own the DLC).</summary>
+		public static bool BIsSubscribedApp(AppId_t appID)
+		{
+			lock (OwnedDlc) return OwnedDlc.Contains(appID);
+		}
+
 		/// <summary>For tests only: gives (or takes back) the user's licence for one DLC.</summary>
 		public static void SetDlcOwnedForTest(AppId_t appID, bool owned)
 		{
