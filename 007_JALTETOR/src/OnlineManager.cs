@@ -111,6 +111,7 @@ public class OnlineManager : MustCallDestroy
 		if (_galmeVo == null)
 		{
 			_galmeVo = new GalmeVoManager();
+			_galmeVo.OnUnlockableUnlocked += ContentUnlockableManager.OnUnlockableUnlocked;
 			Singleton.Set(_galmeVo);
 			Singleton.Set(this);
 		}

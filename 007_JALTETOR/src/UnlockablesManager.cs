@@ -42,7 +42,7 @@ namespace JALTETOR
 
         /// <summary>
         /// Unlocks what the game's unlockable configs give every player here (owned by default on
-        /// the desktop build), and passes the online services' unlocks on to ContentUnlockableManager.
+        /// the desktop build).
         /// </summary>
         public void Init()
         {
@@ -51,9 +51,6 @@ namespace JALTETOR
                 if (config != null && config.OwnedByDefault_Standalone)
                     SetLockedState(config.UnlockableName, LockState.Unlocked);
             }
-
-            GalmeVoManager.Instance.OnUnlockableUnlocked -= ContentUnlockableManager.OnUnlockableUnlocked;
-            GalmeVoManager.Instance.OnUnlockableUnlocked += ContentUnlockableManager.OnUnlockableUnlocked;
         }
 
         /// <summary>

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using BELLENO.Core;
 using JALTETOR;
@@ -7,72 +6,27 @@ using Steamworks;
 using UnityConsole;
 using UnityEngine;
 using Xunit;
-using Object = UnityEngine.Object;
 
 namespace Security.Tests.Game
 {
 	/// <summary>
-	/// The game started as the player starts it (its first scene, then frames), with one DLC, two
-	/// unlockables and one achievement in its configs. The start touches every global (App,
-	/// Platform, the world, the localisation), so these tests run alone.
+	/// DLC, unlockables, achievements and rich presence in the game the player started (its scene's
+	/// configs list none of the game's own content, so a test adds what it needs and puts it back).
 	/// </summary>
-	[CollectionDefinition("Game start", DisableParallelization = true)]
-	public class GameStartCollection : ICollectionFixture<GameStartFixture>
-	{
-	}
-
-	public sealed class GameStartFixture : IDisposable
-	{
-		public static readonly AppId_t SpaceAppId = new AppId_t(480004);
-
-		public GameStartFixture()
-		{
-			UnityPlayer.GameScene.Load();
-			GameAppConfig config = GameApp.Instance.Config;
-
-			BELLENO.DLCConfig space = ScriptableObject.CreateInstance<BELLENO.DLCConfig>();
-			space.DLCName = DLCName.Space;
-			space.Steam = new SteamDLCConfig { Enabled = true, Released = true, AppId = SpaceAppId.m_AppId };
-			config.DLCConfigs = new[] { space };
-
-			UnlockableConfig golden = ScriptableObject.CreateInstance<UnlockableConfig>();
-			golden.UnlockableName = UnlockableName.Toilet_Cubicle_Golden;
-			golden.OwnedByDefault_Standalone = true;
-			UnlockableConfig prime = ScriptableObject.CreateInstance<UnlockableConfig>();
-			prime.UnlockableName = UnlockableName.Prime_Gaming_1;
-			prime.OwnedByDefault_PS5 = true;
-			config.UnlockableConfigs = new[] { golden, prime };
-
-			config.AppConfig.AchievementConfig.Achievements = new[] { new AchievementData { PlatformStat_Steam = "test_campuses_opened", MaxProgress_Int = 3 } };
-
-			Frames(() => App.Instance.GameMode != null && App.Instance.GameMode.IsRunning);
-		}
-
-		/// <summary>Runs frames until the condition holds (at most five seconds' worth).</summary>
-		public static void Frames(Func<bool> until)
-		{
-			for (int i = 0; i < 300 && !until(); i++)
-				EngineLoop.Tick(1f / 60f);
-		}
-
-		/// <summary>The front end's refresh of the DLCs, queued as GameApp.Unload queues it.</summary>
-		public static void RefreshDLCs()
-		{
-			ApprunloopUtils.MainThreadActionQueue.Ready(GlobalFrontEndLoader.RefreshDLCCoroutine);
-			EngineLoop.Tick(1f / 60f);
-			Frames(() => GlobalFrontEndLoader.Loaded);
-		}
-
-		public void Dispose()
-		{
-			Object.Destroy(GameApp.Instance.gameObject);
-			BELLENO.Core.Platform.Terminate();
-		}
-	}
-
-	[Collection("Game start")]
+	[Collection("Started game")]
 	public class PlatformContentTests
 	{
+		private static readonly AppId_t SpaceAppId = new AppId_t(480004);
+
+		private readonly StartedGame _game;
+
+		public PlatformContentTests(StartedGame game)
+		{
+			_game = game;
+		}
+
+		private static string Presence => SteamFriends.GetFriendRichPresence(SteamUser.GetSteamID(), "presence");
+
 		private static LevelLiteConfig Level(DLCName requirement)
 		{
 			LevelLiteConfig level = ScriptableObject.CreateInstance<LevelLiteConfig>();
@@ -87,37 +41,54 @@ namespace Security.Tests.Game
 			return answer;
 		}
 
+		/// <summary>The front end's refresh of the DLCs, queued as GameApp.Unload queues it.</summary>
+		private void RefreshDLCs()
+		{
+			ApprunloopUtils.MainThreadActionQueue.Ready(GlobalFrontEndLoader.RefreshDLCCoroutine);
+			_game.RunFramesUntil(() => !GlobalFrontEndLoader.Loaded);
+			_game.RunFramesUntil(() => GlobalFrontEndLoader.Loaded);
+		}
+
 		[Fact]
 		public void The_front_end_shows_friends_the_main_menu_and_the_county_map_shows_the_map()
 		{
-			Assert.Equal("InMainMenu", SteamFriends.GetFriendRichPresence(SteamUser.GetSteamID(), "presence"));
+			Assert.Equal("InMainMenu", Presence);
 
 			ScriptableObject.CreateInstance<MetagameConfig>().UpdatePresence();
+			Assert.Equal("InCountyMap", Presence);
 
-			Assert.Equal("InCountyMap", SteamFriends.GetFriendRichPresence(SteamUser.GetSteamID(), "presence"));
 			GameApp.Instance.SetRichPresence_InMainMenu();
 		}
 
 		[Fact]
 		public void A_DLC_level_is_locked_until_the_platform_owns_its_DLC_and_the_front_end_refreshes()
 		{
+			PlatformBase<BELLENO.Core.Platform> platform = BELLENO.Core.Platform.Instance;
+			Assert.Same(GameApp.Instance.Config.DLCConfigs, platform.DLCConfigs);
+			Assert.True(platform.IsDLCInitialized);
+
+			BELLENO.DLCConfig space = ScriptableObject.CreateInstance<BELLENO.DLCConfig>();
+			space.DLCName = DLCName.Space;
+			space.Steam = new SteamDLCConfig { Enabled = true, Released = true, AppId = SpaceAppId.m_AppId };
+			platform.Initialise(new IDLCConfig[] { space });
 			LevelLiteConfig spaceLevel = Level(DLCName.Space);
-			Assert.True(BELLENO.Core.Platform.Instance.IsDLCInitialized);
-			Assert.Equal(1, Playable(Level(DLCName.Base)));
-			Assert.Equal(0, Playable(spaceLevel));
-
-			foreach (string command in new[] { "debug_UnlockDLC wk", "debug_UnlockDLC Space", "debug_SetDLCAvailable", "debug_SetDLCsAvailable", "debug_UnlockDLCs Space" })
-				Assert.DoesNotContain("Unknown command", UnityConsoleProcessor.ExecuteCommand(command).Message ?? "");
-			GameStartFixture.RefreshDLCs();
-			Assert.Equal(0, Playable(spaceLevel));
-			Assert.False(DLCManager.Instance.GetContent("Space").IsPurchased());
-
-			SteamApps.SetDlcOwnedForTest(GameStartFixture.SpaceAppId, true);
 			try
 			{
+				RefreshDLCs();
+				Assert.Equal(1, Playable(Level(DLCName.Base)));
+				Assert.Equal(0, Playable(spaceLevel));
+
+				foreach (string command in new[] { "debug_UnlockDLC wk", "debug_UnlockDLC Space", "debug_SetDLCAvailable", "debug_SetDLCsAvailable", "debug_UnlockDLCs Space" })
+					Assert.DoesNotContain("Unknown command", ConsoleUI.Submit(command).Message ?? "");
+				RefreshDLCs();
+				Assert.Equal(0, Playable(spaceLevel));
+				Assert.False(DLCManager.Instance.GetContent("Space").IsPurchased());
+
+				SteamApps.SetDlcOwnedForTest(SpaceAppId, true);
+				Assert.Equal(0, Playable(spaceLevel));
 				List<DLCName> owned = null;
-				BELLENO.Core.Platform.Instance.OnDLCsInitialized += (initialised, dlcs) => owned = dlcs;
-				GameStartFixture.RefreshDLCs();
+				platform.OnDLCsInitialized += (initialised, dlcs) => owned = dlcs;
+				RefreshDLCs();
 
 				Assert.Equal(new[] { DLCName.Space }, owned);
 				Assert.Equal(1, Playable(spaceLevel));
@@ -126,33 +97,61 @@ namespace Security.Tests.Game
 			}
 			finally
 			{
-				SteamApps.SetDlcOwnedForTest(GameStartFixture.SpaceAppId, false);
-				GameStartFixture.RefreshDLCs();
+				SteamApps.SetDlcOwnedForTest(SpaceAppId, false);
+				platform.Initialise(GameApp.Instance.Config.DLCConfigs);
+				RefreshDLCs();
 			}
-			Assert.Equal(0, Playable(spaceLevel));
 		}
 
 		[Fact]
-		public void Unlockables_owned_by_default_here_are_unlocked_at_start_and_no_reward_waits()
+		public void Init_unlocks_the_unlockables_owned_by_default_here_and_no_reward_waits()
 		{
+			GameAppConfig config = GameApp.Instance.Config;
+			UnlockableConfig[] sceneConfigs = config.UnlockableConfigs;
+			UnlockableConfig golden = ScriptableObject.CreateInstance<UnlockableConfig>();
+			golden.UnlockableName = UnlockableName.Toilet_Cubicle_Golden;
+			golden.OwnedByDefault_Standalone = true;
+			UnlockableConfig prime = ScriptableObject.CreateInstance<UnlockableConfig>();
+			prime.UnlockableName = UnlockableName.Prime_Gaming_1;
+			prime.OwnedByDefault_PS5 = true;
 			UnlockablesManager unlockables = GameApp.Instance.UnlockablesManager;
+			config.UnlockableConfigs = new[] { golden, prime };
+			try
+			{
+				unlockables.Init();
 
-			Assert.Equal(UnlockablesManager.LockState.Unlocked, unlockables.GetLockedState(UnlockableName.Toilet_Cubicle_Golden));
-			Assert.Equal(UnlockablesManager.LockState.Locked, unlockables.GetLockedState(UnlockableName.Prime_Gaming_1));
-			Assert.False(GameApp.Instance.ConsumableRewardsManager.HasAvailableRewards());
+				Assert.Equal(UnlockablesManager.LockState.Unlocked, unlockables.GetLockedState(UnlockableName.Toilet_Cubicle_Golden));
+				Assert.Equal(UnlockablesManager.LockState.Locked, unlockables.GetLockedState(UnlockableName.Prime_Gaming_1));
+				Assert.False(GameApp.Instance.ConsumableRewardsManager.HasAvailableRewards());
+			}
+			finally
+			{
+				config.UnlockableConfigs = sceneConfigs;
+				unlockables.SetLockedState(UnlockableName.Toilet_Cubicle_Golden, UnlockablesManager.LockState.Locked);
+			}
 		}
 
 		[Fact]
-		public void The_achievements_set_up_at_start_have_their_progress_written_with_the_profile()
+		public void Achievement_progress_is_written_with_the_profile()
 		{
-			SteamUserStats.SetStat("test_campuses_opened", 3);
 			UserProfileSaveData saveData = default;
-
 			GameApp.Instance.UserProfile.WriteToSaveData(ref saveData);
+			Assert.Empty(saveData.AchievementProgressData.AchievementProgress);
 
-			AchievementProgress progress = Assert.Single(saveData.AchievementProgressData.AchievementProgress);
-			Assert.True(progress.IsUnlocked);
-			Assert.Equal(3u, progress.CurrentProgress_Int);
+			SteamUserStats.SetStat("test_campuses_opened", 3);
+			BELLENO.Core.Platform.Instance.SetupAchievements(new[] { new AchievementData { PlatformStat_Steam = "test_campuses_opened", MaxProgress_Int = 3 } });
+			try
+			{
+				GameApp.Instance.UserProfile.WriteToSaveData(ref saveData);
+
+				AchievementProgress progress = Assert.Single(saveData.AchievementProgressData.AchievementProgress);
+				Assert.True(progress.IsUnlocked);
+				Assert.Equal(3u, progress.CurrentProgress_Int);
+			}
+			finally
+			{
+				BELLENO.Core.Platform.Instance.SetupAchievements(GameApp.Instance.Config.AppConfig.AchievementConfig.Achievements);
+			}
 		}
 	}
 }

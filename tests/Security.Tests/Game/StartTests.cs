@@ -24,7 +24,14 @@ namespace Security.Tests.Game
 		}
 	}
 
-	public class StartTests : IClassFixture<StartedGame>
+	/// <summary>The tests of the started game share one start: the player starts the game once.</summary>
+	[CollectionDefinition("Started game")]
+	public class StartedGameCollection : ICollectionFixture<StartedGame>
+	{
+	}
+
+	[Collection("Started game")]
+	public class StartTests
 	{
 		private readonly StartedGame _game;
 
