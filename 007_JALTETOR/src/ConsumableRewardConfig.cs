@@ -13,7 +13,7 @@ namespace JALTETOR
 		{
 			get
 			{
-				return default;
+				return _name;
 			}
 		}
 

@@ -132,6 +132,29 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
+		public void A_reward_given_is_counted_and_written_to_the_profile_data_and_one_with_no_config_is_not()
+		{
+			GameAppConfig config = GameApp.Instance.Config;
+			ConsumableRewardConfig[] sceneConfigs = config.ConsumableRewardConfigs;
+			KudoshConsumableRewardConfig kudosh = ScriptableObject.CreateInstance<KudoshConsumableRewardConfig>();
+			typeof(ConsumableRewardConfig).GetField("_name", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(kudosh, ConsumableRewardName.Prime_Gaming_3_Kudosh);
+			config.ConsumableRewardConfigs = new ConsumableRewardConfig[] { kudosh };
+			ConsumableRewardsManager rewards = new ConsumableRewardsManager();
+			config.ConsumableRewardConfigs = sceneConfigs;
+
+			Assert.False(rewards.HasAvailableRewards());
+			rewards.GiveConsumableReward(ConsumableRewardName.Prime_Gaming_3_Kudosh, false);
+			rewards.GiveConsumableReward(ConsumableRewardName.Prime_Gaming_5_Kudosh, false);
+
+			Assert.True(rewards.HasAvailableRewards());
+			Assert.Equal(1, rewards.NumRewardsOfTypeAvailableForConsumption(ConsumableRewardName.Prime_Gaming_3_Kudosh));
+			ConsumableRewardsUserProfileDataEntry entry = Assert.Single(UserProfileSaveDataHandler.Instance.UserProfileData.ConsumableRewards.RewardStates);
+			Assert.Equal(ConsumableRewardName.Prime_Gaming_3_Kudosh, entry.RewardName);
+			Assert.Equal(1, entry.RewardedCount);
+			rewards.Destroy();
+		}
+
+		[Fact]
 		public void Achievement_progress_is_written_with_the_profile()
 		{
 			UserProfileSaveData saveData = default;
