@@ -75,6 +75,8 @@ namespace JALTETOR
             saveData.HasVisitedModIO = this.HasVisitedModIO;
             saveData.HasLoggedIntoModIO = this.HasLoggedIntoModIO;
             saveData.LastModIOUserPortal = this.LastModIOUserPortal;
+            saveData.AchievementProgressData ??= new BELLENO.Core.PlatformAchievementSaveData();
+            BELLENO.Core.Platform.Instance?.Achievements?.GetProgressToSave(ref saveData.AchievementProgressData);
         }
 
         [SerialisedProperty]
