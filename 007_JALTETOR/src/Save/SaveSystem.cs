@@ -33,11 +33,19 @@ namespace JALTETOR.Save
 
         public const string UserProfileFileName = "UserProfile.sav";
         public const string AccountDataFileName = "AccountData.sav";
+        public const string UserProfileSaveDataFileName = "UserProfileSaveData.sav";
 
         private readonly Serialiser _serialiser = new Serialiser(new SerialisationConfig
         {
             FormatterResolverType = typeof(CalviZa.Resolvers.StandardResolver),
             SerialiseAttributes = new[] { typeof(SerialisedPropertyAttribute) },
+        });
+
+        /// <summary> The profile's save data is a struct of plain fields: each of its members is written. </summary>
+        private readonly Serialiser _saveDataSerialiser = new Serialiser(new SerialisationConfig
+        {
+            FormatterResolverType = typeof(CalviZa.Resolvers.StandardResolver),
+            DefaultMemberSerialisation = MemberSerialisation.OptOut,
         });
 
         public SaveSystem()
@@ -75,7 +83,13 @@ namespace JALTETOR.Save
         {
             _userProfile = userProfile;
             if (Write(UserProfileFileName, userProfile))
+            {
+                // The profile's save data, the platform's achievement progress among it, is written beside it.
+                UserProfileSaveData saveData = default;
+                userProfile.WriteToSaveData(ref saveData);
+                Write(UserProfileSaveDataFileName, saveData, _saveDataSerialiser);
                 userProfile.NotifySaveComplete();
+            }
         }
 
         public SaveData GetSaveData()
@@ -112,7 +126,7 @@ namespace JALTETOR.Save
         private static IPlatformDirectoryInfo SaveStorageRoot =>
             (StorageHandler.Override ?? BELLENO.Core.Platform.Instance?.Storage)?.GetSaveStorage()?.GetRootDirectory();
 
-        private bool Write<T>(string fileName, T value)
+        private bool Write<T>(string fileName, T value, Serialiser serialiser = null)
         {
             IPlatformDirectoryInfo root = SaveStorageRoot;
             if (root == null)
@@ -121,7 +135,7 @@ namespace JALTETOR.Save
                 return false;
             }
             byte[] bytes = new byte[256];
-            _serialiser.Serialise(value, ref bytes, out int written);
+            (serialiser ?? _serialiser).Serialise(value, ref bytes, out int written);
             using (var stream = root.GetFile(fileName).OpenWrite())
                 stream.Write(bytes, 0, written);
             return true;

@@ -155,7 +155,7 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
-		public void Achievement_progress_is_written_with_the_profile()
+		public void Achievement_progress_is_saved_with_the_profile()
 		{
 			UserProfileSaveData saveData = default;
 			GameApp.Instance.UserProfile.WriteToSaveData(ref saveData);
@@ -165,9 +165,13 @@ namespace Security.Tests.Game
 			BELLENO.Core.Platform.Instance.SetupAchievements(new[] { new AchievementData { PlatformStat_Steam = "test_campuses_opened", MaxProgress_Int = 3 } });
 			try
 			{
-				GameApp.Instance.UserProfile.WriteToSaveData(ref saveData);
+				GameApp.Instance.SaveUserProfile();
+				var serialiser = new CalviZa.Serialiser(new CalviZa.SerialisationConfig { FormatterResolverType = typeof(CalviZa.Resolvers.StandardResolver), DefaultMemberSerialisation = CalviZa.MemberSerialisation.OptOut });
+				byte[] saved = BELLENO.Core.Platform.Instance.Storage.GetSaveStorage().GetRootDirectory().GetFile(SaveSystem.UserProfileSaveDataFileName).Load();
+				UserProfileSaveData loaded = default;
+				Assert.False(serialiser.Deserialise(ref loaded, saved).Failed);
 
-				AchievementProgress progress = Assert.Single(saveData.AchievementProgressData.AchievementProgress);
+				AchievementProgress progress = Assert.Single(loaded.AchievementProgressData.AchievementProgress);
 				Assert.True(progress.IsUnlocked);
 				Assert.Equal(3u, progress.CurrentProgress_Int);
 			}
