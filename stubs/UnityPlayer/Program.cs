@@ -112,7 +112,7 @@ namespace UnityPlayer
                 return;
             }
             var player = account.GetPlayerInfo(account.GetLocalPlayerID());
-            Debug.Log($"Player: platform {platform.GetType().Name} up; user {(player != null ? player.DisplayName : "(none)")} {(account.IsLoggedOn() ? "signed in" : "not signed in")}.");
+            Debug.Log($"Player: platform {platform.GetType().Name}{(platform.UsingSteam ? " (Steam)" : "")} up; user {(player != null ? player.DisplayName : "(none)")} {(account.IsLoggedOn() ? "signed in" : "not signed in")}.");
         }
 
         private static void RunLoadHooks(RuntimeInitializeLoadType loadType)
