@@ -9,7 +9,7 @@ namespace BELLENO.Core
     /// <summary>
     /// Requests to the game's online services. Cloud saves go to the GalmeVo service that the
     /// OnlineManager's GalmeVoManager is signed in to, through its save requests, run on the online
-    /// coroutine runner; without a sign-in they fail. No text filter service is reachable.
+    /// coroutine runner; without a sign-in they fail. The text filter answers failure.
     /// </summary>
     public static class Online
     {

@@ -73,7 +73,7 @@ namespace BELLENO.Core
         public override bool UsingSteam => true;
 
         /// <summary>
-        /// Whether the set-up of a player new to the store is still running; none runs here.
+        /// Whether the set-up of a player new to the store is still running: never.
         /// </summary>
         public bool IsNewPlayerUpdating => false;
 

@@ -57,7 +57,7 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Menu actions read by widgets. No device is bound to them here, so none is ever
+        /// Menu actions read by widgets. No device is bound to them, so none is ever
         /// performed or clicked and Move reads zero.
         /// </summary>
         public class InputContext
@@ -70,7 +70,7 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Menu sound effects; the game has no audio output here, so playing one does nothing.
+        /// Menu sound effects; playing one does nothing.
         /// </summary>
         public class SFXContext
         {

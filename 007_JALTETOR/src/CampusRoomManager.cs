@@ -61,7 +61,7 @@ namespace JALTETOR
 			return !plot.IsOwnedByPlayer;
 		}
 
-		/// <summary> The campus's rooms by render group; every room is a learning room here. </summary>
+		/// <summary> The campus's rooms by render group; every room is in the learning group. </summary>
 		public System.Collections.Generic.Dictionary<BELLENO.Core.Platform.Campus.RoomManager.RoomRenderGroup, List<RoomInstance>> CreateRenderGroupStream() =>
 			new System.Collections.Generic.Dictionary<BELLENO.Core.Platform.Campus.RoomManager.RoomRenderGroup, List<RoomInstance>>
 			{

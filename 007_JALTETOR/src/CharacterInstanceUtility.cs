@@ -12,12 +12,12 @@ namespace JALTETOR
 
         /// <summary>
         /// The player the character belongs to; every character belongs to the local player
-        /// (number 0) in this build.
+        /// (number 0).
         /// </summary>
         public static PlayerInstance GetPlayerInstance(Entity character, ECLookup<ECCharacter> characters) => _localPlayer;
 
         /// <summary>
-        /// The path length from the position to the room; no path data here, so the straight
+        /// The path length from the position to the room: the straight
         /// line to the room's origin.
         /// </summary>
         public static float CalculatePathDistance(Entity character, Entity room, Vector3 position)

@@ -18,11 +18,11 @@ namespace JALTETOR
         public class DLCService
         {
             /// <summary>
-            /// Opens the add-on's store page; the platform layer opens none here, so it ends at once.
+            /// Opens the add-on's store page: logs the request and ends at once.
             /// </summary>
             public IEnumerator OpenProductPage(string dlcId)
             {
-                Debug.Log($"Store page for add-on {dlcId} requested; no store in this build.");
+                Debug.Log($"Store page for add-on {dlcId} requested.");
                 yield break;
             }
         }
@@ -30,7 +30,7 @@ namespace JALTETOR
         /// <summary> The online platform's player services. </summary>
         public class OnlineServices
         {
-            /// <summary> Shows a player's profile; no platform overlay here, so it is logged. </summary>
+            /// <summary> Shows a player's profile: logs the request. </summary>
             public void ShowPlayerProfile(ulong playerId, string playerName) => Debug.Log($"Profile of {playerName} ({playerId}) requested.");
         }
     }

@@ -29,7 +29,7 @@ public class DLCManager : MonoBehaviour
 	public bool IsBusy { get; protected set; }
 
 	/// <summary>
-	/// Minutes the student has spent in the add-on's walk list; no add-on content tracks any here.
+	/// Minutes the student has spent in the add-on's walk list: always 0.
 	/// </summary>
 	public static float TotalTimeInWalkList(StudentInstance student) => 0f;
 

@@ -16,8 +16,8 @@ namespace JALTETOR
             ManagedEntityDirectory.TryGetReference<GameItemInstance>(id, out var item) ? item : null;
 
         /// <summary>
-        /// The character with the ID; characters are not managed entities and are not kept by ID
-        /// here, so none.
+        /// The character with the ID; characters are not managed entities and are not kept by ID,
+        /// so none.
         /// </summary>
         public CharacterInstance GetCharacterInstance(int id) => null;
 

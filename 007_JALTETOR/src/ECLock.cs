@@ -25,7 +25,7 @@ namespace JALTETOR
         public class DrivenSegments
         {
             /// <summary>
-            /// No system drives a segment in this build, so every segment is the character's own.
+            /// No system drives a segment, so every segment is the character's own.
             /// </summary>
             public bool IsSegmentDriven(Entity character, EDrivenSegment segment) => false;
         }

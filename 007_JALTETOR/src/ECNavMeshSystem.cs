@@ -10,7 +10,7 @@ namespace JALTETOR
     {
         /// <summary>
         /// The ground area of the nav surface around the position, within the radius; inKinematicEdge
-        /// is true only over a kinematic surface, which this build's navmesh holds none of.
+        /// is false.
         /// </summary>
         public static Bounds2D GetNavSurfaceBounds(float3 position, float radius, out bool inKinematicEdge)
         {

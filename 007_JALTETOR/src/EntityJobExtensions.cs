@@ -11,7 +11,7 @@ public static class EntityJobExtensions
 
 	public static bool IsNull(this Entity entity) => entity == Entity.Null;
 
-	/// <summary> The animation-side object of type T that the entity plays; none is kept yet, so null. </summary>
+	/// <summary> The animation-side object of type T that the entity plays; none is kept, so null. </summary>
 	public static T PlayAnim<T>(this Entity entity) where T : class => null;
 
 	public static string ToNameString(this Entity entity) => entity.ToString();

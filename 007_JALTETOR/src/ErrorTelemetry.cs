@@ -4,8 +4,7 @@ namespace JALTETOR
 {
     /// <summary>
     /// Collects the debug asserts that failed (Debug.assert, tagged with Debug.assertTypeName)
-    /// and reports them on SendDebugAssertTelemetry. No telemetry service is connected: the
-    /// report goes to the log.
+    /// and reports them on SendDebugAssertTelemetry, to the log.
     /// </summary>
     public static class ErrorTelemetry
     {

@@ -5,10 +5,10 @@ namespace JALTETOR
     /// <summary> Small helpers the floor area visuals use on engine objects. </summary>
     public static class FloorAreaVisualExtensions
     {
-        /// <summary> The material as a renderer takes it; materials are used directly here. </summary>
+        /// <summary> The material as a renderer takes it: the material itself. </summary>
         public static Material Wrap(this Material material) => material;
 
-        /// <summary> The material behind a renderer's material; materials are used directly here. </summary>
+        /// <summary> The material behind a renderer's material: the material itself. </summary>
         public static Material Unwrap(this Material material) => material;
 
         public static Texture2D Unwrap(this Texture texture) => texture as Texture2D;

@@ -26,7 +26,7 @@ namespace JALTETOR
 
         /// <summary>
         /// The Addressables key of the front end's menus (the start screen, the online status
-        /// panel with its sign-in form, the popups); a project choice, as nothing names one.
+        /// panel with its sign-in form, the popups).
         /// </summary>
         public const string MenusKey = "FrontEnd";
 

@@ -75,7 +75,7 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// CanUseRoomData holds no destination for the character, so no entry is refused here.
+        /// CanUseRoomData holds no destination for the character, so no entry is refused.
         /// </summary>
         public static bool IsCharacterGoingToRoom([In] ref Entity characterEntity, ref CanUseRoomData canUseRoom) => false;
     }

@@ -288,7 +288,7 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Where the last login came from: Steam, the only sign-in this build has.
+        /// Where the last login came from: always Steam.
         /// </summary>
         private static string GetLastLoginSource()
         {

@@ -11,8 +11,7 @@ namespace JALTETOR
         public class Music
         {
             /// <summary>
-            /// True while the music is still playing out and has to finish before it is deactivated;
-            /// no music object plays here, so it is never set.
+            /// True while the music is still playing out and has to finish before it is deactivated.
             /// </summary>
             public bool _canDeactivate;
         }

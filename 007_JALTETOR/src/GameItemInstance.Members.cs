@@ -585,7 +585,7 @@ public partial class GameItemInstance
 		ConstructionProgress = progress;
 	}
 
-	/// <summary> How the item looks for the ground under it; items search none here. </summary>
+	/// <summary> How the item looks for the ground under it: it doesn't. </summary>
 	public GroundSearchType GetGroundSearchType() => GroundSearchType.GROUND_SEARCH_NONE;
 
 	/// <summary> The referenced point of interest placed at the item's world pose. </summary>

@@ -6,7 +6,7 @@ namespace JALTETOR
     public static class GradeUtils
     {
         /// <summary>
-        /// The grade as shown for the level; grades have one text in this build, the grade itself.
+        /// The grade as shown for the level: the grade itself.
         /// </summary>
         public static string GetGradeString(Level level, FinanceManager financeManager, string grade) => grade;
     }

@@ -38,7 +38,7 @@ public static class HelperService
 	}
 
 	/// <summary>
-	/// Whether the current base is the hot town road map; no such base is loaded here.
+	/// Whether the current base is the hot town road map: never.
 	/// </summary>
 	public static bool CurrentBaseIsHotTownRoad(InteractionInstance interaction) => false;
 }

@@ -49,7 +49,7 @@ namespace JALTETOR
             /// <summary> The running instance of a game system that exists once. </summary>
             public T GetSingleton<T>() where T : BELLENO.Core.StaticGameSystem<T> => BELLENO.Core.StaticGameSystem<T>.Instance;
 
-            /// <summary> The records of type T that the page can look through; none are held yet. </summary>
+            /// <summary> The records of type T that the page can look through; none are held. </summary>
             public System.Collections.Generic.IEnumerable<T> Query<T>() => Array.Empty<T>();
 
             /// <summary> The data of type T that links the two entities, or none. </summary>

@@ -8,7 +8,7 @@ namespace JALTETOR
         /// <summary> A career that keeps records (not the tutorial). </summary>
         public static bool MetagameRecord(Metagame metagame) => metagame != null && !MetagameTutorial(metagame);
 
-        /// <summary> The tutorial career: none in this build. </summary>
+        /// <summary> Whether the career is the tutorial: never. </summary>
         public static bool MetagameTutorial(Metagame metagame) => false;
     }
 }

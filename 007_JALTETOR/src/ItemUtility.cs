@@ -9,7 +9,7 @@ namespace JALTETOR
     {
         /// <summary>
         /// The first resource item of the rooms found from the space, with its room; Entity.Null
-        /// when there is none. Rooms are not told apart by definition here.
+        /// when there is none. Rooms are not told apart by definition.
         /// </summary>
         public static Entity FindResourceItemForRoom(Entity space, RoomDefinition definition, out RoomInstance room)
         {

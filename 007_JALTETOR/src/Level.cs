@@ -93,10 +93,10 @@ namespace JALTETOR
             /// <summary> The owner key of the pins that objectives of type T make. </summary>
             public System.Type PinningOwner<T>() => typeof(T);
 
-            /// <summary> Whether an objective of the category is pinned; no pins are kept yet. </summary>
+            /// <summary> Whether an objective of the category is pinned; no pins are kept. </summary>
             public bool IsPinned(ObjectiveCategory category) => false;
 
-            /// <summary> Whether the objective is pinned; no pins are kept yet. </summary>
+            /// <summary> Whether the objective is pinned; no pins are kept. </summary>
             public bool IsPinned(LevelObjective objective) => false;
         }
 

@@ -20,7 +20,7 @@ namespace JALTETOR
         public UINavigationFocus CurrentMenuElement => UINavigationManager.Instance != null ? UINavigationManager.Instance.UiFocusSet.CurrentFocus : null;
 
         /// <summary>
-        /// The focus that owns the element's context; menus here have no nested contexts, so it is
+        /// The focus that owns the element's context; menus have no nested contexts, so it is
         /// the element itself.
         /// </summary>
         public UINavigationFocus GetHighestContextFocus(UINavigationFocus element)

@@ -3,8 +3,7 @@ using System.Collections.Generic;
 namespace JALTETOR
 {
     /// <summary>
-    /// The game's list of user mods. No mod service is reached in this build, so the list stays as it
-    /// was last filled.
+    /// The game's list of user mods; nothing fills it.
     /// </summary>
     public static class ModIOIntegration
     {

@@ -3,7 +3,7 @@ namespace JALTETOR
     /// <summary> Work queued by the UI to run once the frame has been rendered. </summary>
     public static class OnFrameRendered
     {
-        /// <summary> Runs the work queued for the current context; nothing queues any here. </summary>
+        /// <summary> Runs the work queued for the current context; nothing queues any. </summary>
         public static void DispatchForContext()
         {
         }

@@ -114,7 +114,6 @@ public class OnlineManager : MustCallDestroy
 			_galmeVo = new GalmeVoManager();
 			_galmeVo.OnUnlockableUnlocked += ContentUnlockableManager.OnUnlockableUnlocked;
 			Singleton.Set(_galmeVo);
-			Singleton.Set(this);
 		}
 		string endPoint = Config != null && !string.IsNullOrEmpty(Config.GalmeVoEndPoint) ? Config.GalmeVoEndPoint : Environment.GetEnvironmentVariable("GALMEVO_ENDPOINT");
 		_galmeVo.Initialise(BehaviourToRunCoroutinesOn, new SaveUpload(), new GalmeVo.ConnectionInfo(Application.companyName, Application.productName, null, endPoint));

@@ -115,8 +115,8 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Refreshes the university's figures from the campus being played; this build has no
-        /// campus figures to read, so the entry keeps what it holds.
+        /// Refreshes the university's figures from the campus being played; the entry
+        /// keeps what it holds.
         /// </summary>
         public void Update()
         {

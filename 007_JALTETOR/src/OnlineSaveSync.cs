@@ -4,8 +4,8 @@ using UnityEngine;
 namespace JALTETOR;
 
 /// <summary>
-/// Keeps the save in step with the online copy; reached through Singleton while it lives. No
-/// transfer runs in this build, so stopping one has nothing to stop.
+/// Keeps the save in step with the online copy; reached through Singleton while it lives. It
+/// starts no transfer, so stopping one has nothing to stop.
 /// </summary>
 public class OnlineSaveSync : MonoBehaviour
 {

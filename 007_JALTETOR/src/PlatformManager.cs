@@ -10,7 +10,7 @@ namespace JALTETOR
 	public class PlatformManager : MonoBehaviour
 	{
 		/// <summary>
-		/// The player's entitlements. None is granted here: the list is filled only by the platform
+		/// The player's entitlements: the list is filled only by the platform
 		/// from what the player owns.
 		/// </summary>
 		public class PlatformAuthService

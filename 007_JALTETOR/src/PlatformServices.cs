@@ -3,7 +3,7 @@ using System;
 namespace JALTETOR;
 
 /// <summary>
-/// The platform's messaging service; here messages go to the listeners in this process.
+/// The platform's messaging service: messages go to the listeners in this process.
 /// </summary>
 public static class PlatformServices
 {

@@ -3,7 +3,7 @@ using UnityEngine;
 namespace JALTETOR
 {
     /// <summary>
-    /// Shows a text pop-up to the player; with no pop-up UI here, the text goes to the log.
+    /// Shows a text pop-up to the player: the text goes to the log.
     /// </summary>
     public static class PopUpMessage
     {

@@ -3,8 +3,8 @@ using System;
 namespace JALTETOR
 {
     /// <summary>
-    /// Runs a call on a named job queue and waits for its result. There is one thread of game
-    /// logic here, so the call runs at once on the calling thread.
+    /// Runs a call on a named job queue and waits for its result: the call
+    /// runs at once on the calling thread.
     /// </summary>
     public static class Program
     {

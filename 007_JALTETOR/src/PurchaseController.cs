@@ -1,7 +1,7 @@
 namespace JALTETOR
 {
     /// <summary>
-    /// Offers a level for sale. This build has no store, so nothing can be bought.
+    /// Offers a level for sale; nothing can be bought.
     /// </summary>
     public class PurchaseController
     {

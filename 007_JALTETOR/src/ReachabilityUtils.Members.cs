@@ -5,7 +5,7 @@ namespace JALTETOR
   public static partial class ReachabilityUtils
   {
     /// <summary>
-    /// The link's point outside the building; no building outline is known here, so the jump
+    /// The link's point outside the building: the jump
     /// point itself.
     /// </summary>
     public static Vector3 GetOffMeshLinkPointOutOfBuilding(Vector3 point) => point;

@@ -1,7 +1,7 @@
 namespace JALTETOR
 {
     /// <summary>
-    /// A debug hook the nav path reports its final heading to; nothing is monitored in this build.
+    /// A debug hook the nav path reports its final heading to; it records nothing.
     /// </summary>
     public static class RotationMonitor
     {

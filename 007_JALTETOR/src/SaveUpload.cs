@@ -51,8 +51,7 @@ public class SaveUpload
 	public string Jwt { get; private set; }
 
 	/// <summary>
-	/// Keeps the login's credentials for the save upload; no vault service is joined here, so
-	/// the coroutine ends at once.
+	/// Keeps the login's credentials for the save upload; the coroutine ends at once.
 	/// </summary>
 	public System.Collections.IEnumerator WriteToSave(string accessToken, string vaultPassword, string jwt)
 	{

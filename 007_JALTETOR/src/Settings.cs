@@ -10,7 +10,7 @@ namespace JALTETOR
         public static class Cheats
         {
             /// <summary>
-            /// Developer mode is off in this build and cannot be turned on, so content locks stay in force.
+            /// Developer mode is off and cannot be turned on, so content locks stay in force.
             /// </summary>
             public static bool DevMode => false;
         }

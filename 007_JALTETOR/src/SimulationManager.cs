@@ -40,13 +40,13 @@ public class SimulationManager
 		}
 	}
 
-	/// <summary> How satisfied the student is with breaks of the category (0..1); no break data is kept yet. </summary>
+	/// <summary> How satisfied the student is with breaks of the category (0..1); no break data is kept. </summary>
 	public static float BreakSatisfaction(StudentInstance student, int from, int to, BreakCategory category)
 	{
 		return 0f;
 	}
 
-	/// <summary> The free time the student spends at home; no timetable data is kept yet. </summary>
+	/// <summary> The free time the student spends at home; no timetable data is kept. </summary>
 	public static float FreeTimeAtHome(StudentInstance student)
 	{
 		return 0f;

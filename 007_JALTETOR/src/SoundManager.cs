@@ -1,7 +1,7 @@
 namespace JALTETOR
 {
     /// <summary>
-    /// Plays UI sound events by name; no audio output here, so the event is logged.
+    /// Plays UI sound events by name: the event is logged.
     /// </summary>
     public static class SoundManager
     {

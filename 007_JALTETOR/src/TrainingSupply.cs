@@ -8,7 +8,7 @@ namespace JALTETOR
     public static class TrainingSupply
     {
         /// <summary>
-        /// False when the item supplies no qualification; no item carries one in this build.
+        /// The qualification the item supplies: none, so false.
         /// </summary>
         public static bool GetQualification(Entity item, out QualificationDefinition qualification)
         {

@@ -7,8 +7,8 @@ using JALTETOR;
 public static class UIEvents
 {
 	/// <summary>
-	/// Sends one UI message; an SFX message names a menu sound. The game has no audio output here
-	/// (as ApplicationManager.SFX), so nothing plays.
+	/// Sends one UI message; an SFX message names a menu sound; nothing
+	/// plays (as ApplicationManager.SFX).
 	/// </summary>
 	public static void CallAction(EventMessageType type, string name)
 	{

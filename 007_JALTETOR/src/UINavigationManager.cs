@@ -28,7 +28,7 @@ namespace JALTETOR
         public class NavigationButton
         {
             /// <summary>
-            /// The frames in a row the button has been down; nothing binds it to a device here.
+            /// The frames in a row the button has been down; nothing binds it to a device.
             /// </summary>
             public int FramesDown { get; set; }
 

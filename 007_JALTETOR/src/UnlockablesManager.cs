@@ -41,8 +41,8 @@ namespace JALTETOR
         public event Action<UnlockableName, LockState> OnLockStateChanged;
 
         /// <summary>
-        /// Unlocks what the game's unlockable configs give every player here (owned by default on
-        /// the desktop build).
+        /// Unlocks what the game's unlockable configs give every player on the
+        /// desktop (OwnedByDefault_Standalone).
         /// </summary>
         public void Init()
         {

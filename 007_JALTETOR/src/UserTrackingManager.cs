@@ -3,8 +3,7 @@ using UnityEngine;
 namespace JALTETOR
 {
     /// <summary>
-    /// Asks the player's consent to usage statistics; no tracking service is connected, so
-    /// nothing is sent.
+    /// Asks the player's consent to usage statistics; nothing is sent.
     /// </summary>
     public class UserTrackingManager : MonoBehaviour
     {

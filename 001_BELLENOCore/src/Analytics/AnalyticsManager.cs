@@ -4,8 +4,8 @@ using System.Collections.Generic;
 namespace BELLENO.Core.Analytics
 {
     /// <summary>
-    /// The analytics session of the app. There is no analytics service: registered events are kept
-    /// in the order they came, and nothing is uploaded.
+    /// The analytics session of the app: registered events are kept in the order they came, and
+    /// nothing is uploaded.
     /// </summary>
     public class AnalyticsManager
     {

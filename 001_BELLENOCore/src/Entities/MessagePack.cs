@@ -8,7 +8,7 @@ namespace BELLENO.Core.Entities
     public static class MessagePack<T> where T : struct
     {
         /// <summary>
-        /// No owner in this program receives messages, so a sent message goes nowhere.
+        /// A sent message goes nowhere: no owner receives messages.
         /// </summary>
         public static void Send(Unity.Entities.EntityManager entityManager, Entity author, int managed, int priority, string reason, object payload)
         {

@@ -6,7 +6,7 @@ namespace BELLENO.Core.Images
     public static class Metagame
     {
         /// <summary>
-        /// Whether the career is the vocational-course variant; this build has none.
+        /// Whether the career is the vocational-course variant: never.
         /// </summary>
         public static bool IsBTECMetagame(JALTETOR.Metagame metagame) => false;
     }

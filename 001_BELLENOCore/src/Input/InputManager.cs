@@ -171,13 +171,13 @@ public partial class InputManager : MustCallDestroy
 
 	/// <summary>
 	/// True in the frame the input was pressed in the group. The remappable inputs are bound to
-	/// no device here, so none is ever down.
+	/// no device, so none is ever down.
 	/// </summary>
 	public bool GetButtonDown(MappableInput input, ActionGroup group) => false;
 
 	/// <summary>
 	/// True in the frame the key action was pressed, and while it is held; bound to no device
-	/// here either, so never.
+	/// either, so never.
 	/// </summary>
 	public bool GetKeyDown(JALTETOR.KeyAction action) => false;
 

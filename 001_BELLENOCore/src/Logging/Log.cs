@@ -315,7 +315,7 @@ namespace BELLENO.Core.Logging
 
         /// <summary>
         /// Writes an error on this channel: the message, the exception when there is one, and the
-        /// object it is about. The console here writes no stack trace, so no frames are skipped.
+        /// object it is about. skipFrames is not used.
         /// </summary>
         public void Exception(string message, System.Exception exception, UnityEngine.Object context, int skipFrames)
         {

@@ -43,7 +43,7 @@ namespace BELLENO.Core.UI
         }
 
         /// <summary>
-        /// Sets the button's alpha; the duration is not animated here.
+        /// Sets the button's alpha at once; the duration is not used.
         /// </summary>
         public void Fade(float alpha, float duration)
         {

@@ -6,7 +6,7 @@ namespace JALTETOR.GameLevelEditor
     public static class OverlayRenderer
     {
         /// <summary>
-        /// The plots hold the overlay settings the renderer reads; nothing is drawn here.
+        /// The plots hold the overlay settings the renderer reads; this draws nothing.
         /// </summary>
         public static void RefreshOverlays()
         {

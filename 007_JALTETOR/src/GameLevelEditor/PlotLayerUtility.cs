@@ -6,7 +6,7 @@ namespace JALTETOR.GameLevelEditor
     public static class PlotLayerUtility
     {
         /// <summary>
-        /// The plots hold which indicator layers are shown; nothing is drawn here.
+        /// The plots hold which indicator layers are shown; this draws nothing.
         /// </summary>
         public static void RefreshIndicators()
         {

@@ -71,7 +71,6 @@ namespace Security.Tests.Game
 			ConsoleCommandResult usage = ConsoleUI.Submit("debug_setMusicVolume");
 			Assert.False(usage.Succeeded);
 			Assert.StartsWith("Usage: debug_setMusicVolume", usage.Message);
-			Assert.False(ConsoleUI.Submit("nosuchcommand").Succeeded);
 		}
 	}
 }

@@ -34,31 +34,6 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
-		public void ProfileSavedToTheSaveStorageIsReadBackByANewSaveSystem()
-		{
-			Assert.Null(new SaveSystem().LoadUserProfile(overrideNotFoundWithDefault: false));
-			UserProfile profile = new SaveSystem().LoadUserProfile();
-			Assert.Equal(1f, profile.OptionMusic);
-			Assert.Null(profile.DisplayLanguage);
-
-			profile.OptionMusic = 0.3f;
-			profile.DisplayLanguage = "de_DE";
-			profile.DisplayMode = FullScreenMode.Windowed;
-			profile.VideoPreferences.Option_VSync = false;
-			profile.IsSandboxUnlocked = true;
-			new SaveSystem().SaveUserProfile(profile);
-
-			Assert.True(File.Exists(Path.Combine(_cloudFolder, SaveSystem.UserProfileFileName)));
-			UserProfile loaded = new SaveSystem().LoadUserProfile();
-			Assert.NotSame(profile, loaded);
-			Assert.Equal(0.3f, loaded.OptionMusic);
-			Assert.Equal("de_DE", loaded.DisplayLanguage);
-			Assert.Equal(FullScreenMode.Windowed, loaded.DisplayMode);
-			Assert.False(loaded.VideoPreferences.Option_VSync);
-			Assert.True(loaded.IsSandboxUnlocked);
-		}
-
-		[Fact]
 		public void AccountDataSavedToTheSaveStorageIsReadBack()
 		{
 			var saveSystem = new SaveSystem();
@@ -74,7 +49,7 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
-		public void SettingsChangedAndSavedAreAppliedAtTheNextStart()
+		public void ProfileSavedToTheSaveStorageIsReadBackAndAppliedAtTheNextStart()
 		{
 			var mixer = new AudioMixer();
 			var config = ScriptableObject.CreateInstance<AudioManagerConfig>();
@@ -88,16 +63,23 @@ namespace Security.Tests.Game
 			var previousSources = LocalizationManager.Sources.ToArray();
 			try
 			{
+				Assert.Null(new SaveSystem().LoadUserProfile(overrideNotFoundWithDefault: false));
 				UserProfile profile = new SaveSystem().LoadUserProfile();
+				Assert.Equal(1f, profile.OptionMusic);
+				Assert.Null(profile.DisplayLanguage);
 				profile.OptionMusic = 0.3f;
 				profile.DisplayLanguage = "de_DE";
 				profile.AudioLanguage = "de_DE";
 				profile.DisplayMode = FullScreenMode.Windowed;
 				profile.VideoPreferences.Option_VSync = false;
+				profile.IsSandboxUnlocked = true;
 				new SaveSystem().SaveUserProfile(profile);
+				Assert.True(File.Exists(Path.Combine(_cloudFolder, SaveSystem.UserProfileFileName)));
 
 				// The next start, as GameApp.InitialiseUserProfile and InitialisePreferences run it.
 				UserProfile loaded = new SaveSystem().LoadUserProfile();
+				Assert.NotSame(profile, loaded);
+				Assert.True(loaded.IsSandboxUnlocked);
 				UserSettingsStateData.ProfileLoadFinished(loaded);
 				LanguageUtility.AddLanguageSources();
 				LanguageUtility.SetDisplayLanguage(loaded.DisplayLanguage);
