@@ -1,19 +1,27 @@
 using System;
 using System.Collections.Generic;
 using CalviZa;
+using CalviZa.Resolvers;
 
 namespace BELLENO.Core.Serialisation
 {
     public class BELLENOCoreCustomTypesResolver : IFormatterResolver
     {
-        private readonly Dictionary<Type, IObjectFormatter> _objectFormatterCache;
+        private readonly Dictionary<Type, IObjectFormatter> _objectFormatterCache = new Dictionary<Type, IObjectFormatter>();
         public ITypedFormatter<T> GetTypedFormatter<T>()
         {
-            return null;
+            return FormatterCache<T>.formatter ?? GetObjectFormatter(typeof(T)) as ITypedFormatter<T>;
         }
+        /// <summary>
+        /// The core's own types (DynamicArray) get their formatters here; every other type is
+        /// StandardResolver's.
+        /// </summary>
         public IObjectFormatter GetObjectFormatter(Type type)
         {
-            return null;
+            return _objectFormatterCache.TryGetValue(type, out var formatter)
+                ? formatter
+                : _objectFormatterCache[type] = (IObjectFormatter)BELLENOCoreCustomTypesResolverGetFormatterHelper.GetFormatter(type)
+                  ?? StandardResolver.Instance.GetObjectFormatter(type);
         }
         /// <summary>
         /// Each T gets its own static class, and its static constructor runs once per T. The helper

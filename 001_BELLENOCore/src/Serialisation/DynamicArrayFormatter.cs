@@ -26,7 +26,8 @@ namespace BELLENO.Core.Serialisation
 
         public Result DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            return Deserialise(ref Unsafe.As<object, DynamicArray<T>>(ref instance), ref reader, serialiser);
+            // The array is read into the instance's box (made first if the slot is empty).
+            return Deserialise(ref CalviZa.Aot.Unsafe.OptionalUnbox<DynamicArray<T>>(ref instance), ref reader, serialiser);
         }
 
         public object CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader)

@@ -7,9 +7,11 @@ using CalviZa;
 namespace JALTETOR.Save
 {
     /// <summary>
-    /// Keeps the save slots, the level save headers, the user profile and the account data, and
-    /// tells listeners when a save has been loaded. The user profile and the account data are
-    /// written with the project's serialiser to the platform's save storage and read back from it.
+    /// Keeps the save slots, the level saves, the user profile and the account data, and tells
+    /// listeners when a save has been loaded. All are written with the project's serialiser to the
+    /// platform's save storage and read back from it: a save name's slots are listed in
+    /// "&lt;save name&gt;/Slots.sav", and each slot's folder "&lt;save name&gt;/&lt;slot guid&gt;/" holds its career
+    /// header ("career.csav") and a save of each level played in it ("&lt;level key&gt;.lsav").
     /// </summary>
     public class SaveSystem
     {
@@ -21,12 +23,6 @@ namespace JALTETOR.Save
 
         private static SaveSystem _instance;
 
-        /// <summary> Slot guids by save name, in slot order. </summary>
-        private static readonly Dictionary<string, List<Guid>> _slots = new Dictionary<string, List<Guid>>();
-
-        private readonly Dictionary<LevelConfig, (LevelSaveData? Save, SaveFileHeader Header)> _levelSaves =
-            new Dictionary<LevelConfig, (LevelSaveData?, SaveFileHeader)>();
-        private readonly List<MetagameSaveHeader> _slotHeaders = new List<MetagameSaveHeader>();
         private SaveData _saveData = new SaveData();
         private UserProfile _userProfile;
         private int _operationsInProgress;
@@ -34,17 +30,26 @@ namespace JALTETOR.Save
         public const string UserProfileFileName = "UserProfile.sav";
         public const string AccountDataFileName = "AccountData.sav";
         public const string UserProfileSaveDataFileName = "UserProfileSaveData.sav";
+        /// <summary> A save name's slot guids, in slot order, in its folder. </summary>
+        public const string SlotListFileName = "Slots.sav";
+        /// <summary> A level's save in a slot's folder is named by the level's key with this extension. </summary>
+        public const string LevelSaveFileExtension = ".lsav";
+        /// <summary> A slot's career header in the slot's folder. </summary>
+        public const string SlotHeaderFileName = SaveSystemContext.MetagameSaveName + SaveSystemContext.FileExtensionMetagameWithDot;
 
-        private readonly Serialiser _serialiser = new Serialiser(new SerialisationConfig
+        private static readonly Serialiser _serialiser = new Serialiser(new SerialisationConfig
         {
             FormatterResolverType = typeof(CalviZa.Resolvers.StandardResolver),
             SerialiseAttributes = new[] { typeof(SerialisedPropertyAttribute) },
         });
 
-        /// <summary> The profile's save data is a struct of plain fields: each of its members is written. </summary>
-        private readonly Serialiser _saveDataSerialiser = new Serialiser(new SerialisationConfig
+        /// <summary>
+        /// The profile's save data, the level saves and the slots' headers and lists are plain fields:
+        /// each of their members is written, the core's DynamicArray through its own formatter.
+        /// </summary>
+        private static readonly Serialiser _saveDataSerialiser = new Serialiser(new SerialisationConfig
         {
-            FormatterResolverType = typeof(CalviZa.Resolvers.StandardResolver),
+            FormatterResolverType = typeof(BELLENO.Core.Serialisation.BELLENOCoreCustomTypesResolver),
             DefaultMemberSerialisation = MemberSerialisation.OptOut,
         });
 
@@ -54,6 +59,12 @@ namespace JALTETOR.Save
         }
 
         public static SaveSystem GetInstance() => _instance;
+
+        /// <summary>
+        /// The story slot that level saves are stored in and read from: set to a new guid when a new
+        /// game starts, or to a listed slot's guid when that slot is continued.
+        /// </summary>
+        public Guid CurrentSlotGuid { get; set; } = Guid.NewGuid();
 
         public event Action<SandboxSaveDataAndHeader, SaveFileHeader> OnSaveDataInitialised;
 
@@ -126,7 +137,7 @@ namespace JALTETOR.Save
         private static IPlatformDirectoryInfo SaveStorageRoot =>
             (StorageHandler.Override ?? BELLENO.Core.Platform.Instance?.Storage)?.GetSaveStorage()?.GetRootDirectory();
 
-        private bool Write<T>(string fileName, T value, Serialiser serialiser = null)
+        private static bool Write<T>(string fileName, T value, Serialiser serialiser = null)
         {
             IPlatformDirectoryInfo root = SaveStorageRoot;
             if (root == null)
@@ -141,76 +152,126 @@ namespace JALTETOR.Save
             return true;
         }
 
-        private T Read<T>(string fileName) where T : class
+        private static T Read<T>(string fileName, Serialiser serialiser = null)
         {
             IPlatformFileInfo file = SaveStorageRoot?.GetFile(fileName);
             if (file == null || !file.Exists())
-                return null;
-            T value = null;
-            Result result = _serialiser.Deserialise(ref value, file.Load());
+                return default;
+            T value = default;
+            Result result = (serialiser ?? _serialiser).Deserialise(ref value, file.Load());
             if (result.Failed)
             {
                 UnityEngine.Debug.LogWarning($"{fileName} could not be read ({result}); the defaults are used.");
-                return null;
+                return default;
             }
             return value;
         }
 
+        /// <summary> The path of a slot's folder in the save storage, with a trailing '/'. </summary>
+        private static string SlotFolder(string saveName, Guid slot) => $"{saveName}/{slot}/";
+
+        /// <summary> The level saves stored in a story slot, each with its level's key. </summary>
+        private static IEnumerable<(string Key, LevelSaveDataAndHeader Save)> LevelSaves(Guid slot) =>
+            (SaveStorageRoot?.GetSubDirectory(StoryProgression.StorySaveName).GetSubDirectory(slot.ToString()).GetFiles("*" + LevelSaveFileExtension) ?? Array.Empty<IPlatformFileInfo>())
+            .Select(file => (System.IO.Path.GetFileNameWithoutExtension(file.GetName()), Read<LevelSaveDataAndHeader>(SlotFolder(StoryProgression.StorySaveName, slot) + file.GetName(), _saveDataSerialiser)));
+
         public void IntermediateLevelAutomaticSaveComplete() { }
 
-        public bool DoesLevelSaveExist(LevelConfig level) => level != null && _levelSaves.ContainsKey(level);
+        /// <summary>
+        /// A level's saves are named by its key: the key of the asset its config was loaded from,
+        /// which a level's lite config holds in its config reference.
+        /// </summary>
+        public bool DoesLevelSaveExist(LevelConfig level) => DoesLevelSaveExist(level?.RuntimeKey);
 
-        /// <summary> The stored level whose full config has this lite config (null when none). </summary>
-        private LevelConfig FindLevel(LevelLiteConfig level) => level == null ? null : _levelSaves.Keys.FirstOrDefault(k => k != null && k.LiteConfig == level);
+        public bool DoesLevelSaveExist(LevelLiteConfig level) => DoesLevelSaveExist(level?.LevelConfigReference.RuntimeKey);
 
-        public bool DoesLevelSaveExist(LevelLiteConfig level) => DoesLevelSaveExist(FindLevel(level));
+        private bool DoesLevelSaveExist(object levelKey) =>
+            levelKey != null && SaveStorageRoot?.GetFile(SlotFolder(StoryProgression.StorySaveName, CurrentSlotGuid) + levelKey + LevelSaveFileExtension).Exists() == true;
 
-        public LevelSaveData? LoadSave(LevelLiteConfig level, out SaveFileHeader header, bool headerOnly = false) => LoadSave(FindLevel(level), out header, headerOnly);
+        public LevelSaveData? LoadSave(LevelLiteConfig level, out SaveFileHeader header, bool headerOnly = false) => LoadSave(level?.LevelConfigReference.RuntimeKey, out header, headerOnly);
 
-        public LevelSaveData? LoadSave(LevelConfig level, out SaveFileHeader header, bool headerOnly = false)
+        public LevelSaveData? LoadSave(LevelConfig level, out SaveFileHeader header, bool headerOnly = false) => LoadSave(level?.RuntimeKey, out header, headerOnly);
+
+        /// <summary> The current slot's save of the level, read with the account data. </summary>
+        private LevelSaveData? LoadSave(object levelKey, out SaveFileHeader header, bool headerOnly)
         {
-            if (level != null && _levelSaves.TryGetValue(level, out var entry))
-            {
-                header = entry.Header;
-                return headerOnly ? null : entry.Save;
-            }
-            header = null;
-            return null;
+            LevelSaveDataAndHeader stored = levelKey == null ? null
+                : Read<LevelSaveDataAndHeader>(SlotFolder(StoryProgression.StorySaveName, CurrentSlotGuid) + levelKey + LevelSaveFileExtension, _saveDataSerialiser);
+            header = stored?.LevelSaveFileHeader;
+            if (stored == null || headerOnly)
+                return null;
+            stored.LevelSaveData.SaveData = GetSaveData();
+            return stored.LevelSaveData;
         }
 
+        /// <summary>
+        /// Writes the level's save to the current slot, lists the slot in the story save if it is new,
+        /// and writes the slot's career header (what the load screen shows of it).
+        /// </summary>
         public void StoreLevelSave(LevelConfig level, LevelSaveData save, SaveFileHeader header)
         {
-            _levelSaves[level] = (save, header);
+            string slotFolder = SlotFolder(StoryProgression.StorySaveName, CurrentSlotGuid);
+            Write(slotFolder + level.RuntimeKey + LevelSaveFileExtension,
+                new LevelSaveDataAndHeader { LevelSaveData = save, LevelSaveFileHeader = header, LevelSaveVersion = (int)save.Version }, _saveDataSerialiser);
+
+            MetagameSaveHeader slotHeader = Read<MetagameSaveHeader>(slotFolder + SlotHeaderFileName, _saveDataSerialiser);
+            if (slotHeader.DatePlaythroughStarted == default)
+                slotHeader.DatePlaythroughStarted = header.Timestamp;
+            slotHeader.Date = header.Timestamp;
+            slotHeader.FoundationName = header.Name;
+            slotHeader.LastPlayedLevelLocTerm = header.LevelName;
+            Write(slotFolder + SlotHeaderFileName, slotHeader, _saveDataSerialiser);
+
+            List<Guid> slots = GetAllSlotGuids(StoryProgression.StorySaveName);
+            if (!slots.Contains(CurrentSlotGuid))
+            {
+                slots.Add(CurrentSlotGuid);
+                Write(StoryProgression.StorySaveName + "/" + SlotListFileName, slots, _saveDataSerialiser);
+            }
         }
 
         public void InitialiseSave(SandboxSaveDataAndHeader saveData, SaveFileHeader header) =>
             OnSaveDataInitialised?.Invoke(saveData, header);
 
-        public MetagameSaveHeader GetSaveHeader(int slot) =>
-            slot >= 0 && slot < _slotHeaders.Count ? _slotHeaders[slot] : default;
-
-        public static int GetNumberOfExistingSlots() =>
-            _slots.TryGetValue(StoryProgression.StorySaveName, out var guids) ? guids.Count : 0;
-
-        public static List<Guid> GetAllSlotGuids(string saveName) =>
-            _slots.TryGetValue(saveName, out var guids) ? guids : new List<Guid>();
-
-        public static void RemoveSaveSlot(string saveName, SaveLocation location, Guid[] guids)
+        /// <summary> The career header of the story save's slot at this index (default when there is none). </summary>
+        public MetagameSaveHeader GetSaveHeader(int slot)
         {
-            if (_slots.TryGetValue(saveName, out var list))
-                list.RemoveAll(guids.Contains);
+            List<Guid> slots = GetAllSlotGuids(StoryProgression.StorySaveName);
+            return slot >= 0 && slot < slots.Count ? Read<MetagameSaveHeader>(SlotFolder(StoryProgression.StorySaveName, slots[slot]) + SlotHeaderFileName, _saveDataSerialiser) : default;
         }
 
-        /// <summary> The given name, or the name with the first free " (n)" after it. </summary>
+        public static int GetNumberOfExistingSlots() => GetAllSlotGuids(StoryProgression.StorySaveName).Count;
+
+        public static List<Guid> GetAllSlotGuids(string saveName) =>
+            Read<List<Guid>>(saveName + "/" + SlotListFileName, _saveDataSerialiser) ?? new List<Guid>();
+
+        /// <summary> Deletes the slots' files from the save storage and takes them off the save name's list. </summary>
+        public static void RemoveSaveSlot(string saveName, SaveLocation location, Guid[] guids)
+        {
+            List<Guid> slots = GetAllSlotGuids(saveName);
+            foreach (Guid guid in guids)
+            {
+                foreach (IPlatformFileInfo file in SaveStorageRoot?.GetSubDirectory(saveName).GetSubDirectory(guid.ToString()).GetFiles() ?? Array.Empty<IPlatformFileInfo>())
+                    file.Delete();
+                slots.Remove(guid);
+            }
+            Write(saveName + "/" + SlotListFileName, slots, _saveDataSerialiser);
+        }
+
+        /// <summary> The given name, or the name with the first free " (n)" after it, among the names of the story slots' level saves. </summary>
         public static string GetFreeSaveName(string baseName)
         {
-            var used = new HashSet<string>(_instance?._levelSaves.Values.Select(v => v.Header?.Name) ?? Enumerable.Empty<string>());
+            var used = new HashSet<string>(GetAllSlotGuids(StoryProgression.StorySaveName).SelectMany(LevelSaves).Select(s => s.Save?.LevelSaveFileHeader?.Name));
             string name = baseName;
             for (int i = 2; used.Contains(name); i++)
                 name = $"{baseName} ({i})";
             return name;
         }
 
+        /// <summary>
+        /// The current slot's latest level save, and its level's config loaded by the level's key
+        /// (null when no save is stored or the key loads no config).
+        /// </summary>
         public void GetLatestSaveLevel(out LevelConfig levelConfig, out LoadLevelMetadata levelMetadata, out SaveFileHeader header,
             out LevelSaveData? save, out CheckpointMetadata checkpointMetadata, bool includeSkipLevelSaves = true)
         {
@@ -219,15 +280,14 @@ namespace JALTETOR.Save
             header = null;
             save = null;
             checkpointMetadata = default;
-            foreach (var pair in _levelSaves)
-            {
-                if (header == null || pair.Value.Header?.Timestamp > header.Timestamp)
-                {
-                    levelConfig = pair.Key;
-                    header = pair.Value.Header;
-                    save = pair.Value.Save;
-                }
-            }
+            string latestKey = LevelSaves(CurrentSlotGuid).Where(s => s.Save?.LevelSaveFileHeader != null)
+                .OrderByDescending(s => s.Save.LevelSaveFileHeader.Timestamp).Select(s => s.Key).FirstOrDefault();
+            if (latestKey == null)
+                return;
+            save = LoadSave(latestKey, out header, false);
+            levelConfig = UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<UnityEngine.GameObject>(latestKey).WaitForCompletion()?.GetComponent<LevelConfig>();
+            if (levelConfig != null)
+                levelConfig.RuntimeKey = latestKey;
         }
     }
 }
