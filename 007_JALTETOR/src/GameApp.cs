@@ -642,6 +642,7 @@ namespace JALTETOR
                 }
 
                 playerInputActionsToEnable.Add(InputActions.Global.Get());
+                playerInputActionsToEnable.Add(InputActions.GlobalUIToggles.Get());
 
                 foreach (InputActionMap actionMap in _playerInput.actions.actionMaps)
                 {

@@ -18,6 +18,7 @@ namespace JALTETOR
 
         public interface IGlobalUITogglesActions
         {
+            void OnPause(InputAction.CallbackContext context);
         }
 
         /// <summary>
@@ -89,11 +90,28 @@ namespace JALTETOR
 
             public InputActionMap Get() => _map;
 
+            public InputAction Pause => _map.FindAction("Pause", true);
+
+            /// <summary>
+            /// Hands the map's actions to the instance (started, performed and canceled), in place of
+            /// the one set before.
+            /// </summary>
             public void SetCallbacks(IGlobalUITogglesActions instance)
             {
+                foreach (IGlobalUITogglesActions callbacks in _callbacks)
+                {
+                    Pause.started -= callbacks.OnPause;
+                    Pause.performed -= callbacks.OnPause;
+                    Pause.canceled -= callbacks.OnPause;
+                }
                 _callbacks.Clear();
                 if (instance != null)
+                {
                     _callbacks.Add(instance);
+                    Pause.started += instance.OnPause;
+                    Pause.performed += instance.OnPause;
+                    Pause.canceled += instance.OnPause;
+                }
             }
         }
 
@@ -188,7 +206,11 @@ namespace JALTETOR
     ""maps"": [
         { ""name"": ""Global"", ""actions"": [] },
         { ""name"": ""GlobalCombat"", ""actions"": [] },
-        { ""name"": ""GlobalUIToggles"", ""actions"": [] },
+        { ""name"": ""GlobalUIToggles"", ""actions"": [
+            { ""name"": ""Pause"", ""type"": ""Button"" }
+        ], ""bindings"": [
+            { ""path"": ""<Keyboard>/escape"", ""action"": ""Pause"" }
+        ] },
         { ""name"": ""Debug"", ""actions"": [] },
         { ""name"": ""PauseCharacter"", ""actions"": [] },
         { ""name"": ""Cursor"", ""actions"": [

@@ -7,10 +7,16 @@ namespace JALTETOR
     public class InputDevicesManager
     {
         /// <summary>
-        /// The callbacks the global combat and UI toggle maps get while the app is out of focus.
+        /// The callbacks GameApp hands the global combat and UI toggle maps: the UI toggles' pause key
+        /// opens the pause menu.
         /// </summary>
         public sealed class OutOfFocusActions : InputActions.IGlobalCombatActions, InputActions.IGlobalUITogglesActions
         {
+            public void OnPause(UnityEngine.InputSystem.InputAction.CallbackContext context)
+            {
+                if (context.performed)
+                    PauseMenuScreen.Open();
+            }
         }
 
         public static readonly OutOfFocusActions inOutOfFocusActions = new OutOfFocusActions();

@@ -7,9 +7,12 @@ public class MuleController
 {
 	public static MuleController Instance { get; } = new MuleController();
 
-	public void QuickSave() { }
+	public void QuickSave() => LevelManager.Instance.QuickSave();
 
-	public void QuickLoad() { }
+	public void QuickLoad() => GameApp.Instance.QuickLoad();
 
-	public void ToHub(object context, HubMenuManager.HubMenuPage page, bool immediate) { }
+	/// <summary>
+	/// Quits the level for the front end, asking first whether to save.
+	/// </summary>
+	public void ToHub(object context, HubMenuManager.HubMenuPage page, bool immediate) => GameApp.Instance.QuitToFrontend(true);
 }

@@ -47,6 +47,7 @@ namespace JALTETOR {
         /// </summary>
         public void RemoveMenuAndResume() {
             CloseMenu();
+            PauseMenuScreen.Unpause();
             OnToggled.Invoke(false);
             OnHidden.Invoke();
         }

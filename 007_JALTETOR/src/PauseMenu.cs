@@ -49,6 +49,8 @@ namespace JALTETOR {
         public event Action SubmenuClosed;
 
         [SerializeField]
+        PauseMenuButton _resumeButton;
+        [SerializeField]
         PauseMenuButton _mapButton;
         [SerializeField]
         PauseMenuButton _quickSaveButton;
@@ -115,6 +117,7 @@ namespace JALTETOR {
 
             // Unsubscribed in CloseMenu; an open without a matching close would subscribe twice.
             Bootloader.Events.OnSaveSystemRefreshCompleted += OnSaveSystemRefreshCompleted;
+            _resumeButton.Setup(RemoveMenuAndResume, _isOnMetamap, _isInRemix, _isInSandbox);
             _mapButton.Setup(OpenMetagameMap, _isOnMetamap, _isInRemix, _isInSandbox);
             _quickSaveButton.Setup(QuickSave, _isOnMetamap, _isInRemix, _isInSandbox);
             _quickLoadButton.Setup(QuickLoad, _isOnMetamap, _isInRemix, _isInSandbox);
@@ -141,6 +144,7 @@ namespace JALTETOR {
             Bootloader.Events.OnSaveSystemRefreshCompleted -= OnSaveSystemRefreshCompleted;
             // RemoveAllListeners also drops any other listeners on these buttons, not only the
             // ones OpenMenu added.
+            _resumeButton.Button.OnClick.RemoveAllListeners();
             _mapButton.Button.OnClick.RemoveAllListeners();
             _quickSaveButton.Button.OnClick.RemoveAllListeners();
             _quickLoadButton.Button.OnClick.RemoveAllListeners();
@@ -155,6 +159,7 @@ namespace JALTETOR {
         }
 
         void SetButtonsInteractable(bool interactable) {
+            _resumeButton.SetInteractable(interactable);
             _mapButton.SetInteractable(interactable);
             _quickLoadButton.SetInteractable(interactable);
             _quickSaveButton.SetInteractable(interactable);

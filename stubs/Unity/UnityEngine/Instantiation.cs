@@ -32,7 +32,7 @@ namespace UnityEngine
 
             Dictionary<object, object> map = new Dictionary<object, object>(ReferenceEqualityComparer.Instance);
             List<GameObject> created = new List<GameObject>();
-            GameObject clone = CreateShells(sourceObject, map, created);
+            GameObject clone = CreateShells(sourceObject, null, map, created);
             clone.name = sourceObject.name + "(Clone)";
             foreach (KeyValuePair<object, object> pair in new List<KeyValuePair<object, object>>(map))
             {
@@ -64,10 +64,12 @@ namespace UnityEngine
             return original is GameObject ? (Object)clone : (Object)map[original];
         }
 
-        private static GameObject CreateShells(GameObject source, Dictionary<object, object> map, List<GameObject> created)
+        private static GameObject CreateShells(GameObject source, Transform parent, Dictionary<object, object> map, List<GameObject> created)
         {
             GameObject copy = new GameObject(source.name);
             copy.SetActiveSilently(false);
+            // Parented before its components exist, so that none is told of it while its fields are still unset.
+            if (parent != null) copy.transform.SetParent(parent, false);
             copy.layer = source.layer;
             copy.tag = source.tag;
             copy.isStatic = source.isStatic;
@@ -93,8 +95,7 @@ namespace UnityEngine
             foreach (Transform child in sourceTransform.m_Children.ToArray())
             {
                 if (child.gameObject.m_Destroyed) continue;
-                GameObject childCopy = CreateShells(child.gameObject, map, created);
-                childCopy.transform.SetParent(copy.transform, false);
+                GameObject childCopy = CreateShells(child.gameObject, copy.transform, map, created);
                 childCopy.SetActiveSilently(child.gameObject.activeSelf);
             }
             return copy;
