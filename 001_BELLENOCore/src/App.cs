@@ -115,6 +115,8 @@ namespace BELLENO.Core {
 
 		protected void InitialiseApp(AppConfig config) {
 			Instance = this;
+			// The app lives through every scene load, as the UI root canvases it makes do.
+			DontDestroyOnLoad(gameObject);
 			Platform.Create();
 			Platform.Instance.Account.Login();
 

@@ -53,6 +53,12 @@ namespace JALTETOR
             return _instance;
         }
 
+        /// <summary> Makes the state the campus being played (null: none is). </summary>
+        public static void Set(CampusState state)
+        {
+            _instance = state;
+        }
+
         public IList<RoomInstance> GetRoomList()
         {
             return Rooms;

@@ -69,10 +69,14 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// Marks a level as loading from the given save (or fresh when the save is null).
+		/// Records the level and the save to load it from (null for a new game) on the level game mode the
+		/// app moves to next (GameApp.SetGameMode(new LevelGameModeConfig()) first), and marks a level as loading.
 		/// </summary>
 		public static void SetupNewLevel(JALTETOR.Save.SaveFileHeader saveFile, LevelConfig levelConfig)
 		{
+			var config = (LevelGameModeConfig)App.Instance.NextGameModeConfig;
+			config.LevelConfig = levelConfig;
+			config.SaveFile = saveFile;
 			GameState.IsLoadingLevelState = levelConfig != null || saveFile != null;
 		}
 	}

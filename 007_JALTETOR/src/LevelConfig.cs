@@ -306,30 +306,40 @@ namespace JALTETOR
 			}
 		}
 
+		/// <summary>
+		/// The keys of the level's set references, in the order LoadAssets(result) reads their assets back.
+		/// </summary>
 		private IEnumerable Dependencies
 		{
 			get
 			{
-				return null;
+				foreach (AssetReference assetReference in new AssetReference[] { _TimelineConfig, _ScenarioV2 })
+				{
+					if (assetReference != null && assetReference.RuntimeKeyIsValid())
+						yield return assetReference.RuntimeKey;
+				}
 			}
 		}
 
 		/// <summary>
-		/// The generic constraint limits T to UnityEngine.Object, the element type of the result
-		/// list. Because i is passed by ref, a change the callee makes to it is visible to the
-		/// caller after the call.
+		/// The loaded asset of the reference, the next one in the result list (i moves on past it), or
+		/// null when the reference is not set.
 		/// </summary>
 		private T GetEntry<T>(AssetReference assetReference, IList<Object> result, ref int i) where T : Object
 		{
-			return null;
+			if (assetReference == null || !assetReference.RuntimeKeyIsValid())
+				return null;
+			return result[i++] as T;
 		}
 
 		/// <summary>
-		/// Coroutine-style counterpart of LoadAssetsSync, driven as an IEnumerator.
+		/// Loads the level's referenced assets together and sets the properties they back.
 		/// </summary>
 		public IEnumerator LoadAssets()
 		{
-			return null;
+			operationHandle = Addressables.LoadAssetsAsync<Object>(Dependencies, null, Addressables.MergeMode.Union);
+			yield return operationHandle;
+			LoadAssets(operationHandle.Result);
 		}
 
 		public void LoadAssetsSync()
@@ -350,11 +360,13 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// Overload that takes the caller's result list directly. It has no cache or offset
-		/// parameter.
+		/// Sets the properties from the loaded assets, in the order of Dependencies.
 		/// </summary>
 		public void LoadAssets(IList<Object> result)
 		{
+			int i = 0;
+			TimelineConfig = GetEntry<TimelineConfig>(_TimelineConfig, result, ref i);
+			ScenarioV2 = GetEntry<LevelScenarioV2>(_ScenarioV2, result, ref i);
 		}
 
 		public void UnloadAssets()

@@ -2,7 +2,8 @@ using System.Collections;
 
 namespace JALTETOR
 {
-    // The career's levels: made from the career config, numbered by their place in it.
+    // The career's levels: made from the career config, numbered by their place in it. The level game mode's
+    // manager is made from that mode's config instead.
     public partial class LevelManager
     {
         private readonly AssetReferenceLevelConfig[] _careerLevels;
@@ -10,6 +11,14 @@ namespace JALTETOR
         public LevelManager(GameModeCareerConfig config)
         {
             _careerLevels = config.Levels;
+        }
+
+        // The save the level game mode's level loads from (null for a new game).
+        private readonly JALTETOR.Save.SaveFileHeader _saveFile;
+
+        public LevelManager(LevelGameModeConfig config)
+        {
+            _saveFile = config.SaveFile;
         }
 
         public bool LevelKnown => _level != null && _level != Level.Invalid;

@@ -130,8 +130,23 @@ namespace JALTETOR
 
         }
 
+        /// <summary>
+        /// Leaves the level: its systems are told, the timeline and arrivals are removed from the world's
+        /// game systems and destroyed, and no campus or level is loaded any more.
+        /// </summary>
         public override void Destroy()
         {
+            GameSystems gameSystems = World.Active.GameSystems;
+            gameSystems.PostLevelDestroy();
+            if (gameSystems.Get(out Timeline timeline))
+                gameSystems.Remove(timeline, true);
+            if (gameSystems.Get(out ArrivalsManager arrivalsManager))
+                gameSystems.Remove(arrivalsManager, true);
+            World.Active.LevelIsLoaded = false;
+            CampusState.Set(null);
+            _level = null;
+            State = LevelState.None;
+            base.Destroy();
         }
         /// <summary>
         /// This loads the addressables data required to run the levels.
@@ -248,9 +263,29 @@ namespace JALTETOR
         /// <returns>Yield result.</returns>
         public IEnumerator LoadAndTransitionToLevelCoroutine(LevelConfig levelConfig, LevelLoadMode levelLoadMode, ELoadingScreenRequest loadingScreenRequest, bool isFadingInOutOfLevel)
         {
-            // Ends immediately without yielding, so a caller's yield on it completes in the same
-            // frame.
-            yield break;
+            _levelLoadQueued = true;
+            LoadingLevel = true;
+            State = LevelState.Loading;
+            _levelSessionID++;
+            if (loadingScreenRequest == ELoadingScreenRequest.Show || loadingScreenRequest == ELoadingScreenRequest.ShowHide)
+                yield return GameApp.Instance.ShowLoadingScreen(isFadingInOutOfLevel);
+
+            yield return levelConfig.LoadAssets();
+            LoadPerformanceStats performanceStats = default;
+            LevelSaveDataAndHeader saveData = levelLoadMode == LevelLoadMode.BrandNew ? null : LoadSaveData(GameApp.Instance, levelConfig, ref performanceStats);
+            _level = new Level { Config = levelConfig, IsLoadingFromSaveData = saveData != null };
+
+            // The campus as the level's scenario lays it out, and the systems that run it.
+            CampusState.Set(new CampusState());
+            levelConfig.ScenarioV2.ApplyToLevel();
+            GameSystems gameSystems = World.Active.GameSystems;
+            gameSystems.Add(new Timeline());
+            gameSystems.Add(new ArrivalsManager(levelConfig.ArrivalMethodDatabase));
+
+            yield return TransitionToLoadedLevelCoroutine(false);
+            if (loadingScreenRequest == ELoadingScreenRequest.ShowHide || loadingScreenRequest == ELoadingScreenRequest.Hide)
+                yield return GameApp.Instance.HideLoadingScreen(isFadingInOutOfLevel);
+            _levelLoadQueued = false;
         }
 
         /// <summary>
@@ -268,9 +303,11 @@ namespace JALTETOR
         /// <returns></returns>
         private LevelSaveDataAndHeader LoadSaveData(GameApp gameApp, LevelConfig levelConfig, ref LoadPerformanceStats performanceStats)
         {
-            // Returns the default value, which callers treat as no save data existing for the
-            // config.
-            return default;
+            // A new game names no save to load.
+            if (_saveFile == null)
+                return null;
+            LevelSaveData? saveData = gameApp.SaveSystem.LoadSave(levelConfig, out SaveFileHeader header);
+            return saveData.HasValue ? new LevelSaveDataAndHeader { LevelSaveData = saveData.Value, LevelSaveFileHeader = header } : null;
         }
 
         /// <summary>
@@ -280,8 +317,18 @@ namespace JALTETOR
         /// <returns>Yield result.</returns>
         public IEnumerator TransitionToLoadedLevelCoroutine(bool requiresLoadingScreenShow)
         {
-            // Ends immediately without yielding any frames.
-            yield break;
+            if (requiresLoadingScreenShow)
+                yield return GameApp.Instance.ShowLoadingScreen(true);
+
+            // The level counts as loaded from here: its systems get their post-load call (the timeline reads its config).
+            World.Active.LevelIsLoaded = true;
+            World.Active.GameSystems.PostLevelLoad();
+            _level.IsLoadingFromSaveData = false;
+            _level.SaveDataFinishedLoading = true;
+            GameState.IsLoadingLevelState = false;
+            State = LevelState.Loaded;
+            LoadingLevel = false;
+            OnLevelTransitionReady?.Invoke();
         }
 
         public IEnumerator TransitionFromLoadedLevel()

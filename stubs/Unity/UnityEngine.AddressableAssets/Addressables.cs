@@ -39,23 +39,35 @@ namespace UnityEngine.AddressableAssets
         public static void AddResourceLocator(IResourceLocator locator, string localCatalogHash = null, IResourceLocation remoteCatalogLocation = null) => _locators.Add(locator);
 
         /// <summary>
-        /// The catalog of the prefab files shipped in the program's "prefabs" folder, each under the
-        /// keys its file gives.
+        /// The catalog of the prefab and asset files shipped in the program's "prefabs" folder, and of
+        /// the files in its "Resources" folder that give an address (the same asset Resources.Load
+        /// finds), each under the keys its file gives.
         /// </summary>
         private static IResourceLocator ShippedPrefabs()
         {
             ResourceLocationMap map = new ResourceLocationMap("Prefabs");
+            List<string> files = new List<string>();
             string folder = System.IO.Path.Combine(AppContext.BaseDirectory, "prefabs");
-            if (!System.IO.Directory.Exists(folder))
-                return map;
-            foreach (string file in System.IO.Directory.GetFiles(folder, "*" + PrefabFile.Extension))
+            if (System.IO.Directory.Exists(folder))
+                files.AddRange(System.IO.Directory.GetFiles(folder, "*.json"));
+            if (System.IO.Directory.Exists(Resources.Folder))
+                files.AddRange(System.IO.Directory.GetFiles(Resources.Folder, "*.json", System.IO.SearchOption.AllDirectories));
+            foreach (string file in files)
             {
                 try
                 {
+                    bool asset = file.EndsWith(PrefabFile.AssetExtension);
+                    if (!asset && !file.EndsWith(PrefabFile.Extension))
+                        continue;
                     List<string> keys = PrefabFile.Addresses(file);
                     if (keys.Count == 0)
                         continue;
-                    ResourceLocationBase location = new ResourceLocationBase(keys[0], file, "PrefabFile", typeof(GameObject)) { Data = PrefabFile.Load(file) };
+                    object data;
+                    if (file.StartsWith(Resources.Folder))
+                        data = Resources.Load(System.IO.Path.GetRelativePath(Resources.Folder, file).Replace(asset ? PrefabFile.AssetExtension : PrefabFile.Extension, ""));
+                    else
+                        data = asset ? PrefabFile.LoadAsset(file) : PrefabFile.Load(file);
+                    ResourceLocationBase location = new ResourceLocationBase(keys[0], file, "PrefabFile", data.GetType()) { Data = data };
                     foreach (string key in keys)
                         map.Add(key, location);
                 }

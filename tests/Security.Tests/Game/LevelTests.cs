@@ -1,0 +1,51 @@
+using BELLENO.Core;
+using JALTETOR;
+using UnityEngine;
+using UnityEngine.AddressableAssets;
+using Xunit;
+
+namespace Security.Tests.Game
+{
+	/// <summary>A new game's level, started as the front end starts it, in the game the player started.</summary>
+	[Collection("Started game")]
+	public class LevelTests
+	{
+		private readonly StartedGame _game;
+
+		public LevelTests(StartedGame game)
+		{
+			_game = game;
+		}
+
+		private void RunFrames(int count)
+		{
+			int frame = 0;
+			_game.RunFramesUntil(() => frame++ == count);
+		}
+
+		[Fact]
+		public void ANewGamesLevelRunsItsTimelineWithTheFramesUnlessTheWorldIsPaused()
+		{
+			LevelConfig levelConfig = Addressables.LoadAssetAsync<GameObject>("Level_Base").Result.GetComponent<LevelConfig>();
+			GameApp.Instance.SetGameMode(new LevelGameModeConfig());
+			GameUtils.SetupNewLevel(null, levelConfig);
+			GameApp.Instance.SetRichPresence_InLevel(levelConfig);
+			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeLevel && App.Instance.GameMode.IsRunning);
+			Assert.Same(levelConfig, LevelManager.Instance.LevelConfig);
+
+			float time = Timeline.Instance.ElapsedPeriodTime;
+			RunFrames(30);
+			Assert.Equal(time + 0.5f, Timeline.Instance.ElapsedPeriodTime, 3);
+
+			World.Active.PauseAllSystems();
+			time = Timeline.Instance.ElapsedPeriodTime;
+			RunFrames(30);
+			Assert.Equal(time, Timeline.Instance.ElapsedPeriodTime);
+			World.Active.ResumeAllSystems();
+
+			GameApp.Instance.SetGameMode(new FrontEndGameModeConfig());
+			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeFrontend && App.Instance.GameMode.IsRunning);
+			Assert.Null(Timeline.Instance);
+		}
+	}
+}
