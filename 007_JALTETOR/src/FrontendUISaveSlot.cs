@@ -83,7 +83,9 @@ namespace JALTETOR
 
 		private void Awake()
 		{
-
+			_startNewGameButton.OnClick.AddListener(OnStartNewGameButtonClicked);
+			_mainButton.OnClick.AddListener(OnLoadButtonClicked);
+			_deleteButton.OnClick.AddListener(OnDeleteButtonClicked);
 		}
 
 		/// <summary>

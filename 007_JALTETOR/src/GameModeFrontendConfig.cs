@@ -7,5 +7,9 @@ namespace JALTETOR
     /// </summary>
     public class GameModeFrontendConfig : FrontEndGameModeConfig
     {
+        /// <summary>
+        /// The metagame config of the career a new game starts.
+        /// </summary>
+        public MetagameConfig MetagameConfig;
     }
 }

@@ -11,7 +11,10 @@ namespace JALTETOR
 
         public Dialogs DialogController { get; } = new Dialogs();
 
-        /// <summary> Shows message dialogs; keeps the one shown last. </summary>
+        /// <summary>
+        /// Shows message dialogs in the game's message popups, the button answering with the
+        /// dialog's action; keeps the one shown last.
+        /// </summary>
         public class Dialogs
         {
             public DialogConfig Current { get; private set; }
@@ -19,6 +22,7 @@ namespace JALTETOR
             public DialogConfig ShowMessageDialog(DialogConfig config)
             {
                 Current = config;
+                GameApp.Instance.MessageQueue.ShowMessage(new MessageData(config.Prompt), _ => config.ButtonAction?.Invoke(0));
                 return config;
             }
         }

@@ -7,6 +7,14 @@ namespace JALTETOR
 		/// </summary>
 		public const string REP_FORMAT = "0.0";
 
+		/// <summary>
+		/// A career on the metagame config; Create makes it.
+		/// </summary>
+		private Metagame(JALTETOR.MetagameConfig config)
+		{
+			Config = config;
+		}
+
 		/// <summary> True when there is no metagame. </summary>
 		public static bool operator !(Metagame metagame) => metagame is null;
 

@@ -306,8 +306,14 @@ namespace JALTETOR
 		
 		public static JALTETOR.Metagame Create(JALTETOR.MetagameConfig config, System.Collections.Generic.IReadOnlyList<JALTETOR.LevelConfig> availableLevels, bool forceNewCareer, bool enableCareerGoals, out bool success)
 		{
-			success = default(bool);
-			return null;
+			// The career made is the one in play; a new career starts from its setup.
+			Instance = new Metagame(config) { Levels = new System.Collections.Generic.List<JALTETOR.LevelConfig>(availableLevels) };
+			if (forceNewCareer)
+			{
+				Instance.SetupForNewCareer();
+			}
+			success = true;
+			return Instance;
 		}
 		
 		[Il2CppDummyDll.AddressAttribute(RVA="0x1152BE0", Offset="0x11515E0", VA="0x181152BE0", Slot="5")]

@@ -12,6 +12,11 @@ namespace JALTETOR
         /// </summary>
         public string MapScene;
 
+        /// <summary>
+        /// The levels of the career, as its level select lists them.
+        /// </summary>
+        public LevelLiteConfig[] Levels;
+
         /// <summary> Shows the player's friends that they are on the county map. </summary>
         public void UpdatePresence() => GameApp.Instance?.SetRichPresence_InCountyMap();
 

@@ -12,6 +12,7 @@ namespace JALTETOR
         {
             var dialogConfig = new DialogConfig();
             dialogConfig.Prompt = text;
+            dialogConfig.ButtonAction = buttonAction;
             MainMenu.Instance.DialogController.ShowMessageDialog(dialogConfig);
         }
     }

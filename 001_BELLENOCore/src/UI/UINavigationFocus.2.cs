@@ -10,10 +10,14 @@ namespace BELLENO.Core.UI
 	public partial class UINavigationFocus : IPointerClickHandler
 	{
 		/// <summary>
-		/// A click presses the element: the left button its primary press, the right its secondary one.
+		/// A click takes the focus, as navigation does (onto an element that can't be pressed only
+		/// when navigation may go there), and presses the element: the left button its primary press,
+		/// the right its secondary one.
 		/// </summary>
 		public virtual void OnPointerClick(PointerEventData eventData)
 		{
+			if (interactable || _navigateWhenNotInteractable)
+				SetFocus();
 			if (eventData.button == PointerEventData.InputButton.Left)
 				PrimaryPress();
 			else if (eventData.button == PointerEventData.InputButton.Right)
