@@ -150,12 +150,19 @@ public class DLCManager : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Loads the asset of that name and hands its handle to onLoaded once the load is done.
+	/// Loads the asset of that name and hands its handle to onLoaded once it has loaded; a failed
+	/// load is released and hands nothing on.
 	/// </summary>
 	public static void StartAsyncLoadDLCAssetAndApplyPatching<T>(string assetName, Action<AsyncOperationHandle<T>> onLoaded)
 	{
 		AsyncOperationHandle<T> handle = Addressables.LoadAssetAsync<T>(assetName);
-		handle.Completed += onLoaded;
+		handle.Completed += loaded =>
+		{
+			if (loaded.Status == AsyncOperationStatus.Succeeded)
+				onLoaded(loaded);
+			else
+				Addressables.Release(loaded);
+		};
 	}
 
 	/// <summary>

@@ -55,7 +55,9 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Opens the front end's first screen, the start screen, in the menus.
+        /// Opens the front end's first screen, the start screen, in the menus. Back in the front end,
+        /// a start screen already gone past (open and hidden) shows again and closes, which once signed
+        /// in goes on to the save slots.
         /// </summary>
         public static void RepopulateNestedMenuScreen()
         {
@@ -64,6 +66,11 @@ namespace JALTETOR
             var startScreen = Menus.GetComponentInChildren<FrontendUIStartScreen>(true);
             if (startScreen != null && !startScreen.IsOpen)
                 startScreen.OpenMenu();
+            else if (startScreen != null && !startScreen.gameObject.activeSelf)
+            {
+                startScreen.OpenMenu();
+                startScreen.CloseMenu();
+            }
         }
 
         public static void CleanUpCoroutine()

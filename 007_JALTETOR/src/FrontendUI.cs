@@ -74,28 +74,34 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Continues the saved game: the latest save is loaded.
+        /// Continues the saved game in the slot: saves go to that slot and its latest save is loaded.
         /// </summary>
         private void ContinueSaveSlot(int saveSlot)
         {
+            GameApp.Instance.SaveSystem.CurrentSlotGuid = SaveSystem.GetAllSlotGuids(StoryProgression.StorySaveName)[saveSlot];
+            _loadScreen.CloseMenu();
+            currentState = null;
             GameApp.Instance.QuickLoad();
         }
 
         /// <summary>
-        /// Removes the slot's save, as the overwrite screen removes the slot it takes over.
+        /// Removes the slot's save, as the overwrite screen removes the slot it takes over, and shows
+        /// the slots again.
         /// </summary>
         private void DeleteSaveSlot(int saveSlot)
         {
             var saveGuid = SaveSystem.GetAllSlotGuids(StoryProgression.StorySaveName)[saveSlot];
             SaveSystem.RemoveSaveSlot(StoryProgression.StorySaveName, SaveSystem.SaveLocation.Local, new[] { saveGuid });
+            _loadScreen.RefreshSlots(GameApp.Instance.SaveSystem, ContinueSaveSlot, DeleteSaveSlot);
         }
 
         /// <summary>
-        /// Starts a new career and opens the level select on its levels, those of the front end's
-        /// metagame config.
+        /// Starts a new career, saved in a new slot, and opens the level select on its levels, those
+        /// of the front end's metagame config.
         /// </summary>
         public void OpenNewGame(int saveSlot)
         {
+            GameApp.Instance.SaveSystem.CurrentSlotGuid = Guid.NewGuid();
             var metagameConfig = GameApp.Instance.Config.GameModeFrontendConfig.MetagameConfig;
             Metagame.Create(metagameConfig, Array.Empty<LevelConfig>(), forceNewCareer: true, enableCareerGoals: true, out _);
 

@@ -36,7 +36,18 @@ namespace JALTETOR
 			var numberOfExistingSaves = GetNumberOfExistingSlots();
 			for (var i = 0; i < numberOfExistingSaves; ++i)
 			{
+				_slots[i].Cleanup();
 				_slots[i].SetupForExistingSave(saveSystem.GetSaveHeader(i));
+			}
+
+			// A slot past the existing saves that showed a save (since deleted) is reset to empty.
+			for (var i = numberOfExistingSaves; i < _slots.Length; ++i)
+			{
+				if (!_slots[i].IsEmptySlot)
+				{
+					_slots[i].Cleanup();
+					_slots[i].SetupForEmptySlot();
+				}
 			}
 
 			// Focus goes to the first non-empty slot; if every slot is empty, focus is left

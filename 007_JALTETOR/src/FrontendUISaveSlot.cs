@@ -157,6 +157,7 @@ namespace JALTETOR
 		{
 			_loadInfoContainer.SetActive(false);
 			_newGameContainer.SetActive(false);
+			_buttonsContainer.SetActive(false);
 			_activeContainer.SetActive(false);
 
 			// The error icon is hidden only on platforms that show a saving spinner.
@@ -276,7 +277,8 @@ namespace JALTETOR
 		private void OnDeleteButtonClicked()
 		{
 			Debug.LogError("OnDeleteButtonClicked");
-			DeleteResponse(0);
+			// The confirmation answers 1 when the delete is confirmed.
+			GameApp.Instance.MessageQueue.ShowDeleteSaveSlot(DeleteResponse);
 		}
 
 		/// <summary>

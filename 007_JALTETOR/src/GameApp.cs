@@ -177,6 +177,7 @@ namespace JALTETOR
             _characterMeshCombiner = new CharacterMeshCombiner();
             _metagameScenesManager = new MetagameScenesManager();
             _levelMixerManager = new LevelMixerManager();
+            new IntroOutroManager();
             _uiScaleManager = UIRootCanvases.Create(Config.StaticPrefabConfig.UIScaleManagerPrefab);
             _activeMaps = new List<InputActionMap>();
 
@@ -522,6 +523,14 @@ namespace JALTETOR
                     _postSaveAction = postSaveAction;
 
                 selectionCallback?.Invoke(messageData._activity);
+
+                // Saved or discarded: the action that waited for the answer runs once.
+                if (isSaveSelected)
+                {
+                    System.Action postSave = _postSaveAction;
+                    _postSaveAction = null;
+                    postSave?.Invoke();
+                }
             });
             UIType uiType = UIStatusData.GamePause.isActive ? UIType.MiniPauseMenu : UIType.MessageQueue;
             message.SetScreen(uiType);
@@ -542,6 +551,7 @@ namespace JALTETOR
 
             if (option == SaveMessageData.SAVE_PROGRESS)
             {
+                LevelManager.Instance.QuickSave();
                 return true;
             }
 

@@ -4,6 +4,7 @@ using UnityEngine.Scripting;
 using TMPro;
 using UnityEngine.UI;
 using I2.Loc;
+using BELLENO.Core.Localisation;
 using BELLENO.Core.UI;
 using BELLENO.Core.Addressables;
 
@@ -17,6 +18,18 @@ public class MessagePopupUI : AnimatedMenuBase
 {
     [SerializeField]
     protected UIButton _continueButton;
+
+    /// <summary>
+    /// The buttons of the message's second and third choices, shown when the message names their
+    /// text (button2text, button3text).
+    /// </summary>
+    [SerializeField]
+    protected UIButton[] _choiceButtons;
+
+    /// <summary>
+    /// The continue button's own label, shown when a message names no text for its first choice.
+    /// </summary>
+    private string _continueLabel;
 
     [SerializeField]
     protected TMP_Text _title;
@@ -81,28 +94,43 @@ public class MessagePopupUI : AnimatedMenuBase
         {
             _text.text = definition.bodyText;
         }
-        if (definition.button1text != null && !definition.button1text.IsEmpty)
-        {
-            SetButtonText(0, definition.button1text);
-        }
         CleanListeners();
         if (_continueButton != null)
         {
-            // The continue button is the message's first choice: its response is told and the message closes.
-            _continueButton.OnClick.AddListener(() =>
-            {
-                if (_messagePopup == null || isClosing)
-                {
-                    return;
-                }
-                if (_messagePopup.HasResponse())
-                {
-                    _messagePopup.HandleResponse(0);
-                }
-                _messagePopup.ForceHide();
-                CloseMenu();
-            });
+            _continueLabel ??= _continueButton.GetComponentInChildren<TMP_Text>(true)?.text;
+            SetButtonText(0, definition.button1text != null && !definition.button1text.IsEmpty ? (string)definition.button1text : _continueLabel);
+            // The continue button is the message's first choice.
+            _continueButton.OnClick.AddListener(() => Choose(0));
         }
+        LocalisedString[] choiceTexts = { definition.button2text, definition.button3text };
+        for (int i = 0; _choiceButtons != null && i < _choiceButtons.Length && i < choiceTexts.Length; i++)
+        {
+            int choice = i + 1;
+            bool named = choiceTexts[i] != null && !choiceTexts[i].IsEmpty;
+            _choiceButtons[i].gameObject.SetActive(named);
+            if (named)
+            {
+                SetButtonText(choice, choiceTexts[i]);
+            }
+            _choiceButtons[i].OnClick.AddListener(() => Choose(choice));
+        }
+    }
+
+    /// <summary>
+    /// A button of the pop-up was pressed: the message's response is told the choice and the message closes.
+    /// </summary>
+    private void Choose(int choice)
+    {
+        if (_messagePopup == null || isClosing)
+        {
+            return;
+        }
+        if (_messagePopup.HasResponse())
+        {
+            _messagePopup.HandleResponse(choice);
+        }
+        _messagePopup.ForceHide();
+        CloseMenu();
     }
 
     /// <summary>
@@ -120,13 +148,14 @@ public class MessagePopupUI : AnimatedMenuBase
     }
 
     /// <summary>
-    /// Sets the label of a button of the pop-up; index 0 is the continue button.
+    /// Sets the label of a button of the pop-up; index 0 is the continue button, 1 and 2 the choice buttons.
     /// </summary>
     public virtual void SetButtonText(int index, string text)
     {
-        if (index == 0 && _continueButton != null)
+        UIButton button = index == 0 ? _continueButton : _choiceButtons != null && index <= _choiceButtons.Length ? _choiceButtons[index - 1] : null;
+        if (button != null)
         {
-            TMP_Text label = _continueButton.GetComponentInChildren<TMP_Text>();
+            TMP_Text label = button.GetComponentInChildren<TMP_Text>(true);
             if (label != null)
             {
                 label.text = text;
@@ -175,13 +204,20 @@ public class MessagePopupUI : AnimatedMenuBase
     }
 
     /// <summary>
-    /// Removes the listeners added to the pop-up's continue button.
+    /// Removes the listeners added to the pop-up's continue and choice buttons.
     /// </summary>
     protected void CleanListeners()
     {
         if (_continueButton != null)
         {
             _continueButton.OnClick.RemoveAllListeners();
+        }
+        if (_choiceButtons != null)
+        {
+            foreach (UIButton button in _choiceButtons)
+            {
+                button.OnClick.RemoveAllListeners();
+            }
         }
     }
 

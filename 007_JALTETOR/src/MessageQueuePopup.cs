@@ -91,18 +91,27 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// Queues a one-button message for the data; the data's own callback and onSelected run
-		/// when the player answers it.
+		/// Queues a one-button message for the data, or for a save prompt one button per option
+		/// (discard, save, cancel); the data's own callback and onSelected run when the player
+		/// answers it.
 		/// </summary>
 		public MessagePopup ShowMessage(MessageData data, Action<MessageData> onSelected = null)
 		{
 			MessagePopup2ButtonDefinition definition = new MessagePopup2ButtonDefinition(delegate (int choice)
 			{
+				if (data is SaveMessageData saveData)
+					saveData._activity = choice == SaveMessageData.DISCARD_PROGRESS || choice == SaveMessageData.SAVE_PROGRESS ? choice : SaveMessageData.CANCEL;
 				data.OnSelected?.Invoke(data);
 				onSelected?.Invoke(data);
 				return true;
 			});
 			definition.headerText = new LocalisedString(data.LocKey);
+			if (data is SaveMessageData)
+			{
+				definition.button1text = new LocalisedString("DISCARD_PROGRESS");
+				definition.button2text = new LocalisedString("SAVE_PROGRESS");
+				definition.button3text = new LocalisedString("Global/Cancel_CAPS");
+			}
 			MessagePopup message = new MessagePopup();
 			message.SetDefinition(definition);
 			message.Data = data;
