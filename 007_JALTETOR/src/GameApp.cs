@@ -296,16 +296,17 @@ namespace JALTETOR
             LoadLevelMetadata levelMetadata = default;
             LevelConfig levelConfig = default;
             CheckpointMetadata checkpointMetadata = default;
+            SaveFileHeader latestSave = default;
             LoadGameSave loadGameSave = null;
             GameState.AutoSave.TryGetCurrentSave(out loadGameSave);
 
             if (loadGameSave == null)
             {
-                GameApp.Instance.SaveSystem.GetLatestSaveLevel(out levelConfig, out levelMetadata, out _, out _,
+                GameApp.Instance.SaveSystem.GetLatestSaveLevel(out levelConfig, out levelMetadata, out latestSave, out _,
                     out checkpointMetadata, includeSkipLevelSaves: false);
             }
 
-            StartCoroutine(QuickLoadRoutine(loadGameSave != null ? loadGameSave.SaveFile : default, levelConfig));
+            StartCoroutine(QuickLoadRoutine(loadGameSave != null ? loadGameSave.SaveFile : latestSave, levelConfig));
         }
 
         protected IEnumerator QuickLoadRoutine(SaveFileHeader saveFile, LevelConfig levelConfig)

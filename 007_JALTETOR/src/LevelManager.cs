@@ -201,8 +201,18 @@ namespace JALTETOR
         private void OnRequestQuickLoadEvent(RequestQuickLoadEvent requestEvent)
         {
         }
+        /// <summary>
+        /// Saves the level to the current slot: its time and what its systems hold, with a header
+        /// naming the level and the time of the save.
+        /// </summary>
         public void QuickSave()
-        { }
+        {
+            var saveData = new LevelSaveData { Version = LevelSaveDataVersion.OnePastLatest - 1, LevelID = LevelConfig.UniqueID, Time = Timeline.Instance.Save() };
+            World.Active.GameSystems.Get(out ArrivalsManager arrivalsManager);
+            arrivalsManager.Save(ref saveData.ArrivalsSaveData);
+            GameApp.Instance.SaveSystem.StoreLevelSave(LevelConfig, saveData,
+                new SaveFileHeader { Name = LevelConfig.name, LevelName = LevelConfig.name, Timestamp = DateTime.UtcNow });
+        }
         void QuickLoad()
         { }
 
@@ -279,8 +289,14 @@ namespace JALTETOR
             CampusState.Set(new CampusState());
             levelConfig.ScenarioV2.ApplyToLevel();
             GameSystems gameSystems = World.Active.GameSystems;
+            var arrivalsManager = new ArrivalsManager(levelConfig.ArrivalMethodDatabase);
             gameSystems.Add(new Timeline());
-            gameSystems.Add(new ArrivalsManager(levelConfig.ArrivalMethodDatabase));
+            gameSystems.Add(arrivalsManager);
+            if (saveData != null)
+            {
+                Timeline.Instance.RestoreFromSave(ref saveData.LevelSaveData.Time, saveData.LevelSaveData.Version);
+                arrivalsManager.Load(in saveData.LevelSaveData.ArrivalsSaveData, PermissiveMode.Permissive);
+            }
 
             yield return TransitionToLoadedLevelCoroutine(false);
             if (loadingScreenRequest == ELoadingScreenRequest.ShowHide || loadingScreenRequest == ELoadingScreenRequest.Hide)

@@ -210,6 +210,8 @@ namespace JALTETOR
                 Month = Month,
                 Day = Day,
                 Year = Year,
+                GameTime = _totalTime,
+                ElapsedSecondsWithinPeriod = ElapsedPeriodTime,
                 Stage = Stage,
                 NewPausePointYear = PausePointYear,
                 NewPausePointPeriod = PausePointPeriod
@@ -217,11 +219,13 @@ namespace JALTETOR
         }
         public void RestoreFromSave([In] ref TimeSaveData saveData, LevelSaveDataVersion version)
         {
-            Debug.Log("TimeManager RestoreFromSave Period:" + saveData.Period + " Day: " + saveData.Day + " Month: " + saveData.Month + " Year: " + saveData.Year + " Stage: " + saveData.Stage);
+            Debug.Log("TimeManager RestoreFromSave Period:" + saveData.Period + " Day: " + saveData.Day + " Month: " + saveData.Month + " Year: " + saveData.Year + " Stage: " + saveData.Stage + " Elapsed: " + saveData.ElapsedSecondsWithinPeriod);
             Period = saveData.Period;
             Month = saveData.Month;
             Day = saveData.Day;
             Year = saveData.Year;
+            _totalTime = saveData.GameTime;
+            ElapsedPeriodTime = saveData.ElapsedSecondsWithinPeriod;
             Stage = saveData.Stage;
             PausePointYear = saveData.NewPausePointYear;
             PausePointPeriod = saveData.NewPausePointPeriod;

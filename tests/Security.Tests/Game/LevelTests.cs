@@ -47,5 +47,30 @@ namespace Security.Tests.Game
 			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeFrontend && App.Instance.GameMode.IsRunning);
 			Assert.Null(Timeline.Instance);
 		}
+
+		[Fact]
+		public void ALevelQuickSavedFromThePauseMenuIsContinuedAtTheSavedTime()
+		{
+			GameApp.Instance.SaveSystem.CurrentSlotGuid = System.Guid.NewGuid();
+			LevelConfig levelConfig = Addressables.LoadAssetAsync<GameObject>("Level_Base").Result.GetComponent<LevelConfig>();
+			levelConfig.RuntimeKey = "Level_Base";
+			GameApp.Instance.SetGameMode(new LevelGameModeConfig());
+			GameUtils.SetupNewLevel(null, levelConfig);
+			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeLevel && App.Instance.GameMode.IsRunning);
+			RunFrames(30);
+			MuleController.Instance.QuickSave();
+			float saved = Timeline.Instance.ElapsedPeriodTime;
+
+			GameApp.Instance.SetGameMode(new FrontEndGameModeConfig());
+			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeFrontend && App.Instance.GameMode.IsRunning);
+			GameApp.Instance.QuickLoad();
+			_game.RunFramesUntil(() => Timeline.Instance != null);
+
+			Assert.True(saved > 0);
+			Assert.Equal(saved, Timeline.Instance.ElapsedPeriodTime);
+			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeLevel && App.Instance.GameMode.IsRunning);
+			GameApp.Instance.SetGameMode(new FrontEndGameModeConfig());
+			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeFrontend && App.Instance.GameMode.IsRunning);
+		}
 	}
 }
