@@ -119,6 +119,7 @@ namespace JALTETOR
                 }
 
                 var levelConfig = handle.Result.GetComponent<LevelConfig>();
+                levelConfig.RuntimeKey = level.LevelConfigReference.RuntimeKey;
                 _levelSelect.CloseMenu();
                 currentState = null;
 
