@@ -211,7 +211,7 @@ namespace JALTETOR
             World.Active.GameSystems.Get(out ArrivalsManager arrivalsManager);
             arrivalsManager.Save(ref saveData.ArrivalsSaveData);
             GameApp.Instance.SaveSystem.StoreLevelSave(LevelConfig, saveData,
-                new SaveFileHeader { Name = LevelConfig.name, LevelName = LevelConfig.name, Timestamp = DateTime.UtcNow });
+                new SaveFileHeader { Name = Metagame.Instance?.FoundationName ?? "", LevelName = LevelConfig.name, Timestamp = DateTime.UtcNow });
         }
         void QuickLoad()
         { }

@@ -27,8 +27,12 @@ namespace JALTETOR
             GameMode.Created += OnGameModeCreated;
         }
 
+        /// <summary>
+        /// Each mode starts unpaused; a level's makes its menu, any other removes it.
+        /// </summary>
         private static void OnGameModeCreated(GameModeConfig config)
         {
+            Unpause();
             if (config is LevelGameModeConfig)
             {
                 if (Menu == null)
@@ -36,7 +40,6 @@ namespace JALTETOR
             }
             else if (Menu != null)
             {
-                Unpause();
                 Object.Destroy(Menu.gameObject);
                 Menu = null;
             }
