@@ -220,6 +220,7 @@ namespace JALTETOR.Save
             slotHeader.Date = header.Timestamp;
             slotHeader.FoundationName = header.Name;
             slotHeader.LastPlayedLevelLocTerm = header.LevelName;
+            slotHeader.totalTime = save.Time.GameTime;
             Write(slotFolder + SlotHeaderFileName, slotHeader, _saveDataSerialiser);
 
             List<Guid> slots = GetAllSlotGuids(StoryProgression.StorySaveName);
