@@ -2,6 +2,7 @@ using BELLENO.Core;
 using JALTETOR;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
+using UnityPlayer;
 using Xunit;
 
 namespace Security.Tests.Game
@@ -24,7 +25,7 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
-		public void ANewGamesLevelRunsItsTimelineWithTheFramesUnlessTheWorldIsPaused()
+		public void ANewGamesLevelRunsItsTimelineWithTheFramesUnlessThePauseMenuIsOpen()
 		{
 			LevelConfig levelConfig = Addressables.LoadAssetAsync<GameObject>("Level_Base").Result.GetComponent<LevelConfig>();
 			GameApp.Instance.SetGameMode(new LevelGameModeConfig());
@@ -37,11 +38,17 @@ namespace Security.Tests.Game
 			RunFrames(30);
 			Assert.Equal(time + 0.5f, Timeline.Instance.ElapsedPeriodTime, 3);
 
-			World.Active.PauseAllSystems();
+			// Escape opens the pause menu, which pauses the world until its resume closes it.
+			Assert.True(PlayerDevices.TryHandle("key escape"));
+			RunFrames(1);
+			Assert.True(PauseMenuScreen.Menu.IsOpen);
 			time = Timeline.Instance.ElapsedPeriodTime;
 			RunFrames(30);
 			Assert.Equal(time, Timeline.Instance.ElapsedPeriodTime);
-			World.Active.ResumeAllSystems();
+			Assert.True(PlayerDevices.TryHandle("click PauseMenu(Clone)/Buttons/Resume"));
+			RunFrames(30);
+			Assert.False(PauseMenuScreen.Menu.IsOpen);
+			Assert.Equal(time + 0.5f, Timeline.Instance.ElapsedPeriodTime, 3);
 
 			GameApp.Instance.SetGameMode(new FrontEndGameModeConfig());
 			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeFrontend && App.Instance.GameMode.IsRunning);
@@ -61,7 +68,7 @@ namespace Security.Tests.Game
 			MuleController.Instance.QuickSave();
 			float saved = Timeline.Instance.ElapsedPeriodTime;
 
-			GameApp.Instance.SetGameMode(new FrontEndGameModeConfig());
+			GameApp.Instance.QuitToFrontend(false);
 			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeFrontend && App.Instance.GameMode.IsRunning);
 			GameApp.Instance.QuickLoad();
 			_game.RunFramesUntil(() => Timeline.Instance != null);
