@@ -203,7 +203,7 @@ namespace JALTETOR
         }
         /// <summary>
         /// Saves the level to the current slot: its time and what its systems hold, with a header
-        /// naming the level and the time of the save.
+        /// naming the career's foundation, the level and the time of the save.
         /// </summary>
         public void QuickSave()
         {
