@@ -170,6 +170,12 @@ namespace JALTETOR.Save
         /// <summary> The path of a slot's folder in the save storage, with a trailing '/'. </summary>
         private static string SlotFolder(string saveName, Guid slot) => $"{saveName}/{slot}/";
 
+        /// <summary> The path of a save name's slot list in the save storage. </summary>
+        private static string SlotListPath(string saveName) => saveName + "/" + SlotListFileName;
+
+        /// <summary> The path of the level's save in the current story slot. </summary>
+        private string LevelSavePath(object levelKey) => SlotFolder(StoryProgression.StorySaveName, CurrentSlotGuid) + levelKey + LevelSaveFileExtension;
+
         /// <summary> The level saves stored in a story slot, each with its level's key. </summary>
         private static IEnumerable<(string Key, LevelSaveDataAndHeader Save)> LevelSaves(Guid slot) =>
             (SaveStorageRoot?.GetSubDirectory(StoryProgression.StorySaveName).GetSubDirectory(slot.ToString()).GetFiles("*" + LevelSaveFileExtension) ?? Array.Empty<IPlatformFileInfo>())
@@ -186,17 +192,19 @@ namespace JALTETOR.Save
         public bool DoesLevelSaveExist(LevelLiteConfig level) => DoesLevelSaveExist(level?.LevelConfigReference.RuntimeKey);
 
         private bool DoesLevelSaveExist(object levelKey) =>
-            levelKey != null && SaveStorageRoot?.GetFile(SlotFolder(StoryProgression.StorySaveName, CurrentSlotGuid) + levelKey + LevelSaveFileExtension).Exists() == true;
+            levelKey != null && SaveStorageRoot?.GetFile(LevelSavePath(levelKey)).Exists() == true;
 
         public LevelSaveData? LoadSave(LevelLiteConfig level, out SaveFileHeader header, bool headerOnly = false) => LoadSave(level?.LevelConfigReference.RuntimeKey, out header, headerOnly);
 
         public LevelSaveData? LoadSave(LevelConfig level, out SaveFileHeader header, bool headerOnly = false) => LoadSave(level?.RuntimeKey, out header, headerOnly);
 
         /// <summary> The current slot's save of the level, read with the account data. </summary>
-        private LevelSaveData? LoadSave(object levelKey, out SaveFileHeader header, bool headerOnly)
+        private LevelSaveData? LoadSave(object levelKey, out SaveFileHeader header, bool headerOnly) =>
+            Loaded(levelKey == null ? null : Read<LevelSaveDataAndHeader>(LevelSavePath(levelKey), _saveDataSerialiser), out header, headerOnly);
+
+        /// <summary> The save read from a level save file, with the account data (null when none was read). </summary>
+        private LevelSaveData? Loaded(LevelSaveDataAndHeader stored, out SaveFileHeader header, bool headerOnly)
         {
-            LevelSaveDataAndHeader stored = levelKey == null ? null
-                : Read<LevelSaveDataAndHeader>(SlotFolder(StoryProgression.StorySaveName, CurrentSlotGuid) + levelKey + LevelSaveFileExtension, _saveDataSerialiser);
             header = stored?.LevelSaveFileHeader;
             if (stored == null || headerOnly)
                 return null;
@@ -211,7 +219,7 @@ namespace JALTETOR.Save
         public void StoreLevelSave(LevelConfig level, LevelSaveData save, SaveFileHeader header)
         {
             string slotFolder = SlotFolder(StoryProgression.StorySaveName, CurrentSlotGuid);
-            Write(slotFolder + level.RuntimeKey + LevelSaveFileExtension,
+            Write(LevelSavePath(level.RuntimeKey),
                 new LevelSaveDataAndHeader { LevelSaveData = save, LevelSaveFileHeader = header, LevelSaveVersion = (int)save.Version }, _saveDataSerialiser);
 
             MetagameSaveHeader slotHeader = Read<MetagameSaveHeader>(slotFolder + SlotHeaderFileName, _saveDataSerialiser);
@@ -227,7 +235,7 @@ namespace JALTETOR.Save
             if (!slots.Contains(CurrentSlotGuid))
             {
                 slots.Add(CurrentSlotGuid);
-                Write(StoryProgression.StorySaveName + "/" + SlotListFileName, slots, _saveDataSerialiser);
+                Write(SlotListPath(StoryProgression.StorySaveName), slots, _saveDataSerialiser);
             }
         }
 
@@ -244,7 +252,7 @@ namespace JALTETOR.Save
         public static int GetNumberOfExistingSlots() => GetAllSlotGuids(StoryProgression.StorySaveName).Count;
 
         public static List<Guid> GetAllSlotGuids(string saveName) =>
-            Read<List<Guid>>(saveName + "/" + SlotListFileName, _saveDataSerialiser) ?? new List<Guid>();
+            Read<List<Guid>>(SlotListPath(saveName), _saveDataSerialiser) ?? new List<Guid>();
 
         /// <summary> Deletes the slots' files from the save storage and takes them off the save name's list. </summary>
         public static void RemoveSaveSlot(string saveName, SaveLocation location, Guid[] guids)
@@ -256,7 +264,7 @@ namespace JALTETOR.Save
                     file.Delete();
                 slots.Remove(guid);
             }
-            Write(saveName + "/" + SlotListFileName, slots, _saveDataSerialiser);
+            Write(SlotListPath(saveName), slots, _saveDataSerialiser);
         }
 
         /// <summary> The given name, or the name with the first free " (n)" after it, among the names of the story slots' level saves. </summary>
@@ -281,14 +289,14 @@ namespace JALTETOR.Save
             header = null;
             save = null;
             checkpointMetadata = default;
-            string latestKey = LevelSaves(CurrentSlotGuid).Where(s => s.Save?.LevelSaveFileHeader != null)
-                .OrderByDescending(s => s.Save.LevelSaveFileHeader.Timestamp).Select(s => s.Key).FirstOrDefault();
-            if (latestKey == null)
+            var latest = LevelSaves(CurrentSlotGuid).Where(s => s.Save?.LevelSaveFileHeader != null)
+                .OrderByDescending(s => s.Save.LevelSaveFileHeader.Timestamp).FirstOrDefault();
+            if (latest.Key == null)
                 return;
-            save = LoadSave(latestKey, out header, false);
-            levelConfig = UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<UnityEngine.GameObject>(latestKey).WaitForCompletion()?.GetComponent<LevelConfig>();
+            save = Loaded(latest.Save, out header, false);
+            levelConfig = UnityEngine.AddressableAssets.Addressables.LoadAssetAsync<UnityEngine.GameObject>(latest.Key).WaitForCompletion()?.GetComponent<LevelConfig>();
             if (levelConfig != null)
-                levelConfig.RuntimeKey = latestKey;
+                levelConfig.RuntimeKey = latest.Key;
         }
     }
 }
