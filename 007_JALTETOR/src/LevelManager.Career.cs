@@ -19,6 +19,7 @@ namespace JALTETOR
         public LevelManager(LevelGameModeConfig config)
         {
             _saveFile = config.SaveFile;
+            EventBus.AddListener<RequestRestartLevelEvent>(OnRequestRestartLevelEvent);
         }
 
         public bool LevelKnown => _level != null && _level != Level.Invalid;

@@ -131,21 +131,12 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Leaves the level: its systems are told, the timeline and arrivals are removed from the world's
-        /// game systems and destroyed, and no campus or level is loaded any more.
+        /// Leaves the level (DestroyLevelAsync, run to its end at once) and stops listening for restarts.
         /// </summary>
         public override void Destroy()
         {
-            GameSystems gameSystems = World.Active.GameSystems;
-            gameSystems.PostLevelDestroy();
-            if (gameSystems.Get(out Timeline timeline))
-                gameSystems.Remove(timeline, true);
-            if (gameSystems.Get(out ArrivalsManager arrivalsManager))
-                gameSystems.Remove(arrivalsManager, true);
-            World.Active.LevelIsLoaded = false;
-            CampusState.Set(null);
-            _level = null;
-            State = LevelState.None;
+            for (IEnumerator destroyLevel = DestroyLevelAsync(); destroyLevel.MoveNext();) { }
+            EventBus.RemoveListener<RequestRestartLevelEvent>(OnRequestRestartLevelEvent);
             base.Destroy();
         }
         /// <summary>
@@ -245,12 +236,20 @@ namespace JALTETOR
         /// Begins a coroutine to restart the active level to its starting state (without losing account/career related data and momentum).
         /// </summary>
         void RequestRestartLevel()
-        { }
+        {
+            if (_wantsToRestartLevel)
+                return;
+            _wantsToRestartLevel = true;
+            RestartLevel();
+        }
         void OnRequestRestartLevelEvent(RequestRestartLevelEvent requestEvent)
         {
+            RequestRestartLevel();
         }
         void RestartLevel()
-        { }
+        {
+            GameApp.Instance.StartCoroutine(RestartLevelCoroutine());
+        }
 
         /// <summary>
         /// Coroutine to restart the active level to its starting state (without losing account/career related data and momentum).
@@ -258,8 +257,13 @@ namespace JALTETOR
         /// <returns>Yield result.</returns>
         private IEnumerator RestartLevelCoroutine()
         {
-            // Yields a single frame and ends without restarting anything.
-            yield return null;
+            LevelConfig levelConfig = LevelConfig;
+            yield return DestroyLevelAsync();
+            yield return LoadAndTransitionToLevelCoroutine(levelConfig, LevelLoadMode.Restart, ELoadingScreenRequest.None, true);
+            OnLevelRestart?.Invoke();
+            // The level starts again unpaused, as each game mode does.
+            PauseMenuScreen.Unpause();
+            _wantsToRestartLevel = false;
         }
 
         /// <summary>
@@ -282,7 +286,7 @@ namespace JALTETOR
 
             yield return levelConfig.LoadAssets();
             LoadPerformanceStats performanceStats = default;
-            LevelSaveDataAndHeader saveData = levelLoadMode == LevelLoadMode.BrandNew ? null : LoadSaveData(GameApp.Instance, levelConfig, ref performanceStats);
+            LevelSaveDataAndHeader saveData = levelLoadMode is LevelLoadMode.BrandNew or LevelLoadMode.Restart ? null : LoadSaveData(GameApp.Instance, levelConfig, ref performanceStats);
             _level = new Level { Config = levelConfig, IsLoadingFromSaveData = saveData != null };
 
             // The campus as the level's scenario lays it out, and the systems that run it.
@@ -353,8 +357,20 @@ namespace JALTETOR
         }
 
         // Async so that we can yield to the loading bar.
+        // The level's systems are told, the timeline and arrivals are removed from the world's game systems
+        // and destroyed, and no campus or level is loaded any more.
         private IEnumerator DestroyLevelAsync()
         {
+            GameSystems gameSystems = World.Active.GameSystems;
+            gameSystems.PostLevelDestroy();
+            if (gameSystems.Get(out Timeline timeline))
+                gameSystems.Remove(timeline, true);
+            if (gameSystems.Get(out ArrivalsManager arrivalsManager))
+                gameSystems.Remove(arrivalsManager, true);
+            World.Active.LevelIsLoaded = false;
+            CampusState.Set(null);
+            _level = null;
+            State = LevelState.None;
             yield break;
         }
         

@@ -5,5 +5,8 @@ namespace JALTETOR;
 /// </summary>
 public static class LevelSystem
 {
-	public static void ReloadLevel() { }
+	/// <summary>
+	/// Asks the level manager to restart the current level (RequestRestartLevelEvent).
+	/// </summary>
+	public static void ReloadLevel() => EventBus.Publish(new RequestRestartLevelEvent());
 }

@@ -89,7 +89,7 @@ namespace UnityPlayer
 			if (!gameObject.activeInHierarchy)
 				return;
 			List<string> parts = new List<string>();
-			if (gameObject.GetComponent<JALTETOR.MessagePopupUI>() != null)
+			if (gameObject.GetComponent<JALTETOR.MessagePopupUI>() != null || gameObject.GetComponent<JALTETOR.QuestionPopup>() != null)
 				parts.Add("popup");
 			foreach (Component component in gameObject.GetComponents<Component>())
 			{
@@ -144,7 +144,8 @@ namespace UnityPlayer
 			PointerEventData pointer = new PointerEventData(EventSystem.current) { button = PointerEventData.InputButton.Left };
 			ExecuteEvents.ExecuteHierarchy(target, pointer, ExecuteEvents.pointerDownHandler);
 			ExecuteEvents.ExecuteHierarchy(target, pointer, ExecuteEvents.pointerUpHandler);
-			if (ExecuteEvents.ExecuteHierarchy(target, pointer, ExecuteEvents.pointerClickHandler) == null)
+			// The object that took the click may be destroyed by it (and then equals null): only no object at all means no click was taken.
+			if (ExecuteEvents.ExecuteHierarchy(target, pointer, ExecuteEvents.pointerClickHandler) is null)
 				Console.WriteLine($"{path} takes no click");
 		}
 

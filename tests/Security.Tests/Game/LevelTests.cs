@@ -56,6 +56,35 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
+		public void ALevelRestartedFromThePauseMenusQuestionRunsAgainFromItsStartTimeOnce()
+		{
+			GameApp.Instance.SetGameMode(new LevelGameModeConfig());
+			GameUtils.SetupNewLevel(null, Addressables.LoadAssetAsync<GameObject>("Level_Base").Result.GetComponent<LevelConfig>());
+			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeLevel && App.Instance.GameMode.IsRunning);
+			RunFrames(60);
+			Timeline before = Timeline.Instance;
+			Assert.True(before.ElapsedPeriodTime > 1f);
+			int restarts = 0;
+			// A request while the restart runs (here, as it ends) is ignored.
+			LevelManager.Instance.OnLevelRestart += () => { restarts++; LevelSystem.ReloadLevel(); };
+
+			PauseMenuScreen.Open();
+			Assert.True(PlayerDevices.TryHandle("click PauseMenu(Clone)/Buttons/RestartLevel"));
+			Assert.True(PlayerDevices.TryHandle("click PauseMenu(Clone)/QuestionPopupSmall(Clone)/Options/Restart"));
+			_game.RunFramesUntil(() => restarts > 0);
+			RunFrames(30);
+
+			Assert.Equal(1, restarts);
+			Assert.NotSame(before, Timeline.Instance);
+			Assert.Null(GameObject.Find("QuestionPopupSmall(Clone)"));
+			Assert.False(PauseMenuScreen.Menu.IsOpen);
+			// From the level's start, the 30 frames run since, unpaused.
+			Assert.Equal(0.5f, Timeline.Instance.ElapsedPeriodTime, 3);
+			GameApp.Instance.SetGameMode(new FrontEndGameModeConfig());
+			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeFrontend && App.Instance.GameMode.IsRunning);
+		}
+
+		[Fact]
 		public void ALevelQuickSavedFromThePauseMenuIsContinuedAtTheSavedTime()
 		{
 			GameApp.Instance.SaveSystem.CurrentSlotGuid = System.Guid.NewGuid();
