@@ -20,6 +20,23 @@ namespace BELLENO.Core
 
         [SerializeField] private bool _requiresAppResources = true;
 
+        /// <summary>
+        /// A config made at run time plays the game mode of the loaded config of type T (GameModeLibrary),
+        /// when one has its mode loaded.
+        /// </summary>
+        protected void UseLoadedGameMode<T>() where T : GameModeConfig
+        {
+            foreach (GameModeConfig loaded in GameModeLibrary.Configs)
+            {
+                if (loaded is T && loaded.CachedGameMode != null)
+                {
+                    CachedGameMode = loaded.CachedGameMode;
+                    Cache_GameModeComponent_Handle = loaded.Cache_GameModeComponent_Handle;
+                    return;
+                }
+            }
+        }
+
         public virtual GameMode Create(OnlinePlayerID currentUser)
         {
             return CachedGameMode;

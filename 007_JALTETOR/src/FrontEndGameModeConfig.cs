@@ -19,29 +19,12 @@ namespace JALTETOR
 
         public FrontEndGameModeConfig()
         {
-            UseLoadedGameMode();
+            UseLoadedGameMode<FrontEndGameModeConfig>();
         }
 
-        public FrontEndGameModeConfig(int startupVariation)
+        public FrontEndGameModeConfig(int startupVariation) : this()
         {
             StartupVariation = startupVariation;
-            UseLoadedGameMode();
-        }
-
-        /// <summary>
-        /// A front end config made at run time plays the game mode of the front end config the app loaded.
-        /// </summary>
-        private void UseLoadedGameMode()
-        {
-            foreach (GameModeConfig loaded in GameModeLibrary.Configs)
-            {
-                if (loaded is FrontEndGameModeConfig && loaded.CachedGameMode != null)
-                {
-                    CachedGameMode = loaded.CachedGameMode;
-                    Cache_GameModeComponent_Handle = loaded.Cache_GameModeComponent_Handle;
-                    return;
-                }
-            }
         }
 
         public static void Initialize()

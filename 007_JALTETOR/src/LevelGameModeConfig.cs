@@ -17,23 +17,7 @@ namespace JALTETOR
 
         public LevelGameModeConfig()
         {
-            UseLoadedGameMode();
-        }
-
-        /// <summary>
-        /// A level config made at run time plays the game mode of the level config the app loaded.
-        /// </summary>
-        private void UseLoadedGameMode()
-        {
-            foreach (GameModeConfig loaded in GameModeLibrary.Configs)
-            {
-                if (loaded is LevelGameModeConfig && loaded.CachedGameMode != null)
-                {
-                    CachedGameMode = loaded.CachedGameMode;
-                    Cache_GameModeComponent_Handle = loaded.Cache_GameModeComponent_Handle;
-                    return;
-                }
-            }
+            UseLoadedGameMode<LevelGameModeConfig>();
         }
     }
 }
