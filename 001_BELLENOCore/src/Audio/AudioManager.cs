@@ -203,6 +203,7 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGa
         // Update emitters
         using ( _AudioManager_Update_DisableEmitter_Marker.Auto() )
         {
+            _activeEmitters.RemoveAll(x => !x.IsPlaying);
             foreach (AudioEmitter emitter in _activeEmitters)
             {
                 // Emitters disabled by a bookmark are re-enabled once the bookmark no longer
@@ -346,9 +347,10 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGa
             }
 
             // When the cap is reached the oldest tracked instance is stopped to make room, e.g.
-            // with MaxInstances 2 a third play stops the first emitter; emitters are only removed
-            // from this list here, so entries whose sound already finished still count towards the
-            // cap.
+            // with MaxInstances 2 a third play stops the first emitter; entries whose emitter has
+            // finished or now plays another event are dropped first, so they do not count towards
+            // the cap.
+            emitters.RemoveAll(x => !x.IsPlaying || x.AudioEvent != audioEvent);
             if (emitters.Count >= audioEvent.MaxInstances)
             {
                 AudioEmitter oldestMaxInstanceEmitter = emitters[0];
@@ -364,6 +366,10 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGa
             
         // Assign the emitter to the source and store the event name with the emitter
         emitter.Assign( audioEvent, source,syncTag);
+        if (!_activeEmitters.Contains(emitter))
+        {
+            _activeEmitters.Add(emitter);
+        }
         
         
         if ( this._bookmarks != null )
@@ -606,9 +612,9 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGa
     public float CalculateLowPassFilterFalloff(float distance, float autoRolloffMinRadiusMultiplier, float autoRolloffMaxRadiusMultiplier)
     {
         float radiusSize = ( StandardMaxRadius * autoRolloffMaxRadiusMultiplier ) - ( StandardMinRadius * autoRolloffMinRadiusMultiplier );
-        // Returns 1 - (distance - 2*min')/(max' - min') with min' and max' the scaled radii, e.g.
-        // min' 10, max' 50, distance 30 gives (40-30-10)/40 = 0; equal radii divide by zero.
-        return ( radiusSize - distance - ( StandardMinRadius * autoRolloffMinRadiusMultiplier ) ) / radiusSize;
+        // Returns 1 - (distance - min')/(max' - min') with min' and max' the scaled radii, e.g.
+        // min' 10, max' 50, distance 30 gives (40-30+10)/40 = 0.5; equal radii divide by zero.
+        return ( radiusSize - distance + ( StandardMinRadius * autoRolloffMinRadiusMultiplier ) ) / radiusSize;
     }
 
     /// <summary>
@@ -635,11 +641,11 @@ public class AudioManager : MustCallDestroy, IGameSystem, IGameSystemUpdate, IGa
         Vector3 listenerPos = _audioListenerManager.ListenerObject.transform.position;
         var distance = (listenerPos - position).magnitude;
 
-        // Inside the min radius the value grows towards the listener, e.g. min 10 and distance 4
-        // gives 6; outside it, it becomes negative past the max radius.
+        // Inside the min radius the full range max - min is returned, so the falloff stays at its
+        // maximum; outside it, it becomes negative past the max radius.
         if (distance < StandardMinRadius)
         {
-            return StandardMinRadius - distance;
+            return StandardMaxRadius - StandardMinRadius;
         }
 
         return StandardMaxRadius - distance;

@@ -15,6 +15,11 @@ namespace Security.Tests.Core
 	{
 		private static AudioManager CreateAudioManager(int cacheCapacity, params string[] eventNames)
 		{
+			return new BELLENO.Core.World(CreateConfig(cacheCapacity, eventNames)).GameSystems.Get<AudioManager>();
+		}
+
+		private static AudioManagerConfig CreateConfig(int cacheCapacity, params string[] eventNames)
+		{
 			var bank = ScriptableObject.CreateInstance<AudioEventBank>();
 			bank.AudioEventLookup = new Dictionary<string, AudioEvent>();
 			foreach (string name in eventNames)
@@ -24,7 +29,7 @@ namespace Security.Tests.Core
 			config.AudioClipCacheCapacity = cacheCapacity;
 			config.AudioListenerManagerConfig = new AudioListenerManagerConfig { InitialSize = new GameObject("Audio root").transform };
 			config.DefaultMixerSnapshot = new AudioMixerSnapshot();
-			return new BELLENO.Core.World(config).GameSystems.Get<AudioManager>();
+			return config;
 		}
 
 		[Fact]
@@ -51,6 +56,21 @@ namespace Security.Tests.Core
 
 			// Both cache slots are taken by Click and Hover: Boom can't load, so it doesn't play.
 			Assert.Null(audio.PlayAudioEvent("Boom"));
+		}
+
+		[Fact]
+		public void FalloffIsFullInsideTheMinRadiusAndHalfwayAtMidDistance()
+		{
+			AudioManagerConfig config = CreateConfig(1);
+			config.SilentFrustumDistance = 100f;
+			config.MinRadiusFraction = 0.1f;
+			config.MaxRadiusFraction = 0.5f;
+			AudioManager audio = new BELLENO.Core.World(config).GameSystems.Get<AudioManager>();
+
+			// Radii 10 and 50: 30 away is halfway, and a sound 4 away from the listener is at full volume.
+			Assert.Equal(0.5f, audio.CalculateLowPassFilterFalloff(30f, 1f, 1f), 3);
+			Vector3 listener = GameObject.Find("AudioListener").transform.position;
+			Assert.Equal(1f, audio.Get3DFalloffValue(listener + new Vector3(4f, 0f, 0f)), 3);
 		}
 	}
 }
