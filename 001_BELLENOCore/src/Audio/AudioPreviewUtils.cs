@@ -10,7 +10,7 @@ public static class AudioPreviewUtils
 	public static AudioSource CreateAudioPlayer()
 	{
 #if UNITY_EDITOR
-		var go = new GameObject("audio player");
+		var go = new GameObject("audio player") { hideFlags = HideFlags.HideAndDontSave };
 		var audioSource = go.AddComponent<AudioSource>();
         audioSource.hideFlags = HideFlags.HideAndDontSave;
         audioSource.Stop();
