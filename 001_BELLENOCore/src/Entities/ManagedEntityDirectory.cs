@@ -79,10 +79,10 @@ namespace BELLENO.Core.Entities
     public static class ManagedEntityDirectory
     {
         /// <summary>
-        /// Level ids count up from zero and metagame ids count down from -1, so the sign alone
+        /// Level ids count up from 1 and metagame ids count down from -1, so the sign alone
         /// tells the context.
         /// </summary>
-        public static int NextLevelID = default;
+        public static int NextLevelID = 1;
         public static int NextMetagameID = -1;
         private static Dictionary<int, ManagedEntity> _lookupLevel;
         private static Dictionary<int, ManagedEntity> _lookupMetagame;
@@ -105,7 +105,7 @@ namespace BELLENO.Core.Entities
         
         /// <summary>
         /// Post-increment and post-decrement hand out the current value, e.g. the first level id is
-        /// 0 and the first metagame id is -1.
+        /// 1 and the first metagame id is -1.
         /// </summary>
         public static int GetNextID(EManagedEntityContext context) => context switch
         {
