@@ -113,9 +113,9 @@ namespace BELLENO.Core
 
 		private static Camera FindFirstActiveAndEnabledCamera()
 		{
-			// The camera array is filled once and never refreshed, so cameras made later are never
-			// found here.
-			if (FadeNearMeshComponent._allCamerasCache == null)
+			// The camera array is refilled whenever it holds no usable camera, so cameras made
+			// later are found here.
+			if (FadeNearMeshComponent._allCamerasCache == null || !Array.Exists<Camera>(FadeNearMeshComponent._allCamerasCache, (Camera c) => c != null && c.enabled && c.gameObject.activeInHierarchy))
 			{
 				FadeNearMeshComponent._allCamerasCache = UnityEngine.Object.FindObjectsOfType<Camera>();
 			}
@@ -187,7 +187,7 @@ namespace BELLENO.Core
 				// the interface counts as missing.
 				bool hasFadeNearVisual = this._fadeNear != null && !this._fadeNear.Equals(null);
 				// The alpha is pushed once for each non-null child, not once in total, even though
-				// each push does the same thing.
+				// with a fade visual each push does the same thing.
 				for (int j = 0; j < this._children.Length; j++)
 				{
 					GameObject go = this._children[j];
@@ -199,9 +199,16 @@ namespace BELLENO.Core
 						}
 						else
 						{
-							// With no fade visual, this sets the global _Color float, which
-							// reaches every shader that reads it.
-							Shader.SetGlobalFloat(this._colorPropID, this._alpha);
+							// With no fade visual, this sets the _Color float on this child's
+							// renderer only.
+							Renderer r = go.GetComponent<Renderer>();
+							if (r != null)
+							{
+								MaterialPropertyBlock block = new MaterialPropertyBlock();
+								r.GetPropertyBlock(block);
+								block.SetFloat(this._colorPropID, this._alpha);
+								r.SetPropertyBlock(block);
+							}
 						}
 					}
 				}
@@ -221,8 +228,8 @@ namespace BELLENO.Core
 		}
 
 		/// <summary>
-		/// If any extra cylinder gives alpha above zero, alpha is set to 0, which then hands the
-		/// result to the main cylinder anyway.
+		/// The first extra cylinder giving alpha above zero sets the result; otherwise the main
+		/// cylinder decides.
 		/// </summary>
 		private float CalculateAlpha(Vector2 camPos, float camHeight)
 		{
@@ -230,9 +237,10 @@ namespace BELLENO.Core
 			for (int i = 0; i < this._extra.Length; i++)
 			{
 				FadeNearMeshComponent.Cylinder c = this._extra[i];
-				if (FadeNearMeshComponent.CalcAlphaFromDistance(camPos, camHeight, c.Position, c.Radius, c.Height, c.OffsetY) > 0f)
+				float extraAlpha = FadeNearMeshComponent.CalcAlphaFromDistance(camPos, camHeight, c.Position, c.Radius, c.Height, c.OffsetY);
+				if (extraAlpha > 0f)
 				{
-					alpha = 0f;
+					alpha = extraAlpha;
 					break;
 				}
 			}
@@ -253,9 +261,6 @@ namespace BELLENO.Core
 			if (cylinderRadius > 0f)
 			{
 				float distance = (cylinderPos - camPos).magnitude;
-				// Distance is capped by the cylinder offset's length from the origin, not from the
-				// camera.
-				distance = Mathf.Min(distance, cylinderPos.magnitude);
 				float numerator = distance - (cylinderRadius * 0.95f + FadeNearMeshComponent.ExpandRadius);
 				// The falloff band is 5% of the radius plus ExpandRadius, e.g. radius 10 gives a
 				// band of 0.5.
