@@ -10,8 +10,8 @@ namespace BELLENO.Core.GAS
     public class AuditConfig : ScriptableObjectWithID
     {
         /// <summary>
-        /// SerializeReference keeps each entry's concrete subtype when it is serialised.
+        /// Each entry is serialised as a reference to its asset, which keeps its concrete subtype.
         /// </summary>
-        [SerializeReference] public List<AuditDefinition> Audits = new List<AuditDefinition>();
+        [SerializeField] public List<AuditDefinition> Audits = new List<AuditDefinition>();
     }
 }
