@@ -108,9 +108,9 @@ namespace BELLENO.Core.GOOSE
         {
             // Restore children recursively
             var taskSave = (GOOSETaskSaveData) data;
-            // Children are restored only when isLeaf is non-zero, so a save whose isLeaf is 0
+            // Children are restored only when isLeaf is 0, so a save whose isLeaf is non-zero
             // leaves every child untouched.
-            if (taskSave.isLeaf == 0 || Children is not {Count: > 0}) return;
+            if (taskSave.isLeaf != 0 || Children is not {Count: > 0}) return;
             int offset = 0;
             foreach (var child in Children)
             {

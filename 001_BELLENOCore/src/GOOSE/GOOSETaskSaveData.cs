@@ -3,8 +3,8 @@ using System;
 namespace BELLENO.Core.GOOSE
 {
     /// <summary>
-    /// Save data of a decorator node: whether it holds children (isLeaf non-zero) and their save
-    /// data in child order.
+    /// Save data of a decorator node: whether it is a leaf with no children to restore (isLeaf
+    /// non-zero) and its children's save data in child order.
     /// </summary>
     [Serializable]
     public class GOOSETaskSaveData : ITaskSaveData
