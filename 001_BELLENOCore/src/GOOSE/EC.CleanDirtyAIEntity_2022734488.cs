@@ -17,6 +17,7 @@ namespace BELLENO.Core.GOOSE
                 // The result is discarded; the call is made for its side effects of walking the
                 // graph as during boot.
                 ai.GraphDef.GetNodes(ai);
+                EntityManager.RemoveComponent<ECAIDirty>(entity);
             }).WithStructuralChanges().Run();
         }
 
