@@ -37,6 +37,7 @@ namespace BELLENO.Core.GOOSE
             // its query is stored in _invalidEntityQuery.
             Entities
                 .WithStoreEntityQueryInField(ref _invalidEntityQuery)
+                .WithoutBurst()
                 .ForEach((Entity graphEntity, int entityInQueryIndex, ref DynamicBuffer<EDBControlTask> controls, ref ECGraph graph) =>
                 {
                     // The cast gives null when the Uid has no managed graph or the graph is
@@ -47,11 +48,13 @@ namespace BELLENO.Core.GOOSE
                         g.PopulateTransitionList();
                     }
                     graph.TimeStep++;
-                }).ScheduleParallel();
+                }).Run();
 
-            // The second pass matches every entity with ECGraph, including those from the first
-            // pass, so those advance TimeStep twice per update.
+            // The second pass matches entities with ECGraph that have no EDBControlTask buffer,
+            // so each graph advances TimeStep once per update.
             Entities
+                .WithNone<EDBControlTask>()
+                .WithoutBurst()
                 .WithStoreEntityQueryInField(ref _entityQuery)
                 .ForEach((Entity graphEntity, int entityInQueryIndex, ref ECGraph graph) =>
                 {
@@ -61,13 +64,13 @@ namespace BELLENO.Core.GOOSE
                         g.PopulateTransitionList();
                     }
                     graph.TimeStep++;
-                }).ScheduleParallel();
+                }).Run();
 
-            // Disposal waits on Dependency, so the lists live until both scheduled passes finish.
+            // Disposal waits on Dependency, so the lists live until both passes finish.
             _invalidList.Dispose(Dependency);
             _changedEntityList.Dispose(Dependency);
             _changedGraphList.Dispose(Dependency);
-            // This marker times only the scheduling, not the jobs themselves.
+            // This marker times both passes, which run on the main thread.
             _profileExecuteTimerControls.End();
         }
     }
