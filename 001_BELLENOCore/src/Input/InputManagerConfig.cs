@@ -6,11 +6,10 @@ namespace BELLENO.Core.Input
     public class InputManagerConfig : ScriptableObjectWithID
     {
         /// <summary>
-        /// Readonly fields are not serialized by Unity, so these two cannot be set in the asset and
-        /// keep their value from code.
+        /// These two are serialized by Unity, so they are set in the asset.
         /// </summary>
-        public readonly float QuickMouseClickTime;
-        public readonly float MouseInputTimeout;
+        public float QuickMouseClickTime;
+        public float MouseInputTimeout;
         public float TimeBeforePressIsHoldAction;
         public float HoldToConfirmTime;
         public bool UseToggleForRadialMenuOpen;
