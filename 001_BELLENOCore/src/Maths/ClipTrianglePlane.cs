@@ -76,7 +76,7 @@ namespace BELLENO.Core.Maths
             // Check for plane intersections
             if (!plane.GetSide(input.vertex[0]))
             {
-                // If we have one below, and two are above, just swap
+                // All three below: nothing is kept
                 if (!plane.GetSide(input.vertex[1]) && !plane.GetSide(input.vertex[2]))
                 {
                     // Swapping corners 1 and 2 reverses the winding of the copy.
@@ -91,11 +91,12 @@ namespace BELLENO.Core.Maths
                     inputCopy.normal[1] = input.normal[2];
                     inputCopy.normal[2] = input.normal[1];
                     ClipOneTriangle(plane, ref inputCopy, 1, ref result);
+                    result.TriCount = 0;
                 }
                 else if (!plane.GetSide(input.vertex[1]))
                 {
                     // clip one 
-                    ClipOneTriangle(plane, ref input, 0, ref result);
+                    ClipOneTriangle(plane, ref input, 2, ref result);
                 }
                 else
                 {
@@ -113,12 +114,12 @@ namespace BELLENO.Core.Maths
                         inputCopy.normal[1] = input.normal[2];
                         inputCopy.normal[2] = input.normal[0];
                         // clip one
-                        ClipOneTriangle(plane, ref inputCopy, 2, ref result);
+                        ClipOneTriangle(plane, ref inputCopy, 0, ref result);
                     }
                     else
                     {
                         // clip two
-                        ClipTwoTriangles(plane, ref input, 1, ref result);
+                        ClipTwoTriangles(plane, ref input, 0, ref result);
                     }
                 }
             }
@@ -148,8 +149,8 @@ namespace BELLENO.Core.Maths
                         inputCopy.normal[0] = input.normal[2];
                         inputCopy.normal[1] = input.normal[0];
                         inputCopy.normal[2] = input.normal[1];
-                        //clip one
-                        ClipOneTriangle(plane, ref inputCopy, 2, ref result);
+                        //clip two
+                        ClipTwoTriangles(plane, ref inputCopy, 0, ref result);
                     }
                 }
                 else
@@ -165,8 +166,16 @@ namespace BELLENO.Core.Maths
                     inputCopy.normal[1] = input.normal[2];
                     inputCopy.normal[2] = input.normal[0];
 
-                    // clip two
-                    ClipTwoTriangles(plane, ref inputCopy, 1, ref result);
+                    if (plane.GetSide(input.vertex[2]))
+                    {
+                        // clip two
+                        ClipTwoTriangles(plane, ref inputCopy, 0, ref result);
+                    }
+                    else
+                    {
+                        // clip one
+                        ClipOneTriangle(plane, ref input, 0, ref result);
+                    }
                 }
             }
 
@@ -319,8 +328,8 @@ namespace BELLENO.Core.Maths
             var  xUv2 = xUvNew2;
             var  xUv3 = xUvNew1;
 
-            // Row 0 is the same triangle ClipOneTriangle would build for this offset.
-            result.AddTri(0, xPosIn, xPosNew2, xPosNew1, xUvIn1, xUv2, xUv3, xNormalIn1, cNormalNew1, cNormalNew0);
+            // Row 0 joins the two crossing points to the corner after the apex.
+            result.AddTri(0, xPosNew2, xPosNew1, xPosIn2, xUv2, xUv3, xUvIn2, cNormalNew1, cNormalNew0, xNormalIn2);
             // Row 1 joins xPosNew2 to the two corners after the apex, and reuses the blended uv
             // and normal at xPosNew2.
             result.AddTri(1, xPosNew2, xPosIn2, xPosIn3, xUv2, xUvIn2, xUvIn3, cNormalNew1, xNormalIn2, xNormalIn3);
