@@ -58,7 +58,9 @@ namespace BELLENO.Core {
 					for (int k = 0; k < fadeNearMaterials.Length; k++) {
 						// Writing the colour changes the shared fade copy, so every renderer using
 						// that copy fades together.
-						fadeNearMaterials[k].SetColor(_colorPropertyID, new Color(1f, 1f, 1f, alpha));
+						if (fadeNearMaterials[k] != null && _createdMats.Contains(fadeNearMaterials[k])) {
+							fadeNearMaterials[k].SetColor(_colorPropertyID, new Color(1f, 1f, 1f, alpha));
+						}
 					}
 				}
 			}
@@ -70,7 +72,9 @@ namespace BELLENO.Core {
 				RendererItem[] rendererItems = _rendererItems;
 				for (int i = 0; i < rendererItems.Length; i++) {
 					RendererItem rendererItem = rendererItems[i];
-					rendererItem.Renderer.sharedMaterials = rendererItem.OriginalMaterials;
+					if (rendererItem.Renderer != null) {
+						rendererItem.Renderer.sharedMaterials = rendererItem.OriginalMaterials;
+					}
 				}
 			}
 		}
@@ -97,8 +101,8 @@ namespace BELLENO.Core {
 						Material[] newMaterials = renderer.sharedMaterials;
 						bool slotsChanged = false;
 						for (int k = 0; k < newMaterials.Length; k++) {
-							bool isFaded = newMaterials[k].HasProperty("_Color");
-							bool hasFade = rendererEntry.FadeNearMaterials[k].HasProperty("_Color");
+							bool isFaded = newMaterials[k] == null || newMaterials[k].HasProperty("_Color");
+							bool hasFade = rendererEntry.FadeNearMaterials[k] != null && rendererEntry.FadeNearMaterials[k].HasProperty("_Color");
 							bool replaceMat = isFaded || !hasFade;
 							Material originalMat = rendererEntry.OriginalMaterials[k];
 							if (replaceMat) {
@@ -112,6 +116,7 @@ namespace BELLENO.Core {
 							} else if (newMaterials[k] != originalMat) {
 								rendererEntry.OriginalMaterials[k] = newMaterials[k];
 								CheckFadeNearMaterials(ref rendererEntry);
+								_rendererItems[i] = rendererEntry;
 								newMaterials[k] = rendererEntry.FadeNearMaterials[k];
 								slotsChanged = true;
 							}
@@ -177,7 +182,9 @@ namespace BELLENO.Core {
 									}
 									if (fadeNearVariant.HasProperty("_BumpMap")) {
 										Texture bumpMap = fadeNearVariant.GetTexture("_BumpMap");
-										fadeNearVariant.SetTexture("_BumpMap", fadeNearVariant.GetTexture($"{bumpMap.name}_{isNorth}"));
+										if (bumpMap != null) {
+											fadeNearVariant.SetTexture("_BumpMap", fadeNearVariant.GetTexture($"{bumpMap.name}_{isNorth}"));
+										}
 									}
 								}
 							}
