@@ -395,9 +395,10 @@ namespace BELLENO.Core.UI.LayoutGroup
                                 break;
                         }
 
-                        // SetLayoutGroupChild writes the height flags, so these values replace the
-                        // ones chosen by the switch above.
-                        SetLayoutGroupChild(true, _horizontalResizeMode == ResizeMode.ResizeLayoutGroupToFitContents, _horizontalResizeMode == ResizeMode.ResizeContentsToFitLayoutGroup);
+                        // The main axis (width) follows the horizontal resize mode.
+                        _layoutGroup.childControlWidth = true;
+                        _layoutGroup.childForceExpandWidth = _horizontalResizeMode == ResizeMode.ResizeLayoutGroupToFitContents;
+                        _layoutGroup.childScaleWidth = _horizontalResizeMode == ResizeMode.ResizeContentsToFitLayoutGroup;
 
                         // On the main axis the fitter uses preferred width only when
                         // unconstrained. On the cross axis it uses preferred height only when a
