@@ -141,7 +141,8 @@ namespace BELLENO.Core.UI
 
         public override void Highlight()
         {
-            ChildGraphic.gameObject.SetActive(true);
+            if (_childGraphic != null)
+                ChildGraphic.gameObject.SetActive(true);
 
             RefreshButton();
 
@@ -150,7 +151,8 @@ namespace BELLENO.Core.UI
 
         public override void Unhighlight()
         {
-            ChildGraphic.gameObject.SetActive(false);
+            if (_childGraphic != null)
+                ChildGraphic.gameObject.SetActive(false);
 
             RefreshButton();
 
