@@ -131,8 +131,7 @@ namespace BELLENO.Core.UI
                     button.OnSelectionChange(selectedButton == null ? null : (selectedButton == button ? button : null));
                     // Only the clicked button that is now on passes this test. It becomes current
                     // and is reported by its list index, or -1 if it is not in the list.
-                    if ((button == uibutton && button != selectedButton) ||
-                        (button != uibutton && button == selectedButton))
+                    if (button == uibutton && button == selectedButton)
                     {
                         this._currentSelected = button;
                         this.OnOptionSelected?.Invoke(this._buttonList.IndexOf(this._currentSelected));
