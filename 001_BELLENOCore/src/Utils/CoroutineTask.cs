@@ -21,8 +21,8 @@ namespace BELLENO.Core.Utils
         }
 
         //This coroutine will call the action that you send once it has
-        //completed successfully. If the coroutine runs into an exception,
-        //it will catch it and stop running
+        //completed. If the coroutine runs into an exception, it will
+        //catch and log it, stop running and still call the action
         public IEnumerator WrapCoroutine(IEnumerator routine, Action onComplete)
         {
             bool bFinished = false;
@@ -33,11 +33,12 @@ namespace BELLENO.Core.Utils
                 {
                     bFinished = !routine.MoveNext();
                 }
-                catch
+                catch (Exception e)
                 {
-                    // An exception ends the wrapper here, so onComplete never runs and
-                    // RunCoroutine leaves the object in place.
-                    yield break;
+                    // An exception ends the routine here; onComplete still runs so
+                    // RunCoroutine can clean up the object.
+                    Debug.LogException(e);
+                    bFinished = true;
                 }
 
                 //You can't yield a return within a try-catch! So do it here
