@@ -72,10 +72,9 @@ namespace BELLENO.Core.Utils
 		/// </summary>
 		public static void Square( Matrix4x4 matrix, Color? color = null, float duration = 0.0f, bool depthTest = false )
 		{
-            // The corners are half of lossyScale and are then passed through a matrix that scales
-            // again, so the scale counts twice. With scale 2 a corner at 1 becomes 2, and the
-            // outline spans 4 rather than 2.
-            Vector3 halfScale = matrix.lossyScale * 0.5f;
+            // The corners are those of a unit square; the matrix applies position, rotation and
+            // scale, so the scale counts once.
+            Vector3 halfScale = Vector3.one * 0.5f;
             Vector3 basePoint = matrix.MultiplyPoint(new Vector3(-halfScale.x, -halfScale.y, -halfScale.z));
             Vector3 point2 = matrix.MultiplyPoint(new Vector3(halfScale.x, -halfScale.y, -halfScale.z));
             Vector3 point3 = matrix.MultiplyPoint(new Vector3(halfScale.x, halfScale.y, -halfScale.z));
@@ -98,7 +97,7 @@ namespace BELLENO.Core.Utils
 		/// </summary>
 		public static void Cube( Matrix4x4 matrix, Color? color = null, float duration = 0.0f, bool depthTest = false )
 		{
-            Vector3 halfScale = matrix.lossyScale * 0.5f;	   
+            Vector3 halfScale = Vector3.one * 0.5f;	   
 
             Vector3 points0 = matrix.MultiplyPoint(new Vector3(-halfScale.x, -halfScale.y, -halfScale.z));
             Vector3 points1 = matrix.MultiplyPoint(new Vector3(halfScale.x, -halfScale.y, -halfScale.z));
@@ -141,7 +140,7 @@ namespace BELLENO.Core.Utils
 
 		/// <summary>
 		/// Draws the 12 edges of an axis-aligned box: three edges from min, three from max, then
-		/// three from each of the two remaining opposite corners. If min is greater than max on an
+		/// the six edges that touch neither min nor max. If min is greater than max on an
 		/// axis, size is negative on that axis and the same box is still drawn.
 		/// </summary>
 		public static void Bounds( Vector3 min, Vector3 max, Color? color = null, float duration = 0.0f, bool depthTest = false )
@@ -158,11 +157,11 @@ namespace BELLENO.Core.Utils
 
             DebugRenderer.AddLine(min + new Vector3(size.x, size.y, 0.0f), min + new Vector3(0.0f,   size.y, 0.0f), color ?? Color.white, duration, depthTest);
             DebugRenderer.AddLine(min + new Vector3(size.x, size.y, 0.0f), min + new Vector3(size.x, 0.0f,   0.0f), color ?? Color.white, duration, depthTest);
-            DebugRenderer.AddLine(min + new Vector3(size.x, size.y, 0.0f), min + new Vector3(size.x, size.y, size.z), color ?? Color.white, duration, depthTest);
+            DebugRenderer.AddLine(min + new Vector3(size.x, 0.0f,   0.0f), min + new Vector3(size.x, 0.0f,   size.z), color ?? Color.white, duration, depthTest);
 
             DebugRenderer.AddLine(max - new Vector3(size.x, size.y, 0.0f), max - new Vector3(0.0f,   size.y, 0.0f), color ?? Color.white, duration, depthTest);
             DebugRenderer.AddLine(max - new Vector3(size.x, size.y, 0.0f), max - new Vector3(size.x, 0.0f,   0.0f), color ?? Color.white, duration, depthTest);
-            DebugRenderer.AddLine(max - new Vector3(size.x, size.y, 0.0f), max - new Vector3(size.x, size.y, size.z), color ?? Color.white, duration, depthTest);
+            DebugRenderer.AddLine(max - new Vector3(size.x, 0.0f,   0.0f), max - new Vector3(size.x, 0.0f,   size.z), color ?? Color.white, duration, depthTest);
         }
 
 		/// <summary>
@@ -183,11 +182,11 @@ namespace BELLENO.Core.Utils
                       
             DebugRenderer.AddLine(transform.MultiplyPoint(min + new Vector3(size.x, size.y, 0.0f)), transform.MultiplyPoint(min + new Vector3(0.0f, size.y, 0.0f)), color ?? Color.white, duration, depthTest);
             DebugRenderer.AddLine(transform.MultiplyPoint(min + new Vector3(size.x, size.y, 0.0f)), transform.MultiplyPoint(min + new Vector3(size.x, 0.0f, 0.0f)), color ?? Color.white, duration, depthTest);
-            DebugRenderer.AddLine(transform.MultiplyPoint(min + new Vector3(size.x, size.y, 0.0f)), transform.MultiplyPoint(min + new Vector3(size.x, size.y, size.z)), color ?? Color.white, duration, depthTest);
+            DebugRenderer.AddLine(transform.MultiplyPoint(min + new Vector3(size.x, 0.0f, 0.0f)), transform.MultiplyPoint(min + new Vector3(size.x, 0.0f, size.z)), color ?? Color.white, duration, depthTest);
                       
             DebugRenderer.AddLine(transform.MultiplyPoint(max - new Vector3(size.x, size.y, 0.0f)), transform.MultiplyPoint(max - new Vector3(0.0f, size.y, 0.0f)), color ?? Color.white, duration, depthTest);
             DebugRenderer.AddLine(transform.MultiplyPoint(max - new Vector3(size.x, size.y, 0.0f)), transform.MultiplyPoint(max - new Vector3(size.x, 0.0f, 0.0f)), color ?? Color.white, duration, depthTest);
-            DebugRenderer.AddLine(transform.MultiplyPoint(max - new Vector3(size.x, size.y, 0.0f)), transform.MultiplyPoint(max - new Vector3(size.x, size.y, size.z)), color ?? Color.white, duration, depthTest);
+            DebugRenderer.AddLine(transform.MultiplyPoint(max - new Vector3(size.x, 0.0f, 0.0f)), transform.MultiplyPoint(max - new Vector3(size.x, 0.0f, size.z)), color ?? Color.white, duration, depthTest);
         }
 
 		/// <summary>
@@ -239,9 +238,9 @@ namespace BELLENO.Core.Utils
 			// Ring axes are built perpendicular to the start-to-end direction.
 			Vector3 positionY = (end - start).normalized;
 
-			// This cross uses the end point itself, not a fixed up vector. When end is parallel to
-			// the axis, or at the origin, the result is zero and the rings collapse.
-			Vector3 positionX = Vector3.Cross(positionY, end);
+			// This cross uses world up, or world right when the axis is close to vertical, so the
+			// result is never zero for a non-zero axis.
+			Vector3 positionX = Vector3.Cross(positionY, Mathf.Abs(positionY.y) < 0.9f ? Vector3.up : Vector3.right);
 			positionX.Normalize();
 
 			Vector3 positionZ = Vector3.Cross(positionX, positionY);
