@@ -47,9 +47,8 @@ namespace BELLENO.Core.Utils
                 // name and live in BELLENO.Core.Utils. A type without a public parameterless
                 // constructor makes CreateInstance throw.
                 Type newType = GameData.Assemblies.Core.GetType("BELLENO.Core.Utils." + file.Name.Replace(".cs", ""));
-                // When T is DebugVarBase itself, any found type is accepted; otherwise only types
-                // assignable to T are kept.
-                if ( newType == null || (type != debugVarType && type.IsAssignableFrom(newType) == false) )
+                // Only found types that derive from DebugVarBase are kept.
+                if ( newType == null || debugVarType.IsAssignableFrom(newType) == false )
                 {
                     continue;
                 }
