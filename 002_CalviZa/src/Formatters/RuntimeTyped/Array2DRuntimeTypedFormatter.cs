@@ -29,13 +29,14 @@ namespace CalviZa.Formatters.RuntimeTyped
         /// </summary>
         void IObjectFormatter.SerialiseObject(object instance, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            // Each slot along dimension 0 is written with the element type of the storage type.
+            // Each slot along dimension 0 is written as a 1D array of the element type of the storage type.
             var elementType = storageType.GetElementType();
+            var array = (Array)instance;
 
-            // Only GetLength(0) is walked; the second dimension is never iterated here.
-            for (var i = 0; i < ((Array)instance).GetLength(0); i++)
+            // Each row along dimension 0 is copied out across dimension 1.
+            for (var i = 0; i < array.GetLength(0); i++)
             {
-                serialiser.Serialise(elementType, ((Array)instance).GetValue(i), ref writer);
+                serialiser.Serialise(elementType.MakeArrayType(), GetRow(array, elementType, i), ref writer);
             }
         }
 
@@ -46,22 +47,23 @@ namespace CalviZa.Formatters.RuntimeTyped
         Result IObjectFormatter.DeserialiseObject(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
             var elementType = storageType.GetElementType();
-            // For a non-jagged element type the element is read as a 1D array of it, e.g. int[,]
+            // Each slot is read as a 1D array of the element type, e.g. int[,]
             // reads each slot as int[].
-            if (!elementType.IsArray)
-            {
-                // Type[,] etc
-                elementType = elementType.MakeArrayType();
-            }
+            // Type[,] etc
+            var rowType = elementType.MakeArrayType();
 
             var array = (Array) instance;
             for (var i = 0; i < array.GetLength(0); i++)
             {
-                var val = array.GetValue(i);
-                var result = serialiser.Deserialise(elementType, ref val, ref reader);
+                object val = GetRow(array, elementType, i);
+                var result = serialiser.Deserialise(rowType, ref val, ref reader);
                 if (result.Failed) return result;
 
-                array.SetValue(val, i);
+                var row = (Array)val;
+                for (var j = 0; j < array.GetLength(1); j++)
+                {
+                    array.SetValue(row.GetValue(j), i, j);
+                }
                 // Reassigning instance keeps the caller's reference on the same array after each
                 // slot.
                 instance = array;
@@ -97,6 +99,16 @@ namespace CalviZa.Formatters.RuntimeTyped
             }
 
             return array;
+        }
+
+        private static Array GetRow(Array array, Type elementType, int i)
+        {
+            var row = Array.CreateInstance(elementType, array.GetLength(1));
+            for (var j = 0; j < row.Length; j++)
+            {
+                row.SetValue(array.GetValue(i, j), j);
+            }
+            return row;
         }
     }
 }
