@@ -36,8 +36,8 @@ namespace CalviZa.Formatters.RuntimeTyped
         /// </summary>
         void IObjectFormatter.SerialiseObject(object instance_, Type storageType, ref MessagePackWriter writer, Serialiser serialiser)
         {
-            // Key and value types come from generic arguments, so a non-generic IDictionary fails
-            // there.
+            // Key and value types come from generic arguments; a non-generic IDictionary uses
+            // object for both.
             GetKeyValueTypes(storageType, out var keyType, out var valueType);
 
             var dictionary = (IDictionary) instance_;
@@ -113,11 +113,11 @@ namespace CalviZa.Formatters.RuntimeTyped
         /// </summary>
         private static void GetKeyValueTypes(Type dictionaryType, out Type keyStorageType, out Type valueStorageType)
         {
-            // Assumes a type with at least two generic arguments, key first and value second.
+            // Uses the first two generic arguments, key first and value second, or object when there are fewer.
             var kvpType = dictionaryType.GetGenericArguments();
 
-            keyStorageType = kvpType[0];
-            valueStorageType = kvpType[1];
+            keyStorageType = kvpType.Length > 1 ? kvpType[0] : typeof(object);
+            valueStorageType = kvpType.Length > 1 ? kvpType[1] : typeof(object);
         }
 
         /// <summary>
