@@ -152,7 +152,7 @@ namespace CalviZa.Formatters.RuntimeTyped
                 {
                     foreach (var method in type.GetMethods())
                     {
-                        if (method.Name == "Add")
+                        if (method.Name == "Add" && method.GetParameters().Length == 1)
                         {
                             return method;
                         }
