@@ -21,8 +21,7 @@ namespace CalviZa.Formatters.RuntimeTyped
         }
         private Result Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            instance = CreateInstance(storageType, serialiser, ref reader);
-            return serialiser.DeserialiseInternal(Reflector.GetField(storageType, nameof(System.Collections.Generic.KeyValuePair<object, object>.Key)).FieldType, ref instance, typeof(System.Collections.Generic.KeyValuePair<,>).GetGenericArguments()[0], ref reader);
+            return ((IObjectFormatter)this).DeserialiseObject(ref instance, storageType, ref reader, serialiser);
         }
         
         public object CreateInstance(Type instanceType, Serialiser serialiser, ref MessagePackReader reader)
