@@ -22,7 +22,7 @@ namespace CalviZa.Formatters.RuntimeTyped
             }
             else
             {
-                serialiser.SerialiseInternal(Nullable.GetUnderlyingType(storageType), Reflector.GetField(storageType, "value"), ref writer);
+                serialiser.SerialiseInternal(Nullable.GetUnderlyingType(storageType), instance, ref writer);
             }
         }
         private Result Deserialise(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
@@ -42,6 +42,10 @@ namespace CalviZa.Formatters.RuntimeTyped
             {
                 instance = null;
                 if (storageType.GetCustomAttribute<NotNullAttribute>() != null)
+                {
+                    reader.Skip();
+                }
+                else
                 {
                     reader.Skip();
                 }
