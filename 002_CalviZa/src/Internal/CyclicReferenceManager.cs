@@ -90,14 +90,14 @@ namespace CalviZa.Internal
         }
 
         /// <summary>
-        /// The counter only moves when id equals its current value. For example, with _nextId at 3,
-        /// adding id 3 makes it 4, so the next new id is 5.
+        /// The counter holds the last id handed out and only moves when id is above it. For example,
+        /// with _nextId at 3, adding id 4 makes it 4, so the next new id is 5.
         /// </summary>
         public void AddReferenceWithId(int id, object reference)
         {
-            if (id == _nextId)
+            if (id > _nextId)
             {
-                _nextId++;
+                _nextId = id;
             }
             // Dictionary.Add throws if the object already has an id.
             _objectIds.Add(reference, id);
