@@ -108,9 +108,9 @@ namespace JALTETOR.AOTFormatters
 						switch (num)
 						{
 						case 0:
-							// The class-marker key hands the whole instance back to the
-							// serialiser.
-							serialiser.Deserialise<SubGoal_CompleteChallengesSaveData>(ref instance, ref reader);
+							// The class-marker key carries an int constant, which is read and not
+							// stored in any field.
+							reader.ReadInt32();
 							break;
 						case 1:
 							serialiser.Deserialise<GoalStatus>(out instance.GoalStatus, ref reader);
