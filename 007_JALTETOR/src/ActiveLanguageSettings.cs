@@ -130,6 +130,7 @@ public class ActiveLanguageSettings : MustCallDestroy
         _preferences.Language.SelectedAudioLanguage = Preferences.LanguagePreferences.AudioLanguage.NotSet;
         var currentLanguage = CurrentLanguage;
         ApplyCorrectLanguageAtStartup();
+        SetAudioLanguageFromLanguage(CurrentLanguage);
         // The comparison is against NotSet, so the event fires whenever a language gets assigned.
         // It does not fire only when the language differs from the one before the reset.
         if (CurrentLanguage != currentLanguage)
