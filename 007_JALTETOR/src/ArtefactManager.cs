@@ -114,6 +114,7 @@ namespace JALTETOR
             // The effect is sent immediately with the item's list position, before the item is
             // destroyed; Sold is deferred.
             MessageHub.Service.Trigger(new Artefact.TriggerSaleEffect(index));
+            _forSale.RemoveAt(index);
             MessageHub.Service.TriggerDeferred(new Artefact.Sold(item));
             item.TryRemoveAndDestroy();
         }
