@@ -63,14 +63,16 @@ public class AwardsManager : IGameSystem, IGameSystemDebug
     /// </summary>
     public void CalculateAwards()
     {
-        // Only awards already in this set are checked, so an award is never added here, only
-        // re-counted.
-        foreach (var award in Awards)
+        // Every configured award is checked; a won award is added to the held set, or re-counted
+        // if already held.
+        foreach (var candidate in AllAwards)
         {
-            // When AwardAll is set, prerequisites are skipped and every held award is counted and
+            // When AwardAll is set, prerequisites are skipped and every award is counted and
             // reported.
-            if (AwardAll || award.PrerequisitesPass())
+            if (AwardAll || candidate.PrerequisitesPass())
             {
+                var award = Awards.FirstOrDefault(x => x.GetDefID() == candidate.GetDefID()) ?? candidate;
+                Awards.Add(award);
                 award.IncrementCount();
                 BELLENO.Reporter.AwardUnlocked(award.Definition);
             }
