@@ -77,7 +77,7 @@ namespace JALTETOR
                 _transform = GameObject.transform;
                 GameLayers.SetLayerRecursively(GameObject, GameLayers.LayerType.Interactable);
 
-                // The animator is optional here, but Update calls it without a null check once a
+                // The animator is optional here; Update checks it for null before use once a
                 // timer runs out.
                 if(GameObject.TryGetComponent(out _animator))
                 {
@@ -128,7 +128,10 @@ namespace JALTETOR
             if (_state != EState.Hidden)
             {
                 _state = EState.Hidden;
-                _animator.SetTrigger(ParamHide);
+                if (_animator != null)
+                {
+                    _animator.SetTrigger(ParamHide);
+                }
                 _timer = Definition.GetTimeToHide();
 
                 return false;
@@ -138,7 +141,10 @@ namespace JALTETOR
             // ends it rather than surfacing again.
             if (++_popupCount >= Definition.MaxPopupCount)
             {
-                _animator.SetBool(ParamCaptured, false);
+                if (_animator != null)
+                {
+                    _animator.SetBool(ParamCaptured, false);
+                }
                 return true;
             }
 
@@ -173,7 +179,7 @@ namespace JALTETOR
                 {
                     int index = -1;
 
-                    if (Definition.HasChanceOfMoving())
+                    if (Definition.HasChanceOfMoving() && _currentPlot != null)
                     {
                         // Find the nearest plot to the current one
                         float closestDist = float.MaxValue;
