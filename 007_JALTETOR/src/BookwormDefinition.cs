@@ -83,9 +83,9 @@ namespace JALTETOR
 
         public bool HasChanceOfMoving()
         {
-            // True when a roll in 0 to 100 exceeds ChanceOfMoving, so the default 0 almost always
-            // returns true and 100 never does.
-            return UnityEngine.Random.Range(0f, 100f) > ChanceOfMoving;
+            // True when a roll in 0 to 100 falls below ChanceOfMoving, so the default 0 never
+            // returns true and 100 almost always does.
+            return UnityEngine.Random.Range(0f, 100f) < ChanceOfMoving;
         }
 
         public string ValidationText { get; set; }
