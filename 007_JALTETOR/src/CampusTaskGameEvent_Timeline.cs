@@ -53,7 +53,7 @@ namespace JALTETOR
         public StaticInt Month = new(new ValueBox<int>(-1, 0, 12));
         
         [SerializeReference, MarkdownTooltip("The year to listen to")]
-        public StaticInt Year;
+        public StaticInt Year = new(new ValueBox<int>(-1, 0, 12));
 
         public override void CreateBlittable(ref EDBTaskGameEvent_Timeline element, GraphDefinition graph)
         {
