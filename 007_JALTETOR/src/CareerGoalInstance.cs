@@ -204,9 +204,9 @@ public partial class CareerGoalInstance : MustCallDestroy
 			}
 		}
 
-		// Pinning an unclaimed goal always resets its active rank to R1, and listeners are
+		// Pinning an unclaimed goal with no active rank sets its active rank to R1, and listeners are
 		// notified even when the pinned state did not change.
-		if (pinned && (CurrentGoalStatus & CareerGoalStatus.AllClaimedFlags) == 0)
+		if (pinned && (CurrentGoalStatus & CareerGoalStatus.AllClaimedFlags) == 0 && CurrentActiveRank == CareerGoalRank.None)
 		{
 			SetActiveRank(CareerGoalRank.Bronze);
 		}
