@@ -52,10 +52,10 @@ namespace JALTETOR
                     if (index < 0) continue;
                     var rowRef = Dependencies.Dependencies.EdbRoomPreference.GetRowRef(index);
                     // CopyRow returns the index of the new row, and that index receives the
-                    // multiplier below. The Sex write goes through the original rowRef, so which
-                    // row ends up tagged with this sex follows CopyRow's handling of rows.
+                    // multiplier below. The Sex write also goes to that new row, so the neutral
+                    // original stays untouched.
                     index = Dependencies.Dependencies.EdbRoomPreference.CopyRow(rowRef);
-                    Dependencies.Dependencies.EdbRoomPreference.GetRow(rowRef).Sex = Sex;
+                    Dependencies.Dependencies.EdbRoomPreference.GetRow(index).Sex = Sex;
                 }
                 ref var edbPreference      = ref Dependencies.Dependencies.EdbRoomPreference.GetRow(index);
                 // Preferences multiply and are never assigned. With a table value of 2 and a
@@ -151,9 +151,10 @@ namespace JALTETOR
         public virtual void CreateEntity(Vector3 position, Quaternion rotation)
         {
             // Must run after CreateObject, because CharacterComponent comes from the template root
-            // built there. From here on, the Transform, GameObject and Model properties refer to
-            // the instantiated copy.
+            // built there. From here on, the Transform, GameObject, CharacterComponent and Model
+            // properties refer to the instantiated copy.
             GameObject = GameObject.Instantiate(CharacterComponent.gameObject, position, rotation);
+            CharacterComponent = GameObject.GetComponent<CharacterComponent>();
             GameObject.name = ToString();
             TimeCreated = Time.time;
             Transform = GameObject.transform;
@@ -199,10 +200,10 @@ namespace JALTETOR
 
         public void Warp(Vector3 position)
         {
-            // Both the nav agent and the component's transform are moved, so navigation and the
+            // Both the nav agent and the character's transform are moved, so navigation and the
             // visible position stay in step.
             NavAgent.Warp(position);
-            CharacterComponent.transform.position = position;
+            Transform.position = position;
         }
 
         /// <summary> Default implementation for registering a character </summary>
@@ -355,7 +356,7 @@ namespace JALTETOR
                 if (index < 0) return;
                 var rowRef = Dependencies.Dependencies.EdbRoomPreference.GetRowRef(index);
                 index = Dependencies.Dependencies.EdbRoomPreference.CopyRow(rowRef);
-                Dependencies.Dependencies.EdbRoomPreference.GetRow(rowRef).Sex = Sex;
+                Dependencies.Dependencies.EdbRoomPreference.GetRow(index).Sex = Sex;
             }
             ref var edbPreference      = ref Dependencies.Dependencies.EdbRoomPreference.GetRow(index);
             edbPreference.Preference *= preference;
