@@ -342,14 +342,16 @@ namespace JALTETOR
                         selector: static option => option.Weight);
 
                     var module = selectedChoice.CharacterModule;
-                    // The recursive call clears parts first and restores the random state on
-                    // return. This means only the last child module's parts survive in the list.
+                    // The recursive call fills its own list and restores the random state on
+                    // return. Its parts are then appended to this module's list.
+                    var childParts = new List<ModularPart>();
                     module.GetRandomCharacterParts(
                         appearanceData,
-                        ref parts,
+                        ref childParts,
                         exclusions: exclusions,
                         characterModuleConfig,
                         materialOverrideData);
+                    parts.AddRange(childParts);
                 }
 
                 ++childIndex;
