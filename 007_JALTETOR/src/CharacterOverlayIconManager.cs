@@ -478,8 +478,7 @@ namespace JALTETOR
 				AddCharacterIcons(ref _patientIconMesh, _patients);
 			}
 
-			// Groups left with a count of zero are skipped by ConstructMesh and keep whatever mesh
-			// they last had.
+			// Groups left with a count of zero are hidden by ConstructMesh.
 			ConstructMesh(ref _assistantNormalIconMesh);
 			ConstructMesh(ref _assistantProblemIconMesh);
 			ConstructMesh(ref _janitorNormalIconMesh);
@@ -594,13 +593,18 @@ namespace JALTETOR
 
 		/// <summary>
 		/// Every maintenance icon is returned and rebuilt each call, using the rooms that
-		/// UpdateRoomIcons last gathered.
+		/// UpdateRoomIcons last gathered, or a freshly gathered list when room icons are off.
 		/// </summary>
 		private void UpdateMaintenanceIcons()
 		{
 			_CharacterOverlayIconManager_UpdateMaintenanceIcons_Marker.Begin();
 
 			ClearMaintenanceIcons();
+
+			if ((_activeFilter & StaffOverviewFilter.Rooms) == 0)
+			{
+				_campusState.RoomManager.GetRoomList(_roomList);
+			}
 
 			for (var i = 0; i < _roomList.Count; i++)
 			{
@@ -896,6 +900,7 @@ namespace JALTETOR
 
 			if (mesh.characterIndex == 0)
 			{
+				mesh.GameObject.SetActive(false);
 				_CharacterOverlayIconManager_ConstructMesh_Marker.End();
 				return;
 			}
@@ -924,12 +929,13 @@ namespace JALTETOR
 			mesh.MeshRenderer.material.SetColor("_CenterColor", mesh.Colors[0]);
 
 			mesh.GameObject.SetActive(true);
+			mesh.characterIndex = 0;
 			_CharacterOverlayIconManager_ConstructMesh_Marker.End();
 		}
 
 		/// <summary>
 		/// A filter of zero hides and clears all pooled icons and removes the pool. Any other value
-		/// builds a new pool.
+		/// builds a pool if none exists.
 		/// </summary>
 		public void SetEnabled(StaffOverviewFilter filter)
 		{
@@ -941,8 +947,9 @@ namespace JALTETOR
 				ClearRoomIcons();
 				ClearMaintenanceIcons();
 				PoolingUtils.RemovePool(_iconPrefabPool);
+				_iconPrefabPool = null;
 			}
-			else
+			else if (_iconPrefabPool == null)
 			{
 				_iconPrefabPool = new PrefabPool(gameObject.transform, _config._iconPrefab.gameObject,
 					new ByPassGameObjectDestroy(), _config.IconPoolSize);
