@@ -103,7 +103,7 @@ namespace JALTETOR
                             // duplicate traits.
                             if (!student.Traits.Contains(perk))
                             {
-                                student.AddNewCharacterTrait(perk, CharacterTrait.Source.SpawnTime);
+                                student.AddNewCharacterTrait(perk, CharacterTrait.Source.XP);
                             }
                         }
                     }
@@ -144,8 +144,8 @@ namespace JALTETOR
                         {
                             foreach (CharacterTrait trait in traits)
                             {
-                                // Only traits whose source is XP are removed, while ApplyPerks
-                                // adds its traits with the SpawnTime source.
+                                // Only traits whose source is XP are removed, matching the source
+                                // ApplyPerks adds its traits with.
                                 if (trait.TraitSource == CharacterTrait.Source.XP && trait.TraitDefinition == perk)
                                 {
                                     student.RemoveCharacterTrait(trait);
