@@ -635,9 +635,16 @@ namespace JALTETOR
 
         private void CalculateCourseRequirements(CourseConfig course)
         {
+            foreach (var widget in _instantiatedWidgets)
+            {
+                _widgets.Remove(widget);
+                if (widget != null) Destroy(widget.gameObject);
+            }
+            _instantiatedWidgets.Clear();
+
             _rooms         = new List<WidgetCourseRequirement.Data>();
-            // Each call builds fresh lists and binds new widgets, and nothing here unbinds the
-            // ones from an earlier call, so calling this twice leaves two sets in the same roots.
+            // Each call builds fresh lists and binds new widgets; the widgets from an earlier
+            // call are destroyed above, so only one set stays in the roots.
             _selfStudy     = new List<WidgetCourseRequirement.Data>();
             _qualifications = new List<WidgetCourseRequirement.Data>();
             
@@ -712,8 +719,8 @@ namespace JALTETOR
 
                 // Update teacher based widgets
                 _barAssessmentScore.Value = _qualifications[0].summinedValue > 0
-                    ? (short)((int.Parse(_parentHub.RetreiveCampusActiveTeachers_Value()) /
-                               _qualifications[0].summinedValue) * 100)
+                    ? (short)((int.Parse(_parentHub.RetreiveCampusActiveTeachers_Value()) * 100) /
+                               _qualifications[0].summinedValue)
                     : (short)0;
 
                 _assessmentScoreNotApplicable.SetActive(false);
@@ -774,8 +781,8 @@ namespace JALTETOR
         
         private T AddWidget<T>(T prefab, [Optional] Transform root) where T : Widget
         {
-            // Each bound widget is tracked in _instantiatedWidgets; nothing in this file removes
-            // entries from that list.
+            // Each bound widget is tracked in _instantiatedWidgets; the list is cleared when the
+            // requirements are rebuilt.
             T newWidget = _widgets.Bind(prefab, root);
             newWidget.gameObject.SetActive(true);
             _instantiatedWidgets.Add(newWidget);
