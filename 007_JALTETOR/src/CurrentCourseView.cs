@@ -748,7 +748,7 @@ namespace JALTETOR
                 // The curve value drives both scale and offset. At curve 0 the panel sits at
                 // -_upgradeInfoPanelLerpHeight with zero height; at curve 1 it sits at y 0 with
                 // full height.
-                _upgradeInfoPanelToAnimate.localPosition = new Vector3 ( 2.5f, Mathf.Lerp ( 0, -_upgradeInfoPanelLerpHeight, _upgradeInfoShowHideCurve.Evaluate ( _upgradeAnimProgress ) ), 0.0f );
+                _upgradeInfoPanelToAnimate.localPosition = new Vector3 ( 2.5f, Mathf.Lerp ( -_upgradeInfoPanelLerpHeight, 0, _upgradeInfoShowHideCurve.Evaluate ( _upgradeAnimProgress ) ), 0.0f );
 
                 yield return null;
             }
