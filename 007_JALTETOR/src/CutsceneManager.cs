@@ -160,7 +160,8 @@ public class CutsceneManager : IGameSystemUpdate
     {
         // Wait until the entire loading process has completed
         if (!LongLoadingIndicator.GetCurrentLoadingStatus(out LongLoadingIndicator.LoadingStatus loadingStatus) ||
-            loadingStatus == LongLoadingIndicator.LoadingStatus.NotActive)
+            loadingStatus == LongLoadingIndicator.LoadingStatus.NotActive ||
+            loadingStatus == LongLoadingIndicator.LoadingStatus.Idle)
         {
             // If loading has completed (Idle or NotActive states), do a few more frames of delay before actually starting the cutscene
             // (this helps ensure that the loading indicator is actually finished, not just waiting for a follow-on load operation)
@@ -207,9 +208,8 @@ public class CutsceneManager : IGameSystemUpdate
 
         // Audio starts from a coroutine because clips may still be loading; the cut's camera
         // motion runs in parallel meanwhile.
-        _coroutineWaitForAudioLoad = Coroutines.Start(WaitForAudioToLoad());
-
         ChangeState(CutsceneState.InCameraCut);
+        _coroutineWaitForAudioLoad = Coroutines.Start(WaitForAudioToLoad());
     }
 
     private Coroutine _coroutineWaitForAudioLoad;
@@ -291,9 +291,9 @@ public class CutsceneManager : IGameSystemUpdate
         }
 
         _cutsceneCamera.transform.position =
-            Vector3.Lerp(cut.startPos, cut.endPos, panFraction);
+            Vector3.LerpUnclamped(cut.startPos, cut.endPos, panFraction);
 
-        Quaternion pan = Quaternion.Slerp(cut.startRotation, cut.endRotation, panFraction);
+        Quaternion pan = Quaternion.SlerpUnclamped(cut.startRotation, cut.endRotation, panFraction);
         Quaternion tilt = Quaternion.Slerp(cut.startTilt, cut.endTilt, tiltFraction);
         _cutsceneCamera.transform.rotation = pan * tilt;
 
@@ -421,7 +421,7 @@ public class CutsceneManager : IGameSystemUpdate
     {
         // The corners are the frustum corners are given starting in the bottom left in screen space then proceeding counterclockwise
         _cutsceneCamera.CalculateFrustumCorners(new Rect(0f, 0f, 1f, 1f),
-            _cutsceneCamera.farClipPlane,
+            QualitySettings.shadowDistance,
             Camera.MonoOrStereoscopicEye.Mono,
             _frustumCorners);
 
@@ -429,8 +429,7 @@ public class CutsceneManager : IGameSystemUpdate
         float maxDistSqr = Mathf.Max((_frustumCorners[2] - _frustumCorners[0]).sqrMagnitude,
             (_frustumCorners[3] - _frustumCorners[1]).sqrMagnitude);
 
-        // The far plane becomes the longer frustum diagonal at the current far plane, so repeated
-        // calls grow it with each cut.
+        // The far plane becomes the longer frustum diagonal at the shadow distance.
         _cutsceneCamera.farClipPlane = Mathf.Sqrt(maxDistSqr);
     }
 

@@ -9,7 +9,8 @@ namespace JALTETOR
 		{
 			NotActive,
 			Active,
-			Finishing
+			Finishing,
+			Idle
 		}
 
 		private static LoadingStatus _status = LoadingStatus.NotActive;
