@@ -26,7 +26,7 @@ namespace JALTETOR
 			{
 				dateTime2 = new DateTime(now.Year, 12, 31, 0, 0, 0);
 			}
-			return now >= dateTime && now <= dateTime2;
+			return now >= dateTime && now.Date <= dateTime2.Date;
 		}
 
 		public string FromDate;
