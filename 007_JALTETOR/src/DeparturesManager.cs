@@ -35,8 +35,8 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
 
   public bool HasEnabledMethodForItem(GameItemInstance item)
   {
-    // Looks up by item ID and reports enabled only if that first match is enabled.
-    return GetDepartureMethodByItemID(item.ID)?.IsEnabled ?? false;
+    // Looks up by the item's entity and reports enabled only if that first match is enabled.
+    return _methods.Find(x => x.Entity.Equals(item.Entity))?.IsEnabled ?? false;
   }
 
   public void EnableMethodForItem(GameItemInstance item, bool bEnable)
@@ -49,12 +49,7 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
       if (item.Entity.Equals(method.Entity))
       {
         method.IsEnabled = bEnable;
-        // Disabled methods are removed from the list; unlike arrivals, nothing is destroyed.
-        if (!bEnable)
-        {
-          _methods.RemoveAt(index);
-          continue;
-        }
+        // Disabled methods stay in the list; unlike arrivals, nothing is destroyed.
       }
       ++index;
     }
@@ -75,6 +70,7 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
       {
         saveData1.ItemEntityIndex = EntityIndexTable.FindIndex(method.Entity);
         saveData1.ItemID = method.Definition.ItemID;
+        saveData1.IsDisabled = !method.IsEnabled;
         method.Save(ref saveData1);
         departureMethodSaveDataList.Add(saveData1);
       }
@@ -109,6 +105,7 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
       {
         DepartureMethod method1 = methodByItemId.Create(managed.Entity);
         method1.Definition.DefinitionID = method.DefinitionID;
+        method1.IsEnabled = !method.IsDisabled;
         method1.Load(in method, managedEntities);
         AddMethod(method1);
       }
