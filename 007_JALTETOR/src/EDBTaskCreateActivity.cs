@@ -177,6 +177,7 @@ namespace JALTETOR
                 // Only the first task element and the first control element are used for each
                 // graph entity.
                 Start(graphEntity, in graph, tasks[0], ref taskControls.ElementAt(0), ref transition);
+                graph.Transition = transition;
             }
         }
 
