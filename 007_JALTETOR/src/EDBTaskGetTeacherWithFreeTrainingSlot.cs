@@ -42,7 +42,7 @@ namespace JALTETOR
     {
         [SerializeReference]
         public DynamicEntity_Character StoreCharacterTo;
-        [SerializeReference]
+        [SerializeField]
         public EStaffType StaffType;
 
         /// <summary>
