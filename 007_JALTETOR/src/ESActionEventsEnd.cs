@@ -21,7 +21,7 @@ namespace JALTETOR
             {
                 ref GraphDefinition g = ref gd.GetGraphReference(action.ActionGraph);
                 events.ExecuteECBAction(actionEntity, ecb, ref g);
-            }).WithoutBurst().WithStructuralChanges().Run();
+            }).WithAll<ECActionEvents>().WithoutBurst().WithStructuralChanges().Run();
         }
     }
 }
