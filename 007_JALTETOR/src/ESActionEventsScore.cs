@@ -111,6 +111,7 @@ public partial class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPaus
 					{
 						actionData.CachedEvents = new NativeSlice<CampusEventInstance>(_campusEventData.Scheduled, loopsOverTime: true);
 					}
+					actionData.CachedEventID = -1;
 					actionData.CachingEvents = true;
 					// Scoring waits for a later frame, and only while CachingEvents is false.
 					return;
