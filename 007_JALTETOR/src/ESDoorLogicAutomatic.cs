@@ -22,6 +22,7 @@ namespace JALTETOR
             {
                 characters.Add(ECCharacter.Characters[i]);
             }
+            this._cfeTransform = GetComponentDataFromEntity<ECTransform>(true);
             ComponentDataFromEntity<ECTransform> transformComponents = this._cfeTransform;
             // A door counts as triggered when any one character is inside its area; the first hit
             // restarts the timer and stops the scan, so with no characters nothing changes.
