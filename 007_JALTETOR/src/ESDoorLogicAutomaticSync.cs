@@ -10,7 +10,7 @@ namespace JALTETOR
             // managed class.
             Entities
                 .WithoutBurst()
-                .ForEach((Entity entity, AutomaticSlidingDoorsComponent slidingDoorsComponent, in ECDoorLogicAutomatic doorLogic) =>
+                .ForEach((Entity entity, AutomaticSlidingDoorsComponent slidingDoorsComponent, ref ECDoorLogicAutomatic doorLogic) =>
                 {
                     // A door only enters Moving when nothing requires it open and its sliding data
                     // says movement starts next; doors already moving are left alone.
