@@ -77,10 +77,11 @@ namespace JALTETOR
 						var task = tasks[i];
 						var control = taskControls[i];
 
-						// Start gets a copy of Transition, so the flag it sets does not reach
-						// control or the buffer.
+						// Start gets a copy of Transition, so the flag it sets is stored back into
+						// control before the buffer is written.
 						var transition = control.Transition;
 						ESExecuteTaskCheckCharacterAttribute.Start(graphEntity, in graph, in task, ref control, ref transition, entityVars, cfeAttributes);
+						control.Transition = transition;
 
 						// Update
 						taskControls[i] = control;
