@@ -112,6 +112,8 @@ namespace JALTETOR
                             break;
                         }
                         idx = transition.NextIdx;
+                        if (idx >= taskControls.Length)
+                            break;
 
                         taskControls.ElementAt(idx).ResetTransition();
                     }
