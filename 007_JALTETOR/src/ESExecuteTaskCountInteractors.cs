@@ -23,6 +23,7 @@ namespace JALTETOR
                 // Only the first task element and the first control element are used for each
                 // graph entity.
                 ESExecuteTaskCountInteractors.Tick(graphEntity, tasks[0], ref taskControls.ElementAt(0), ref transition);
+                graph.Transition = transition;
             }).WithoutBurst().Run();
         }
 
