@@ -30,15 +30,16 @@ namespace JALTETOR
 
 		protected override void UpdateAll()
 		{
+			_cfeTransform = GetComponentDataFromEntity<ECTransform>(true);
 			var transformComponents = _cfeTransform;
 			var roomFromEntity = _cfeCanEnter;
-			Entities.ForEach((Entity graphEntity, ref BELLENO.Core.GOOSE.ECGraph graph, ref DynamicBuffer<BELLENO.Core.GOOSE.EDBControlTask> taskControls, in DynamicBuffer<EDBTaskFindFloorArea> tasks) =>
+			Entities.ForEach((Entity graphEntity, ref BELLENO.Core.GOOSE.ECGraph graph, ref DynamicBuffer<BELLENO.Core.GOOSE.EDBControlTask> taskControls, ref DynamicBuffer<EDBTaskFindFloorArea> tasks) =>
 			{
 				for (int i = 0; i < tasks.Length; i++)
 				{
 					var task = tasks[i];
 					// Only tasks that the evaluator marks ready this tick are started, and only
-					// those get their control written back.
+					// those get their task and control written back.
 					if (BELLENO.Core.GOOSE.Evaluator.ReadyForExecution(ref task, ref taskControls, graph.DeltaTicks, BELLENO.Core.GOOSE.StateResult.Executing, out var control))
 					{
 						// The campus and the start position are both read from the StoreTo entity,
@@ -47,6 +48,7 @@ namespace JALTETOR
 						var position = transformComponents[task.StoreFloorAreaTo.StaticValue].Position;
 						Start(graphEntity, ref graph, ref task, ref control, campus, position, roomFromEntity);
 						taskControls[i] = control;
+						tasks[i] = task;
 					}
 				}
 			}).WithoutBurst().Run();
