@@ -6,7 +6,7 @@ using BELLENO.Core.GOOSE;
 namespace JALTETOR;
 
 public class ESExecuteTaskGameEvent_BlueprintValidDrag : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_BlueprintValidDrag,
-    TaskGameEvent_CancelBuild>
+    TaskGameEvent_BlueprintValidDrag>
 {
     private bool _eventHit;
 

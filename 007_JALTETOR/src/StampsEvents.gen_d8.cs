@@ -14,11 +14,11 @@ namespace JALTETOR
 {
     /// <summary>
     /// Runs graph tasks that wait for the player to cancel a landscaping brush. The per-task state
-    /// is the EDBTaskGameEvent_LandscapeBrushCancelled buffer element;
-    /// TaskGameEvent_CutsceneFinished is passed as the second type argument as it stands.
+    /// is the EDBTaskGameEvent_LandscapeBrushCancelled buffer element and its definition is
+    /// TaskGameEvent_LandscapeBrushCancelled.
     /// </summary>
     [global::Il2CppDummyDll.Token(Token = "0x2001388")]
-    public class ESExecuteTaskGameEvent_LandscapeBrushCancelled : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_LandscapeBrushCancelled, TaskGameEvent_CutsceneFinished>
+    public class ESExecuteTaskGameEvent_LandscapeBrushCancelled : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_LandscapeBrushCancelled, TaskGameEvent_LandscapeBrushCancelled>
     {
         /// <summary>
         /// Override of the base per-frame pass over every task of this kind that is still running.

@@ -140,11 +140,11 @@ namespace JALTETOR
     }
 
     /// <summary>
-    /// Runs the "brush created" tasks. It has the same shape as the cancel system and shares its
-    /// TaskGameEvent_CutsceneFinished type argument.
+    /// Runs the "brush created" tasks. It has the same shape as the cancel system; its definition
+    /// is TaskGameEvent_LandscapeBrushCreated.
     /// </summary>
     [global::Il2CppDummyDll.Token(Token = "0x200138E")]
-    public class ESExecuteTaskGameEvent_LandscapeBrushCreated : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_LandscapeBrushCreated, TaskGameEvent_CutsceneFinished>
+    public class ESExecuteTaskGameEvent_LandscapeBrushCreated : ESExecuteTaskGameEvent_Base<EDBTaskGameEvent_LandscapeBrushCreated, TaskGameEvent_LandscapeBrushCreated>
     {
         /// <summary>
         /// Override of the base per-frame pass over the active "brush created" tasks.
