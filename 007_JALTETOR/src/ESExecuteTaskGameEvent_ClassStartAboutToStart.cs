@@ -29,11 +29,14 @@ namespace JALTETOR
                 {
                     // Buffer elements are copied out, changed through ref, then written back,
                     // because indexing a DynamicBuffer returns a copy.
-                    EDBControlTask controlTask = taskControls[0];
-                    // Only element 0 of each buffer is handled, so each graph entity is expected
-                    // to hold at least one task and one control entry.
-                    Start(graphEntity, tasks[0], ref controlTask);
-                    taskControls[0] = controlTask;
+                    // Each task is paired with the control entry at the same index; empty buffers are skipped.
+                    int count = math.min(tasks.Length, taskControls.Length);
+                    for (int i = 0; i < count; i++)
+                    {
+                        EDBControlTask controlTask = taskControls[i];
+                        Start(graphEntity, tasks[i], ref controlTask);
+                        taskControls[i] = controlTask;
+                    }
                 }).Run();
         }
 
