@@ -46,9 +46,8 @@ namespace JALTETOR
             switch (task.State)
             {
                 case TaskState.Ready:
-                    // Tick reads _completedThisFrame, but the handler fills only _completed, so
-                    // this list is empty whenever Tick runs from the handler.
-                    if (task.ShouldTriggerCurrent(this._completedThisFrame))
+                    // Tick reads _completed, which the handler fills before it ticks the tasks.
+                    if (task.ShouldTriggerCurrent(this._completed))
                     {
                         control.Status = (byte)ETaskStatus.Completed;
                     }
