@@ -54,7 +54,7 @@ namespace JALTETOR
                             continue;
                         }
 
-                        ESExecuteTaskGetNavLostInfo.Start(graph, task, ref control, ref vector3Vars, cfeNavPath);
+                        ESExecuteTaskGetNavLostInfo.Start(ref graph, task, ref control, ref vector3Vars, cfeNavPath);
                         control.lastUpdateTime = graph.elapsed;
                         // The control is a copy, so it has to be written back or the state and
                         // timestamp set in Start are lost.
@@ -68,7 +68,7 @@ namespace JALTETOR
         /// position. A missing component or an end point that differs gives COULD_NOT_FIND_PATH. An
         /// empty or uncreated path instead reports error code 0 and returns.
         /// </summary>
-        private static void Start(ECGraph graph, EDBTaskGetNavLostInfo task, ref EDBControlTask control, ref DynamicBuffer<EDBVector3> vector3Vars, ComponentDataFromEntity<ECNavPath> cfeNavPath)
+        private static void Start(ref ECGraph graph, EDBTaskGetNavLostInfo task, ref EDBControlTask control, ref DynamicBuffer<EDBVector3> vector3Vars, ComponentDataFromEntity<ECNavPath> cfeNavPath)
         {
             Vector3 sourcePosition = GetValueFromVariableVector3(task.SourceEntity, new Vector3Blittable(), vector3Vars);
             Vector3 targetPosition = GetValueFromVariableVector3(task.TargetEntity, new Vector3Blittable(), vector3Vars);
