@@ -83,7 +83,9 @@ namespace JALTETOR
                 int3 key = new int3(0, math.max(0, occupant.NodeIdx), 0);
                 // NextInt's upper bound is exclusive, so x is a valid index into Positions; an
                 // empty Positions gives a range of 0 to 0.
-                key.x = entityManager.GetComponentData<ERNavRandom>(node.Element).Value.NextInt(0, navBuffer.Positions.Length);
+                ERNavRandom navRandom = entityManager.GetComponentData<ERNavRandom>(node.Element);
+                key.x = navRandom.Value.NextInt(0, navBuffer.Positions.Length);
+                entityManager.SetComponentData(node.Element, navRandom);
 
                 // HumanConnections is read with the same index, so it must be at least as long as
                 // Positions.
@@ -100,7 +102,7 @@ namespace JALTETOR
         {
             [ReadOnly]
             public ComponentDataFromEntity<ECTransform> Transforms;
-            [ReadOnly]
+            [NativeDisableParallelForRestriction]
             public ComponentDataFromEntity<ECNavPath> Navs;
             [ReadOnly]
             public EntityTypeHandle EntityType;
@@ -143,6 +145,10 @@ namespace JALTETOR
                         // below, because a NativeList element cannot be passed by ref directly.
                         TransitionBlittable transition = transitions[task.TransitionIdx];
                         Tick(graphEntity, element, ref task, ref navAgent, ref transform, ref control, ref transition, ref Transforms);
+                        if (Navs.HasComponent(graphEntity))
+                        {
+                            Navs[graphEntity] = navAgent;
+                        }
                         transitions[task.TransitionIdx] = transition;
                     }
                 }
