@@ -139,8 +139,8 @@ namespace JALTETOR
                 }
                 // This is a separate pass, so every entity in the chunk is started before any is
                 // ticked. It re-reads the buffers so Tick sees what Start wrote. A task that Start
-                // just handled leaves control.Index at 1 or 2, so Tick returns early for it this
-                // frame.
+                // just finished leaves control.Index at 1, so Tick returns early for it; one left
+                // at 2 (running) is ticked.
                 for (int index = 0; index < chunk.Count; index++)
                 {
                     var entity     = entities[index];
@@ -235,9 +235,9 @@ namespace JALTETOR
             // Tasks bound to another character are skipped with no state change.
             if (!IsOccupant(task, occupant))
                 return;
-            // Only pending tasks (index 0) are advanced here. Running or finished ones are left
+            // Only running tasks (index 2) are advanced here. Pending or finished ones are left
             // alone.
-            if (control.Index != 0)
+            if (control.Index != 2)
                 return;
             // Either the task itself or a graph already at Success ends the move. CompleteIndex
             // records which graph slot finished.
