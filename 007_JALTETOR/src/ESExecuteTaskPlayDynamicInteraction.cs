@@ -146,6 +146,9 @@ namespace JALTETOR
             // get all running play dynamic 
             using var activityInstances =  DynamicInteractionManager.GetActivitiesForGraph(graphEntity, EActivityRuntimeState.Running);
 
+            // Only the requests of the latest join or leave are kept.
+            _requests.Clear();
+
             // Every running activity of the graph gets one request per actor, so two activities
             // and three actors give six requests.
             foreach (var activityInstance  in activityInstances)
@@ -158,8 +161,8 @@ namespace JALTETOR
                         Actor    = actor
                     };
 
-                    // Requests are only appended here and never removed in this class, so the list
-                    // grows with every join or leave.
+                    // Requests are appended here and cleared at the start of the next join or
+                    // leave.
                     _requests.Add(joinRequest);
 
                     DynamicInteractionManager.Instance.RequestActorInteraction(activityInstance.Value,
