@@ -70,6 +70,7 @@ namespace JALTETOR
                 _cache = new List<DeferredRelease>(48);
             }
             _cache.Clear();
+            var ecb = new EntityCommandBuffer(Allocator.Temp);
 
             Entities
                 .WithAll<EnabledTask>()
@@ -78,10 +79,10 @@ namespace JALTETOR
                     for (int i = 0; i < tasks.Length; ++i)
                     {
                         var task = tasks[i];
-                        // Frame time is divided by the graph's TimeScale, and a negative scale
-                        // counts as 1. For example, DeltaTime 0.02 with TimeScale 2 gives 0.01,
-                        // and with TimeScale -1 it gives 0.02.
-                        if (!taskControls[task.IdxInGraph].ReadyCheck(World.Time, (float)((float)World.Time.DeltaTime / (graph.TimeScale >= 0 ? graph.TimeScale : 1.0f)), task.KeepRunningIfComplete))
+                        // Frame time is divided by the graph's TimeScale, a zero scale gives 0 and
+                        // a negative scale counts as 1. For example, DeltaTime 0.02 with TimeScale 2
+                        // gives 0.01, and with TimeScale -1 it gives 0.02.
+                        if (!taskControls[task.IdxInGraph].ReadyCheck(World.Time, (float)(graph.TimeScale == 0 ? 0f : (float)World.Time.DeltaTime / (graph.TimeScale > 0 ? graph.TimeScale : 1.0f)), task.KeepRunningIfComplete))
                         {
                             continue;
                         }
@@ -112,13 +113,15 @@ namespace JALTETOR
                         else if (task.ExitSocialGroup)
                         {
                             // With no social group, nothing is queued, Start is not called and the
-                            // control is not ended here.
+                            // control is ended here as a success.
                             if (!char2.TryGetInSocialGroup(out socialGroup))
                             {
                                 if (Log.IsAnyEnabled)
                                 {
                                     task.LogWithTime(character: char2.GUIDName, msg: "Not exiting social group, can't found social group");
                                 }
+                                taskControls.ElementAt(task.IdxInGraph).EndExecute(World.Time, success: true);
+                                continue;
                             }
                             else
                             {
@@ -154,10 +157,12 @@ namespace JALTETOR
                             {
                                 StartTime = (float)World.Time.ElapsedTime
                             };
-                            EntityManager.AddComponentData(graphEntity, graphAggressiveToken);
+                            ecb.AddComponent(graphEntity, graphAggressiveToken);
                         }
                     }
                 }).WithoutBurst().Run();
+            ecb.Playback(EntityManager);
+            ecb.Dispose();
 
             if (_cache.Count > 0)
             {
