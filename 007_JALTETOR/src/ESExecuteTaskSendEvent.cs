@@ -31,7 +31,7 @@ namespace JALTETOR
                         var task = tasks[i];
                         // IdxInGraph is used as the index into the control buffer. The frame time
                         // is scaled the same way as in the release task.
-                        if (!taskControls[task.IdxInGraph].ReadyCheck(World.Time, (float)((float)World.Time.DeltaTime / (graph.TimeScale >= 0 ? graph.TimeScale : 1.0f)), task.KeepRunningIfComplete))
+                        if (!taskControls[task.IdxInGraph].ReadyCheck(World.Time, (float)(graph.TimeScale == 0 ? 0f : (float)World.Time.DeltaTime / (graph.TimeScale > 0 ? graph.TimeScale : 1.0f)), task.KeepRunningIfComplete))
                         {
                             continue;
                         }
