@@ -3,7 +3,7 @@ using Unity.Entities;
 
 namespace JALTETOR
 {
-    public class ESExecuteTaskShowTutorialAdvisor : ESExecuteTask<EDBTaskShowTutorialAdvisor>
+    public partial class ESExecuteTaskShowTutorialAdvisor : ESExecuteTask<EDBTaskShowTutorialAdvisor>
     {
         protected override void UpdateAll()
         {
