@@ -3,7 +3,7 @@ using Unity.Entities;
 
 namespace JALTETOR
 {
-    public class ESExecuteTaskTannoyAnnouncement : ESExecuteTask<EDBTaskTannoyAnnouncement>
+    public partial class ESExecuteTaskTannoyAnnouncement : ESExecuteTask<EDBTaskTannoyAnnouncement>
     {
         protected override void UpdateAll()
         {
