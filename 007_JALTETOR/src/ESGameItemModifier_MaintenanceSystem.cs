@@ -17,17 +17,17 @@ namespace JALTETOR
             float currentTime = (float)base.Time.ElapsedTime;
             Entities.ForEach((Entity entity, int entityInQueryIndex, ref ECMaintenance maintenance, in ECGameItemModifier_Maintenance modifier) =>
             {
-                // The hash-derived index is stored as the shared marker for due items; zero means
+                // A single non-zero index is stored as the shared marker for due items; zero means
                 // not due.
                 int sharedIndex =
-                    entity.GetHashCode() * 31 + entityInQueryIndex * 17 + (entityInQueryIndex * (1 << 3));
+                    1;
                 // A zero timestamp marks an item already due, which stays due without advancing.
                 var dirty = maintenance.timeStamp == 0u;
                 if (!dirty)
                 {
                     // Once elapsed time plus this frame passes the modifier's interval, the item
                     // becomes due and its timestamp resets to zero.
-                    if (currentTime - maintenance.timeStamp + deltaTime > modifier.time)
+                    if (maintenance.timeStamp + deltaTime > modifier.time)
                     {
                         dirty = true;
                         maintenance.timeStamp = 0;
