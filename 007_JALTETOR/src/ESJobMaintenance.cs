@@ -28,7 +28,7 @@ namespace JALTETOR
         {
             EntityCommandBuffer commandBuffer = _barrier.CreateCommandBuffer();
 
-            Entities.ForEach((in ECManagedEntityRef managedEntity, in ECCharacterAttributes attributes) =>
+            Entities.ForEach((Entity owner, in ECManagedEntityRef managedEntity, in ECCharacterAttributes attributes) =>
             {
                 // Unset references are left alone; only the malformed ones below are removed.
                 if (managedEntity.entity == Entity.Null)
@@ -43,7 +43,7 @@ namespace JALTETOR
 
                     // Removal goes through the command buffer because structural changes are not
                     // allowed inside the scheduled job; it plays back at end of simulation.
-                    commandBuffer.RemoveComponent<ECManagedEntityRef>(managedEntity.entity);
+                    commandBuffer.RemoveComponent<ECManagedEntityRef>(owner);
                     return;
                 }
             }).Schedule();
