@@ -89,6 +89,8 @@ namespace JALTETOR
                             }
                         })
                         .Run();
+                    patients.Dispose();
+                    students.Dispose();
                 }
             }
         }
