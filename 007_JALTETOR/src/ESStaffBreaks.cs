@@ -134,7 +134,7 @@ namespace JALTETOR
                 // recorded break. Energy at or below the low-need threshold skips the cooldown.
                 // With a last break at 100 and a cooldown of 30, the break can start after time
                 // 130.
-                if (time  > staffBreaksManager.LastBreakTime(attributes.language) + breakCooldownTime || attributes.currentEnergy <= staffBreak.lowNeedEnergyCached)
+                if (staffBreak.staffBreakOnBreak == Entity.Null && (time  > staffBreaksManager.LastBreakTime(attributes.language) + breakCooldownTime || attributes.currentEnergy <= staffBreak.lowNeedEnergyCached))
                 {
                     // Only the first matching kind of job is notified, in the order action
                     // evaluator, academic participant, then request work.
@@ -196,9 +196,10 @@ namespace JALTETOR
                         volunteerSpawned =  false
                     });
                     
-                    // The handle is a deferred command buffer entity. It is stored so the first
-                    // loop can hand it on.
+                    // The handle is a deferred command buffer entity. It is stored through the
+                    // buffer, so it is remapped on playback and the first loop can hand it on.
                     staffBreak.staffBreakOnBreak = commandBuffer.CreateEntity();
+                    commandBuffer.SetComponent(entity, staffBreak);
                     commandBuffer.AddComponent(staffBreak.staffBreakOnBreak, new ECICEDeemedUnworthyComponent
                     {
                         triggeredBy = entity,
