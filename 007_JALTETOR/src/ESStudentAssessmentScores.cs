@@ -104,7 +104,7 @@ namespace JALTETOR
 			totalTime = math.max(timeInClass, minTotalTime);
 			// With a bonus of 0.2 and an outcome of 0.1, the multiplier is 1.3.
 			float num = 1f + course.XPBonusPercentage + outcomeScore;
-			totalXP = xpLevel.XP * course.XPMultiplier * (float)course.Type * num;
+			totalXP = xpLevel.XP * course.XPMultiplier * totalTime * num;
 			bonusXP = totalXP * course.XPMultiplier * course.XPBonusPercentage;
 			averageXPPerSecond = xpLevel.XP * course.XPMultiplier * num;
 			return totalXP / totalTime;
