@@ -42,11 +42,12 @@ namespace JALTETOR
         }
       }).Schedule();
       // Runs on the main thread with structural changes because EndTeleport removes components and
-      // touches managed objects. It matches every entity still holding ECTeleportCharacter this
-      // frame.
+      // touches managed objects. It ends the teleport only once the lift has reached 0.6 and the
+      // destination timer has counted down.
       this.Entities.WithStructuralChanges().WithoutBurst().ForEach((Entity entity, in ECTeleportCharacter teleportCharacter) =>
       {
-        ESTeleportCharacter.EndTeleport(entity);
+        if (teleportCharacter.HeightOffsetTime >= 0.6f && teleportCharacter.DestinationOffsetTime < 0.6f)
+          ESTeleportCharacter.EndTeleport(entity);
       }).Run();
     }
 
