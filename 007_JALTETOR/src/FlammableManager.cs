@@ -34,7 +34,7 @@ namespace JALTETOR
 		/// </summary>
 		public void Destroy()
 		{
-			using EntityCommandBuffer commandBuffer = new EntityCommandBuffer(Allocator.Persistent);
+			EntityCommandBuffer commandBuffer = new EntityCommandBuffer(Allocator.Persistent);
 			Entities
 				.WithAll<ECPFlammable>()
 				.WithNone<ECPCleanupEntity>()
@@ -51,7 +51,12 @@ namespace JALTETOR
 					// is applied at Playback, after iteration ends.
 					commandBuffer.SetComponentEnabled<ECPFlammable>(entity, false);
 				}).WithoutBurst().Run();
-			commandBuffer.Playback(EntityManager);
+			// Playback is queued after the extinguish actions, so they still see ECPFlammable.
+			CachedSystemGroups.EndSimulationGroup.EnqueueAction(_ =>
+			{
+				commandBuffer.Playback(EntityManager);
+				commandBuffer.Dispose();
+			});
 		}
 		
 		/// <summary>
@@ -287,7 +292,7 @@ namespace JALTETOR
 			quaternion rot = CachedTransform.GetWorldRotationFor(item);
 			if (flammableComponent.OurLocationOverrideTransform != null)
 			{
-				pos = flammableComponent.OurLocationOverrideTransform.localToWorldMatrix.inverse.MultiplyVector(pos);
+				pos = flammableComponent.OurLocationOverrideTransform.position;
 			}
 			CachedTransform.Set(wreckageItem, pos, rot);
 			// The item is placed only after its transform is set, so it is placed at the burnt
