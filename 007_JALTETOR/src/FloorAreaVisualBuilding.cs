@@ -533,18 +533,33 @@ namespace JALTETOR
 				switch (customisationType)
 				{
 				case ECustomisationType.RoomFloor:
-					this._overrideFloorMaterialOperationHandle = visualOverride.GetMaterialPreview();
+					this._overrideFloorMaterialOperationHandle = FloorAreaVisualBuilding.ReplaceMaterialHandle(this._overrideFloorMaterialOperationHandle, visualOverride.GetMaterialPreview());
 					return;
 				case ECustomisationType.RoomWallInternal:
-					this._overrideWallInternalMaterialOperationHandle = visualOverride.GetMaterialPreview();
+					this._overrideWallInternalMaterialOperationHandle = FloorAreaVisualBuilding.ReplaceMaterialHandle(this._overrideWallInternalMaterialOperationHandle, visualOverride.GetMaterialPreview());
 					return;
 				case ECustomisationType.RoomWallExternal:
-					this._overrideWallExternalMaterialOperationHandle = visualOverride.GetMaterialPreview();
+					this._overrideWallExternalMaterialOperationHandle = FloorAreaVisualBuilding.ReplaceMaterialHandle(this._overrideWallExternalMaterialOperationHandle, visualOverride.GetMaterialPreview());
 					return;
 				default:
 					return;
 				}
 			}
+		}
+
+		private static AsyncOperationHandle<Material> ReplaceMaterialHandle(AsyncOperationHandle<Material> previousHandle, AsyncOperationHandle<Material> newHandle)
+		{
+			// A reference that is still loaded refuses a second load and gives no valid handle;
+			// the handle already held then stays, as the override it loads is still applied.
+			if (!newHandle.IsValid())
+			{
+				return previousHandle;
+			}
+			if (previousHandle.IsValid())
+			{
+				previousHandle.Release();
+			}
+			return newHandle;
 		}
 
 		/// <summary>
@@ -590,9 +605,9 @@ namespace JALTETOR
 							{
 								tempMaterialPropertyBlock.SetTexture("_BaseMap", visualOverride.Icon);
 							}
-							tempMaterialPropertyBlock2.Clear();
 							foreach (WallItemRenderer.Renderer.Batch batch in renderer.Batches)
 							{
+								tempMaterialPropertyBlock2.Clear();
 								// The existing block is merged with the icon block and copied
 								// back, so properties the batch already had are kept while
 								// _BaseMap is replaced.
@@ -725,12 +740,12 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// Scaling applies only when not under construction. With construction in progress,
+		/// Scaling applies only under construction. With construction in progress,
 		/// SetConstructionWallScale keeps the requested value instead of forcing 1.
 		/// </summary>
 		private bool ShouldUseConstructionWallScaling()
 		{
-			return !this._underConstruction;
+			return this._underConstruction;
 		}
 
 		private void SetConstructionWallScaleTarget(float wallScaleTarget)
@@ -745,7 +760,7 @@ namespace JALTETOR
 		private void SetConstructionWallScale(float wallScale, bool bForce = false)
 		{
 			this._constructionWallScale = wallScale;
-			if (!bForce && this.ShouldUseConstructionWallScaling())
+			if (!bForce && !this.ShouldUseConstructionWallScaling())
 			{
 				this._constructionWallScale = 1f;
 			}
@@ -813,9 +828,12 @@ namespace JALTETOR
 			}
 			if (flag)
 			{
-				// The pending-destruction objects are created again on each call through this
-				// path.
-				this.CreatePendingDestructionObjects();
+				// The pending-destruction objects are created on the first call through this
+				// path and reused afterwards.
+				if (this._wallsInternalPendingDestructionContainer == null)
+				{
+					this.CreatePendingDestructionObjects();
+				}
 				if (this._renovationMode)
 				{
 					TileAttributeArray insideAttributes3 = new TileAttributeArray(new byte[24], 24);
