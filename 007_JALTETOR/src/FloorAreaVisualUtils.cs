@@ -13,8 +13,7 @@ namespace JALTETOR
     public static class FloorAreaVisualUtils
     {
         /// <summary>
-        /// Sets local Y, then moves back by the world delta, so the object keeps its world
-        /// position; only the local offset is stored through the parent.
+        /// Sets local Y, keeping the object's current local X and Z.
         /// </summary>
         public static void SetGameObjectLocalY(GameObject go, float localY)
         {
@@ -22,6 +21,7 @@ namespace JALTETOR
             go.transform.localPosition = new Vector3(0, localY, 0);
             var posDelta = go.transform.position - prevPos;
             go.transform.position -= posDelta;
+            go.transform.localPosition = new Vector3(go.transform.localPosition.x, localY, go.transform.localPosition.z);
         }
 
         /// <summary>
