@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using JALTETOR.Save;
 using BELLENO.Core.UI;
 using UnityEngine;
@@ -75,8 +76,12 @@ namespace JALTETOR
 			}
 
 			// Find the save slot and remove it (as this is what we will be taking over)
-			var saveGuid = SaveSystem.GetAllSlotGuids(StoryProgression.StorySaveName)[saveSlotIndex];
-			SaveSystem.RemoveSaveSlot(StoryProgression.StorySaveName, Save.SaveSystem.SaveLocation.Local, new[] { saveGuid });
+			var slotGuids = SaveSystem.GetAllSlotGuids(StoryProgression.StorySaveName);
+			if (saveSlotIndex >= 0 && saveSlotIndex < slotGuids.Count())
+			{
+				var saveGuid = slotGuids.ElementAt(saveSlotIndex);
+				SaveSystem.RemoveSaveSlot(StoryProgression.StorySaveName, Save.SaveSystem.SaveLocation.Local, new[] { saveGuid });
+			}
 
 			// Choosing to "overwrite" a save actually means deleting the old and then starting a new:
 			_parentMenu.OpenNewGame(0);
