@@ -684,7 +684,7 @@ namespace JALTETOR
 
         private void OnEditingTextChanged(bool editing)
         {
-            InputActions.PauseCharacter.Disable();
+            InputActions.PauseCharacter.SetEnabled(!editing);
         }
 
         protected override void OnErrorReporterSuperPaused(bool superPaused)
