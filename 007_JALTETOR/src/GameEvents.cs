@@ -104,6 +104,8 @@ namespace JALTETOR
         public override void CreateBlittable(ref EDBTaskItemCounter element, GraphDefinition graph)
         {
             base.CreateBlittable(ref element, graph);
+            element.GameItem = GameItem;
+            element.Threshold = Threshold;
         }
         
         protected override void ValidateDataInternal(GraphDefinition context, StateDefinition state, bool withRuntimeLog)
