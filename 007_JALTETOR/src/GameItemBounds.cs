@@ -648,7 +648,7 @@ namespace JALTETOR
 			{
 				// Uses only the first wall width box and takes its thinner horizontal side, e.g. a
 				// 4 x 3 x 0.2 box gives 0.2.
-				WallWidth = Mathf.Min(_boundsForWallWidth[0].Bounds.size.x, _boundsForWallWidth[0].Bounds.size.z);
+				WallWidth = Mathf.Min(Mathf.Abs(_boundsForWallWidth[0].Bounds.size.x), Mathf.Abs(_boundsForWallWidth[0].Bounds.size.z));
 			}
 		}
 
