@@ -45,27 +45,15 @@ public class GameItemDatabase : ScriptableObjectWithID,
 
     public GameItemDefinition Find(long id)
     {
-        // Looks up a list by id, not an item. Throws KeyNotFoundException if the id is absent, and
-        // returns the list's first item, or null when the list is empty.
-        var result = _lists[id];
-        return result.Items.Count == 0 ? null : result.Items[0];
+        // Looks up a definition by id. Throws KeyNotFoundException if the id is absent.
+        return _search[id];
     }
 
     public bool TryGetValue(long id, out GameItemDefinition result)
     {
-        // An empty list still counts as found: this returns true with a null result, so FindAll
-        // adds null for that id.
-        if (_lists.TryGetValue(id, out var list))
-        {
-            if (list.Items.Count == 0)
-            {
-                result = null;
-                return true;
-            }
-
-            result = list.Items[0];
+        // Looks up a definition by id; returns false with a null result when it is absent.
+        if (_search.TryGetValue(id, out result))
             return true;
-        }
 
         result = null;
         return false;
