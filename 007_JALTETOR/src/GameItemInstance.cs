@@ -480,7 +480,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			return;
 		}
 		
-		Collider collider = FloorArea.StoredEntity.GetComponent<Collider>();
+		Collider collider = GameObjectTransform.GetComponent<Collider>();
 
 		if (collider != null)
 		{
@@ -740,7 +740,6 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 	private void CreateVisualGameObject()
 	{
 		var currentlyLoadingOperation = _visualsPrefabOperation;
-		ReleaseOperationHandle(currentlyLoadingOperation);
 
 		var visualGameObjectReference = GetVisualGameObjectReference();
 		
@@ -750,6 +749,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		}
 		else
 		{
+			ReleaseOperationHandle(currentlyLoadingOperation);
 			_visualsPrefabOperation = visualGameObjectReference.InstantiateAsync();
 			_visualsPrefabOperation.SetDebugName($"{DebugName}_{nameof(CreateVisualGameObject)}_{nameof(_visualsPrefabOperation)}");
 			_visualsPrefabOperation.Completed += handle =>
@@ -767,7 +767,6 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			};
 		}
 		
-		ReleaseOperationHandle(currentlyLoadingOperation);
 	}
 
 
@@ -807,7 +806,19 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		}
 		
 		RegisterActivitiesAndInteractions();
-		Visual.GameObject.SetActive(true);
+		ReleaseOperationHandle(_visualsPrefabOperation);
+		_visualsPrefabOperation = reference.InstantiateAsync();
+		_visualsPrefabOperation.Completed += handle =>
+		{
+			if (handle.Result == null)
+			{
+				GameLogger.Error(ELogType.Addressables, $"Spawned prefab is null for [{DebugName}]");
+				return;
+			}
+			handle.Result.name = DebugName;
+			OnVisualInstantiated(handle.Result);
+			Visual.GameObject.SetActive(true);
+		};
 	}
 
 	/// <summary>
@@ -1314,7 +1325,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			? GameObject.transform.localPosition
 			: LocalPosition;
 		
-		if(ParentItem == null || ParentItem.FloorArea != FloorArea)
+		if((ParentItem == null || ParentItem.FloorArea != FloorArea) && GameObject != null)
 			GameObject.transform.localPosition = localPosition + offset;
 		
 		Vector3 worldPosition = WorldPosition;
@@ -1762,7 +1773,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			item.LocalPosition = position;
 			
 			if(item.EntityEntity.Exists)
-				ItemUpdateFactory.Factory(EntityEntity.Entity, UpdateTypes.NavGzeButNoNav);
+				ItemUpdateFactory.Factory(item.EntityEntity.Entity, UpdateTypes.NavGzeButNoNav);
 		}
 
 		onDelayedPositionUpdate?.Invoke();
@@ -2001,11 +2012,11 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 					RoadAccess roadAccess = interaction.Validators.GetValidator<RoadAccess>();
 					if (roadAccess.LinkedItems.AreLegacyLinkedItemsSet)
 					{
-						if (roadAccess.LinkedItems.ConnectionA != null && roadAccess.LinkedItems.ConnectionA.DebugName == DebugName)
+						if (roadAccess.LinkedItems.ConnectionA != null && roadAccess.LinkedItems.ConnectionA == this)
 						{
 							roadAccess.LinkedItems.ClearConnectionA(interaction);
 						}
-						else if (roadAccess.LinkedItems.ConnectionB != null && roadAccess.LinkedItems.ConnectionB.DebugName == DebugName)
+						else if (roadAccess.LinkedItems.ConnectionB != null && roadAccess.LinkedItems.ConnectionB == this)
 						{
 							roadAccess.LinkedItems.ClearConnectionB(interaction);
 						}
