@@ -185,11 +185,11 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 			Quaternion localRotation = baseCollider.transform.localRotation;
 			// The outline sits 0.03 above the base collider, presumably so it draws above the
 			// floor surface.
-			Vector3 position = new Vector3(localPosition.x, localPosition.y + 0.03f, localPosition.z);
+			Vector3 position = new Vector3(0f, 0.03f, 0f);
 			Transform transform = _boundsVisual.transform;
 			transform.SetParent(baseCollider.transform, worldPositionStays: false);
 			transform.localPosition = position;
-			transform.localRotation = localRotation;
+			transform.localRotation = Quaternion.identity;
 			_boundsVisual.gameObject.SetActive(value: false);
 		}
 		Item = GetComponent<GameItemInstance>();
@@ -478,6 +478,10 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 			Material[] sharedMaterials = reference.sharedMaterials;
 			foreach (Material obj in sharedMaterials)
 			{
+				if (obj == null)
+				{
+					continue;
+				}
 				string text = obj.shader.name;
 				obj.globalIlluminationFlags = MaterialGlobalIlluminationFlags.None;
 				if (text == "Universal Render Pipeline/Lit")
