@@ -13,6 +13,7 @@ namespace JALTETOR
       {
          if(_animation == null)
             _animation = GetComponent<Animation>();
+         YearManager.Instance.RegisterYearStartCallback(OnYearStart);
       }
 
       private void OnDestroy()
