@@ -386,7 +386,7 @@ namespace JALTETOR.GameLevelEditor
           if (_containerGameObjectOuter != null)
           {
             // Update Visible
-            TileTypeMeshObject.UpdateContainerVisibility(_containerGameObjectOuter, _bShowTiles);
+            TileTypeMeshObject.UpdateContainerVisibility(_containerGameObjectOuter, _bShowOutline);
           }
         }
 
@@ -421,6 +421,7 @@ namespace JALTETOR.GameLevelEditor
       {
         // Hiding frees every object rather than disabling it, so the next show rebuilds from the
         // plot.
+        DestroySubtractionTileMeshObjects();
         DestroyContainerGameObjects();
         DestroyTileTypeMeshObjects();
         DestroyOutlineMeshObject();
