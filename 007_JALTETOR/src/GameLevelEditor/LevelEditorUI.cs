@@ -1179,7 +1179,7 @@ namespace JALTETOR.GameLevelEditor
 
         private void OnButtonValidateCurrent()
         {
-            ValidatePlot(LevelEditorInstance.SelectedPlotArea);
+            ValidatePlot(GetSinglePlotToValidate());
         }
 
         public void ValidatePlot(FloorAreaPlotInstance plot)
@@ -1204,8 +1204,6 @@ namespace JALTETOR.GameLevelEditor
 
         private void OnButtonValidateInternal(FloorAreaPlotInstance singlePlotToValidate, out bool bAllValid, out string invalidDescription)
         {
-            singlePlotToValidate = GetSinglePlotToValidate();
-
             ScenarioChecker.ValidateScenario(ScenarioManager.CurrentScenario, singlePlotToValidate, out FloorAreaPlotInstance failedPlot, out bAllValid, out invalidDescription);
         }
 
@@ -2079,7 +2077,7 @@ namespace JALTETOR.GameLevelEditor
             Button dropDownButtonComponent;
             List<Vector2> dropDownButtonContentPositions = new List<Vector2>();
 
-            for (int i = 0; i <= cnt; i++)
+            for (int i = 0; i < ItemsList.Count; i++)
             {
                 if (ItemsList[i].name == "DropDownButton")
                     dropDownButton = ItemsList[i];
