@@ -263,7 +263,7 @@ namespace JALTETOR
                 yield return _levelManager.InitialiseMapStage(_currentLevelConfig, _currentLevelLoadMode);
             }
 
-            yield return TransitionToMetagameMapCoroutine(true, MetagameMap.ShowMapOnStart);
+            yield return TransitionToMetagameMapCoroutine(true, false);
 
             yield return new WaitUntil(() => MetagameMap.MapLoaded);
 
