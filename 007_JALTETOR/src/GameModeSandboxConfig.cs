@@ -196,14 +196,17 @@ namespace JALTETOR
 		/// </summary>
 		public IEnumerator Load()
 		{
-			// IsNullOrEmpty walks the Dependencies iterator once, which already calls
-			// LoadAssetAsync on the first non-null reference; the group operation below walks it a
-			// second time and starts every load again.
-			if (!this.Dependencies.IsNullOrEmpty())
+			// The Dependencies iterator is walked only once, so each load starts a single time.
+			List<object> dependencies = new List<object>();
+			foreach (object dependency in this.Dependencies)
+			{
+				dependencies.Add(dependency);
+			}
+			if (dependencies.Count > 0)
 			{
 				// The group operation is created with releaseDependenciesOnFailure set to true, so
 				// if one load fails the handles that did load are released with it.
-				this.dependenciesOperationHandle = Addressables.ResourceManager.CreateGenericGroupOperation((IEnumerable<object>)this.Dependencies, true);
+				this.dependenciesOperationHandle = Addressables.ResourceManager.CreateGenericGroupOperation((IEnumerable<object>)dependencies, true);
 				// Every OperationHandle read below is only filled in once this wait has finished;
 				// reading them any earlier gives a handle with no result.
 				yield return this.dependenciesOperationHandle;
