@@ -161,7 +161,7 @@ namespace JALTETOR
 
 								// With no cached locators and exactly one usable room, that room
 								// is taken directly from whichever slot holds it.
-								if (pendingLocatorCache.Length == 0 && totalCandidateCount == 1)//if there are no locators and there's only one room, we aren't allowed to go back to it, so we pick the node directly
+								if (pendingLocatorCache.Length == 0 && totalCandidateCount == 1 && (candidate0.Entity != Entity.Null || candidate1.Entity != Entity.Null || candidate2.Entity != Entity.Null))//if there are no locators and there's only one room, we aren't allowed to go back to it, so we pick the node directly
 								{
 									if (candidate0.Entity != Entity.Null)
 										nodeEntity = candidate0.Entity;
