@@ -48,9 +48,12 @@ namespace JALTETOR
             base.Destroy();
             // Children are zeroed after the base destroy so the marker disappears even before the
             // object itself is destroyed.
-            foreach (Transform childTransform in _grabPointVisualTransform)
+            if (_grabPointVisualTransform != null)
             {
-                childTransform.transform.localScale = Vector3.zero;
+                foreach (Transform childTransform in _grabPointVisualTransform)
+                {
+                    childTransform.transform.localScale = Vector3.zero;
+                }
             }
         }
 
@@ -83,8 +86,8 @@ namespace JALTETOR
 
         public void UpdatePosition()
         {
-            // Returns early when no item is bound, since the visual hangs under the item.
-            if(!_extendableGameItem)
+            // Returns early when no item is bound or no visual was created, since the visual hangs under the item.
+            if(!_extendableGameItem || _grabPointVisualTransform == null)
                 return;
 
             _visualStretchScale = AnimateStretchFactor(_inputVisualStretchFactor);
