@@ -233,13 +233,13 @@ namespace JALTETOR
             foreach (var hairGeometryInfoItem in _hairGeometryInfoList)
             {
                 Dictionary<CharacterAppearance.HairColor, HairMaterialInfo> hairMaterialDict = new();
-                // A duplicate geometry key, or a duplicate colour below, makes Add throw and stops
-                // the rebuild part-way.
-                _hairSelectionDictionary.Add(hairGeometryInfoItem.GeometryReference.RuntimeKey as string, hairMaterialDict);
+                // A duplicate geometry key, or a duplicate colour below, is skipped so the first
+                // entry is kept.
+                _hairSelectionDictionary.TryAdd(hairGeometryInfoItem.GeometryReference.RuntimeKey as string, hairMaterialDict);
 
                 foreach (var geometryInfoItem in hairGeometryInfoItem.MaterialList)
                 {
-                    hairMaterialDict.Add(geometryInfoItem.HairColor, geometryInfoItem);
+                    hairMaterialDict.TryAdd(geometryInfoItem.HairColor, geometryInfoItem);
                 }
             }
         }
