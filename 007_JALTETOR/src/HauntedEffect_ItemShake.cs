@@ -46,6 +46,8 @@ namespace JALTETOR
                     var period = 1.0f / Mathf.Max(_definition._shakeStartFrequency, epsilon);
                     var failed = _room.Random.Bool(_definition._shakeStartFrequency * Time.deltaTime);
                     var failTime = Scene.Time - Scene.PreviousTime;
+                    if (!failed)
+                        return;
                     if (failed)
                     {
                         // When the first roll passes, a second roll scaled by the frame time over
