@@ -91,7 +91,7 @@ namespace JALTETOR
 
                     _hauntedRooms.Remove(room);
 
-                    _hauntedRooms[room] = hauntedRoom;
+                    hauntedRoom.Destroy();
 
                     break;
                 }
