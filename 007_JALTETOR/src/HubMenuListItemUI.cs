@@ -98,7 +98,8 @@ namespace JALTETOR
 
 				if (previous.IsValid() && previous.Status == AsyncOperationStatus.Succeeded)
 				{
-					_iconAsyncOperationHandle = spriteReference.OperationHandle.Convert<Sprite>();
+					Addressables.ResourceManager.Acquire(previous);
+					_iconAsyncOperationHandle = previous;
 					SetIcon(previous.Result);
 					return;
 				}
@@ -188,6 +189,8 @@ namespace JALTETOR
 			}
 			else
 			{
+				CostPanel.SetActive(true);
+				SetButtonImage(BuyButtonState.ListButton_Unlocked);
 				Pings.TryActivatePing();
 			}
 		}

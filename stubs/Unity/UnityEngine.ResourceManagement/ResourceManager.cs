@@ -9,6 +9,9 @@ namespace UnityEngine.ResourceManagement
     /// <summary>Makes operations; every operation here completes at once.</summary>
     public class ResourceManager
     {
+        /// <summary>Takes one more reference to the operation of the handle; each one needs its own release.</summary>
+        public void Acquire(AsyncOperationHandle handle) => handle.Acquire();
+
         public AsyncOperationHandle<TObject> CreateCompletedOperation<TObject>(TObject result, string errorMsg)
         {
             CompletedOperation<TObject> operation = new CompletedOperation<TObject>(null);
