@@ -198,7 +198,7 @@ namespace JALTETOR
                 ItemListSorter sorter = _itemSorters[i];
 
                 if ( sorter.Invert )
-                    _sortFilter.SetItemSorter(sorter.Key, SortFilter.Normal, true);
+                    _sortFilter.SetItemSorter(sorter.Key, SortFilter.Inverted, true);
 
                 if ( sorter.Enable )
                     _sortFilter.EnableSorter(sorter.Key, Logic.And, true);
@@ -343,9 +343,10 @@ namespace JALTETOR
         private void OnReset()
         {
             SetFiltersCycleCollapsed();
-            // Uses the same _sorterUIs[_sortCycleIndex] lookup as the header, so reset needs at
-            // least one sorter row.
-            _buttonOpenSorting.Set(_sorterUIs[_sortCycleIndex].Sorter.NiceName, false);
+            // Uses the same _sorterUIs[_sortCycleIndex] lookup as the header; with no sorter rows
+            // the sorting button keeps its text and the reset still runs.
+            if (_sorterUIs != null && _sorterUIs.Count > 0)
+                _buttonOpenSorting.Set(_sorterUIs[_sortCycleIndex].Sorter.NiceName, false);
             RefreshState();
             UpdateItemSorterHeaderButtons();
             OnFilterResetEvent?.Invoke();
@@ -358,6 +359,7 @@ namespace JALTETOR
             // false. The sorting branch below therefore only runs if that flag was still set.
             if( _filterListOpen == false )
             {
+                ClearFilterList();
                 Open(_menuBase, _returnFocus);
 
                 if ( _sortingListOpen )
@@ -579,11 +581,12 @@ namespace JALTETOR
 
         /// <summary>
         /// Up steps backwards and wraps to the last row, so from index 0 it goes to Count - 1.
-        /// There is no null check here, unlike OnSortDown.
+        /// Like OnSortDown, it does nothing while there are no sorter rows.
         /// </summary>
         private void OnSortUp()
         {
             //Only decrement if above minimum, as left = decrement
+            if (_sorterUIs != null && _sorterUIs.Count > 0)
             if (_sortCycleIndex > 0)
             {
                 if (_sorterUIs[_sortCycleIndex-1].Sorter.Invert)
@@ -609,7 +612,7 @@ namespace JALTETOR
         private void OnSortDown()
         {
             //Only increment if below our max (array size -1), as right = increment
-            if (_sorterUIs != null)
+            if (_sorterUIs != null && _sorterUIs.Count > 0)
             if (_sortCycleIndex < _sorterUIs.Count -1)
             {
                 if (_sorterUIs[_sortCycleIndex+1].Sorter.Invert)
