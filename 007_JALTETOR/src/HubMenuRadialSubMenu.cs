@@ -289,7 +289,7 @@ namespace JALTETOR
 			endToolIndex <<= 1;
 			for (int i = 0; i < 4; i++)
 			{
-				int num2 = (startToolIndex + i) % 8;
+				int num2 = (startToolIndex + (i << 1)) % 8;
 				HubMenuRadialSubMenu.RadialSubMenuButton radialSubMenuButton = this._buttonData[num2];
 				radialSubMenuButton.ButtonRect.anchoredPosition = Vector3.Lerp(this._buttonLocations[0], this._buttonLocations[i + 1], delta);
 				radialSubMenuButton.ButtonCanvas.alpha = Mathf.Lerp(this._horizontalToolFadedOutAlpha, 1f, delta);
@@ -345,7 +345,7 @@ namespace JALTETOR
 		{
 			this.SetVerticalToolHighlighted(this.GetCurrentVerticalSegment(), false);
 			// Adding 2 or 6 picks the pair after or before the current one in the 8-button ring.
-			this.HighlightHorizontalButton(this._nextHorizontalTool + ((direction > 0) ? 2 : 6));
+			this.HighlightHorizontalButton((((this._nextHorizontalTool << 1) + ((direction > 0) ? 2 : 6)) % 8) + 1);
 			this._currentHorizontalTool = this._nextHorizontalTool;
 			// The mask keeps the brush index in 0..3 in both directions, e.g. 0 - 1 gives 3.
 			this._nextHorizontalTool = (this._nextHorizontalTool + ((direction == 0) ? 0 : direction)) & 3;
