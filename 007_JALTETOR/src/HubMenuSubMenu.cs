@@ -170,6 +170,10 @@ namespace JALTETOR
             if (_sortFilter != null)
             {
                 _sortFilter.OnNameChanged(string.Empty);
+                if (_inputSearch != null)
+                {
+                    _inputSearch.text = string.Empty;
+                }
                 OnSearchChanged(string.Empty);
             }
         }
