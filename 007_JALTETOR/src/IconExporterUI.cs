@@ -263,6 +263,7 @@ namespace JALTETOR
             // This builds the first short list and fills the item dropdown. With the search field
             // still empty, every definition matches.
             OnSearchChanged(null);
+            _inputSearch.onValueChanged.AddListener(OnSearchChanged);
 
             ResetLightingVariables();
 
@@ -739,7 +740,7 @@ namespace JALTETOR
                 {
                     yield return Ninja.JumpToUnity;
 
-                    _gameItemDropdown.value = _gameItemDefinitions.IndexOf(itemOption.Item);
+                    _gameItemDropdown.value = _shortListDefinitions.IndexOf(itemOption.Item);
 
                     yield return Ninja.JumpBack;
                 }
@@ -880,8 +881,10 @@ namespace JALTETOR
                 // "metadata".
                 var cmpEntry = zipFile.CreateEntry("1.bscp", System.IO.Compression.CompressionLevel.NoCompression);
 
-                using var cmpStream = cmpEntry.Open();
-                cmpStream.Write(pngBytes, 0, pngBytes.Length);
+                using (var cmpStream = cmpEntry.Open())
+                {
+                    cmpStream.Write(pngBytes, 0, pngBytes.Length);
+                }
 
                 // Add a metadata file. provide info on when the PNG was exported, the version of the exporter and GUID of the game item
                 var metadata = new IconExporterCommon.Metadata
@@ -973,14 +976,19 @@ namespace JALTETOR
 
                 var pngBytes = preTexture.EncodeToPNG();
 
+                Destroy(source);
+                Destroy(preTexture);
+
                 // We need to create a ZIP first
                 using var memoryStream = new MemoryStream();
                 using var zipFile = new System.IO.Compression.ZipArchive(memoryStream, System.IO.Compression.ZipArchiveMode.Create, leaveOpen: true);
 
                 var cmpEntry = zipFile.CreateEntry("1.bscp", System.IO.Compression.CompressionLevel.NoCompression);
 
-                using var cmpStream = cmpEntry.Open();
-                cmpStream.Write(pngBytes, 0, pngBytes.Length);
+                using (var cmpStream = cmpEntry.Open())
+                {
+                    cmpStream.Write(pngBytes, 0, pngBytes.Length);
+                }
 
                 // Add a metadata file. provide info on when the PNG was exported, the version of the exporter and GUID of the game item
                 var metadata = new IconExporterCommon.Metadata
