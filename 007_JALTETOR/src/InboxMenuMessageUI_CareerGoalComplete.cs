@@ -46,8 +46,8 @@ namespace JALTETOR
 			{
 				foreach (Item item2 in item.items)
 				{
-					// The first vehicle reward destroys the message and stops, leaving rewards and
-					// objectives partly filled.
+					// The first vehicle reward destroys the message and closes the menu, so the
+					// partly filled rewards and objectives are not shown.
 					bool flag4 = item2 is VehicleItem;
 					if (flag4)
 					{
@@ -75,18 +75,18 @@ namespace JALTETOR
 			}
 			GameSettings settings = SingletonMonoBehaviour<PreviewRunner>.Instance.Settings;
 			bool flag8 = settings == null;
-			// With no preview settings, the message is destroyed even though the view stays
-			// filled.
+			// With no preview settings, the message is destroyed and the menu closed.
 			if (flag8)
 			{
 				OnClaimReward();
 			}
 
-			// This local function hides the member of the same name, so calls inside Open destroy
-			// the message and never close the menu.
+			// This local function hides the member of the same name; it destroys the message and
+			// then closes the menu through the member.
 			void OnClaimReward()
 			{
 				this._message.Destroy();
+				this.OnClaimReward();
 			}
 		}
 
