@@ -258,10 +258,10 @@ public class InboxTrayMessageIcon : MonoBehaviour
             var a = _opacityCurve.Evaluate(_state == EState.Showing ? _alphaRoot.alpha/ 1.0f : 1.0f - (_alphaRoot.alpha / 1.0f));
 
             // Re-scale our width.
-            _layoutElement.preferredWidth = t * _desiredFullLayoutWidth;
+            _layoutElement.preferredWidth = (1.0f - t) * _desiredFullLayoutWidth;
 
             // Re-scale our root.
-            _scaleRoot.localScale = new Vector3(s, s, s);
+            _scaleRoot.localScale = new Vector3(1.0f - s, 1.0f - s, 1.0f - s);
 
             // Handle completion (for rounding errors).
             if (_layoutElement.preferredWidth < 4.0f)
@@ -273,7 +273,7 @@ public class InboxTrayMessageIcon : MonoBehaviour
             }
 
             // Alpha
-            _alphaRoot.alpha = a;
+            _alphaRoot.alpha = 1.0f - a;
 
             // Wait for next update.
             yield return null;
