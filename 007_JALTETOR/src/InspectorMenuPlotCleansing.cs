@@ -170,7 +170,8 @@ namespace JALTETOR
 			// untouched.
 			int tooltipTextIndex = -1;
 
-			if ( CharacterManager.Instance.Boss.EntityUI.IsWeaknessExposed )
+			if ( ( CharacterManager.Instance.Boss != null )
+					&& CharacterManager.Instance.Boss.EntityUI.IsWeaknessExposed )
 			{
 				_buttonPinWeakness.BypassLockedState = true;
 
