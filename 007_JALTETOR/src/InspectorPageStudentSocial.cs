@@ -86,8 +86,9 @@ namespace JALTETOR
 			{
 				return;
 			}
-			// RefreshWidgets adds elements without clearing the old ones, so every club joined
-			// while the page is open appends another set.
+			// RefreshWidgets adds elements without clearing the old ones, so the old set is
+			// cleared first.
+			this.ClearAllElements();
 			this.RefreshWidgets();
 			base.Refresh(false);
 		}
