@@ -87,8 +87,10 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 		Transform transform = ((_focus != null) ? _focus : base.transform);
 		if (IsCircle)
 		{
-			offset = Vector3.Lerp(Vector3.zero, transform.right, seed) * _width;
-			offset2 = Vector3.Lerp(Vector3.zero, transform.forward, seed2) * _height;
+			float circleAngle = seed * 2f * (float)System.Math.PI;
+			float circleDistance = Mathf.Sqrt(seed2) * _radius;
+			offset = transform.right * (Mathf.Cos(circleAngle) * circleDistance);
+			offset2 = transform.forward * (Mathf.Sin(circleAngle) * circleDistance);
 		}
 		else
 		{
@@ -153,7 +155,7 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 						pushedBounds.center = blocker.GameObjectTransform.position + away.normalized * step;
 						try
 						{
-							if (!(FPhysics.OverlapCount(BoundsUtils.PhysicsOverlapRadiusCenter(pushedBounds), pushedBounds, ~Constants.LayerRoomIgnores) > 0))
+							if (FPhysics.OverlapCount(BoundsUtils.PhysicsOverlapRadiusCenter(pushedBounds), pushedBounds, ~Constants.LayerRoomIgnores) > 0)
 							{
 								continue;
 							}
@@ -178,7 +180,8 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 							}
 							heightIndex++;
 						}
-						continue;
+						// No free height beside this blocker: the next candidate is tried.
+						break;
 					}
 				}
 				position = candidate + new Vector3(0f, height, 0f);
