@@ -240,8 +240,8 @@ namespace JALTETOR
 			// Multiple materials!
 			List<AssetReferenceT<Material>> materialReferences = GatherMaterialList();
 			// GatherMaterialList always returns a new list, so an empty config gives an empty list
-			// rather than null and reaches the default-material branch.
-			if (materialReferences == null)
+			// rather than null, which the count check catches.
+			if (materialReferences == null || materialReferences.Count == 0)
 			{
 				BELLENODebug.Log(BELLENODebug.LogType.GameError, "Landscape-Build - ERROR - Attempt was made to rebuild with no materials configured!");
 				yield break;
@@ -297,6 +297,12 @@ namespace JALTETOR
 			// by then.
 			if (debugMode != _previousDebugMode)
 			{
+				if (_materialDebugAsyncOperationHandle.IsValid())
+				{
+					Addressables.Release(_materialDebugAsyncOperationHandle);
+					_materialDebugAsyncOperationHandle = default;
+				}
+
 				AssetReference assetReference = Config.GetAssetReferenceT<Material>("MaterialLandscaping_Debug");
 
 				if (true == assetReference.RuntimeKeyIsValid())
@@ -314,10 +320,6 @@ namespace JALTETOR
 				}
 
 				_previousDebugMode = debugMode;
-			}
-			else if (_materialDebugAsyncOperationHandle.Result != null)
-			{
-				Addressables.Release(_materialDebugAsyncOperationHandle);
 			}
 	
 			_pavementAlphaTextureArrayAsyncOperationHandle = Addressables.LoadAssetAsync<Texture2DArray>("JALTETOR_LandscapePavementAlpha");
@@ -385,15 +387,15 @@ namespace JALTETOR
 			
 			Game.Instance.UiManager.RequestOpenUi("PopupTerrainEditing", out _);
 
-			// With a rebuild requested the loaded materials are released. Otherwise the handle is
-			// only forgotten, and the assets stay loaded.
+			// With a rebuild requested every partition is marked for a rebuild. Otherwise the handle
+			// is only forgotten, and the assets stay loaded.
 			if (!rebuildLandscapesWhenFinished)
 			{
 				_brushMaterialOperationHandle = default;
 			}
 			else
 			{
-				_brushMaterialOperationHandle.Release();
+				RebuildAllPartitionsMode = true;
 			}
 
 			_buildPassTerrain.DeductCreationDebtForAllPartitions();
@@ -537,18 +539,18 @@ namespace JALTETOR
 			VerifyTextureFormats(dataTexturesToBuild, dataTexturesToBuild[0].format);
 
 			BELLENODebug.Log(BELLENODebug.LogType.Landscape, "Landscape-Build - Building albedo texture array...");
-			_albedoTextureArray = new Texture2DArray(textureSize, textureSize, albedoTexturesToBuild.Count, albedoTexturesToBuild[0].graphicsFormat, TextureCreationFlags.MipChain, 0);
+			_albedoTextureArray = new Texture2DArray(textureSize, textureSize, albedoTexturesToBuild.Count * 5, albedoTexturesToBuild[0].graphicsFormat, TextureCreationFlags.MipChain, 0);
 			// Point filtering is set on all three arrays.
 			_albedoTextureArray.filterMode = FilterMode.Point; // Was Point. Trilinear causes terrain shimmering at distance.
 
 			CopyTexturesToArray(_albedoTextureArray, albedoTexturesToBuild);
 			
 			BELLENODebug.Log(BELLENODebug.LogType.Landscape, "Landscape-Build - Building normals texture array...");
-			_normalTextureArray = new Texture2DArray(textureSize, textureSize, normalTexturesToBuild.Count, normalTexturesToBuild[0].graphicsFormat, TextureCreationFlags.MipChain, 0);
+			_normalTextureArray = new Texture2DArray(textureSize, textureSize, normalTexturesToBuild.Count * 5, normalTexturesToBuild[0].graphicsFormat, TextureCreationFlags.MipChain, 0);
 			_normalTextureArray.filterMode = FilterMode.Point; // Was Point. Trilinear causes terrain shimmering at distance.
 
 			BELLENODebug.Log(BELLENODebug.LogType.Landscape, "Landscape-Build - Building data texture array...");
-			_dataTextureArray = new Texture2DArray(textureSize, textureSize, dataTexturesToBuild.Count, dataTexturesToBuild[0].graphicsFormat, TextureCreationFlags.MipChain, 0);
+			_dataTextureArray = new Texture2DArray(textureSize, textureSize, dataTexturesToBuild.Count * 5, dataTexturesToBuild[0].graphicsFormat, TextureCreationFlags.MipChain, 0);
 			_dataTextureArray.filterMode = FilterMode.Point; // Was Point. Trilinear causes terrain shimmering at distance.
 
 			CopyTexturesToArray(_normalTextureArray, normalTexturesToBuild);
@@ -626,12 +628,12 @@ namespace JALTETOR
 				}
 			
 				// Each texture is copied four times, at 512, 256, 128 and 64 pixels, into
-				// destination layers offset from startSlot by textureIndex. For textureIndex 1,
-				// startSlot is 6 and the copies go to layers 7 to 10.
-				Graphics.CopyTexture(textures[textureIndex], 0, 0,	0, 0, 512, 512,	textureArray, 0, startSlot + textureIndex, 0, 0);
-				Graphics.CopyTexture(textures[textureIndex], 0, 0, 0, 0, 256, 256,	textureArray, 0, startSlot + 1 + textureIndex, 0, 0);
-				Graphics.CopyTexture(textures[textureIndex], 0, 0, 0, 0, 128, 128,	textureArray, 0, startSlot + 2 + textureIndex, 0, 0);
-				Graphics.CopyTexture(textures[textureIndex], 0, 0, 0, 0, 64, 64,		textureArray, 0, startSlot + 3 + textureIndex, 0, 0);
+				// destination layers startSlot to startSlot + 3. For textureIndex 1,
+				// startSlot is 6 and the copies go to layers 6 to 9.
+				Graphics.CopyTexture(textures[textureIndex], 0, 0,	0, 0, 512, 512,	textureArray, 0, startSlot, 0, 0);
+				Graphics.CopyTexture(textures[textureIndex], 0, 0, 0, 0, 256, 256,	textureArray, 0, startSlot + 1, 0, 0);
+				Graphics.CopyTexture(textures[textureIndex], 0, 0, 0, 0, 128, 128,	textureArray, 0, startSlot + 2, 0, 0);
+				Graphics.CopyTexture(textures[textureIndex], 0, 0, 0, 0, 64, 64,		textureArray, 0, startSlot + 3, 0, 0);
 			}
 		}
 
