@@ -276,15 +276,15 @@ namespace JALTETOR
 
         public static void ModifyTri(ref int[] tris, int triIndex, int vertexIndex)
         {
-            // These are two triangles, (0,1,2) and (2,3,1), over the bottom-left, bottom-right,
+            // These are two triangles, (0,1,2) and (2,1,3), over the bottom-left, bottom-right,
             // top-left, top-right layout. The triangle start index is separate from the vertex
             // index, usually 6 per quad against 4.
             tris[triIndex + 0] = vertexIndex;
             tris[triIndex + 1] = (vertexIndex + 1);
             tris[triIndex + 2] = (vertexIndex + 2);
             tris[triIndex + 3] = (vertexIndex + 2);
-            tris[triIndex + 4] = (vertexIndex + 3);
-            tris[triIndex + 5] = (vertexIndex + 1);
+            tris[triIndex + 4] = (vertexIndex + 1);
+            tris[triIndex + 5] = (vertexIndex + 3);
         }
 
         [BurstCompile]
@@ -296,8 +296,8 @@ namespace JALTETOR
             tris[triIndex + 1] = (ushort)(vertexIndex + 1);
             tris[triIndex + 2] = (ushort)(vertexIndex + 2);
             tris[triIndex + 3] = (ushort)(vertexIndex + 2);
-            tris[triIndex + 4] = (ushort)(vertexIndex + 3);
-            tris[triIndex + 5] = (ushort)(vertexIndex + 1);
+            tris[triIndex + 4] = (ushort)(vertexIndex + 1);
+            tris[triIndex + 5] = (ushort)(vertexIndex + 3);
         }
 
         public static void ModifyTriReverse(ref int[] tris, int triIndex, int vertexIndex)
@@ -360,9 +360,9 @@ namespace JALTETOR
             if (hitResult.raycastType == RaycastType.Vertex)
             {
                 // A vertex hit reports the cell above and right of the vertex, so the vertex sits
-                // at cell minus one on both axes. The four surrounding cells are then the hit cell
+                // at that cell's minimum corner. The four surrounding cells are then the hit cell
                 // and its neighbours toward negative x and z.
-                vertexPosition = new((hitResult.sourceCoords.cell.x - 1) * gridSize, hitResult.sourceCoords.height, (hitResult.sourceCoords.cell.z - 1) * gridSize);
+                vertexPosition = new(hitResult.sourceCoords.cell.x * gridSize, hitResult.sourceCoords.height, hitResult.sourceCoords.cell.z * gridSize);
 
                 bl = new(hitResult.sourceCoords.cell.x - 1, hitResult.sourceCoords.cell.z - 1);
                 br = new(hitResult.sourceCoords.cell.x, hitResult.sourceCoords.cell.z - 1);
@@ -601,25 +601,26 @@ namespace JALTETOR
             var minAnchor = GridCoord.CellMin(plotAAnchor, plotBAnchor);
             var maxAnchor = GridCoord.CellMax(plotAAnchor, plotBAnchor);
             var anchorCellDelta = plotAAnchor - plotBAnchor;
-            newTerrainMap = new TerrainMap(minAnchor, maxAnchor + new GridCoord(1, 1));
-            newObjectMap = new LandscapeObjectMap(minAnchor, maxAnchor + new GridCoord(1, 1));
-            newAttributeMap = new LandscapeCellAttributeMap(minAnchor, maxAnchor + new GridCoord(1, 1));
-            newRandomMap = new LandscapeRandomMap(minAnchor, maxAnchor + new GridCoord(1, 1), LandscapeRandomMap.CreateRandomMask());
+            var maxCorner = GridCoord.CellMax(plotAAnchor + new GridCoord(plotAWidth, plotAHeight), plotBAnchor + new GridCoord(plotBWidth, plotBHeight));
+            newTerrainMap = new TerrainMap(minAnchor, maxCorner);
+            newObjectMap = new LandscapeObjectMap(minAnchor, maxCorner);
+            newAttributeMap = new LandscapeCellAttributeMap(minAnchor, maxCorner);
+            newRandomMap = new LandscapeRandomMap(minAnchor, maxCorner, LandscapeRandomMap.CreateRandomMask());
 
-            // A is pasted at the minimum anchor. B is clipped in from the target start, the
-            // default value. The maps are sized from minAnchor to maxAnchor plus one cell on each
-            // axis, and neither plot's width or height is used for this size.
+            // A is pasted at the minimum anchor. B is clipped in at its anchor offset from the
+            // minimum anchor. The maps are sized from minAnchor to the far corner of whichever
+            // plot reaches furthest on each axis.
             plotALandscape.terrainMap.PasteArea(newTerrainMap, GridCoord.CellMin(plotAAnchor, plotBAnchor));
-            plotBLandscape.terrainMap.PasteAreaClip(newTerrainMap, startTargetCell: default);
+            plotBLandscape.terrainMap.PasteAreaClip(newTerrainMap, startTargetCell: plotBAnchor - minAnchor);
 
             plotALandscape.objectMap.PasteArea(newObjectMap, GridCoord.CellMin(plotAAnchor, plotBAnchor));
-            plotBLandscape.objectMap.PasteAreaClip(newObjectMap, startTargetCell: default);
+            plotBLandscape.objectMap.PasteAreaClip(newObjectMap, startTargetCell: plotBAnchor - minAnchor);
 
             plotALandscape.cellAttributeMap.PasteArea(newAttributeMap, GridCoord.CellMin(plotAAnchor, plotBAnchor));
-            plotBLandscape.cellAttributeMap.PasteAreaClip(newAttributeMap, startTargetCell: default);
+            plotBLandscape.cellAttributeMap.PasteAreaClip(newAttributeMap, startTargetCell: plotBAnchor - minAnchor);
 
             plotALandscape.randomMap.PasteArea(newRandomMap, GridCoord.CellMin(plotAAnchor, plotBAnchor));
-            plotBLandscape.randomMap.PasteAreaClip(newRandomMap, startTargetCell: default);
+            plotBLandscape.randomMap.PasteAreaClip(newRandomMap, startTargetCell: plotBAnchor - minAnchor);
         }
 
         private static void PasteArea<T>(this LandscapeCellMap<T> inCellMap, LandscapeCellMap<T> outCellMap, GridCoord startCell)
