@@ -333,7 +333,7 @@ namespace JALTETOR
 
                 foreach (int scenarioPlotRecordId in mergedScenarioPlotRecordIds)
                 {
-                    PlotRecord plotRecord = PlotRecords.Find(record => record.PlotUniqueId == scenarioPlotRecordId);
+                    PlotRecord plotRecord = PlotRecords[scenarioPlotRecordId];
 
                     GameDebug.Assert(plotRecord != null);
 
@@ -1560,7 +1560,7 @@ namespace JALTETOR
                 if (plotRecord.UseForStaffGeneration == true)
                 {
                     // We will generate staff at the base layer, so just grab that plot
-                    FloorAreaPlotInstance plot = context._loadedRoomInstances[plotRecord.PlotLayerRecords[(int)EPlotLayer.Base].RoomRecordID].FloorAreaAssociatedWithThisRoom.GetPlotFloorArea();
+                    FloorAreaPlotInstance plot = CampusState.Get().GetFloorAreaPlotByPlotUniqueId(plotRecord.PlotUniqueId);
 
                     plots.Add(plot);
 
