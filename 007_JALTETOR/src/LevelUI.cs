@@ -173,9 +173,11 @@ namespace JALTETOR
 
 		public bool IsVisible { get; private set; }
 
+		private UnityEngine.Events.UnityAction<UnityEngine.SceneManagement.Scene, LoadSceneMode> _onSceneLoaded;
+
 		/// <summary>
-		/// Unity calls this before Setup. The sceneLoaded handler added here is never removed, so
-		/// every LevelUI instance that wakes adds one more handler that outlives it.
+		/// Unity calls this before Setup. The sceneLoaded handler added here is removed in OnDestroy,
+		/// so it does not outlive this LevelUI instance.
 		/// </summary>
 		private void Awake()
 		{
@@ -186,7 +188,7 @@ namespace JALTETOR
 			CareerHubMenu.TryInit(wasShown: false);
 			// Runs on every scene load, not just this one. Each step checks for null, so a scene
 			// without a menu manager, start menu or video tutorial menu is still fine.
-			SceneManager.sceneLoaded += delegate
+			_onSceneLoaded = delegate
 			{
 				if (!(UnityEngine.Object.FindObjectOfType<MenuManager>() == null))
 				{
@@ -228,6 +230,12 @@ namespace JALTETOR
 					}
 				}
 			};
+			SceneManager.sceneLoaded += _onSceneLoaded;
+		}
+
+		private void OnDestroy()
+		{
+			SceneManager.sceneLoaded -= _onSceneLoaded;
 		}
 
 		/// <summary>

@@ -11,7 +11,7 @@ namespace UnityEngine.SceneManagement
         private static int s_NextHandle = 2;
         private static int s_Active = 1;
 
-        public static event Action<Scene, LoadSceneMode> sceneLoaded;
+        public static event UnityEngine.Events.UnityAction<Scene, LoadSceneMode> sceneLoaded;
         public static event Action<Scene> sceneUnloaded;
         public static event Action<Scene, Scene> activeSceneChanged;
 
