@@ -36,7 +36,7 @@ namespace JALTETOR
 		{
 			get
 			{
-				return this._lightingManagerConfig.HauntedRoomLightingPhase;
+				return this._lightingManagerConfig.HauntedRoomLightingCurve;
 			}
 		}
 
@@ -44,7 +44,7 @@ namespace JALTETOR
 		{
 			get
 			{
-				return this._lightingManagerConfig.HauntedRoomLightingPhaseSpeed;
+				return this._lightingManagerConfig.HauntedRoomLightSpeed;
 			}
 		}
 
