@@ -114,7 +114,7 @@ namespace JALTETOR
 			// environment ID through to connected areas.
 			if (floorAreaOld.Item2 != floorAreaNew.Item2)
 			{
-				this.SplatFloorArea(floorAreaNew, floorAreaOld.Item2.EnvironmentID);
+				this.SplatFloorArea(floorAreaNew, (floorAreaOld.Item2 != null) ? floorAreaOld.Item2.EnvironmentID : -1);
 			}
 		}
 
@@ -233,7 +233,7 @@ namespace JALTETOR
 
 		public void PushTexture()
 		{
-			Shader.SetGlobalTexture(this.ShaderParameterID, this._worldTextureMap.TexelDataArray.WorldTexelMap.MapTexture.Texture);
+			Shader.SetGlobalTexture(this.TexelDataShaderParameterID, this._worldTextureMap.TexelDataArray.WorldTexelMap.MapTexture.Texture);
 			Shader.SetGlobalVector("_LightingTexelDataSize", new Vector2((float)this._worldTextureMap.TexelDataArray.WorldTexelMap.Texture.width, (float)this._worldTextureMap.TexelDataArray.WorldTexelMap.Texture.height));
 			// Both texel-map keywords are turned off, leaving the shaders on their default
 			// sampling path.
