@@ -58,6 +58,16 @@ namespace JALTETOR
 			}
 			base.Destroy();
 			this._lightingMap.Destroy();
+			if (this._cubemapArray != null)
+			{
+				UnityEngine.Object.Destroy(this._cubemapArray);
+				this._cubemapArray = null;
+			}
+			if (this._reflectionCubemapParameter != null)
+			{
+				UnityEngine.Object.Destroy(this._reflectionCubemapParameter);
+				this._reflectionCubemapParameter = null;
+			}
 			// Cubemap loads still in flight are released so their Addressables handles are not
 			// leaked.
 			foreach (LightingRig.PendingCubemapWork pendingCubemapWork in this._pendingCubemapWork)
@@ -148,6 +158,10 @@ namespace JALTETOR
 			Profiler.BeginSample("LightingManager.BuildCubemapArray");
 			// One cubemap slot per environment at 256 pixels a face; slot count comes from the
 			// default reflection entry.
+			if (this._cubemapArray != null)
+			{
+				UnityEngine.Object.Destroy(this._cubemapArray);
+			}
 			this._cubemapArray = new CubemapArray(LightingRig.kCubemapSize, this.ReflectionCubemapDefault.environmentCount, TextureFormat.BGRA32, false, false);
 			this._cubemapArray.hideFlags = HideFlags.HideAndDontSave;
 			this.LoadAndPlaceCubemapIntoArray(this.ReflectionCubemapDefault.reflectionCubemap, -1);
@@ -291,6 +305,11 @@ namespace JALTETOR
 								flag = true;
 								ObjectReferenceParameter objectReferenceParameter = ScriptableObject.CreateInstance<ObjectReferenceParameter>();
 								objectReferenceParameter.Init(this._cubemapArray, LightingRig.kReflectionCubemapGlobalID);
+								if (this._reflectionCubemapParameter != null)
+								{
+									UnityEngine.Object.Destroy(this._reflectionCubemapParameter);
+								}
+								this._reflectionCubemapParameter = objectReferenceParameter;
 								// Transforms are synced before post-processing injections pick up
 								// the new cubemap array.
 								Physics.SyncTransforms();
@@ -413,6 +432,8 @@ namespace JALTETOR
 		private CubemapArray _cubemapArray;
 
 		private CubemapArray _defaultCubemapArray;
+
+		private ObjectReferenceParameter _reflectionCubemapParameter;
 
 		public static int kCubemapSize = 256;
 
