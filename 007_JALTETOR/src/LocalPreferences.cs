@@ -146,7 +146,32 @@ namespace JALTETOR
 
 			public VideoPreferences()
 			{
-				_qualityPreferences = GetDefaultsForCurrentQualityLevel();
+				_qualityPreferences = CopyValues(GetDefaultsForCurrentQualityLevel());
+			}
+
+			private static VideoQualityPreferencesValues CopyValues(VideoQualityPreferencesValues source)
+			{
+				return new VideoQualityPreferencesValues
+				{
+					ShadowQuality = source.ShadowQuality,
+					TextureQuality = source.TextureQuality,
+					PostProcessingQuality = source.PostProcessingQuality,
+					AmbientOcclusionMode = source.AmbientOcclusionMode,
+					AmbientOcclusionQualityMode = source.AmbientOcclusionQualityMode,
+					AntiAliasing = source.AntiAliasing,
+					AntiAliasingQuality = source.AntiAliasingQuality,
+					AnimationSkinningQualityMode = source.AnimationSkinningQualityMode,
+					RenderScale = source.RenderScale,
+					MSAACount = source.MSAACount,
+					Bloom = source.Bloom,
+					AnisoFiltering = source.AnisoFiltering,
+					DepthOfField = source.DepthOfField,
+					CharacterCullBias = source.CharacterCullBias,
+					CharacterCullMin = source.CharacterCullMin,
+					CharacterCullMax = source.CharacterCullMax,
+					GlobalLODBias = source.GlobalLODBias,
+					MaxCameraZoomScalar = source.MaxCameraZoomScalar,
+				};
 			}
 
 			[SerialisedProperty]
@@ -190,7 +215,7 @@ namespace JALTETOR
 
 			public void ResetToDefaultsForCurrentQualityLevel()
 			{
-				_qualityPreferences = GetDefaultsForCurrentQualityLevel();
+				_qualityPreferences = CopyValues(GetDefaultsForCurrentQualityLevel());
 			}
 
 			public void ResetSafeAreaToDefaultValues()
@@ -571,8 +596,8 @@ namespace JALTETOR
 
 		public void SaveToFile()
 		{
-			CommunityUnlockables.WriteBackUnlockableInfo();
-			GalmeVo.WriteBackLoginInfo();
+			CommunityUnlockables?.WriteBackUnlockableInfo();
+			GalmeVo?.WriteBackLoginInfo();
 
 			var path = PreferencesDirectoryPath;
 			if (!path.Exists())

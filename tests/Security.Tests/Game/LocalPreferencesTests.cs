@@ -48,5 +48,13 @@ namespace Security.Tests.Game
 			Assert.Equal("user-token-1", loaded.GalmeVo.userToken.StringValue);
 			Assert.Equal("refresh-token-1", loaded.GalmeVo.refreshToken.StringValue);
 		}
+
+		[Fact]
+		public void AnOlderFileWithoutTheUnlockablesAndLoginSectionsIsLoaded()
+		{
+			Directory.CreateDirectory(Path.Combine(_folder, "UserPreferences"));
+			File.WriteAllText(Path.Combine(_folder, "UserPreferences", "Preferences.json"), "{\"_videoPreferences\":{\"_framerateLimit\":30}}");
+			Assert.Equal(30, LocalPreferences.LoadOrCreateNew().Video.FramerateLimit);
+		}
 	}
 }
