@@ -49,9 +49,12 @@ namespace JALTETOR
 
 		public void Set(MarketingDefinition campaign, RoomInstance room)
 		{
-			// Campaign is dereferenced here and just below, before the null check further down, so
-			// a null campaign throws before that check is reached.
+			// A null campaign only resets the rewards; the other fields are left as they are.
 			this.DisplayRewards(campaign);
+			if (campaign == null)
+			{
+				return;
+			}
 			this._textProjectName.text = HubMenuListSortFilterDataHelper.GetLocalisedProjectName(LocalisationStrings.Track.marketing, campaign, campaign.Level);
 			this._textDescription.text = HubMenuListSortFilterDataHelper.GetLocalisedTrackDesc(LocalisationStrings.Track.marketing, campaign);
 			this._textApplicants.text = campaign.TotalParticipatingAnimals.ToString();
@@ -73,11 +76,11 @@ namespace JALTETOR
 			if (flag2)
 			{
                 List<CourseRequirement> requirements = campaign.Definition.Requirements;
-				// With no requirements nothing is evaluated and meetsRequirements stays false, so
-				// Start is disabled.
+				// With no requirements nothing is evaluated and meetsRequirements is true, so
+				// Start is enabled.
 				bool canEvaluateRequirements = requirements.Count > 0 && room != null;
 				CourseEvaluationResults requirementEvaluationResults = default(CourseEvaluationResults);
-				bool meetsRequirements = canEvaluateRequirements && Services.TrainingCourse.EvaluateCourseRequirements(room, campaign, requirements, out requirementEvaluationResults);
+				bool meetsRequirements = requirements.Count == 0 || (canEvaluateRequirements && Services.TrainingCourse.EvaluateCourseRequirements(room, campaign, requirements, out requirementEvaluationResults));
 				// Only as many widgets as there are requirements are shown. Extra requirements
 				// beyond the widget array are not displayed.
 				for (int i = 0; i < this._requirements.Length; i++)
