@@ -85,6 +85,7 @@ namespace JALTETOR
 		{
 			this.OpenMenu();
 			this._room = room;
+			this._sortFilterUI.OnCloseEvent = new Action(this.OnCloseFilters);
 			this._sortFilterUI.Activate();
 			this.RefreshData();
 		}
@@ -371,13 +372,13 @@ namespace JALTETOR
 					{
 						this._activeInspector.name
 					});
-					int index = this._scrollViewContent.Index;
-					// The scroll index is used for both Campaigns and CampaignInstances, so the
-					// two lists must line up index for index.
+					int index = ((MarketingMenuCampaignItem)this._scrollViewContent.Focused).Data.Index;
+					// The focused item's campaign index is used for both Campaigns and
+					// CampaignInstances, so the two lists must line up index for index.
 					List<CourseRequirement> requirements = Services.MarketingService.Campaigns[index].MarketingCampaignDefinition.Requirements;
 					bool canEvaluateRequirements = requirements.Count > 0 && this._room != null;
 					CourseEvaluationResults requirementEvaluationResults;
-					bool flag3 = canEvaluateRequirements && Services.TrainingCourse.EvaluateCourseRequirements(this._room, Services.MarketingService.Campaigns[index], requirements, out requirementEvaluationResults);
+					bool flag3 = requirements.Count == 0 || (canEvaluateRequirements && Services.TrainingCourse.EvaluateCourseRequirements(this._room, Services.MarketingService.Campaigns[index], requirements, out requirementEvaluationResults));
 					if (flag3)
 					{
 						Services.MarketingService.RepeatMarketingCanpaignBatch = repeat;
