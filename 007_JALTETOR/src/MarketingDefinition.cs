@@ -63,7 +63,7 @@ public abstract partial class MarketingDefinition : ScriptableObjectWithID, IUnl
     public class LifecycleMessages
     {
         /// <summary>
-        /// Shown when a campaign ends, including when the player cancels it.
+        /// Shown when a campaign ends.
         /// </summary>
         public MessageDefinition EndedMessage;
     }
