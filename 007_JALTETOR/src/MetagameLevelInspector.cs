@@ -489,10 +489,9 @@ namespace JALTETOR
             {
 			    if(GameplaySettings.Instance.unlockAllLevels == false)
 			    {
-                    // Restart is shown for unlocked non-ManualStart levels whether or not a save
-                    // exists. Continue needs both a save and the absence of ManualStart.
+                    // Restart and Continue both need a save and the absence of ManualStart.
                     _buttonStart.gameObject.SetActive(!hasSaveForLevel || _levelConfig.ManualStart);
-                    _buttonRestart.gameObject.SetActive(!_levelConfig.ManualStart);
+                    _buttonRestart.gameObject.SetActive(hasSaveForLevel && !_levelConfig.ManualStart);
                     _buttonContinue.gameObject.SetActive(hasSaveForLevel && !_levelConfig.ManualStart);
                 }
                 else
@@ -582,9 +581,8 @@ namespace JALTETOR
             // The pivot is given in normalised sprite units, so 6 by 2 places it outside the
             // texture bounds.
             var sprite = Sprite.Create(obj, new Rect(0, 0, obj.width, obj.height), new Vector2(6.0f, 2.0f));
-            // ManualStart levels show the screenshot in the continue panel, and all others in the
-            // new-level panel.
-            if(_levelConfig.ManualStart)
+            // The screenshot goes to whichever of the continue and new-level panels is shown.
+            if(_continueLevelContainer.activeSelf)
             {
                 _imageLevelContinueScreenshot.sprite = sprite;
             }
@@ -763,7 +761,7 @@ namespace JALTETOR
             }
 
             // SetupForLevel must have run first, because it assigns this callback.
-            _loadLevelAction(levelLiteConfig, loadMode);
+            _loadLevelAction(levelLiteConfig, newGame ? LevelLoadMode.BrandNew : loadMode);
         }
         
         void RefreshFriends()

@@ -72,5 +72,14 @@ namespace Security.Tests.Game
 			Assert.False(usage.Succeeded);
 			Assert.StartsWith("Usage: debug_setMusicVolume", usage.Message);
 		}
+
+		[Fact]
+		public void ANewGamesLevelSelectOffersALevelWithNoSaveToStartButNotToRestart()
+		{
+			Object.FindObjectOfType<FrontendUI>().OpenNewGame(0);
+			Transform level = GameObject.Find("FrontEnd(Clone)/LevelSelect/Levels/Level_Base").transform;
+			Assert.True(level.Find("NewLevel/Start").gameObject.activeSelf);
+			Assert.False(level.Find("ContinueLevel/Restart").gameObject.activeSelf);
+		}
 	}
 }
