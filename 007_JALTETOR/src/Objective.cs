@@ -183,7 +183,7 @@ namespace JALTETOR
 			OnProgress();
 			if (CheckForObjectiveCompletion())
 			{
-				EndChildren();
+				Complete(ObjectiveCompletion.Successful);
 			}
 		}
 
