@@ -355,9 +355,10 @@ public partial class OverlayMenu : HubMenuSubMenu
 
     private void RefreshData(bool force = false)
     {
-        // Every refresh re-applies the All filter, whatever tab was selected before. The forced
-        // flag passes through, so a forced refresh rebuilds even when All was already active.
-        OnFilterAll(force);
+        // Every refresh re-applies the filter of the current tab, or All when no tab was chosen yet.
+        // The forced flag passes through, so a forced refresh rebuilds even when that filter was
+        // already active.
+        FilterFromTab(_currentTab != null ? _currentTab : _tabAll, force);
 
         // The icons are rebuilt after the filter is set, so they match the list.
         _iconManager.SetOverlayItems();
