@@ -490,9 +490,9 @@ namespace JALTETOR
                         }
 
                         default:
-                            foreach (List<StaffInstance> allStaff in _staffByQualification.Values)
+                            foreach (List<StaffInstance> allStaff in new[] { _staffByQualification[(int)_currentSelectedQualificationType] })
                             {
-                                foreach (StaffInstance staff in allStaff)
+                                foreach (StaffInstance staff in new HashSet<StaffInstance>(allStaff))
                                 {
                                     EStaffStatusType currentStatusType = _currentSelectedStatus;
                                     
@@ -540,13 +540,19 @@ namespace JALTETOR
                         distributionBar.SetColour(fillColour);
                     }
                     
+                    int totalCount = 0;
+                    foreach (int count in _statusDistributionBarCounts)
+                    {
+                        totalCount += count;
+                    }
+
                     for (var index = 0; index < _distributionBars.Count; index++)
                     {
                         var distributionBar = _distributionBars[index];
                         int barCount = _statusDistributionBarCounts[index];
-                        // The fill value is the bar's count times 100, divided by the number of
-                        // bars. For example, 3 staff in one bar with 5 bars gives 60.
-                        distributionBar.Fill((float)(barCount * 100) / _statusDistributionBarCounts.Length, _distributionBarFillAnimationTimeSeconds);
+                        // The fill value is the bar's share of the total count over all bars. For
+                        // example, 3 staff in one bar out of 12 gives 0.25.
+                        distributionBar.Fill(totalCount > 0 ? (float)barCount / totalCount : 0.0f, _distributionBarFillAnimationTimeSeconds);
                     }
 
                     _distributionFilterText.gameObject.SetActive(true);
@@ -568,9 +574,8 @@ namespace JALTETOR
             int totalJanitors = 0;
             int totalStaff = 0;
             
-            // The loop ends before All, so only the None to Misc buckets are emptied here. The All
-            // bucket keeps whatever it held before.
-            for (EStaffQualificationType index = EStaffQualificationType.None; index < EStaffQualificationType.All; ++index)
+            // The loop runs through All, so every bucket from None to All is emptied here.
+            for (EStaffQualificationType index = EStaffQualificationType.None; index <= EStaffQualificationType.All; ++index)
             {
                 _staffByQualification[(int)index].Clear();
             }
@@ -651,6 +656,7 @@ namespace JALTETOR
                     // and recounts it.
                     foreach (StaffInstance staff in _sixty.hq.allStaff.AllStaffInstances)
                     {
+                        _staffByQualification[(int)EStaffQualificationType.All].Add(staff);
                         EStaffStatusType currentStatusType = _currentSelectedStatus;
                         
                         int distIndex = OverviewUtils.GetDistributionIndex(staff, currentStatusType);
@@ -674,6 +680,7 @@ namespace JALTETOR
                     
                     foreach (StaffInstance staff in _sixty.hq.allStaff.AllStaffInstances)
                     {
+                        _staffByQualification[(int)EStaffQualificationType.All].Add(staff);
                         // Fill each dictionary
                         foreach (QualificationDefinition qualification in staff.qualifications)
                         {
