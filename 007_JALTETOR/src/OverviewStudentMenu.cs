@@ -222,6 +222,7 @@ namespace JALTETOR
 		public override void Activate()
 		{
 			_currentState = EState.Status;
+			_refocusSelection = true;
 			_animator.SetTrigger(ParamEntry);
 		}
 
@@ -240,9 +241,8 @@ namespace JALTETOR
 
 			if (_currentState == EState.Status)
 			{
-				// This only ever counts happiness, even when another status button was the last
-				// one pressed. The stat-button selections are therefore overwritten on the next
-				// input tick.
+				// This counts the stat of the last status button pressed, or happiness while none
+				// has been pressed.
 				StudentRegister studentRegister = StudentManagementManager.Instance.GetRegisterOfINHabitants();
 
 				foreach (Student student in studentRegister.GetCurrentEntities())
@@ -251,7 +251,7 @@ namespace JALTETOR
 					// keeps a value of exactly 1 in bucket 4 instead of 5. For example 1.0 * 4.99
 					// floors to 4 and 0.5 * 4.99 = 2.495 floors to 2, so only buckets 0 to 4 of
 					// the seven are filled here.
-					_statusDistributionBarCounts[Mathf.FloorToInt(OverviewBar.DataNormalise(student.HappinessLevel) * 4.99f)]++;
+					_statusDistributionBarCounts[GetStatusBucket(student, _currentSelectedStatus == EStudentStatusType.None ? EStudentStatusType.Happiness : _currentSelectedStatus)]++;
 				}
 			}
 
@@ -303,6 +303,13 @@ namespace JALTETOR
 					currentFocus = _initialFocusRelationshipAmounts;
 					break;
 			}
+
+			// Focus moves to the tab's initial target only when a tab was just selected.
+			if (!_refocusSelection)
+			{
+				currentFocus = _lastKnownFocus;
+			}
+			_refocusSelection = false;
 		}
 
 		public void OnSelectSummary()
@@ -453,11 +460,12 @@ namespace JALTETOR
 		
 		/// <summary>
 		/// Adds onto the existing _statusDistributionBarCounts without clearing it. Pressing a stat
-		/// button in the same frame as UpdateInput stacks its counts on top of the happiness
-		/// counts.
+		/// button in the same frame as UpdateInput stacks its counts on top of the counts
+		/// UpdateInput made.
 		/// </summary>
 		private void OnSelectStatusType(EStudentStatusType status)
 		{
+			_currentSelectedStatus = status;
 			StudentRegister studentRegister = StudentManagementManager.Instance.GetRegisterOfINHabitants();
 
 			foreach (Student student in studentRegister.GetCurrentEntities())
@@ -538,6 +546,29 @@ namespace JALTETOR
 		private void SelectPersonal() => OnSelectStatusType(EStudentStatusType.Personal);
 		private void SelectClubs() => OnSelectStatusType(EStudentStatusType.Clubs);
 		private void SelectRelationships() => OnSelectStatusType(EStudentStatusType.Relationships);
+
+		private int GetStatusBucket(Student student, EStudentStatusType status)
+		{
+			switch (status)
+			{
+				case EStudentStatusType.Energy: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.EnergyLevel) * 4.99f);
+				case EStudentStatusType.Hunger: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.HungerLevel) * 4.99f);
+				case EStudentStatusType.Thirst: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.ThirstLevel) * 4.99f);
+				case EStudentStatusType.Toilet: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.ToiletLevel) * 4.99f);
+				case EStudentStatusType.Hygiene: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.HygieneLevel) * 4.99f);
+				case EStudentStatusType.Fun: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.FunLevel) * 4.99f);
+				case EStudentStatusType.Health: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.HealthLevel) * 4.99f);
+				case EStudentStatusType.Attractiveness: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.AttractivenessLevel) * 4.99f);
+				case EStudentStatusType.Temperature: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.TemperatureLevel) * 4.99f);
+				case EStudentStatusType.Prestige: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.PrestigeLevel) * 4.99f);
+				case EStudentStatusType.Value: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.ValueLevel) * 4.99f);
+				case EStudentStatusType.Accommodation: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.AccommodationLevel) * 4.99f);
+				case EStudentStatusType.Personal: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.PersonalGoalsLevel) * 4.99f);
+				case EStudentStatusType.Clubs: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.ClubsLevel) * 4.99f);
+				case EStudentStatusType.Relationships: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.RelationshipsLevel) * 4.99f);
+				default: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.HappinessLevel) * 4.99f);
+			}
+		}
 
 		private void ClearDistributionCounts()
 		{
@@ -639,8 +670,7 @@ namespace JALTETOR
 			for (int i = 1; i < _statusDistributionBarCounts.Length; i++)
 			{
 				// currentBarCount is not reset before this loop, so it ends at twice the sum of
-				// buckets 1 and up. That doubled value is what the animator receives as its first
-				// count.
+				// buckets 1 and up.
 				currentBarCount += _statusDistributionBarCounts[i];
 				
 				float value = UnityEngine.Random.Range(0.0f, 5.0f);
@@ -657,11 +687,9 @@ namespace JALTETOR
 				_distributionBars[i].SetMax(barMaxCount);
 			}
 
-			// FOR NOW: USE CURRENT COUNT INSTEAD OF BAR COUNT. When using bar count, bar doesn't show actual data.
+			// The bars animate to a copy of the per-bucket counts.
 			OverviewBarAnimator animator2 = new OverviewBarAnimator();
-			// The animator fills the first bar with the total and every other bar with 0, whatever
-			// the per-bucket counts were.
-			animator2.Setup(_distributionBars, new[] { currentBarCount, 0, 0, 0, 0, 0, 0 }, _distributionBarFillAnimationTimeSeconds);
+			animator2.Setup(_distributionBars, (int[])_statusDistributionBarCounts.Clone(), _distributionBarFillAnimationTimeSeconds);
 			CampusManager.Instance.AddDynamicAnimator(animator2);
 		}
 
