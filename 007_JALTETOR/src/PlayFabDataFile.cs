@@ -98,7 +98,7 @@ public class PlayFabDataFile : BaseOnlineDataFile
             return null;
         }
 
-        using var input = Helpers.MemoryStreamManager.GetStreamAdvanced(Convert.FromBase64String(this._fieldValueCached), PREHEADER_SIZE);
+        using var input = Helpers.MemoryStreamManager.GetStreamAdvanced(Convert.FromBase64String(this._fieldValueCached), offset);
 
         result = OnlineResult.Success;
         B body = null;
