@@ -574,18 +574,18 @@ namespace JALTETOR
             public static readonly int[] NumberOfRollingSavesOptions = new[] {0, 10, 25, 50, 100 };
             
             /// <summary>
-            /// This field has no initialiser, so a new object starts at enum value 0, which is
-            /// EveryMonth. _defaultLevelAutoSaveFrequency applies only after ResetToDefaultValues.
+            /// This field is initialised from _defaultLevelAutoSaveFrequency, so a new object
+            /// starts at Every6Months.
             /// </summary>
             [SerialisedProperty]
-            private LevelAutoSaveFrequencyOption _levelAutoSaveFrequency;
+            private LevelAutoSaveFrequencyOption _levelAutoSaveFrequency = _defaultLevelAutoSaveFrequency;
             
             /// <summary>
-            /// This field has no initialiser either, so a new object starts at 0, which is
-            /// EveryChange, until ResetToDefaultValues applies ImportantChangesOnly.
+            /// This field is initialised from _defaultCareerAutoSaveFrequencyOption, so a new
+            /// object starts at ImportantChangesOnly.
             /// </summary>
             [SerialisedProperty]
-            private CareerAutoSaveFrequencyOption _careerAutoSaveFrequency;
+            private CareerAutoSaveFrequencyOption _careerAutoSaveFrequency = _defaultCareerAutoSaveFrequencyOption;
 
             /// <summary>
             /// The value must stay within 0 to 4 for NumberOfRollingSavesOptions. Validation only

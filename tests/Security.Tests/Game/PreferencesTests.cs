@@ -49,5 +49,13 @@ namespace Security.Tests.Game
 			loaded.Control.ApplyBindings(new InputActions());
 			Assert.False(loaded.Control.IsDirty());
 		}
+
+		[Fact]
+		public void NewPreferencesStartWithTheDeclaredAutoSaveFrequencies()
+		{
+			Preferences preferences = Preferences.LoadOrCreateNew(Preferences.LanguagePreferences.Language.French);
+			Assert.Equal(Preferences.GamePreferences.LevelAutoSaveFrequencyOption.Every6Months, preferences.Game.LevelAutoSaveFrequency);
+			Assert.Equal(Preferences.GamePreferences.CareerAutoSaveFrequencyOption.ImportantChangesOnly, preferences.Game.CareerAutoSaveFrequency);
+		}
 	}
 }
