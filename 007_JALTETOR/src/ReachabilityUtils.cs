@@ -137,10 +137,9 @@ namespace JALTETOR
       NavMeshObstacle navMeshObstacle = navObstacleGameObject.AddComponent<NavMeshObstacle>();
       Vector3 position = transform.position;
       Vector3 min = navBounds._worldAabb._min;
-      // The centre is set to min minus the object's position, not to the box midpoint.
-      // UpdateNavObstacleComponent later uses the local min directly, so the same obstacle can
-      // hold two different centres depending on which path set it last.
-      navMeshObstacle.center = min - position;
+      // The centre is set to the box midpoint minus the object's position.
+      // UpdateNavObstacleComponent later uses the local box midpoint.
+      navMeshObstacle.center = (min + navBounds._worldAabb._max) * 0.5f - position;
       navMeshObstacle.size = navBounds._worldAabb._max - min;
       navMeshObstacle.shape = gameItemDefinition._navMeshObstacleShape;
       // Carving stays on while the obstacle moves, because carveOnlyStationary is false. The
@@ -156,9 +155,9 @@ namespace JALTETOR
       if (navMeshObstacle == null)
         return;
       // Example: a local box from (0,0,0) to (2,1,3) gives a size of (2,1,3) and a centre of
-      // (0,0,0).
+      // (1,0.5,1.5).
       Vector3 vector3 = navBounds._localAabb._max - navBounds._localAabb._min;
-      navMeshObstacle.center = navBounds._localAabb._min;
+      navMeshObstacle.center = (navBounds._localAabb._min + navBounds._localAabb._max) * 0.5f;
       navMeshObstacle.size = vector3;
       navMeshObstacle.shape = gameItemDefinition._navMeshObstacleShape;
     }
