@@ -78,11 +78,18 @@ public class Relationship
     {
         var effectiveRelationType = GetTypeTarget();
         var forRelationLevel = config.GetPairsWithRelationType(effectiveRelationType);
-        // This only ends when a pick has not reached its cap. If every candidate item is capped,
-        // the loop never returns. An empty list returns -1.
-        while (forRelationLevel.Length != 0)
+        // This ends when a pick has not reached its cap. If every candidate item is capped,
+        // or the list is empty, it returns -1.
+        var checkedItems = new bool[forRelationLevel.Length];
+        var remaining = forRelationLevel.Length;
+        while (remaining != 0)
         {
-            var meetupItem = (int)forRelationLevel[UnityEngine.Random.Range(0, forRelationLevel.Length)];
+            var index = UnityEngine.Random.Range(0, forRelationLevel.Length);
+            if (checkedItems[index])
+                continue;
+            checkedItems[index] = true;
+            --remaining;
+            var meetupItem = (int)forRelationLevel[index];
             if (!HasReachedItemMaxNoInteractingCheck(GameplaySystem.Game.Config.ItemsCollection.GetItem(meetupItem), effectiveRelationType))
                 return meetupItem;
         }
