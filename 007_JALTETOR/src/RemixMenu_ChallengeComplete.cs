@@ -112,11 +112,11 @@ public class RemixMenu_ChallengeComplete : MessagePopupUI
         this._buttonsFocused = false;
 
         // Replay is the default focus in a session; outside one, a fail focuses Quit and anything
-        // else focuses Continue.
+        // else focuses Continue, or Replay when no Continue button is assigned.
         var initialButton = this._buttonReplay;
         if (!downcastData.IsRemixSession && downcastData.ScoreResult.Category == ChallengeModeScoreCategory.Fail)
             initialButton = this._buttonQuit;
-        else if (!downcastData.IsRemixSession)
+        else if (!downcastData.IsRemixSession && this._buttonContinue != null)
             initialButton = this._buttonContinue;
         this.GameMenus.SetInitialFocus(initialButton, new(gamepad: UINavigationFocus.Mode.Cursor, mouse: UINavigationFocus.Mode.Cursor));
     }
