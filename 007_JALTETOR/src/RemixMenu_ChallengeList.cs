@@ -50,7 +50,7 @@ public partial class RemixMenu_ChallengeList : MonoBehaviour, IScrollViewContent
     /// <summary>
     /// List of list items that currently exist
     /// </summary>
-    private List<RemixMenu_ChallengeListItem> _listItems;
+    private List<RemixMenu_ChallengeListItem> _listItems = new();
 
     public RemixChallengeLiteConfig SelectedChallenge => this._selectedChallenge;
     
