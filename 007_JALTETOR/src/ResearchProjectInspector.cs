@@ -344,9 +344,9 @@ namespace JALTETOR
 			Debug.LogFormat("Scroll rect updated vector: {0}", scrollY);
 
 			this._scrollRect.content.anchoredPosition = new Vector2(this._scrollRect.content.anchoredPosition.x, scrollY);
-			// The scrollbar value is set to the inverse of the normalized position after the
+			// The scrollbar value is set to the normalized position after the
 			// content has been moved.
-			this._scrollRect.verticalScrollbar.value = 1 - this._scrollRect.verticalNormalizedPosition;
+			this._scrollRect.verticalScrollbar.value = this._scrollRect.verticalNormalizedPosition;
 		}
 
 		[SerializeField] private CanvasGroup _canvasGroup;
