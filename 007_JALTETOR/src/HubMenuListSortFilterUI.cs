@@ -39,7 +39,7 @@ namespace JALTETOR
         [SerializeField] private Transform _rootSubFilterList;
 
         [SerializeReference] private ItemListSorter[] _itemSorters;                     // This should really be read from a preference of some sort.
-        [SerializeReference] private int numItemSortersCollapsed = 3;
+        [SerializeField] private int numItemSortersCollapsed = 3;
 
         private bool _bIsCollapsed = false;
         private int _currentNumUsableItemSorters = 0;

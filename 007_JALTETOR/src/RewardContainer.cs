@@ -22,9 +22,9 @@ namespace JALTETOR
         private IReward[] _rewards;
         [UnityEngine.SerializeReference]
         public MessagePopupRewardDefinition RewardNotification;
-        [UnityEngine.SerializeReference]
+        [SerializeField]
         private bool _delayRewardNotification;
-        [UnityEngine.SerializeReference]
+        [SerializeField]
         private float _rewardNotificationDelayTimeSeconds;
         public LocalisedString AdvisorTitle;
         public LocalisedString AdvisorMessage;
