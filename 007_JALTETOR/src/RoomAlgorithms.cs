@@ -80,8 +80,8 @@ public static class RoomAlgorithms
 	}
 
 	/// <summary>
-	/// Adds the refundable cost of every floor area in the room. Without refund multipliers the
-	/// tiles are priced as new, so the base cost is included.
+	/// Adds the refundable cost of every floor area in the room. The tiles are priced as new, so
+	/// the base cost is included.
 	/// </summary>
 	public static int GetRoomSellValue(this RoomInstance room, bool bApplyRefundMultipliers = true)
 	{
@@ -92,7 +92,7 @@ public static class RoomAlgorithms
 	        if (num >= 0)
 	        {
 	            FloorAreaInstance floorAreaInstanceFromEntity = ServiceLocator.Instance.EntityHandlerService.GetFloorAreaInstanceFromEntity(roomFloorAreaEntity);
-	            int numExistingTiles = (bApplyRefundMultipliers ? floorAreaInstanceFromEntity.BuildPlan.TileCount : 0);
+	            int numExistingTiles = 0;
 	            num += GetCostOfTiles(floorAreaInstanceFromEntity.RoomDefinition, ServiceLocator.Instance.BuildLogicConfig, floorAreaInstanceFromEntity.BuildPlan.TileCount, numExistingTiles);
 	        }
 	    }
@@ -478,10 +478,7 @@ public static class RoomAlgorithms
 		// A renovation leaves out the base cost, tile value and additional cost.
 		if (!bIsRenovation)
 		{
-			if (def.BaseCost >= 0)
-			{
-				num += def.BaseCost;
-			}
+			// The tile value already includes the base cost.
 			num += GetValueOfTiles(def, ServiceLocator.Instance.BuildLogicConfig, tileCount);
 			num += def.AdditionalCost;
 		}
@@ -540,14 +537,13 @@ public static class RoomAlgorithms
 	{
 		EntityQueryDesc val = new EntityQueryDesc
 		{
-			All = new ComponentType[4]
+			All = new ComponentType[3]
 			{
 				ComponentType.ReadOnly<ECRoom>(),
 				ComponentType.ReadOnly<ECStaffingRequirements>(),
-				ComponentType.ReadOnly<ECStaffPlacementHandler>(),
-				ComponentType.ReadOnly<ECToBeDestroyed>()
+				ComponentType.ReadOnly<ECStaffPlacementHandler>()
 			},
-			None = new ComponentType[1] { ComponentType.ReadOnly<ECBuildPlanIssueContainer>() }
+			None = new ComponentType[2] { ComponentType.ReadOnly<ECBuildPlanIssueContainer>(), ComponentType.ReadOnly<ECToBeDestroyed>() }
 		};
 		EntityQueryDesc val2 = val;
 		EntityQuery query = World.DefaultGameObjectInjectionWorld.EntityManager.CreateEntityQuery(val2);
