@@ -98,11 +98,20 @@ namespace JALTETOR
 
             _gameMode = _parentMenu.GameMode;
             _saveSystem = SaveSystem.GetInstance();
-            // Subscribes to every save-data initialisation; nothing in this class removes the
-            // handler.
+            // Subscribes to every save-data initialisation; any earlier subscription is removed
+            // first.
+            _saveSystem.OnSaveDataInitialised -= InitialiseForSave;
             _saveSystem.OnSaveDataInitialised += InitialiseForSave;
 
             GetComponent<Canvas>().worldCamera = _parentMenu.SelectionMenu.UICamera;
+        }
+
+        protected override void OnDestroy()
+        {
+            // The save system outlives the inspector, so the handler is removed here.
+            if (_saveSystem != null)
+                _saveSystem.OnSaveDataInitialised -= InitialiseForSave;
+            base.OnDestroy();
         }
 
         public void InitialiseForSave(SandboxSaveDataAndHeader saveData, SaveFileHeader saveHeader)
