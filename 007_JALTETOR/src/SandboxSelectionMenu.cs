@@ -527,9 +527,8 @@ public class SandboxSelectionMenu : AnimatedMenuBase
 					OnThumbnailClicked(sandboxSaveThumbnail2);
 				});
 			}
-			// This if/else is separate from the check above. Without the second unlock, even a
-			// slot set up by the first unlock is hidden here.
-			if (_sandboxSaves.Length == i && saveData.GetAccountUnlock(AccountUnlocks.UnlockType.MoreThan6Sandboxes))
+			// This continues the check above. A slot set up by neither unlock is hidden here.
+			else if (_sandboxSaves.Length == i && saveData.GetAccountUnlock(AccountUnlocks.UnlockType.MoreThan6Sandboxes))
 			{
 				sandboxSaveThumbnail2.Setup(this, null, i);
 				sandboxSaveThumbnail2.OnClick.AddListener(delegate
