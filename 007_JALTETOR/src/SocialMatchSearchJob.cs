@@ -91,6 +91,7 @@ public partial class ESSocialMatchSearch : SystemBase, BELLENO.Core.ISystemPause
             };
 
             Dependency = jobData.Schedule(dependsOn);
+            Dependency = JobHandle.CombineDependencies(jobData.Ignore.Dispose(Dependency), jobData.Results.Dispose(Dependency));
             // SearchFrequency is in seconds at an assumed 60 frames per second. A value of 2
             // schedules the next search 120 frames later.
             _nextUpdateFrame = _updateFrameCount + (int)(60.0 * current.SearchFrequency);
