@@ -231,6 +231,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
     public override void CloseMenu(IHUDElement requestFrom = null)
     {
         NullActiveFilter();
+        UnregisterEvents();
         base.CloseMenu(requestFrom);
     }
 
@@ -291,7 +292,10 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
     {
         // The first row is selected before the early returns, so even re-selecting the current tab
         // or having no StaffManager still moves focus back to row 0.
-        SelectRow(0);
+        if (_scrollViewContent.Items.Count > 0)
+        {
+            SelectRow(0);
+        }
         List<StaffJobType> list;
         if ((!force && tab == _currentTab) || !StaffManager.Exists)
         {
@@ -468,7 +472,10 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
             obj.RefreshState(bSelectTopElement: false);
         }
         RefreshJobHeaderWarnings();
-        SelectRow(num);
+        if (num < _scrollViewContent.Items.Count)
+        {
+            SelectRow(num);
+        }
     }
 
     private void RefreshJobHeaders(EStaffType staffType = EStaffType.Max)
@@ -523,7 +530,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
                 flag = true;
             }
         }
-        if (flag)
+        if (flag && _selectedRowIndex < _scrollViewContent.Items.Count)
         {
             SelectRow(_selectedRowIndex);
         }
