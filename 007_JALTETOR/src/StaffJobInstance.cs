@@ -745,7 +745,7 @@ namespace JALTETOR
 
 		public void UnassignStaff(StaffInstance staff)
 		{
-			bool flag = this.StaffAssigned == null;
+			bool flag = this.StaffAssigned == null || this.StaffAssigned != staff;
 			if (flag)
 			{
 				bool flag2 = this.StaffDrop != null && staff == this.StaffDrop;
