@@ -72,6 +72,7 @@ namespace JALTETOR
 			if (focusObject != null && focusObject.IsPersonalGoalMet())
 			{
 				this._completed = true;
+				this._complete = true;
 				this._wasMakingProgress = false;
 				this._animator.SetTrigger(StatusIconPersonalGoal.PARAM_COMPLETE);
 				return;
@@ -101,6 +102,7 @@ namespace JALTETOR
 		public void Complete(int donation)
 		{
 			this._completed = true;
+			this._complete = true;
 			this._wasMakingProgress = false;
 			// The DONATION bool and its text are set only for a positive amount. Zero or less
 			// leaves both as they were.
