@@ -222,8 +222,8 @@ namespace JALTETOR
             // update the index
             StaffInstance studentFinal = null;
             int tries = 0;
-            // The pre-increment allows at most 9 candidates: tries runs 1..9.
-            while (studentFinal == null && ++tries < 10)
+            // The pre-increment allows at most one candidate per staff entry: tries runs 1..Count.
+            while (studentFinal == null && ++tries <= allStaff.Count)
             {
                 index += dir;
 
@@ -389,7 +389,7 @@ namespace JALTETOR
             {
                 CustomisationItemData customisationItemData = new();
                 customisationItemData.Definition = visualOverride;
-                customisationItemData.Index = dataList.Count;
+                customisationItemData.Index = dataList.Count + 1;
 
                 CharacterModuleMod.EffectAlteration effectAlteration = null;
 
