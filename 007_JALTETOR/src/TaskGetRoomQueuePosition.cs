@@ -64,9 +64,11 @@ namespace JALTETOR
 		{
 			Entities.ForEach((Entity graphEntity, ref BELLENO.Core.GOOSE.ECGraph graph, DynamicBuffer<BELLENO.Core.GOOSE.EDBControlTask> taskControls, [ReadOnly] in DynamicBuffer<EDBTaskGetRoomQueuePosition> tasks) =>
 			{
-				// Only the first task element and the first control entry are passed to Start, so
-				// each graph entity runs this task from index 0 of its buffers.
-				Start(graphEntity, in graph, in tasks.ElementAt(0), ref taskControls.ElementAt(0));
+				// Each task element is passed to Start with the control entry at its index in the graph.
+				for (int i = 0; i < tasks.Length; i++)
+				{
+					Start(graphEntity, in graph, in tasks.ElementAt(i), ref taskControls.ElementAt(tasks[i].IdxInGraph));
+				}
 			}).ScheduleParallel();
 		}
 
