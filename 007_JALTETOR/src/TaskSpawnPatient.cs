@@ -53,12 +53,12 @@ namespace JALTETOR
 
 		[SerializeReference] public DynamicEntity_Character Target;
 
-		[SerializeReference] public int PatientVistorDefinitionID; //Subgraph Definition UID
+		[SerializeField] public int PatientVistorDefinitionID; //Subgraph Definition UID
 		public int ArrivalMethodID1;
 		public int ArrivalMethodID2;
 		public int ArrivalMethodID3;
 		public int ArrivalMethodID4;
-		[SerializeReference] public bool UseRandomArrivalMethods;
+		[SerializeField] public bool UseRandomArrivalMethods;
 
 		/// <summary>
 		/// Every blittable field is written, so adding a field to either type needs a matching line
