@@ -47,6 +47,10 @@ public partial class ESExecuteTaskStartCampusEvent
             {
                 EDBTaskStartCampusEvent task = tasks[i];
                 EDBControlTask control = taskControls[task.IdxInGraph];
+                if (control.State == ETaskControlState.Complete || control.State == ETaskControlState.Failed)
+                {
+                    continue;
+                }
                 Start(ref control, ref task);
                 taskControls[task.IdxInGraph] = control;
             }
