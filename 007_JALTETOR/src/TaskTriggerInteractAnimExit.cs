@@ -79,9 +79,9 @@ public partial class TaskTriggerInteractAnimExitDefinition : TaskDefinition<EDBT
         // UIDs change between sessions, so the saved graph index is mapped back to the UID it has
         // in this load.
         element.TriggerInteractAnimUID = parameters.GetPayloadUID(idxInGraph);
-        // When the old exit UID has no node in this load, Entity.Null is passed on to
-        // GetComponentData rather than skipping the lookup.
-        element.TaskExitUID = graph.LoadWorld.EntityManager.GetComponentData<EPayloadUID>(parameters.GetNodesFromPayloadUID.TryGetValue(element.TaskExitUID, out var exitNode) ? exitNode : Entity.Null).Value;
+        // When the old exit UID has no node in this load, the lookup is skipped and the exit UID
+        // is left unset.
+        element.TaskExitUID = parameters.GetNodesFromPayloadUID.TryGetValue(element.TaskExitUID, out var exitNode) ? graph.LoadWorld.EntityManager.GetComponentData<EPayloadUID>(exitNode).Value : default;
     }
 
     /// <inheritdoc cref="TaskDefinition{TRuntime}.SaveInternal"/>
