@@ -119,10 +119,10 @@ namespace JALTETOR
                 }
             }
             
-            // These four members are called without a null check, so they must all be set for this
-            // step to succeed.
-            StoreItem.AppendBlittable(graph);
-            StoreActivity.AppendBlittable(graph);
+            // StoreItem and StoreActivity may be unset; the other two members are called without a
+            // null check, so they must be set for this step to succeed.
+            StoreItem?.AppendBlittable(graph);
+            StoreActivity?.AppendBlittable(graph);
             AtPosition.AppendBlittable(graph);
             AtRotation.AppendBlittable(graph);
         }
