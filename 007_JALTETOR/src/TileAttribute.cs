@@ -48,6 +48,6 @@ namespace JALTETOR
     /// Mask of the four PendingDestruction bits: 16384 + 32768 + 65536 + 131072 = 245760.
     /// </summary>
     PendingDestructionAll = 245760, // 0x0003C000
-    HasAdjacentAll = 246720, // 0x0003C3C0
+    HasAdjacentAll = 1020, // 0x000003FC
   }
 }
