@@ -119,12 +119,13 @@ namespace JALTETOR
                     instance.SelectedYear, out var isAValidRoomForEvent, out var isEventOverlapValue, out _activity, out _campusEvent))
             {
                 _isAValidRoomForEvent = isAValidRoomForEvent;
-                // Either flag marks an error. Only the clear case hides the warning root, so an
-                // error leaves it at whatever scale it already had.
-                if (isEventOverlapValue || isAValidRoomForEvent)
+                // An overlap or an invalid room marks an error. An error shows the warning root,
+                // and the clear case hides it.
+                if (isEventOverlapValue || !isAValidRoomForEvent)
                 {
                     backColor = _colorErrorBG;
                     iconColor = _colorErrorIcon;
+                    _rootWarning.localScale = Vector3.one;
                 }
                 else
                 {
