@@ -36,9 +36,10 @@ public class TooltipFeelings : TooltipAnimated
         foreach (var mod in mods)
         {
             var component = GetOrCreateNextModifierComponent();
-            // Short-circuit: if the first Set reports a change, the second Set never runs for this
-            // row.
-            _layoutChanged |= component.Set(mod.Item1, sex) || component.Set(mod.Item2, sex);
+            _layoutChanged |= component.Set(mod.Item1, sex);
+            // The second item gets a row of its own, so it does not overwrite the first.
+            if (mod.Item2 != null)
+                _layoutChanged |= GetOrCreateNextModifierComponent().Set(mod.Item2, sex);
         }
 
         FinishPrefabCounter();
