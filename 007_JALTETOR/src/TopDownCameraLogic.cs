@@ -405,11 +405,11 @@ namespace JALTETOR
                 _currentZoomScalarVelocity *= influenceFactor;
 
                 TargetZoomScalar += _currentZoomScalarVelocity * Time.unscaledDeltaTime;
-                // SmoothDampAngle returns an angle, so subtracting the current rotation gives the
-                // remaining step, which is then scaled by frame time.
+                // SmoothDampAngle returns an angle, so subtracting the current rotation gives this
+                // frame's step.
                 float currentRotationVelocity = Mathf.SmoothDampAngle(_currentRotation, _targetRotation, ref _currentRotationVelocity,
                     0.1f * influenceFactor) - _currentRotation;
-                _currentRotation += currentRotationVelocity * Time.unscaledDeltaTime;
+                _currentRotation += currentRotationVelocity;
 
                 // The current zoom is read before the target is clamped at zero, so for one frame
                 // it can be negative.
