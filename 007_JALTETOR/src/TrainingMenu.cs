@@ -27,10 +27,10 @@ namespace JALTETOR
         public void OpenMenu(TrainingMenu.TrainingSubMenu subMenu, [Optional] StaffInstance staff,
             [Optional] QualificationDefinition qualification)
         {
-            // Re-opening the same sub-menu for the same staff member does nothing, which avoids
-            // restarting animations and focus. Another staff member in the inspector forces a
-            // refresh.
-            if (this._focusedSubMenu != subMenu ||
+            // Re-opening the same sub-menu for the same staff member while this menu holds modal
+            // focus does nothing, which avoids restarting animations and focus. Another staff
+            // member in the inspector forces a refresh.
+            if (!HUDManager.Instance.IsModalFocused(this) || this._focusedSubMenu != subMenu ||
                 (staff != null && this._qualificationInspector.Staff != staff))
             {
                 HUDManager.Instance.CloseAll();
@@ -58,10 +58,10 @@ namespace JALTETOR
                         break;
                 }
 
-                // Focus must be reset after the switch but before the new sub-menu value is
+                // Focus must be reset after the switch and after the new sub-menu value is
                 // stored. ResetFocus reads that value, so focus goes to the sub-menu being chosen.
-                this.ResetFocus();
                 this._focusedSubMenu = subMenu;
+                this.ResetFocus();
                 Action<TrainingMenu.TrainingSubMenu> onSubMenuSwitched = this.OnSubMenuSwitched;
                 if (onSubMenuSwitched != null)
                 {
