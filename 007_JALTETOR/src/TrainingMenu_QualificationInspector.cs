@@ -320,7 +320,7 @@ namespace JALTETOR
         /// <summary>
         /// Checks in this order: level already reached, staff-specific error, not yet met, campus
         /// ended. Each one sets the error message and returns false. Otherwise it returns true only
-        /// when requirement widgets exist.
+        /// when requirement widgets exist and no requirement is left over.
         /// </summary>
         private bool SetCourseRequirements(CampusState campusState, int trainingLevel, int currentLevel, bool canTrain)
         {
@@ -388,7 +388,7 @@ namespace JALTETOR
             }
             // Subject count is shown only when no day estimate was found.
             _textEstimatedTime.text = ((longestDays <= 0) ? Localize.TranslateWithParams("MENUS_TRAINING_INFO_ESTIMATETIME_SUBJECTS", longestSubjects) : Localize.TranslateWithParams("MENUS_TRAINING_INFO_ESTIMATETIME", longestDays));
-            return _courseRequirements.Length != 0;
+            return _courseRequirements.Length != 0 && requirements.Count == 0;
         }
 
         private void SetStartButtonEnabled(bool buttonEnabled)
