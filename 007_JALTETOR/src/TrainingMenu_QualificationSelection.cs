@@ -397,10 +397,10 @@ namespace JALTETOR
             }
 
             // Chains each row's Down to the next; the last row points Down at itself so focus
-            // stays put. A single row throws because row 0 reads child 1.
+            // stays put. A single row is treated as the last row.
             while (num < _scrollViewContent.ItemCount)
             {
-                if (num == 0)
+                if (num == 0 && _scrollViewContent.ItemCount > 1)
                 {
                     ScrollViewItem child1 = _scrollViewContent.GetChild(num);
                     UINavigationFocus navigationFocus1 = child1.NavigationFocus;
