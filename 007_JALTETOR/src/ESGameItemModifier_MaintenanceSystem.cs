@@ -19,8 +19,7 @@ namespace JALTETOR
             {
                 // A single non-zero index is stored as the shared marker for due items; zero means
                 // not due.
-                int sharedIndex =
-                    1;
+                int sharedIndex = 1;
                 // A zero timestamp marks an item already due, which stays due without advancing.
                 var dirty = maintenance.timeStamp == 0u;
                 if (!dirty)

@@ -17,11 +17,8 @@ namespace JALTETOR
         /// </summary>
         public static void SetGameObjectLocalY(GameObject go, float localY)
         {
-            var prevPos = go.transform.position;
-            go.transform.localPosition = new Vector3(0, localY, 0);
-            var posDelta = go.transform.position - prevPos;
-            go.transform.position -= posDelta;
-            go.transform.localPosition = new Vector3(go.transform.localPosition.x, localY, go.transform.localPosition.z);
+            var localPosition = go.transform.localPosition;
+            go.transform.localPosition = new Vector3(localPosition.x, localY, localPosition.z);
         }
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using JALTETOR.Save;
 using BELLENO.Core.UI;
 using UnityEngine;
@@ -77,9 +76,9 @@ namespace JALTETOR
 
 			// Find the save slot and remove it (as this is what we will be taking over)
 			var slotGuids = SaveSystem.GetAllSlotGuids(StoryProgression.StorySaveName);
-			if (saveSlotIndex >= 0 && saveSlotIndex < slotGuids.Count())
+			if (saveSlotIndex >= 0 && saveSlotIndex < slotGuids.Count)
 			{
-				var saveGuid = slotGuids.ElementAt(saveSlotIndex);
+				var saveGuid = slotGuids[saveSlotIndex];
 				SaveSystem.RemoveSaveSlot(StoryProgression.StorySaveName, Save.SaveSystem.SaveLocation.Local, new[] { saveGuid });
 			}
 

@@ -52,11 +52,7 @@ public class GameItemDatabase : ScriptableObjectWithID,
     public bool TryGetValue(long id, out GameItemDefinition result)
     {
         // Looks up a definition by id; returns false with a null result when it is absent.
-        if (_search.TryGetValue(id, out result))
-            return true;
-
-        result = null;
-        return false;
+        return _search.TryGetValue(id, out result);
     }
 
     public GameItemDefinition GetDefinitionFromID(long id, PermissiveMode permissiveMode)

@@ -752,21 +752,25 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			ReleaseOperationHandle(currentlyLoadingOperation);
 			_visualsPrefabOperation = visualGameObjectReference.InstantiateAsync();
 			_visualsPrefabOperation.SetDebugName($"{DebugName}_{nameof(CreateVisualGameObject)}_{nameof(_visualsPrefabOperation)}");
-			_visualsPrefabOperation.Completed += handle =>
-			{
-				if (handle.Result == null)
-				{
-					GameLogger.Error(ELogType.Addressables, $"Spawned prefab is null for [{DebugName}]");
-				}
-				else
-				{
-					Assert.IsNotNull(handle.Result, $"Spawned prefab() was null for [{DebugName}]");
-					handle.Result.name = DebugName;
-					OnVisualInstantiated(handle.Result);
-				}
-			};
+			_visualsPrefabOperation.Completed += OnVisualPrefabSpawned;
 		}
-		
+	}
+
+	/// <summary>
+	/// A spawned visual prefab becomes this item's visual; a null result is logged.
+	/// </summary>
+	private void OnVisualPrefabSpawned(AsyncOperationHandle<GameObject> handle)
+	{
+		if (handle.Result == null)
+		{
+			GameLogger.Error(ELogType.Addressables, $"Spawned prefab is null for [{DebugName}]");
+		}
+		else
+		{
+			Assert.IsNotNull(handle.Result, $"Spawned prefab() was null for [{DebugName}]");
+			handle.Result.name = DebugName;
+			OnVisualInstantiated(handle.Result);
+		}
 	}
 
 
@@ -810,14 +814,9 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		_visualsPrefabOperation = reference.InstantiateAsync();
 		_visualsPrefabOperation.Completed += handle =>
 		{
-			if (handle.Result == null)
-			{
-				GameLogger.Error(ELogType.Addressables, $"Spawned prefab is null for [{DebugName}]");
-				return;
-			}
-			handle.Result.name = DebugName;
-			OnVisualInstantiated(handle.Result);
-			Visual.GameObject.SetActive(true);
+			OnVisualPrefabSpawned(handle);
+			if (handle.Result != null)
+				Visual.GameObject.SetActive(true);
 		};
 	}
 

@@ -48,14 +48,11 @@ namespace JALTETOR
                     var failTime = Scene.Time - Scene.PreviousTime;
                     if (!failed)
                         return;
-                    if (failed)
-                    {
-                        // When the first roll passes, a second roll scaled by the frame time over
-                        // the period still has to pass before an item is searched for.
-                        var failScore = failTime / period;
-                        if (!_room.Random.Bool(failScore))
-                            return;
-                    }
+                    // When the first roll passes, a second roll scaled by the frame time over
+                    // the period still has to pass before an item is searched for.
+                    var failScore = failTime / period;
+                    if (!_room.Random.Bool(failScore))
+                        return;
                     
                     // Get item and check again if a shake event should occur
                     var item = _room.FindItemRandom(ItemShouldShake);

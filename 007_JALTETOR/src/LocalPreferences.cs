@@ -146,32 +146,7 @@ namespace JALTETOR
 
 			public VideoPreferences()
 			{
-				_qualityPreferences = CopyValues(GetDefaultsForCurrentQualityLevel());
-			}
-
-			private static VideoQualityPreferencesValues CopyValues(VideoQualityPreferencesValues source)
-			{
-				return new VideoQualityPreferencesValues
-				{
-					ShadowQuality = source.ShadowQuality,
-					TextureQuality = source.TextureQuality,
-					PostProcessingQuality = source.PostProcessingQuality,
-					AmbientOcclusionMode = source.AmbientOcclusionMode,
-					AmbientOcclusionQualityMode = source.AmbientOcclusionQualityMode,
-					AntiAliasing = source.AntiAliasing,
-					AntiAliasingQuality = source.AntiAliasingQuality,
-					AnimationSkinningQualityMode = source.AnimationSkinningQualityMode,
-					RenderScale = source.RenderScale,
-					MSAACount = source.MSAACount,
-					Bloom = source.Bloom,
-					AnisoFiltering = source.AnisoFiltering,
-					DepthOfField = source.DepthOfField,
-					CharacterCullBias = source.CharacterCullBias,
-					CharacterCullMin = source.CharacterCullMin,
-					CharacterCullMax = source.CharacterCullMax,
-					GlobalLODBias = source.GlobalLODBias,
-					MaxCameraZoomScalar = source.MaxCameraZoomScalar,
-				};
+				_qualityPreferences = GetDefaultsForCurrentQualityLevel().Copy();
 			}
 
 			[SerialisedProperty]
@@ -215,7 +190,7 @@ namespace JALTETOR
 
 			public void ResetToDefaultsForCurrentQualityLevel()
 			{
-				_qualityPreferences = CopyValues(GetDefaultsForCurrentQualityLevel());
+				_qualityPreferences = GetDefaultsForCurrentQualityLevel().Copy();
 			}
 
 			public void ResetSafeAreaToDefaultValues()
@@ -304,6 +279,9 @@ namespace JALTETOR
 				public float GlobalLODBias = 1f;
 				[SerialisedProperty]
 				public float MaxCameraZoomScalar = 1f;
+
+				/// <summary> A copy of these values, so changing it leaves these untouched. </summary>
+				public VideoQualityPreferencesValues Copy() => (VideoQualityPreferencesValues)MemberwiseClone();
 			}
 
 			public static readonly VideoPreferences.VideoQualityPreferencesValues SwitchValues = new VideoPreferences.VideoQualityPreferencesValues()

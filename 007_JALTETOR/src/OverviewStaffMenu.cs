@@ -490,15 +490,12 @@ namespace JALTETOR
                         }
 
                         default:
-                            foreach (List<StaffInstance> allStaff in new[] { _staffByQualification[(int)_currentSelectedQualificationType] })
+                            foreach (StaffInstance staff in new HashSet<StaffInstance>(_staffByQualification[(int)_currentSelectedQualificationType]))
                             {
-                                foreach (StaffInstance staff in new HashSet<StaffInstance>(allStaff))
-                                {
-                                    EStaffStatusType currentStatusType = _currentSelectedStatus;
-                                    
-                                    int distIndex = OverviewUtils.GetDistributionIndex(staff, currentStatusType);
-                                    ++_statusDistributionBarCounts[distIndex];
-                                }
+                                EStaffStatusType currentStatusType = _currentSelectedStatus;
+                                
+                                int distIndex = OverviewUtils.GetDistributionIndex(staff, currentStatusType);
+                                ++_statusDistributionBarCounts[distIndex];
                             }
                             switch (_currentSelectedQualificationType)
                             {

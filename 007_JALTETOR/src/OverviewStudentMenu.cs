@@ -547,27 +547,32 @@ namespace JALTETOR
 		private void SelectClubs() => OnSelectStatusType(EStudentStatusType.Clubs);
 		private void SelectRelationships() => OnSelectStatusType(EStudentStatusType.Relationships);
 
-		private int GetStatusBucket(Student student, EStudentStatusType status)
+		/// <summary>
+		/// The distribution bucket (0 to 4) of the student's level of that stat; happiness for any
+		/// other status.
+		/// </summary>
+		private static int GetStatusBucket(Student student, EStudentStatusType status)
 		{
-			switch (status)
+			float level = status switch
 			{
-				case EStudentStatusType.Energy: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.EnergyLevel) * 4.99f);
-				case EStudentStatusType.Hunger: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.HungerLevel) * 4.99f);
-				case EStudentStatusType.Thirst: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.ThirstLevel) * 4.99f);
-				case EStudentStatusType.Toilet: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.ToiletLevel) * 4.99f);
-				case EStudentStatusType.Hygiene: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.HygieneLevel) * 4.99f);
-				case EStudentStatusType.Fun: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.FunLevel) * 4.99f);
-				case EStudentStatusType.Health: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.HealthLevel) * 4.99f);
-				case EStudentStatusType.Attractiveness: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.AttractivenessLevel) * 4.99f);
-				case EStudentStatusType.Temperature: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.TemperatureLevel) * 4.99f);
-				case EStudentStatusType.Prestige: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.PrestigeLevel) * 4.99f);
-				case EStudentStatusType.Value: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.ValueLevel) * 4.99f);
-				case EStudentStatusType.Accommodation: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.AccommodationLevel) * 4.99f);
-				case EStudentStatusType.Personal: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.PersonalGoalsLevel) * 4.99f);
-				case EStudentStatusType.Clubs: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.ClubsLevel) * 4.99f);
-				case EStudentStatusType.Relationships: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.RelationshipsLevel) * 4.99f);
-				default: return Mathf.FloorToInt(OverviewBar.DataNormalise(student.HappinessLevel) * 4.99f);
-			}
+				EStudentStatusType.Energy => student.EnergyLevel,
+				EStudentStatusType.Hunger => student.HungerLevel,
+				EStudentStatusType.Thirst => student.ThirstLevel,
+				EStudentStatusType.Toilet => student.ToiletLevel,
+				EStudentStatusType.Hygiene => student.HygieneLevel,
+				EStudentStatusType.Fun => student.FunLevel,
+				EStudentStatusType.Health => student.HealthLevel,
+				EStudentStatusType.Attractiveness => student.AttractivenessLevel,
+				EStudentStatusType.Temperature => student.TemperatureLevel,
+				EStudentStatusType.Prestige => student.PrestigeLevel,
+				EStudentStatusType.Value => student.ValueLevel,
+				EStudentStatusType.Accommodation => student.AccommodationLevel,
+				EStudentStatusType.Personal => student.PersonalGoalsLevel,
+				EStudentStatusType.Clubs => student.ClubsLevel,
+				EStudentStatusType.Relationships => student.RelationshipsLevel,
+				_ => student.HappinessLevel
+			};
+			return Mathf.FloorToInt(OverviewBar.DataNormalise(level) * 4.99f);
 		}
 
 		private void ClearDistributionCounts()

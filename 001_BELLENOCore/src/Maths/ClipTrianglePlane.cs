@@ -79,18 +79,6 @@ namespace BELLENO.Core.Maths
                 // All three below: nothing is kept
                 if (!plane.GetSide(input.vertex[1]) && !plane.GetSide(input.vertex[2]))
                 {
-                    // Swapping corners 1 and 2 reverses the winding of the copy.
-                    ClipTrianglePlane.Input inputCopy = new ClipTrianglePlane.Input();
-                    inputCopy.vertex[0] = input.vertex[0];
-                    inputCopy.vertex[1] = input.vertex[2];
-                    inputCopy.vertex[2] = input.vertex[1];
-                    inputCopy.uv[0] = input.uv[0];
-                    inputCopy.uv[1] = input.uv[2];
-                    inputCopy.uv[2] = input.uv[1];
-                    inputCopy.normal[0] = input.normal[0];
-                    inputCopy.normal[1] = input.normal[2];
-                    inputCopy.normal[2] = input.normal[1];
-                    ClipOneTriangle(plane, ref inputCopy, 1, ref result);
                     result.TriCount = 0;
                 }
                 else if (!plane.GetSide(input.vertex[1]))

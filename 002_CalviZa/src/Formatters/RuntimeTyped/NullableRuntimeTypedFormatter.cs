@@ -41,14 +41,7 @@ namespace CalviZa.Formatters.RuntimeTyped
             if (isNil)
             {
                 instance = null;
-                if (storageType.GetCustomAttribute<NotNullAttribute>() != null)
-                {
-                    reader.Skip();
-                }
-                else
-                {
-                    reader.Skip();
-                }
+                reader.Skip();
                 result = Result.Success;
             }
             else
