@@ -9,10 +9,12 @@ public class UnscaledTimeAnimator : MonoBehaviour
     private Animation _animation;
     [SerializeField]
     private float _playbackSpeed;
+    [SerializeField]
     private bool _playAutomatically;
     private bool _isPlaying;
     private float _playTime;
     private AnimationState _currentState;
+    [SerializeField]
     private bool _hasRandomTime;
 
     private void Awake()
@@ -85,8 +87,8 @@ public class UnscaledTimeAnimator : MonoBehaviour
                 _isPlaying = false;
             }
         }
-        // playbackTime is also scaled by the new custom speed multiplier
-        _currentState.time = _playTime * _playbackSpeed;
+        // playbackTime already includes the custom speed multiplier
+        _currentState.time = _playTime;
         // Sampling runs every frame even when stopped, so the pose set by the last Play or SetTo
         // call is held instead of the Animation component overriding it.
         _animation.clip.SampleAnimation(_animation.gameObject, _currentState.time);
