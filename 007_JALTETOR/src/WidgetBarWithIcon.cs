@@ -59,6 +59,7 @@ namespace JALTETOR
 		{
 			base.Destroy();
 
+			_iconOperationHandle.Reset(_imageIcon, null);
 			_func = null;
 		}
 
