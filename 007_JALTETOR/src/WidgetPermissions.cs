@@ -130,6 +130,8 @@ namespace JALTETOR
                 showToggleAll = count > 1;
             }
 
+            _permissionWidgets.RemoveRange(index, _permissionWidgets.Count - index);
+
             _toggleAllWidget.gameObject.SetActive(showToggleAll);
             // Toggle-all always starts unticked, whatever the rows show.
             _toggleAllWidget.Set(OnToggleAll, false);
