@@ -83,9 +83,10 @@ public class WidgetTeacherInRoom : WidgetUpdate
 	{
 		if (_staffEntry != null)
 		{
-			// The single entry is hidden and dropped, but GetInstance then creates a new one,
+			// The single entry is hidden and destroyed, and GetInstance then creates a new one,
 			// because it only reuses a non-null field.
 			_staffEntry.gameObject.SetActive(value: false);
+			UnityEngine.Object.Destroy(_staffEntry.gameObject);
 			_staffEntry = null;
 		}
 		if (_room == null || _room.Data.Activities.Count <= 0 || _room.Data.Activities[0].academicActivityType != AcademicActivityType.Lesson)
@@ -158,9 +159,9 @@ public class WidgetTeacherInRoom : WidgetUpdate
 			}
 		}
 		List<StaffInstance> list4 = new List<StaffInstance>();
-		// The entries fill slots from zero with the "none" entry directly after them, so with
-		// capacity 3 the array holds 4 slots and only three teachers fit before it.
-		HUDEntryData[] array = new HUDEntryData[_room.Data.Capacity() + 1];
+		// The entries fill slots from zero with the "none" entry directly after them; the array
+		// holds room for every possible row and is trimmed once the rows are known.
+		HUDEntryData[] array = new HUDEntryData[list.Count + list2.Count * ApplicationManager.instance.Date.NumTimetableBlocks + 1];
 		int num = 0;
 		for (int j = 0; j < list.Count; j++)
 		{
@@ -270,6 +271,7 @@ public class WidgetTeacherInRoom : WidgetUpdate
 		hUDEntryData.status = 0;
 		hUDEntryData.subText = "";
 		hUDEntryData.subText2 = "";
+		Array.Resize(ref array, num + num2 + 1);
 		array[num + num2] = hUDEntryData;
 		HUDListData initialData = default(HUDListData);
 		initialData.onClose = delegate
@@ -280,7 +282,7 @@ public class WidgetTeacherInRoom : WidgetUpdate
 		{
 			// The last index is the "none" entry, and list4 follows the same order as the array,
 			// so each index points at the teacher shown in that row.
-			if (index >= 0 && index < array.Length - 1)
+			if (index >= 0 && index < list4.Count)
 			{
 				AssignTeacherToActivity(list4[index]);
 			}
@@ -356,8 +358,8 @@ public class WidgetTeacherInRoom : WidgetUpdate
 					Refresh();
 					return;
 				}
-				ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
 			}
+			ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
 			if (ApplicationManager.instance.SceneType == GameState.SceneType.Planning)
 			{
 				staff2.SubstitutedActivities.Add(lessonInstance);
