@@ -69,22 +69,26 @@ namespace JALTETOR {
 				Widget.ResizeLayoutElement(_layoutElement, height * PanelManagementHUD.DeviceDPI);
 			}
 			_isLocked = locked;
-			// The locked material is only ever applied and never swapped back here, so an entry
-			// reused after being locked keeps the locked look.
+			// The locked material is applied when locked and reset to the default otherwise, so a
+			// reused entry only shows the locked look when it is locked.
 			if(_isLocked) {
 				_iconWithText.material = _materialLocked;
 				_icon.material = _materialLocked;
 				_bg.material = _materialLocked;
 			} else {
+				_iconWithText.material = null;
+				_icon.material = null;
+				_bg.material = null;
 				_iconWithText.rectTransform.rotation = Quaternion.Euler(0f, 0f, 0f);
 			}
 			_textTitle.text = text;
 			// Clears old listeners first so a reused entry never fires a callback from an earlier
-			// Set. When events are off the button is disabled, and nothing here enables it again.
+			// Set. When events are off the button is disabled, and it is enabled again when they are on.
 			_buttonEvent.Clear();
-			if(allowEvents)
+			if(allowEvents) {
+				_buttonEvent.enabled = true;
 				_buttonEvent.onClick.AddListener(OnEventClicked);
-			else
+			} else
 				_buttonEvent.enabled = false;
 			Addressables.ReleaseInstance(_iconOperationHandle);
 			_iconOperationHandle = icon.LoadAsset<Sprite>(_icon);
