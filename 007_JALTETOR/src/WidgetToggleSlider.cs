@@ -66,11 +66,11 @@ namespace JALTETOR {
 
 		public void SetAndSnap(bool isOn) {
 			Set(isOn);
+			Refresh();
 			// Jumps straight to the end of the animation. After this, Animate does nothing until
 			// _alpha drops below _animEasingTime again.
-			_alpha = _isOn ? 1f : 0f;
-			_sliderHandleTransform.anchoredPosition = Vector2.Lerp(_animStart, _animEnd, _alpha);
-			Refresh();
+			_alpha = _animEasingTime;
+			_sliderHandleTransform.anchoredPosition = _animEnd;
 		}
 
 		protected virtual void OnButtonPressed() {
@@ -85,6 +85,7 @@ namespace JALTETOR {
 		/// </summary>
 		private void Refresh() {
 			IsAnimating = true;
+			_alpha = 0f;
 			_sliderHandle.sprite = _isOn ? _toggledOnSprite : _toggledOffSprite;
 			if(_isOn) {
 				_animStart = new Vector2(-30, 0);
