@@ -10,14 +10,14 @@ namespace JALTETOR
 		public Entity Following;
 
 		/// <summary>
-		/// Where the follower goes: Does tells whether there is one, GameObento its game object.
+		/// Where the follower goes: Does tells whether there is one, GameObject its game object.
 		/// </summary>
 		public FollowDestination Destination;
 
 		public struct FollowDestination
 		{
 			public bool Does;
-			public FollowGameObject GameObento;
+			public FollowGameObject GameObject;
 		}
 
 		public struct FollowGameObject

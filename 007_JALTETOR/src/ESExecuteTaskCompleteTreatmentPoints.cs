@@ -35,11 +35,11 @@ namespace JALTETOR
         /// </summary>
         static void Start(Entity graphEntity, in ECGraph ecGraph, in EDBTaskCompleteTreatmentPoints task, ref EDBControlTask control)
         {
-            var goider = GOOSEData.Instance.GooSys;
+            var gooSys = GOOSEData.Instance.GooSys;
 
             // GetComponentData throws if Target lacks ECTCharacterActive. That component is
             // therefore a precondition for Target.
-            if (goider.EntityManager.GetComponentData<ECTCharacterActive>(task.Target).Value == false)
+            if (gooSys.EntityManager.GetComponentData<ECTCharacterActive>(task.Target).Value == false)
             {
                 control.Writable = false;
                 return;
@@ -47,13 +47,13 @@ namespace JALTETOR
 
             // Characters without treatment-point data are left alone instead of throwing on the
             // read below.
-            if (!goider.EntityManager.HasComponent<ECSanitationTreatmentPointsData>(task.Target))
+            if (!gooSys.EntityManager.HasComponent<ECSanitationTreatmentPointsData>(task.Target))
             {
                 control.Writable = false;
                 return;
             }
 
-            var healthData = goider.EntityManager.GetComponentData<ECHealthPointsData>(task.Target);
+            var healthData = gooSys.EntityManager.GetComponentData<ECHealthPointsData>(task.Target);
 
             // Full health means Value is at least ActualMax. For example, 80 of 100 stops here.
             if (healthData.Value < healthData.ActualMax)
@@ -62,7 +62,7 @@ namespace JALTETOR
                 return;
             }
 
-            EDBSanitationTreatmentPointsEmitter data = goider.EntityManager.GetComponentData<ECSanitationTreatmentPointsData>(task.Target).Value;
+            EDBSanitationTreatmentPointsEmitter data = gooSys.EntityManager.GetComponentData<ECSanitationTreatmentPointsData>(task.Target).Value;
 
             // A mask of -1 has every bit set. Any treatment bit still cleared stops the task.
             if (data.TypeMask != -1)
@@ -71,7 +71,7 @@ namespace JALTETOR
                 return;
             }
 
-            goider.EntityManager.SetComponentData(task.Target, new ECSTatusSanitationSet(){Value = SanitationEffectStatusData.NONE});
+            gooSys.EntityManager.SetComponentData(task.Target, new ECSTatusSanitationSet(){Value = SanitationEffectStatusData.NONE});
         }
     }
     #endregion

@@ -33,7 +33,7 @@ namespace JALTETOR
 				{
 					// Skips entities whose follow destination or its game object is missing, or
 					// whose game object already syncs its own position.
-					if (!follow.Destination.Does || !follow.Destination.GameObento.Does || follow.Destination.GameObento.SyncPos)
+					if (!follow.Destination.Does || !follow.Destination.GameObject.Does || follow.Destination.GameObject.SyncPos)
 					{
 						return;
 					}

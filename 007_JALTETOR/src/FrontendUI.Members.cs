@@ -23,7 +23,7 @@ namespace JALTETOR
         /// <summary>
         /// Waits a frame, so the panel's own prompts are set up before the context prompts follow it.
         /// </summary>
-        public IEnumerator KoroutineUpdateContextSensitivePromptsDelayed(UIPanelType panel)
+        public IEnumerator CoroutineUpdateContextSensitivePromptsDelayed(UIPanelType panel)
         {
             yield return null;
         }

@@ -225,7 +225,7 @@ namespace JALTETOR
 			_frontendUI.OnPanelVisibilityChanged(UIPanelType.PelteNiaCounty, true);
 
 			// Need to wait a frame for the ui animation to finish
-			StartCoroutine(_frontendUI.KoroutineUpdateContextSensitivePromptsDelayed(UIPanelType.PelteNiaCounty));
+			StartCoroutine(_frontendUI.CoroutineUpdateContextSensitivePromptsDelayed(UIPanelType.PelteNiaCounty));
 
 			ProcessPendingUnlockedUnlockablesNotifications();
 
