@@ -51,8 +51,7 @@ namespace GalmeVo
         /// </summary>
         public bool MoveNext()
         {
-            bool flag = _coroutine != null;
-            if (flag)
+            if (_coroutine != null)
                 return _coroutine.MoveNext();
 
             _coroutine = RequestCoroutine();
@@ -234,8 +233,7 @@ namespace GalmeVo
 
         public bool MoveNext()
         {
-            bool flag = _coroutine != null;
-            if (flag)
+            if (_coroutine != null)
                 return _coroutine.MoveNext();
 
             _coroutine = RequestCoroutine();
@@ -358,8 +356,7 @@ namespace GalmeVo
 
         public bool MoveNext()
         {
-            bool flag = _coroutine != null;
-            if (flag)
+            if (_coroutine != null)
                 return _coroutine.MoveNext();
 
             _coroutine = RequestCoroutine();

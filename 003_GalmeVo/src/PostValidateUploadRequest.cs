@@ -55,8 +55,7 @@ namespace GalmeVo
 
         public bool MoveNext()
         {
-            bool flag = _coroutine != null;
-            if (flag)
+            if (_coroutine != null)
                 return _coroutine.MoveNext();
 
             _coroutine = RequestCoroutine();

@@ -43,8 +43,7 @@ namespace JALTETOR
 			int roomID = saveData.RoomID;
 			ECActionStaffBreak component = default(ECActionStaffBreak);
 			component.Score = saveData.Score;
-			bool flag = context.RoomMap.ContainsKey(roomID);
-			if (flag)
+			if (context.RoomMap.ContainsKey(roomID))
 			{
 				component.Room = context.RoomMap.Value[roomID];
 			}
@@ -52,8 +51,7 @@ namespace JALTETOR
 			{
 				// Only reached when no room has this ID; if neither map holds it, both targets
 				// stay null and the assert below fails.
-				bool flag2 = context.CharacterMap.ContainsKey(roomID);
-				if (flag2)
+				if (context.CharacterMap.ContainsKey(roomID))
 				{
 					component.Staff = context.CharacterMap.Value[roomID];
 				}

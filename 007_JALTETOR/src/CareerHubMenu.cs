@@ -91,8 +91,7 @@ namespace JALTETOR
 		{
 			// Any current sub-menu that is not the challenges menu, including none, falls through
 			// to showing goals.
-			bool flag = this._currentSubMenu is CareerChallengesMenu;
-			if (flag)
+			if (this._currentSubMenu is CareerChallengesMenu)
 			{
 				this._careerGoalsMenu.Hide();
 				this._careerChallengesMenu.Show();
@@ -109,15 +108,13 @@ namespace JALTETOR
 			// The old sub-menu is deactivated before the new one activates, so two sub-menus are
 			// never active together.
 			this._careerHubState = state;
-			bool flag5 = this._currentSubMenu != null;
-			if (flag5)
+			if (this._currentSubMenu != null)
 			{
 				this._currentSubMenu.Deactivate();
 				this._currentSubMenu = null;
 			}
 			// Any state other than CareerGoals selects the challenges menu.
-			bool flag6 = this._careerHubState == CareerHubMenu.ECareerHubState.CareerGoals;
-			if (flag6)
+			if (this._careerHubState == CareerHubMenu.ECareerHubState.CareerGoals)
 			{
 				this._currentSubMenu = this._careerGoalsMenu;
 			}
@@ -126,8 +123,7 @@ namespace JALTETOR
 				this._currentSubMenu = this._careerChallengesMenu;
 			}
 			// Guards against an unassigned serialized sub-menu field.
-			bool flag7 = this._currentSubMenu != null;
-			if (flag7)
+			if (this._currentSubMenu != null)
 			{
 				this._currentSubMenu.Activate();
 			}

@@ -49,8 +49,7 @@ namespace JALTETOR
 		{
 			this._color = color;
 			// The peg image is optional, so a peg without one still carries its colour and index.
-			bool flag = this._pegImage != null;
-			if (flag)
+			if (this._pegImage != null)
 			{
 				this._pegImage.color = this._color;
 			}

@@ -25,16 +25,14 @@ namespace JALTETOR
 			DynamicActivityInstance.ParticipantModifier modValue = new DynamicActivityInstance.ParticipantModifier();
 			Actor owner = base.Owner as Actor;
 			bool flag = owner != null && actor != null && owner != actor;
-			bool flag2 = flag;
-			if (flag2)
+			if (flag)
 			{
 				addModifier(owner, modValue, owner);
 			}
 			// The result is captured first so that the modifier is removed even when the add
 			// returns false.
 			bool result = base.AddParticipant(actor, useGroupGraph);
-			bool flag3 = flag;
-			if (flag3)
+			if (flag)
 			{
 				removeModifier(owner, modValue, owner);
 			}
@@ -54,8 +52,7 @@ namespace JALTETOR
 				addModifier(actor, modValue, owner);
 			}
 			bool result = base.RemoveParticipant(actor);
-			bool flag2 = flag;
-			if (flag2)
+			if (flag)
 			{
 				removeModifier(owner, modValue, owner);
 				removeModifier(actor, modValue, owner);

@@ -38,8 +38,7 @@ namespace JALTETOR
                         ECTransform characterTransform = transformComponents[characters[i]];
                         // The distance is converted to cells by dividing by CELL_SIZE before the
                         // area test.
-                        bool flag = (Vector3.Distance(characterTransform.Position, doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInArea(doorTransform.Rotation, doorTransform.Position, area, 1f);
-                        if (flag)
+                        if ((Vector3.Distance(characterTransform.Position, doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInArea(doorTransform.Rotation, doorTransform.Position, area, 1f))
                         {
                             doorLogic.TimeInitialize();
                             break;
@@ -47,8 +46,7 @@ namespace JALTETOR
                         // Capsule areas also test points offset one cell-unit above and below the
                         // character, so a character slightly off the door's height can still
                         // trigger it.
-                        bool flag2 = doorLogic.detectionArea.isCapsule && ((Vector3.Distance(characterTransform.Position, doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f) || (Vector3.Distance((Vector3)characterTransform.Position + Vector3.up * (1f / BELLENO.Core.Grid.GridCoord.CellSize), doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f) || (Vector3.Distance((Vector3)characterTransform.Position + Vector3.down * (1f / BELLENO.Core.Grid.GridCoord.CellSize), doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f));
-                        if (flag2)
+                        if (doorLogic.detectionArea.isCapsule && ((Vector3.Distance(characterTransform.Position, doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f) || (Vector3.Distance((Vector3)characterTransform.Position + Vector3.up * (1f / BELLENO.Core.Grid.GridCoord.CellSize), doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f) || (Vector3.Distance((Vector3)characterTransform.Position + Vector3.down * (1f / BELLENO.Core.Grid.GridCoord.CellSize), doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f)))
                         {
                             doorLogic.TimeInitialize();
                             break;

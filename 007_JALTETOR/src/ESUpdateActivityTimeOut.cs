@@ -15,8 +15,7 @@ namespace JALTETOR
 			{
 				// The check is strict, so an activity ends only once time passes TimeOut, not when
 				// it equals it.
-				bool flag = time > timeOut.TimeOut;
-				if (flag)
+				if (time > timeOut.TimeOut)
 				{
 					// Removing a component is a structural change, which requires
 					// WithStructuralChanges and a main-thread Run.

@@ -1925,8 +1925,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			if (interactionType.SearchableEntity.Entity != default)
 			{
 				DynamicBuffer<CharacterInteractionReference> dynamicBuffer = interactionType.EntityEntity.ReadData<CharacterInteractionReference>();
-				bool flag = dynamicBuffer.Length == 0;
-				if (flag)
+				if (dynamicBuffer.Length == 0)
 				{
 					instance.Add(interactionType);
 				}
@@ -1938,8 +1937,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 					{
 						num++;
 					}
-					bool flag2 = num >= dynamicBuffer.Length;
-					if (flag2)
+					if (num >= dynamicBuffer.Length)
 					{
 						instance.Add(interactionType);
 					}

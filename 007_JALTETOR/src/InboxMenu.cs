@@ -89,9 +89,7 @@ namespace JALTETOR
 		public void OpenMenu(MessageInbox message)
 		{
 			// While DLC work is busy, opening is refused and any requested message is dropped.
-			bool flag = SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy;
-			bool flag2 = !flag;
-			if (flag2)
+			if (!(SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy))
 			{
 				bool isOpen = base.IsOpen;
 				if (isOpen)
@@ -112,8 +110,7 @@ namespace JALTETOR
 
 		private void OpenMenuInternal()
 		{
-			bool flag = this._selectedMessage != null;
-			if (flag)
+			if (this._selectedMessage != null)
 			{
 				// Marks the message read and rebuilds the list before searching, so the row shows
 				// as read. If the search or filter hides the message, nothing is focused.
@@ -121,12 +118,10 @@ namespace JALTETOR
 				this.RefreshMessages();
 				MessageInbox message = this._selectedMessage;
 				int num = this._messages.FindIndex((InboxMessageItemData data) => data.Message == message);
-				bool flag2 = num >= 0;
-				if (flag2)
+				if (num >= 0)
 				{
 					ScrollViewItem scrollViewItem = this._scrollViewMessages.View.ItemForIndex(num);
-					bool flag3 = scrollViewItem != null;
-					if (flag3)
+					if (scrollViewItem != null)
 					{
 						this._scrollViewMessages.View.SetFocusedItem(scrollViewItem);
 						this.SelectMessage(this._messages[num]);
@@ -135,8 +130,7 @@ namespace JALTETOR
 			}
 			else
 			{
-				bool flag4 = this._messages.Count > 0;
-				if (flag4)
+				if (this._messages.Count > 0)
 				{
 					this._scrollViewMessages.View.FocusIndex(0);
 				}
@@ -153,8 +147,7 @@ namespace JALTETOR
 				AsyncMenuHandle asyncMenuHandle = this.Owner;
 				// A menu that was opened without params closes only itself; otherwise every menu
 				// is closed except the DLC status menu.
-				bool flag2 = asyncMenuHandle != null && ((asyncMenuHandle.Menu != null) ? asyncMenuHandle.Menu.MenuParams : null) == null;
-				if (flag2)
+				if (asyncMenuHandle != null && ((asyncMenuHandle.Menu != null) ? asyncMenuHandle.Menu.MenuParams : null) == null)
 				{
 					SingletonMonoBehaviour<UIManager>.Instance.CloseMenu(this, false);
 				}
@@ -165,15 +158,13 @@ namespace JALTETOR
 			}
 			else
 			{
-				bool flag3 = SingletonMonoBehaviour<PlatformManager>.Instance.CurrentUserStorageStatus == UserStorageStatus.ERROR_CONNECT_FAIL;
-				if (flag3)
+				if (SingletonMonoBehaviour<PlatformManager>.Instance.CurrentUserStorageStatus == UserStorageStatus.ERROR_CONNECT_FAIL)
 				{
 					SingletonMonoBehaviour<UIManager>.Instance.OpenMenu(NoConnectionPopUp.Path, new MenuNoConnectionPopUpParams(), false);
 				}
 				else
 				{
-					bool flag4 = SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy;
-					if (!flag4)
+					if (!(SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy))
 					{
 						RuntimeManager.PlayOneShot(SingletonMonoBehaviour<UISoundEventContainer>.Instance.selected, default(Vector3));
 						this.OpenMenu(null);
@@ -205,22 +196,17 @@ namespace JALTETOR
 			base.Update();
 			// The to-top tooltip is shown once the list has scrolled past 0.1, and is not hidden
 			// again here.
-			bool flag = this._scrollViewMessages.View.ScrollPosition > 0.1f;
-			bool flag2 = flag;
-			if (flag2)
+			if (this._scrollViewMessages.View.ScrollPosition > 0.1f)
 			{
 				IconAndTooltipTab icon = this._scrollViewMessages.View.ToTop.Icon;
-				bool flag3 = !icon.TooltipBinding.IsVisible;
-				if (flag3)
+				if (!icon.TooltipBinding.IsVisible)
 				{
 					icon.TooltipBinding.Show(default(bool?), default(bool?));
 				}
 			}
 			// Close input pressed while the pending message view is open closes the whole inbox,
 			// not just the message.
-			bool flag4 = this._pendingMessageUI != null && this._pendingMessageUI.IsOpen && InputManager.Instance.Player.MenuClose.WasPerformedThisFrame();
-			bool flag5 = flag4;
-			if (flag5)
+			if (this._pendingMessageUI != null && this._pendingMessageUI.IsOpen && InputManager.Instance.Player.MenuClose.WasPerformedThisFrame())
 			{
 				SingletonMonoBehaviour<UIManager>.Instance.CloseMenu(this, false);
 			}
@@ -230,9 +216,7 @@ namespace JALTETOR
 		{
 			base.UpdateInput();
 			IInboxMessageUI showedMessageUI = this._inbox.GetShowedMessageUI();
-			bool flag = showedMessageUI != null;
-			bool flag2 = flag;
-			if (flag2)
+			if (showedMessageUI != null)
 			{
 				UINavigationManager instance = SingletonMonoBehaviour<UINavigationManager>.Instance;
 				UINavigationFocusSet uiFocusSet = (instance != null) ? instance.UiFocusSet : null;
@@ -240,9 +224,7 @@ namespace JALTETOR
 				// Navigation input 2 closes an open message only when nothing has UI focus, so it
 				// is not taken from a focused control.
 				bool flag5 = InputManager.Instance.Player.UINavigation[2].WasPerformedThisFrame();
-				bool flag6 = flag5 && !flag4;
-				bool flag7 = flag6;
-				if (flag7)
+				if (flag5 && !flag4)
 				{
 					this.CloseOpenMessage();
 				}
@@ -263,15 +245,13 @@ namespace JALTETOR
 			{
 				ItemsList itemsList = lists[i];
 				List<ItemInstance> items = itemsList.Items;
-				bool flag = items != null;
-				if (flag)
+				if (items != null)
 				{
 					for (int j = 0; j < items.Count; j++)
 					{
 						ItemInstance itemInstance = items[j];
 						MessageInbox messageInbox = itemInstance as MessageInbox;
-						bool flag2 = !this.CanDisplay(messageInbox);
-						if (!flag2)
+						if (this.CanDisplay(messageInbox))
 						{
 							this._messages.Add(new InboxMessageItemData(messageInbox));
 						}
@@ -279,14 +259,11 @@ namespace JALTETOR
 				}
 			}
 			// Sorting happens only when the filter's tag enumeration can move to tag 2.
-			bool flag3 = !this._filter.Tags.MoveNextOnItTo(2);
-			bool flag4 = !flag3;
-			if (flag4)
+			if (this._filter.Tags.MoveNextOnItTo(2))
 			{
 				this._messages.Sort();
 			}
-			bool flag5 = !string.IsNullOrEmpty(this._search);
-			if (flag5)
+			if (!string.IsNullOrEmpty(this._search))
 			{
 				// Filtering runs after sorting, so the list order is kept. A message stays when
 				// its header or body contains the search text.
@@ -297,8 +274,7 @@ namespace JALTETOR
 			this._scrollViewMessages.View.Refresh(false);
 			// Rows are refreshed by hand only when the count did not change; the count is compared
 			// after the view refresh, so a changed count leaves rows to the view.
-			bool flag6 = num == this._messages.Count;
-			if (flag6)
+			if (num == this._messages.Count)
 			{
 				this.ScrollRefreshed();
 			}
@@ -342,8 +318,7 @@ namespace JALTETOR
 				}));
 				num++;
 			}
-			bool flag = this._messageFilters.Count > 0;
-			if (flag)
+			if (this._messageFilters.Count > 0)
 			{
 				this.OnSelectFilterTab(0);
 			}
@@ -351,8 +326,7 @@ namespace JALTETOR
 
 		private void OnSelectFilterTab(int filterIndex)
 		{
-			bool flag = this._currentTab != null;
-			if (flag)
+			if (this._currentTab != null)
 			{
 				this._currentTab.SetSelected(false);
 			}
@@ -362,8 +336,7 @@ namespace JALTETOR
 			this._textFilter.SetText(this._currentTab.Tooltip.Key);
 			// The focus reset applies only when something has UI focus, so mouse use does not move
 			// the list.
-			bool flag2 = SingletonMonoBehaviour<UINavigationManager>.Instance.UiFocusSet.CurrentFocus != null;
-			if (flag2)
+			if (SingletonMonoBehaviour<UINavigationManager>.Instance.UiFocusSet.CurrentFocus != null)
 			{
 				this._scrollViewMessages.View.FocusIndex(0);
 			}
@@ -385,8 +358,7 @@ namespace JALTETOR
 			else
 			{
 				Message message2 = message.Message;
-				bool flag3 = message2 == null;
-				if (flag3)
+				if (message2 == null)
 				{
 					flag2 = false;
 				}
@@ -436,8 +408,7 @@ namespace JALTETOR
 		private bool GetMessageUI(EInboxMessageType messageType, out InboxMessageUI messageUI)
 		{
 			messageUI = null;
-			bool flag2 = this._messagesByType.TryGetValue(messageType, out messageUI);
-			return flag2;
+			return this._messagesByType.TryGetValue(messageType, out messageUI);
 		}
 
 		private void SelectMessage(InboxMessageItemData data)
@@ -445,16 +416,14 @@ namespace JALTETOR
 			MessageInbox message = data.Message;
 			EInboxMessageType messageType = message.Message.MessageType;
 			InboxMessageUI inboxMessageUI;
-			bool flag = !this.GetMessageUI(messageType, out inboxMessageUI);
-			if (!flag)
+			if (this.GetMessageUI(messageType, out inboxMessageUI))
 			{
 				// A message type without a view does nothing. Any message already open is closed
 				// before the new one opens, and the list is disabled while it is open.
 				this._pendingMessageUI = inboxMessageUI;
 				this._pendingMessageUI.SetAnim(this._animation);
 				this.CloseOpenMessage();
-				bool flag2 = this._currentMessageUI != inboxMessageUI;
-				if (flag2)
+				if (this._currentMessageUI != inboxMessageUI)
 				{
 					this._currentMessageUI = inboxMessageUI;
 				}
@@ -470,9 +439,7 @@ namespace JALTETOR
 
 		private void CloseOpenMessage()
 		{
-			bool flag = !this._currentMessageUI;
-			bool flag2 = !flag;
-			if (flag2)
+			if (this._currentMessageUI)
 			{
 				this._currentMessageUI.Close();
 			}
@@ -485,13 +452,11 @@ namespace JALTETOR
 			this._inbox.OpenMessage(null);
 			this.CloseOpenMessage();
 			bool isBeingDestroyed = base.IsBeingDestroyed;
-			bool flag = isBeingDestroyed;
-			if (!flag)
+			if (!isBeingDestroyed)
 			{
 				this._scrollViewMessages.enabled = true;
 				bool IsFocused = base.IsFocused;
-				bool flag2 = IsFocused;
-				if (flag2)
+				if (IsFocused)
 				{
 					this._scrollViewMessages.View.FocusCurrentChild();
 				}

@@ -58,8 +58,7 @@ namespace JALTETOR
 		{
 			// With storage in connect-fail state, only the no-connection popup opens and nothing
 			// is loaded.
-			bool flag = SingletonMonoBehaviour<PlatformManager>.Instance.CurrentUserStorageStatus == UserStorageStatus.ERROR_CONNECT_FAIL;
-			if (flag)
+			if (SingletonMonoBehaviour<PlatformManager>.Instance.CurrentUserStorageStatus == UserStorageStatus.ERROR_CONNECT_FAIL)
 			{
 				SingletonMonoBehaviour<UIManager>.Instance.OpenMenu(NoConnectionPopUp.Path, null, false);
 			}
@@ -67,8 +66,7 @@ namespace JALTETOR
 			{
 				// While the DLC manager exists and is busy, the shortcut does nothing, not even
 				// the sound.
-				bool flag2 = SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy;
-				if (!flag2)
+				if (!(SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy))
 				{
 					RuntimeManager.PlayOneShot(SingletonMonoBehaviour<UISoundEventContainer>.Instance.selected, default(Vector3));
 					bool loaded = this._handle.IsLoaded;

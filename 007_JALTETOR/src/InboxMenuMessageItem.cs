@@ -28,16 +28,12 @@ namespace JALTETOR
 			this._imageUnreadIcon.sprite = inboxMessageItemData.IconSprite;
 			// Either title text may be unassigned. A mesh update is forced so the layout sees the
 			// new text at once.
-			bool flag = this._textReadTitle;
-			bool flag2 = flag;
-			if (flag2)
+			if (this._textReadTitle)
 			{
 				this._textReadTitle.SetText(inboxMessageItemData.Header);
 				this._textReadTitle.ForceMeshUpdate(false, false);
 			}
-			bool flag3 = this._textUnreadTitle;
-			bool flag4 = flag3;
-			if (flag4)
+			if (this._textUnreadTitle)
 			{
 				this._textUnreadTitle.SetText(inboxMessageItemData.Header);
 				this._textUnreadTitle.ForceMeshUpdate(false, false);

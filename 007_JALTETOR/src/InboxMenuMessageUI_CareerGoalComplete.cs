@@ -25,9 +25,7 @@ namespace JALTETOR
 			}
 			SingletonMonoBehaviour<NewBadgeManager>.Instance.SeenBadge(this._instance.ID);
 			CareerBadgeDefinition badgeDefinition = this._instance.badgeDefinition;
-			bool flag2 = badgeDefinition == null;
-			bool flag3 = !flag2;
-			if (flag3)
+			if (badgeDefinition != null)
 			{
 				this._currentBadgeName.text = badgeDefinition.displayName.ToString();
 				this._currentBadgeDesc.text = badgeDefinition.description.ToString();
@@ -48,15 +46,13 @@ namespace JALTETOR
 				{
 					// The first vehicle reward destroys the message and closes the menu, so the
 					// partly filled rewards and objectives are not shown.
-					bool flag4 = item2 is VehicleItem;
-					if (flag4)
+					if (item2 is VehicleItem)
 					{
 						OnClaimReward();
 						return;
 					}
 					// Rewards beyond the number of view slots are skipped without error.
-					bool flag5 = num >= this._rewards.Length;
-					if (!flag5)
+					if (!(num >= this._rewards.Length))
 					{
 						this._rewards[num++].Setup(item2, true, false);
 					}
@@ -66,9 +62,7 @@ namespace JALTETOR
 			{
 				// Objectives are placed by their own index; an index past the requirement views is
 				// skipped.
-				bool flag6 = careerGoalInstanceObjective.index >= this._requirements.Length;
-				bool flag7 = !flag6;
-				if (flag7)
+				if (!(careerGoalInstanceObjective.index >= this._requirements.Length))
 				{
 					this._requirements[careerGoalInstanceObjective.index].Setup(null, careerGoalInstanceObjective, false, false);
 				}

@@ -9,14 +9,12 @@ namespace JALTETOR
 		{
 			base.Open(messageIn);
 			ChallengeEventResultInbox challengeEventResultInbox = this._message as ChallengeEventResultInbox;
-			bool flag = challengeEventResultInbox == null;
-			if (!flag)
+			if (challengeEventResultInbox != null)
 			{
 				ChallengeHistorySummary result = challengeEventResultInbox.Result;
 				// The layout has exactly three rounds; any other count only logs an error and
 				// leaves the view unfilled.
-				bool flag2 = result.roundResults.Length != 3;
-				if (flag2)
+				if (result.roundResults.Length != 3)
 				{
 					Debug.LogError("Invalid number of round results in challenge inbox message.");
 				}
@@ -59,8 +57,7 @@ namespace JALTETOR
 						// The third round's goal is the score difference between rounds 2 and 1,
 						// e.g. 500 - 320 = 180. Round 1 uses medalMinimumsWinLoose.x and round 2
 						// uses medalMinimumsFD.y.
-						bool flag3 = i > 1;
-						if (flag3)
+						if (i > 1)
 						{
 							int num = result.roundResults[i - 1].Score - result.roundResults[i - 2].Score;
 							transform.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(num.ToString());

@@ -39,8 +39,7 @@ namespace JALTETOR
 			this._isTraining = false;
 			this._threateningToLeave = false;
 			GlobalEventManager.Instance.OpenPopupRecentlyFinished();
-			bool flag = this.IsOpen && this._staff != null;
-			if (flag)
+			if (this.IsOpen && this._staff != null)
 			{
 				this._staffPhotoUI.SetAnimatedParameter();
 				this._rootSatisfactionWarning.gameObject.SetActive(this._leaving);
@@ -78,8 +77,7 @@ namespace JALTETOR
 		public override void Inspect(ManagedEntity entity)
 		{
 			this._staff = this.GetCurrentInspected<StaffInstance>(entity);
-			bool flag = !this.UpdateState();
-			if (!flag)
+			if (this.UpdateState())
 			{
 				bool isAnyTabOpen = base.isAnyTabOpen;
 				if (isAnyTabOpen)
@@ -97,14 +95,12 @@ namespace JALTETOR
 				}
 				// The override applies to a single Inspect call only.
 				this._defaultTabOverride = InspectorMenuStaff.ETabOverride.None;
-				bool flag2 = this._staff != null;
-				if (flag2)
+				if (this._staff != null)
 				{
 					bool? canRename = this._staff.CanRename;
 					bool value = true;
 					// CanRename is nullable; a null value is treated the same as false.
-					bool flag3 = canRename.GetValueOrDefault() == value & canRename != null;
-					if (flag3)
+					if (canRename.GetValueOrDefault() == value & canRename != null)
 					{
 						this._inputName.text = this._staff.Name;
 					}
@@ -130,8 +126,7 @@ namespace JALTETOR
 			if (flag)
 			{
 				// Cycling needs a zone to search; cleaning zones are excluded as well.
-				bool flag2 = this._staff.Zone == null || this._staff.Zone.HasSystem<CleaningZoneSystem>();
-				if (flag2)
+				if (this._staff.Zone == null || this._staff.Zone.HasSystem<CleaningZoneSystem>())
 				{
 					this._buttonCycleLeft.interactable = false;
 					this._buttonCycleRight.interactable = false;
@@ -174,8 +169,7 @@ namespace JALTETOR
 			{
 				while (enumerator.MoveNext())
 				{
-					bool flag = !(enumerator.Current.type == StaffSatisfactionMajor.Wage);
-					if (!flag)
+					if (enumerator.Current.type == StaffSatisfactionMajor.Wage)
 					{
 						this._threateningToLeave = true;
 						result = true;
@@ -190,13 +184,11 @@ namespace JALTETOR
 		protected override void RefreshButtons()
 		{
 			base.RefreshButtons();
-			bool flag = this._staff == null;
-			if (!flag)
+			if (this._staff != null)
 			{
 				// With medical care disabled, dismissal is blocked outright and the warning is
 				// hidden regardless of satisfaction.
-				bool flag2 = !this._enableMedicalCare;
-				if (flag2)
+				if (!this._enableMedicalCare)
 				{
 					this._leaving = false;
 					this._buttonDismiss.interactable = false;
@@ -260,11 +252,9 @@ namespace JALTETOR
 		/// </summary>
 		private void Cycle(int dir)
 		{
-			bool flag = this._staff == null || this._staff.Zone == null;
-			if (!flag)
+			if (!(this._staff == null || this._staff.Zone == null))
 			{
-				bool flag2 = this._staff.Zone.HasSystem<StorageSystem>();
-				if (flag2)
+				if (this._staff.Zone.HasSystem<StorageSystem>())
 				{
 					StaffStorageQuery currentQuery = this._worldManager.SystemRegistry.StaffStorageSystem.GetCurrentQuery(this._staff.Zone.Entity, this._staff.JobType, StaffStorageQuery.Job.None);
 					Entity entity = this._staff.Entity;
@@ -291,8 +281,7 @@ namespace JALTETOR
 
 		private void OnPickup()
 		{
-			bool flag = this._staff != null;
-			if (flag)
+			if (this._staff != null)
 			{
 				InspectorMenuController inspectorMenuController = ManagerRegistry.Get<InspectorMenuController>();
 				BeckonWidgetConfig config = new BeckonWidgetConfig
@@ -325,8 +314,7 @@ namespace JALTETOR
 
 		private void OnFired()
 		{
-			bool flag = this._staff == null;
-			if (!flag)
+			if (this._staff != null)
 			{
 				InspectorMenuController inspectorMenuController = ManagerRegistry.Get<InspectorMenuController>();
 				bool leaving = this._leaving;
@@ -340,8 +328,7 @@ namespace JALTETOR
 						// Response 0 is the confirm button; any other response cancels.
 						if (response == 0)
 						{
-							bool flag2 = this._staff == null;
-							if (flag2)
+							if (this._staff == null)
 							{
 								result = false;
 							}
@@ -381,8 +368,7 @@ namespace JALTETOR
 						bool result;
 						if (response == 0)
 						{
-							bool flag2 = this._staff == null;
-							if (flag2)
+							if (this._staff == null)
 							{
 								result = false;
 							}
@@ -421,16 +407,14 @@ namespace JALTETOR
 		/// </summary>
 		private void OnToggleTraining()
 		{
-			bool flag = this._staff == null;
-			if (!flag)
+			if (this._staff != null)
 			{
 				StaffTimetableSystem staffTimetableSystem = this._worldManager.SystemRegistry.StaffTimetableSystem;
 				bool isTraining = this._isTraining;
 				if (isTraining)
 				{
 					this._isTraining = false;
-					bool flag2 = staffTimetableSystem.GetTimetableActivity(this._staff.Entity) != TimetableActivity.TRAINING;
-					if (!flag2)
+					if (staffTimetableSystem.GetTimetableActivity(this._staff.Entity) == TimetableActivity.TRAINING)
 					{
 						staffTimetableSystem.SetTimetableActivity(this._staff.Entity, TimetableActivity.WORK, true);
 					}
@@ -438,8 +422,7 @@ namespace JALTETOR
 				else
 				{
 					this._isTraining = true;
-					bool flag3 = staffTimetableSystem.GetTimetableActivity(this._staff.Entity) != TimetableActivity.WORK;
-					if (!flag3)
+					if (staffTimetableSystem.GetTimetableActivity(this._staff.Entity) == TimetableActivity.WORK)
 					{
 						staffTimetableSystem.SetTimetableActivity(this._staff.Entity, TimetableActivity.TRAINING, true);
 					}
@@ -454,16 +437,14 @@ namespace JALTETOR
 		/// </summary>
 		private void OnToggleBreak()
 		{
-			bool flag = this._staff == null;
-			if (!flag)
+			if (this._staff != null)
 			{
 				StaffTimetableSystem staffTimetableSystem = this._worldManager.SystemRegistry.StaffTimetableSystem;
 				bool isOnBreak = this._isOnBreak;
 				if (isOnBreak)
 				{
 					this._isOnBreak = false;
-					bool flag2 = staffTimetableSystem.GetTimetableActivity(this._staff.Entity) != TimetableActivity.BREAK;
-					if (!flag2)
+					if (staffTimetableSystem.GetTimetableActivity(this._staff.Entity) == TimetableActivity.BREAK)
 					{
 						staffTimetableSystem.SetTimetableActivity(this._staff.Entity, TimetableActivity.WORK, true);
 					}
@@ -471,8 +452,7 @@ namespace JALTETOR
 				else
 				{
 					this._isOnBreak = true;
-					bool flag3 = staffTimetableSystem.GetTimetableActivity(this._staff.Entity) != TimetableActivity.WORK;
-					if (!flag3)
+					if (staffTimetableSystem.GetTimetableActivity(this._staff.Entity) == TimetableActivity.WORK)
 					{
 						staffTimetableSystem.SetTimetableActivity(this._staff.Entity, TimetableActivity.BREAK, true);
 					}
@@ -483,15 +463,12 @@ namespace JALTETOR
 
 		private void OnStaffCustomise()
 		{
-			bool flag = this._staff == null;
-			if (!flag)
+			if (this._staff != null)
 			{
 				Transform transform = ManagerRegistry.Get<CameraManager>().transform;
-				bool flag2 = transform == null;
-				if (!flag2)
+				if (transform != null)
 				{
-					bool flag3 = !this._uiManager.CanOpenMenu(EInspectorMenu.StaffCustomUI);
-					if (!flag3)
+					if (this._uiManager.CanOpenMenu(EInspectorMenu.StaffCustomUI))
 					{
 						Vector3 position = transform.position;
 						// Direction from camera to staff; the ray length is capped at 15 units.
@@ -500,8 +477,7 @@ namespace JALTETOR
 						RaycastHit raycastHit;
 						// A hit on layer mask 4096 (layer 12) between the camera and the staff
 						// blocks the customisation menu.
-						bool flag4 = Physics.Raycast(ray, out raycastHit, 15f, 4096);
-						if (!flag4)
+						if (!Physics.Raycast(ray, out raycastHit, 15f, 4096))
 						{
 							this._uiManager.OpenMenu<InspectorMenuStaffCustomization>().SetStaff(this._staff);
 							ManagerRegistry.Get<InspectorMenuController>().CloseMenu();
@@ -515,8 +491,7 @@ namespace JALTETOR
 		{
 			// The first click opens the name field; a click while the field is active asks for
 			// confirmation of the new name.
-			bool flag = !this._inputName.gameObject.activeInHierarchy && this._staff != null;
-			if (flag)
+			if (!this._inputName.gameObject.activeInHierarchy && this._staff != null)
 			{
 				this._buttonRename.SetLabel("BUTTON_INSPECTOR_RENAME_SAVE");
 				this._inputName.Select();
@@ -526,8 +501,7 @@ namespace JALTETOR
 				this._cancelInputPrompt.SetActive(true);
 				this._buttonCycleLeft.interactable = false;
 				this._buttonCycleRight.interactable = false;
-				bool flag2 = current.currentInputModule != null;
-				if (flag2)
+				if (current.currentInputModule != null)
 				{
 					// The input module is disabled so typing does not also drive UI navigation;
 					// EndRename turns it back on.
@@ -574,8 +548,7 @@ namespace JALTETOR
 			// Ends the rename only when the button's first persistent listener is off or
 			// runtime-only, so a save click does not also end editing.
 			UnityEventCallState callState = (onClick.GetPersistentEventCount() > 0) ? onClick.GetPersistentListenerState(0) : UnityEventCallState.Off;
-			bool flag = callState == UnityEventCallState.Off || callState == UnityEventCallState.RuntimeOnly;
-			if (flag)
+			if (callState == UnityEventCallState.Off || callState == UnityEventCallState.RuntimeOnly)
 			{
 				this.EndRename();
 			}
@@ -593,8 +566,7 @@ namespace JALTETOR
 				while (enumerator.MoveNext())
 				{
 					StaffTrainingSystem.ActivitySatisfactionParameters current = enumerator.Current;
-					bool flag = current.entities.Contains(this._staff.Entity);
-					if (!flag)
+					if (!current.entities.Contains(this._staff.Entity))
 					{
 						this._isTraining = false;
 						result = false;
@@ -607,8 +579,7 @@ namespace JALTETOR
 				while (enumerator2.MoveNext())
 				{
 					SatisfactionEffectComponent satisfactionEffectComponent = enumerator2.Current;
-					bool flag2 = satisfactionEffectComponent.major != StaffSatisfactionMajor.Training || satisfactionEffectComponent.StartingMins != this._worldManager.Time.CurrentMinutes;
-					if (!flag2)
+					if (!(satisfactionEffectComponent.major != StaffSatisfactionMajor.Training || satisfactionEffectComponent.StartingMins != this._worldManager.Time.CurrentMinutes))
 					{
 						this._isTraining = true;
 						result = true;
@@ -623,8 +594,7 @@ namespace JALTETOR
 		public override void UpdateInput()
 		{
 			base.UpdateInput();
-			bool flag = this._buttonRename.isOn && this._inputName.gameObject.activeInHierarchy && Input.GetButtonDown("Cancel");
-			if (flag)
+			if (this._buttonRename.isOn && this._inputName.gameObject.activeInHierarchy && Input.GetButtonDown("Cancel"))
 			{
 				this.EndRename();
 			}
@@ -641,8 +611,7 @@ namespace JALTETOR
 			this._buttonCycleLeft.interactable = active;
 			this._buttonCycleRight.interactable = true;
 			EventSystem current = EventSystem.current;
-			bool flag = current != null && current.currentInputModule != null;
-			if (flag)
+			if (current != null && current.currentInputModule != null)
 			{
 				current.currentInputModule.enabled = true;
 			}

@@ -30,8 +30,7 @@ namespace JALTETOR
 					bool? canEdit = currentInspected.canEdit;
 					// canEdit must be exactly true, and the staff member researching, for the
 					// value to come from the calculator system instead of the world queries.
-					bool flag = canEdit != null && canEdit.GetValueOrDefault() && this._worldManager.SystemRegistry.StaffResearchSystem.IsResearching(currentInspected.Entity, out StaffResearchSystem.EResearchCurrentStatus _);
-					if (flag)
+					if (canEdit != null && canEdit.GetValueOrDefault() && this._worldManager.SystemRegistry.StaffResearchSystem.IsResearching(currentInspected.Entity, out StaffResearchSystem.EResearchCurrentStatus _))
 					{
 						// This bar shows the Pay major, despite its career sprite and label.
 						result = SystemRegistry.SatisfactionCalculatorSystem.GetSatisfaction(currentInspected.Entity, StaffSatisfactionMajor.Pay);
@@ -55,8 +54,7 @@ namespace JALTETOR
 				else
 				{
 					bool? canEdit = currentInspected.canEdit;
-					bool flag = canEdit != null && canEdit.GetValueOrDefault() && this._worldManager.SystemRegistry.StaffResearchSystem.IsResearching(currentInspected.Entity, out StaffResearchSystem.EResearchCurrentStatus _);
-					if (flag)
+					if (canEdit != null && canEdit.GetValueOrDefault() && this._worldManager.SystemRegistry.StaffResearchSystem.IsResearching(currentInspected.Entity, out StaffResearchSystem.EResearchCurrentStatus _))
 					{
 						// The two sources read different majors, Comfort and Transienttemperature,
 						// for the same bar.

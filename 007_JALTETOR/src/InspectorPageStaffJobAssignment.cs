@@ -12,8 +12,7 @@ namespace JALTETOR
 		public override void Open(ManagedEntity managedEntity)
 		{
 			StaffInstance staff = base.GetCurrentInspected<StaffInstance>(managedEntity);
-			bool flag = staff != null;
-			if (flag)
+			if (staff != null)
 			{
 				// StaffJobType.NONE is skipped; excluded jobs still get an entry, but a
 				// non-interactive one.
@@ -23,8 +22,7 @@ namespace JALTETOR
 					StaffBreaksManagerConfig.StaffCategory staffCategory = staff.StaffCategoryRO.GetStaffCategory();
 					bool flag2 = staffCategory != null && staffCategory.JobExclusions != null;
 					bool flag3 = flag2 && staffCategory.JobExclusions.Contains(jobType);
-					bool flag4 = jobType == StaffJobType.NONE;
-					if (!flag4)
+					if (jobType != StaffJobType.NONE)
 					{
 						WidgetStaffJobAssignmentEntry checkbox = this._uiManager.ButtonRegistry.Get<WidgetStaffJobAssignmentEntry>();
 						float ratio = StaffJobUtils.GetCurrentRatio(jobType, staff.workZone_Room.Zone, this._worldManager);

@@ -20,11 +20,9 @@ namespace JALTETOR
 		/// </summary>
 		private void CacheStatusEffects(IReadOnlyCollection<CharacterStatusEffectBaseDefinition> statusEffects)
 		{
-			bool flag = statusEffects == null || statusEffects.Count == 0;
-			if (!flag)
+			if (!(statusEffects == null || statusEffects.Count == 0))
 			{
-				bool flag2 = this._statusEffects == null;
-				if (flag2)
+				if (this._statusEffects == null)
 				{
 					this._statusEffects = new List<CharacterStatusEffectBaseDefinition>(statusEffects.Count);
 				}
@@ -65,8 +63,7 @@ namespace JALTETOR
 				LocalisedContent = description
 			};
 			widgetAtIndex.Set(name, false, tooltip);
-			bool flag = this._bulletPoints == null;
-			if (flag)
+			if (this._bulletPoints == null)
 			{
 				this._bulletPoints = new List<WidgetBulletPoint>();
 			}
@@ -95,8 +92,7 @@ namespace JALTETOR
 				// still removes the previous bullets.
 				this.Reset();
 				this._lastCharacter = character.Entity;
-				bool flag2 = statusEffects == null || statusEffects.Count <= 0;
-				if (flag2)
+				if (statusEffects == null || statusEffects.Count <= 0)
 				{
 					result = false;
 				}
@@ -127,8 +123,7 @@ namespace JALTETOR
 		/// </summary>
 		public void Reset()
 		{
-			bool flag = this._bulletPoints != null;
-			if (flag)
+			if (this._bulletPoints != null)
 			{
 				foreach (WidgetBulletPoint widgetBulletPoint in this._bulletPoints)
 				{
@@ -136,8 +131,7 @@ namespace JALTETOR
 				}
 				this._bulletPoints.Clear();
 			}
-			bool flag2 = this._statusEffects != null;
-			if (flag2)
+			if (this._statusEffects != null)
 			{
 				this._statusEffects.Clear();
 			}
@@ -148,8 +142,7 @@ namespace JALTETOR
 		/// </summary>
 		public void Destroy()
 		{
-			bool flag = this._bulletPoints != null;
-			if (flag)
+			if (this._bulletPoints != null)
 			{
 				foreach (WidgetBulletPoint widgetBulletPoint in this._bulletPoints)
 				{

@@ -62,8 +62,7 @@ namespace JALTETOR
 			// formatted for display.
 			long num = LevelUtils.FormatTime(campaign.GetTimeToComplete(), this._formatDaysHelper);
 			this._textResearchTime.text = LevelUtils.GetFormattedTime(num);
-			bool flag = campaign != null;
-			if (flag)
+			if (campaign != null)
 			{
 				this._textGreenlightFee.text = campaign.Definition.GetFormattedKudos();
 				this._imageGreenlightBG.color = campaign.Definition.Color;
@@ -72,8 +71,7 @@ namespace JALTETOR
 			// previous campaign.
 			this._toggleRepeat.interactable = true;
 			this._toggleRepeat.isOn = false;
-			bool flag2 = campaign != null && room != null;
-			if (flag2)
+			if (campaign != null && room != null)
 			{
                 List<CourseRequirement> requirements = campaign.Definition.Requirements;
 				// With no requirements nothing is evaluated and meetsRequirements is true, so
@@ -86,13 +84,11 @@ namespace JALTETOR
 				for (int i = 0; i < this._requirements.Length; i++)
 				{
 					WidgetCourseRequirement requirement = this._requirements[i];
-					bool flag3 = i < requirements.Count;
-					if (flag3)
+					if (i < requirements.Count)
 					{
 						requirement.gameObject.SetActive(true);
 						requirement.SetRequirement(requirements[i]);
-						bool flag4 = !canEvaluateRequirements;
-						if (flag4)
+						if (!canEvaluateRequirements)
 						{
 							// Undefined is set only when evaluation was skipped. Otherwise each
 							// widget keeps whatever state it already had.
@@ -136,8 +132,7 @@ namespace JALTETOR
 		private void DisplayRewards(MarketingDefinition campaign)
 		{
 			int num = 0;
-			bool flag = campaign != null;
-			if (flag)
+			if (campaign != null)
 			{
 				List<CourseReward> rewards = campaign.Definition.Rewards;
 				int count = rewards.Count;
@@ -147,15 +142,13 @@ namespace JALTETOR
 					rewardPrefab.Set(data);
 					// The break happens only at exactly 4 with more still left. A list of exactly
 					// 4 ends the loop on its own.
-					bool flag2 = ++num == 4 && count > 4;
-					if (flag2)
+					if (++num == 4 && count > 4)
 					{
 						break;
 					}
 				}
 			}
-			bool flag3 = !num.IsPositive();
-			if (flag3)
+			if (!num.IsPositive())
 			{
 				WidgetReward rewardPrefab2 = this.GetRewardPrefab(num, this._rootApplicant, null);
                 rewardPrefab2.SetNone();
@@ -165,14 +158,11 @@ namespace JALTETOR
 			// redundant SetActive calls.
 			for (int i = 0; i < 4; i++)
 			{
-				bool flag4 = i < this._instances.Count;
-				if (flag4)
+				if (i < this._instances.Count)
 				{
-					bool flag5 = i < num;
-					if (flag5)
+					if (i < num)
 					{
-						bool flag6 = !this._instances[i].gameObject.activeSelf;
-						if (flag6)
+						if (!this._instances[i].gameObject.activeSelf)
 						{
 							this._instances[i].gameObject.SetActive(true);
 						}

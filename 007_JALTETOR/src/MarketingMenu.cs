@@ -30,8 +30,7 @@ namespace JALTETOR
 		/// </summary>
 		protected override void Awake()
 		{
-			bool flag = UIServices.Time != null;
-			if (flag)
+			if (UIServices.Time != null)
 			{
 				this._inspectors[1].SetActive(false);
 				this._inspectors[2].SetActive(false);
@@ -121,19 +120,16 @@ namespace JALTETOR
 
 		private void UnregisterEvents()
 		{
-			bool flag = this._sortFilterUI != null;
-			if (flag)
+			if (this._sortFilterUI != null)
 			{
 				this._sortFilterUI.SortFilterChanged -= this.OnSortFilterChanged;
 				this._sortFilterUI.OnFilterResetEvent -= new Action(this.OnSortFilterChanged);
 				this._sortFilterUI.OnSortFilterResetEvent -= new Action(this.OnSortFilterChanged);
 			}
-			bool flag2 = Services.MarketingService != null;
-			if (flag2)
+			if (Services.MarketingService != null)
 			{
 				Services.MarketingService.OnOwnedCampaignsUpdated -= this.OnCampaignSelected;
-				bool flag3 = UIServices.LocalPlayer != null;
-				if (flag3)
+				if (UIServices.LocalPlayer != null)
 				{
 					UIServices.LocalPlayer.LocalPlayerConfirm -= this.OnStartClicked;
 				}
@@ -141,18 +137,15 @@ namespace JALTETOR
 				// recreated before it is used again.
 				Services.ClearInstance<MarketingService>();
 			}
-			bool flag4 = Services.LocalisationService != null;
-			if (flag4)
+			if (Services.LocalisationService != null)
 			{
 				Services.LocalisationService.OnLanguageChanged -= new Action(this.RefreshAndFocusFirstItem);
 			}
-			bool flag5 = UIServices.SoundPlayer != null;
-			if (flag5)
+			if (UIServices.SoundPlayer != null)
 			{
 				UIServices.SoundPlayer.Close();
 			}
-			bool flag6 = Services.CurrencyService != null;
-			if (flag6)
+			if (Services.CurrencyService != null)
 			{
 				Services.CurrencyService.OnKudosAwarded -= this.OnKudoshAwarded;
 				Services.CurrencyService.OnBalanceUpdated -= this.OnBalanceUpdated;
@@ -165,8 +158,7 @@ namespace JALTETOR
 			{
 				ScrollViewItem item = this._scrollViewContent.GetChild(i);
 				MarketingMenuCampaignItem projectItem = item as MarketingMenuCampaignItem;
-				bool flag = projectItem != null;
-				if (flag)
+				if (projectItem != null)
 				{
 					projectItem.Button.ButtonHolder.ButtonTypeChangedEvent(AttachButtonsToHolder.ButtonType.UISelectButton, this);
 				}
@@ -182,11 +174,9 @@ namespace JALTETOR
 		private void RefreshData()
 		{
 			// Refreshing is skipped while the campaign list is not loaded yet.
-			bool flag = Services.MarketingService.Campaigns == null;
-			if (!flag)
+			if (Services.MarketingService.Campaigns != null)
 			{
-				bool flag2 = UIServices.UINavigation.Focused == this._scrollViewContent;
-				if (flag2)
+				if (UIServices.UINavigation.Focused == this._scrollViewContent)
 				{
 					UIServices.UINavigation.RecentlyFocused.PopRecentlyFocused(this._scrollViewContent);
 				}
@@ -268,20 +258,17 @@ namespace JALTETOR
 			MarketingCampaignInspector activeInspector = null;
 			foreach (MarketingCampaignInspector marketingCampaignInspector in this._inspectors)
 			{
-				bool flag = campaign == null;
-				if (flag)
+				if (campaign == null)
 				{
 					break;
 				}
 				// If several inspectors are visible, the last one in the array wins.
-				bool flag2 = marketingCampaignInspector.gameObject.activeSelf && marketingCampaignInspector.enabled;
-				if (flag2)
+				if (marketingCampaignInspector.gameObject.activeSelf && marketingCampaignInspector.enabled)
 				{
 					activeInspector = marketingCampaignInspector;
 				}
 			}
-			bool flag3 = activeInspector != null;
-			if (flag3)
+			if (activeInspector != null)
 			{
 				activeInspector.Set(campaign, this._room);
 			}
@@ -315,17 +302,14 @@ namespace JALTETOR
 		public void OnItemCreated(ScrollViewItem scrollViewItem)
 		{
 			MarketingMenuCampaignItem projectItem = scrollViewItem as MarketingMenuCampaignItem;
-			bool flag = projectItem != null;
-			if (flag)
+			if (projectItem != null)
 			{
 				projectItem.Button.OnPressed = delegate()
 				{
 					// A default entry closes the inspector and returns focus to the list.
-					bool flag2 = Services.MarketingService.CampaignIsDefault(projectItem.NavigationFocus.gameObject.GetComponent<ScrollViewItem>().Data.Index);
-					if (flag2)
+					if (Services.MarketingService.CampaignIsDefault(projectItem.NavigationFocus.gameObject.GetComponent<ScrollViewItem>().Data.Index))
 					{
-						bool flag3 = this._activeInspector != null;
-						if (flag3)
+						if (this._activeInspector != null)
 						{
 							Services.MarketingService.SelectCampaign(null);
 							this._activeInspector.SetActive(false);
@@ -337,8 +321,7 @@ namespace JALTETOR
 					}
 					else
 					{
-						bool flag4 = this._activeInspector != null;
-						if (flag4)
+						if (this._activeInspector != null)
 						{
 							Services.MarketingService.SelectCampaign(null);
 							this._activeInspector.SetActive(false);
@@ -362,11 +345,9 @@ namespace JALTETOR
 		{
 			// Start works only while a list item has focus and the active inspector is visible.
 			// Requirements are evaluated again here, not taken from the inspector.
-			bool flag = this._scrollViewContent.Focused is MarketingMenuCampaignItem;
-			if (flag)
+			if (this._scrollViewContent.Focused is MarketingMenuCampaignItem)
 			{
-				bool flag2 = this._activeInspector != null && this._activeInspector.gameObject.activeInHierarchy;
-				if (flag2)
+				if (this._activeInspector != null && this._activeInspector.gameObject.activeInHierarchy)
 				{
 					Debug.LogFormat("OnStartClicked: {0}", new object[]
 					{
@@ -378,8 +359,7 @@ namespace JALTETOR
 					List<CourseRequirement> requirements = Services.MarketingService.Campaigns[index].MarketingCampaignDefinition.Requirements;
 					bool canEvaluateRequirements = requirements.Count > 0 && this._room != null;
 					CourseEvaluationResults requirementEvaluationResults;
-					bool flag3 = requirements.Count == 0 || (canEvaluateRequirements && Services.TrainingCourse.EvaluateCourseRequirements(this._room, Services.MarketingService.Campaigns[index], requirements, out requirementEvaluationResults));
-					if (flag3)
+					if (requirements.Count == 0 || (canEvaluateRequirements && Services.TrainingCourse.EvaluateCourseRequirements(this._room, Services.MarketingService.Campaigns[index], requirements, out requirementEvaluationResults)))
 					{
 						Services.MarketingService.RepeatMarketingCanpaignBatch = repeat;
 						UIServices.SoundPlayer.Play("UI_Confirm", null);
@@ -398,8 +378,7 @@ namespace JALTETOR
 		private void FocusUpdated(UINavigationFocus uiNavigationFocus)
 		{
 			MarketingMenuCampaignItem projectItem = uiNavigationFocus.gameObject.GetComponentInParent<MarketingMenuCampaignItem>();
-			bool flag = projectItem != null;
-			if (flag)
+			if (projectItem != null)
 			{
 				// Focusing an item also selects its campaign, then fills whichever inspector is
 				// currently visible.
@@ -408,14 +387,12 @@ namespace JALTETOR
 				MarketingCampaignInspector activeInspector = null;
 				foreach (MarketingCampaignInspector marketingCampaignInspector in this._inspectors)
 				{
-					bool flag2 = marketingCampaignInspector.gameObject.activeSelf && marketingCampaignInspector.enabled;
-					if (flag2)
+					if (marketingCampaignInspector.gameObject.activeSelf && marketingCampaignInspector.enabled)
 					{
 						activeInspector = marketingCampaignInspector;
 					}
 				}
-				bool flag3 = activeInspector != null;
-				if (flag3)
+				if (activeInspector != null)
 				{
 					activeInspector.Set(Services.MarketingService.Campaigns[projectItem.Data.Index].MarketingCampaignDefinition, this._room);
 				}
@@ -424,8 +401,7 @@ namespace JALTETOR
 
 		public override void UpdateInput()
 		{
-			bool flag = this._activeInspector != null;
-			if (flag)
+			if (this._activeInspector != null)
 			{
 				this._activeInspector.UpdateInput();
 			}

@@ -36,11 +36,9 @@ namespace JALTETOR
 			this._button.Set();
 			// The null entry shows the active icon. The repeat icon shows only for repeating
 			// campaigns that are not selected.
-			bool flag6 = (this.Data as MarketingCampaignData).Campaign == null;
-			if (flag6)
+			if ((this.Data as MarketingCampaignData).Campaign == null)
 			{
-				bool flag7 = !this._rootIconActive.gameObject.activeSelf;
-				if (flag7)
+				if (!this._rootIconActive.gameObject.activeSelf)
 				{
 					this._rootIconActive.gameObject.SetActive(true);
 				}
@@ -57,11 +55,9 @@ namespace JALTETOR
 				{
 					this._rootIconActive.gameObject.SetActive(false);
 				}
-				bool flag4 = (this.Data as MarketingCampaignData).Campaign.RepeatBatch && !(this.Data as MarketingCampaignData).IsSelected;
-				if (flag4)
+				if ((this.Data as MarketingCampaignData).Campaign.RepeatBatch && !(this.Data as MarketingCampaignData).IsSelected)
 				{
-					bool flag5 = !this._rootIconRepeat.gameObject.activeSelf;
-					if (flag5)
+					if (!this._rootIconRepeat.gameObject.activeSelf)
 					{
 						this._rootIconRepeat.gameObject.SetActive(true);
 					}
@@ -75,8 +71,7 @@ namespace JALTETOR
 					}
 				}
 			}
-			bool flag8 = (this.Data as MarketingCampaignData).Campaign == null;
-			if (flag8)
+			if ((this.Data as MarketingCampaignData).Campaign == null)
 			{
 				// The null entry has no icon and uses the selected text colour.
 				this._icon.enabled = false;
@@ -107,8 +102,7 @@ namespace JALTETOR
 					{
 						// Running and inactive campaigns share the locked colour. Only active ones
 						// that are not running use the normal colour.
-						bool flag9 = !(this.Data as MarketingCampaignData).IsActive;
-						if (flag9)
+						if (!(this.Data as MarketingCampaignData).IsActive)
 						{
 							this._button.SetTextColours(this._colorButtonTextLocked);
 						}
@@ -126,8 +120,7 @@ namespace JALTETOR
 
 		private void OnDestroy()
 		{
-			bool flag = this._iconOperationHandle.IsValid();
-			if (flag)
+			if (this._iconOperationHandle.IsValid())
 			{
 				this._iconOperationHandle.Release();
 			}

@@ -28,8 +28,7 @@ namespace JALTETOR
 		{
 			bool result = base.AddParticipant(actor, useGroupGraph);
 			// With no owner there is no OwnerEntity to mirror the participant change onto.
-			bool flag = this._owner != null;
-			if (flag)
+			if (this._owner != null)
 			{
 				this.OwnerEntity.Manager.SetComponentData<ECActivityInstance>(this.OwnerEntity, this.Activity);
 			}
@@ -39,8 +38,7 @@ namespace JALTETOR
 		public override bool RemoveParticipant(Actor actor)
 		{
 			bool result = base.RemoveParticipant(actor);
-			bool flag = this._owner != null;
-			if (flag)
+			if (this._owner != null)
 			{
 				this.OwnerEntity.Manager.SetComponentData<ECActivityInstance>(this.OwnerEntity, this.Activity);
 			}
@@ -55,8 +53,7 @@ namespace JALTETOR
 			OwnedEntities ownedEntities = default(OwnedEntities);
 			this.Entity.AddComponentData(ownedEntities);
 			ActivitySubGroup activitySubGroup = this.GetSubGroup();
-			bool flag = activitySubGroup != null;
-			if (flag)
+			if (activitySubGroup != null)
 			{
 				// The sub-group entity must exist before its ActivityEntity can be read as the
 				// owner.

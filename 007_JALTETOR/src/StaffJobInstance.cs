@@ -311,8 +311,7 @@ namespace JALTETOR
 			}
 			// This flat 100000 bonus outweighs the other terms, so students on AllStaff jobs
 			// during class time or after hours win the job. Arachnid-pack jobs get the same bonus.
-			bool flag4 = staff.StaffType == EStaffType.Student && this.Definition.Tags.Contains(JobTag.AllStaff) && (Base.Instance.IsStaffClassTime || staff.IsAfterHours);
-			if (flag4)
+			if (staff.StaffType == EStaffType.Student && this.Definition.Tags.Contains(JobTag.AllStaff) && (Base.Instance.IsStaffClassTime || staff.IsAfterHours))
 			{
 				float num12 = 100000f;
 				if (breakdown != null)
@@ -323,8 +322,7 @@ namespace JALTETOR
 			}
 			else
 			{
-				bool flag5 = this.Qualification is ArachnidPackQualification;
-				if (flag5)
+				if (this.Qualification is ArachnidPackQualification)
 				{
 					float num13 = 100000f;
 					if (breakdown != null)
@@ -398,8 +396,7 @@ namespace JALTETOR
 				}
 			}
 			float num16 = 0f;
-			bool flag6 = Base.Instance.State.State == EBaseState.Tutorial;
-			if (flag6)
+			if (Base.Instance.State.State == EBaseState.Tutorial)
 			{
 				if (breakdown != null)
 				{
@@ -419,8 +416,7 @@ namespace JALTETOR
 					Entity entity2 = (this.Owner == Entity.Null) ? Entity.Null : Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<StaffJobReferenceComponent>(this.Owner).Reference;
 					// A sub job gets no previous-job bonus unless the staff is assigned to its
 					// parent job.
-					bool flag8 = this is StaffJobInstanceSubJob && !staff.AssignedJobEntity.Equals((this as StaffJobInstanceSubJob).ParentJob.Owner);
-					if (flag8)
+					if (this is StaffJobInstanceSubJob && !staff.AssignedJobEntity.Equals((this as StaffJobInstanceSubJob).ParentJob.Owner))
 					{
 						if (breakdown != null)
 						{
@@ -433,8 +429,7 @@ namespace JALTETOR
 					{
 						// Only one of the previous, corpse and room job bonuses can apply. They
 						// are checked in this order, and the first match wins.
-						bool flag9 = staff.PreviousJobEntity.Equals(this.Owner) && staffJobInstance.ID == this.ID;
-						if (flag9)
+						if (staff.PreviousJobEntity.Equals(this.Owner) && staffJobInstance.ID == this.ID)
 						{
 							num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousJob.Value);
 							if (breakdown != null)
@@ -447,8 +442,7 @@ namespace JALTETOR
 						}
 						else
 						{
-							bool flag10 = staffJobInstance is StaffJobInstanceCorpse && this is StaffJobInstanceCorpse && (staffJobInstance as StaffJobInstanceCorpse).StudentJobEntity.Equals((this as StaffJobInstanceCorpse).StudentJobEntity) && (staffJobInstance as StaffJobInstanceCorpse).ID == this.ID;
-							if (flag10)
+							if (staffJobInstance is StaffJobInstanceCorpse && this is StaffJobInstanceCorpse && (staffJobInstance as StaffJobInstanceCorpse).StudentJobEntity.Equals((this as StaffJobInstanceCorpse).StudentJobEntity) && (staffJobInstance as StaffJobInstanceCorpse).ID == this.ID)
 							{
 								num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousCorpseJob.Value);
 								if (breakdown != null)
@@ -461,8 +455,7 @@ namespace JALTETOR
 							}
 							else
 							{
-								bool flag11 = entity.Equals(RoomManager.GetRoomFromJobEntity(staff.PreviousJobEntity) ?? Entity.Null) && staff.PreviousJobEntity.Equals(entity2);
-								if (flag11)
+								if (entity.Equals(RoomManager.GetRoomFromJobEntity(staff.PreviousJobEntity) ?? Entity.Null) && staff.PreviousJobEntity.Equals(entity2))
 								{
 									num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousRoomJob.Value);
 									if (breakdown != null)
@@ -487,8 +480,7 @@ namespace JALTETOR
 					}
 				}
 			}
-			bool flag12 = staff.CurrentPerformingJob is StaffJobInstanceServiceIdle;
-			if (flag12)
+			if (staff.CurrentPerformingJob is StaffJobInstanceServiceIdle)
 			{
 				float num17 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.IdleJob.Value);
 				if (breakdown != null)
@@ -510,8 +502,7 @@ namespace JALTETOR
 				flag13 = flag13 && !staff.StaffRank.IsRank(EStaffRank.Expert);
 				flag13 = flag13 && !staff.StaffRank.IsRank(EStaffRank.Master);
 			}
-			bool flag14 = flag13 && !(this is StaffJobInstanceTutorial);
-			if (flag14)
+			if (flag13 && !(this is StaffJobInstanceTutorial))
 			{
 				float num18 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.NotApprenticeGrade.Value);
 				if (breakdown != null)
@@ -553,8 +544,7 @@ namespace JALTETOR
 				num += num19;
 				// Only the staff currently assigned get this term, which is scaled by the
 				// definition's DropPrevention value.
-				bool flag16 = this.StaffAssigned != null && staff == this.StaffAssigned && this.Definition.DropPrevention != 0f;
-				if (flag16)
+				if (this.StaffAssigned != null && staff == this.StaffAssigned && this.Definition.DropPrevention != 0f)
 				{
 					float num21 = (float)(-(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.DropPenaltyMultiplier.Value)) * this.Definition.DropPrevention;
 					if (breakdown != null)
@@ -570,8 +560,7 @@ namespace JALTETOR
 			}
 			// The unassigned penalty only applies when the job ID is 1, there was no positive
 			// previous-job bonus, and assignment is not being ignored.
-			bool flag17 = num16 > 0f || this.ID != 1 || ignoreAssignment;
-			if (flag17)
+			if (num16 > 0f || this.ID != 1 || ignoreAssignment)
 			{
 				if (breakdown != null)
 				{
@@ -587,8 +576,7 @@ namespace JALTETOR
 				}
 				num += num22;
 			}
-			bool flag19 = this.Definition is TileDecayJobDefinition && staff.StaffType == EStaffType.Student;
-			if (flag19)
+			if (this.Definition is TileDecayJobDefinition && staff.StaffType == EStaffType.Student)
 			{
 				float num24 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TileJobScore.Value);
 				if (breakdown != null)
@@ -601,8 +589,7 @@ namespace JALTETOR
 			{
 				breakdown.AddScore(0f, "Tile Job Score");
 			}
-			bool flag20 = this.Definition is MapPopulateJobDefinition;
-			if (flag20)
+			if (this.Definition is MapPopulateJobDefinition)
 			{
 				float num25 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.MapPopulateJobScore.Value);
 				if (breakdown != null)
@@ -615,8 +602,7 @@ namespace JALTETOR
 			{
 				breakdown.AddScore(0f, "MapPopulateJob Job Score");
 			}
-			bool flag21 = flag3;
-			if (flag21)
+			if (flag3)
 			{
 				float num26 = (float)(-(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.RoomTypeEnforcement.Value));
 				if (breakdown != null)
@@ -644,24 +630,20 @@ namespace JALTETOR
 			ZoneComponent zoneComponent;
 			// Dividing by (2, 1, 2) averages only x and z, so y keeps the sum of both heights.
 			instance.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, (this.Definition.HasFixedZone && this.RoomIn.Zoning.Zone != Entity.Null) ? (this.RoomIn.BWEntitySegments[0].Position + staff.Physics.Position) / new float3(2f, 1f, 2f) : staff.Physics.Position, out zoneComponent);
-			bool flag = !staff.IsCampusModStaff && !zoneComponent.Entity.IsNull() && !this.Definition.HasFixedZone && !zoneComponent.Entity.GetComponentData<ZoneStateComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager).ZoneState.HasState(EZoneState.IsMain);
-			if (flag)
+			if (!staff.IsCampusModStaff && !zoneComponent.Entity.IsNull() && !this.Definition.HasFixedZone && !zoneComponent.Entity.GetComponentData<ZoneStateComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager).ZoneState.HasState(EZoneState.IsMain))
 			{
-				bool flag2 = zoneComponent.Entity == this.RoomIn.Zoning.Zone;
-				if (!flag2)
+				if (zoneComponent.Entity != this.RoomIn.Zoning.Zone)
 				{
 					result = false;
 				}
 			}
 			else
 			{
-				bool flag3 = Campuses.Instance.IsStaffWithoutCampusModTutorialStaff;
-				if (flag3)
+				if (Campuses.Instance.IsStaffWithoutCampusModTutorialStaff)
 				{
 					ZoneRegisterSystem instance2 = ZoneRegisterSystem.Instance;
 					instance2.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, staff.Physics.Position, out zoneComponent);
-					bool flag4 = zoneComponent.Entity == this.RoomIn.Zoning.Zone;
-					if (!flag4)
+					if (zoneComponent.Entity != this.RoomIn.Zoning.Zone)
 					{
 						// For tutorial staff without the campus mod, a different zone is allowed
 						// only if the staff is on the main zone.
@@ -702,21 +684,18 @@ namespace JALTETOR
 		{
 			// An unavailable job, or any job during the tutorial, clears pending player requests
 			// before assigning.
-			bool flag = !this.IsAvailable || Base.Instance.State.State == EBaseState.Tutorial;
-			if (flag)
+			if (!this.IsAvailable || Base.Instance.State.State == EBaseState.Tutorial)
 			{
 				this.CancelPlayerRequest();
 				JobTracker.Instance.EndPlayerRequestingStaff(staff, null, true, false);
 			}
 			// If someone already holds the job, including a parent's holder, the new staff can
 			// only become the dropping staff.
-			bool flag2 = this.StaffAssigned == null;
-			if (flag2)
+			if (this.StaffAssigned == null)
 			{
 				this.Staff = staff;
 				staff.AssignJobToSelf(this);
-				bool flag3 = this.RoomIn != null;
-				if (flag3)
+				if (this.RoomIn != null)
 				{
 					this.LastStaff = this.RoomIn.Rooming.Room;
 				}
@@ -732,11 +711,9 @@ namespace JALTETOR
 		{
 			// The drop slot is only filled when no direct staff is set and the slot is empty, so
 			// the first candidate to drop off keeps it.
-			bool flag = this.Staff == null;
-			if (flag)
+			if (this.Staff == null)
 			{
-				bool flag2 = this.StaffDrop == null;
-				if (flag2)
+				if (this.StaffDrop == null)
 				{
 					this.StaffDrop = staff;
 				}
@@ -745,18 +722,15 @@ namespace JALTETOR
 
 		public void UnassignStaff(StaffInstance staff)
 		{
-			bool flag = this.StaffAssigned == null || this.StaffAssigned != staff;
-			if (flag)
+			if (this.StaffAssigned == null || this.StaffAssigned != staff)
 			{
-				bool flag2 = this.StaffDrop != null && staff == this.StaffDrop;
-				if (flag2)
+				if (this.StaffDrop != null && staff == this.StaffDrop)
 				{
 					this.StaffDrop = null;
 				}
 				else
 				{
-					bool flag3 = this is StaffJobInstanceSubJob;
-					if (flag3)
+					if (this is StaffJobInstanceSubJob)
 					{
 						this.UnassignFromSubJob(staff);
 					}
@@ -769,8 +743,7 @@ namespace JALTETOR
 				Entity owner = this.Owner;
 				// The job entry is repopulated only if the job is registered and its owner entity
 				// still exists.
-				bool flag4 = this.Registered && owner.Exists(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
-				if (flag4)
+				if (this.Registered && owner.Exists(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager))
 				{
 					staff.StaffJobEntryPopulateJob(owner);
 				}
@@ -800,8 +773,7 @@ namespace JALTETOR
 			// For jobs that need staff to deal with a corpse, the request check skips comparing
 			// jobs for equality.
 			bool doNotCheckJobEquality = StaffManager.IsStaffRequiredForCorpseJob(this.Definition);
-			bool flag = StaffManager.IsJobStaffRequested(this, doNotCheckJobEquality);
-			if (flag)
+			if (StaffManager.IsJobStaffRequested(this, doNotCheckJobEquality))
 			{
 				this.ClearRequest();
 			}
@@ -816,8 +788,7 @@ namespace JALTETOR
 		private void OnJobComplete(StaffInstance staff)
 		{
 			// Rank-up checks and ending the player request are skipped during the tutorial.
-			bool flag = Base.Instance.State.State == EBaseState.Tutorial;
-			if (!flag)
+			if (Base.Instance.State.State != EBaseState.Tutorial)
 			{
 				staff.Qualifications.CheckForRankUp();
 				JobTracker.Instance.EndPlayerRequestingStaff(staff, null, true, false);

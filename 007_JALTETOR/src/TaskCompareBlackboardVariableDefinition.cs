@@ -42,8 +42,7 @@ public partial class TaskCompareBlackboardVariableDefinition : TaskDefinition<ED
   {
     // Caster-kernel selectors only resolve secondary actors inside ability behaviours, so any
     // other context is flagged.
-    bool flag = this.ReferenceNode.KernelType == NodeSelectorKernelType.CasterKernel;
-    if (flag)
+    if (this.ReferenceNode.KernelType == NodeSelectorKernelType.CasterKernel)
     {
       string runtimeLogInsertion = CTXT.ToRuntimeLogInsertion(context.Context);
       this.Log("!!!!Secondary actors only found in Ability Behaviors, not " + runtimeLogInsertion + "!!!!");
@@ -55,29 +54,25 @@ public partial class TaskCompareBlackboardVariableDefinition : TaskDefinition<ED
     }
     // The three operands are joined into one string purely as a label for the spawn-type check
     // log.
-    bool flag1 = !this.ReferenceNode.CheckAllowedSpawnTypes(context, state, withRuntimeLog, this.Name, this.TaskType, "" + this.CompareToInt + " " + this.CompareToFloat + " " + this.CompareToBool);
-    if (flag1)
+    if (!this.ReferenceNode.CheckAllowedSpawnTypes(context, state, withRuntimeLog, this.Name, this.TaskType, "" + this.CompareToInt + " " + this.CompareToFloat + " " + this.CompareToBool))
       this.Log("Reference node of type " + this.ReferenceNode.SpawnSelectorType + " not allowed in " + context.Context.LogQString());
     // Outside the Global context the reference must resolve on the same actor the graph runs on; a
     // null IsOnActor skips the check.
-    bool flag2 = CTXT.Global != context.Context && context.IsOnActor != null && !context.IsOnActor.IsSameAs(this.ReferenceNode.OnActor);
-    if (flag2)
+    if (CTXT.Global != context.Context && context.IsOnActor != null && !context.IsOnActor.IsSameAs(this.ReferenceNode.OnActor))
     {
       string runtimeLogInsertion = CTXT.ToRuntimeLogInsertion(context.Context);
       this.Log("Reference target must be defined as the caster unless the ability is Global. Reference selector: " + this.ReferenceNode.CompileToCompactDisplayString() + ", in " + runtimeLogInsertion);
     }
     // Targeting-position selectors need the grid event to notice position changes; without it the
     // compared value can go stale.
-    bool flag3 = !context.Context.Has(NodeSelectorWithEvents.TargetingGrid) && this.ReferenceNode.UsesTargetingPosition();
-    if (flag3)
+    if (!context.Context.Has(NodeSelectorWithEvents.TargetingGrid) && this.ReferenceNode.UsesTargetingPosition())
     {
       string runtimeLogInsertion = CTXT.ToRuntimeLogInsertion(context.Context);
       this.Log("This task is using " + this.ReferenceNode.CompileToCompactDisplayString() + " used in " + runtimeLogInsertion + ", but the context does not have events about when the TargetingPosition chanages!  Add the EventTargetingGrid event to the context!");
     }
     if (this.VariableType == VarType.Int)
     {
-      bool flag8 = this.CompareToInt is NilInt;
-      if (flag8)
+      if (this.CompareToInt is NilInt)
       {
         this.Log("Please select an int to compare against in " + context.Context.LogQString());
       }
@@ -85,19 +80,16 @@ public partial class TaskCompareBlackboardVariableDefinition : TaskDefinition<ED
       {
         // Integer division truncates, so equality against a quotient is rejected; ordering
         // comparisons are still allowed.
-        bool flag9 = (this.VariableOperation == ComparingOperation.Equal || this.VariableOperation == ComparingOperation.Different) && this.CompareToInt is Division;
-        if (flag9)
+        if ((this.VariableOperation == ComparingOperation.Equal || this.VariableOperation == ComparingOperation.Different) && this.CompareToInt is Division)
           this.Log("Logical operation not supported! Please do not used Equality on int division results for " + context.Context.LogQString());
       }
     }
     else if (this.VariableType == VarType.Bool)
     {
       // Bools have no ordering, so only Equals and NotEqual are accepted.
-      bool flag6 = this.VariableOperation != ComparingOperation.Equal && this.VariableOperation != ComparingOperation.Different;
-      if (flag6)
+      if (this.VariableOperation != ComparingOperation.Equal && this.VariableOperation != ComparingOperation.Different)
         this.Log("Logical operation not supported! Please change '" + this.VariableOperation.ToReadableString() + "' to Equals or Not Equals, in " + context.Context.LogQString());
-      bool flag7 = this.CompareToBool is NilBool;
-      if (flag7)
+      if (this.CompareToBool is NilBool)
         this.Log("Please select a bool to compare against in " + context.Context.LogQString());
     }
     else
