@@ -154,10 +154,10 @@ namespace JALTETOR
 		/// </summary>
 		public virtual float CalculateScore(StaffInstance staff, bool isSummerBreak, [Optional] JobScoreBreakdown breakdown, bool ignoreDrop = false, bool ignoreZoning = false, bool ignoreAssignment = false)
 		{
-			float num = 0f;
-			bool flag = ignoreZoning || this.CanWorkInZone(staff);
-			bool flag2 = false;
-			bool flag3 = false;
+			float score = 0f;
+			bool canWorkInZone = ignoreZoning || this.CanWorkInZone(staff);
+			bool assignedToRoomJob = false;
+			bool applyRoomPenalty = false;
 			// The room penalty flag is only worked out when a breakdown is given, so the "Room
 			// penalty" term never applies in plain scoring calls.
 			if (breakdown != null)
@@ -166,88 +166,88 @@ namespace JALTETOR
 				{
 					if (staff.AssignedJobEntity != Entity.Null && staff.AssignedJobEntity != this.Owner)
 					{
-						flag2 = staff.AssignedJobEntity.Has<RoomJobComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
-						flag3 = !flag2;
+						assignedToRoomJob = staff.AssignedJobEntity.Has<RoomJobComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
+						applyRoomPenalty = !assignedToRoomJob;
 					}
 				}
 				else
 				{
 					Entity assignedJobEntity = staff.AssignedJobEntity;
-					flag3 = (assignedJobEntity == Entity.Null || !assignedJobEntity.Has<RoomJobComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager));
+					applyRoomPenalty = (assignedJobEntity == Entity.Null || !assignedJobEntity.Has<RoomJobComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager));
 				}
 			}
 			// The base, qualification, star and anger terms only apply when the staff may work in
 			// this zone. The later terms are added either way.
-			if (flag)
+			if (canWorkInZone)
 			{
-				float num2 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.BaseJobScore.Value);
+				float baseScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.BaseJobScore.Value);
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num2, "ChainOfCommand");
+					breakdown.AddScore(baseScore, "ChainOfCommand");
 				}
-				num += num2;
+				score += baseScore;
 				QualificationDefinition qualification = this.Qualification;
 				QualificationInstance qualificationInstance = staff.Qualifications.GetQualificationInstance(qualification);
-				float num3 = qualificationInstance.Qualified ? ((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.QualifiedScorePenalty.Value)) : ((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.UnqualifiedScorePenalty.Value));
+				float qualifiedScore = qualificationInstance.Qualified ? ((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.QualifiedScorePenalty.Value)) : ((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.UnqualifiedScorePenalty.Value));
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num3, "Qualified");
+					breakdown.AddScore(qualifiedScore, "Qualified");
 				}
-				num += num3;
-				float num4 = 0f;
+				score += qualifiedScore;
+				float starMultiplier = 0f;
 				EStaffRank currentRank = staff.Qualifications.CurrentRank;
 				// Each rank above Trainee multiplies the running total by the multiplier once
 				// more. For example, a multiplier of 0.9 at two stars gives 0.81 times the total.
 				if (currentRank > EStaffRank.Trainee)
 				{
-					int stars = (int)(currentRank - EStaffRank.Trainee);
-					num4 = Mathf.Pow((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.StarPenaltyMultiplier.Value), (float)stars);
+					int stars = currentRank - EStaffRank.Trainee;
+					starMultiplier = Mathf.Pow((float)Ccm.GetDouble(CcmDef.Jobs.Scoring.StarPenaltyMultiplier.Value), (float)stars);
 					if (breakdown != null)
 					{
-						breakdown.AddScore(num4, "Stars");
+						breakdown.AddScore(starMultiplier, "Stars");
 					}
 					// This scales only the base and qualification terms, because nothing else has
 					// been added yet.
-					num *= num4;
+					score *= starMultiplier;
 				}
-				float num5 = 1f;
+				float angryMultiplier = 1f;
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num5, "Angry");
+					breakdown.AddScore(angryMultiplier, "Angry");
 				}
-				num *= num5;
+				score *= angryMultiplier;
 			}
 			else if (breakdown != null)
 			{
 				breakdown.AddScore(0f, "Zone");
 			}
-			float num6 = 0f;
+			float willingnessScore = 0f;
 			if (!(this.Qualification is ArachnidPackQualification))
 			{
-				float num7;
-				num6 = staff.GetStaffWillingnessToDoJob(this.Qualification, false, out num7);
+				float traitModifier;
+				willingnessScore = staff.GetStaffWillingnessToDoJob(this.Qualification, false, out traitModifier);
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num6, "Willingness");
+					breakdown.AddScore(willingnessScore, "Willingness");
 				}
 			}
 			else if (breakdown != null)
 			{
 				breakdown.AddScore(0f, "Willingness");
 			}
-			num += num6;
+			score += willingnessScore;
 			// Students get +100 during summer break and -100 outside it. Other staff types are
 			// unaffected.
 			if (isSummerBreak)
 			{
 				if (staff.StaffType == EStaffType.Student)
 				{
-					float num8 = 100f;
+					float summerBonus = 100f;
 					if (breakdown != null)
 					{
-						breakdown.AddScore(num8, "Summer");
+						breakdown.AddScore(summerBonus, "Summer");
 					}
-					num += num8;
+					score += summerBonus;
 				}
 				else if (breakdown != null)
 				{
@@ -256,12 +256,12 @@ namespace JALTETOR
 			}
 			else if (staff.StaffType == EStaffType.Student)
 			{
-				float num9 = -100f;
+				float summerPenalty = -100f;
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num9, "Summer");
+					breakdown.AddScore(summerPenalty, "Summer");
 				}
-				num += num9;
+				score += summerPenalty;
 			}
 			else if (breakdown != null)
 			{
@@ -271,29 +271,27 @@ namespace JALTETOR
 			{
 				if (staff.StaffType != EStaffType.LectureAssistant)
 				{
-					bool isTraitComplementary = StaffManager.GetTraitStaffMatch().IsTraitComplementary(staff.Context.TraitSet, this.Qualification.Trait);
-					if (isTraitComplementary)
+					if (StaffManager.GetTraitStaffMatch().IsTraitComplementary(staff.Context.TraitSet, this.Qualification.Trait))
 					{
-						float num10 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TraitComplementary.Value);
+						float complementaryScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TraitComplementary.Value);
 						if (breakdown != null)
 						{
-							breakdown.AddScore(num10, "Complementary");
+							breakdown.AddScore(complementaryScore, "Complementary");
 						}
-						num += num10;
+						score += complementaryScore;
 					}
 					else if (breakdown != null)
 					{
 						breakdown.AddScore(0f, "Complementary");
 					}
-					bool isTraitConflicting = StaffManager.GetTraitStaffMatch().IsTraitConflicting(staff.Context.TraitSet, this.Qualification.Trait);
-					if (isTraitConflicting)
+					if (StaffManager.GetTraitStaffMatch().IsTraitConflicting(staff.Context.TraitSet, this.Qualification.Trait))
 					{
-						float num11 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TraitConflict.Value);
+						float conflictingScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TraitConflict.Value);
 						if (breakdown != null)
 						{
-							breakdown.AddScore(num11, "Conflicting");
+							breakdown.AddScore(conflictingScore, "Conflicting");
 						}
-						num += num11;
+						score += conflictingScore;
 					}
 					else if (breakdown != null)
 					{
@@ -313,23 +311,23 @@ namespace JALTETOR
 			// during class time or after hours win the job. Arachnid-pack jobs get the same bonus.
 			if (staff.StaffType == EStaffType.Student && this.Definition.Tags.Contains(JobTag.AllStaff) && (Base.Instance.IsStaffClassTime || staff.IsAfterHours))
 			{
-				float num12 = 100000f;
+				float studentBonus = 100000f;
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num12, "Student");
+					breakdown.AddScore(studentBonus, "Student");
 				}
-				num += num12;
+				score += studentBonus;
 			}
 			else
 			{
 				if (this.Qualification is ArachnidPackQualification)
 				{
-					float num13 = 100000f;
+					float arachnidBonus = 100000f;
 					if (breakdown != null)
 					{
-						breakdown.AddScore(num13, "Arachnid");
+						breakdown.AddScore(arachnidBonus, "Arachnid");
 					}
-					num += num13;
+					score += arachnidBonus;
 				}
 				else if (breakdown != null)
 				{
@@ -369,33 +367,33 @@ namespace JALTETOR
 					}
 				}
 				ZoneComponent nearestZoneComponent = ZoneRegisterSystem.Instance.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, position);
-				float num14 = 0f;
+				float distanceScore = 0f;
 				if (nearestZoneComponent.Entity != Entity.Null)
 				{
 					// The penalty is the negative squared distance, so it grows quickly. Moving 10
 					// units away costs 100. The position is lowered by 1 on y before measuring.
-					num14 = -math.distancesq(new float3(position.x, position.y - 1f, position.z), nearestZoneComponent.Position);
+					distanceScore = -math.distancesq(new float3(position.x, position.y - 1f, position.z), nearestZoneComponent.Position);
 				}
-				if (flag && breakdown != null)
+				if (canWorkInZone && breakdown != null)
 				{
-					breakdown.AddScore(num14, "Distance");
+					breakdown.AddScore(distanceScore, "Distance");
 				}
-				num += num14;
+				score += distanceScore;
 				if (!this.RoomIn.Zoning.Zone.Equals(data.Entity))
 				{
-					float num15 = -(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.OtherZonePenalty.Value);
-					if (flag && breakdown != null)
+					float otherZonePenalty = -(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.OtherZonePenalty.Value);
+					if (canWorkInZone && breakdown != null)
 					{
-						breakdown.AddScore(num15, "Owner zone");
+						breakdown.AddScore(otherZonePenalty, "Owner zone");
 					}
-					num += num15;
+					score += otherZonePenalty;
 				}
 				else if (breakdown != null)
 				{
 					breakdown.AddScore(0f, "Owner zone");
 				}
 			}
-			float num16 = 0f;
+			float previousJobScore = 0f;
 			if (Base.Instance.State.State == EBaseState.Tutorial)
 			{
 				if (breakdown != null)
@@ -412,8 +410,8 @@ namespace JALTETOR
 					StaffJobInstance staffJobInstance = (staff.PreviousJob as StaffJobInstanceSubJob) ?? staff.PreviousJob;
 					// The room is not compared when the previous job was a shared resource or
 					// storage container job, so no room match is possible for those.
-					Entity entity = (staffJobInstance is StaffJobInstanceSharedResource || staffJobInstance is StaffJobInstanceStorageContainer) ? Entity.Null : this.RoomIn.Rooming.Room;
-					Entity entity2 = (this.Owner == Entity.Null) ? Entity.Null : Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<StaffJobReferenceComponent>(this.Owner).Reference;
+					Entity jobRoom = (staffJobInstance is StaffJobInstanceSharedResource || staffJobInstance is StaffJobInstanceStorageContainer) ? Entity.Null : this.RoomIn.Rooming.Room;
+					Entity ownerJobReference = (this.Owner == Entity.Null) ? Entity.Null : Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager.GetComponentData<StaffJobReferenceComponent>(this.Owner).Reference;
 					// A sub job gets no previous-job bonus unless the staff is assigned to its
 					// parent job.
 					if (this is StaffJobInstanceSubJob && !staff.AssignedJobEntity.Equals((this as StaffJobInstanceSubJob).ParentJob.Owner))
@@ -431,40 +429,40 @@ namespace JALTETOR
 						// are checked in this order, and the first match wins.
 						if (staff.PreviousJobEntity.Equals(this.Owner) && staffJobInstance.ID == this.ID)
 						{
-							num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousJob.Value);
+							previousJobScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousJob.Value);
 							if (breakdown != null)
 							{
-								breakdown.AddScore(num16, "Previous job");
+								breakdown.AddScore(previousJobScore, "Previous job");
 								breakdown.AddScore(0f, "Previous corpse job");
 								breakdown.AddScore(0f, "Previous room job");
 							}
-							num += num16;
+							score += previousJobScore;
 						}
 						else
 						{
 							if (staffJobInstance is StaffJobInstanceCorpse && this is StaffJobInstanceCorpse && (staffJobInstance as StaffJobInstanceCorpse).StudentJobEntity.Equals((this as StaffJobInstanceCorpse).StudentJobEntity) && (staffJobInstance as StaffJobInstanceCorpse).ID == this.ID)
 							{
-								num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousCorpseJob.Value);
+								previousJobScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousCorpseJob.Value);
 								if (breakdown != null)
 								{
-									breakdown.AddScore(num16, "Previous corpse job");
+									breakdown.AddScore(previousJobScore, "Previous corpse job");
 									breakdown.AddScore(0f, "Previous room job");
 									breakdown.AddScore(0f, "Previous job");
 								}
-								num += num16;
+								score += previousJobScore;
 							}
 							else
 							{
-								if (entity.Equals(RoomManager.GetRoomFromJobEntity(staff.PreviousJobEntity) ?? Entity.Null) && staff.PreviousJobEntity.Equals(entity2))
+								if (jobRoom.Equals(RoomManager.GetRoomFromJobEntity(staff.PreviousJobEntity) ?? Entity.Null) && staff.PreviousJobEntity.Equals(ownerJobReference))
 								{
-									num16 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousRoomJob.Value);
+									previousJobScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.PreviousRoomJob.Value);
 									if (breakdown != null)
 									{
-										breakdown.AddScore(num16, "Previous room job");
+										breakdown.AddScore(previousJobScore, "Previous room job");
 										breakdown.AddScore(0f, "Previous corpse job");
 										breakdown.AddScore(0f, "Previous job");
 									}
-									num += num16;
+									score += previousJobScore;
 								}
 								else
 								{
@@ -482,12 +480,12 @@ namespace JALTETOR
 			}
 			if (staff.CurrentPerformingJob is StaffJobInstanceServiceIdle)
 			{
-				float num17 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.IdleJob.Value);
+				float idleJobScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.IdleJob.Value);
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num17, "Idle job");
+					breakdown.AddScore(idleJobScore, "Idle job");
 				}
-				num += num17;
+				score += idleJobScore;
 			}
 			else if (breakdown != null)
 			{
@@ -495,21 +493,21 @@ namespace JALTETOR
 			}
 			// The setting defaults to 1 (on) when it is unset. The penalty only hits students and
 			// lecture assistants who have none of the listed ranks.
-			bool flag13 = (staff.StaffType == EStaffType.Student || staff.StaffType == EStaffType.LectureAssistant) && BaseLocalStorage.GetSetting(BaseLocalStorageSettings.TideAway, 1) == 1;
-			if (flag13)
+			bool belowApprenticeGrade = (staff.StaffType == EStaffType.Student || staff.StaffType == EStaffType.LectureAssistant) && BaseLocalStorage.GetSetting(BaseLocalStorageSettings.TideAway, 1) == 1;
+			if (belowApprenticeGrade)
 			{
-				flag13 = !staff.StaffRank.IsRank(EStaffRank.Apprentice);
-				flag13 = flag13 && !staff.StaffRank.IsRank(EStaffRank.Expert);
-				flag13 = flag13 && !staff.StaffRank.IsRank(EStaffRank.Master);
+				belowApprenticeGrade = !staff.StaffRank.IsRank(EStaffRank.Apprentice);
+				belowApprenticeGrade = belowApprenticeGrade && !staff.StaffRank.IsRank(EStaffRank.Expert);
+				belowApprenticeGrade = belowApprenticeGrade && !staff.StaffRank.IsRank(EStaffRank.Master);
 			}
-			if (flag13 && !(this is StaffJobInstanceTutorial))
+			if (belowApprenticeGrade && !(this is StaffJobInstanceTutorial))
 			{
-				float num18 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.NotApprenticeGrade.Value);
+				float notApprenticePenalty = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.NotApprenticeGrade.Value);
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num18, "Not Apprentice Grade Job");
+					breakdown.AddScore(notApprenticePenalty, "Not Apprentice Grade Job");
 				}
-				num += num18;
+				score += notApprenticePenalty;
 			}
 			else if (breakdown != null)
 			{
@@ -530,28 +528,28 @@ namespace JALTETOR
 			}
 			else
 			{
-				float num19 = 0f;
+				float dropScore = 0f;
 				IStaffJobScorer[] jobScorers = this.Definition.Scorers;
 				for (int i = 0; i < jobScorers.Length; i++)
 				{
-					float num20 = jobScorers[i].CalculateScore(this, staff);
-					num19 += num20;
+					float scorerScore = jobScorers[i].CalculateScore(this, staff);
+					dropScore += scorerScore;
 				}
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num19, "Drop");
+					breakdown.AddScore(dropScore, "Drop");
 				}
-				num += num19;
+				score += dropScore;
 				// Only the staff currently assigned get this term, which is scaled by the
 				// definition's DropPrevention value.
 				if (this.StaffAssigned != null && staff == this.StaffAssigned && this.Definition.DropPrevention != 0f)
 				{
-					float num21 = (float)(-(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.DropPenaltyMultiplier.Value)) * this.Definition.DropPrevention;
+					float dropPreventionScore = -(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.DropPenaltyMultiplier.Value) * this.Definition.DropPrevention;
 					if (breakdown != null)
 					{
-						breakdown.AddScore(num21, "Drop prevention");
+						breakdown.AddScore(dropPreventionScore, "Drop prevention");
 					}
-					num += num21;
+					score += dropPreventionScore;
 				}
 				else if (breakdown != null)
 				{
@@ -560,7 +558,7 @@ namespace JALTETOR
 			}
 			// The unassigned penalty only applies when the job ID is 1, there was no positive
 			// previous-job bonus, and assignment is not being ignored.
-			if (num16 > 0f || this.ID != 1 || ignoreAssignment)
+			if (previousJobScore > 0f || this.ID != 1 || ignoreAssignment)
 			{
 				if (breakdown != null)
 				{
@@ -569,21 +567,21 @@ namespace JALTETOR
 			}
 			else
 			{
-				float num22 = (float)(-(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.UnassignedPenalty.Value));
+				float unassignedPenalty = -(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.UnassignedPenalty.Value);
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num22, "Unassigned");
+					breakdown.AddScore(unassignedPenalty, "Unassigned");
 				}
-				num += num22;
+				score += unassignedPenalty;
 			}
 			if (this.Definition is TileDecayJobDefinition && staff.StaffType == EStaffType.Student)
 			{
-				float num24 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TileJobScore.Value);
+				float tileJobScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.TileJobScore.Value);
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num24, "Tile Job Score");
+					breakdown.AddScore(tileJobScore, "Tile Job Score");
 				}
-				num += num24;
+				score += tileJobScore;
 			}
 			else if (breakdown != null)
 			{
@@ -591,31 +589,31 @@ namespace JALTETOR
 			}
 			if (this.Definition is MapPopulateJobDefinition)
 			{
-				float num25 = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.MapPopulateJobScore.Value);
+				float mapPopulateJobScore = (float)Ccm.GetDouble(CcmDef.Jobs.Scoring.MapPopulateJobScore.Value);
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num25, "MapPopulateJob Job Score");
+					breakdown.AddScore(mapPopulateJobScore, "MapPopulateJob Job Score");
 				}
-				num += num25;
+				score += mapPopulateJobScore;
 			}
 			else if (breakdown != null)
 			{
 				breakdown.AddScore(0f, "MapPopulateJob Job Score");
 			}
-			if (flag3)
+			if (applyRoomPenalty)
 			{
-				float num26 = (float)(-(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.RoomTypeEnforcement.Value));
+				float roomPenalty = -(float)Ccm.GetDouble(CcmDef.Jobs.Scoring.RoomTypeEnforcement.Value);
 				if (breakdown != null)
 				{
-					breakdown.AddScore(num26, "Room penalty");
+					breakdown.AddScore(roomPenalty, "Room penalty");
 				}
-				num += num26;
+				score += roomPenalty;
 			}
 			else if (breakdown != null)
 			{
 				breakdown.AddScore(0f, "Room penalty");
 			}
-			return num;
+			return score;
 		}
 
 		/// <summary>
@@ -626,10 +624,10 @@ namespace JALTETOR
 		private bool CanWorkInZone(StaffInstance staff)
 		{
 			bool result = true;
-			ZoneRegisterSystem instance = ZoneRegisterSystem.Instance;
+			ZoneRegisterSystem zoneRegister = ZoneRegisterSystem.Instance;
 			ZoneComponent zoneComponent;
 			// Dividing by (2, 1, 2) averages only x and z, so y keeps the sum of both heights.
-			instance.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, (this.Definition.HasFixedZone && this.RoomIn.Zoning.Zone != Entity.Null) ? (this.RoomIn.BWEntitySegments[0].Position + staff.Physics.Position) / new float3(2f, 1f, 2f) : staff.Physics.Position, out zoneComponent);
+			zoneRegister.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, (this.Definition.HasFixedZone && this.RoomIn.Zoning.Zone != Entity.Null) ? (this.RoomIn.BWEntitySegments[0].Position + staff.Physics.Position) / new float3(2f, 1f, 2f) : staff.Physics.Position, out zoneComponent);
 			if (!staff.IsCampusModStaff && !zoneComponent.Entity.IsNull() && !this.Definition.HasFixedZone && !zoneComponent.Entity.GetComponentData<ZoneStateComponent>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager).ZoneState.HasState(EZoneState.IsMain))
 			{
 				if (zoneComponent.Entity != this.RoomIn.Zoning.Zone)
@@ -641,8 +639,8 @@ namespace JALTETOR
 			{
 				if (Campuses.Instance.IsStaffWithoutCampusModTutorialStaff)
 				{
-					ZoneRegisterSystem instance2 = ZoneRegisterSystem.Instance;
-					instance2.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, staff.Physics.Position, out zoneComponent);
+					ZoneRegisterSystem staffZoneRegister = ZoneRegisterSystem.Instance;
+					staffZoneRegister.GetNearestZoneComponent(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager, staff.Physics.Position, out zoneComponent);
 					if (zoneComponent.Entity != this.RoomIn.Zoning.Zone)
 					{
 						// For tutorial staff without the campus mod, a different zone is allowed
@@ -807,12 +805,12 @@ namespace JALTETOR
 
 		public bool CanAssignStaff(StaffInstance staff)
 		{
-			float num;
+			float distanceSq;
 			// These checks run before CalculateScore, so scoring only happens for staff who are
 			// available, in range, suitable and have not refused the job.
-			bool flag = !staff.IsAvailableForAnyJob || !this.IsWithinRadius(staff.Physics.Position, this.Definition.MaxRadiusSq, out num) || !this.IsSuitable(staff) || JobManager.RefusedJobsContains(staff, this);
+			bool rejected = !staff.IsAvailableForAnyJob || !this.IsWithinRadius(staff.Physics.Position, this.Definition.MaxRadiusSq, out distanceSq) || !this.IsSuitable(staff) || JobManager.RefusedJobsContains(staff, this);
 			bool result;
-			if (flag)
+			if (rejected)
 			{
 				result = false;
 			}
@@ -821,8 +819,8 @@ namespace JALTETOR
 				AlwaysRefusesTask questRestrictedComponentData = staff.Entity.GetQuestRestrictedComponentData<AlwaysRefusesTask>(Unity.Entities.World.DefaultGameObjectInjectionWorld.EntityManager);
 				// A staff member who refuses everything is rejected only while idle (no current
 				// job).
-				bool flag2 = questRestrictedComponentData.RefusesAll && staff.CurrentPerformingJob == null;
-				result = (!flag2 && !questRestrictedComponentData.ContainsJob(this) && !staff.SpecialistOnlyJobsContains(this) && this.CalculateScore(staff, Base.Instance.Campus.Time.SummerBreakActive, null, false, false, false) > 0f);
+				bool refusesWhileIdle = questRestrictedComponentData.RefusesAll && staff.CurrentPerformingJob == null;
+				result = (!refusesWhileIdle && !questRestrictedComponentData.ContainsJob(this) && !staff.SpecialistOnlyJobsContains(this) && this.CalculateScore(staff, Base.Instance.Campus.Time.SummerBreakActive, null, false, false, false) > 0f);
 			}
 			return result;
 		}
