@@ -38,11 +38,11 @@ namespace JALTETOR
 			}
 			ECActionClub ecaction;
 			Game.Instance.EntityWorld.EntityManager.TryGetComponentData<ECActionClub>(actionEntity, out ecaction);
-			int result2;
+			int activityId;
 			// Activity IDs that are not integer strings are saved as 0.
-			if (int.TryParse(ecaction.ActivityID.Value, out result2))
+			if (int.TryParse(ecaction.ActivityID.Value, out activityId))
 			{
-				result.ActivityID = result2;
+				result.ActivityID = activityId;
 			}
 			result.ActivityOwnerID = ecaction.ActivityOwnerUID.SpawnIndex;
 			result.RoomID = ecaction.RoomUID.RoomNumber;
@@ -54,12 +54,12 @@ namespace JALTETOR
 		{
 			actionEntity = default(Entity);
 			EntityManager entityManager = Game.Instance.EntityWorld.EntityManager;
-			ECAction component = new ECAction(ActionType.Club, AIManager.GetAIDefinition(ECActionClubScore.AI_DEFINITION_PATH), default(BlobAssetOptional<GameClockTime>), 0f, default(BlobAssetOptional<BlendInBake>), false);
-			component.Score = saveData.Score;
+			ECAction ecAction = new ECAction(ActionType.Club, AIManager.GetAIDefinition(ECActionClubScore.AI_DEFINITION_PATH), default(BlobAssetOptional<GameClockTime>), 0f, default(BlobAssetOptional<BlendInBake>), false);
+			ecAction.Score = saveData.Score;
 			// The saved activity ID is overwritten below once the room is found; if no room
 			// matches RoomID, no entity is created and actionEntity stays default.
-			ECActionClub component2 = new ECActionClub(default(ECActionState), default(CharacterUID), saveData.ClubID, RoomUID.UNKNOWN, PersistentAIID.UNKNOWN, saveData.ActivityID.ToString(), default(UniqueActionContext), 0U);
-			ClubDefinition clubDefinition = Game.Instance.ClubManager.GetClubDefinition(component2.ClubUID);
+			ECActionClub ecActionClub = new ECActionClub(default(ECActionState), default(CharacterUID), saveData.ClubID, RoomUID.UNKNOWN, PersistentAIID.UNKNOWN, saveData.ActivityID.ToString(), default(UniqueActionContext), 0U);
+			ClubDefinition clubDefinition = Game.Instance.ClubManager.GetClubDefinition(ecActionClub.ClubUID);
 			IList<RoomInstance> roomList = Game.Instance.Rooms.GetRoomList();
 			CharacterUID characterUID = Game.Instance.Characters.GetCharacterInstanceComponentData(character).CharacterUID;
 			int count = roomList.Count;
@@ -71,20 +71,20 @@ namespace JALTETOR
 					int roomNumber = roomInstance.UID.RoomNumber;
 					if (saveData.RoomID == roomNumber)
 					{
-						component2.RoomUID = roomInstance.UID;
+						ecActionClub.RoomUID = roomInstance.UID;
 						ActivityInstance activityInstance = roomInstance.ActivityInstance;
 						if (activityInstance != null)
 						{
-							component2.ActivityID = activityInstance.ID;
+							ecActionClub.ActivityID = activityInstance.ID;
 						}
 						else
 						{
-							component2.ActivityID = clubDefinition.GetDefaultActivityOfClub(roomInstance, Game.Instance.Characters.GetCharacterInstanceObject(characterUID));
+							ecActionClub.ActivityID = clubDefinition.GetDefaultActivityOfClub(roomInstance, Game.Instance.Characters.GetCharacterInstanceObject(characterUID));
 						}
-						component2.ActivityOwnerUID = Game.Instance.ActivityOwners.GetUIDForActivityOwner(roomInstance);
-						ActivityDefinition activityDefinition = clubDefinition.GetActivityDefinition(component2.ActivityID);
+						ecActionClub.ActivityOwnerUID = Game.Instance.ActivityOwners.GetUIDForActivityOwner(roomInstance);
+						ActivityDefinition activityDefinition = clubDefinition.GetActivityDefinition(ecActionClub.ActivityID);
 						EntityArchetype type = clubDefinition.LogicType ?? ECActionClubScore.DEFAULT_LOGIC_ENTITIES_ARCHETYPE;
-						ClubMembership actualClub = Game.Instance.ClubManager.GetActualClub(characterUID, component2.ClubUID);
+						ClubMembership actualClub = Game.Instance.ClubManager.GetActualClub(characterUID, ecActionClub.ClubUID);
 						// Base priority is 2 plus the rank clamped to 0..500, for example rank 8
 						// gives 10.
 						int num = 2 + Mathf.Clamp(actualClub.Rank, 0, 500);
@@ -96,7 +96,7 @@ namespace JALTETOR
 						}
 						// Rank 0 and club 1000 get a doubled base and a flat curve of 1, so rank 0
 						// yields priority 4.
-						if (actualClub.Rank == 0 || component2.ClubUID == 1000)
+						if (actualClub.Rank == 0 || ecActionClub.ClubUID == 1000)
 						{
 							num *= 2;
 							expression = new PlayfulSystems.Expressive.Expression("p=1");
@@ -105,18 +105,18 @@ namespace JALTETOR
 						{
 							expression["x"] = (float)actualClub.Rank;
 						}
-						component2.UniqueActionContext = new UniqueActionContext(actualClub.UniqueActionContext);
-						component2.Rank = actualClub.Rank;
+						ecActionClub.UniqueActionContext = new UniqueActionContext(actualClub.UniqueActionContext);
+						ecActionClub.Rank = actualClub.Rank;
 						// Negative curve results are clamped to 0; for example rank 4 gives
 						// round(6 * 100) = 600.
 						num = Mathf.RoundToInt((float)num * Mathf.Max(0f, (float)expression));
-						ClubManager.WritePriority(ref component.Time.Active, component2.UniqueActionContext, BELLENO.Global.World.ClockTime, (uint)num, (uint)clubDefinition.HighPriorityMaxWindow, false);
+						ClubManager.WritePriority(ref ecAction.Time.Active, ecActionClub.UniqueActionContext, BELLENO.Global.World.ClockTime, (uint)num, (uint)clubDefinition.HighPriorityMaxWindow, false);
 						actionEntity = entityManager.CreateEntity(type);
 						// Related components are added before the SetComponentData calls, which
 						// require those components to exist on the entity.
 						ECActionClubScore.CreateClubActionRelatedComponents(entityManager, actionEntity);
-						entityManager.SetComponentData<ECAction>(actionEntity, component);
-						entityManager.SetComponentData<ECActionClub>(actionEntity, component2);
+						entityManager.SetComponentData<ECAction>(actionEntity, ecAction);
+						entityManager.SetComponentData<ECActionClub>(actionEntity, ecActionClub);
 						entityManager.SetComponentData<ECActionClubNoCheckpoint>(actionEntity, default(ECActionClubNoCheckpoint));
 						entityManager.SetComponentData<ECActionClubReference>(actionEntity, new ECActionClubReference(actionEntity, character));
 						break;

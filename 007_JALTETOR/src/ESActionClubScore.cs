@@ -99,29 +99,29 @@ namespace JALTETOR
 									Entity characterEntity = characterInstanceObject.CharacterEntity;
 									CharacterAction.ActionDesires actionDesires = this.game.ActionDesires;
 									actionDesires.SendDesireMessageToBackground(characterEntity);
-									float num;
+									float desire;
 									if (enabled)
 									{
 										// Single-action debug mode bypasses background desire with
 										// a fixed 200 so the action always scores high enough to
 										// be tested.
-										num = 200f;
+										desire = 200f;
 									}
 									else
 									{
-										num = actionDesires.GetDesireToActionInBackground(characterEntity, actionData.ActionDesireType, ref participants, ref students);
+										desire = actionDesires.GetDesireToActionInBackground(characterEntity, actionData.ActionDesireType, ref participants, ref students);
 									}
 									RoomInstance roomInstance;
 									IActivityOwner activityOwner;
-									float num2 = ESActionClubScore.CalculateBestScore(clubMembership, campusSingleton, characterInstanceObject, num, action, actionData, out roomInstance, out activityOwner, ref canUseRoomData, roomComponents, goingToBuffer, occupantsBuffer);
+									float score = ESActionClubScore.CalculateBestScore(clubMembership, campusSingleton, characterInstanceObject, desire, action, actionData, out roomInstance, out activityOwner, ref canUseRoomData, roomComponents, goingToBuffer, occupantsBuffer);
 									// Captured before the comparison: a negative previous score
 									// means the action was never validly scored, so an equal score
 									// still resets it.
-									bool flag = action.LastScore < 0f;
-									if (num2 > action.LastScore)
+									bool neverValidlyScored = action.LastScore < 0f;
+									if (score > action.LastScore)
 									{
-										action.LastScoreDesire = num;
-										action.LastScore = num2;
+										action.LastScoreDesire = desire;
+										action.LastScore = score;
 										actionData.ClubUID = clubMembership.ClubUID;
 										// With no room the owner also stays UNKNOWN, even when
 										// CalculateBestScore chose a non-room owner.
@@ -147,16 +147,16 @@ namespace JALTETOR
 										actionData.UniqueActionContext = clubMembership.UniqueActionContext;
 										actionData.Rank = clubMembership.Rank;
 									}
-									else if (num2 < action.LastScore)
+									else if (score < action.LastScore)
 									{
 										// A lower score replaces the stored one and restarts the
 										// timing, so a worse option is not held on the strength of
 										// an old high score.
-										action.Reset(num2, dateTimeTotalTime);
+										action.Reset(score, dateTimeTotalTime);
 									}
-									else if (flag)
+									else if (neverValidlyScored)
 									{
-										action.Reset(num2, dateTimeTotalTime);
+										action.Reset(score, dateTimeTotalTime);
 									}
 									action.LastConsideredTotalTime = dateTimeTotalTime;
 								}
@@ -169,16 +169,16 @@ namespace JALTETOR
 
 		private static float BoostCurrentActivityScore(RoomInstance room, in ECActionClub result)
 		{
-			int result2;
+			int boostScore;
 			// Rooms without an activity, or whose "boost_score" custom data is missing or not an
 			// integer, get no boost.
-			if (room.ActivityInstance == null || !int.TryParse(room.ActivityInstance.Definition.GetCustomData("boost_score"), out result2))
+			if (room.ActivityInstance == null || !int.TryParse(room.ActivityInstance.Definition.GetCustomData("boost_score"), out boostScore))
 			{
 				return 0f;
 			}
 			// The integer boost is fed through a smooth step over 0 to 20, so values of 20 or more
 			// give the full boost.
-			return SimpleCurveEvaluator.EvaluateSmoothStep01(0f, 20f, (float)result2);
+			return SimpleCurveEvaluator.EvaluateSmoothStep01(0f, 20f, (float)boostScore);
 		}
 
 		public static ActivityInstance FindActivity(IActivityOwner activityOwner, ActivityDefinition clubActivity)
@@ -200,27 +200,27 @@ namespace JALTETOR
 			}
 			ActivityInstance result = null;
 			Vector3 focusPosition = default(Vector3);
-			float num;
+			float closestSqrDistance;
 			// With no active player focus the origin is the reference point and the threshold is
 			// effectively unbounded; with focus only instances within squared distance 2500, that
 			// is 50 units, qualify, so the result can be null even with several candidates.
 			if (!FocusArea.PlayerFocusArea.IsActive())
 			{
-				num = 1E+06f;
+				closestSqrDistance = 1E+06f;
 			}
 			else
 			{
 				focusPosition = FocusArea.PlayerFocusArea.FocusPosition;
-				num = 2500f;
+				closestSqrDistance = 2500f;
 			}
 			foreach (ActivityInstance activityInstance in list)
 			{
 				Vector3 position = activityInstance.Position;
 				// Squared distance avoids a square root; the thresholds are squared to match.
-				float num2 = (position.x - focusPosition.x) * (position.x - focusPosition.x) + (position.y - focusPosition.y) * (position.y - focusPosition.y) + (position.z - focusPosition.z) * (position.z - focusPosition.z);
-				if (num2 < num)
+				float sqrDistance = (position.x - focusPosition.x) * (position.x - focusPosition.x) + (position.y - focusPosition.y) * (position.y - focusPosition.y) + (position.z - focusPosition.z) * (position.z - focusPosition.z);
+				if (sqrDistance < closestSqrDistance)
 				{
-					num = num2;
+					closestSqrDistance = sqrDistance;
 					result = activityInstance;
 				}
 			}
@@ -243,26 +243,26 @@ namespace JALTETOR
 			ClubDefinition.ClubLevel levelDefinition = clubDefinition.GetLevelDefinition(clubMembership.XP.Level);
 			// Sentinel below -1E+09 marks "nothing chosen yet", so the first available candidate
 			// is taken even if it is not a room.
-			float num = -1E+10f;
+			float bestScore = -1E+10f;
 			foreach (ActivityDefinition activityDefinition in activityController.AllClubActivities)
 			{
 				if (customActivities.Contains(activityDefinition))
 				{
-					foreach (IActivityOwner activityOwner2 in activityController.Owners)
+					foreach (IActivityOwner candidateOwner in activityController.Owners)
 					{
-						if (activityController.IsActivityAvailable(activityDefinition, activityOwner2, null))
+						if (activityController.IsActivityAvailable(activityDefinition, candidateOwner, null))
 						{
-							RoomInstance roomInstance = activityOwner2 as RoomInstance;
+							RoomInstance roomInstance = candidateOwner as RoomInstance;
 							if (roomInstance == null || !roomInstance.IsSoldOut())
 							{
-								float num2 = ESActionClubScore.CalculateScore(action, actionClub, levelDefinition, character, activityOwner2, desire, roomInstance, ref canUseRoom, roomComponents, goingToBuffer, occupantsBuffer);
+								float score = ESActionClubScore.CalculateScore(action, actionClub, levelDefinition, character, candidateOwner, desire, roomInstance, ref canUseRoom, roomComponents, goingToBuffer, occupantsBuffer);
 								// After the first pick, only room owners can replace the best; a
 								// non-room owner only wins when nothing else is available. A
 								// return of -1E+10 means no candidate at all.
-								if ((num2 > num && roomInstance != null) || num < -1E+09f)
+								if ((score > bestScore && roomInstance != null) || bestScore < -1E+09f)
 								{
-									num = num2;
-									activityOwner = activityOwner2;
+									bestScore = score;
+									activityOwner = candidateOwner;
 									bestRoom = roomInstance;
 								}
 							}
@@ -270,7 +270,7 @@ namespace JALTETOR
 					}
 				}
 			}
-			return num;
+			return bestScore;
 		}
 
 		private static bool HasRequiredItem(GameItemLiteDefinition item, RoomInstance room)
@@ -287,15 +287,15 @@ namespace JALTETOR
 			int i = 0;
 			while (i < count)
 			{
-				CharacterInstance characterInstance = occupyingCharacters[i];
-				if (characterInstance != null)
+				CharacterInstance occupant = occupyingCharacters[i];
+				if (occupant != null)
 				{
-					Entity characterEntity = characterInstance.CharacterEntity;
-					if (characterEntity != Entity.Null)
+					Entity occupantEntity = occupant.CharacterEntity;
+					if (occupantEntity != Entity.Null)
 					{
-						ECInventory ecinventory;
-						Game.Instance.Inventory.TryGetComponent(characterEntity, out ecinventory);
-						if (ecinventory.HasItem(item.DefinitionID, ECFunding.Source.Any))
+						ECInventory occupantInventory;
+						Game.Instance.Inventory.TryGetComponent(occupantEntity, out occupantInventory);
+						if (occupantInventory.HasItem(item.DefinitionID, ECFunding.Source.Any))
 						{
 							return true;
 						}
@@ -307,11 +307,11 @@ namespace JALTETOR
 			{
 				while (enumerator.MoveNext())
 				{
-					CharacterInstance characterInstance2 = enumerator.Current;
-					Entity characterEntity2 = characterInstance2.CharacterEntity;
-					ECInventory ecinventory2;
-					Game.Instance.Inventory.TryGetComponent(characterEntity2, out ecinventory2);
-					if (ecinventory2.HasItem(item.DefinitionID, ECFunding.Source.Any))
+					CharacterInstance walker = enumerator.Current;
+					Entity walkerEntity = walker.CharacterEntity;
+					ECInventory walkerInventory;
+					Game.Instance.Inventory.TryGetComponent(walkerEntity, out walkerInventory);
+					if (walkerInventory.HasItem(item.DefinitionID, ECFunding.Source.Any))
 					{
 						return true;
 					}

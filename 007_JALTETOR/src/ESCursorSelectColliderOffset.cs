@@ -31,26 +31,26 @@ namespace JALTETOR
                     // This is the fallback point when there is no capsule: 1.1 units above the
                     // entity's position.
                     Vector3 vector = (Vector3)transform.Position + new Vector3(0.0f, 1.1f, 0.0f);
-                    CapsuleCollider component1;
+                    CapsuleCollider capsuleCollider;
 
-                    if (monoBehaviour.TryGetComponent<CapsuleCollider>(out component1))
+                    if (monoBehaviour.TryGetComponent<CapsuleCollider>(out capsuleCollider))
                     {
-                        var direction = component1.direction;
+                        var direction = capsuleCollider.direction;
 
                         Vector3 point1 = new();
                         Vector3 point0 = new();
 
-                        // If component1.direction equals 0
+                        // If capsuleCollider.direction equals 0
                         if (direction == 0)
                         {
                             // For an X-axis capsule, point1 and point0 sit on either side along
                             // the axis. Their midpoint after transforming becomes the selection
                             // point.
-                            point1 = new Vector3(vector.x + component1.height * 0.5f - component1.center.x -
-                                                 component1.radius, component1.center.y, component1.center.z);
+                            point1 = new Vector3(vector.x + capsuleCollider.height * 0.5f - capsuleCollider.center.x -
+                                                 capsuleCollider.radius, capsuleCollider.center.y, capsuleCollider.center.z);
 
-                            point0 = new Vector3(-(vector.x + component1.height * 0.5f - component1.center.x),
-                                component1.center.y, component1.center.z);
+                            point0 = new Vector3(-(vector.x + capsuleCollider.height * 0.5f - capsuleCollider.center.x),
+                                capsuleCollider.center.y, capsuleCollider.center.z);
                         }
                         else if (direction == 1)
                         {
@@ -60,18 +60,18 @@ namespace JALTETOR
                         }
                         else if (direction == 2)
                         {
-                            point1 = new Vector3(component1.center.x, component1.center.y,
-                                vector.z + component1.height * 0.5f - component1.center.z - component1.radius);
+                            point1 = new Vector3(capsuleCollider.center.x, capsuleCollider.center.y,
+                                vector.z + capsuleCollider.height * 0.5f - capsuleCollider.center.z - capsuleCollider.radius);
 
-                            point0 = new Vector3(component1.center.x, component1.center.y,
-                                -(vector.z + component1.height * 0.5f - component1.center.z));
+                            point0 = new Vector3(capsuleCollider.center.x, capsuleCollider.center.y,
+                                -(vector.z + capsuleCollider.height * 0.5f - capsuleCollider.center.z));
                         }
 
-                        Vector3 point2 = component1.transform.TransformPoint(point1);
-                        Vector3 point3 = component1.transform.TransformPoint(point0);
+                        Vector3 worldPoint1 = capsuleCollider.transform.TransformPoint(point1);
+                        Vector3 worldPoint0 = capsuleCollider.transform.TransformPoint(point0);
 
                         // With the points at 3 and -5 on the axis, the midpoint is -1.
-                        vector = Vector3.Lerp(point3, point2, 0.5f);
+                        vector = Vector3.Lerp(worldPoint0, worldPoint1, 0.5f);
 
                         #endregion
                     }

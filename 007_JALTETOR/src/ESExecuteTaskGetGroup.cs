@@ -29,9 +29,9 @@ namespace JALTETOR
 				// this entity's tasks, so its lookups below can find them.
 				foreach (ESExecuteTaskGetGroup.DelayedGroupCreate delayedGroupCreate in this._creates)
 				{
-					graph.TryGetForPause(delayedGroupCreate.Creator, false, out bool value2);
-					ActivitySubGroup item = new ActivitySubGroup();
-					ActivitySubGroup.Create(ref item, delayedGroupCreate.Definition, delayedGroupCreate.Creator, delayedGroupCreate.AssociatedItem, graph.Lock(value2));
+					graph.TryGetForPause(delayedGroupCreate.Creator, false, out bool creatorPaused);
+					ActivitySubGroup createdSubGroup = new ActivitySubGroup();
+					ActivitySubGroup.Create(ref createdSubGroup, delayedGroupCreate.Definition, delayedGroupCreate.Creator, delayedGroupCreate.AssociatedItem, graph.Lock(creatorPaused));
 					// A queued join is recorded so a later task with the same receiver uses the
 					// new group instead of searching again.
 					if (delayedGroupCreate.Join)
@@ -39,28 +39,28 @@ namespace JALTETOR
 						this._joins.Add(new ESExecuteTaskGetGroup.DelayedJoin
 						{
 							Actor = delayedGroupCreate.StoreCreated.Component.Node,
-							Group = item.Group
+							Group = createdSubGroup.Group
 						});
 					}
 					if (delayedGroupCreate.StoreCreated.IsNotNull)
 					{
-						delayedGroupCreate.StoreCreated.InitialiseWithGraph(ref graph, item.Group);
+						delayedGroupCreate.StoreCreated.InitialiseWithGraph(ref graph, createdSubGroup.Group);
 					}
 					if (delayedGroupCreate.Parent == null)
 					{
-						item.Group.AddToWorld(ref graph);
+						createdSubGroup.Group.AddToWorld(ref graph);
 					}
 					else
 					{
-						item.Group.AddToParent(ref graph, delayedGroupCreate.Parent);
+						createdSubGroup.Group.AddToParent(ref graph, delayedGroupCreate.Parent);
 					}
-					this._created.Add(item);
+					this._created.Add(createdSubGroup);
 				}
-				DynamicBuffer<EDBTaskGetGroup> tasks2 = tasks;
-				for (int t = 0; t < tasks2.Length; t++)
+				DynamicBuffer<EDBTaskGetGroup> taskBuffer = tasks;
+				for (int t = 0; t < taskBuffer.Length; t++)
 				{
-					EDBTaskGetGroup task = tasks2[t];
-					graph.TryGetForPause(task.Receiver, true, out bool flag);
+					EDBTaskGetGroup task = taskBuffer[t];
+					graph.TryGetForPause(task.Receiver, true, out bool receiverPaused);
 					// A default ActivitySubGroup has a null Group, which marks "not found" for
 					// each fallback step below.
 					ActivitySubGroup activitySubGroup = this._created.Find((ActivitySubGroup x) => x.Group.ID == task.GroupID);
@@ -108,70 +108,70 @@ namespace JALTETOR
 								}
 							}
 							int defID = task.GroupDefinitionReferrer.Blitted.Definition;
-							GameItemInstance item2 = task.Item;
-							if (item2 != null)
+							GameItemInstance gameItem = task.Item;
+							if (gameItem != null)
 							{
-								IDefinition definition = DLCPackInfo.Resolve<GameItemDefinition>(item2.GetInstanceData().Definition);
-								IDefinition definition2 = definition as ProceduralGameItemDefinition;
-								if (definition2 != null)
+								IDefinition itemDefinition = DLCPackInfo.Resolve<GameItemDefinition>(gameItem.GetInstanceData().Definition);
+								IDefinition proceduralDefinition = itemDefinition as ProceduralGameItemDefinition;
+								if (proceduralDefinition != null)
 								{
 									// A procedural item's own definition ID replaces the
 									// referrer's, so the search matches that item's group nodes.
-									defID = definition2.ID;
+									defID = proceduralDefinition.ID;
 								}
 								if (task.Claim)
 								{
-									item2.TryClaim(flag, flag);
+									gameItem.TryClaim(receiverPaused, receiverPaused);
 								}
 								else
 								{
-									item2.TryUnclaim();
+									gameItem.TryUnclaim();
 								}
 							}
 							task.Receiver.Value.LogDebug("searching for entity, def " + defID.ToString());
-							List<Node> list2 = new List<Node>();
+							List<Node> candidateNodes = new List<Node>();
 							Node node = task.Receiver.Value;
 							// Walks from the receiver up through each parent, so nearer nodes come
 							// first in the list.
 							while (node != null)
 							{
-								List<Node> children = node.Group.GetAllNodesOfCategory(graph, (Node x) => x.Blitted.Value.Definition == defID, out List<Node> list, new List<Node>());
-								list2.AddRange(children);
+								List<Node> children = node.Group.GetAllNodesOfCategory(graph, (Node x) => x.Blitted.Value.Definition == defID, out List<Node> foundNodes, new List<Node>());
+								candidateNodes.AddRange(children);
 								node = node.Parent;
 							}
-							if (list2.Count <= 0)
+							if (candidateNodes.Count <= 0)
 							{
 								Debug.LogError("Could not find sub-group definition");
 								continue;
 							}
-							// The walk ends with node null, so node2 starts null and only an
+							// The walk ends with node null, so groupNode starts null and only an
 							// attachment owner match can set it.
-							Node node2 = node;
-							if (item2 != null)
+							Node groupNode = node;
+							if (gameItem != null)
 							{
-								IDefinition definition3 = DLCPackInfo.Resolve<GameItemDefinition>(item2.GetInstanceData().Definition);
-								if (definition3 != null && definition3.TryCast<GameItemDefinition>().GetComponent(out BuildableAttachmentComponent buildableAttachmentComponent))
+								IDefinition itemDefinition = DLCPackInfo.Resolve<GameItemDefinition>(gameItem.GetInstanceData().Definition);
+								if (itemDefinition != null && itemDefinition.TryCast<GameItemDefinition>().GetComponent(out BuildableAttachmentComponent buildableAttachmentComponent))
 								{
-									node2 = list2.Find((Node x) => item2.OwnerNode == x);
+									groupNode = candidateNodes.Find((Node x) => gameItem.OwnerNode == x);
 									// The item's owner becomes the receiver after its previous
 									// owner's node is picked.
-									item2.OwnerNode = task.Receiver.Value;
+									gameItem.OwnerNode = task.Receiver.Value;
 								}
 							}
-							if (node2 == null)
+							if (groupNode == null)
 							{
 								// A node whose group was created in this pass is passed over in
 								// favour of one not yet taken.
-								node2 = list2.Find((Node x) => !this._created.Exists((ActivitySubGroup f) => f.Group == x.Group));
-								if (node2 == null)
+								groupNode = candidateNodes.Find((Node x) => !this._created.Exists((ActivitySubGroup f) => f.Group == x.Group));
+								if (groupNode == null)
 								{
 									Debug.LogWarning("Could not find entity group with existing, name " + task.GroupDefinitionReferrer.Blitted.Definition.ToString() + ", but closest entity, def ");
 									// Falls back to the nearest match, which may be a group
 									// already in use.
-									node2 = list2[0];
+									groupNode = candidateNodes[0];
 								}
 							}
-							activitySubGroup.Group = node2.Group;
+							activitySubGroup.Group = groupNode.Group;
 						}
 					}
 					if (task.Init.Position.Valid)

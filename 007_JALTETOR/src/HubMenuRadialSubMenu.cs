@@ -120,11 +120,10 @@ namespace JALTETOR
 		public override void UpdateInput()
 		{
 			base.UpdateInput();
-			int num = this._currentVerticalTool;
-			int num2 = this._currentHorizontalTool;
+			int previousVerticalTool = this._currentVerticalTool;
 			// Values from before this frame's pointer update, used by the cancel logic below to
 			// detect a change made this frame.
-			int num3 = num2;
+			int previousHorizontalTool = this._currentHorizontalTool;
 			this.SetVerticalToolHighlighted(this.GetCurrentVerticalSegment(), false);
 			Vector3 pointerPosition = GameControls.GetPointerPosition(true);
 			Vector3 vector = new Vector3(pointerPosition.x, pointerPosition.y);
@@ -144,21 +143,21 @@ namespace JALTETOR
 			{
 				// Atan only covers -90 to 90 degrees; the quadrant fixes below bring the angle
 				// into 0 to 360.
-				float num4 = Mathf.Atan(vector.y / vector.x) * 57.29578f;
+				float angle = Mathf.Atan(vector.y / vector.x) * 57.29578f;
 				if (vector.x < 0f)
 				{
-					num4 += 180f;
+					angle += 180f;
 				}
 				else if (vector.y < 0f)
 				{
-					num4 += 360f;
+					angle += 360f;
 				}
 				// The angle is cut into 45 degree sectors: odd sectors pick brush index 1 and each
 				// pair picks a tool, e.g. 100 degrees gives sector 2, brush 0, tool 2. Sector 8
 				// (near 360) would give tool 5 and wraps to 0.
-				int num5 = Mathf.RoundToInt(num4 / 45f);
-				this._currentHorizontalTool = num5 % 2;
-				this._currentVerticalTool = (num5 >> 1) + 1;
+				int sector = Mathf.RoundToInt(angle / 45f);
+				this._currentHorizontalTool = sector % 2;
+				this._currentVerticalTool = (sector >> 1) + 1;
 				if (this._currentVerticalTool == 5)
 				{
 					this._currentVerticalTool = 0;
@@ -210,24 +209,24 @@ namespace JALTETOR
 				// nothing here.
 				if (this._timeCloseButtonIsDown < 0.5f)
 				{
-					if (num != this._currentVerticalTool)
+					if (previousVerticalTool != this._currentVerticalTool)
 					{
 						this.ChangeVerticalTool(1);
 						return;
 					}
-					if (this._brushToolsEnabled && num3 != this._currentHorizontalTool)
+					if (this._brushToolsEnabled && previousHorizontalTool != this._currentHorizontalTool)
 					{
 						this.ChangeHorizontalTool(1);
 						return;
 					}
 					if (!GameControls.GetButton(GameControls.UI.UICancel, default(GameControlsAction)))
 					{
-						LandscapeManager.Size brushSize2 = (LandscapeManager.Size)(this._currentHorizontalTool << 1);
-						PlacementToolType placementToolType2 = (PlacementToolType)this._currentVerticalTool;
-						Action<PlacementToolType, LandscapeManager.Size> onRadialMenuClosed2 = this.OnRadialMenuClosed;
-						if (onRadialMenuClosed2 != null)
+						LandscapeManager.Size brushSize = (LandscapeManager.Size)(this._currentHorizontalTool << 1);
+						PlacementToolType placementToolType = (PlacementToolType)this._currentVerticalTool;
+						Action<PlacementToolType, LandscapeManager.Size> onRadialMenuClosed = this.OnRadialMenuClosed;
+						if (onRadialMenuClosed != null)
 						{
-							onRadialMenuClosed2((placementToolType2 == PlacementToolType.None) ? PlacementToolType.SnapToGrid : placementToolType2, brushSize2);
+							onRadialMenuClosed((placementToolType == PlacementToolType.None) ? PlacementToolType.SnapToGrid : placementToolType, brushSize);
 						}
 						this.CloseMenu(null);
 					}
@@ -251,18 +250,18 @@ namespace JALTETOR
 			// Vertical descriptions are offset by one, so the list needs one more entry than the
 			// highest tool index.
 			this.UpdateDescription(this._verticalDescriptionData[this._currentVerticalTool + 1], this._verticalDescriptionAnimationOffset);
-			foreach (HubMenuRadialSubMenu.RadialSubMenuDescription radialSubMenuDescription in this._horizontalDescriptionData)
+			foreach (HubMenuRadialSubMenu.RadialSubMenuDescription horizontalDescription in this._horizontalDescriptionData)
 			{
-				if (radialSubMenuDescription != null)
+				if (horizontalDescription != null)
 				{
-					radialSubMenuDescription.DescriptionTransform.anchoredPosition = Vector3.Lerp(radialSubMenuDescription.LocalStartPosition, radialSubMenuDescription.LocalStartPosition * 2f, radialSubMenuDescription.FadeInPercent);
+					horizontalDescription.DescriptionTransform.anchoredPosition = Vector3.Lerp(horizontalDescription.LocalStartPosition, horizontalDescription.LocalStartPosition * 2f, horizontalDescription.FadeInPercent);
 				}
 			}
-			foreach (HubMenuRadialSubMenu.RadialSubMenuDescription radialSubMenuDescription2 in this._verticalDescriptionData)
+			foreach (HubMenuRadialSubMenu.RadialSubMenuDescription verticalDescription in this._verticalDescriptionData)
 			{
-				if (radialSubMenuDescription2 != null)
+				if (verticalDescription != null)
 				{
-					radialSubMenuDescription2.DescriptionTransform.anchoredPosition = Vector3.Lerp(radialSubMenuDescription2.LocalStartPosition, radialSubMenuDescription2.LocalStartPosition * 2f, radialSubMenuDescription2.FadeInPercent);
+					verticalDescription.DescriptionTransform.anchoredPosition = Vector3.Lerp(verticalDescription.LocalStartPosition, verticalDescription.LocalStartPosition * 2f, verticalDescription.FadeInPercent);
 				}
 			}
 			this.UpdateBrushToolState();
@@ -289,28 +288,28 @@ namespace JALTETOR
 			endToolIndex <<= 1;
 			for (int i = 0; i < 4; i++)
 			{
-				int num2 = (startToolIndex + (i << 1)) % 8;
-				HubMenuRadialSubMenu.RadialSubMenuButton radialSubMenuButton = this._buttonData[num2];
-				radialSubMenuButton.ButtonRect.anchoredPosition = Vector3.Lerp(this._buttonLocations[0], this._buttonLocations[i + 1], delta);
-				radialSubMenuButton.ButtonCanvas.alpha = Mathf.Lerp(this._horizontalToolFadedOutAlpha, 1f, delta);
-				HubMenuRadialSubMenu.RadialSubMenuButton radialSubMenuButton2 = this._buttonData[num2 + 1];
-				radialSubMenuButton2.ButtonRect.anchoredPosition = Vector3.Lerp(this._buttonLocations[0], this._buttonLocations[i + 1], delta);
-				radialSubMenuButton2.ButtonCanvas.alpha = Mathf.Lerp(this._horizontalToolFadedOutAlpha, 1f, delta);
+				int buttonIndex = (startToolIndex + (i << 1)) % 8;
+				HubMenuRadialSubMenu.RadialSubMenuButton firstButton = this._buttonData[buttonIndex];
+				firstButton.ButtonRect.anchoredPosition = Vector3.Lerp(this._buttonLocations[0], this._buttonLocations[i + 1], delta);
+				firstButton.ButtonCanvas.alpha = Mathf.Lerp(this._horizontalToolFadedOutAlpha, 1f, delta);
+				HubMenuRadialSubMenu.RadialSubMenuButton secondButton = this._buttonData[buttonIndex + 1];
+				secondButton.ButtonRect.anchoredPosition = Vector3.Lerp(this._buttonLocations[0], this._buttonLocations[i + 1], delta);
+				secondButton.ButtonCanvas.alpha = Mathf.Lerp(this._horizontalToolFadedOutAlpha, 1f, delta);
 				if (i == 0)
 				{
-					radialSubMenuButton.ButtonRect.localScale = Vector3.one * Mathf.Lerp(this._horizontalToolFadedOutScale, 1f, delta);
-					radialSubMenuButton2.ButtonRect.localScale = Vector3.one * Mathf.Lerp(this._horizontalToolFadedOutScale, 1f, delta);
+					firstButton.ButtonRect.localScale = Vector3.one * Mathf.Lerp(this._horizontalToolFadedOutScale, 1f, delta);
+					secondButton.ButtonRect.localScale = Vector3.one * Mathf.Lerp(this._horizontalToolFadedOutScale, 1f, delta);
 				}
 				DLCContent content = DLCManager.Instance.GetContent("xl_maps");
 				if (content != null && !content.IsPurchased() && !Settings.Cheats.DevMode)
 				{
 					// The second button of each pair is dimmed to 75% alpha while the content is
 					// locked.
-					radialSubMenuButton2.ButtonImage.color = new Color(radialSubMenuButton2.InitialIconColour.r, radialSubMenuButton2.InitialIconColour.g, radialSubMenuButton2.InitialIconColour.b, 0.75f);
+					secondButton.ButtonImage.color = new Color(secondButton.InitialIconColour.r, secondButton.InitialIconColour.g, secondButton.InitialIconColour.b, 0.75f);
 				}
 				else
 				{
-					radialSubMenuButton2.ButtonImage.color = Color.white;
+					secondButton.ButtonImage.color = Color.white;
 				}
 			}
 		}

@@ -156,9 +156,9 @@ namespace JALTETOR
         return;
       // Example: a local box from (0,0,0) to (2,1,3) gives a size of (2,1,3) and a centre of
       // (1,0.5,1.5).
-      Vector3 vector3 = navBounds._localAabb._max - navBounds._localAabb._min;
+      Vector3 size = navBounds._localAabb._max - navBounds._localAabb._min;
       navMeshObstacle.center = (navBounds._localAabb._min + navBounds._localAabb._max) * 0.5f;
-      navMeshObstacle.size = vector3;
+      navMeshObstacle.size = size;
       navMeshObstacle.shape = gameItemDefinition._navMeshObstacleShape;
     }
 
@@ -283,18 +283,17 @@ namespace JALTETOR
           {
             v = ReachabilityUtils.GetOffMeshLinkPointPedestrian(terrainSurfacePointWorldSpace);
             GameObject gameObject = new GameObject("Off Mesh Link");
-            Transform transform = gameObject.transform;
-            transform.SetParent(navObstacleParentObject.transform, false);
-            transform.position = jumpPoint._point;
-            transform.rotation = jumpPoint._rot;
-            PointOfInterestRef pRef = new PointOfInterestRef();
-            pRef._type = jumpPoint.getType();
-            pRef._index = 0;
-            ITransportAreaInstanceOwner areaInstanceOwner = item.CastToITransportAreaInstanceOwner();
-            TransportAreaInstanceType type = TransportAreaInstanceType.TAIT_PEDESTRIAN;
-            transform.TPSetupPerRefInitPointBase(pRef, areaInstanceOwner, type);
-            ReachabilityPointOfInterest[] componentsInChildren = gameObject.GetComponentsInChildren<ReachabilityPointOfInterest>();
-            ReachabilityPointOfInterest[] pointOfInterestArray = componentsInChildren;
+            Transform jumpTransform = gameObject.transform;
+            jumpTransform.SetParent(navObstacleParentObject.transform, false);
+            jumpTransform.position = jumpPoint._point;
+            jumpTransform.rotation = jumpPoint._rot;
+            PointOfInterestRef jumpPointRef = new PointOfInterestRef();
+            jumpPointRef._type = jumpPoint.getType();
+            jumpPointRef._index = 0;
+            ITransportAreaInstanceOwner jumpAreaOwner = item.CastToITransportAreaInstanceOwner();
+            TransportAreaInstanceType jumpAreaType = TransportAreaInstanceType.TAIT_PEDESTRIAN;
+            jumpTransform.TPSetupPerRefInitPointBase(jumpPointRef, jumpAreaOwner, jumpAreaType);
+            ReachabilityPointOfInterest[] pointOfInterestArray = gameObject.GetComponentsInChildren<ReachabilityPointOfInterest>();
             int index = 0;
             // Only the first ReachabilityPointOfInterest found is wired. It links up and down to
             // its own object, and only if nothing has wired it already.
@@ -309,16 +308,16 @@ namespace JALTETOR
             }
             gameObjectsDefault.Add(gameObject);
             GameObject pedestrianGameObject = new GameObject("Off Mesh Link");
-            Transform transform1 = pedestrianGameObject.transform;
-            transform1.SetParent(navObstacleParentObject.transform, false);
-            transform1.position = v;
-            transform1.rotation = Quaternion.identity;
-            PointOfInterestRef pRef1 = new PointOfInterestRef();
-            pRef1._type = jumpPoint.getType();
-            pRef1._index = 0;
-            ITransportAreaInstanceOwner areaInstanceOwner1 = item.CastToITransportAreaInstanceOwner();
-            TransportAreaInstanceType type1 = TransportAreaInstanceType.TAIT_PEDESTRIAN;
-            transform1.TPSetupPerRefInitPointBase(pRef1, areaInstanceOwner1, type1);
+            Transform pedestrianTransform = pedestrianGameObject.transform;
+            pedestrianTransform.SetParent(navObstacleParentObject.transform, false);
+            pedestrianTransform.position = v;
+            pedestrianTransform.rotation = Quaternion.identity;
+            PointOfInterestRef pedestrianPointRef = new PointOfInterestRef();
+            pedestrianPointRef._type = jumpPoint.getType();
+            pedestrianPointRef._index = 0;
+            ITransportAreaInstanceOwner pedestrianAreaOwner = item.CastToITransportAreaInstanceOwner();
+            TransportAreaInstanceType pedestrianAreaType = TransportAreaInstanceType.TAIT_PEDESTRIAN;
+            pedestrianTransform.TPSetupPerRefInitPointBase(pedestrianPointRef, pedestrianAreaOwner, pedestrianAreaType);
             gameObjectsDefault.Add(pedestrianGameObject);
           }
         }
@@ -347,18 +346,17 @@ namespace JALTETOR
           if (bValidOutsidePos && bValidEndPos)
           {
             GameObject gameObject = new GameObject("Off Mesh Link");
-            Transform transform = gameObject.transform;
-            transform.SetParent(navObstacleParentObject.transform, false);
-            transform.position = jumpPoint._point;
-            transform.rotation = jumpPoint._rot;
-            PointOfInterestRef pRef = new PointOfInterestRef();
-            pRef._type = jumpPoint.getType();
-            pRef._index = 0;
-            ITransportAreaInstanceOwner areaInstanceOwner = item.CastToITransportAreaInstanceOwner();
-            TransportAreaInstanceType type = TransportAreaInstanceType.TAIT_PEDESTRIAN;
-            transform.TPSetupPerRefInitPointBase(pRef, areaInstanceOwner, type);
-            ReachabilityPointOfInterest[] componentsInChildren = gameObject.GetComponentsInChildren<ReachabilityPointOfInterest>();
-            ReachabilityPointOfInterest[] pointOfInterestArray = componentsInChildren;
+            Transform jumpTransform = gameObject.transform;
+            jumpTransform.SetParent(navObstacleParentObject.transform, false);
+            jumpTransform.position = jumpPoint._point;
+            jumpTransform.rotation = jumpPoint._rot;
+            PointOfInterestRef jumpPointRef = new PointOfInterestRef();
+            jumpPointRef._type = jumpPoint.getType();
+            jumpPointRef._index = 0;
+            ITransportAreaInstanceOwner jumpAreaOwner = item.CastToITransportAreaInstanceOwner();
+            TransportAreaInstanceType jumpAreaType = TransportAreaInstanceType.TAIT_PEDESTRIAN;
+            jumpTransform.TPSetupPerRefInitPointBase(jumpPointRef, jumpAreaOwner, jumpAreaType);
+            ReachabilityPointOfInterest[] pointOfInterestArray = gameObject.GetComponentsInChildren<ReachabilityPointOfInterest>();
             int index = 0;
             if (index < pointOfInterestArray.Length)
             {
@@ -371,16 +369,16 @@ namespace JALTETOR
             }
             gameObjectsExtra0.Add(gameObject);
             GameObject pedestrianGameObject = new GameObject("Off Mesh Link");
-            Transform transform1 = pedestrianGameObject.transform;
-            transform1.SetParent(navObstacleParentObject.transform, false);
-            transform1.position = offMeshLinkPointPedestrian;
-            transform1.rotation = Quaternion.identity;
-            PointOfInterestRef pRef1 = new PointOfInterestRef();
-            pRef1._type = jumpPoint.getType();
-            pRef1._index = 0;
-            ITransportAreaInstanceOwner areaInstanceOwner1 = item.CastToITransportAreaInstanceOwner();
-            TransportAreaInstanceType type1 = TransportAreaInstanceType.TAIT_PEDESTRIAN;
-            transform1.TPSetupPerRefInitPointBase(pRef1, areaInstanceOwner1, type1);
+            Transform pedestrianTransform = pedestrianGameObject.transform;
+            pedestrianTransform.SetParent(navObstacleParentObject.transform, false);
+            pedestrianTransform.position = offMeshLinkPointPedestrian;
+            pedestrianTransform.rotation = Quaternion.identity;
+            PointOfInterestRef pedestrianPointRef = new PointOfInterestRef();
+            pedestrianPointRef._type = jumpPoint.getType();
+            pedestrianPointRef._index = 0;
+            ITransportAreaInstanceOwner pedestrianAreaOwner = item.CastToITransportAreaInstanceOwner();
+            TransportAreaInstanceType pedestrianAreaType = TransportAreaInstanceType.TAIT_PEDESTRIAN;
+            pedestrianTransform.TPSetupPerRefInitPointBase(pedestrianPointRef, pedestrianAreaOwner, pedestrianAreaType);
             gameObjectsExtra0.Add(pedestrianGameObject);
           }
         }
@@ -406,18 +404,17 @@ namespace JALTETOR
           if (bValidOutsidePos && bValidEndPos)
           {
             GameObject gameObject = new GameObject("Off Mesh Link");
-            Transform transform = gameObject.transform;
-            transform.SetParent(navObstacleParentObject.transform, false);
-            transform.position = offMeshLinkPointPedestrian;
-            transform.rotation = Quaternion.identity;
-            PointOfInterestRef pRef = new PointOfInterestRef();
-            pRef._type = jumpPoint.getType();
-            pRef._index = 0;
-            ITransportAreaInstanceOwner areaInstanceOwner = item.CastToITransportAreaInstanceOwner();
-            TransportAreaInstanceType type = TransportAreaInstanceType.TAIT_PEDESTRIAN;
-            transform.TPSetupPerRefInitPointBase(pRef, areaInstanceOwner, type);
-            ReachabilityPointOfInterest[] componentsInChildren = gameObject.GetComponentsInChildren<ReachabilityPointOfInterest>();
-            ReachabilityPointOfInterest[] pointOfInterestArray = componentsInChildren;
+            Transform pedestrianTransform = gameObject.transform;
+            pedestrianTransform.SetParent(navObstacleParentObject.transform, false);
+            pedestrianTransform.position = offMeshLinkPointPedestrian;
+            pedestrianTransform.rotation = Quaternion.identity;
+            PointOfInterestRef pedestrianPointRef = new PointOfInterestRef();
+            pedestrianPointRef._type = jumpPoint.getType();
+            pedestrianPointRef._index = 0;
+            ITransportAreaInstanceOwner pedestrianAreaOwner = item.CastToITransportAreaInstanceOwner();
+            TransportAreaInstanceType pedestrianAreaType = TransportAreaInstanceType.TAIT_PEDESTRIAN;
+            pedestrianTransform.TPSetupPerRefInitPointBase(pedestrianPointRef, pedestrianAreaOwner, pedestrianAreaType);
+            ReachabilityPointOfInterest[] pointOfInterestArray = gameObject.GetComponentsInChildren<ReachabilityPointOfInterest>();
             int index = 0;
             if (index < pointOfInterestArray.Length)
             {
@@ -430,16 +427,16 @@ namespace JALTETOR
             }
             gameObjectsExtra1.Add(gameObject);
             GameObject outsideGameObject = new GameObject("Off Mesh Link");
-            Transform transform1 = outsideGameObject.transform;
-            transform1.SetParent(navObstacleParentObject.transform, false);
-            transform1.position = offMeshLinkPointOutOfBuilding;
-            transform1.rotation = jumpPoint._rot;
-            PointOfInterestRef pRef1 = new PointOfInterestRef();
-            pRef1._type = jumpPoint.getType();
-            pRef1._index = 0;
-            ITransportAreaInstanceOwner areaInstanceOwner1 = item.CastToITransportAreaInstanceOwner();
-            TransportAreaInstanceType type1 = TransportAreaInstanceType.TAIT_PEDESTRIAN;
-            transform1.TPSetupPerRefInitPointBase(pRef1, areaInstanceOwner1, type1);
+            Transform outsideTransform = outsideGameObject.transform;
+            outsideTransform.SetParent(navObstacleParentObject.transform, false);
+            outsideTransform.position = offMeshLinkPointOutOfBuilding;
+            outsideTransform.rotation = jumpPoint._rot;
+            PointOfInterestRef outsidePointRef = new PointOfInterestRef();
+            outsidePointRef._type = jumpPoint.getType();
+            outsidePointRef._index = 0;
+            ITransportAreaInstanceOwner outsideAreaOwner = item.CastToITransportAreaInstanceOwner();
+            TransportAreaInstanceType outsideAreaType = TransportAreaInstanceType.TAIT_PEDESTRIAN;
+            outsideTransform.TPSetupPerRefInitPointBase(outsidePointRef, outsideAreaOwner, outsideAreaType);
             gameObjectsExtra1.Add(outsideGameObject);
           }
         }
