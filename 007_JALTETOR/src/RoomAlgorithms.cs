@@ -29,37 +29,37 @@ public static class RoomAlgorithms
 	/// </summary>
 	public static int GetFloorAreaAddedCapacity(FloorAreaInstance floorAreaInstance, RoomDefinition roomDefinition)
 	{
-		int num = 0;
-		int num2 = 0;
+		int areaCapacity = 0;
+		int tileCount = 0;
 		if (floorAreaInstance != null)
 		{
-			num = floorAreaInstance.Definition.ItemCapacity;
-			num2 = floorAreaInstance.BuildPlan.TileCount;
+			areaCapacity = floorAreaInstance.Definition.ItemCapacity;
+			tileCount = floorAreaInstance.BuildPlan.TileCount;
 		}
-		if (num == -1)
+		if (areaCapacity == -1)
 		{
 			return 0;
 		}
-		int num3 = roomDefinition.ItemCapacity;
+		int roomCapacity = roomDefinition.ItemCapacity;
 		// A room capacity of -1 is treated as 1.
-		if (num3 == -1)
+		if (roomCapacity == -1)
 		{
-			num3 = 1;
+			roomCapacity = 1;
 		}
 		// Room sections add no base capacity of their own, so only the area's own capacity is
 		// subtracted.
 		if (floorAreaInstance is RoomSectionInstance)
 		{
-			num3 = 0;
+			roomCapacity = 0;
 		}
 		BuildLogicConfig buildLogicConfig = ServiceLocator.Instance.BuildLogicConfig;
 		if (roomDefinition.DisplayScalingType == DisplayScalingType.NoScaling)
 		{
-			return num3 - num;
+			return roomCapacity - areaCapacity;
 		}
 		// Scales capacity by tile count against the base tile capacity, at least 1. Example:
 		// capacity 4, 30 tiles, base 20 gives round(6.0)=6, minus the area's capacity.
-		return Math.Max(Mathf.RoundToInt((float)num3 * (float)num2 / buildLogicConfig.BaseRoomTileCapacity), 1) - num;
+		return Math.Max(Mathf.RoundToInt((float)roomCapacity * (float)tileCount / buildLogicConfig.BaseRoomTileCapacity), 1) - areaCapacity;
 	}
 
 	/// <summary>
@@ -156,20 +156,20 @@ public static class RoomAlgorithms
 		if (room.RoomLoaded == RoomInstance.RoomLoadedState.Loaded)
 		{
 			EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
-			RoomItemHandler component = entityManager.GetComponent<RoomItemHandler>(room.Entity);
-			foreach (Entity placedItemEntity in component.PlacedItemEntities)
+			RoomItemHandler itemHandler = entityManager.GetComponent<RoomItemHandler>(room.Entity);
+			foreach (Entity placedItemEntity in itemHandler.PlacedItemEntities)
 			{
 				if (entityManager.HasComponent<ECPlacedItem>(placedItemEntity))
 				{
 					ECPlacedItem eCPlacedItem = entityManager.GetComponentData<ECPlacedItem>(placedItemEntity);
-					GameItemInstance gameItemInstance = ServiceLocator.Instance.DefinitionsService.GetGameItemInstance(eCPlacedItem.ItemID);
-					items.Add(gameItemInstance);
+					GameItemInstance placedItem = ServiceLocator.Instance.DefinitionsService.GetGameItemInstance(eCPlacedItem.ItemID);
+					items.Add(placedItem);
 				}
 				if (entityManager.HasComponent<ECPlacedSecondaryItem>(placedItemEntity))
 				{
 					ECPlacedSecondaryItem eCPlacedSecondaryItem = entityManager.GetComponentData<ECPlacedSecondaryItem>(placedItemEntity);
-					GameItemInstance gameItemInstance2 = ServiceLocator.Instance.DefinitionsService.GetGameItemInstance(eCPlacedSecondaryItem.ItemID);
-					items.Add(gameItemInstance2);
+					GameItemInstance secondaryItem = ServiceLocator.Instance.DefinitionsService.GetGameItemInstance(eCPlacedSecondaryItem.ItemID);
+					items.Add(secondaryItem);
 				}
 				if (entityManager.HasComponent<ECPlacedStaff>(placedItemEntity))
 				{
@@ -197,33 +197,33 @@ public static class RoomAlgorithms
 		{
 			numTiles = Mathf.Min(GetNumCellsThresholdForAdditionalCost(roomDefinition, buildLogicConfig), numTiles);
 		}
-		int num = numTiles;
-		int num2 = GetCostPerCell(roomDefinition, buildLogicConfig);
+		int pricedTiles = numTiles;
+		int pricePerCell = GetCostPerCell(roomDefinition, buildLogicConfig);
 		if (roomDefinition.BaseCost >= 0)
 		{
 			int numCellsThresholdForAdditionalCost = GetNumCellsThresholdForAdditionalCost(roomDefinition, buildLogicConfig);
-			if (num > numCellsThresholdForAdditionalCost)
+			if (pricedTiles > numCellsThresholdForAdditionalCost)
 			{
 				int costPerCell = GetCostPerCell(roomDefinition, buildLogicConfig);
 				int additionalCostPerCell = GetAdditionalCostPerCell(roomDefinition, buildLogicConfig);
-				int num3 = num - numCellsThresholdForAdditionalCost;
-				num = numCellsThresholdForAdditionalCost;
-				int num4 = costPerCell * num3;
+				int excessTiles = pricedTiles - numCellsThresholdForAdditionalCost;
+				pricedTiles = numCellsThresholdForAdditionalCost;
+				int excessBaseCost = costPerCell * excessTiles;
 				// Extra cost rises from the base per-cell cost towards the additional per-cell
 				// cost over the tiles past the threshold; half the rise per tile is averaged in.
-				int num5 = (num3 - 1) * (additionalCostPerCell - costPerCell) / 2;
+				int excessSurcharge = (excessTiles - 1) * (additionalCostPerCell - costPerCell) / 2;
 				// Folds the base cost into a rounded-up per-cell price over all tiles, so it is
 				// not added again below.
-				num2 = (int)Math.Ceiling((double)((float)(roomDefinition.BaseCost + num4 + num5) / (float)(num + num3)));
+				pricePerCell = (int)Math.Ceiling((double)((float)(roomDefinition.BaseCost + excessBaseCost + excessSurcharge) / (float)(pricedTiles + excessTiles)));
 			}
 		}
-		int num6 = num2 * num;
+		int totalValue = pricePerCell * pricedTiles;
 		// The base cost is added only when no tiles were dropped by the cap.
-		if (roomDefinition.BaseCost >= 0 && numTiles == num)
+		if (roomDefinition.BaseCost >= 0 && numTiles == pricedTiles)
 		{
-			num6 += roomDefinition.BaseCost;
+			totalValue += roomDefinition.BaseCost;
 		}
-		return num6;
+		return totalValue;
 	}
 
 	/// <summary>
@@ -237,30 +237,30 @@ public static class RoomAlgorithms
 			int numCellsThresholdForAdditionalCost = GetNumCellsThresholdForAdditionalCost(roomDefinition, buildLogicConfig);
 			numNewTiles = Mathf.Min(numCellsThresholdForAdditionalCost - numExistingTiles, numNewTiles);
 		}
-		int num = numNewTiles;
-		int num2 = GetCostPerCell(roomDefinition, buildLogicConfig);
+		int pricedTiles = numNewTiles;
+		int pricePerCell = GetCostPerCell(roomDefinition, buildLogicConfig);
 		if (roomDefinition.BaseCost >= 0)
 		{
-			int numCellsThresholdForAdditionalCost2 = GetNumCellsThresholdForAdditionalCost(roomDefinition, buildLogicConfig);
-			if (numExistingTiles + numNewTiles > numCellsThresholdForAdditionalCost2)
+			int numCellsThresholdForAdditionalCost = GetNumCellsThresholdForAdditionalCost(roomDefinition, buildLogicConfig);
+			if (numExistingTiles + numNewTiles > numCellsThresholdForAdditionalCost)
 			{
 				int costPerCell = GetCostPerCell(roomDefinition, buildLogicConfig);
 				int additionalCostPerCell = GetAdditionalCostPerCell(roomDefinition, buildLogicConfig);
-				int num3 = numExistingTiles + numNewTiles - numCellsThresholdForAdditionalCost2;
-				num = numCellsThresholdForAdditionalCost2 - numExistingTiles;
-				int num4 = costPerCell * num3;
-				int num5 = (num3 - 1) * (additionalCostPerCell - costPerCell) / 2;
-				num2 = (int)Math.Ceiling((double)((float)(roomDefinition.BaseCost + num4 + num5) / (float)(num + num3)));
+				int excessTiles = numExistingTiles + numNewTiles - numCellsThresholdForAdditionalCost;
+				pricedTiles = numCellsThresholdForAdditionalCost - numExistingTiles;
+				int excessBaseCost = costPerCell * excessTiles;
+				int excessSurcharge = (excessTiles - 1) * (additionalCostPerCell - costPerCell) / 2;
+				pricePerCell = (int)Math.Ceiling((double)((float)(roomDefinition.BaseCost + excessBaseCost + excessSurcharge) / (float)(pricedTiles + excessTiles)));
 			}
 		}
-		int num6 = num2 * num;
+		int totalCost = pricePerCell * pricedTiles;
 		// The base cost counts only for a room built from zero whose tiles were all kept.
-		if (roomDefinition.BaseCost >= 0 && numExistingTiles == 0 && numNewTiles == num)
+		if (roomDefinition.BaseCost >= 0 && numExistingTiles == 0 && numNewTiles == pricedTiles)
 		{
-			num6 += roomDefinition.BaseCost;
+			totalCost += roomDefinition.BaseCost;
 		}
 		// The refund multiplier is always applied, even when this is used as a build price.
-		return ApplyRoomRefundMultiplier(roomDefinition, buildLogicConfig, num6);
+		return ApplyRoomRefundMultiplier(roomDefinition, buildLogicConfig, totalCost);
 	}
 
 	/// <summary>
@@ -298,14 +298,14 @@ public static class RoomAlgorithms
 	/// </summary>
 	public static float GetRoomRefundMultiplier(RoomDefinition roomDefinition, BuildLogicConfig buildLogicConfig)
 	{
-		ObjectiveDataService service = ServiceLocator.Instance.GetService<ObjectiveDataService>();
-		GameItemsConfig service2 = ServiceLocator.Instance.GetService<GameItemsConfig>();
-		float num = 0f;
-		if (service != null && service.currentObjective == service2.SellAndFocusObjective)
+		ObjectiveDataService objectiveDataService = ServiceLocator.Instance.GetService<ObjectiveDataService>();
+		GameItemsConfig gameItemsConfig = ServiceLocator.Instance.GetService<GameItemsConfig>();
+		float refundBoost = 0f;
+		if (objectiveDataService != null && objectiveDataService.currentObjective == gameItemsConfig.SellAndFocusObjective)
 		{
-			num += service2.RoomRefundBoost;
+			refundBoost += gameItemsConfig.RoomRefundBoost;
 		}
-		return roomDefinition.RefundMultiplier + num;
+		return roomDefinition.RefundMultiplier + refundBoost;
 	}
 
 	/// <summary>
@@ -500,42 +500,41 @@ public static class RoomAlgorithms
 	public static RoomInstance GetRandomRoomForItem(GameItemDefinition item, Entity character, int seed)
 	{
 		EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
-		EntityQueryDesc val = new EntityQueryDesc
+		EntityQueryDesc queryDesc = new EntityQueryDesc
 		{
 			All = new ComponentType[1] { ComponentType.ReadOnly<ECRoom>() }
 		};
-		EntityQueryDesc val2 = val;
-		NativeArray<Entity> val3 = entityManager.CreateEntityQuery(val2).ToEntityArray(Allocator.Temp);
-		List<RoomInstance> list = new List<RoomInstance>();
-		for (int i = 0; i < val3.Length; i++)
+		NativeArray<Entity> roomEntities = entityManager.CreateEntityQuery(queryDesc).ToEntityArray(Allocator.Temp);
+		List<RoomInstance> matchingRooms = new List<RoomInstance>();
+		for (int i = 0; i < roomEntities.Length; i++)
 		{
-			ECRoom component = entityManager.GetComponent<ECRoom>(val3[i]);
-			RoomInstance roomInstanceFromEntity = ServiceLocator.Instance.EntityHandlerService.GetRoomInstanceFromEntity(val3[i]);
-			if (roomInstanceFromEntity.Definition.Type.ID == component.RoomType && entityManager.HasComponent<EDBRooms>(val3[i]))
+			ECRoom ecRoom = entityManager.GetComponent<ECRoom>(roomEntities[i]);
+			RoomInstance roomInstanceFromEntity = ServiceLocator.Instance.EntityHandlerService.GetRoomInstanceFromEntity(roomEntities[i]);
+			if (roomInstanceFromEntity.Definition.Type.ID == ecRoom.RoomType && entityManager.HasComponent<EDBRooms>(roomEntities[i]))
 			{
-				DynamicBuffer<EDBRooms> val4 = entityManager.GetBuffer<EDBRooms>(val3[i], true);
-				for (int j = 0; j < val4.Length; j++)
+				DynamicBuffer<EDBRooms> roomsBuffer = entityManager.GetBuffer<EDBRooms>(roomEntities[i], true);
+				for (int j = 0; j < roomsBuffer.Length; j++)
 				{
-					EDBRooms val5 = val4[j];
-					if (val5.RoomID == item.ID)
+					EDBRooms roomsElement = roomsBuffer[j];
+					if (roomsElement.RoomID == item.ID)
 					{
-						list.Add(roomInstanceFromEntity);
+						matchingRooms.Add(roomInstanceFromEntity);
 						break;
 					}
 				}
 			}
 		}
-		if (list.Count <= 0)
+		if (matchingRooms.Count <= 0)
 		{
 			return null;
 		}
 		// The seed chooses the room; a negative seed gives a negative index and throws.
-		return list[seed % list.Count];
+		return matchingRooms[seed % matchingRooms.Count];
 	}
 
 	public static bool HasMissingStaff(Entity room)
 	{
-		EntityQueryDesc val = new EntityQueryDesc
+		EntityQueryDesc queryDesc = new EntityQueryDesc
 		{
 			All = new ComponentType[3]
 			{
@@ -545,11 +544,10 @@ public static class RoomAlgorithms
 			},
 			None = new ComponentType[2] { ComponentType.ReadOnly<ECBuildPlanIssueContainer>(), ComponentType.ReadOnly<ECToBeDestroyed>() }
 		};
-		EntityQueryDesc val2 = val;
-		EntityQuery query = World.DefaultGameObjectInjectionWorld.EntityManager.CreateEntityQuery(val2);
-		bool num = query.CalculateEntityCount() > 0;
-		bool flag = query.ToEntityArray(Allocator.Temp).Contains(room);
-		return num && !flag;
+		EntityQuery query = World.DefaultGameObjectInjectionWorld.EntityManager.CreateEntityQuery(queryDesc);
+		bool anyMatchingRooms = query.CalculateEntityCount() > 0;
+		bool roomMatches = query.ToEntityArray(Allocator.Temp).Contains(room);
+		return anyMatchingRooms && !roomMatches;
 	}
 
 	/// <summary>
@@ -617,40 +615,40 @@ public static class RoomAlgorithms
 			{
 				if (roomsOnly)
 				{
-					foreach (RoomInstance instance in managedObjects)
+					foreach (RoomInstance room in managedObjects)
 					{
-						if (instance.Definition.Type is RoomType && Array.Exists(roomTypes, (RoomType x) => x.ID == instance.RoomType && !x.IsSubType) && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance.RoomType))
+						if (room.Definition.Type is RoomType && Array.Exists(roomTypes, (RoomType x) => x.ID == room.RoomType && !x.IsSubType) && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == room.RoomType))
 						{
-							results.Add(instance);
+							results.Add(room);
 						}
 					}
 					return;
 				}
-				foreach (RoomInstance instance2 in managedObjects)
+				foreach (RoomInstance room in managedObjects)
 				{
-					if (instance2.Definition.Type is RoomType roomType && roomType.IsSubTypeOf(roomTypes) && !roomType.IsSubTypeOf(excludedRoomTypes))
+					if (room.Definition.Type is RoomType roomType && roomType.IsSubTypeOf(roomTypes) && !roomType.IsSubTypeOf(excludedRoomTypes))
 					{
-						results.Add(instance2);
+						results.Add(room);
 					}
 				}
 				return;
 			}
 			if (roomsOnly)
 			{
-				foreach (RoomInstance instance3 in managedObjects)
+				foreach (RoomInstance room in managedObjects)
 				{
-					if (instance3.Definition.Type is RoomType && Array.Exists(roomTypes, (RoomType x) => x.ID == instance3.RoomType && !x.IsSubType))
+					if (room.Definition.Type is RoomType && Array.Exists(roomTypes, (RoomType x) => x.ID == room.RoomType && !x.IsSubType))
 					{
-						results.Add(instance3);
+						results.Add(room);
 					}
 				}
 				return;
 			}
-			foreach (RoomInstance instance4 in managedObjects)
+			foreach (RoomInstance room in managedObjects)
 			{
-				if (instance4.Definition.Type is RoomType roomType2 && roomType2.IsSubTypeOf(roomTypes))
+				if (room.Definition.Type is RoomType roomType && roomType.IsSubTypeOf(roomTypes))
 				{
-					results.Add(instance4);
+					results.Add(room);
 				}
 			}
 			return;
@@ -659,28 +657,28 @@ public static class RoomAlgorithms
 		{
 			// With no type list and no exclusions, every room instance is added, including those
 			// whose definition is not a RoomType.
-			foreach (RoomInstance item in managedObjects)
+			foreach (RoomInstance room in managedObjects)
 			{
-				results.Add(item);
+				results.Add(room);
 			}
 			return;
 		}
 		if (roomsOnly)
 		{
-			foreach (RoomInstance instance5 in managedObjects)
+			foreach (RoomInstance room in managedObjects)
 			{
-				if (instance5.Definition.Type is RoomType && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance5.RoomType))
+				if (room.Definition.Type is RoomType && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == room.RoomType))
 				{
-					results.Add(instance5);
+					results.Add(room);
 				}
 			}
 			return;
 		}
-		foreach (RoomInstance instance6 in managedObjects)
+		foreach (RoomInstance room in managedObjects)
 		{
-			if (instance6.Definition.Type is RoomType && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == instance6.RoomType))
+			if (room.Definition.Type is RoomType && !Array.Exists(excludedRoomTypes, (RoomType x) => x.ID == room.RoomType))
 			{
-				results.Add(instance6);
+				results.Add(room);
 			}
 		}
 	}

@@ -258,15 +258,15 @@ namespace JALTETOR
 
             // Three passes build the list: trainable unqualified, in-progress learned, then fully
             // qualified; the sort below then reorders them.
-            Roster<Qualification> enumerator1 = _staff.Qualifications.Enumerator;
-            while (enumerator1.MoveNext())
+            Roster<Qualification> trainableEnumerator = _staff.Qualifications.Enumerator;
+            while (trainableEnumerator.MoveNext())
             {
-                Qualification current1 = enumerator1.Current;
-                if(!current1.Qualified)
+                Qualification qualification = trainableEnumerator.Current;
+                if(!qualification.Qualified)
                 {
                     GameItemDefinition missingItemRef = null;
                     bool missingRoom = false;
-                    bool isLocked = current1.Definition.GetMissingRequirementsForTraining(courseManager, itemManager, roomType, out missingItemRef, out missingRoom) == QualificationDefinition.ETrainRequirementType.Locked;
+                    bool isLocked = qualification.Definition.GetMissingRequirementsForTraining(courseManager, itemManager, roomType, out missingItemRef, out missingRoom) == QualificationDefinition.ETrainRequirementType.Locked;
                     // Locked qualifications are left out entirely, so IsLocked on every added row
                     // is false.
                     if (!isLocked)
@@ -283,7 +283,7 @@ namespace JALTETOR
                                 continue;
                             }
 
-                            if (data.Qualification == current1.Definition)
+                            if (data.Qualification == qualification.Definition)
                             {
                                 isAlreadyAdded = true;
                                 break;
@@ -293,56 +293,56 @@ namespace JALTETOR
                         if (!isAlreadyAdded)
                         {
                             TrainingData qualificationData = new TrainingData();
-                            qualificationData.Qualification = current1.Definition;
-                            qualificationData.IsSelected = _parentMenu.CurrentQualification == current1.Definition;
+                            qualificationData.Qualification = qualification.Definition;
+                            qualificationData.IsSelected = _parentMenu.CurrentQualification == qualification.Definition;
                             qualificationData.IsLocked = isLocked;
                             qualificationData.IsLearned = false;
                             qualificationData.MissingItem = missingItemRef;
                             // Only the menu's room is reported as missing; with no room menu this
                             // is RoomType.None and the missing marker depends on the item alone.
                             qualificationData.MissingRoom = !missingRoom ? RoomType.None : roomType;
-                            qualificationData.TrainingCost = current1.Definition.TrainingCost(_staff);
+                            qualificationData.TrainingCost = qualification.Definition.TrainingCost(_staff);
                             _data.Add(qualificationData);
                         }
                     }
                 }
             }
 
-            Roster<QualificationInstance> enumerator2 = _staff.LearnedQualifications.Enumerator;
-            while (enumerator2.MoveNext())
+            Roster<QualificationInstance> inProgressEnumerator = _staff.LearnedQualifications.Enumerator;
+            while (inProgressEnumerator.MoveNext())
             {
-                QualificationInstance current2 = enumerator2.Current;
-                if(!current2.Qualified)
+                QualificationInstance learnedQualification = inProgressEnumerator.Current;
+                if(!learnedQualification.Qualified)
                 {
                     // In-progress training is checked without a room, so room requirements never
                     // hide it.
-                    bool isLocked = current2.Def.GetMissingRequirementsForTraining(courseManager, itemManager, RoomType.None, out _, out _) == QualificationDefinition.ETrainRequirementType.Locked;
+                    bool isLocked = learnedQualification.Def.GetMissingRequirementsForTraining(courseManager, itemManager, RoomType.None, out _, out _) == QualificationDefinition.ETrainRequirementType.Locked;
                     if (!isLocked)
                     {
                         TrainingData dataLearning = new TrainingData();
-                        dataLearning.Qualification = current2.Def;
+                        dataLearning.Qualification = learnedQualification.Def;
                         // Index is the position at insertion time; the sort below moves rows, so
                         // it need not match the final position.
                         dataLearning.Index = _data.Count;
-                        dataLearning.IsSelected = _parentMenu.CurrentQualification == current2.Def;
+                        dataLearning.IsSelected = _parentMenu.CurrentQualification == learnedQualification.Def;
                         dataLearning.IsLocked = isLocked;
                         dataLearning.IsLearned = false;
-                        dataLearning.TrainingCost = current2.Def.TrainingCost(_staff);
+                        dataLearning.TrainingCost = learnedQualification.Def.TrainingCost(_staff);
                         _data.Add(dataLearning);
                     }
                 }
             }
 
-            Roster<Qualification> enumerator3 = _staff.Qualifications.Enumerator;
-            while (enumerator3.MoveNext())
+            Roster<Qualification> qualifiedEnumerator = _staff.Qualifications.Enumerator;
+            while (qualifiedEnumerator.MoveNext())
             {
-                Qualification current3 = enumerator3.Current;
-                if (current3.Qualified)
+                Qualification qualification = qualifiedEnumerator.Current;
+                if (qualification.Qualified)
                 {
                     TrainingData dataLearned = new TrainingData();
-                    dataLearned.Qualification = current3.Definition;
+                    dataLearned.Qualification = qualification.Definition;
                     dataLearned.Index = _data.Count;
-                    dataLearned.IsSelected = _parentMenu.CurrentQualification == current3.Definition;
+                    dataLearned.IsSelected = _parentMenu.CurrentQualification == qualification.Definition;
                     dataLearned.IsLocked = false;
                     dataLearned.IsLearned = true;
                     _data.Add(dataLearned);
@@ -379,17 +379,17 @@ namespace JALTETOR
 
         private void BuildNavigation()
         {
-            int num = 0;
+            int index = 0;
             if (_sortFilterUI.SortFilterButton != null)
             {
                 _sortFilterUI.SortFilterButton.uiNavigationFocus.Navigation = new UINavigation()
                 {
                     Delta = UINavigation.Direction.Down,
-                    NextSelectableInDirection = _scrollViewContent.GetChild(num).GetComponent<UIButton>().uiNavigationFocus
+                    NextSelectableInDirection = _scrollViewContent.GetChild(index).GetComponent<UIButton>().uiNavigationFocus
                 };
 
                 // Up from the second qualification widget goes back to the sort/filter button.
-                _qualificationsElements[num + 1].NavigationFocus.Navigation = new UINavigation()
+                _qualificationsElements[index + 1].NavigationFocus.Navigation = new UINavigation()
                 {
                     Delta = UINavigation.Direction.Up,
                     NextSelectableInDirection = _sortFilterUI.SortFilterButton.uiNavigationFocus
@@ -398,42 +398,42 @@ namespace JALTETOR
 
             // Chains each row's Down to the next; the last row points Down at itself so focus
             // stays put. A single row is treated as the last row.
-            while (num < _scrollViewContent.ItemCount)
+            while (index < _scrollViewContent.ItemCount)
             {
-                if (num == 0 && _scrollViewContent.ItemCount > 1)
+                if (index == 0 && _scrollViewContent.ItemCount > 1)
                 {
-                    ScrollViewItem child1 = _scrollViewContent.GetChild(num);
-                    UINavigationFocus navigationFocus1 = child1.NavigationFocus;
-                    UINavigation uiNavigation1 = new UINavigation();
-                    uiNavigation1.Delta = UINavigation.Direction.Down;
-                    ScrollViewItem child2 = _scrollViewContent.GetChild(num + 1);
-                    uiNavigation1.NextSelectableInDirection = child2.NavigationFocus;
-                    navigationFocus1.Navigation = uiNavigation1;
+                    ScrollViewItem row = _scrollViewContent.GetChild(index);
+                    UINavigationFocus rowFocus = row.NavigationFocus;
+                    UINavigation navigation = new UINavigation();
+                    navigation.Delta = UINavigation.Direction.Down;
+                    ScrollViewItem nextRow = _scrollViewContent.GetChild(index + 1);
+                    navigation.NextSelectableInDirection = nextRow.NavigationFocus;
+                    rowFocus.Navigation = navigation;
                 }
                 else
                 {
-                    if (num == _scrollViewContent.ItemCount - 1)
+                    if (index == _scrollViewContent.ItemCount - 1)
                     {
-                        ScrollViewItem child3 = _scrollViewContent.GetChild(num);
-                        UINavigationFocus navigationFocus2 = child3.NavigationFocus;
-                        UINavigation uiNavigation2 = new UINavigation();
-                        uiNavigation2.Delta = UINavigation.Direction.Down;
-                        ScrollViewItem child4 = _scrollViewContent.GetChild(num);
-                        uiNavigation2.NextSelectableInDirection = child4.NavigationFocus;
-                        navigationFocus2.Navigation = uiNavigation2;
+                        ScrollViewItem row = _scrollViewContent.GetChild(index);
+                        UINavigationFocus rowFocus = row.NavigationFocus;
+                        UINavigation navigation = new UINavigation();
+                        navigation.Delta = UINavigation.Direction.Down;
+                        ScrollViewItem sameRow = _scrollViewContent.GetChild(index);
+                        navigation.NextSelectableInDirection = sameRow.NavigationFocus;
+                        rowFocus.Navigation = navigation;
                     }
                     else
                     {
-                        ScrollViewItem child5 = _scrollViewContent.GetChild(num);
-                        UINavigationFocus navigationFocus3 = child5.NavigationFocus;
-                        UINavigation uiNavigation3 = new UINavigation();
-                        uiNavigation3.Delta = UINavigation.Direction.Down;
-                        ScrollViewItem child6 = _scrollViewContent.GetChild(num + 1);
-                        uiNavigation3.NextSelectableInDirection = child6.NavigationFocus;
-                        navigationFocus3.Navigation = uiNavigation3;
+                        ScrollViewItem row = _scrollViewContent.GetChild(index);
+                        UINavigationFocus rowFocus = row.NavigationFocus;
+                        UINavigation navigation = new UINavigation();
+                        navigation.Delta = UINavigation.Direction.Down;
+                        ScrollViewItem nextRow = _scrollViewContent.GetChild(index + 1);
+                        navigation.NextSelectableInDirection = nextRow.NavigationFocus;
+                        rowFocus.Navigation = navigation;
                     }
                 }
-                ++num;
+                ++index;
             }
         }
 

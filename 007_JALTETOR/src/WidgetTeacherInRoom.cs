@@ -135,73 +135,73 @@ public class WidgetTeacherInRoom : WidgetUpdate
 		ApplicationManager.instance.HUD.GetCustomContext(HUDManager.CustomContextType.StaffInRoom).Close();
 		ApplicationManager.instance.HUD.GetCustomContext(HUDManager.CustomContextType.StaffInRoomSelect).Close();
 		_activity = activity;
-		List<StaffInstance> list = new List<StaffInstance>();
-		List<StaffInstance> list2 = new List<StaffInstance>();
+		List<StaffInstance> unassignedTeachers = new List<StaffInstance>();
+		List<StaffInstance> otherRoomTeachers = new List<StaffInstance>();
 		// Teachers are sorted into three groups: no current room, a different room, and this room.
 		// The third group is never listed.
-		List<StaffInstance> list3 = new List<StaffInstance>();
+		List<StaffInstance> thisRoomTeachers = new List<StaffInstance>();
 		for (int i = 0; i < ApplicationManager.instance.Staff.StaffList.m_List.Count; i++)
 		{
 			if (ApplicationManager.instance.Staff.StaffList.m_List[i].IsTeacher())
 			{
 				if (ApplicationManager.instance.Staff.StaffList.m_List[i].GetCurrentRoom() == null)
 				{
-					list.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
+					unassignedTeachers.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
 				}
 				else if (ApplicationManager.instance.Staff.StaffList.m_List[i].GetCurrentRoom() != _room)
 				{
-					list2.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
+					otherRoomTeachers.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
 				}
 				else
 				{
-					list3.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
+					thisRoomTeachers.Add(ApplicationManager.instance.Staff.StaffList.m_List[i]);
 				}
 			}
 		}
-		List<StaffInstance> list4 = new List<StaffInstance>();
+		List<StaffInstance> listedTeachers = new List<StaffInstance>();
 		// The entries fill slots from zero with the "none" entry directly after them; the array
 		// holds room for every possible row and is trimmed once the rows are known.
-		HUDEntryData[] array = new HUDEntryData[list.Count + list2.Count * ApplicationManager.instance.Date.NumTimetableBlocks + 1];
-		int num = 0;
-		for (int j = 0; j < list.Count; j++)
+		HUDEntryData[] entries = new HUDEntryData[unassignedTeachers.Count + otherRoomTeachers.Count * ApplicationManager.instance.Date.NumTimetableBlocks + 1];
+		int unassignedRowCount = 0;
+		for (int j = 0; j < unassignedTeachers.Count; j++)
 		{
-			string availableSubstitutionReason = list[j].GetAvailableSubstitutionReason((LessonInstance)_activity);
+			string availableSubstitutionReason = unassignedTeachers[j].GetAvailableSubstitutionReason((LessonInstance)_activity);
 			// The range asks for one block beyond the day, while the loops below read only the
 			// first NumTimetableBlocks entries.
-			IList<LessonInstance> currentTimeTableRange = list[j].GetCurrentTimeTableRange(ApplicationManager.instance.Date.Day(), ApplicationManager.instance.Date.NumTimetableBlocks + 1);
+			IList<LessonInstance> currentTimeTableRange = unassignedTeachers[j].GetCurrentTimeTableRange(ApplicationManager.instance.Date.Day(), ApplicationManager.instance.Date.NumTimetableBlocks + 1);
 			// A non-empty substitution reason means the teacher is available; the reason itself is
 			// shown as the subtext.
 			if (!string.IsNullOrEmpty(availableSubstitutionReason))
 			{
-				array[num].text = list[j].GetNameAsString();
-				array[num].status = 1;
-				array[num].subText = availableSubstitutionReason;
-				array[num].subText2 = "";
+				entries[unassignedRowCount].text = unassignedTeachers[j].GetNameAsString();
+				entries[unassignedRowCount].status = 1;
+				entries[unassignedRowCount].subText = availableSubstitutionReason;
+				entries[unassignedRowCount].subText2 = "";
 				for (int k = 0; k < ApplicationManager.instance.Date.NumTimetableBlocks; k++)
 				{
 					if (currentTimeTableRange[k] != null && currentTimeTableRange[k].room != null)
 					{
-						array[num].subText2 += currentTimeTableRange[k].room.RoomName;
+						entries[unassignedRowCount].subText2 += currentTimeTableRange[k].room.RoomName;
 					}
 					else
 					{
-						array[num].subText2 += " - - - -";
+						entries[unassignedRowCount].subText2 += " - - - -";
 					}
 					if (k < ApplicationManager.instance.Date.NumTimetableBlocks - 1)
 					{
-						array[num].subText2 += " / ";
+						entries[unassignedRowCount].subText2 += " / ";
 					}
 				}
-				list4.Add(list[j]);
-				num++;
+				listedTeachers.Add(unassignedTeachers[j]);
+				unassignedRowCount++;
 			}
 		}
-		int num2 = 0;
-		for (int l = 0; l < list2.Count; l++)
+		int otherRoomRowCount = 0;
+		for (int l = 0; l < otherRoomTeachers.Count; l++)
 		{
-			string availableSubstitutionReason2 = list2[l].GetAvailableSubstitutionReason((LessonInstance)_activity);
-			IList<LessonInstance> currentTimeTableRange2 = list2[l].GetCurrentTimeTableRange(ApplicationManager.instance.Date.Day(), ApplicationManager.instance.Date.NumTimetableBlocks + 1);
-			if (string.IsNullOrEmpty(availableSubstitutionReason2))
+			string availableSubstitutionReason = otherRoomTeachers[l].GetAvailableSubstitutionReason((LessonInstance)_activity);
+			IList<LessonInstance> currentTimeTableRange = otherRoomTeachers[l].GetCurrentTimeTableRange(ApplicationManager.instance.Date.Day(), ApplicationManager.instance.Date.NumTimetableBlocks + 1);
+			if (string.IsNullOrEmpty(availableSubstitutionReason))
 			{
 				continue;
 			}
@@ -209,55 +209,55 @@ public class WidgetTeacherInRoom : WidgetUpdate
 			{
 				// A teacher busy elsewhere is listed once for every block whose lesson sits in
 				// their current room, so the same teacher can appear more than once.
-				if (currentTimeTableRange2[m] != null && currentTimeTableRange2[m].room == list2[l].GetCurrentRoom())
+				if (currentTimeTableRange[m] != null && currentTimeTableRange[m].room == otherRoomTeachers[l].GetCurrentRoom())
 				{
-					array[num + num2].text = list2[l].GetNameAsString();
-					array[num + num2].status = 2;
-					array[num + num2].subText = availableSubstitutionReason2;
-					array[num + num2].subText2 = "";
+					entries[unassignedRowCount + otherRoomRowCount].text = otherRoomTeachers[l].GetNameAsString();
+					entries[unassignedRowCount + otherRoomRowCount].status = 2;
+					entries[unassignedRowCount + otherRoomRowCount].subText = availableSubstitutionReason;
+					entries[unassignedRowCount + otherRoomRowCount].subText2 = "";
 					for (int n = 0; n < ApplicationManager.instance.Date.NumTimetableBlocks; n++)
 					{
-						string text = "";
-						string text2 = "";
-						if (currentTimeTableRange2[n] != null && currentTimeTableRange2[n].room != null)
+						string ownRoomName = "";
+						string blockText = "";
+						if (currentTimeTableRange[n] != null && currentTimeTableRange[n].room != null)
 						{
 							// The teacher's own room is marked SWAP, except in the block being
 							// swapped out.
-							if (currentTimeTableRange2[n].room != list2[l].GetCurrentRoom() || n == m)
+							if (currentTimeTableRange[n].room != otherRoomTeachers[l].GetCurrentRoom() || n == m)
 							{
-								text2 = currentTimeTableRange2[n].room.RoomName;
+								blockText = currentTimeTableRange[n].room.RoomName;
 							}
 							else
 							{
-								text = currentTimeTableRange2[n].room.RoomName;
-								text2 = "SWAP";
+								ownRoomName = currentTimeTableRange[n].room.RoomName;
+								blockText = "SWAP";
 							}
 						}
 						else
 						{
-							text2 = "FREE";
+							blockText = "FREE";
 						}
-						array[num + num2].subText2 += text2;
-						if (!string.IsNullOrEmpty(text))
+						entries[unassignedRowCount + otherRoomRowCount].subText2 += blockText;
+						if (!string.IsNullOrEmpty(ownRoomName))
 						{
 							// This replaces the whole accumulated string with the room name
 							// instead of appending it.
-							array[num + num2].subText2 = text;
+							entries[unassignedRowCount + otherRoomRowCount].subText2 = ownRoomName;
 						}
 						if (n < ApplicationManager.instance.Date.NumTimetableBlocks - 1)
 						{
-							array[num + num2].subText2 += " / ";
+							entries[unassignedRowCount + otherRoomRowCount].subText2 += " / ";
 						}
 					}
-					list4.Add(list2[l]);
-					num2++;
+					listedTeachers.Add(otherRoomTeachers[l]);
+					otherRoomRowCount++;
 				}
 			}
 		}
-		HUDEntryData hUDEntryData = default(HUDEntryData);
+		HUDEntryData noneEntry = default(HUDEntryData);
 		// The "none" entry only refreshes the staff panel and closes the menus; it assigns
 		// nothing.
-		hUDEntryData.onConfirm = delegate
+		noneEntry.onConfirm = delegate
 		{
 			WidgetStaffInRoom widgetStaffInRoom = GetInstance(0).gameObject.transform.parent.GetComponent<WidgetStaffInRoom>();
 			if (widgetStaffInRoom == null)
@@ -267,12 +267,12 @@ public class WidgetTeacherInRoom : WidgetUpdate
 			widgetStaffInRoom.Refresh();
 			CloseTeacherSelectMenu();
 		};
-		hUDEntryData.text = "$HUD_TEACHER_NONE";
-		hUDEntryData.status = 0;
-		hUDEntryData.subText = "";
-		hUDEntryData.subText2 = "";
-		Array.Resize(ref array, num + num2 + 1);
-		array[num + num2] = hUDEntryData;
+		noneEntry.text = "$HUD_TEACHER_NONE";
+		noneEntry.status = 0;
+		noneEntry.subText = "";
+		noneEntry.subText2 = "";
+		Array.Resize(ref entries, unassignedRowCount + otherRoomRowCount + 1);
+		entries[unassignedRowCount + otherRoomRowCount] = noneEntry;
 		HUDListData initialData = default(HUDListData);
 		initialData.onClose = delegate
 		{
@@ -280,14 +280,14 @@ public class WidgetTeacherInRoom : WidgetUpdate
 		};
 		initialData.onConfirm = delegate(int index)
 		{
-			// The last index is the "none" entry, and list4 follows the same order as the array,
+			// The last index is the "none" entry, and listedTeachers follows the same order as the array,
 			// so each index points at the teacher shown in that row.
-			if (index >= 0 && index < list4.Count)
+			if (index >= 0 && index < listedTeachers.Count)
 			{
-				AssignTeacherToActivity(list4[index]);
+				AssignTeacherToActivity(listedTeachers[index]);
 			}
 		};
-		initialData.entryData = array;
+		initialData.entryData = entries;
 		initialData.background = HUDBackground.SelectBackground;
 		initialData.bottomBarText = "$HUD_SELECT_STAFF";
 		initialData.title = "$HUD_STAFF";
@@ -327,11 +327,11 @@ public class WidgetTeacherInRoom : WidgetUpdate
 		{
 			return;
 		}
-		StaffInstance staff2 = lessonInstance.teacher;
-		if (staff2 != null)
+		StaffInstance previousTeacher = lessonInstance.teacher;
+		if (previousTeacher != null)
 		{
 			// The previous teacher's covering link is cleared before any reassignment.
-			staff2.SetIsCovering(null, BaseInstance.COVERING_GROUP.ACTIVITY);
+			previousTeacher.SetIsCovering(null, BaseInstance.COVERING_GROUP.ACTIVITY);
 			if (staff.SubstitutedActivities != null && staff.SubstitutedActivities.Count > 0)
 			{
 				staff.SubstitutedActivities.Clear();
@@ -343,17 +343,17 @@ public class WidgetTeacherInRoom : WidgetUpdate
 				// A full swap happens only when the old teacher can teach the subject of the new
 				// teacher's lesson; otherwise the new teacher is moved and the old lesson stays
 				// with them.
-				if (staff2.IsTeachingSubjectArea(originalLessonToSwapWith.Subject))
+				if (previousTeacher.IsTeachingSubjectArea(originalLessonToSwapWith.Subject))
 				{
 					ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
-					ApplicationManager.instance.Staff.ReAssignAcademicActivity(originalLessonToSwapWith, staff2, ignoreErrors: false, ignoreRoomErrors: true);
+					ApplicationManager.instance.Staff.ReAssignAcademicActivity(originalLessonToSwapWith, previousTeacher, ignoreErrors: false, ignoreRoomErrors: true);
 					// Outside real time in planning, the old teacher is recorded as substituting
 					// only when the swapped lesson is in the current time block.
 					if (ApplicationManager.instance.SceneType == GameState.SceneType.Planning && !ApplicationManager.instance.Date.InRealTime && currentTimeTableRange[ApplicationManager.instance.Date.Time()] == originalLessonToSwapWith)
 					{
 						GDSR_HUD_STAFF_IN_ROOM_ASSIGN_SUCCESS.Done(lessonInstance.room);
-						staff2.SubstitutedActivities.Add(lessonInstance);
-						staff2.SubstitutedAtLocation = originalLessonToSwapWith.room;
+						previousTeacher.SubstitutedActivities.Add(lessonInstance);
+						previousTeacher.SubstitutedAtLocation = originalLessonToSwapWith.room;
 					}
 					Refresh();
 					return;
@@ -362,8 +362,8 @@ public class WidgetTeacherInRoom : WidgetUpdate
 			ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
 			if (ApplicationManager.instance.SceneType == GameState.SceneType.Planning)
 			{
-				staff2.SubstitutedActivities.Add(lessonInstance);
-				staff2.SubstitutedAtLocation = _room;
+				previousTeacher.SubstitutedActivities.Add(lessonInstance);
+				previousTeacher.SubstitutedAtLocation = _room;
 			}
 			Refresh();
 		}
@@ -373,13 +373,13 @@ public class WidgetTeacherInRoom : WidgetUpdate
 			{
 				staff.SubstitutedActivities.Clear();
 			}
-			LessonInstance originalLessonToSwapWith2 = staff.GetOriginalLessonToSwapWith(lessonInstance);
-			if (originalLessonToSwapWith2 != null && originalLessonToSwapWith2.room != null)
+			LessonInstance originalLessonToSwapWith = staff.GetOriginalLessonToSwapWith(lessonInstance);
+			if (originalLessonToSwapWith != null && originalLessonToSwapWith.room != null)
 			{
 				ApplicationManager.instance.Staff.ReAssignAcademicActivity(lessonInstance, staff, ignoreErrors: false, ignoreRoomErrors: true);
 				// With no previous teacher, the new teacher's original lesson is left without a
 				// teacher.
-				ApplicationManager.instance.Staff.ReAssignAcademicActivity(originalLessonToSwapWith2, null, ignoreErrors: false, ignoreRoomErrors: true);
+				ApplicationManager.instance.Staff.ReAssignAcademicActivity(originalLessonToSwapWith, null, ignoreErrors: false, ignoreRoomErrors: true);
 				Refresh();
 				return;
 			}
