@@ -137,48 +137,48 @@ namespace JALTETOR
 			SimpleCurveEvaluator timeCurve = new SimpleCurveEvaluator(BELLENO.Core.Game.sm.abilityBalance.npcSpawnWeightTimeCurve);
 			// Minimum and maximum scores are tracked so the scores can be rescaled to the range
 			// 0..1.
-			float num = float.MaxValue;
-			float num2 = float.MinValue;
+			float minScore = float.MaxValue;
+			float maxScore = float.MinValue;
 			foreach (FloorAreaInstance cacheArea in _cacheAreas)
 			{
-				float num3 = distanceCurve.Evaluate(math.distance(position, (float3)cacheArea.Position));
-				float num4 = timeCurve.Evaluate((float)(BELLENO.Core.GOOSE.GraphUtility.runningTime - cacheArea.TimeSinceHumanSeen));
+				float distanceWeight = distanceCurve.Evaluate(math.distance(position, (float3)cacheArea.Position));
+				float timeWeight = timeCurve.Evaluate((float)(BELLENO.Core.GOOSE.GraphUtility.runningTime - cacheArea.TimeSinceHumanSeen));
 				// The score is the distance factor times the time factor, so a zero from either
 				// curve gives the area no weight.
-				float num5 = num3 * num4;
-				_weightedCacheDict.Add(cacheArea, num5);
-				num = math.min(num, num5);
-				num2 = math.max(num2, num5);
+				float score = distanceWeight * timeWeight;
+				_weightedCacheDict.Add(cacheArea, score);
+				minScore = math.min(minScore, score);
+				maxScore = math.max(maxScore, score);
 			}
 			// Equal scores would divide by zero below, so the pick falls back to a uniform random
 			// choice.
-			if (num == num2)
+			if (minScore == maxScore)
 			{
 				return _cacheAreas[UnityEngine.Random.Range(0, _cacheAreas.Count)];
 			}
-			foreach (FloorAreaInstance cacheArea2 in _cacheAreas)
+			foreach (FloorAreaInstance cacheArea in _cacheAreas)
 			{
 				// After rescaling, the lowest-scoring area gets weight 0 and can never be chosen.
 				// For example, scores 2, 4 and 6 become 0, 0.5 and 1.
-				_weightedCacheDict[cacheArea2] = (_weightedCacheDict[cacheArea2] - num) / (num2 - num);
+				_weightedCacheDict[cacheArea] = (_weightedCacheDict[cacheArea] - minScore) / (maxScore - minScore);
 			}
-			float num6 = 0f;
+			float totalWeight = 0f;
 			foreach (KeyValuePair<FloorAreaInstance, float> item in _weightedCacheDict)
 			{
-				num6 += item.Value;
+				totalWeight += item.Value;
 			}
-			// This is a roulette pick over a total of num6. With weights 0, 0.5 and 1, a roll of
-			// 0.6 selects the third area.
-			float num7 = ((float)UnityEngine.Random.value * num6);
+			// This is a roulette pick over a total of totalWeight. With weights 0, 0.5 and 1, a
+			// roll of 0.6 selects the third area.
+			float roll = (UnityEngine.Random.value * totalWeight);
 			foreach (KeyValuePair<FloorAreaInstance, float> item2 in _weightedCacheDict)
 			{
-				num7 -= item2.Value;
-				if (num7 <= 0f)
+				roll -= item2.Value;
+				if (roll <= 0f)
 				{
 					return item2.Key;
 				}
 			}
-			// This is reached only if rounding leaves num7 above zero after every weight has been
+			// This is reached only if rounding leaves roll above zero after every weight has been
 			// subtracted.
 			return null;
 		}

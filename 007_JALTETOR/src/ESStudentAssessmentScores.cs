@@ -34,55 +34,55 @@ namespace JALTETOR
 		/// </summary>
 		public static float GetEffectiveAssessmentTime(ECCourse ecCourse, ECStudent ecStudent, out float timeOnCourseSecs, out float timeInMedicalConsultationFactor, out float timeOnCourseFactor)
 		{
-			float num = 31536000f;
+			float secondsPerYear = 31536000f;
 			ESScheduleDateRange eSScheduleDateRange = EntityManagerQuery.GetSingleton<ESScheduleDateRange>();
 			// Seconds of the year not yet covered by the schedule: 31536000 is a 365-day year,
 			// less the periods that come before week 1.
-			float secondsIntoYear = num - (float)eSScheduleDateRange.NumberOfPeriods * EntityManagerQuery.GetSingleton<ESScheduleConstants>().PeriodDurationInSeconds * (float)eSScheduleDateRange.PeriodAtBeginningOfWeek1;
+			float secondsIntoYear = secondsPerYear - (float)eSScheduleDateRange.NumberOfPeriods * EntityManagerQuery.GetSingleton<ESScheduleConstants>().PeriodDurationInSeconds * (float)eSScheduleDateRange.PeriodAtBeginningOfWeek1;
 			return GetEffectiveAssessmentTime(ecCourse, ecStudent, eSScheduleDateRange.IsSummerBreak, secondsIntoYear, eSScheduleDateRange.NumberOfPeriods, EntityManagerQuery.GetSingleton<ESScheduleConstants>().PeriodDurationInSeconds, out timeOnCourseSecs, out timeInMedicalConsultationFactor, out timeOnCourseFactor);
 		}
 
 		private static float GetEffectiveAssessmentTime(ECCourse ecCourse, ECStudent ecStudent, bool bIsSummerBreak, float secondsIntoYear, float academicPeriodsPerYear, float periodDurationInSeconds, out float timeOnCourseSecs, out float timeInMedicalConsultationFactor, out float timeOnCourseFactor)
 		{
-			float num = 31536000f;
+			float secondsPerYear = 31536000f;
 			global::XPConstants xPConstants = ESConstantDatabase.ConstantDatabase.Singleton.XPConstants;
-			float num2 = 0f;
-			float num3 = 0f;
+			float effectiveTime = 0f;
+			float windowSeconds = 0f;
 			float num4 = 0f;
 			if (ecStudent.TimeOnCourseSince >= 0 && ecStudent.TimeOnCourseComponent)
 			{
 				if (bIsSummerBreak)
 				{
-					int num5 = 12;
+					int summerBreakPeriods = 12;
 					// Summer-break window: twelve periods plus enough extra periods to cover any
 					// time past the academic periods, rounded up and never negative.
-					float num6 = secondsIntoYear - academicPeriodsPerYear * periodDurationInSeconds * num5;
-					int num7 = math.max(0, (int)math.ceil(num6 / (periodDurationInSeconds * (float)num5)));
+					float overflowSeconds = secondsIntoYear - academicPeriodsPerYear * periodDurationInSeconds * summerBreakPeriods;
+					int extraPeriods = math.max(0, (int)math.ceil(overflowSeconds / (periodDurationInSeconds * (float)summerBreakPeriods)));
 					// With 12 periods of 100 s and no overflow, the window is 1200 s.
-					float num8 = (num5 + num7) * periodDurationInSeconds;
-					num2 = ecStudent.CalculateTimeOnCourse(num8, ecCourse.StartOfYearForAssessmentInSeconds, CourseType.IsAssessmentType(ecCourse.Type));
-					num3 = num8;
+					float summerWindowSeconds = (summerBreakPeriods + extraPeriods) * periodDurationInSeconds;
+					effectiveTime = ecStudent.CalculateTimeOnCourse(summerWindowSeconds, ecCourse.StartOfYearForAssessmentInSeconds, CourseType.IsAssessmentType(ecCourse.Type));
+					windowSeconds = summerWindowSeconds;
 				}
 				else
 				{
-					// num2 is still zero here, so the window is the whole 365-day year.
-					num3 = num - num2;
-					num2 = ecStudent.CalculateTimeOnCourse(num3, ecCourse.StartOfYearForAssessmentInSeconds, CourseType.IsAssessmentType(ecCourse.Type));
+					// effectiveTime is still zero here, so the window is the whole 365-day year.
+					windowSeconds = secondsPerYear - effectiveTime;
+					effectiveTime = ecStudent.CalculateTimeOnCourse(windowSeconds, ecCourse.StartOfYearForAssessmentInSeconds, CourseType.IsAssessmentType(ecCourse.Type));
 				}
-				timeOnCourseSecs = num2;
+				timeOnCourseSecs = effectiveTime;
 				// The medical-consultation factor runs from 0.5 with no visits to 1.0 once the
 				// divider is reached.
-				float num9 = (timeInMedicalConsultationFactor = Mathf.Clamp(ecStudent.TimeInMedicalConsultation / xPConstants.TimeInMedicalConsultationDivider, 0f, 1f) * 0.5f + 0.5f);
+				float medicalConsultationFactor = (timeInMedicalConsultationFactor = Mathf.Clamp(ecStudent.TimeInMedicalConsultation / xPConstants.TimeInMedicalConsultationDivider, 0f, 1f) * 0.5f + 0.5f);
 				// Time on course counts only once it reaches TimeOnCourse1; below that the factor
 				// is zero.
-				float num10 = (timeOnCourseFactor = ((!((bool)ecStudent.TimeOnCourseComponent && ecStudent.TimeOnCourse >= xPConstants.TimeOnCourse1)) ? 0f : 1f));
-				float num11 = num2 * num9 * num10;
+				float courseTimeFactor = (timeOnCourseFactor = ((!(ecStudent.TimeOnCourseComponent && ecStudent.TimeOnCourse >= xPConstants.TimeOnCourse1)) ? 0f : 1f));
+				float weightedTime = effectiveTime * medicalConsultationFactor * courseTimeFactor;
 				// XPMultiplierLerp picks between raw time (0) and time scaled by both factors (1).
-				num2 = math.lerp(num2, num11, ecCourse.XPMultiplierLerp);
+				effectiveTime = math.lerp(effectiveTime, weightedTime, ecCourse.XPMultiplierLerp);
 				// TimeOnCourse is kept between TimeOnCourseSince and the window length, which is
 				// floored at zero.
-				ecStudent.TimeOnCourse = Mathf.Clamp(ecStudent.TimeOnCourse, ecStudent.TimeOnCourseSince, math.max(0f, num3));
-				return num2;
+				ecStudent.TimeOnCourse = Mathf.Clamp(ecStudent.TimeOnCourse, ecStudent.TimeOnCourseSince, math.max(0f, windowSeconds));
+				return effectiveTime;
 			}
 			// Students with no time-on-course record, or a negative TimeOnCourseSince, get zero
 			// for every output.
@@ -103,10 +103,10 @@ namespace JALTETOR
 			// positive.
 			totalTime = math.max(timeInClass, minTotalTime);
 			// With a bonus of 0.2 and an outcome of 0.1, the multiplier is 1.3.
-			float num = 1f + course.XPBonusPercentage + outcomeScore;
-			totalXP = xpLevel.XP * course.XPMultiplier * totalTime * num;
+			float bonusMultiplier = 1f + course.XPBonusPercentage + outcomeScore;
+			totalXP = xpLevel.XP * course.XPMultiplier * totalTime * bonusMultiplier;
 			bonusXP = totalXP * course.XPMultiplier * course.XPBonusPercentage;
-			averageXPPerSecond = xpLevel.XP * course.XPMultiplier * num;
+			averageXPPerSecond = xpLevel.XP * course.XPMultiplier * bonusMultiplier;
 			return totalXP / totalTime;
 		}
 	}

@@ -100,33 +100,33 @@ namespace JALTETOR
 			get
 			{
 				string originalContent;
-				string text;
-				string text2;
-				string text3;
-				string text4;
+				string term;
+				string owner;
+				string displayString;
+				string translation;
 				string key;
-				object[] array;
-				switch (LocalisationUtils.TryGetText(Name, out originalContent, out text, out text2, out text3, out text4))
+				object[] formatArgs;
+				switch (LocalisationUtils.TryGetText(Name, out originalContent, out term, out owner, out displayString, out translation))
 				{
 				case LocalisationUtils.StringSourceCategory.Null:
 				case LocalisationUtils.StringSourceCategory.EmptyContent:
 					// Derived key comes from the asset's name, so renaming the asset changes which
 					// term is looked up.
 					key = LocalisationUtils.GetFullTermKey(base.name, TermCategories.OBJECTIVES_NAMES);
-					array = new object[2] { text2, text };
+					formatArgs = new object[2] { owner, term };
 					break;
 				case LocalisationUtils.StringSourceCategory.ErrorSource:
 				case LocalisationUtils.StringSourceCategory.ErrorTermNotFound:
 				case LocalisationUtils.StringSourceCategory.ErrorTermNotTranslated:
-					key = text3;
-					array = new object[2] { text2, text };
+					key = displayString;
+					formatArgs = new object[2] { owner, term };
 					break;
 				default:
-					return text4;
+					return translation;
 				}
 				// Formatting with parameters off passes the two values as format arguments only,
 				// and the result is tagged with the asset name and key so gaps stand out in text.
-				return LocalisationUtils.WrapInMissingDataTag(I2.Loc.ScriptLocalization.Format(key, array, parameters: false), base.name, key, text2, text);
+				return LocalisationUtils.WrapInMissingDataTag(I2.Loc.ScriptLocalization.Format(key, formatArgs, parameters: false), base.name, key, owner, term);
 			}
 		}
 
@@ -164,7 +164,7 @@ namespace JALTETOR
 			{
 				return null;
 			}
-			string text = "";
+			string rewardsText = "";
 			for (int i = 0; i < rewards.Length; i++)
 			{
 				// Only item rewards are joined with the onwards separator; other reward kinds are
@@ -174,16 +174,16 @@ namespace JALTETOR
 					RewardItem rewardItem = rewards[i] as RewardItem;
 					// Quantity 1 shows the bare item name; larger quantities show the name plus
 					// N-1, so 3 items read as name +2.
-					string text2 = ((rewardItem.ItemQuantity == 1) ? rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetLocalisedString() : (I2.Loc.ScriptLocalization.Format("Objective/RewardsStart2", rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetLocalisedString()) + I2.Loc.ScriptLocalization.Format("Terms/PlusN", rewardItem.ItemQuantity - 1) + I2.Loc.ScriptLocalization.Get("Objective/RewardsEnd2")));
+					string itemText = ((rewardItem.ItemQuantity == 1) ? rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetLocalisedString() : (I2.Loc.ScriptLocalization.Format("Objective/RewardsStart2", rewardItem.RewardItemDefinition.UIViewData.Link.LocalisedString.GetLocalisedString()) + I2.Loc.ScriptLocalization.Format("Terms/PlusN", rewardItem.ItemQuantity - 1) + I2.Loc.ScriptLocalization.Get("Objective/RewardsEnd2")));
 					// The first entry gets no leading separator, so a list never starts with one.
-					text = ((i != 0) ? (text + I2.Loc.ScriptLocalization.Format("Objective/RewardsItemOnwards", text2)) : (text + text2));
+					rewardsText = ((i != 0) ? (rewardsText + I2.Loc.ScriptLocalization.Format("Objective/RewardsItemOnwards", itemText)) : (rewardsText + itemText));
 				}
 				else
 				{
-					text = text + I2.Loc.ScriptLocalization.Format("Objective/RewardsStart2", rewards[i].DisplayText) + I2.Loc.ScriptLocalization.Get("Objective/RewardsEnd2");
+					rewardsText = rewardsText + I2.Loc.ScriptLocalization.Format("Objective/RewardsStart2", rewards[i].DisplayText) + I2.Loc.ScriptLocalization.Get("Objective/RewardsEnd2");
 				}
 			}
-			return text;
+			return rewardsText;
 		}
 
 		/// <summary>
@@ -193,29 +193,29 @@ namespace JALTETOR
 		public virtual string GetDescriptionString(Objective objective, IReward[] rewards)
 		{
 			string originalContent;
-			string text;
-			string text2;
-			string text3;
-			string text4;
+			string term;
+			string owner;
+			string displayString;
+			string translation;
 			string key;
-			object[] array;
-			switch (LocalisationUtils.TryGetText(Description, out originalContent, out text, out text2, out text3, out text4))
+			object[] formatArgs;
+			switch (LocalisationUtils.TryGetText(Description, out originalContent, out term, out owner, out displayString, out translation))
 			{
 			case LocalisationUtils.StringSourceCategory.Null:
 			case LocalisationUtils.StringSourceCategory.EmptyContent:
 				key = LocalisationUtils.GetFullTermKey(base.name, TermCategories.OBJECTIVES_DESCRIPTIONS);
-				array = new object[2] { text2, text };
+				formatArgs = new object[2] { owner, term };
 				break;
 			case LocalisationUtils.StringSourceCategory.ErrorSource:
 			case LocalisationUtils.StringSourceCategory.ErrorTermNotFound:
 			case LocalisationUtils.StringSourceCategory.ErrorTermNotTranslated:
-				key = text3;
-				array = new object[2] { text2, text };
+				key = displayString;
+				formatArgs = new object[2] { owner, term };
 				break;
 			default:
-				return text4;
+				return translation;
 			}
-			return LocalisationUtils.WrapInMissingDataTag(I2.Loc.ScriptLocalization.Format(key, array, parameters: false), base.name, key, text2, text);
+			return LocalisationUtils.WrapInMissingDataTag(I2.Loc.ScriptLocalization.Format(key, formatArgs, parameters: false), base.name, key, owner, term);
 		}
 
 		public string ValidationText { get; set; }

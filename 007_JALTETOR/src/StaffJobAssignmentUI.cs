@@ -177,10 +177,10 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         _janitorJobTypes = new List<StaffJobType>();
         // Every job type goes to exactly one tab: tutor jobs first, then cleaning jobs, and
         // everything else to assistants.
-        List<StaffJobType> list = new List<StaffJobType>(StaffJobType.All.Data);
-        for (int i = 0; i < list.Count; i++)
+        List<StaffJobType> allJobTypes = new List<StaffJobType>(StaffJobType.All.Data);
+        for (int i = 0; i < allJobTypes.Count; i++)
         {
-            StaffJobType staffJobType = list[i];
+            StaffJobType staffJobType = allJobTypes[i];
             if (staffJobType.IsTutorJob)
             {
                 _teacherJobTypes.Add(staffJobType);
@@ -296,7 +296,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         {
             SelectRow(0);
         }
-        List<StaffJobType> list;
+        List<StaffJobType> jobTypes;
         if ((!force && tab == _currentTab) || !StaffManager.Exists)
         {
             return;
@@ -305,15 +305,15 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         switch (_currentTab)
         {
             case Tab.Teachers:
-                list = _teacherJobTypes;
+                jobTypes = _teacherJobTypes;
                 _tabTitle.SetText(ScriptLocalization.JobAssignment_TabTeachers);
                 break;
             case Tab.Assistants:
-                list = _assistantJobTypes;
+                jobTypes = _assistantJobTypes;
                 _tabTitle.SetText(ScriptLocalization.JobAssignment_TabAssistants);
                 break;
             case Tab.Janitors:
-                list = _janitorJobTypes;
+                jobTypes = _janitorJobTypes;
                 _tabTitle.SetText(ScriptLocalization.JobAssignment_TabJanitors);
                 break;
             default:
@@ -325,21 +325,21 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         // Each tab must supply exactly one job type per header icon, so the header array length
         // and every tab's job list length must match; otherwise the menu throws instead of leaving
         // headers unset or indexing past the list.
-        if (list.Count != _jobHeaders.Length)
+        if (jobTypes.Count != _jobHeaders.Length)
         {
             throw new InvalidOperationException();
         }
         for (int i = 0; i < _jobHeaders.Length; i++)
         {
-            _jobHeaders[i].JobType = list[i];
+            _jobHeaders[i].JobType = jobTypes[i];
             _jobHeaders[i].HideTooltip();
         }
-        // The flag is true if any of level, name or salary is currently sorted ascending; the
-        // filter is then cleared and only an ascending name sort is restored, so every other sort
-        // setting is dropped on a tab switch.
-        bool flag = (_sortFilter.HasSortType(HubMenuListSortFilter.SortSetting.Type.Level) && _sortFilter.IsAsc(HubMenuListSortFilter.SortSetting.Type.Level)) || (_sortFilter.HasSortType(HubMenuListSortFilter.SortSetting.Type.Name) && _sortFilter.IsAsc(HubMenuListSortFilter.SortSetting.Type.Name)) || (_sortFilter.HasSortType(HubMenuListSortFilter.SortSetting.Type.Salary) && _sortFilter.IsAsc(HubMenuListSortFilter.SortSetting.Type.Salary));
+        // anyAscendingSort is true if any of level, name or salary is currently sorted ascending;
+        // the filter is then cleared and only an ascending name sort is restored, so every other
+        // sort setting is dropped on a tab switch.
+        bool anyAscendingSort = (_sortFilter.HasSortType(HubMenuListSortFilter.SortSetting.Type.Level) && _sortFilter.IsAsc(HubMenuListSortFilter.SortSetting.Type.Level)) || (_sortFilter.HasSortType(HubMenuListSortFilter.SortSetting.Type.Name) && _sortFilter.IsAsc(HubMenuListSortFilter.SortSetting.Type.Name)) || (_sortFilter.HasSortType(HubMenuListSortFilter.SortSetting.Type.Salary) && _sortFilter.IsAsc(HubMenuListSortFilter.SortSetting.Type.Salary));
         _sortFilter.Clear();
-        if (flag)
+        if (anyAscendingSort)
         {
             _sortFilter.Add(new HubMenuListSortFilter.SortSetting(HubMenuListSortFilter.SortSetting.Type.Name, isAsc: true, clearExistingIfNoStacking: false));
         }
@@ -358,7 +358,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         UINavigationFocus currentFocus = Core.Input.CurrentFocus;
         if (currentFocus == null)
         {
-            if (!(_menuLocalNav.FocusedElement is UITab uITab))
+            if (!(_menuLocalNav.FocusedElement is UITab focusedTab))
             {
                 _inputPromptState = EInputPromptState.NonActionable;
                 _inputPrompt.HidePrompt();
@@ -369,11 +369,11 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
                 _inputPromptState = EInputPromptState.NonActionable;
                 // Any focused tab that is neither teachers nor assistants is treated as the
                 // janitors tab.
-                UITab uITab2 = ((uITab == _tabTeachers.TabElement) ? _tabTeachers.TabElement : ((!(uITab == _tabAssistants.TabElement)) ? _tabJanitors.TabElement : _tabAssistants.TabElement));
+                UITab promptTab = ((focusedTab == _tabTeachers.TabElement) ? _tabTeachers.TabElement : ((!(focusedTab == _tabAssistants.TabElement)) ? _tabJanitors.TabElement : _tabAssistants.TabElement));
                 HubMenuInputPrompt inputPrompt = _inputPrompt;
                 HubMenuInputPrompt.PromptData promptData = new HubMenuInputPrompt.PromptData();
-                promptData.InputAction = uITab2.Action;
-                promptData.Text = uITab2.Text;
+                promptData.InputAction = promptTab.Action;
+                promptData.Text = promptTab.Text;
                 inputPrompt.ShowPrompt(promptData);
                 _listSearchBarUI.Hide();
             }
@@ -446,7 +446,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
 
     private void RefreshListData()
     {
-        List<StaffListCommon.RowData> list = StaffListCommon.SetupListData(_currentTab switch
+        List<StaffListCommon.RowData> rows = StaffListCommon.SetupListData(_currentTab switch
         {
             Tab.Teachers => StaffManager.Instance.AllTeachingStaff, 
             Tab.Assistants => StaffManager.Instance.AllGeneralStaff, 
@@ -455,26 +455,26 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         }, (_currentTab == Tab.Teachers) ? _teacherJobTypes : ((_currentTab == Tab.Assistants) ? _assistantJobTypes : _janitorJobTypes), _sortFilter, _listSearchBarUI.CurrentQuery);
         // The previous selection is kept if it still fits the new list, and otherwise falls back
         // to row 0, e.g. index 7 with 5 rows becomes 0.
-        int num = _selectedRowIndex;
-        if (num >= list.Count)
+        int rowToSelect = _selectedRowIndex;
+        if (rowToSelect >= rows.Count)
         {
-            num = 0;
+            rowToSelect = 0;
         }
         _data.Clear();
-        _data.AddRange(list);
+        _data.AddRange(rows);
         // Pools are rebuilt only after _data is refilled, because the scroll view reads items back
         // through GetItemData and GetItemDataCount.
         _scrollViewContent.RefreshItems();
         foreach (ScrollViewItem item in _scrollViewContent.Items)
         {
-            StaffJobAssignmentUI_ListMember obj = (StaffJobAssignmentUI_ListMember)item;
-            obj.Interactable = true;
-            obj.RefreshState(bSelectTopElement: false);
+            StaffJobAssignmentUI_ListMember listMember = (StaffJobAssignmentUI_ListMember)item;
+            listMember.Interactable = true;
+            listMember.RefreshState(bSelectTopElement: false);
         }
         RefreshJobHeaderWarnings();
-        if (num < _scrollViewContent.Items.Count)
+        if (rowToSelect < _scrollViewContent.Items.Count)
         {
-            SelectRow(num);
+            SelectRow(rowToSelect);
         }
     }
 
@@ -519,18 +519,18 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         // refreshes its numbers when that state flips, and the row is re-selected just once per
         // pass.
         bool[] jobHeaderHasAnyAssignedCache = _jobHeaderHasAnyAssignedCache;
-        bool flag = false;
+        bool anyStateChanged = false;
         for (int i = 0; i < _jobHeaders.Length; i++)
         {
-            bool flag2 = StaffController.Instance.AnyJobAssignments(_jobHeaders[i].JobType);
-            if (jobHeaderHasAnyAssignedCache[i] != flag2)
+            bool hasAnyAssigned = StaffController.Instance.AnyJobAssignments(_jobHeaders[i].JobType);
+            if (jobHeaderHasAnyAssignedCache[i] != hasAnyAssigned)
             {
                 _jobHeaders[i].RefreshNumbers();
-                jobHeaderHasAnyAssignedCache[i] = flag2;
-                flag = true;
+                jobHeaderHasAnyAssignedCache[i] = hasAnyAssigned;
+                anyStateChanged = true;
             }
         }
-        if (flag && _selectedRowIndex < _scrollViewContent.Items.Count)
+        if (anyStateChanged && _selectedRowIndex < _scrollViewContent.Items.Count)
         {
             SelectRow(_selectedRowIndex);
         }
@@ -612,13 +612,13 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
             // Rows with any warning offer improving an existing qualification, and rows with none
             // offer adding a new one. Each prompt is only shown again when the state actually
             // changes, so it is not re-shown every frame.
-            bool flag = staffJobAssignmentUI_ListMember.RowData.Warnings != StaffListCommon.ERowWarning.None;
+            bool hasWarnings = staffJobAssignmentUI_ListMember.RowData.Warnings != StaffListCommon.ERowWarning.None;
             if (!StaffManager.Instance.InMode_StaffSelection(TabToStaffType(_currentTab)))
             {
                 _inputPromptState = EInputPromptState.NonActionable;
                 _inputPrompt.HidePrompt();
             }
-            else if (flag)
+            else if (hasWarnings)
             {
                 if (_inputPromptState != EInputPromptState.UpdateQualification)
                 {
@@ -634,7 +634,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         }
         else if (currentFocus is StaffJobAssignmentUI_HeaderJobIcon staffJobAssignmentUI_HeaderJobIcon)
         {
-            bool flag2 = staffJobAssignmentUI_HeaderJobIcon.HasAssignedStaff();
+            bool hasAssignedStaff = staffJobAssignmentUI_HeaderJobIcon.HasAssignedStaff();
             if (!StaffManager.Instance.InMode_StaffSelection(TabToStaffType(_currentTab)))
             {
                 _inputPromptState = EInputPromptState.NonActionable;
@@ -644,7 +644,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
             {
                 // An exhausted header can only toggle assignments when someone already holds the
                 // job; otherwise it has no action.
-                if (flag2)
+                if (hasAssignedStaff)
                 {
                     if (_inputPromptState != EInputPromptState.ToggleJobAssignment)
                     {
@@ -658,7 +658,7 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
                     _inputPrompt.HidePrompt();
                 }
             }
-            else if (flag2)
+            else if (hasAssignedStaff)
             {
                 if (_inputPromptState != EInputPromptState.ToggleJobAssignment)
                 {
@@ -689,15 +689,15 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
         // A removed staff member is taken out of both _data and the scroll view at the same index,
         // keeping the two lists aligned. Selection then moves to the same index, clamped to the
         // new last row, and is skipped when the list is now empty.
-        int num = _data.FindIndex((StaffListCommon.RowData data) => data.Staff == e.Staff);
-        if (num >= 0)
+        int removedIndex = _data.FindIndex((StaffListCommon.RowData data) => data.Staff == e.Staff);
+        if (removedIndex >= 0)
         {
-            _data.RemoveAt(num);
-            _scrollViewContent.RemoveAt(num);
-            int num2 = Mathf.Min(num, _scrollViewContent.Items.Count - 1);
-            if (num2 >= 0)
+            _data.RemoveAt(removedIndex);
+            _scrollViewContent.RemoveAt(removedIndex);
+            int nextIndex = Mathf.Min(removedIndex, _scrollViewContent.Items.Count - 1);
+            if (nextIndex >= 0)
             {
-                SelectRow(num2);
+                SelectRow(nextIndex);
             }
         }
         RefreshJobHeaders();
@@ -707,15 +707,15 @@ public partial class StaffJobAssignmentUI : AnimatedMenuBase, IScrollViewContent
     private void OnStaffDestroyed(global::JALTETOR.CharacterEvents.Staff.Destroyed e)
     {
         // Same removal path as for a fired staff member, so the two lists stay index-aligned.
-        int num = _data.FindIndex((StaffListCommon.RowData data) => data.Staff == e.Staff);
-        if (num >= 0)
+        int removedIndex = _data.FindIndex((StaffListCommon.RowData data) => data.Staff == e.Staff);
+        if (removedIndex >= 0)
         {
-            _data.RemoveAt(num);
-            _scrollViewContent.RemoveAt(num);
-            int num2 = Mathf.Min(num, _scrollViewContent.Items.Count - 1);
-            if (num2 >= 0)
+            _data.RemoveAt(removedIndex);
+            _scrollViewContent.RemoveAt(removedIndex);
+            int nextIndex = Mathf.Min(removedIndex, _scrollViewContent.Items.Count - 1);
+            if (nextIndex >= 0)
             {
-                SelectRow(num2);
+                SelectRow(nextIndex);
             }
         }
         RefreshJobHeaders();
