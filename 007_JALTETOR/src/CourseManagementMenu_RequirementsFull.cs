@@ -122,11 +122,11 @@ namespace JALTETOR
 			this._imageOperationHandles = new List<SpriteAsyncOperationHandle>();
 			this._teachers.Clear();
 			this._rooms.Clear();
-			using (List<StaffInstance>.Enumerator enumerator = teachers.GetEnumerator())
+			using (List<StaffInstance>.Enumerator teacherEnumerator = teachers.GetEnumerator())
 			{
-				while (enumerator.MoveNext())
+				while (teacherEnumerator.MoveNext())
 				{
-					StaffInstance staffInstance = enumerator.Current;
+					StaffInstance staffInstance = teacherEnumerator.Current;
 					if (!this._teachers.ContainsKey(staffInstance.Config.Profession))
 					{
 						this._teachers.Add(staffInstance.Config.Profession, 0);
@@ -136,11 +136,11 @@ namespace JALTETOR
 					this._teachers[staffInstance.Config.Profession]++;
 				}
 			}
-			using (List<RoomInstance>.Enumerator enumerator2 = rooms.GetEnumerator())
+			using (List<RoomInstance>.Enumerator roomEnumerator = rooms.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (roomEnumerator.MoveNext())
 				{
-					RoomInstance roomInstance = enumerator2.Current;
+					RoomInstance roomInstance = roomEnumerator.Current;
 					if (!this._rooms.ContainsKey(roomInstance.Config.RoomDefinition))
 					{
 						this._rooms.Add(roomInstance.Config.RoomDefinition, 0);
@@ -163,16 +163,16 @@ namespace JALTETOR
 			// Indices let CreateItem reuse existing children in order before instantiating new
 			// ones. Extra children from a longer earlier list are not removed.
 			int roomIndex = 0;
-			foreach (KeyValuePair<RoomDefinition, int> keyValuePair in this._rooms)
+			foreach (KeyValuePair<RoomDefinition, int> roomEntry in this._rooms)
 			{
-				UIUtil.GetAtlasedSpriteFromRoom(keyValuePair.Key);
-				this.CreateItem(keyValuePair.Key.LocalisedName.GetLocalisedString(), keyValuePair.Key.Facility.IconReferenceSafe, keyValuePair.Value, this._rootRooms, ref roomIndex);
+				UIUtil.GetAtlasedSpriteFromRoom(roomEntry.Key);
+				this.CreateItem(roomEntry.Key.LocalisedName.GetLocalisedString(), roomEntry.Key.Facility.IconReferenceSafe, roomEntry.Value, this._rootRooms, ref roomIndex);
 			}
 			int teacherIndex = 0;
-			foreach (KeyValuePair<QualificationDefinition, int> keyValuePair2 in this._teachers)
+			foreach (KeyValuePair<QualificationDefinition, int> teacherEntry in this._teachers)
 			{
-				UIUtil.GetAtlasedSpriteFromProfession(keyValuePair2.Key);
-				this.CreateItem(keyValuePair2.Key.ProfessionRole.GetLocalisedString(), keyValuePair2.Key.IconReferenceSafe, keyValuePair2.Value, this._rootTeachers, ref teacherIndex);
+				UIUtil.GetAtlasedSpriteFromProfession(teacherEntry.Key);
+				this.CreateItem(teacherEntry.Key.ProfessionRole.GetLocalisedString(), teacherEntry.Key.IconReferenceSafe, teacherEntry.Value, this._rootTeachers, ref teacherIndex);
 			}
 		}
 
@@ -266,18 +266,18 @@ namespace JALTETOR
 				{
 					if (this._scrollFocused != null)
 					{
-						Scrollbar scrollFocused = this._scrollFocused;
+						Scrollbar focusedScrollbar = this._scrollFocused;
 						// Arrow keys scroll by one scrollbar size per second, clamped to the range
 						// 0 to 1.
-						scrollFocused.value -= Time.deltaTime * this._scrollFocused.size;
+						focusedScrollbar.value -= Time.deltaTime * this._scrollFocused.size;
 						this._scrollFocused.value = Mathf.Max(0f, this._scrollFocused.value);
 						return;
 					}
 				}
 				else if (Input.GetKey(KeyCode.RightArrow) && this._scrollFocused != null)
 				{
-					Scrollbar scrollFocused2 = this._scrollFocused;
-					scrollFocused2.value += Time.deltaTime * this._scrollFocused.size;
+					Scrollbar focusedScrollbar = this._scrollFocused;
+					focusedScrollbar.value += Time.deltaTime * this._scrollFocused.size;
 					this._scrollFocused.value = Mathf.Min(1f, this._scrollFocused.value);
 				}
 			}

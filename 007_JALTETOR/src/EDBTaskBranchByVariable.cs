@@ -82,19 +82,19 @@ namespace JALTETOR
 
         public void SetBlob(ref TaskBranchByVariableBlob blob, BlobBuilder builder, Graph graph)
         {
-            ref TaskBranchByVariableBlob reference = ref blob;
+            ref TaskBranchByVariableBlob intBlobRef = ref blob;
             // A null range list gives a null list here, which Construct turns into an empty blob
             // list, as it does an empty one.
-            List<IntPick> list = IntRanges?.ConvertAll((RangeIntDefinition x) => x.ToBlittable());
+            List<IntPick> intPicks = IntRanges?.ConvertAll((RangeIntDefinition x) => x.ToBlittable());
             // Each range kind gets its own blob list, so a task keeps int, float and bool ranges
             // side by side whatever VariableType holds.
-            builder.Construct(ref reference.IntPicks, list?.ToArray());
-            ref TaskBranchByVariableBlob reference2 = ref blob;
-            List<FloatPick> list2 = FloatRanges?.ConvertAll((RangeFloatDefinition x) => x.ToBlittable());
-            builder.Construct(ref reference2.FloatPicks, list2?.ToArray());
-            ref TaskBranchByVariableBlob reference3 = ref blob;
-            List<BoolPick> list3 = BoolRanges?.ConvertAll((RangeBoolDefinition x) => x.ToBlittable());
-            builder.Construct(ref reference3.BoolPicks, list3?.ToArray());
+            builder.Construct(ref intBlobRef.IntPicks, intPicks?.ToArray());
+            ref TaskBranchByVariableBlob floatBlobRef = ref blob;
+            List<FloatPick> floatPicks = FloatRanges?.ConvertAll((RangeFloatDefinition x) => x.ToBlittable());
+            builder.Construct(ref floatBlobRef.FloatPicks, floatPicks?.ToArray());
+            ref TaskBranchByVariableBlob boolBlobRef = ref blob;
+            List<BoolPick> boolPicks = BoolRanges?.ConvertAll((RangeBoolDefinition x) => x.ToBlittable());
+            builder.Construct(ref boolBlobRef.BoolPicks, boolPicks?.ToArray());
         }
 
         public override List<StaticString> GetEvents()

@@ -37,11 +37,11 @@ namespace JALTETOR {
             if ( item.WardBed != GameItemInstance . EWardBedAssignment . Patient ) {
                 return true ;
             }
-            foreach ( var item2 in item.Interactions ) {
+            foreach ( var interaction in item.Interactions ) {
                 // Takes only the first flagged interaction; a patient bed with none flagged is
                 // rejected.
-                if ( item2 . LocalPatientStruct [ 0 ] == true ) {
-                    patientInteraction = item2 ;
+                if ( interaction . LocalPatientStruct [ 0 ] == true ) {
+                    patientInteraction = interaction ;
                     break ;
                 }
             }

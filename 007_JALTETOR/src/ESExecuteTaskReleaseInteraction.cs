@@ -54,8 +54,7 @@ namespace JALTETOR
         {
             base.OnCreate();
             int num = 2;
-            List<ProfilerMarker> list = new List<ProfilerMarker>(num);
-            _profile = list;
+            _profile = new List<ProfilerMarker>(num);
         }
 
         /// <summary>
@@ -82,7 +81,7 @@ namespace JALTETOR
                         // Frame time is divided by the graph's TimeScale, a zero scale gives 0 and
                         // a negative scale counts as 1. For example, DeltaTime 0.02 with TimeScale 2
                         // gives 0.01, and with TimeScale -1 it gives 0.02.
-                        if (!taskControls[task.IdxInGraph].ReadyCheck(World.Time, (float)(graph.TimeScale == 0 ? 0f : (float)World.Time.DeltaTime / (graph.TimeScale > 0 ? graph.TimeScale : 1.0f)), task.KeepRunningIfComplete))
+                        if (!taskControls[task.IdxInGraph].ReadyCheck(World.Time, (graph.TimeScale == 0 ? 0f : World.Time.DeltaTime / (graph.TimeScale > 0 ? graph.TimeScale : 1.0f)), task.KeepRunningIfComplete))
                         {
                             continue;
                         }
@@ -91,9 +90,9 @@ namespace JALTETOR
                         // straight away.
                         taskControls[task.IdxInGraph] = taskControls[task.IdxInGraph].DeferExecute(graph.TimeScale);
 
-                        // char2 is a copy taken before Start, so the interaction stored below is
+                        // characterData is a copy taken before Start, so the interaction stored below is
                         // the one current before ExitInteraction.
-                        var char2 = EntityManager.GetComponentData<Char>(task.Character.StaticValue);
+                        var characterData = EntityManager.GetComponentData<Char>(task.Character.StaticValue);
                         Social socialGroup = default(Social);
 
                         // Exit-graph releases are queued whether or not Social is found. Start
@@ -101,24 +100,24 @@ namespace JALTETOR
                         if (task.ExitGraph)
                         {
                             Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.IdxInGraph));
-                            DeferredRelease item = new DeferredRelease()
+                            DeferredRelease release = new DeferredRelease()
                             {
                                 Character = task.Character.StaticValue,
                                 ExitGraph = true,
                                 ExitSocialGroup = task.ExitSocialGroup,
-                                Interaction = char2.CurInteraction
+                                Interaction = characterData.CurInteraction
                             };
-                            _cache.Add(item);
+                            _cache.Add(release);
                         }
                         else if (task.ExitSocialGroup)
                         {
                             // With no social group, nothing is queued, Start is not called and the
                             // control is ended here as a success.
-                            if (!char2.TryGetInSocialGroup(out socialGroup))
+                            if (!characterData.TryGetInSocialGroup(out socialGroup))
                             {
                                 if (Log.IsAnyEnabled)
                                 {
-                                    task.LogWithTime(character: char2.GUIDName, msg: "Not exiting social group, can't found social group");
+                                    task.LogWithTime(character: characterData.GUIDName, msg: "Not exiting social group, can't found social group");
                                 }
                                 taskControls.ElementAt(task.IdxInGraph).EndExecute(World.Time, success: true);
                                 continue;
@@ -126,14 +125,14 @@ namespace JALTETOR
                             else
                             {
                                 Start(graphEntity, ref graph, ref task, ref taskControls.ElementAt(task.IdxInGraph));
-                                var item2 = new DeferredRelease
+                                var release = new DeferredRelease
                                 {
                                     Character = task.Character.StaticValue,
                                     ExitGraph = false,
                                     ExitSocialGroup = true,
-                                    Interaction = char2.CurInteraction
+                                    Interaction = characterData.CurInteraction
                                 };
-                                _cache.Add(item2);
+                                _cache.Add(release);
                             }
                         }
                         else
@@ -142,7 +141,7 @@ namespace JALTETOR
                             // wake-up below.
                             if (Log.IsAnyEnabled)
                             {
-                                task.LogWithTime(character: char2.GUIDName, msg: "Release task had both exit graph and exit social group false");
+                                task.LogWithTime(character: characterData.GUIDName, msg: "Release task had both exit graph and exit social group false");
                             }
                             taskControls.ElementAt(task.IdxInGraph).EndExecute(World.Time, success: true);
                             continue;
@@ -254,12 +253,12 @@ namespace JALTETOR
                 }
                 if (Log.IsAnyEnabled)
                 {
-                    StringBuilder sb2 = new StringBuilder();
-                    sb2.Append(socialGroup.GroupModel.SocialGroupEntity);
-                    sb2.Append(" (");
-                    sb2.Append(socialGroup.GroupModel.SocialGroupDefinition.UID);
-                    sb2.Append(")");
-                    task.LogWithTime(character: base.EntityManager.GetComponentData<Char>(task.Character).GUIDName, msg: sb2.ToString());
+                    StringBuilder sb = new StringBuilder();
+                    sb.Append(socialGroup.GroupModel.SocialGroupEntity);
+                    sb.Append(" (");
+                    sb.Append(socialGroup.GroupModel.SocialGroupDefinition.UID);
+                    sb.Append(")");
+                    task.LogWithTime(character: base.EntityManager.GetComponentData<Char>(task.Character).GUIDName, msg: sb.ToString());
                 }
                 base.EntityManager.AddComponent<SocialEnd>(task.Character);
                 return;

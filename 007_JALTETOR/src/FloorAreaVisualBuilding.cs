@@ -167,18 +167,18 @@ namespace JALTETOR
 		/// </summary>
 		public float GetConstructionWallScaleForProgressFactor(float progressFactor)
 		{
-			float num = 0.8f;
+			float fullHeightProgress = 0.8f;
 			float t;
-			if (progressFactor < num)
+			if (progressFactor < fullHeightProgress)
 			{
-				t = progressFactor / num;
+				t = progressFactor / fullHeightProgress;
 			}
 			else
 			{
 				// Fraction of the last 20% of progress already used, so t runs from 1 back down to
 				// 0 over that stretch.
-				float num2 = (progressFactor - num) / (1f - num);
-				t = 1f - num2;
+				float shrinkFraction = (progressFactor - fullHeightProgress) / (1f - fullHeightProgress);
+				t = 1f - shrinkFraction;
 			}
 			return Mathf.Lerp(0f, 1f, t);
 		}
@@ -262,15 +262,15 @@ namespace JALTETOR
 			{
 				this.matsApplied = false;
 				this._tempMaterials.Clear();
-				float height2 = this._areaDataEntry.World.ChunksProvider.Grid.PieceHeightAtBoundDataPosition(this._worldPosition, this._minY);
-				this._tempMaterials.Add(this.CreateMaterialForEffect(this.WallInternalMeshRenderer.material.Unwrap(), this.WallInternalMeshRenderer.transform, height2));
-				this._tempMaterials.Add(this.CreateMaterialForEffect(this.WallExternalMeshRenderer.material.Unwrap(), this.WallExternalMeshRenderer.transform, height2));
-				this._tempMaterials.Add(this.CreateMaterialForEffect(this.FloorMeshRenderer.material.Unwrap(), this.FloorMeshRenderer.transform, height2));
+				float height = this._areaDataEntry.World.ChunksProvider.Grid.PieceHeightAtBoundDataPosition(this._worldPosition, this._minY);
+				this._tempMaterials.Add(this.CreateMaterialForEffect(this.WallInternalMeshRenderer.material.Unwrap(), this.WallInternalMeshRenderer.transform, height));
+				this._tempMaterials.Add(this.CreateMaterialForEffect(this.WallExternalMeshRenderer.material.Unwrap(), this.WallExternalMeshRenderer.transform, height));
+				this._tempMaterials.Add(this.CreateMaterialForEffect(this.FloorMeshRenderer.material.Unwrap(), this.FloorMeshRenderer.transform, height));
 				this.WallInternalMeshRenderer.material = this._tempMaterials[0].Wrap();
 				this.WallExternalMeshRenderer.material = this._tempMaterials[1].Wrap();
 				this.FloorMeshRenderer.material = this._tempMaterials[2].Wrap();
-				this.SetupCornersEffectMaterials(this._internalCorners, height2);
-				this.SetupCornersEffectMaterials(this._externalCorners, height2);
+				this.SetupCornersEffectMaterials(this._internalCorners, height);
+				this.SetupCornersEffectMaterials(this._externalCorners, height);
 				this.matsApplied = true;
 				return;
 			}
@@ -591,7 +591,7 @@ namespace JALTETOR
 				{
 					WallItemRenderer wallItemRenderer = FloorAreaVisualGroupFacade.Singleton.WallItemRenderer;
 					tempMaterialPropertyBlock.Clear();
-					MaterialPropertyBlock tempMaterialPropertyBlock2 = wallItemRenderer.TempMaterialPropertyBlock;
+					MaterialPropertyBlock wallItemPropertyBlock = wallItemRenderer.TempMaterialPropertyBlock;
 					foreach (WallItemRenderer.Renderer renderer in wallItemRenderer.Renderers)
 					{
 						bool flag = renderer.RenderableEntityConfig.InsideFace;
@@ -607,13 +607,13 @@ namespace JALTETOR
 							}
 							foreach (WallItemRenderer.Renderer.Batch batch in renderer.Batches)
 							{
-								tempMaterialPropertyBlock2.Clear();
+								wallItemPropertyBlock.Clear();
 								// The existing block is merged with the icon block and copied
 								// back, so properties the batch already had are kept while
 								// _BaseMap is replaced.
-								tempMaterialPropertyBlock2.AppendBlock(batch.MaterialPropertyBlock);
-								tempMaterialPropertyBlock2.AppendBlock(tempMaterialPropertyBlock);
-								batch.MaterialPropertyBlock.Copy(tempMaterialPropertyBlock2);
+								wallItemPropertyBlock.AppendBlock(batch.MaterialPropertyBlock);
+								wallItemPropertyBlock.AppendBlock(tempMaterialPropertyBlock);
+								batch.MaterialPropertyBlock.Copy(wallItemPropertyBlock);
 							}
 						}
 					}
@@ -812,19 +812,19 @@ namespace JALTETOR
 			}
 			if (!flag && this._renovationMode && !this.matsApplied)
 			{
-				TileAttributeArray insideAttributes2 = new TileAttributeArray(new byte[24], 24);
-				Mesh wallMeshContent2 = this.WallMeshCache.WallMeshContent_Inside;
-				this.WallMeshCache.SyncWallMeshCachedContent_Inside(areaDataEntry, chunkDataEntry, vector3Int, insideAttributes2, new Vector3Int(0, 0, 0));
+				TileAttributeArray insideAttributes = new TileAttributeArray(new byte[24], 24);
+				Mesh wallMeshContent = this.WallMeshCache.WallMeshContent_Inside;
+				this.WallMeshCache.SyncWallMeshCachedContent_Inside(areaDataEntry, chunkDataEntry, vector3Int, insideAttributes, new Vector3Int(0, 0, 0));
 				this.WallMeshCache.SyncWallMeshMaxExtent_Inside();
-				this._internalWallMesh.BuildForRenovation(areaDataEntry, chunkDataEntry, this.WallMeshCache.WallMeshContent_Inside, wallMeshContent2, this._internalWallTiles, new Vector3(0f, 0f, 0f));
+				this._internalWallMesh.BuildForRenovation(areaDataEntry, chunkDataEntry, this.WallMeshCache.WallMeshContent_Inside, wallMeshContent, this._internalWallTiles, new Vector3(0f, 0f, 0f));
 			}
 			if (!flag && !this.matsApplied)
 			{
 				TileAttributeArray externalAttributes = new TileAttributeArray(new byte[24], 24);
-				Mesh wallMeshContent3 = this.WallMeshCache.WallMeshContent_Outside;
+				Mesh wallMeshContent_Outside = this.WallMeshCache.WallMeshContent_Outside;
 				this.WallMeshCache.SyncWallMeshCachedContent_Outside(areaDataEntry, chunkDataEntry, vector3Int, externalAttributes, new Vector3Int(0, 0, 0));
 				this.WallMeshCache.SyncWallMeshMaxExtent_Outside();
-				this._externalWallMesh.Build(this.WallMeshCache.WallMeshContent_Outside, wallMeshContent3, this._externalWallTiles, new Vector3(0f, 0f, 0f));
+				this._externalWallMesh.Build(this.WallMeshCache.WallMeshContent_Outside, wallMeshContent_Outside, this._externalWallTiles, new Vector3(0f, 0f, 0f));
 			}
 			if (flag)
 			{
@@ -836,28 +836,28 @@ namespace JALTETOR
 				}
 				if (this._renovationMode)
 				{
-					TileAttributeArray insideAttributes3 = new TileAttributeArray(new byte[24], 24);
+					TileAttributeArray insideAttributes = new TileAttributeArray(new byte[24], 24);
 					Mesh wallMeshContent_Inside = this.WallMeshCache.WallMeshContent_Inside;
-					this.WallMeshCache.SyncWallMeshCachedContent_Inside(areaDataEntry, chunkDataEntry, vector3Int, insideAttributes3, new Vector3Int(0, 0, 0));
+					this.WallMeshCache.SyncWallMeshCachedContent_Inside(areaDataEntry, chunkDataEntry, vector3Int, insideAttributes, new Vector3Int(0, 0, 0));
 					this.WallMeshCache.SyncWallMeshMaxExtent_Inside();
 					this._internalWallMesh.BuildForRenovation(areaDataEntry, chunkDataEntry, this.WallMeshCache.WallMeshContent_Inside, wallMeshContent_Inside, this._internalWallTiles, new Vector3(0f, 0f, 0f));
 				}
 				else
 				{
-					TileAttributeArray insideAttributes4 = new TileAttributeArray(new byte[24], 24);
-					Mesh wallMeshContent_Inside2 = this.WallMeshCache.WallMeshContent_Inside;
-					this.WallMeshCache.SyncWallMeshCachedContent_Inside(areaDataEntry, chunkDataEntry, vector3Int, insideAttributes4, new Vector3Int(0, 0, 0));
+					TileAttributeArray insideAttributes = new TileAttributeArray(new byte[24], 24);
+					Mesh wallMeshContent_Inside = this.WallMeshCache.WallMeshContent_Inside;
+					this.WallMeshCache.SyncWallMeshCachedContent_Inside(areaDataEntry, chunkDataEntry, vector3Int, insideAttributes, new Vector3Int(0, 0, 0));
 					this.WallMeshCache.SyncWallMeshMaxExtent_Inside();
-					this._internalWallMesh.Build(this.WallMeshCache.WallMeshContent_Inside, wallMeshContent_Inside2, this._internalWallTiles, new Vector3(0f, 0f, 0f));
+					this._internalWallMesh.Build(this.WallMeshCache.WallMeshContent_Inside, wallMeshContent_Inside, this._internalWallTiles, new Vector3(0f, 0f, 0f));
 				}
 				TileAttributeArray attributesPendingDestruction = new TileAttributeArray(new byte[24], 24);
 				Mesh wallMeshContent_Inside_PD = this.WallMeshCache.WallMeshContent_Inside_PD;
 				this.WallMeshCache.SyncWallMeshCachedContent_PendingDestruction(areaDataEntry, chunkDataEntry, vector3Int, attributesPendingDestruction, new Vector3Int(0, 0, 0));
 				this.WallMeshCache.SyncWallMeshMaxExtent_PendingDestruction();
 				this._internalWallMeshPendingDestruction.Build(this.WallMeshCache.WallMeshContent_Inside_PD, wallMeshContent_Inside_PD, this._internalWallTilesPendingDestruction, new Vector3(0f, 0f, 0f));
-				TileAttributeArray externalAttributes2 = new TileAttributeArray(new byte[24], 24);
+				TileAttributeArray externalAttributes = new TileAttributeArray(new byte[24], 24);
 				Mesh wallMeshContent_Outside = this.WallMeshCache.WallMeshContent_Outside;
-				this.WallMeshCache.SyncWallMeshCachedContent_Outside(areaDataEntry, chunkDataEntry, vector3Int, externalAttributes2, new Vector3Int(0, 0, 0));
+				this.WallMeshCache.SyncWallMeshCachedContent_Outside(areaDataEntry, chunkDataEntry, vector3Int, externalAttributes, new Vector3Int(0, 0, 0));
 				this.WallMeshCache.SyncWallMeshMaxExtent_Outside();
 				this._externalWallMesh.Build(this.WallMeshCache.WallMeshContent_Outside, wallMeshContent_Outside, this._externalWallTiles, new Vector3(0f, 0f, 0f));
 			}
@@ -981,8 +981,8 @@ namespace JALTETOR
 				}
 				for (int j = 0; j < Mathf.Min(1, wallCorners.CornerTileCount); j++)
 				{
-					ECornerModelType cornerModelType2 = (ECornerModelType)attributes.GetTileModel(j + 12);
-					if (cornerModelType2 == ECornerModelType.Convex || cornerModelType2 == ECornerModelType.Concave)
+					ECornerModelType cornerModelType = (ECornerModelType)attributes.GetTileModel(j + 12);
+					if (cornerModelType == ECornerModelType.Convex || cornerModelType == ECornerModelType.Concave)
 					{
 						wallCorners.GetMaterial().color = Color.red;
 					}

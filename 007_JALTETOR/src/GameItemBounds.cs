@@ -207,8 +207,8 @@ namespace JALTETOR
 			}
 			for (int k = 0; k < navBounds.Length; k++)
 			{
-				ItemBounds itemBounds2 = navBounds[k];
-				BoundsInfo.Render(Color.white, referenceGameObject.transform.position, itemBounds2.Bounds.center, itemBounds2.Bounds.size, Quaternion.identity);
+				ItemBounds navItemBounds = navBounds[k];
+				BoundsInfo.Render(Color.white, referenceGameObject.transform.position, navItemBounds.Bounds.center, navItemBounds.Bounds.size, Quaternion.identity);
 			}
 			if (CLib.MapSearch.FloorInfo != null && !_mapTileBoundsDirty)
 			{
@@ -221,17 +221,17 @@ namespace JALTETOR
 			{
 				// Spreads the draw heights so overlapping tiles stay apart, e.g. 3 bounds give a
 				// step of 0.5/4 = 0.125, so they draw at -0.35, -0.225 and -0.1.
-				float num2 = 0.5f / (float)(_floorTileExclusionBounds.Length + 1);
+				float heightStep = 0.5f / (float)(_floorTileExclusionBounds.Length + 1);
 				for (int m = 0; m < _floorTileExclusionBounds.Length; m++)
 				{
-					BoundsInfo.Render(cClrPinkDark, _floorTileExclusionBounds[m], -0.35f + num2 * (float)m);
+					BoundsInfo.Render(cClrPinkDark, _floorTileExclusionBounds[m], -0.35f + heightStep * (float)m);
 				}
 				if (!_floorTileNavExclusionBoundsDirty)
 				{
-					num2 = 0.5f / (float)(_floorTileNavExclusionBounds.Length + 1);
+					heightStep = 0.5f / (float)(_floorTileNavExclusionBounds.Length + 1);
 					for (int n = 0; n < _floorTileNavExclusionBounds.Length; n++)
 					{
-						BoundsInfo.Render(Color.magenta, _floorTileNavExclusionBounds[n], -0.35f + num2 * (float)n);
+						BoundsInfo.Render(Color.magenta, _floorTileNavExclusionBounds[n], -0.35f + heightStep * (float)n);
 					}
 				}
 			}
@@ -285,20 +285,20 @@ namespace JALTETOR
 					{
 						bounds.center = new Vector3(bounds.center.x, bounds.center.y, 0f - bounds.center.z);
 					}
-					Bounds bounds2 = default(Bounds);
-					bounds2.center = referenceTransform.InverseTransformPoint(bounds.center);
-					bounds2.size = referenceTransform.InverseTransformVector(bounds.size);
+					Bounds localBounds = default(Bounds);
+					localBounds.center = referenceTransform.InverseTransformPoint(bounds.center);
+					localBounds.size = referenceTransform.InverseTransformVector(bounds.size);
 					// Turns the box by the reference rotation after the inverse transform, putting
 					// it back in the reference's world orientation.
 					if (gameItemBoxColliderComponent.IgnoreRotation)
 					{
 						Quaternion rotation = referenceTransform.rotation;
-						bounds2.center = rotation * bounds2.center;
-						bounds2.size = rotation * bounds2.size;
+						localBounds.center = rotation * localBounds.center;
+						localBounds.size = rotation * localBounds.size;
 					}
 					list.Add(new ItemBounds
 					{
-						Bounds = TransformBounds(bounds2, referenceTransform),
+						Bounds = TransformBounds(localBounds, referenceTransform),
 						AreaType = (gameItemBoxColliderComponent.IgnoreSolidForNav ? Infrastructure.IgnorePathRecalcNavMeshType : gameItemBoxColliderComponent.AreaType),
 						AffectsNav = gameItemBoxColliderComponent.AffectsNav
 					});
@@ -326,13 +326,13 @@ namespace JALTETOR
 			}
 			for (int i = 0; i < buildBoundsData.Count; i++)
 			{
-				BuildBoundsData<GameItemBuildBoundsComponent> buildBoundsData2 = buildBoundsData[i];
-				if (buildBoundsData2 == null || buildBoundsData2._component == null || buildBoundsData2._component.Skip)
+				BuildBoundsData<GameItemBuildBoundsComponent> boundsEntry = buildBoundsData[i];
+				if (boundsEntry == null || boundsEntry._component == null || boundsEntry._component.Skip)
 				{
 					continue;
 				}
 				OffMeshPattern lookup;
-				if (buildBoundsData2._component.IsSolid)
+				if (boundsEntry._component.IsSolid)
 				{
 					if (!includeSolid)
 					{
@@ -362,13 +362,13 @@ namespace JALTETOR
 						}
 					}
 				}
-				else if (!includeNonSolid && !buildBoundsData2._component.AffectsNav)
+				else if (!includeNonSolid && !boundsEntry._component.AffectsNav)
 				{
 					continue;
 				}
-				Bounds bounds2 = default(Bounds);
-				Vector3 size = buildBoundsData2._component.Mesh.bounds.size;
-				Vector3 position = buildBoundsData2._transform.position;
+				Bounds entryBounds = default(Bounds);
+				Vector3 size = boundsEntry._component.Mesh.bounds.size;
+				Vector3 position = boundsEntry._transform.position;
 				for (int k = 0; k < 3; k++)
 				{
 					position[k] = Mathf.Round(position[k]);
@@ -376,24 +376,24 @@ namespace JALTETOR
 				// Writes the rounded position back onto the child transform, so building bounds
 				// moves the scene object to whole units. Calling it again leaves the position as
 				// it is.
-				buildBoundsData2._transform.position = position;
-				Quaternion rotation = buildBoundsData2._transform.rotation;
+				boundsEntry._transform.position = position;
+				Quaternion rotation = boundsEntry._transform.rotation;
 				for (int l = 0; l < 3; l++)
 				{
 					// Snaps each size axis to a 0.2 step, e.g. 1.13 becomes round(5.65) * 0.2 =
 					// 1.2, and 0.09 becomes 0.
 					size[l] = Mathf.Round(size[l] / 0.2f) * 0.2f;
 				}
-				bounds2.center = position;
+				entryBounds.center = position;
 				// Size is rotated as a vector rather than as a box, so a rotated axis can come out
 				// negative. The local scale function then flips axes where the rotated scale is
 				// negative, and the sign of the size carries that mirroring.
-				bounds2.size = rotation * scale(size, buildBoundsData2._transform);
+				entryBounds.size = rotation * scale(size, boundsEntry._transform);
 				bounds.Add(new ItemBounds
 				{
-					Bounds = bounds2,
-					AreaType = ((buildBoundsData2._component is GameItemBuildBoundsComponent.Exclusion) ? ((GameItemBuildBoundsComponent.Exclusion)buildBoundsData2._component).GetOffMesh().Index : buildBoundsData2._component.AreaType),
-					AffectsNav = buildBoundsData2._component.AffectsNav
+					Bounds = entryBounds,
+					AreaType = ((boundsEntry._component is GameItemBuildBoundsComponent.Exclusion) ? ((GameItemBuildBoundsComponent.Exclusion)boundsEntry._component).GetOffMesh().Index : boundsEntry._component.AreaType),
+					AffectsNav = boundsEntry._component.AffectsNav
 				});
 			}
 			return bounds.ToArray();
@@ -427,31 +427,31 @@ namespace JALTETOR
 			}
 			for (int i = 0; i < buildBoundsData.Count; i++)
 			{
-				BuildBoundsData<GameItemBuildBoundsComponent> buildBoundsData2 = buildBoundsData[i];
-				if (buildBoundsData2._component != null && !buildBoundsData2._component.Skip && buildBoundsData2._component.IsWallWidth)
+				BuildBoundsData<GameItemBuildBoundsComponent> boundsEntry = buildBoundsData[i];
+				if (boundsEntry._component != null && !boundsEntry._component.Skip && boundsEntry._component.IsWallWidth)
 				{
-					Bounds bounds2 = default(Bounds);
-					Vector3 size = buildBoundsData2._component.Mesh.bounds.size;
-					Vector3 position = buildBoundsData2._transform.position;
+					Bounds entryBounds = default(Bounds);
+					Vector3 size = boundsEntry._component.Mesh.bounds.size;
+					Vector3 position = boundsEntry._transform.position;
 					for (int j = 0; j < 3; j++)
 					{
 						position[j] = Mathf.Round(position[j]);
 					}
-					buildBoundsData2._transform.position = position;
-					Quaternion rotation = buildBoundsData2._transform.rotation;
+					boundsEntry._transform.position = position;
+					Quaternion rotation = boundsEntry._transform.rotation;
 					for (int k = 0; k < 3; k++)
 					{
 						// Wall width sizes round to whole units, not to the 0.2 step used for
 						// build bounds, e.g. 0.4 becomes 0.
 						size[k] = Mathf.Round(size[k]);
 					}
-					bounds2.center = position;
-					bounds2.size = rotation * size;
+					entryBounds.center = position;
+					entryBounds.size = rotation * size;
 					bounds.Add(new ItemBounds
 					{
-						Bounds = bounds2,
-						AreaType = buildBoundsData2._component.AreaType,
-						AffectsNav = buildBoundsData2._component.AffectsNav
+						Bounds = entryBounds,
+						AreaType = boundsEntry._component.AreaType,
+						AffectsNav = boundsEntry._component.AffectsNav
 					});
 				}
 			}
@@ -554,53 +554,53 @@ namespace JALTETOR
 			}
 			// Assumes the reference object exists and has a GameItemVisual in its children,
 			// otherwise this throws.
-			GameItemVisual componentInChildren = _item.ReferenceGameObject.GetComponentInChildren<GameItemVisual>();
+			GameItemVisual itemVisual = _item.ReferenceGameObject.GetComponentInChildren<GameItemVisual>();
 			// First pass counts children that have a mesh, so the arrays can be sized exactly.
 			// Both passes must apply the same filter or the indices go out of range.
-			int num = 0;
-			for (int i = 0; i < componentInChildren.transform.childCount; i++)
+			int meshCount = 0;
+			for (int i = 0; i < itemVisual.transform.childCount; i++)
 			{
-				Transform child = componentInChildren.transform.GetChild(i);
+				Transform child = itemVisual.transform.GetChild(i);
 				if (!(child == null))
 				{
-					MeshFilter componentInChildren2 = child.gameObject.GetComponentInChildren<MeshFilter>();
-					if (!(componentInChildren2 == null) && !(componentInChildren2.sharedMesh == null))
+					MeshFilter meshFilter = child.gameObject.GetComponentInChildren<MeshFilter>();
+					if (!(meshFilter == null) && !(meshFilter.sharedMesh == null))
 					{
-						num++;
+						meshCount++;
 					}
 				}
 			}
-			bounds = new ItemBounds[num];
-			boundsForWallWidth = new ItemBounds[num];
-			num = 0;
-			for (int j = 0; j < componentInChildren.transform.childCount; j++)
+			bounds = new ItemBounds[meshCount];
+			boundsForWallWidth = new ItemBounds[meshCount];
+			meshCount = 0;
+			for (int j = 0; j < itemVisual.transform.childCount; j++)
 			{
-				Transform child2 = componentInChildren.transform.GetChild(j);
-				if (child2 == null)
+				Transform child = itemVisual.transform.GetChild(j);
+				if (child == null)
 				{
 					continue;
 				}
-				MeshFilter componentInChildren3 = child2.gameObject.GetComponentInChildren<MeshFilter>();
-				if (!(componentInChildren3 == null) && !(componentInChildren3.sharedMesh == null))
+				MeshFilter meshFilter = child.gameObject.GetComponentInChildren<MeshFilter>();
+				if (!(meshFilter == null) && !(meshFilter.sharedMesh == null))
 				{
-					bounds[num] = new ItemBounds
+					bounds[meshCount] = new ItemBounds
 					{
-						Bounds = componentInChildren3.sharedMesh.bounds
+						Bounds = meshFilter.sharedMesh.bounds
 					};
 					// Both arrays share one ItemBounds instance here. The Bounds field is set
 					// twice below, and both writes land on that one shared object.
-					boundsForWallWidth[num] = bounds[num];
-					if (componentInChildren3 != null && componentInChildren3.HasComponent<IProceduralVisualBounds>())
+					boundsForWallWidth[meshCount] = bounds[meshCount];
+					if (meshFilter != null && meshFilter.HasComponent<IProceduralVisualBounds>())
 					{
-						bounds[num].Bounds = componentInChildren3.GetComponent<IProceduralVisualBounds>().GetCollisionBounds(componentInChildren3.sharedMesh.bounds);
-						boundsForWallWidth[num].Bounds = componentInChildren3.GetComponent<IProceduralVisualBounds>().GetCollisionBounds(componentInChildren3.sharedMesh.bounds);
+						bounds[meshCount].Bounds = meshFilter.GetComponent<IProceduralVisualBounds>().GetCollisionBounds(meshFilter.sharedMesh.bounds);
+						boundsForWallWidth[meshCount].Bounds = meshFilter.GetComponent<IProceduralVisualBounds>().GetCollisionBounds(meshFilter.sharedMesh.bounds);
 					}
 					else
 					{
-						bounds[num].Bounds = componentInChildren3.sharedMesh.bounds;
-						boundsForWallWidth[num].Bounds = componentInChildren3.sharedMesh.bounds;
+						bounds[meshCount].Bounds = meshFilter.sharedMesh.bounds;
+						boundsForWallWidth[meshCount].Bounds = meshFilter.sharedMesh.bounds;
 					}
-					num++;
+					meshCount++;
 				}
 			}
 		}
@@ -672,8 +672,7 @@ namespace JALTETOR
 
 		public BELLENO.Core.Navigation.NavBounds[] GetNavBoundsComponents()
 		{
-			BELLENO.Core.Navigation.NavBounds[] componentsInChildren = GetBoundsComponentsInChildren<BELLENO.Core.Navigation.NavBounds>(ReferenceGameObject);
-			return componentsInChildren;
+			return GetBoundsComponentsInChildren<BELLENO.Core.Navigation.NavBounds>(ReferenceGameObject);
 		}
 
 		private void CacheMapTileBounds()

@@ -390,13 +390,13 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		
 		if (Definition.ServiceInteractions != null)
 		{
-			foreach (EDBItemInstanceChildInteractions itemInstanceChildInteractions2 in Definition.ServiceInteractions.ItemParentLinkInteractions)
+			foreach (EDBItemInstanceChildInteractions itemInstanceChildInteractions in Definition.ServiceInteractions.ItemParentLinkInteractions)
 			{
-				foreach (InteractionInstance interactionInstance2 in Interactions.ListByIndex(itemInstanceChildInteractions2.ChildInteractionIndex))
+				foreach (InteractionInstance interactionInstance in Interactions.ListByIndex(itemInstanceChildInteractions.ChildInteractionIndex))
 				{
-					foreach (InteractionLocatorData interaction2 in itemInstanceChildInteractions2.LocatorData)
+					foreach (InteractionLocatorData interaction in itemInstanceChildInteractions.LocatorData)
 					{
-						interaction2.Locator.ParentItem = this;
+						interaction.Locator.ParentItem = this;
 					}
 				}
 			}
@@ -879,25 +879,25 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 		allowAdditionalVariations = true;
 		if (!DataUtils.IsValid(gameItemVariationDatabase)) return;
 
-		int num = DataUtils.IsValid(Definition.VariantDefinitionsGroup) ? Definition.VariantDefinitionsGroup.GetProperty(EVariantType.Model).Asset : 0;
-		if (num >= gameItemVariationDatabase.GetModelsCount())
+		int modelIndex = DataUtils.IsValid(Definition.VariantDefinitionsGroup) ? Definition.VariantDefinitionsGroup.GetProperty(EVariantType.Model).Asset : 0;
+		if (modelIndex >= gameItemVariationDatabase.GetModelsCount())
 		{
 			if (GameProperties.GameProperties.Debug)
 			{
-				UnityEngine.Debug.LogWarning("Invalid seasonal model asset "+ DebugName+ "\n| Index: #"+ num+ ": iterating through other options to see if another defined object is defined in seasonal database, and being overriden");
+				UnityEngine.Debug.LogWarning("Invalid seasonal model asset "+ DebugName+ "\n| Index: #"+ modelIndex+ ": iterating through other options to see if another defined object is defined in seasonal database, and being overriden");
 			}
 
-			num = 0;
+			modelIndex = 0;
 		}
 		
-		if (gameItemVariationDatabase.GetModelsCount() > num)
+		if (gameItemVariationDatabase.GetModelsCount() > modelIndex)
 		{
 			int variationState = 0;
 			var optionalModels = gameItemVariationDatabase.GetOptionalModels(this); 
 			if(optionalModels.Count > 0)
 			{
-				int num2 = Mathf.Min(gameItemVariationDatabase.GetModelsCount(), optionalModels.Count);
-				for (int j = 0; j < num2; j++)
+				int optionalModelCount = Mathf.Min(gameItemVariationDatabase.GetModelsCount(), optionalModels.Count);
+				for (int j = 0; j < optionalModelCount; j++)
 				{
 					if (optionalModels[j] == null)
 					{
@@ -2081,15 +2081,15 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 
 			if (!(HelperService.CurrentBaseIsHotTownRoad(interaction) && interaction.IsDoorLinkInteraction))
 			{
-				if (Node.TryFind(!linkedItems.ConnectionA.ClosestInteractionToParent.Locators[0].Locators[0] ? linkedItems.ConnectionA.DebugName : linkedItems.ConnectionA.ClosestInteractionToParent.Locators[0].Locators[0].BuildingLocatorAction.DebugName, out NodeEntity nodeResult)) children.TryAdd(nodeResult.Node);
-				if (Node.TryFind(!linkedItems.ConnectionB.ClosestInteractionToParent.Locators[0].Locators[0] ? linkedItems.ConnectionB.DebugName : linkedItems.ConnectionB.ClosestInteractionToParent.Locators[0].Locators[0].BuildingLocatorAction.DebugName, out NodeEntity nodeResult2)) children.TryAdd(nodeResult2.Node);
+				if (Node.TryFind(!linkedItems.ConnectionA.ClosestInteractionToParent.Locators[0].Locators[0] ? linkedItems.ConnectionA.DebugName : linkedItems.ConnectionA.ClosestInteractionToParent.Locators[0].Locators[0].BuildingLocatorAction.DebugName, out NodeEntity connectionANode)) children.TryAdd(connectionANode.Node);
+				if (Node.TryFind(!linkedItems.ConnectionB.ClosestInteractionToParent.Locators[0].Locators[0] ? linkedItems.ConnectionB.DebugName : linkedItems.ConnectionB.ClosestInteractionToParent.Locators[0].Locators[0].BuildingLocatorAction.DebugName, out NodeEntity connectionBNode)) children.TryAdd(connectionBNode.Node);
 			}
 			else
 			{
-				GameItemInstance gameItemInstance2 = linkedItems.ConnectionA == this ? linkedItems.ConnectionB : linkedItems.ConnectionA;
-				if (!(gameItemInstance2 == null))
+				GameItemInstance otherItem = linkedItems.ConnectionA == this ? linkedItems.ConnectionB : linkedItems.ConnectionA;
+				if (!(otherItem == null))
 				{
-					children.TryAdd(gameItemInstance2.Interactions.InteractionListDebugToGOOSE.FirstOrDefault().Value);
+					children.TryAdd(otherItem.Interactions.InteractionListDebugToGOOSE.FirstOrDefault().Value);
 				}
 			}
 		}

@@ -457,9 +457,9 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 	{
 		GameObject = base.gameObject;
 		GetComponentsInChildren(includeInactive: true, _gameItemVisualScratchBuffer);
-		foreach (GameItemVisual item in _gameItemVisualScratchBuffer)
+		foreach (GameItemVisual childVisual in _gameItemVisualScratchBuffer)
 		{
-			item.GameObject.layer = config.Layer;
+			childVisual.GameObject.layer = config.Layer;
 		}
 		GetComponentsInChildren(includeInactive: true, _childRenderersScratchBuffer);
 		int count = _childRenderersScratchBuffer.Count;
@@ -494,9 +494,9 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 				}
 			}
 		}
-		foreach (GameItemVisual item2 in _gameItemVisualScratchBuffer)
+		foreach (GameItemVisual childVisual in _gameItemVisualScratchBuffer)
 		{
-			item2.CheckItemRenderersCache();
+			childVisual.CheckItemRenderersCache();
 		}
 	}
 
@@ -583,27 +583,27 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 		if (rendererEntry.BlueprintMaterials == null)
 		{
 			List<Material> list = rendererEntry.OriginalMaterials.ToList();
-			Material material = _blueprintMaterialHandle.WaitForCompletion();
-			Material material2 = UnityEngine.Object.Instantiate(material);
-			material2.name = material.name + "(Instance)";
-			_createdMats.Add(material2);
-			material2.SetTexture(_mainTexPropertyID, material.GetTexture(_mainTexPropertyID));
+			Material templateMaterial = _blueprintMaterialHandle.WaitForCompletion();
+			Material blueprintMaterial = UnityEngine.Object.Instantiate(templateMaterial);
+			blueprintMaterial.name = templateMaterial.name + "(Instance)";
+			_createdMats.Add(blueprintMaterial);
+			blueprintMaterial.SetTexture(_mainTexPropertyID, templateMaterial.GetTexture(_mainTexPropertyID));
 			// With exactly one material it is used even if null; with zero or several, the first
 			// non-null one is used.
 			if (list.Count != 1)
 			{
-				material2.shaderKeywords = list.FirstNonNull().shaderKeywords;
-				material2.SetStencilState(list.FirstNonNull());
+				blueprintMaterial.shaderKeywords = list.FirstNonNull().shaderKeywords;
+				blueprintMaterial.SetStencilState(list.FirstNonNull());
 			}
 			else
 			{
-				material2.shaderKeywords = list[0].shaderKeywords;
-				material2.SetStencilState(list[0]);
+				blueprintMaterial.shaderKeywords = list[0].shaderKeywords;
+				blueprintMaterial.SetStencilState(list[0]);
 			}
 			rendererEntry.BlueprintMaterials = new Material[list.Count];
 			for (int i = 0; i < list.Count; i++)
 			{
-				rendererEntry.BlueprintMaterials[i] = material2;
+				rendererEntry.BlueprintMaterials[i] = blueprintMaterial;
 			}
 		}
 	}

@@ -141,23 +141,23 @@ namespace JALTETOR
 				// list.
 				if (this._SandboxTemperatureConfigs != null)
 				{
-					foreach (AssetReferenceT<EnvironmentSettingsConfig> assetReference in this._SandboxTemperatureConfigs)
+					foreach (AssetReferenceT<EnvironmentSettingsConfig> temperatureConfigRef in this._SandboxTemperatureConfigs)
 					{
-						yield return assetReference.LoadAssetAsync<EnvironmentSettingsConfig>();
+						yield return temperatureConfigRef.LoadAssetAsync<EnvironmentSettingsConfig>();
 					}
 				}
 				if (this._SandboxJobApplicantManagerConfigs != null)
 				{
-					foreach (AssetReferenceT<JobApplicantManagerConfig> assetReference2 in this._SandboxJobApplicantManagerConfigs)
+					foreach (AssetReferenceT<JobApplicantManagerConfig> jobApplicantConfigRef in this._SandboxJobApplicantManagerConfigs)
 					{
-						yield return assetReference2.LoadAssetAsync<JobApplicantManagerConfig>();
+						yield return jobApplicantConfigRef.LoadAssetAsync<JobApplicantManagerConfig>();
 					}
 				}
 				if (this._SandboxLevelScriptDefinitions != null)
 				{
-					foreach (AssetReferenceT<LevelScriptDefinition> assetReference3 in this._SandboxLevelScriptDefinitions)
+					foreach (AssetReferenceT<LevelScriptDefinition> levelScriptRef in this._SandboxLevelScriptDefinitions)
 					{
-						yield return assetReference3.LoadAssetAsync<LevelScriptDefinition>();
+						yield return levelScriptRef.LoadAssetAsync<LevelScriptDefinition>();
 					}
 				}
 				if (this._DefaultCoursesConfig != null)
@@ -184,8 +184,7 @@ namespace JALTETOR
 		public override GameMode Create(OnlinePlayerID currentUser)
 		{
 			GameMode result;
-			GameModeSandbox gameModeSandbox = new GameModeSandbox(this, currentUser);
-			result = gameModeSandbox;
+			result = new GameModeSandbox(this, currentUser);
 			return result;
 		}
 
@@ -223,19 +222,19 @@ namespace JALTETOR
 				// A new list is built on every Load, so an asset that was listed twice is added
 				// twice and gets OnUnloaded twice in Unload.
 				this.SandboxTemperatureConfigs = new List<EnvironmentSettingsConfig>();
-				foreach (AssetReferenceT<EnvironmentSettingsConfig> item in this._SandboxTemperatureConfigs)
+				foreach (AssetReferenceT<EnvironmentSettingsConfig> temperatureConfigRef in this._SandboxTemperatureConfigs)
 				{
-					this.SandboxTemperatureConfigs.Add(item.OperationHandle.Convert<EnvironmentSettingsConfig>().Result);
+					this.SandboxTemperatureConfigs.Add(temperatureConfigRef.OperationHandle.Convert<EnvironmentSettingsConfig>().Result);
 				}
 				this.SandboxJobApplicantManagerConfigs = new List<JobApplicantManagerConfig>();
-				foreach (AssetReferenceT<JobApplicantManagerConfig> item2 in this._SandboxJobApplicantManagerConfigs)
+				foreach (AssetReferenceT<JobApplicantManagerConfig> jobApplicantConfigRef in this._SandboxJobApplicantManagerConfigs)
 				{
-					this.SandboxJobApplicantManagerConfigs.Add(item2.OperationHandle.Convert<JobApplicantManagerConfig>().Result);
+					this.SandboxJobApplicantManagerConfigs.Add(jobApplicantConfigRef.OperationHandle.Convert<JobApplicantManagerConfig>().Result);
 				}
 				this.SandboxLevelScriptDefinitions = new List<LevelScriptDefinition>();
-				foreach (AssetReferenceT<LevelScriptDefinition> item3 in this._SandboxLevelScriptDefinitions)
+				foreach (AssetReferenceT<LevelScriptDefinition> levelScriptRef in this._SandboxLevelScriptDefinitions)
 				{
-					this.SandboxLevelScriptDefinitions.Add(item3.OperationHandle.Convert<LevelScriptDefinition>().Result);
+					this.SandboxLevelScriptDefinitions.Add(levelScriptRef.OperationHandle.Convert<LevelScriptDefinition>().Result);
 				}
 				this.DefaultCoursesConfigInstance = this._DefaultCoursesConfig.OperationHandle.Convert<CoursesConfig>().Result;
 				this.DefaultFinanceManagerConfigInstance = this._DefaultFinanceManagerConfig.OperationHandle.Convert<FinanceManagerConfig>().Result;

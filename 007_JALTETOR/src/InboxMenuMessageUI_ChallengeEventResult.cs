@@ -39,35 +39,35 @@ namespace JALTETOR
 					{
 						// Children are found by fixed path names, so renaming them in the prefab
 						// causes a null reference here.
-						Transform transform = (currentRoundDefinition.overrideRoundsInResults ? this._roundsAlternate[i] : this._rounds[i]);
-						Transform transform2 = transform.Find("ChallengeStatus/CompletionUI/Score/Value");
-						transform2.gameObject.SetActive(result.roundResults[i].isComplete);
-						transform2.GetComponent<TMP_Text>().SetText(result.roundResults[i].Score.ToString());
+						Transform roundRow = (currentRoundDefinition.overrideRoundsInResults ? this._roundsAlternate[i] : this._rounds[i]);
+						Transform scoreValue = roundRow.Find("ChallengeStatus/CompletionUI/Score/Value");
+						scoreValue.gameObject.SetActive(result.roundResults[i].isComplete);
+						scoreValue.GetComponent<TMP_Text>().SetText(result.roundResults[i].Score.ToString());
 						// An unfinished round shows Failed when the whole challenge failed and
 						// NotCompleted when it succeeded.
-						transform.Find("ChallengeStatus/CompletionUI/Failed").gameObject.SetActive(!result.roundResults[i].isComplete && !result.isChallengeCompleted);
-						transform.Find("ChallengeStatus/CompletionUI/Completed").gameObject.SetActive(result.roundResults[i].isComplete);
-						transform.Find("ChallengeStatus/CompletionUI/NotCompleted").gameObject.SetActive(!result.roundResults[i].isComplete && result.isChallengeCompleted);
-						transform.Find("MedalResult/Icons/Gold").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Gold);
-						transform.Find("MedalResult/Icons/Silver").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Silver);
-						transform.Find("MedalResult/Icons/Bronze").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Bronze);
-						transform.Find("MedalResult/Icons/None").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.None);
-						transform.Find("MedalResult/MedalAwarded").gameObject.SetActive(result.roundResults[i].earnedMedal > EChallengeEventMedalType.None);
-						transform.Find("MedalResult/NoMedalAwarded").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.None);
+						roundRow.Find("ChallengeStatus/CompletionUI/Failed").gameObject.SetActive(!result.roundResults[i].isComplete && !result.isChallengeCompleted);
+						roundRow.Find("ChallengeStatus/CompletionUI/Completed").gameObject.SetActive(result.roundResults[i].isComplete);
+						roundRow.Find("ChallengeStatus/CompletionUI/NotCompleted").gameObject.SetActive(!result.roundResults[i].isComplete && result.isChallengeCompleted);
+						roundRow.Find("MedalResult/Icons/Gold").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Gold);
+						roundRow.Find("MedalResult/Icons/Silver").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Silver);
+						roundRow.Find("MedalResult/Icons/Bronze").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.Bronze);
+						roundRow.Find("MedalResult/Icons/None").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.None);
+						roundRow.Find("MedalResult/MedalAwarded").gameObject.SetActive(result.roundResults[i].earnedMedal > EChallengeEventMedalType.None);
+						roundRow.Find("MedalResult/NoMedalAwarded").gameObject.SetActive(result.roundResults[i].earnedMedal == EChallengeEventMedalType.None);
 						// The third round's goal is the score difference between rounds 2 and 1,
 						// e.g. 500 - 320 = 180. Round 1 uses medalMinimumsWinLoose.x and round 2
 						// uses medalMinimumsFD.y.
 						if (i > 1)
 						{
 							int num = result.roundResults[i - 1].Score - result.roundResults[i - 2].Score;
-							transform.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(num.ToString());
+							roundRow.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(num.ToString());
 						}
 						else
 						{
 							int minScore = ((i == 0) ? currentRoundDefinition.medalMinimumsWinLoose.x : currentRoundDefinition.medalMinimumsFD.y);
-							transform.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(minScore.ToString());
+							roundRow.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(minScore.ToString());
 						}
-						transform.Find("MedalResult/Info/Medals/Gold/Value").GetComponent<TMP_Text>().SetText((i == 0) ? currentRoundDefinition.medalMinimumsWinLoose.x.ToString() : currentRoundDefinition.medalMinimumsFD.y.ToString());
+						roundRow.Find("MedalResult/Info/Medals/Gold/Value").GetComponent<TMP_Text>().SetText((i == 0) ? currentRoundDefinition.medalMinimumsWinLoose.x.ToString() : currentRoundDefinition.medalMinimumsFD.y.ToString());
 					}
 				}
 			}

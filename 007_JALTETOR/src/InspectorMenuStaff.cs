@@ -79,8 +79,7 @@ namespace JALTETOR
 			this._staff = this.GetCurrentInspected<StaffInstance>(entity);
 			if (this.UpdateState())
 			{
-				bool isAnyTabOpen = base.isAnyTabOpen;
-				if (isAnyTabOpen)
+				if (base.isAnyTabOpen)
 				{
 					// Indexed by ETabOverride; only None, Mood and Schedule (0 to 2) have entries,
 					// and any later value falls back to the default tab.
@@ -134,8 +133,7 @@ namespace JALTETOR
 				}
 				else
 				{
-					bool held = this._staff.Held;
-					if (held)
+					if (this._staff.Held)
 					{
 						this._buttonCycleLeft.interactable = false;
 						this._buttonCycleRight.interactable = false;
@@ -215,8 +213,7 @@ namespace JALTETOR
 				// Assigned last, so a staff member threatening to leave cannot be dismissed even
 				// when not held, overriding the line above.
 				this._buttonDismiss.interactable = !this._leaving;
-				bool isTraining = this._isTraining;
-				if (isTraining)
+				if (this._isTraining)
 				{
 					this._buttonTraining.SetLabel("BUTTON_STAFF_CANCEL_TRAINING");
 				}
@@ -224,8 +221,7 @@ namespace JALTETOR
 				{
 					this._buttonTraining.SetLabel("BUTTON_STAFF_TRAINING");
 				}
-				bool isOnBreak = this._isOnBreak;
-				if (isOnBreak)
+				if (this._isOnBreak)
 				{
 					this._buttonTakeBreak.SetLabel("GENERIC_RETURN_TO_WORK");
 				}
@@ -317,8 +313,7 @@ namespace JALTETOR
 			if (this._staff != null)
 			{
 				InspectorMenuController inspectorMenuController = ManagerRegistry.Get<InspectorMenuController>();
-				bool leaving = this._leaving;
-				if (leaving)
+				if (this._leaving)
 				{
 					// The two branches differ only in the description key, which carries the
 					// low-satisfaction wording when _leaving is set.
@@ -410,8 +405,7 @@ namespace JALTETOR
 			if (this._staff != null)
 			{
 				StaffTimetableSystem staffTimetableSystem = this._worldManager.SystemRegistry.StaffTimetableSystem;
-				bool isTraining = this._isTraining;
-				if (isTraining)
+				if (this._isTraining)
 				{
 					this._isTraining = false;
 					if (staffTimetableSystem.GetTimetableActivity(this._staff.Entity) == TimetableActivity.TRAINING)
@@ -440,8 +434,7 @@ namespace JALTETOR
 			if (this._staff != null)
 			{
 				StaffTimetableSystem staffTimetableSystem = this._worldManager.SystemRegistry.StaffTimetableSystem;
-				bool isOnBreak = this._isOnBreak;
-				if (isOnBreak)
+				if (this._isOnBreak)
 				{
 					this._isOnBreak = false;
 					if (staffTimetableSystem.GetTimetableActivity(this._staff.Entity) == TimetableActivity.BREAK)
@@ -561,12 +554,12 @@ namespace JALTETOR
 		private bool IsTrainingPinging()
 		{
 			bool result;
-			using (NativeQueueEx<StaffTrainingSystem.ActivitySatisfactionParameters>.Enumerator enumerator = this._worldManager.SystemRegistry.StaffTrainingSystem.pendingActivitySatisfactionChanges.GetEnumerator())
+			using (NativeQueueEx<StaffTrainingSystem.ActivitySatisfactionParameters>.Enumerator pendingChangesEnumerator = this._worldManager.SystemRegistry.StaffTrainingSystem.pendingActivitySatisfactionChanges.GetEnumerator())
 			{
-				while (enumerator.MoveNext())
+				while (pendingChangesEnumerator.MoveNext())
 				{
-					StaffTrainingSystem.ActivitySatisfactionParameters current = enumerator.Current;
-					if (!current.entities.Contains(this._staff.Entity))
+					StaffTrainingSystem.ActivitySatisfactionParameters pendingChange = pendingChangesEnumerator.Current;
+					if (!pendingChange.entities.Contains(this._staff.Entity))
 					{
 						this._isTraining = false;
 						result = false;
@@ -574,11 +567,11 @@ namespace JALTETOR
 					}
 				}
 			}
-			using (NativeMultiHashMap<Entity, SatisfactionEffectComponent>.Enumerator enumerator2 = this._worldManager.SystemRegistry.SatisfactionEffectSystem.populationSatisfactionEffects.GetValuesForKey(this._staff.Entity))
+			using (NativeMultiHashMap<Entity, SatisfactionEffectComponent>.Enumerator satisfactionEffectsEnumerator = this._worldManager.SystemRegistry.SatisfactionEffectSystem.populationSatisfactionEffects.GetValuesForKey(this._staff.Entity))
 			{
-				while (enumerator2.MoveNext())
+				while (satisfactionEffectsEnumerator.MoveNext())
 				{
-					SatisfactionEffectComponent satisfactionEffectComponent = enumerator2.Current;
+					SatisfactionEffectComponent satisfactionEffectComponent = satisfactionEffectsEnumerator.Current;
 					if (!(satisfactionEffectComponent.major != StaffSatisfactionMajor.Training || satisfactionEffectComponent.StartingMins != this._worldManager.Time.CurrentMinutes))
 					{
 						this._isTraining = true;
@@ -607,8 +600,7 @@ namespace JALTETOR
 			this._cancelInputPrompt.SetActive(false);
 			// Only the left cycle button is tied to the break state; the right one is always
 			// re-enabled.
-			bool active = this._staff.TimetableActivity.ValueRO.m_Current != TimetableActivity.BREAK;
-			this._buttonCycleLeft.interactable = active;
+			this._buttonCycleLeft.interactable = this._staff.TimetableActivity.ValueRO.m_Current != TimetableActivity.BREAK;
 			this._buttonCycleRight.interactable = true;
 			EventSystem current = EventSystem.current;
 			if (current != null && current.currentInputModule != null)

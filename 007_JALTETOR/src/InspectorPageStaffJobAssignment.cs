@@ -20,8 +20,8 @@ namespace JALTETOR
 				{
 					// Fetched per job type although it does not depend on the loop value.
 					StaffBreaksManagerConfig.StaffCategory staffCategory = staff.StaffCategoryRO.GetStaffCategory();
-					bool flag2 = staffCategory != null && staffCategory.JobExclusions != null;
-					bool flag3 = flag2 && staffCategory.JobExclusions.Contains(jobType);
+					bool hasJobExclusions = staffCategory != null && staffCategory.JobExclusions != null;
+					bool isJobExcluded = hasJobExclusions && staffCategory.JobExclusions.Contains(jobType);
 					if (jobType != StaffJobType.NONE)
 					{
 						WidgetStaffJobAssignmentEntry checkbox = this._uiManager.ButtonRegistry.Get<WidgetStaffJobAssignmentEntry>();
@@ -30,7 +30,7 @@ namespace JALTETOR
 						// becomes "25.3"; values that round to "0.0" show a grey "0%" instead.
 						checkbox.SetText(Util.UppercaseFirst(((string.Format("{0:0.0}", ratio * 100f) != "0.0") ? string.Format("<color={1}>{0}</color>", string.Format("{0:0.0}", ratio * 100f), "#c9ae49") : string.Format("<color={1}>{0}</color>", "0%    ", "#c9c0b3")) + " - " + Util.UppercaseFirst(jobType.GetLocalisedString(true))));
 						checkbox.SetJobType(jobType);
-						checkbox.SetIsInteractable(!flag3);
+						checkbox.SetIsInteractable(!isJobExcluded);
 						checkbox.SetOwner(this._uiManager);
 						// A job blocked by research shows as indeterminate; every other job starts
 						// off.

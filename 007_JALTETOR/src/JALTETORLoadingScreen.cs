@@ -70,12 +70,12 @@ namespace JALTETOR
             }
             // These keys are fixed, so every non-level load shows the same title, subtitle and
             // body text.
-            string str = "JALTETOR_Title_RuleStreet_10A_Gl023_010_i18n";
-            string str2 = "JALTETOR_Subtitle_RuleStreet_10A_Gl023_010_i18n";
-            string str3 = "JALTETOR_Body_RuleStreet_10A_Gl023_010_i18n";
-            string subTitle = ToursManager.ResourceStringProvider.GetString(str2);
-            string body = ToursManager.ResourceStringProvider.GetString(str3);
-            string title = ToursManager.ResourceStringProvider.GetString(str);
+            string titleKey = "JALTETOR_Title_RuleStreet_10A_Gl023_010_i18n";
+            string subTitleKey = "JALTETOR_Subtitle_RuleStreet_10A_Gl023_010_i18n";
+            string bodyKey = "JALTETOR_Body_RuleStreet_10A_Gl023_010_i18n";
+            string subTitle = ToursManager.ResourceStringProvider.GetString(subTitleKey);
+            string body = ToursManager.ResourceStringProvider.GetString(bodyKey);
+            string title = ToursManager.ResourceStringProvider.GetString(titleKey);
             // Both image references are null, so SetupVisuals skips both loads and only sets the
             // text.
             AssetReferenceT<Sprite> backgroundRef = null;
@@ -167,15 +167,15 @@ namespace JALTETOR
             _iconAnimator.SetBool("LoadingComplete", true);
             _iconAnimator.enabled = true;
             _fade.gameObject.SetActive(true);
-            UnityEngine.Color color = _transparentColor;
-            UnityEngine.Color color2 = _fullColor;
+            UnityEngine.Color fromColor = _transparentColor;
+            UnityEngine.Color toColor = _fullColor;
             // Fades the background alpha from 0 to 1 and the fade group from 0 to 1 together over
             // DURATION_FAST. The null checks guard against objects destroyed mid-tween.
             TweenRoutineSmoothStep fadeTween = new TweenRoutineSmoothStep(delegate (float blend)
             {
                 if (_background != null)
                 {
-                    _background.color = BELLENO.Extensions.ColorExtensions.Lerp(color, color2, blend);
+                    _background.color = BELLENO.Extensions.ColorExtensions.Lerp(fromColor, toColor, blend);
                 }
                 if (_fade != null)
                 {

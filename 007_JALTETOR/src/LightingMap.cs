@@ -152,7 +152,7 @@ namespace JALTETOR
 			// Stored value is kMaxLightingEnvironmentsSupported plus an environment ID. When the
 			// override config matches the area's own non -1 ID, the area's EnvironmentOverride ID
 			// is used instead; with 16 and ID 5 the texel gets 21.
-			int num = LightingManager.kMaxLightingEnvironmentsSupported + ((floorArea.Item2.EnvironmentID == floorArea.EnvironmentID && floorArea.EnvironmentID != -1) ? floorArea.EnvironmentOverride.EnvironmentID : floorArea.Item2.EnvironmentID);
+			int texelValue = LightingManager.kMaxLightingEnvironmentsSupported + ((floorArea.Item2.EnvironmentID == floorArea.EnvironmentID && floorArea.EnvironmentID != -1) ? floorArea.EnvironmentOverride.EnvironmentID : floorArea.Item2.EnvironmentID);
 			if (floorArea.Room != null)
 			{
 				Profiler.BeginSample("LightingMap.SplatFloorArea");
@@ -164,7 +164,7 @@ namespace JALTETOR
 						// other rooms keep their own values.
 						if (floorArea.Room == FloorUtils.GetRoom(floorArea.Id + vector2Int))
 						{
-							this._worldTextureMap.SetLightingTexelData(floorArea.Id + vector2Int, num);
+							this._worldTextureMap.SetLightingTexelData(floorArea.Id + vector2Int, texelValue);
 						}
 					}
 				}
@@ -176,9 +176,9 @@ namespace JALTETOR
 				// re-splatting the same provider back onto itself.
 				if (floorAreaInstance.Item2 != null && (floorAreaInstance.Item2.Provider.transform.CompareTag("Prop") || floorAreaInstance.Item2.Provider.transform.CompareTag("Shelf")))
 				{
-					LightingOverrideEnvironmentConfig item = floorAreaInstance.Item2;
-					LightingOverrideEnvironmentConfig item2 = floorArea.Item2;
-					if (((item != null) ? item.Provider : null) == ((item2 != null) ? item2.Provider : null))
+					LightingOverrideEnvironmentConfig connectedConfig = floorAreaInstance.Item2;
+					LightingOverrideEnvironmentConfig areaConfig = floorArea.Item2;
+					if (((connectedConfig != null) ? connectedConfig.Provider : null) == ((areaConfig != null) ? areaConfig.Provider : null))
 					{
 						continue;
 					}
@@ -187,7 +187,7 @@ namespace JALTETOR
 				// left untouched.
 				if (floorAreaInstance.Item2 != null && floorAreaInstance.Item2.EnvironmentID != -1 && !floorAreaInstance.Item2.Provider.OverrideChildrenAbove)
 				{
-					this.SplatFloorArea(floorAreaInstance, num);
+					this.SplatFloorArea(floorAreaInstance, texelValue);
 				}
 			}
 		}
@@ -208,11 +208,11 @@ namespace JALTETOR
 			Profiler.EndSample();
 			foreach (FloorAreaInstance floorAreaInstance in this._campusState.GetConnectedFloorAreas(floorArea))
 			{
-				LightingOverrideEnvironmentConfig item = floorAreaInstance.Item2;
-				LightingOverrideEnvironmentConfig item2 = floorArea.Item2;
+				LightingOverrideEnvironmentConfig connectedConfig = floorAreaInstance.Item2;
+				LightingOverrideEnvironmentConfig areaConfig = floorArea.Item2;
 				// Connected areas from a different provider are re-splatted so tiles they share
 				// with the cleared area regain their own values.
-				if (((item != null) ? item.Provider : null) != ((item2 != null) ? item2.Provider : null) && floorAreaInstance.Item2 != null && floorAreaInstance.Item2.EnvironmentID != -1 && !floorAreaInstance.Item2.Provider.OverrideChildrenAbove)
+				if (((connectedConfig != null) ? connectedConfig.Provider : null) != ((areaConfig != null) ? areaConfig.Provider : null) && floorAreaInstance.Item2 != null && floorAreaInstance.Item2.EnvironmentID != -1 && !floorAreaInstance.Item2.Provider.OverrideChildrenAbove)
 				{
 					this.SplatFloorArea(floorAreaInstance, -1);
 				}

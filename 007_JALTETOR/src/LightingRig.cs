@@ -313,11 +313,11 @@ namespace JALTETOR
 								// Transforms are synced before post-processing injections pick up
 								// the new cubemap array.
 								Physics.SyncTransforms();
-								foreach (Volume volume2 in this._injectedVolumes)
+								foreach (Volume injectedVolume in this._injectedVolumes)
 								{
 									CubemapCapturePostProcessingInjection[] array = new CubemapCapturePostProcessingInjection[]
 									{
-										volume2.GetComponent<CubemapCapturePostProcessingInjection>()
+										injectedVolume.GetComponent<CubemapCapturePostProcessingInjection>()
 									};
 									foreach (CubemapCapturePostProcessingInjection cubemapCapturePostProcessingInjection in array)
 									{
@@ -376,15 +376,15 @@ namespace JALTETOR
 
 		private void PushLightingRigVariablesToShader()
 		{
-			Color vector = this._lightingManagerConfig.LTCGI_AdditionalLightColorTemperature * this._lightingConfig.DirectionalLight.intensity + this._lightingConfig.EnvironmentLighting.ambientLight;
+			Color colorTemperature = this._lightingManagerConfig.LTCGI_AdditionalLightColorTemperature * this._lightingConfig.DirectionalLight.intensity + this._lightingConfig.EnvironmentLighting.ambientLight;
 			if (this._lightingMap != null)
 			{
 				if (this._lightingMap.ActiveLightingEnvironmentID >= LightingRig.kCubemapCaptureLightingCount)
 				{
 					LightingEnvironmentConfig environmentConfig = RenderDynamicObjects.OverrideReflectionProbeCoonfig.LightingEnvironmentConfig;
 					Light exteriorLight = this._exteriorLight;
-					Color vector2 = ((exteriorLight != null) ? exteriorLight.color : Color.white) * environmentConfig.DirectionalLight.intensity + environmentConfig.EnvironmentLighting.ambientLight;
-					Shader.SetGlobalVector("_LTCGIColorTemperature", new Vector4(vector2.r, vector2.g, vector2.b, 0f));
+					Color exteriorColorTemperature = ((exteriorLight != null) ? exteriorLight.color : Color.white) * environmentConfig.DirectionalLight.intensity + environmentConfig.EnvironmentLighting.ambientLight;
+					Shader.SetGlobalVector("_LTCGIColorTemperature", new Vector4(exteriorColorTemperature.r, exteriorColorTemperature.g, exteriorColorTemperature.b, 0f));
 					// The x term is 1 / range, so a zero range gives infinity; the y term divides
 					// by 360 - spotAngle as well.
 					Shader.SetGlobalVector("_LTCGIExteriorFalloff", new Vector4(1f / environmentConfig.DirectionalLight.range, 4f / (360f - environmentConfig.DirectionalLight.spotAngle), environmentConfig.DirectionalLight.innerSpotAngle, 0f));
@@ -392,14 +392,14 @@ namespace JALTETOR
 					this.PushHauntedRoomLightingVariables();
 					return;
 				}
-				Shader.SetGlobalVector("_LTCGIColorTemperature", new Vector4(vector.r, vector.g, vector.b, 0f));
+				Shader.SetGlobalVector("_LTCGIColorTemperature", new Vector4(colorTemperature.r, colorTemperature.g, colorTemperature.b, 0f));
 				Shader.SetGlobalVector("_LTCGIExteriorFalloff", new Vector4(1f / this._lightingConfig.DirectionalLight.range, 4f / (360f - this._lightingConfig.DirectionalLight.spotAngle), this._lightingConfig.DirectionalLight.innerSpotAngle, 0f));
 				Shader.SetGlobalColor("_LTCGIAmbientLightColor", this._lightingConfig.EnvironmentLighting.ambientLight);
 				return;
 			}
 			else
 			{
-				Shader.SetGlobalVector("_LTCGIColorTemperature", new Vector4(vector.r, vector.g, vector.b, 0f));
+				Shader.SetGlobalVector("_LTCGIColorTemperature", new Vector4(colorTemperature.r, colorTemperature.g, colorTemperature.b, 0f));
 				Shader.SetGlobalVector("_LTCGIExteriorFalloff", new Vector4(1f / this._lightingConfig.DirectionalLight.range, 4f / (360f - this._lightingConfig.DirectionalLight.spotAngle), this._lightingConfig.DirectionalLight.innerSpotAngle, 0f));
 				Shader.SetGlobalColor("_LTCGIAmbientLightColor", this._lightingConfig.EnvironmentLighting.ambientLight);
 				return;

@@ -163,10 +163,10 @@ namespace JALTETOR
 				// already persist before the loop stay in the menu queue.
 				_messagesInLevel.AddRange(_messagesOutOfLevel.Where(x => !x.persist));
 				_messagesOutOfLevel.RemoveAll(x => !x.persist);
-				MessagePopup widget2 = _currentMessage;
+				MessagePopup currentMessage = _currentMessage;
 				// TransferPersistentMessages reads _currentMessage.UIInstance, so it only runs when
 				// there is a current message and that message has a widget.
-				if (((widget2 != null) ? widget2.UIInstance : null) != null)
+				if (((currentMessage != null) ? currentMessage.UIInstance : null) != null)
 					TransferPersistentMessages();
 
 				// SafeAreaPersistent and the EnableSafeArea calls are used on every path here, so
@@ -238,30 +238,30 @@ namespace JALTETOR
 			{
 				if (_messagesOutOfLevel[i].PersistDuringLoad)
 				{
-					MessagePopup r2 = _messagesOutOfLevel[i];
+					MessagePopup movedMessage = _messagesOutOfLevel[i];
 					// The message on screen is never moved directly. If it is InEvent, a cloned
 					// widget is shown in its place and forwards choices to the original only when
 					// the original has a response. Otherwise the message is closed.
-					if (_currentMessage == r2)
+					if (_currentMessage == movedMessage)
 					{
-						if (r2.InEvent)
+						if (movedMessage.InEvent)
 						{
-							MessagePopup message = r2;
+							MessagePopup message = movedMessage;
 							GameObject obj = UnityEngine.Object.Instantiate(_currentMessage.UIInstance.gameObject);
 							MessagePopupUI messagePopupWidget = obj.GetComponent<MessagePopupUI>();
 							// This SetParent call omits the worldPositionStays=false argument used
 							// elsewhere, so the clone keeps its world position instead of its
 							// local layout.
 							messagePopupWidget.transform.SetParent(_canvasTransform);
-							r2 = new MessagePopup();
-							r2.SetDefinition(new MessagePopup2ButtonDefinition(delegate (int x)
+							movedMessage = new MessagePopup();
+							movedMessage.SetDefinition(new MessagePopup2ButtonDefinition(delegate (int x)
 							{
 								if (message.HasResponse())
 									message.HandleResponse(x);
 								return true;
 							}));
-							r2.UIInstance = messagePopupWidget;
-							r2.PostShow();
+							movedMessage.UIInstance = messagePopupWidget;
+							movedMessage.PostShow();
 
 							MessagePopup2ButtonDefinition messagePopup2ButtonDef = _currentMessage.Definition as MessagePopup2ButtonDefinition;
 							// When the current message is InEvent and a
@@ -273,19 +273,19 @@ namespace JALTETOR
 
 							OnCloseMessage?.Invoke(_currentMessage);
 							Pop(_currentMessage);
-							_messagesInLevel.Insert(0, r2);
-							OnOpenMessage?.Invoke(r2);
+							_messagesInLevel.Insert(0, movedMessage);
+							OnOpenMessage?.Invoke(movedMessage);
 						}
 						else
-							Close(r2);
+							Close(movedMessage);
 					}
 					else
 					{
-						r2.persist = true;
-						var widget = r2.UIInstance;
+						movedMessage.persist = true;
+						var widget = movedMessage.UIInstance;
 						widget.transform.SetParent(_canvasTransform, false);
-						_messagesInLevel.Insert(0, r2);
-						OnOpenMessage?.Invoke(r2);
+						_messagesInLevel.Insert(0, movedMessage);
+						OnOpenMessage?.Invoke(movedMessage);
 						_messagesOutOfLevel.RemoveAt(i);
 					}
 				}
@@ -326,8 +326,8 @@ namespace JALTETOR
 
 				// The current message is handled last, after the queues have been rebalanced, so
 				// TransferPersistentMessages sees the final menu queue.
-				MessagePopup widget2 = _currentMessage;
-				if (((widget2 != null) ? widget2.UIInstance : null) != null)
+				MessagePopup currentMessage = _currentMessage;
+				if (((currentMessage != null) ? currentMessage.UIInstance : null) != null)
 					TransferPersistentMessages();
 
 				if (_currentMessage?.Definition is MessagePopup2ButtonDefinition messagePopup2ButtonDef)
@@ -361,8 +361,8 @@ namespace JALTETOR
 				_messagesInLevel.AddRange(_messagesOutOfLevel.Where(x => !x.persist));
 				_messagesOutOfLevel.RemoveAll(x => !x.persist);
 
-				MessagePopup widget2 = _currentMessage;
-				if (((widget2 != null) ? widget2.UIInstance : null) != null)
+				MessagePopup currentMessage = _currentMessage;
+				if (((currentMessage != null) ? currentMessage.UIInstance : null) != null)
 					TransferPersistentMessages();
 
 				if (_currentMessage?.Definition is MessagePopup2ButtonDefinition messagePopup2ButtonMsg)
@@ -491,9 +491,9 @@ namespace JALTETOR
 				{
 					return true;
 				}
-				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition = x.Definition as MessagePopup2ButtonDefinition;
-				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition2 = message.Definition as MessagePopup2ButtonDefinition;
-				return ((messagePopup2ButtonDefinition?.headerText == messagePopup2ButtonDefinition2?.headerText) && (messagePopup2ButtonDefinition?.bodyText == messagePopup2ButtonDefinition2?.bodyText)) && (messagePopup2ButtonDefinition?.button1text.GetLocalisedString() == messagePopup2ButtonDefinition2?.button1text.GetLocalisedString());
+				MessagePopup2ButtonDefinition queuedDefinition = x.Definition as MessagePopup2ButtonDefinition;
+				MessagePopup2ButtonDefinition messageDefinition = message.Definition as MessagePopup2ButtonDefinition;
+				return ((queuedDefinition?.headerText == messageDefinition?.headerText) && (queuedDefinition?.bodyText == messageDefinition?.bodyText)) && (queuedDefinition?.button1text.GetLocalisedString() == messageDefinition?.button1text.GetLocalisedString());
 			});
 			if (messagePopup != null)
 			{
@@ -537,16 +537,16 @@ namespace JALTETOR
 			{
 				OnCloseMessage?.Invoke(message);
 				_currentMessage = null;
-				if (!(message.Definition is MessagePopup2ButtonDefinition item))
+				if (!(message.Definition is MessagePopup2ButtonDefinition messageDefinition))
 					return;
 				// _currentMessage was just set to null, so this is always null and the comparison
 				// always differs. Any non-null popup2Definition therefore always becomes the new
 				// current message.
-				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition = _currentMessage?.Definition as MessagePopup2ButtonDefinition;
-				MessagePopup2ButtonDefinition messagePopup2ButtonDefinition2 = item;
-				if ((!(messagePopup2ButtonDefinition?.headerText == messagePopup2ButtonDefinition2?.headerText) || !(messagePopup2ButtonDefinition?.bodyText == messagePopup2ButtonDefinition2?.bodyText) || !(messagePopup2ButtonDefinition?.button1text.GetLocalisedString() == messagePopup2ButtonDefinition2?.button1text.GetLocalisedString())) && messagePopup2ButtonDefinition2?.popup2Definition != null)
+				MessagePopup2ButtonDefinition currentDefinition = _currentMessage?.Definition as MessagePopup2ButtonDefinition;
+				MessagePopup2ButtonDefinition poppedDefinition = messageDefinition;
+				if ((!(currentDefinition?.headerText == poppedDefinition?.headerText) || !(currentDefinition?.bodyText == poppedDefinition?.bodyText) || !(currentDefinition?.button1text.GetLocalisedString() == poppedDefinition?.button1text.GetLocalisedString())) && poppedDefinition?.popup2Definition != null)
 				{
-					_currentMessage = messagePopup2ButtonDefinition2.popup2Definition;
+					_currentMessage = poppedDefinition.popup2Definition;
 					_currentMessage.PostShow();
 					OnOpenMessage?.Invoke(_currentMessage);
 				}
@@ -554,11 +554,11 @@ namespace JALTETOR
 			else
 			{
 				message.Unshow();
-				MessagePopup2ButtonDefinition item2 = message.Definition as MessagePopup2ButtonDefinition;
+				MessagePopup2ButtonDefinition messageDefinition = message.Definition as MessagePopup2ButtonDefinition;
 				// When a queued message is the follow-up of the current two-button dialog, and the
 				// current message is in turn this message's own follow-up, the current slot is
 				// cleared without raising OnCloseMessage.
-				if (item2 != null && _currentMessage?.Definition is MessagePopup2ButtonDefinition messagePopup2ButtonDefinition3 && messagePopup2ButtonDefinition3.popup2Definition == message && _currentMessage == item2.popup2Definition)
+				if (messageDefinition != null && _currentMessage?.Definition is MessagePopup2ButtonDefinition currentDefinition && currentDefinition.popup2Definition == message && _currentMessage == messageDefinition.popup2Definition)
 				{
 					ClearCurrentMessage();
 				}

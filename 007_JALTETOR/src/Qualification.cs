@@ -337,9 +337,9 @@ namespace JALTETOR
 
         public bool TryGet(QualificationDefinition definition, out Qualification result)
         {
-            var result2 = default(bool);
+            var ret = default(bool);
             result = default(Qualification);
-            return result2;
+            return ret;
         }
 
         public float GetRate(QualificationDefinition definition)
@@ -448,9 +448,9 @@ namespace JALTETOR
 
         public bool TryGetCourseQualification(out Qualification result)
         {
-            var result2 = default(bool);
+            var ret = default(bool);
             result = default(Qualification);
-            return result2;
+            return ret;
         }
     }
 }

@@ -12,9 +12,9 @@ namespace JALTETOR
 			StaffJobInstanceHaunting staffJobInstanceHaunting = job as StaffJobInstanceHaunting;
 			// The curve input is the Refinanced value plus the unassigned agent count. For
 			// example, 3 and 2 give 5.
-			float num = (float)staffJobInstanceHaunting.Managed.Refinanced;
-			float num2 = (float)staffJobInstanceHaunting.UnassignedAgents;
-			return this._curve.Evaluate(num + num2);
+			float refinanced = (float)staffJobInstanceHaunting.Managed.Refinanced;
+			float unassignedAgents = (float)staffJobInstanceHaunting.UnassignedAgents;
+			return this._curve.Evaluate(refinanced + unassignedAgents);
 		}
 
 		[SerializeField]

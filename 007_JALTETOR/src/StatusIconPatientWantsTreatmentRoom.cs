@@ -24,12 +24,12 @@ namespace JALTETOR
 
 		private void ResizeIcon()
 		{
-			RectTransform component = this._icon.GetComponent<RectTransform>();
-			UI_Modifiers component2 = this._icon.GetComponent<UI_Modifiers>();
-			if (component != null)
+			RectTransform iconRect = this._icon.GetComponent<RectTransform>();
+			UI_Modifiers iconModifiers = this._icon.GetComponent<UI_Modifiers>();
+			if (iconRect != null)
 			{
 				// Width follows the UI_Modifiers preferred width; height is fixed at 25.
-				component.sizeDelta = new Vector2(component2.preferredWidth, 25f);
+				iconRect.sizeDelta = new Vector2(iconModifiers.preferredWidth, 25f);
 			}
 		}
 

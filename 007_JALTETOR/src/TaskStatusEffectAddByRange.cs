@@ -104,22 +104,22 @@ namespace JALTETOR
 			// resolution below.
 			if (variable.Type == EntityVariableType.Global)
 			{
-				Entity entity = default(Entity);
+				Entity globalEntity = default(Entity);
 				System.Guid guid = default(System.Guid);
-				entityVars.ResolveGlobalVar(variable.ID, GuidVariableScope.Room, ref entity, ref guid);
+				entityVars.ResolveGlobalVar(variable.ID, GuidVariableScope.Room, ref globalEntity, ref guid);
 				// Only an entity that carries ECFloorArea counts as a room; a resolved entity
 				// without it yields Entity.Null, the same as an unresolved one.
-				if (entity != Entity.Null && floorAreaQuery.HasComponent(entity))
+				if (globalEntity != Entity.Null && floorAreaQuery.HasComponent(globalEntity))
 				{
-					return entity;
+					return globalEntity;
 				}
 			}
 			else
 			{
-				Entity entity2 = entityVars.ResolveEntityExec(variable);
-				if (entity2 != Entity.Null && floorAreaQuery.HasComponent(entity2))
+				Entity resolvedEntity = entityVars.ResolveEntityExec(variable);
+				if (resolvedEntity != Entity.Null && floorAreaQuery.HasComponent(resolvedEntity))
 				{
-					return entity2;
+					return resolvedEntity;
 				}
 			}
 			// Entity.Null is the single result for "no room", covering both an empty variable and

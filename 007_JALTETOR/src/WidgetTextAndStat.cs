@@ -40,8 +40,8 @@ public class WidgetTextAndStat : WidgetText
 	public void Set(string text, int stat)
 	{
 		// Concat turns the int into its decimal text, for example 42 becomes "42".
-		string text2 = string.Concat(stat);
-		Set(text, text2);
+		string statText = string.Concat(stat);
+		Set(text, statText);
 	}
 
 	public void Get(Action<WidgetTextAndStat> func)
