@@ -224,18 +224,18 @@ namespace JALTETOR
 
         private static void PutLightingEnvironmentIntoGlobalParametersArray(int index, LightingEnvironmentConfig environmentConfig)
         {
-            UnityEngine.Vector4 value = default(UnityEngine.Vector4);
-            UnityEngine.Vector4 vector = default(UnityEngine.Vector4);
+            UnityEngine.Vector4 zeroColorAndIntensity = default(UnityEngine.Vector4);
+            UnityEngine.Vector4 ambienceColorAndIntensity = default(UnityEngine.Vector4);
             // Direct color and intensity are always reset to zero here; callers that want direct
             // light set it afterwards through AlterLightingValue_DirectColorAndIntensity.
-            CampusRenderingUtils.AlterLightingValue_DirectColorAndIntensity(index, value);
-            vector.x = environmentConfig.MainLightIntensity;
-            vector.y = environmentConfig.skyboxAmbientIntensity;
-            vector.z = environmentConfig.skyboxReflectionIntensity;
+            CampusRenderingUtils.AlterLightingValue_DirectColorAndIntensity(index, zeroColorAndIntensity);
+            ambienceColorAndIntensity.x = environmentConfig.MainLightIntensity;
+            ambienceColorAndIntensity.y = environmentConfig.skyboxAmbientIntensity;
+            ambienceColorAndIntensity.z = environmentConfig.skyboxReflectionIntensity;
             // The w component repeats skyboxAmbientIntensity, so y and w always match for every
             // environment.
-            vector.w = environmentConfig.skyboxAmbientIntensity;
-            CampusRenderingUtils.s_LightAmbienceColorAndIntensity[index] = vector;
+            ambienceColorAndIntensity.w = environmentConfig.skyboxAmbientIntensity;
+            CampusRenderingUtils.s_LightAmbienceColorAndIntensity[index] = ambienceColorAndIntensity;
             CampusRenderingUtils.s_LightingRoomFalloffVars[index] = new UnityEngine.Vector4(environmentConfig.pointLightIntensity, environmentConfig.pointLightRoomFalloff, 0f, 0f);
             CampusRenderingUtils.s_LightingRoomFalloffColor[index] = new UnityEngine.Vector4(environmentConfig.RoomFalloffColor.r, environmentConfig.RoomFalloffColor.g, environmentConfig.RoomFalloffColor.b, environmentConfig.RoomFalloffColor.a);
             // Each SH array takes one column of environmentConfig.spherical, columns 0 to 6 in
@@ -247,15 +247,14 @@ namespace JALTETOR
             CampusRenderingUtils.s_LightingSHBg[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 4);
             CampusRenderingUtils.s_LightingSHBb[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 5);
             CampusRenderingUtils.s_LightingSHC[index] = ValueTypeUtils.MatrixColumnToVector4(environmentConfig.SphericalHarmonics, 6);
-            UnityEngine.Vector4 vector2 = default(UnityEngine.Vector4);
-            vector2.x = environmentConfig.reflectionProbeFalloff;
+            UnityEngine.Vector4 reflectionParameters = default(UnityEngine.Vector4);
+            reflectionParameters.x = environmentConfig.reflectionProbeFalloff;
             // The member id is stored as a float in y and travels to the shader with the other
             // float components.
-            vector2.y = environmentConfig.reflectionProbeMemberId;
-            vector2.z = environmentConfig.reflectionProbeOffset.x;
-            vector2.w = environmentConfig.reflectionProbeOffset.y;
-            UnityEngine.Vector4 value2 = vector2;
-            CampusRenderingUtils.s_LightingParameters[index] = value2;
+            reflectionParameters.y = environmentConfig.reflectionProbeMemberId;
+            reflectionParameters.z = environmentConfig.reflectionProbeOffset.x;
+            reflectionParameters.w = environmentConfig.reflectionProbeOffset.y;
+            CampusRenderingUtils.s_LightingParameters[index] = reflectionParameters;
         }
 
         public static void AlterLightingValue_DirectColorAndIntensity(int index, UnityEngine.Vector4 value)

@@ -190,8 +190,7 @@ namespace JALTETOR
 
 		private void Awake()
 		{
-			WidgetRegistry component = base.GetComponent<WidgetRegistry>();
-			this._widgets = component;
+			this._widgets = base.GetComponent<WidgetRegistry>();
 		}
 
 		private void OnDestroy()
@@ -272,13 +271,13 @@ namespace JALTETOR
 			this._courseStartCost.text = this._course.TuitionFee.ToStringMoney();
 			this._tabTitle.text = this._course.CourseName.GetLocalisedString();
 			this._tuitionFees.text = this._course.TuitionFee.ToStringMoney();
-			CourseConfig course = this._course;
-			int iconIndex = 0;
-			string atlasedIconID = course.GetAtlasedIconID(iconIndex);
+			CourseConfig atlasCourse = this._course;
+			int atlasIconIndex = 0;
+			string atlasedIconID = atlasCourse.GetAtlasedIconID(atlasIconIndex);
 			AssetReferenceAtlasedSprite referenceFromText = AssetManager.Instance.GetReferenceFromText(AssetManager.SpriteFolderLabel, atlasedIconID);
-			CourseConfig course2 = this._course;
-			int iconIndex2 = 0;
-			string iconTexture = course2.GetIconTexture(iconIndex2);
+			CourseConfig textureCourse = this._course;
+			int textureIconIndex = 0;
+			string iconTexture = textureCourse.GetIconTexture(textureIconIndex);
 			// The new handle replaces _courseIconOperationHandle without releasing the previous
 			// one, so only the last handle is released in OnDestroy.
 			BELLENO.Core.Addressables.SpriteAsyncOperationHandle spriteAsyncOperationHandle = referenceFromText.LoadAsyncSafely(iconTexture);
@@ -298,11 +297,11 @@ namespace JALTETOR
 			this._classWidget.Set(this._course.Curriculum, CourseManagementMenu_Utils.GetIconFromKey("Icon_Categories_Courses"));
 			// A pooled string is taken, given the duration key and month token, read, then
 			// returned so the pool can reuse it.
-			LocalisedString localisedString = LocalisedString.TokenPool.Get();
-			localisedString.Key = this._courseDurationLocalisedString.Key;
-			localisedString.AddToken("{Num}", this._course.Months.ToString());
-			this._courseInfoDuration.text = localisedString.GetLocalisedString();
-			LocalisedString.TokenPool.Return(localisedString);
+			LocalisedString durationString = LocalisedString.TokenPool.Get();
+			durationString.Key = this._courseDurationLocalisedString.Key;
+			durationString.AddToken("{Num}", this._course.Months.ToString());
+			this._courseInfoDuration.text = durationString.GetLocalisedString();
+			LocalisedString.TokenPool.Return(durationString);
 			int num = 0;
 			// Clones the first pip until the pip count reaches DifficultyLevel. Pips are never
 			// removed, so after a harder course an easier one shows extra pips drawn as inactive.
@@ -310,11 +309,11 @@ namespace JALTETOR
 			{
 				// Cloning child 0 requires at least one pip to exist already in the layout.
 				UnityEngine.Object.Instantiate<Transform>(this._difficultyBackground.rectTransform.GetChild(0), this._difficultyBackground.rectTransform).SetAsFirstSibling();
-				LocalisedString localisedString2 = LocalisedString.TokenPool.Get();
-				localisedString2.Key = this._course.DifficultyName.Key;
-				localisedString2.ReplaceToken("{Num}", (num + 1).ToString());
-				this._difficultyText.text = localisedString2.GetLocalisedString();
-				LocalisedString.TokenPool.Return(localisedString2);
+				LocalisedString difficultyString = LocalisedString.TokenPool.Get();
+				difficultyString.Key = this._course.DifficultyName.Key;
+				difficultyString.ReplaceToken("{Num}", (num + 1).ToString());
+				this._difficultyText.text = difficultyString.GetLocalisedString();
+				LocalisedString.TokenPool.Return(difficultyString);
 				num++;
 				// Width grows by 36 per pip; for example 4 pips give a width of 144. Each per-year
 				// class row gets the same width.
@@ -568,7 +567,7 @@ namespace JALTETOR
 
 		/// <summary>
 		/// Clears old widgets and lists, then rebuilds them. Rooms are de-duplicated through
-		/// `list`, which starts with the course's required rooms so categories do not repeat them.
+		/// `requiredRooms`, which starts with the course's required rooms so categories do not repeat them.
 		/// </summary>
 		private void CalculateCourseRequirements(CourseConfig course)
 		{
@@ -585,79 +584,79 @@ namespace JALTETOR
 			{
 				this.AddWidget<WidgetSimpleStudentArchetype>(this._studentArchetypePrefab, this._rootStudentTypes).Set(studentArchetypeDefinition);
 			}
-			List<RoomDefinition> list = new List<RoomDefinition>(course.RequiredRooms);
+			List<RoomDefinition> requiredRooms = new List<RoomDefinition>(course.RequiredRooms);
 			foreach (CourseCategoryDefinition courseCategoryDefinition in course.CourseCategories)
 			{
 				// First() throws if the self-study building has no rooms.
 				RoomConfig selfStudyBuilding = courseCategoryDefinition.SelfStudyBuilding.GetRooms().First<RuntimeRoomConfig>();
-				RoomDefinition selfStudyBuilding2 = courseCategoryDefinition.SelfStudyBuilding;
-				if (!list.Contains(selfStudyBuilding2))
+				RoomDefinition selfStudyRoom = courseCategoryDefinition.SelfStudyBuilding;
+				if (!requiredRooms.Contains(selfStudyRoom))
 				{
-					list.Add(selfStudyBuilding2);
-					WidgetCourseRequirement.Data data = new WidgetCourseRequirement.Data();
-					data.icon = selfStudyBuilding.IconReferenceSafe;
-					data.name = selfStudyBuilding.RoomName.GetLocalisedString();
-					data.count = 1;
-					this._selfStudy.Add(data);
+					requiredRooms.Add(selfStudyRoom);
+					WidgetCourseRequirement.Data selfStudyData = new WidgetCourseRequirement.Data();
+					selfStudyData.icon = selfStudyBuilding.IconReferenceSafe;
+					selfStudyData.name = selfStudyBuilding.RoomName.GetLocalisedString();
+					selfStudyData.count = 1;
+					this._selfStudy.Add(selfStudyData);
 				}
 				// Any category that is not a year category is cast to
 				// TermCourseCategoryDefinition; another subtype would give null here.
-				List<RoomDefinition> list2 = new List<RoomDefinition>((courseCategoryDefinition is YearCourseCategoryDefinition) ? (courseCategoryDefinition as YearCourseCategoryDefinition).RequiredRooms : (courseCategoryDefinition as TermCourseCategoryDefinition).RequiredRooms);
-				foreach (RoomDefinition roomDefinition in list2)
+				List<RoomDefinition> categoryRooms = new List<RoomDefinition>((courseCategoryDefinition is YearCourseCategoryDefinition) ? (courseCategoryDefinition as YearCourseCategoryDefinition).RequiredRooms : (courseCategoryDefinition as TermCourseCategoryDefinition).RequiredRooms);
+				foreach (RoomDefinition roomDefinition in categoryRooms)
 				{
-					if (!list.Contains(roomDefinition))
+					if (!requiredRooms.Contains(roomDefinition))
 					{
-						list.Add(roomDefinition);
+						requiredRooms.Add(roomDefinition);
 						RoomConfig roomConfig = roomDefinition.GetRooms().First<RuntimeRoomConfig>();
-						WidgetCourseRequirement.Data data2 = new WidgetCourseRequirement.Data();
-						data2.icon = roomConfig.FacilityDefinition.IconReferenceSafe;
-						data2.name = roomConfig.RoomName.GetLocalisedString();
-						data2.count = 1;
-						this._rooms.Add(data2);
+						WidgetCourseRequirement.Data roomData = new WidgetCourseRequirement.Data();
+						roomData.icon = roomConfig.FacilityDefinition.IconReferenceSafe;
+						roomData.name = roomConfig.RoomName.GetLocalisedString();
+						roomData.count = 1;
+						this._rooms.Add(roomData);
 					}
 				}
 				// Qualifications are not de-duplicated, so a profession required by two categories
 				// is listed twice.
-				List<StaffConfig> list3 = new List<StaffConfig>((courseCategoryDefinition is YearCourseCategoryDefinition) ? (courseCategoryDefinition as YearCourseCategoryDefinition).RequiredQualifications : (courseCategoryDefinition as TermCourseCategoryDefinition).RequiredQualifications);
-				using (List<StaffConfig>.Enumerator enumerator3 = list3.GetEnumerator())
+				List<StaffConfig> categoryQualifications = new List<StaffConfig>((courseCategoryDefinition is YearCourseCategoryDefinition) ? (courseCategoryDefinition as YearCourseCategoryDefinition).RequiredQualifications : (courseCategoryDefinition as TermCourseCategoryDefinition).RequiredQualifications);
+				using (List<StaffConfig>.Enumerator qualificationEnumerator = categoryQualifications.GetEnumerator())
 				{
-					while (enumerator3.MoveNext())
+					while (qualificationEnumerator.MoveNext())
 					{
-						StaffConfig teacher = enumerator3.Current;
-						int num = UIUtil.GetStaffInSchool(teacher.Profession.QualificationRequirement);
-						WidgetCourseRequirement.Data data3 = new WidgetCourseRequirement.Data();
-						data3.icon = teacher.Profession.IconReferenceSafe;
-						data3.name = teacher.Profession.ProfessionRole.GetLocalisedString();
+						StaffConfig teacher = qualificationEnumerator.Current;
+						int staffInSchool = UIUtil.GetStaffInSchool(teacher.Profession.QualificationRequirement);
+						WidgetCourseRequirement.Data qualificationData = new WidgetCourseRequirement.Data();
+						qualificationData.icon = teacher.Profession.IconReferenceSafe;
+						qualificationData.name = teacher.Profession.ProfessionRole.GetLocalisedString();
 						// Shows at least 1 even when the school has no staff with this
 						// qualification.
-						data3.count = Mathf.Max(1, num);
-						this._qualifications.Add(data3);
+						qualificationData.count = Mathf.Max(1, staffInSchool);
+						this._qualifications.Add(qualificationData);
 					}
 				}
 			}
 			// The requirements tab stays disabled unless at least one room, self-study or
 			// qualification widget is added below.
 			this._requirementsTab.enabled = false;
-			// This loop draws every entry in `list`, including the self-study buildings. _rooms is
+			// This loop draws every entry in `requiredRooms`, including the self-study buildings. _rooms is
 			// filled above but not used for display here.
-			foreach (RoomDefinition roomDefinition2 in list)
+			foreach (RoomDefinition requiredRoom in requiredRooms)
 			{
-				RoomConfig roomConfig2 = roomDefinition2.GetRooms().First<RuntimeRoomConfig>();
-				WidgetCourseRequirement.Data data4 = new WidgetCourseRequirement.Data();
-				data4.icon = roomConfig2.FacilityDefinition.IconReferenceSafe;
-				data4.name = roomConfig2.RoomName.GetLocalisedString();
-				data4.count = 1;
-				this.AddWidget<WidgetCourseRequirement>(this._prefabRoomRequired, this._rootRequirementRooms).Set(data4);
+				RoomConfig requiredRoomConfig = requiredRoom.GetRooms().First<RuntimeRoomConfig>();
+				WidgetCourseRequirement.Data requiredRoomData = new WidgetCourseRequirement.Data();
+				requiredRoomData.icon = requiredRoomConfig.FacilityDefinition.IconReferenceSafe;
+				requiredRoomData.name = requiredRoomConfig.RoomName.GetLocalisedString();
+				requiredRoomData.count = 1;
+				this.AddWidget<WidgetCourseRequirement>(this._prefabRoomRequired, this._rootRequirementRooms).Set(requiredRoomData);
 				this._requirementsTab.enabled = true;
 			}
-			foreach (WidgetCourseRequirement.Data data5 in this._selfStudy)
+			foreach (WidgetCourseRequirement.Data selfStudyEntry in this._selfStudy)
 			{
-				this.AddWidget<WidgetCourseRequirement>(this._prefabSelfStudyRequired, this._rootRequirementSelfStudy).Set(data5);
+				this.AddWidget<WidgetCourseRequirement>(this._prefabSelfStudyRequired, this._rootRequirementSelfStudy).Set(selfStudyEntry);
 				this._requirementsTab.enabled = true;
 			}
-			foreach (WidgetCourseRequirement.Data data6 in this._qualifications)
+			foreach (WidgetCourseRequirement.Data qualificationEntry in this._qualifications)
 			{
-				this.AddWidget<WidgetCourseRequirement>(this._prefabQualificationRequired, this._rootRequirementQualification).Set(data6);
+				this.AddWidget<WidgetCourseRequirement>(this._prefabQualificationRequired, this._rootRequirementQualification).Set(qualificationEntry);
 				this._requirementsTab.enabled = true;
 			}
 		}

@@ -60,47 +60,47 @@ public partial class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPaus
 			{
 				// Each pause kind decides whether time advances; under most pauses a character
 				// with no cached events still ticks, so it can fill its cache.
-				float num = GameTime.FRAME_TIME;
+				float timeStep = GameTime.FRAME_TIME;
 				if (_gameFlowStatus.IsPausedByTimeTravel())
 				{
-					num = 0f;
+					timeStep = 0f;
 				}
 				else if (_gameFlowStatus.IsPaused())
 				{
-					num = 0f;
+					timeStep = 0f;
 					if (!actionData.CachedEvents.HasValues)
 					{
-						num = GameTime.FRAME_TIME;
+						timeStep = GameTime.FRAME_TIME;
 					}
 				}
 				else if (_gameFlowStatus.IsPausedByPopup())
 				{
 					if (!actionData.CachedEvents.HasValues)
 					{
-						num = 0f;
+						timeStep = 0f;
 					}
 				}
 				else if (_gameFlowStatus.IsPausedByAutoSave())
 				{
-					num = 0f;
+					timeStep = 0f;
 					if (!actionData.CachedEvents.HasValues)
 					{
-						num = GameTime.FRAME_TIME;
+						timeStep = GameTime.FRAME_TIME;
 					}
 				}
 				else if (_gameFlowStatus.IsPausedByChrono())
 				{
-					num = 0f;
+					timeStep = 0f;
 					if (!actionData.CachedEvents.HasValues)
 					{
-						num = GameTime.FRAME_TIME;
+						timeStep = GameTime.FRAME_TIME;
 					}
 				}
-				if (num <= 0f)
+				if (timeStep <= 0f)
 				{
 					return;
 				}
-				actionData.TimeSinceLastLook += num;
+				actionData.TimeSinceLastLook += timeStep;
 				// Refreshes the cache once per 12-unit window: 12.4 % 12 = 0.4 refreshes, while
 				// 13.5 % 12 = 1.5 scores. A step of 1 or more could skip a window.
 				if (actionData.TimeSinceLastLook % 12f < 1f)
@@ -129,10 +129,10 @@ public partial class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPaus
 					CampusEventInstance campusEvent = actionData.CachedEvents[i];
 					if (campusEvent.IsValid)
 					{
-						float num2 = CalculateCampusEventScore(campusEvent, t, in action, in actionData, i, ref canUseRoom, in roomComponents, in goingToBuffer, in occupantsBuffer);
-						if (num2 > actionData.CachedScore)
+						float eventScore = CalculateCampusEventScore(campusEvent, t, in action, in actionData, i, ref canUseRoom, in roomComponents, in goingToBuffer, in occupantsBuffer);
+						if (eventScore > actionData.CachedScore)
 						{
-							actionData.CachedScore = num2;
+							actionData.CachedScore = eventScore;
 							actionData.CachedEventID = i;
 							actionData.CachedEventReason = campusEvent.Reason;
 						}
@@ -156,24 +156,24 @@ public partial class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPaus
 		{
 			return 0f;
 		}
-		float num = 0f;
+		float attendanceBonus = 0f;
 		for (int i = 0; i < actionData.CachedEvents.Length; i++)
 		{
 			// Skips the candidate itself, so an event never adds to its own score.
 			if (desiredEventID != i)
 			{
 				CampusEventInstance other = actionData.CachedEvents[i];
-				num = CampusEventInstance.AddScoreWhenAttendingEvent(character, campusEvent, other, num);
+				attendanceBonus = CampusEventInstance.AddScoreWhenAttendingEvent(character, campusEvent, other, attendanceBonus);
 			}
 		}
-		float score = campusEvent.GetScore(ref character.Relationships, ref character.Memories, num, eligibilityScore);
+		float score = campusEvent.GetScore(ref character.Relationships, ref character.Memories, attendanceBonus, eligibilityScore);
 		score += BoostCurrentEventScore(campusEvent, in actionData);
 		if (campusEvent is AcademicEventInstance { Activity: var activity, Period: var period })
 		{
-			float num2 = CalculateSpectatorEventScore(in actionData, character, activity, period);
+			float spectatorScore = CalculateSpectatorEventScore(in actionData, character, activity, period);
 			// An academic event is worth at least what watching its spectateable queue activity
 			// would be worth.
-			score = Mathf.Max(score, num2);
+			score = Mathf.Max(score, spectatorScore);
 			if (action.MasterPlanIntention != 0)
 			{
 				score += 600f;
@@ -186,7 +186,7 @@ public partial class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPaus
 	{
 		// Spectating applies only to an activity that has students, where this character is
 		// neither a student nor a TA applicant.
-		if (HasStudents(activity) && !HasStudent(character, activity) && !character.HasAppliedAsTA(activity.ID) && actionData.CachedEvents.TryFirst((CampusEventInstance e) => e is GraphQueueEducationalActivityInstance graphQueueEducationalActivityInstance && graphQueueEducationalActivityInstance.Activity == activity, out CampusEventInstance result) && result is GraphQueueEducationalActivityInstance graphQueueEducationalActivityInstance2 && graphQueueEducationalActivityInstance2.IsSpectateable(period) && character.CanAttendEvent(result))
+		if (HasStudents(activity) && !HasStudent(character, activity) && !character.HasAppliedAsTA(activity.ID) && actionData.CachedEvents.TryFirst((CampusEventInstance e) => e is GraphQueueEducationalActivityInstance queueEvent && queueEvent.Activity == activity, out CampusEventInstance result) && result is GraphQueueEducationalActivityInstance spectatedQueueEvent && spectatedQueueEvent.IsSpectateable(period) && character.CanAttendEvent(result))
 		{
 			return result.GetScore(ref character.Relationships, ref character.Memories);
 		}
@@ -200,7 +200,7 @@ public partial class ESActionEventsScore : ESActionScoreSystem, ISystemDebugPaus
 		{
 			return 0f;
 		}
-		if (!(campusEvent is AcademicEventInstance academicEventInstance) || !result.CachedEvents[result.CachedEventID].TryGetAsAcademicEvent(out var academicEventInstance2) || academicEventInstance.Activity != academicEventInstance2.Activity)
+		if (!(campusEvent is AcademicEventInstance academicEvent) || !result.CachedEvents[result.CachedEventID].TryGetAsAcademicEvent(out var cachedAcademicEvent) || academicEvent.Activity != cachedAcademicEvent.Activity)
 		{
 			return 0f;
 		}

@@ -52,31 +52,31 @@ namespace JALTETOR
 						StoreActivity(graphEntity, in task, currentSubgraph, ActivityInstance.Invalid);
 					return;
 				}
-				// num is the first index visited: top of the stack for Stack and Global, bottom
+				// startIndex is the first index visited: top of the stack for Stack and Global, bottom
 				// for StackBottomUp.
 				ActivitiesToCheckIterator activitiesToCheckIterator=default(ActivitiesToCheckIterator);
-				int num;
+				int startIndex;
 				if (task.Search==NodeSearch.ActivityScope.Stack)
 				{
 					activitiesToCheckIterator=new ActivitiesToCheckIterator(ecGraph, ActivitiesToCheckIterator.mode.Active);
-					num=activitiesToCheckIterator.count-1;
+					startIndex=activitiesToCheckIterator.count-1;
 				}
 				else
 				{
 					if (task.Search==NodeSearch.ActivityScope.StackBottomUp)
 					{
 						activitiesToCheckIterator=new ActivitiesToCheckIterator(ecGraph, ActivitiesToCheckIterator.mode.Active);
-						num=0;
+						startIndex=0;
 					}
 					else
 					{
 						Assert.IsTrue(task.Search==NodeSearch.ActivityScope.Global);
 						activitiesToCheckIterator=new ActivitiesToCheckIterator(ecGraph, ActivitiesToCheckIterator.mode.Totality);
-						num=activitiesToCheckIterator.count-1;
+						startIndex=activitiesToCheckIterator.count-1;
 					}
 				}
-				ActivityInstance currentActivity=activitiesToCheckIterator[num];
-				int num2=0;
+				ActivityInstance currentActivity=activitiesToCheckIterator[startIndex];
+				int visitedCount=0;
 				while (true)
 				{
 					// The first activity that passes the filter wins, and the search stops there.
@@ -88,23 +88,23 @@ namespace JALTETOR
 							break;
 						return;
 					}
-					// num4 is the step, num5 the base and num6 the visit count. With count 4,
+					// step is the index step, baseIndex the base and visitCount the visit count. With count 4,
 					// Stack visits 3,2,1,0 and StackBottomUp visits 0,1,2,3.
-					int num4=task.Search switch
+					int step=task.Search switch
 					{
 						NodeSearch.ActivityScope.Global => -1,
 						NodeSearch.ActivityScope.Stack => -1,
 						NodeSearch.ActivityScope.StackBottomUp => 1,
 						_ => 0,
 					};
-					int num5=task.Search switch
+					int baseIndex=task.Search switch
 					{
 						NodeSearch.ActivityScope.Global => activitiesToCheckIterator.count-1,
 						NodeSearch.ActivityScope.Stack => activitiesToCheckIterator.count-1,
 						NodeSearch.ActivityScope.StackBottomUp => 0,
 						_ => 0,
 					};
-					int num6=task.Search switch
+					int visitCount=task.Search switch
 					{
 						NodeSearch.ActivityScope.Global => activitiesToCheckIterator.count,
 						NodeSearch.ActivityScope.Stack => activitiesToCheckIterator.count,
@@ -113,11 +113,11 @@ namespace JALTETOR
 					};
 					if (task.Search!=NodeSearch.ActivityScope.CurrentActivityGraph)
 					{
-						// num2 counts the activities already visited, so the loop stops after num6
+						// visitedCount counts the activities already visited, so the loop stops after visitCount
 						// of them.
-						num2++;
-						if (num2 < num6)
-							currentActivity=activitiesToCheckIterator[num5+num2*num4];
+						visitedCount++;
+						if (visitedCount < visitCount)
+							currentActivity=activitiesToCheckIterator[baseIndex+visitedCount*step];
 						else
 							break;
 						continue;

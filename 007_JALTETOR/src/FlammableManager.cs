@@ -214,9 +214,9 @@ namespace JALTETOR
 					int index = 0;
 					Entities
 						.WithAll<ECPUseEffect>()
-						.ForEach(delegate(in ECPUseEffect _, in ECPFireCondition fireCondition2, in ECPUseEffectDelayedState state)
+						.ForEach(delegate(in ECPUseEffect _, in ECPFireCondition effectFireCondition, in ECPUseEffectDelayedState state)
 						{
-							if (fireCondition2.Index == fireCondition.Index)
+							if (effectFireCondition.Index == fireCondition.Index)
 							{
 								e.Cancel(index);
 							}
@@ -272,17 +272,17 @@ namespace JALTETOR
 			{
 				return;
 			}
-			float num = flammableComponent.ChanceToSpawnWreckage;
+			float spawnChance = flammableComponent.ChanceToSpawnWreckage;
 			if (flammableComponent.LowQualitySpawnEnabled && item.GetComponent<ECPQualityLevel>().Level == QualityLevels.QualityLevel.Low)
 			{
 				// Low-quality items halve the chance, e.g. 0.6 becomes 0.3.
-				num = flammableComponent.ChanceToSpawnWreckage / 2f;
+				spawnChance = flammableComponent.ChanceToSpawnWreckage / 2f;
 			}
-			float num2 = UnityEngine.Random.value;
+			float rolledValue = UnityEngine.Random.value;
 			// The roll succeeds when value <= chance. The same comparison is used for debris.
-			if (num2 > num)
+			if (rolledValue > spawnChance)
 			{
-				Log.Info($"SpawnWreckage not spawned since value '{num2}' was above required '{num}'.");
+				Log.Info($"SpawnWreckage not spawned since value '{rolledValue}' was above required '{spawnChance}'.");
 				return;
 			}
 			var itemData = DataObject.Get.ItemsData.Get(flammableComponent.WreckageItemId);
@@ -388,10 +388,10 @@ namespace JALTETOR
 		{
 			Entities.WithAll<ECPCharacter>().ForEach((Entity entity) =>
 			{
-				ECPIsInState component = entity.GetComponent<ECPIsInState>();
+				ECPIsInState characterState = entity.GetComponent<ECPIsInState>();
 				// Only the first seated character reserving this item triggers the wreckage
 				// replacement. The WasToiletExploded flag stops any further ones.
-				if (component.State == CurrentStateValue.ECP_CHARACTERSTATE_SITTING_DOWN && component.ReservedSpot.Item == item.Entity && !flammableComponent.WasToiletExploded)
+				if (characterState.State == CurrentStateValue.ECP_CHARACTERSTATE_SITTING_DOWN && characterState.ReservedSpot.Item == item.Entity && !flammableComponent.WasToiletExploded)
 				{
 					flammableComponent.WasToiletExploded = true;
 					DataObject.Get.ItemsData.Get(flammableComponent.WreckageItemId).CreateItemInstance(out var wreckageItem);
@@ -401,13 +401,13 @@ namespace JALTETOR
 					ItemToPlacedItem(wreckageItem);
 					UnityEngine.Object.Destroy(item.UnityObjects.Value.Value[0]);
 				}
-				else if (component.State != CurrentStateValue.ECP_CHARACTERSTATE_IN_VEHICLE && component.ReservedSpot.Item == item.Entity)
+				else if (characterState.State != CurrentStateValue.ECP_CHARACTERSTATE_IN_VEHICLE && characterState.ReservedSpot.Item == item.Entity)
 				{
-					ECPNavMeshAgent component2 = entity.GetComponent<ECPNavMeshAgent>();
+					ECPNavMeshAgent navMeshAgent = entity.GetComponent<ECPNavMeshAgent>();
 					// If no random location is found, the character's path stays unchanged.
 					if (RandomLocationAroundPoint(item.GetComponent<ECPTransform>().Position, out var position))
 					{
-						component2.SetTargetPosition(position);
+						navMeshAgent.SetTargetPosition(position);
 						Log.Info($"Reacquired new pathing from teleportation.");
 					}
 				}

@@ -316,35 +316,35 @@ namespace JALTETOR
 
             // Without ECRoomOccupant the entity must have ECActivity, because the lookup indexer
             // throws for a missing component.
-            Entity entity2 = ((!cfe.CFEOccupant.HasComponent(entity)) ? cfe.CFEActivity[entity].Room : cfe.CFEOccupant[entity].Room);
+            Entity room = ((!cfe.CFEOccupant.HasComponent(entity)) ? cfe.CFEActivity[entity].Room : cfe.CFEOccupant[entity].Room);
 
-            if (entity2 == Entity.Null)
+            if (room == Entity.Null)
             {
                 return Entity.Null;
             }
 
-            if (cfe.CFERoom.HasComponent(entity2))
+            if (cfe.CFERoom.HasComponent(room))
             {
-                return entity2;
+                return room;
             }
 
             // An intermediate entity that is not a room must carry ECFloorArea for this indexer.
-            Entity entity3 = cfe.CFEFloorArea[entity2].OwningRoom;
+            Entity owningRoom = cfe.CFEFloorArea[room].OwningRoom;
 
-            if (entity3 == Entity.Null)
+            if (owningRoom == Entity.Null)
             {
                 return Entity.Null;
             }
 
-            if (cfe.CFERoom.HasComponent(entity3))
+            if (cfe.CFERoom.HasComponent(owningRoom))
             {
-                return entity3;
+                return owningRoom;
             }
 
-            Entity entity4 = cfe.CFEFloorArea[entity3].OwningRoom;
+            Entity outerOwningRoom = cfe.CFEFloorArea[owningRoom].OwningRoom;
 
             // Anything deeper than two floor levels resolves to Entity.Null.
-            return (entity4 != Entity.Null && cfe.CFERoom.HasComponent(entity4)) ? entity4 : Entity.Null;
+            return (outerOwningRoom != Entity.Null && cfe.CFERoom.HasComponent(outerOwningRoom)) ? outerOwningRoom : Entity.Null;
         }
 
         /// <summary>
@@ -355,15 +355,15 @@ namespace JALTETOR
         {
             if (!(characterEntity == Entity.Null | !cfeHasFreeTime.StaffBreak.HasComponent(characterEntity)))
             {
-                ECStaffBreak eCStaffBreak = cfeHasFreeTime.StaffBreak[characterEntity];
+                ECStaffBreak runningBreak = cfeHasFreeTime.StaffBreak[characterEntity];
 
                 // A break counts as running only when its type is set and percentLeft is above
                 // zero.
-                if (!(eCStaffBreak.current != ECStaffBreak.Type.Null && eCStaffBreak.percentLeft > 0f))
+                if (!(runningBreak.current != ECStaffBreak.Type.Null && runningBreak.percentLeft > 0f))
                 {
-                    ECStaffBreak eCStaffBreak2 = cfeHasFreeTime.StaffBreak[characterEntity];
+                    ECStaffBreak breakState = cfeHasFreeTime.StaffBreak[characterEntity];
 
-                    if (!(eCStaffBreak2.OnBreak && !cfeHasFreeTime.Staff.HasComponent(characterEntity)))
+                    if (!(breakState.OnBreak && !cfeHasFreeTime.Staff.HasComponent(characterEntity)))
                     {
                         S.BreakProtections currentShiftBreakProtections;
 

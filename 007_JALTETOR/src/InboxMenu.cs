@@ -91,8 +91,7 @@ namespace JALTETOR
 			// While DLC work is busy, opening is refused and any requested message is dropped.
 			if (!(SingletonMonoBehaviour<DLCManager>.MonoBehaviourInstance != null && SingletonMonoBehaviour<DLCManager>.Instance.IsBusy))
 			{
-				bool isOpen = base.IsOpen;
-				if (isOpen)
+				if (base.IsOpen)
 				{
 					// Already open: focus the message now. Otherwise it is stored and the menu is
 					// opened through the UI manager.
@@ -141,8 +140,7 @@ namespace JALTETOR
 
 		public void ShortcutPressed()
 		{
-			bool loaded = this._asyncMenuHandle.IsLoaded;
-			if (loaded)
+			if (this._asyncMenuHandle.IsLoaded)
 			{
 				AsyncMenuHandle asyncMenuHandle = this.Owner;
 				// A menu that was opened without params closes only itself; otherwise every menu
@@ -220,11 +218,11 @@ namespace JALTETOR
 			{
 				UINavigationManager instance = SingletonMonoBehaviour<UINavigationManager>.Instance;
 				UINavigationFocusSet uiFocusSet = (instance != null) ? instance.UiFocusSet : null;
-				bool flag4 = ((uiFocusSet != null) ? uiFocusSet.CurrentFocus : null) != null;
+				bool hasUiFocus = ((uiFocusSet != null) ? uiFocusSet.CurrentFocus : null) != null;
 				// Navigation input 2 closes an open message only when nothing has UI focus, so it
 				// is not taken from a focused control.
-				bool flag5 = InputManager.Instance.Player.UINavigation[2].WasPerformedThisFrame();
-				if (flag5 && !flag4)
+				bool closePressed = InputManager.Instance.Player.UINavigation[2].WasPerformedThisFrame();
+				if (closePressed && !hasUiFocus)
 				{
 					this.CloseOpenMessage();
 				}
@@ -286,25 +284,25 @@ namespace JALTETOR
 		/// </summary>
 		private void RefreshFilters()
 		{
-			ItemsListFilter itemsListFilter = new ItemsListFilter();
-			itemsListFilter.Tags.Add(1);
-			itemsListFilter.Tags.Add(16);
-			itemsListFilter.Tags.Add(256);
-			itemsListFilter.Tags.Add(4096);
-			itemsListFilter.Tags.Add(65536);
-			itemsListFilter.Tags.Add(64);
-			itemsListFilter.Tags.Add(4);
-			itemsListFilter.Tags.Add(8192);
-			itemsListFilter.Tags.Add(1048576);
-			itemsListFilter.Tags.Add(2097152);
-			this._messageFilters.Add(itemsListFilter);
-			ItemsListFilter itemsListFilter2 = new ItemsListFilter();
-			itemsListFilter2.Tags.Add(262144);
-			this._messageFilters.Add(itemsListFilter2);
-			ItemsListFilter itemsListFilter3 = new ItemsListFilter();
-			itemsListFilter3.Tags.Add(262144);
-			itemsListFilter3.Tags.Add(32);
-			this._messageFilters.Add(itemsListFilter3);
+			ItemsListFilter firstTabFilter = new ItemsListFilter();
+			firstTabFilter.Tags.Add(1);
+			firstTabFilter.Tags.Add(16);
+			firstTabFilter.Tags.Add(256);
+			firstTabFilter.Tags.Add(4096);
+			firstTabFilter.Tags.Add(65536);
+			firstTabFilter.Tags.Add(64);
+			firstTabFilter.Tags.Add(4);
+			firstTabFilter.Tags.Add(8192);
+			firstTabFilter.Tags.Add(1048576);
+			firstTabFilter.Tags.Add(2097152);
+			this._messageFilters.Add(firstTabFilter);
+			ItemsListFilter secondTabFilter = new ItemsListFilter();
+			secondTabFilter.Tags.Add(262144);
+			this._messageFilters.Add(secondTabFilter);
+			ItemsListFilter thirdTabFilter = new ItemsListFilter();
+			thirdTabFilter.Tags.Add(262144);
+			thirdTabFilter.Tags.Add(32);
+			this._messageFilters.Add(thirdTabFilter);
 			int num = 0;
 			while (num < this._filterTabs.Length)
 			{
@@ -349,25 +347,24 @@ namespace JALTETOR
 		/// </summary>
 		private bool CanDisplay(MessageInbox message)
 		{
-			bool flag = message == null;
-			bool flag2;
-			if (flag)
+			bool canDisplay;
+			if (message == null)
 			{
-				flag2 = false;
+				canDisplay = false;
 			}
 			else
 			{
-				Message message2 = message.Message;
-				if (message2 == null)
+				Message innerMessage = message.Message;
+				if (innerMessage == null)
 				{
-					flag2 = false;
+					canDisplay = false;
 				}
 				else
 				{
-					flag2 = message2.CanBeDisplayed;
+					canDisplay = innerMessage.CanBeDisplayed;
 				}
 			}
-			return flag2;
+			return canDisplay;
 		}
 
 		public int GetItemDataCount()
@@ -451,12 +448,10 @@ namespace JALTETOR
 			// only when the menu is not being destroyed.
 			this._inbox.OpenMessage(null);
 			this.CloseOpenMessage();
-			bool isBeingDestroyed = base.IsBeingDestroyed;
-			if (!isBeingDestroyed)
+			if (!base.IsBeingDestroyed)
 			{
 				this._scrollViewMessages.enabled = true;
-				bool IsFocused = base.IsFocused;
-				if (IsFocused)
+				if (base.IsFocused)
 				{
 					this._scrollViewMessages.View.FocusCurrentChild();
 				}

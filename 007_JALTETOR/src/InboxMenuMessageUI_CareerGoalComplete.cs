@@ -16,9 +16,7 @@ namespace JALTETOR
 			// This assumes the message is a MessageCareerGoalCompletedMessage; any other type throws
 			// here.
 			this._instance = (this._message as MessageCareerGoalCompletedMessage).Instance;
-			bool isStatic = this._instance.IsStatic;
-			bool flag = isStatic;
-			if (flag)
+			if (this._instance.IsStatic)
 			{
 				// Static goals are only logged; the view still goes on to show them.
 				Log.GameFlow.Exception("Did not expect to receive a career goal item with the static flag.", null, null, 0);
@@ -40,13 +38,13 @@ namespace JALTETOR
 			{
 				rewards[i].gameObject.SetActive(false);
 			}
-			foreach (CareerGoalInstance.CareerGoalInstanceReward item in this._instance.rewards)
+			foreach (CareerGoalInstance.CareerGoalInstanceReward goalReward in this._instance.rewards)
 			{
-				foreach (Item item2 in item.items)
+				foreach (Item rewardItem in goalReward.items)
 				{
 					// The first vehicle reward destroys the message and closes the menu, so the
 					// partly filled rewards and objectives are not shown.
-					if (item2 is VehicleItem)
+					if (rewardItem is VehicleItem)
 					{
 						OnClaimReward();
 						return;
@@ -54,7 +52,7 @@ namespace JALTETOR
 					// Rewards beyond the number of view slots are skipped without error.
 					if (!(num >= this._rewards.Length))
 					{
-						this._rewards[num++].Setup(item2, true, false);
+						this._rewards[num++].Setup(rewardItem, true, false);
 					}
 				}
 			}
@@ -68,9 +66,8 @@ namespace JALTETOR
 				}
 			}
 			GameSettings settings = SingletonMonoBehaviour<PreviewRunner>.Instance.Settings;
-			bool flag8 = settings == null;
 			// With no preview settings, the message is destroyed and the menu closed.
-			if (flag8)
+			if (settings == null)
 			{
 				OnClaimReward();
 			}

@@ -158,13 +158,13 @@ namespace JALTETOR
         /// </summary>
         private bool TryGetChild(int key, out MotionReference result)
         {
-            bool result2;
-            result2 = Children.TryGetValue(key, out result);
+            bool found;
+            found = Children.TryGetValue(key, out result);
 
-            if (!result2 && _additionalChildren != null)
-                result2 = _additionalChildren.TryGetValue(key, out result);
+            if (!found && _additionalChildren != null)
+                found = _additionalChildren.TryGetValue(key, out result);
 
-            return result2;
+            return found;
         }
 
         private MotionReference GetChild(int key)

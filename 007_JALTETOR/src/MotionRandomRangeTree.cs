@@ -60,13 +60,13 @@ namespace JALTETOR
             /// </summary>
             public override int GetHashCode()
             {
-                int num = 0x5555;
-                int num2 = Mathf.RoundToInt(Min * 100f);
-                num ^= (num2 & 0xFF00) | (int)((uint)num2 >> 24);
-                num &= (num2 & 0xFF) | (num2 << 8);
-                int num3 = Mathf.RoundToInt(Max * 100f);
-                num ^= (int)(((uint)(num3 & 0xFF00) >> 8) | (uint)((byte)num3 << 24));
-                return num & ((num3 & 0xFF) | (num3 << 16));
+                int hash = 0x5555;
+                int minHundredths = Mathf.RoundToInt(Min * 100f);
+                hash ^= (minHundredths & 0xFF00) | (int)((uint)minHundredths >> 24);
+                hash &= (minHundredths & 0xFF) | (minHundredths << 8);
+                int maxHundredths = Mathf.RoundToInt(Max * 100f);
+                hash ^= (int)(((uint)(maxHundredths & 0xFF00) >> 8) | (uint)((byte)maxHundredths << 24));
+                return hash & ((maxHundredths & 0xFF) | (maxHundredths << 16));
             }
         } // end of class Range
 

@@ -52,41 +52,39 @@ namespace JALTETOR
 				// or NaN.
 				float fill = (float)downTimeClubDefinition.CurrentFreePlaces / downTimeClubDefinition.TotalPlaces;
 				SetFill(fill);
-				string text = studentRuntimeDefinition.Name + ": ";
+				string statusText = studentRuntimeDefinition.Name + ": ";
 				if(downTimeClubDefinition.CurrentFreePlaces > 0)
 				{
-					string text2 = text;
 					// Example: 3 free of 4 gives a fill of 0.75 and shows "25% to" plus the club
 					// name.
-					text = text2 + (1f - fill).ToString("P0") + " to " + downTimeClubDefinition.ClubName;
+					statusText = statusText + (1f - fill).ToString("P0") + " to " + downTimeClubDefinition.ClubName;
 				}
 				else if((float)downTimeClubDefinition.TimesToCancell <= 0f)
 				{
-					string text2 = text;
-					text = text2 + "Cancelled " + downTimeClubDefinition.ClubName;
+					statusText = statusText + "Cancelled " + downTimeClubDefinition.ClubName;
 				}
 				else
 				{
 					// Full clubs map the taken share per remaining cancel count to a percentage
 					// band. Example: fill 0 and TimesToCancell 2 give 50, which shows "Likely to
 					// cancel: 55%".
-					string text2 = Mathf.RoundToInt((1f - fill) / (float)downTimeClubDefinition.TimesToCancell * 100f) switch
+					string labelWithChance = Mathf.RoundToInt((1f - fill) / (float)downTimeClubDefinition.TimesToCancell * 100f) switch
 					{
-						100 => text + "Chance to cancel: 100%", 
-						var x when x >= 75 && x <= 99 => text + "Likely to cancel: >75%", 
-						var x when x >= 55 && x <= 74 => text + "Likely to cancel: 75%", 
-						var x when x >= 35 && x <= 54 => text + "Likely to cancel: 55%", 
-						var x when x >= 15 && x <= 34 => text + "Likely to cancel: 35%", 
-						_ => text + "Unlikely to cancel: 15%", 
+						100 => statusText + "Chance to cancel: 100%", 
+						var x when x >= 75 && x <= 99 => statusText + "Likely to cancel: >75%", 
+						var x when x >= 55 && x <= 74 => statusText + "Likely to cancel: 75%", 
+						var x when x >= 35 && x <= 54 => statusText + "Likely to cancel: 55%", 
+						var x when x >= 15 && x <= 34 => statusText + "Likely to cancel: 35%", 
+						_ => statusText + "Unlikely to cancel: 15%", 
 					};
-					text = text2 + " " + downTimeClubDefinition.ClubName;
+					statusText = labelWithChance + " " + downTimeClubDefinition.ClubName;
 				}
-				_text.text = text;
+				_text.text = statusText;
 				// The icon sprite reloads and the joined trigger fires only when the bound student
 				// changes.
-				bool flag = student.Bound != _character;
-				_character = (CharacterInstance)student.Bound;
-				if(flag)
+				bool boundChanged = student.Bound != _character;
+				_character = student.Bound;
+				if(boundChanged)
 				{
 					_icon.enabled = false;
 					if(ClubSystem.GetInstance().GetClubsById(student.ClubID).Icon != null)

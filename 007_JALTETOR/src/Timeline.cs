@@ -124,7 +124,7 @@ namespace JALTETOR
         /// Example: SecondsPerPeriod=60, DaysPerMonth=30, AcademicDaysPerMonth=2 gives 60 / 60 = 1
         /// s per day.
         /// </summary>
-        public static float SecondsPerDay { get { return (float)Timeline.Config.PeriodDurationInSeconds / ((float)Timeline.Config.DaysPerMonth * (float)Timeline.Config.AcademicDaysPerMonth); } }
+        public static float SecondsPerDay { get { return Timeline.Config.PeriodDurationInSeconds / ((float)Timeline.Config.DaysPerMonth * (float)Timeline.Config.AcademicDaysPerMonth); } }
         public static float DaysPerPeriod { get { return 30.438f; } }
 
         public void SetPausePoint(int year, float period)
@@ -196,8 +196,7 @@ namespace JALTETOR
             this.Stage = stage;
             if (this.Stage == Timeline.EStage.Running)
             {
-                bool newStage = this.Period == TotalPeriods;
-                if (newStage)
+                if (this.Period == TotalPeriods)
                     OnReset();
             }
         }
@@ -347,25 +346,25 @@ namespace JALTETOR
                 // changing that prefab's hierarchy breaks these lookups. Only one indicator is
                 // shown at a time: the first while paused for setup, the second for any other
                 // pause.
-                Component component = MainCanvasManager.Instance.Hud.Timeline.transform.GetChild(0).GetChild(1).GetChild(1).GetChild(1).GetChild(1).GetChild(1);
-                Component component2 = MainCanvasManager.Instance.Hud.Timeline.transform.GetChild(0).GetChild(1).GetChild(1).GetChild(1).GetChild(2).GetChild(1);
+                Component setupPauseIndicator = MainCanvasManager.Instance.Hud.Timeline.transform.GetChild(0).GetChild(1).GetChild(1).GetChild(1).GetChild(1).GetChild(1);
+                Component otherPauseIndicator = MainCanvasManager.Instance.Hud.Timeline.transform.GetChild(0).GetChild(1).GetChild(1).GetChild(1).GetChild(2).GetChild(1);
                 if (Timeline.Instance.PausedForSetup)
                 {
-                    if (!component.gameObject.activeInHierarchy)
+                    if (!setupPauseIndicator.gameObject.activeInHierarchy)
                     {
-                        component.gameObject.SetActive(true);
-                        component2.gameObject.SetActive(false);
+                        setupPauseIndicator.gameObject.SetActive(true);
+                        otherPauseIndicator.gameObject.SetActive(false);
                     }
-                    if (component2.gameObject.activeInHierarchy)
-                        component2.gameObject.SetActive(false);
+                    if (otherPauseIndicator.gameObject.activeInHierarchy)
+                        otherPauseIndicator.gameObject.SetActive(false);
                 }
                 else
                 {
-                    if(component.gameObject.activeInHierarchy)
-                        component.gameObject.SetActive(false);
+                    if(setupPauseIndicator.gameObject.activeInHierarchy)
+                        setupPauseIndicator.gameObject.SetActive(false);
 
-                    if(!component2.gameObject.activeInHierarchy)
-                        component2.gameObject.SetActive(true);
+                    if(!otherPauseIndicator.gameObject.activeInHierarchy)
+                        otherPauseIndicator.gameObject.SetActive(true);
                 }
             }
 
@@ -458,9 +457,7 @@ namespace JALTETOR
         }
         public static float GetPeriodInSeconds(int period)
         {
-            float result;
-            result = (float)period * Timeline.Config.PeriodDurationInSeconds / (float)Timeline.Config.AcademicMonths_;
-            return result;
+            return (float)period * Timeline.Config.PeriodDurationInSeconds / (float)Timeline.Config.AcademicMonths_;
         }
         public string GetCurrentGameTimeString()
         {

@@ -91,40 +91,40 @@ public class WidgetText : WidgetUpdate
 			_tooltipSpawner.unityEvent.RemoveAllListeners();
 			_tooltipSpawner.unityEvent.AddListener(delegate(Tooltip tooltip)
 			{
-				string text = string.Empty;
+				string firstPart = string.Empty;
 				if (!string.IsNullOrEmpty(tooltipText1))
 				{
 					if (tooltipText1.StartsWith("$"))
 					{
-						text = LocalisationManager.instance.GetLocalisedString(tooltipText1);
+						firstPart = LocalisationManager.instance.GetLocalisedString(tooltipText1);
 					}
 					else
 					{
-						text = tooltipText1;
+						firstPart = tooltipText1;
 					}
 				}
-				string text2 = string.Empty;
+				string secondPart = string.Empty;
 				if (!string.IsNullOrEmpty(tooltipText2))
 				{
 					if (tooltipText2.StartsWith("$"))
 					{
-						text2 = LocalisationManager.instance.GetLocalisedString(tooltipText2);
+						secondPart = LocalisationManager.instance.GetLocalisedString(tooltipText2);
 					}
 					else
 					{
-						text2 = tooltipText2;
+						secondPart = tooltipText2;
 					}
-					if (!string.IsNullOrEmpty(text))
+					if (!string.IsNullOrEmpty(firstPart))
 					{
 						// Example: "A" and "B" show as "A.\nB"; a single non-empty part shows
 						// alone.
-						text += ".\n";
+						firstPart += ".\n";
 					}
 				}
-				string text3 = text + text2;
-				if (!string.IsNullOrEmpty(text3))
+				string combinedText = firstPart + secondPart;
+				if (!string.IsNullOrEmpty(combinedText))
 				{
-					tooltip.SetText(text3);
+					tooltip.SetText(combinedText);
 					tooltip.gameObject.SetActive(value: true);
 				}
 				else

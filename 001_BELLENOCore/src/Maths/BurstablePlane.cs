@@ -34,26 +34,26 @@ namespace BELLENO.Core.Maths
         public bool Raycast(ref BurstableRay ray, out float outRayDistance)
         {
            
-           float3 vector3 = ray._origin;
+           float3 origin = ray._origin;
            var norm = _normal;
-          float3 vector3_2 = ray._direction;
-            var num1 = dot(norm, vector3_2);
-            // This divides before the parallel test, so an Inf or NaN from a zero num1 is thrown
+          float3 direction = ray._direction;
+            var normalDotDirection = dot(norm, direction);
+            // This divides before the parallel test, so an Inf or NaN from a zero normalDotDirection is thrown
             // away below. Example: origin 0, direction up, plane above gives (0 + 2) / 1 = 2.
-            var num2 = (-dot(norm, vector3) - _distance) / num1;
+            var hitDistance = (-dot(norm, origin) - _distance) / normalDotDirection;
           
-            if (abs(num1)<=9.999999747378752E-06)
+            if (abs(normalDotDirection)<=9.999999747378752E-06)
             {
                 outRayDistance = 0.0f;
                 return false;
             }
-            else if (num2 < 0.0f)
+            else if (hitDistance < 0.0f)
             {
                 outRayDistance = 0.0f;
                 return false;
             }
             else
-                outRayDistance = num2;
+                outRayDistance = hitDistance;
 
             return true;
         }

@@ -352,7 +352,7 @@ namespace BELLENO.Core.UI.ScrollView
                 return;
 
             var index = _items.IndexOf(expandable);
-            var index2 = CalculateIndex(index);
+            var rowIndex = CalculateIndex(index);
 
             // Once set, the flag stays set for this frame.
             _itemFocusedThisFrame = (_itemFocusedThisFrame || index < _expandedIndex);
@@ -365,7 +365,7 @@ namespace BELLENO.Core.UI.ScrollView
 
             if (!_itemFocusedThisFrame)
             {
-                _lastRowIndex = index2;
+                _lastRowIndex = rowIndex;
             }
         }
 
@@ -395,20 +395,20 @@ namespace BELLENO.Core.UI.ScrollView
             if (rectTransform == null)
                 return false;
 
-            var value = rectTransform.rect.height;
+            var rowHeight = rectTransform.rect.height;
             var y = rectTransform.position.y;
-            var num = y + value * 0.5f;
-            var num2 = y - value * 0.5f;
+            var rowTop = y + rowHeight * 0.5f;
+            var rowBottom = y - rowHeight * 0.5f;
             // The viewport extent includes top padding.
-            var value2 = Viewport.rect.height + _padding.top;
+            var viewportHeight = Viewport.rect.height + _padding.top;
 
-            var num3 = _viewport.position.y + value2 * 0.5f;
-            var num4 = _viewport.position.y - value2 * 0.5f;
+            var viewportTop = _viewport.position.y + viewportHeight * 0.5f;
+            var viewportBottom = _viewport.position.y - viewportHeight * 0.5f;
 
             // A row that only partly overlaps still counts as within bounds.
-            if (num > num4 && num2 < num3)
+            if (rowTop > viewportBottom && rowBottom < viewportTop)
             {
-                difference = Mathf.Max(num3 - num, num4 - num2);
+                difference = Mathf.Max(viewportTop - rowTop, viewportBottom - rowBottom);
                 return true;
             }
 
