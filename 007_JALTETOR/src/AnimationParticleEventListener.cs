@@ -155,8 +155,8 @@ namespace JALTETOR
             }
             // Arrays of different lengths are paired only up to the shorter one, e.g. 3 names with
             // 2 times spawn 2 effects.
-            int num = Mathf.Min(fxNames.Length, fxTimes.Length);
-            for (int i = 0; i < num; i++)
+            int fxCount = Mathf.Min(fxNames.Length, fxTimes.Length);
+            for (int i = 0; i < fxCount; i++)
             {
                 this.SpawnFX(fxNames[i], fxTimes[i]);
             }

@@ -251,8 +251,8 @@ namespace JALTETOR
 
 		private void Update()
 		{
-			bool flag = Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.IsKeyboardAndMouse();
-			if (flag && this._actionImageRooms.IsVisible() != this._focusRooms.HasFocus)
+			bool isKeyboardAndMouse = Singleton<GameInputProcessor>.Instance.InputActions.CourseMenu.IsKeyboardAndMouse();
+			if (isKeyboardAndMouse && this._actionImageRooms.IsVisible() != this._focusRooms.HasFocus)
 			{
 				this._actionImageRooms.SetVisible(this._focusRooms.HasFocus);
 				this._actionImageTeachers.SetVisible(this._focusTeachers.HasFocus);
@@ -260,7 +260,7 @@ namespace JALTETOR
 			// The focused scrollbar follows whichever list currently holds focus, or is null when
 			// neither does.
 			this._scrollFocused = (this._focusRooms.HasFocus ? this._scrollRooms : (this._focusTeachers.HasFocus ? this._scrollTeachers : null));
-			if (flag)
+			if (isKeyboardAndMouse)
 			{
 				if (Input.GetKey(KeyCode.LeftArrow))
 				{

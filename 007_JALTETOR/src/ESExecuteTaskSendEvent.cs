@@ -51,21 +51,21 @@ namespace JALTETOR
                 StringBuilder stringBuilder = new StringBuilder();
                 stringBuilder.Append("Event: ");
                 stringBuilder.Append(task.EventHash);
-                string text = stringBuilder.ToString();
+                string logMessage = stringBuilder.ToString();
                 if (!(@char == Char.Null))
                 {
-                    task.LogWithTime( this.World.Time, base.World, @char.GUIDName.ToString(), text);
+                    task.LogWithTime( this.World.Time, base.World, @char.GUIDName.ToString(), logMessage);
                 }
                 else
                 {
-                    task.LogWithTime( this.World.Time, base.World, "Graph: " + graphEntity, text);
+                    task.LogWithTime( this.World.Time, base.World, "Graph: " + graphEntity, logMessage);
                 }
             }
 
             this._recipientsCache.Clear();
             // Get fills _recipientsCache and returns how many nodes it found.
-            int num = task.Search.Get( this.World, base.AvailableSearchNodes, base.SearchCache, _recipientsCache);
-            if (num == 0)
+            int recipientCount = task.Search.Get( this.World, base.AvailableSearchNodes, base.SearchCache, _recipientsCache);
+            if (recipientCount == 0)
             {
                 // With no recipients and no character, the method returns before sending anything.
                 if (@char == Char.Null)

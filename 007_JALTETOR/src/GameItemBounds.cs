@@ -346,17 +346,17 @@ namespace JALTETOR
 							continue;
 						}
 						lookup = Infrastructure.IgnoredSolidsForNavMesh;
-						bool flag = false;
+						bool hasNonLowPrecedence = false;
 						for (int j = 0; j < lookup.PointsInShape.Count; j++)
 						{
-							GameObject obj = lookup.PointsInShape[j];
-							if (obj != null && obj.HasAllComponents<GameItemBuildBoundsComponent>() && obj.GetComponent<GameItemBuildBoundsComponent>().Precedence != GameItemBuildBoundsComponent.EPrecedence.Low)
+							GameObject pointObject = lookup.PointsInShape[j];
+							if (pointObject != null && pointObject.HasAllComponents<GameItemBuildBoundsComponent>() && pointObject.GetComponent<GameItemBuildBoundsComponent>().Precedence != GameItemBuildBoundsComponent.EPrecedence.Low)
 							{
-								flag = true;
+								hasNonLowPrecedence = true;
 								break;
 							}
 						}
-						if (flag)
+						if (hasNonLowPrecedence)
 						{
 							continue;
 						}

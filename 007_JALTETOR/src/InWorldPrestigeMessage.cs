@@ -20,10 +20,10 @@ public class InWorldPrestigeMessage : InWorldHudElement
 	/// </summary>
 	public void Set(string roomName, int oldLevel, int newLevel)
 	{
-		int num = 0;
+		int currentPrestige = 0;
 		if (WorldManager.Instance != null && WorldManager.Instance.World != null && WorldManager.Instance.World.SchoolData != null)
 		{
-			num = WorldManager.Instance.World.SchoolData.Prestige;
+			currentPrestige = WorldManager.Instance.World.SchoolData.Prestige;
 		}
 		PrestigeLevelAsset prestigeLevelAsset = DataManager.Instance.GetPrestigeLevelAsset(oldLevel);
 		PrestigeLevelAsset prestigeLevelAsset2 = DataManager.Instance.GetPrestigeLevelAsset(newLevel);

@@ -36,9 +36,8 @@ namespace JALTETOR
 		/// </summary>
 		private bool IsDirty(IReadOnlyCollection<CharacterStatusEffectBaseDefinition> statusEffects)
 		{
-			bool flag = this._statusEffects == null && (statusEffects == null || statusEffects.Count == 0);
 			bool result;
-			if (flag)
+			if (this._statusEffects == null && (statusEffects == null || statusEffects.Count == 0))
 			{
 				result = true;
 			}
@@ -80,9 +79,8 @@ namespace JALTETOR
 		{
 			// A different character forces a rebuild even when its effect list matches the cached
 			// one.
-			bool flag = !this.IsDirty(statusEffects) && this._lastCharacter == character.Entity;
 			bool result;
-			if (flag)
+			if (!this.IsDirty(statusEffects) && this._lastCharacter == character.Entity)
 			{
 				result = false;
 			}
@@ -99,17 +97,17 @@ namespace JALTETOR
 				else
 				{
 					this.CacheStatusEffects(statusEffects);
-					int num = 0;
+					int bulletIndex = 0;
 					foreach (CharacterStatusEffectBaseDefinition characterStatusEffectBaseDefinition in statusEffects)
 					{
 						// One effect definition may hold several status ids, each producing its
 						// own bullet; with 2 effects of 3 ids each, indices run 0 to 5.
-						foreach (string text in characterStatusEffectBaseDefinition.m_StatusIds)
+						foreach (string statusId in characterStatusEffectBaseDefinition.m_StatusIds)
 						{
-							string defaultString = LocalisationExtensions.GetDefaultString(LocaKeys.CharacterStatusEffect(text));
-							string defaultString2 = LocalisationExtensions.GetDefaultString(LocaKeys.CharacterStatusEffectTooltip(text));
-							this.AddBulletPoint(root, num, defaultString, defaultString2);
-							num++;
+							string defaultString = LocalisationExtensions.GetDefaultString(LocaKeys.CharacterStatusEffect(statusId));
+							string defaultString2 = LocalisationExtensions.GetDefaultString(LocaKeys.CharacterStatusEffectTooltip(statusId));
+							this.AddBulletPoint(root, bulletIndex, defaultString, defaultString2);
+							bulletIndex++;
 						}
 					}
 					result = true;
@@ -158,9 +156,8 @@ namespace JALTETOR
 		/// </summary>
 		public WidgetBulletPoint GetItemAtIndex(int index)
 		{
-			bool flag = this._bulletPoints != null && index >= 0 && index < this._bulletPoints.Count;
 			WidgetBulletPoint result;
-			if (flag)
+			if (this._bulletPoints != null && index >= 0 && index < this._bulletPoints.Count)
 			{
 				result = this._bulletPoints[index];
 			}

@@ -32,14 +32,14 @@ namespace JALTETOR
 			this.AddElement<WidgetCharacter>().Initialise(student, student.PastStudentsData);
 			// A count can never be negative, so this test always passes and the widgets below
 			// depend only on the production year.
-			int num = TutorialManager.Instance.SubjectTeachers(student).Count();
+			int subjectTeacherCount = TutorialManager.Instance.SubjectTeachers(student).Count();
             // The course progress widget and the block that follows both need a production year of
             // 2022 or later.
             if (student.PastSchoolData.ProductionYear >= 2022u)
             {
 				this.AddElement<WidgetCourseProgress>().Initialise(student, new Action<WidgetCourseProgress>(base.NextFirst));
 			}
-			if (num >= 0 && student.PastSchoolData.ProductionYear >= 2022u)
+			if (subjectTeacherCount >= 0 && student.PastSchoolData.ProductionYear >= 2022u)
 			{
 				this.AddElement<LayoutGroupFill>();
                 if(string.IsNullOrEmpty(student.PastStudentsData.CurrentRole))

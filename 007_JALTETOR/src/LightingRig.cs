@@ -230,10 +230,10 @@ namespace JALTETOR
 		private void PlaceTexture2DIntoCubemapArray_AllSides(CubemapArray cubemapArray, Texture2D texture, int environmentID)
 		{
 			Profiler.BeginSample("LightingRig.PlaceTexture2DIntoCubemapArray_AllSides");
-			int num = 6 * environmentID;
+			int firstSlice = 6 * environmentID;
 			for (int i = 0; i < 6; i++)
 			{
-				Graphics.CopyTexture(texture, i, 0, 0, 0, texture.width, texture.height, cubemapArray, num + i, 0, 0, 0);
+				Graphics.CopyTexture(texture, i, 0, 0, 0, texture.width, texture.height, cubemapArray, firstSlice + i, 0, 0, 0);
 			}
 			Profiler.EndSample();
 		}
@@ -294,7 +294,7 @@ namespace JALTETOR
 			{
 				if (this._cubemapArray != null)
 				{
-					bool flag = false;
+					bool cubemapFound = false;
 					using (IEnumerator<LightingConfig.ReflectionsCubemap> enumerator = this.ReflectionCubemaps.GetEnumerator())
 					{
 						while (enumerator.MoveNext())
@@ -302,7 +302,7 @@ namespace JALTETOR
 							LightingConfig.ReflectionsCubemap activeReflectionsCubemap = enumerator.Current;
 							if (activeReflectionsCubemap.environmentID == this._lightingMap.ActiveLightingEnvironmentID)
 							{
-								flag = true;
+								cubemapFound = true;
 								ObjectReferenceParameter objectReferenceParameter = ScriptableObject.CreateInstance<ObjectReferenceParameter>();
 								objectReferenceParameter.Init(this._cubemapArray, LightingRig.kReflectionCubemapGlobalID);
 								if (this._reflectionCubemapParameter != null)
@@ -315,11 +315,11 @@ namespace JALTETOR
 								Physics.SyncTransforms();
 								foreach (Volume injectedVolume in this._injectedVolumes)
 								{
-									CubemapCapturePostProcessingInjection[] array = new CubemapCapturePostProcessingInjection[]
+									CubemapCapturePostProcessingInjection[] injections = new CubemapCapturePostProcessingInjection[]
 									{
 										injectedVolume.GetComponent<CubemapCapturePostProcessingInjection>()
 									};
-									foreach (CubemapCapturePostProcessingInjection cubemapCapturePostProcessingInjection in array)
+									foreach (CubemapCapturePostProcessingInjection cubemapCapturePostProcessingInjection in injections)
 									{
 										cubemapCapturePostProcessingInjection.ShaderParameter = objectReferenceParameter;
 									}
@@ -328,7 +328,7 @@ namespace JALTETOR
 							}
 						}
 					}
-					if (!flag)
+					if (!cubemapFound)
 					{
 						Debug.LogError("ReflectionsCubemap Info not found in Array.");
 					}

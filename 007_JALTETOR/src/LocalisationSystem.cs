@@ -15,8 +15,8 @@ namespace JALTETOR
 		/// </summary>
 		public static string GetLocalisedValue(string term)
 		{
-			string text = I2.Loc.LocalizationManager.GetTranslation(term);
-			return string.IsNullOrEmpty(text) ? term : text;
+			string translation = I2.Loc.LocalizationManager.GetTranslation(term);
+			return string.IsNullOrEmpty(translation) ? term : translation;
 		}
 
 		/// <summary>
@@ -24,8 +24,8 @@ namespace JALTETOR
 		/// </summary>
 		public static string GetText(string term, string fallback)
 		{
-			string text = I2.Loc.LocalizationManager.GetTranslation(term);
-			return string.IsNullOrEmpty(text) ? fallback : text;
+			string translation = I2.Loc.LocalizationManager.GetTranslation(term);
+			return string.IsNullOrEmpty(translation) ? fallback : translation;
 		}
 	}
 }

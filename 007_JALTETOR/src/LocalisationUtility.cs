@@ -7,8 +7,8 @@ namespace JALTETOR
 	{
 		public static string GetItemName(string itemName, bool plural, bool lowerCase)
 		{
-			string text = LocalisationSystem.GetLocalisedValue(plural ? itemName + "_Plural" : itemName);
-			return lowerCase ? text.ToLowerInvariant() : text;
+			string localisedName = LocalisationSystem.GetLocalisedValue(plural ? itemName + "_Plural" : itemName);
+			return lowerCase ? localisedName.ToLowerInvariant() : localisedName;
 		}
 	}
 }

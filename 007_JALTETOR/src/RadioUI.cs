@@ -65,8 +65,8 @@ public class RadioUI : AnimatedMenuBase
             {
                 if (levelPrefabPool.TryGetPrefab(DJ.LocalizationKey, out var prefab) == true)
                 {
-                    var obj = prefab.Instantiate(toggle.transform, Level.DependencyResolver);
-                    t.SetWidget(obj);
+                    var widget = prefab.Instantiate(toggle.transform, Level.DependencyResolver);
+                    t.SetWidget(widget);
                 }
                 else
                 {

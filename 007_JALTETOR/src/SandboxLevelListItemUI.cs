@@ -79,10 +79,10 @@ namespace JALTETOR
 				_asyncHandleScreenshot.Completed += OnLevelScreenshotLoadCompleted;
 				// Word wrapping is turned on only when the label's height is under 142. The mesh
 				// is rebuilt only when that setting actually changes.
-				bool flag = _textLevelName.rectTransform.sizeDelta.y < 142f;
-				if ((_textLevelName.enableWordWrapping && !flag) || (!_textLevelName.enableWordWrapping && flag))
+				bool shouldWrap = _textLevelName.rectTransform.sizeDelta.y < 142f;
+				if ((_textLevelName.enableWordWrapping && !shouldWrap) || (!_textLevelName.enableWordWrapping && shouldWrap))
 				{
-					_textLevelName.enableWordWrapping = flag;
+					_textLevelName.enableWordWrapping = shouldWrap;
 					_textLevelName.ForceMeshUpdate();
 				}
 			}

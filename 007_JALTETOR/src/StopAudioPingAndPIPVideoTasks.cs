@@ -45,21 +45,21 @@ namespace JALTETOR
                     {
                         continue;
                     }
-                    bool flag = false;
+                    bool taskFound = false;
                     // Linear search pairing the control with its task element by graph index; if
                     // several elements share an index, the first one wins.
                     for (int i = 0; i < span2.Length; i++)
                     {
                         if (span2[i].IdxInGraph == item.IdxInGraph)
                         {
-                            flag = true;
+                            taskFound = true;
                             task = span2[i];
                             break;
                         }
                     }
                     // A queued control with no matching task element is left untouched and stays
                     // queued.
-                    if (flag)
+                    if (taskFound)
                     {
                         Start(graphEntity, in task, ref item);
                         // The control is a struct copy, so it is written back into the buffer
@@ -133,19 +133,19 @@ namespace JALTETOR
                     {
                         continue;
                     }
-                    bool flag = false;
+                    bool taskFound = false;
                     for (int i = 0; i < span2.Length; i++)
                     {
                         // Same pairing rule as the audio system: the first element whose
                         // IdxInGraph matches is used, and unmatched controls stay queued.
                         if (span2[i].IdxInGraph == item.IdxInGraph)
                         {
-                            flag = true;
+                            taskFound = true;
                             task = span2[i];
                             break;
                         }
                     }
-                    if (flag)
+                    if (taskFound)
                     {
                         Start(graphEntity, in task, ref item);
                         // Writes the modified copy back; without this, Start's changes to the

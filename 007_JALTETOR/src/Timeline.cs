@@ -470,11 +470,11 @@ namespace JALTETOR
 
             // Removes SummerBreakPeriods once per completed academic block before scaling.
             // Example: Periods()=8, AcademicPeriodMonths()=4, SummerBreakPeriods=2, Period=5 gives
-            // (5+1)/(8/4)=3, so num = 5 - 3*2 = -1. Integer division throws if
+            // (5+1)/(8/4)=3, so adjustedPeriod = 5 - 3*2 = -1. Integer division throws if
             // Periods()/AcademicPeriodMonths() is 0.
-            int num = Period - (((Period + 1) / (Timeline.Config.Periods() / Timeline.Config.AcademicPeriodMonths())) * Timeline.Config.SummerBreakPeriodsPerYear);
+            int adjustedPeriod = Period - (((Period + 1) / (Timeline.Config.Periods() / Timeline.Config.AcademicPeriodMonths())) * Timeline.Config.SummerBreakPeriodsPerYear);
 
-            return ((float)num / ((float)Timeline.Config.AcademicPeriodsPerYear + (float)Timeline.Config.SummerBreakPeriodsPerYear)) * Timeline.TotalSecondsInYear;
+            return ((float)adjustedPeriod / ((float)Timeline.Config.AcademicPeriodsPerYear + (float)Timeline.Config.SummerBreakPeriodsPerYear)) * Timeline.TotalSecondsInYear;
         }
         public void OnPostLoad()
         {

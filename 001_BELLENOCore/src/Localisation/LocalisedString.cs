@@ -120,19 +120,19 @@ namespace BELLENO.Core.Localisation
             if (string.IsNullOrEmpty(_key))
                 return string.Empty;
 
-            string text = I2.Loc.LocalizationManager.GetTranslation(_key);
-            if (string.IsNullOrEmpty(text))
-                text = _key;
+            string localisedText = I2.Loc.LocalizationManager.GetTranslation(_key);
+            if (string.IsNullOrEmpty(localisedText))
+                localisedText = _key;
 
             if (_parameters != null)
                 foreach (var parameter in _parameters)
-                    text = text.Replace("{[" + parameter.Key + "]}", parameter.Value);
+                    localisedText = localisedText.Replace("{[" + parameter.Key + "]}", parameter.Value);
 
             if (_tokens != null)
                 foreach (var token in _tokens)
-                    text = text.Replace(token.Key, token.Value);
+                    localisedText = localisedText.Replace(token.Key, token.Value);
 
-            return text;
+            return localisedText;
         }
 
         /// <summary>
@@ -143,11 +143,11 @@ namespace BELLENO.Core.Localisation
         {
             get
             {
-                string text = string.IsNullOrEmpty(_key) ? null : I2.Loc.LocalizationManager.GetTranslation(_key);
-                if (string.IsNullOrEmpty(text))
-                    text = _key ?? string.Empty;
+                string localisedText = string.IsNullOrEmpty(_key) ? null : I2.Loc.LocalizationManager.GetTranslation(_key);
+                if (string.IsNullOrEmpty(localisedText))
+                    localisedText = _key ?? string.Empty;
                 var tokens = new List<string>();
-                foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(text, @"\{[^{}\[\]]+\}"))
+                foreach (System.Text.RegularExpressions.Match match in System.Text.RegularExpressions.Regex.Matches(localisedText, @"\{[^{}\[\]]+\}"))
                 {
                     if (!tokens.Contains(match.Value))
                         tokens.Add(match.Value);

@@ -339,18 +339,18 @@ namespace BELLENO.Core.Maths
                 // 0f != (normal dot rayDir)
                 var den =
                     Vector3.Dot(plane.normal, rayDir);
-                var num =
+                var hitDistance =
                     (-Vector3.Dot(plane.normal, rayPos) - plane.distance) / den;
 
                 // This rejects hits behind rayPos. There is no upper bound, so t > 1, a crossing
                 // past the far end of the edge, still returns true.
-                if (num < 0f)
+                if (hitDistance < 0f)
                 {
                     return false;
                 }
 
-                result = rayPos + rayDir * num;
-                distance = num;
+                result = rayPos + rayDir * hitDistance;
+                distance = hitDistance;
 
                 return true;
             }
