@@ -197,8 +197,8 @@ public partial class Serialiser
         private static void FastResize(ref byte[] array, int newSize)
         {
             var temp = new byte[newSize];
-            var num = Math.Min(newSize, array.Length);
-            Buffer.BlockCopy(array, 0, temp, 0, num);
+            var copyLength = Math.Min(newSize, array.Length);
+            Buffer.BlockCopy(array, 0, temp, 0, copyLength);
             array = temp;
         }
     }

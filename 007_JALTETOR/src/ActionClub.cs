@@ -87,7 +87,7 @@ namespace JALTETOR
 						ClubMembership actualClub = Game.Instance.ClubManager.GetActualClub(characterUID, ecActionClub.ClubUID);
 						// Base priority is 2 plus the rank clamped to 0..500, for example rank 8
 						// gives 10.
-						int num = 2 + Mathf.Clamp(actualClub.Rank, 0, 500);
+						int priority = 2 + Mathf.Clamp(actualClub.Rank, 0, 500);
 						PlayfulSystems.Expressive.Expression expression = clubDefinition.CurveExpression;
 						if (expression == null)
 						{
@@ -98,7 +98,7 @@ namespace JALTETOR
 						// yields priority 4.
 						if (actualClub.Rank == 0 || ecActionClub.ClubUID == 1000)
 						{
-							num *= 2;
+							priority *= 2;
 							expression = new PlayfulSystems.Expressive.Expression("p=1");
 						}
 						else
@@ -109,8 +109,8 @@ namespace JALTETOR
 						ecActionClub.Rank = actualClub.Rank;
 						// Negative curve results are clamped to 0; for example rank 4 gives
 						// round(6 * 100) = 600.
-						num = Mathf.RoundToInt((float)num * Mathf.Max(0f, (float)expression));
-						ClubManager.WritePriority(ref ecAction.Time.Active, ecActionClub.UniqueActionContext, BELLENO.Global.World.ClockTime, (uint)num, (uint)clubDefinition.HighPriorityMaxWindow, false);
+						priority = Mathf.RoundToInt((float)priority * Mathf.Max(0f, (float)expression));
+						ClubManager.WritePriority(ref ecAction.Time.Active, ecActionClub.UniqueActionContext, BELLENO.Global.World.ClockTime, (uint)priority, (uint)clubDefinition.HighPriorityMaxWindow, false);
 						actionEntity = entityManager.CreateEntity(type);
 						// Related components are added before the SetComponentData calls, which
 						// require those components to exist on the entity.

@@ -67,8 +67,8 @@ public class ActivityAttributeTable
 	/// </summary>
 	public void Clear()
 	{
-		int num = Table.Length;
-		for (int i = 0; i < num; i++)
+		int tableLength = Table.Length;
+		for (int i = 0; i < tableLength; i++)
 		{
 			Table[i].Clear();
 		}

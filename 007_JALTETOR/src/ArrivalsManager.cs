@@ -266,7 +266,7 @@ public partial class ArrivalsManager :
 
   public void OnUpdate()
   {
-    double num = Mod.Core.PlayTime.Time();
+    double currentPlayTime = Mod.Core.PlayTime.Time();
     for (int index = 0; index < _pending.Count; ++index)
     {
       ArrivalsManager.Pending pending = _pending[index];
@@ -276,7 +276,7 @@ public partial class ArrivalsManager :
       {
         // Due once play time reaches ArrivalTime, so an arrival time of zero fires on the first
         // update.
-        if (!(num < (double) pending.ArrivalTime))
+        if (!(currentPlayTime < (double) pending.ArrivalTime))
         {
           // The index steps back after RemoveAt so the element that moves into this slot is still
           // checked.

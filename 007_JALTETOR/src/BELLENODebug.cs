@@ -35,11 +35,11 @@ namespace JALTETOR
         {
             if (!isError && !IsActive(type))
                 return;
-            string text = string.IsNullOrEmpty(context) ? $"[{type}] {message}" : $"[{type}] {message} ({context})";
+            string formattedMessage = string.IsNullOrEmpty(context) ? $"[{type}] {message}" : $"[{type}] {message} ({context})";
             if (isError)
-                Debug.LogError(text);
+                Debug.LogError(formattedMessage);
             else
-                Debug.Log(text);
+                Debug.Log(formattedMessage);
         }
 
         public static void LogWarning(string message)

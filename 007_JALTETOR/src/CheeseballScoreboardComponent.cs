@@ -26,13 +26,13 @@ namespace JALTETOR
 				return;
 			}
 			// The integer Range excludes its upper bound, so the index is 0 to 6.
-			int num = Random.Range(0, 7);
-			Log.NonGameStateIndependentMessage($"Setting scoreboard to index {num}");
+			int scoreboardIndex = Random.Range(0, 7);
+			Log.NonGameStateIndependentMessage($"Setting scoreboard to index {scoreboardIndex}");
 			GameItemChildComponent[] childItems = _childItems;
-			foreach (GameItemChildComponent obj in childItems)
+			foreach (GameItemChildComponent childItem in childItems)
 			{
-				byte childItemIndex = (byte)num;
-				obj.SetChildItemIndex(childItemIndex);
+				byte childItemIndex = (byte)scoreboardIndex;
+				childItem.SetChildItemIndex(childItemIndex);
 			}
 		}
 

@@ -539,8 +539,8 @@ namespace JALTETOR
 				scrollbar = this._contentScroller.verticalScrollbar;
 			}
 			direction = Mathf.Clamp(direction, -50f, 50f);
-			float num = ((Mathf.Abs(direction) < 50f) ? scrollbar.size : (100f / this._contentScroller.viewport.rect.height));
-			scrollbar.value = scrollbar.value + direction * num;
+			float scrollStep = ((Mathf.Abs(direction) < 50f) ? scrollbar.size : (100f / this._contentScroller.viewport.rect.height));
+			scrollbar.value = scrollbar.value + direction * scrollStep;
 		}
 
 		/// <summary>

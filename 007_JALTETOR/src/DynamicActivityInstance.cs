@@ -24,15 +24,15 @@ namespace JALTETOR
 			// when the owner joins itself.
 			DynamicActivityInstance.ParticipantModifier modValue = new DynamicActivityInstance.ParticipantModifier();
 			Actor owner = base.Owner as Actor;
-			bool flag = owner != null && actor != null && owner != actor;
-			if (flag)
+			bool hasSeparateOwner = owner != null && actor != null && owner != actor;
+			if (hasSeparateOwner)
 			{
 				addModifier(owner, modValue, owner);
 			}
 			// The result is captured first so that the modifier is removed even when the add
 			// returns false.
 			bool result = base.AddParticipant(actor, useGroupGraph);
-			if (flag)
+			if (hasSeparateOwner)
 			{
 				removeModifier(owner, modValue, owner);
 			}
@@ -45,14 +45,14 @@ namespace JALTETOR
 			Actor owner = base.Owner as Actor;
 			// Unlike in AddParticipant, the owner is not excluded here, so owner and actor may
 			// both get the same modifier.
-			bool flag = owner != null && actor != null;
-			if (flag)
+			bool hasOwnerAndActor = owner != null && actor != null;
+			if (hasOwnerAndActor)
 			{
 				addModifier(owner, modValue, owner);
 				addModifier(actor, modValue, owner);
 			}
 			bool result = base.RemoveParticipant(actor);
-			if (flag)
+			if (hasOwnerAndActor)
 			{
 				removeModifier(owner, modValue, owner);
 				removeModifier(actor, modValue, owner);

@@ -53,8 +53,8 @@ namespace JALTETOR
         protected override void OnCreate()
         {
             base.OnCreate();
-            int num = 2;
-            _profile = new List<ProfilerMarker>(num);
+            int markerCapacity = 2;
+            _profile = new List<ProfilerMarker>(markerCapacity);
         }
 
         /// <summary>

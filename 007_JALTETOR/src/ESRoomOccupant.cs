@@ -47,8 +47,8 @@ public class ESRoomOccupant : SystemBase
 	/// </summary>
 	private static void AddOccupant(DynamicBuffer<EDBRoomOccupant> buffer, CharacterInstance character, bool countTowardCapacity)
 	{
-		int num = -1;
-		bool flag = false;
+		int slotIndex = -1;
+		bool foundFreeSlot = false;
 		for (int i = 0; i < buffer.Length; i++)
 		{
 			// A match stops the scan even after a free slot was found, so it always takes
@@ -56,26 +56,26 @@ public class ESRoomOccupant : SystemBase
 			// fills index 1.
 			if (buffer[i].Entity == character.Entity)
 			{
-				num = i;
+				slotIndex = i;
 				break;
 			}
-			// The flag keeps the first Entity.Null slot rather than later ones.
-			if (!flag && buffer[i].Entity == Entity.Null)
+			// foundFreeSlot keeps the first Entity.Null slot rather than later ones.
+			if (!foundFreeSlot && buffer[i].Entity == Entity.Null)
 			{
-				num = i;
-				flag = true;
+				slotIndex = i;
+				foundFreeSlot = true;
 			}
 		}
 		// There is no match and no free slot, so the buffer grows by one and the new last index is
 		// filled.
-		if (num == -1)
+		if (slotIndex == -1)
 		{
-			num = buffer.Length;
+			slotIndex = buffer.Length;
 			buffer.Add(new EDBRoomOccupant());
 		}
 		// The entry is rebuilt in full, so every field from an earlier write is replaced with the
 		// character's current state.
-		EDBRoomOccupant value = new EDBRoomOccupant
+		buffer[slotIndex] = new EDBRoomOccupant
 		{
 			Entity = character.Entity,
 			Character = character.GetRef(),
@@ -87,7 +87,6 @@ public class ESRoomOccupant : SystemBase
 			IsLongTermReserved = character.IsLongTermReserved,
 			IsShowingEvent = character.IsShowingEvent
 		};
-		buffer[num] = value;
 	}
 
 	/// <summary>
@@ -126,32 +125,31 @@ public class ESRoomOccupant : SystemBase
 	/// </summary>
 	public static void StartGoingTo(DynamicBuffer<EDBRoomGoingTo> buffer, CharacterInstance character, bool countTowardCapacity)
 	{
-		int num = -1;
-		bool flag = false;
+		int slotIndex = -1;
+		bool foundFreeSlot = false;
 		for (int i = 0; i < buffer.Length; i++)
 		{
 			if (buffer[i].Entity == character.Entity)
 			{
-				num = i;
+				slotIndex = i;
 				break;
 			}
-			if (!flag && buffer[i].Entity == Entity.Null)
+			if (!foundFreeSlot && buffer[i].Entity == Entity.Null)
 			{
-				num = i;
-				flag = true;
+				slotIndex = i;
+				foundFreeSlot = true;
 			}
 		}
-		if (num == -1)
+		if (slotIndex == -1)
 		{
-			num = buffer.Length;
+			slotIndex = buffer.Length;
 			buffer.Add(new EDBRoomGoingTo());
 		}
-		EDBRoomGoingTo value = new EDBRoomGoingTo
+		buffer[slotIndex] = new EDBRoomGoingTo
 		{
 			Entity = character.Entity,
 			CountTowardCapacity = countTowardCapacity
 		};
-		buffer[num] = value;
 	}
 
 	public static void StopGoingto(DynamicBuffer<EDBRoomGoingTo> buffer, Entity character)

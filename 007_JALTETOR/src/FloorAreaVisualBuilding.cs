@@ -134,8 +134,8 @@ namespace JALTETOR
 		{
 			// Scaffolding stays only while an owned plot is under construction and not in
 			// renovation. In every other state it is destroyed and the reference is cleared.
-			bool flag = !this._renovationMode && this._underConstruction && this._areaDataEntry is AreaOwnedPlotDataEntry;
-			if (this._floorAreaVisualScaffolding && !flag)
+			bool keepScaffolding = !this._renovationMode && this._underConstruction && this._areaDataEntry is AreaOwnedPlotDataEntry;
+			if (this._floorAreaVisualScaffolding && !keepScaffolding)
 			{
 				this._floorAreaVisualScaffolding.gameObject.SafeDestroyGameObject();
 				this._floorAreaVisualScaffolding = null;
@@ -287,8 +287,8 @@ namespace JALTETOR
 			// Enum arithmetic: the effect type is taken relative to Converge and clamped to 0..5,
 			// so the keyword suffix is always 1..6, matching the six keywords that the cleanup
 			// method turns off. Types before Converge map to keyword 1.
-			int num = Mathf.Clamp(this._wallEffectType - FloorAreaWallEffectType.Converge, 0, 5);
-			this._wallItemRenderer.SetShaderKeyword("ENABLE_PLOT_EFFECT_" + (num + 1), true);
+			int plotEffectIndex = Mathf.Clamp(this._wallEffectType - FloorAreaWallEffectType.Converge, 0, 5);
+			this._wallItemRenderer.SetShaderKeyword("ENABLE_PLOT_EFFECT_" + (plotEffectIndex + 1), true);
 			this._wallItemRenderer.SetUseTileTintFloatProperty(1f);
 			// Wall items always follow the Grow timing over the full normalised range, whatever
 			// the effect type.
@@ -594,11 +594,11 @@ namespace JALTETOR
 					MaterialPropertyBlock wallItemPropertyBlock = wallItemRenderer.TempMaterialPropertyBlock;
 					foreach (WallItemRenderer.Renderer renderer in wallItemRenderer.Renderers)
 					{
-						bool flag = renderer.RenderableEntityConfig.InsideFace;
+						bool insideFace = renderer.RenderableEntityConfig.InsideFace;
 						// Only wall items whose owner has a matching area definition, and whose
 						// face-side override (inside uses the internal override, outside the
 						// external one) is this override, get the icon texture.
-						if (renderer.OwnerFloorAreaVisualBuilding.Definition == visualOverride.AreaType && (flag ? renderer.OwnerFloorAreaVisualBuilding.VisualOverrideWallInternal : renderer.OwnerFloorAreaVisualBuilding._wallExternalOverride) == visualOverride)
+						if (renderer.OwnerFloorAreaVisualBuilding.Definition == visualOverride.AreaType && (insideFace ? renderer.OwnerFloorAreaVisualBuilding.VisualOverrideWallInternal : renderer.OwnerFloorAreaVisualBuilding._wallExternalOverride) == visualOverride)
 						{
 							tempMaterialPropertyBlock.Clear();
 							if (visualOverride.Icon != null)
@@ -796,13 +796,13 @@ namespace JALTETOR
 		{
 			// True only while construction walls are still below full height. In that case the
 			// pending-destruction wall set is built alongside the normal walls.
-			bool flag = this._underConstruction && this._constructionWallScale < 1f;
+			bool wallsBelowFullHeight = this._underConstruction && this._constructionWallScale < 1f;
 			AreaDataEntry areaDataEntry = this._areaDataEntry;
 			ChunkDataEntry chunkDataEntry = this._chunkData;
 			Vector3Int vector3Int = new Vector3Int(0, 0, 0);
 			// Wall meshes are rebuilt only when no effect materials are applied, since a rebuild
 			// during an effect would work against the copied effect materials.
-			if (!flag && !this._renovationMode && !this.matsApplied)
+			if (!wallsBelowFullHeight && !this._renovationMode && !this.matsApplied)
 			{
 				TileAttributeArray insideAttributes = new TileAttributeArray(new byte[24], 24);
 				Mesh wallMeshContent = this.WallMeshCache.WallMeshContent_Inside;
@@ -810,7 +810,7 @@ namespace JALTETOR
 				this.WallMeshCache.SyncWallMeshMaxExtent_Inside();
 				this._internalWallMesh.Build(this.WallMeshCache.WallMeshContent_Inside, wallMeshContent, this._internalWallTiles, new Vector3(0f, 0f, 0f));
 			}
-			if (!flag && this._renovationMode && !this.matsApplied)
+			if (!wallsBelowFullHeight && this._renovationMode && !this.matsApplied)
 			{
 				TileAttributeArray insideAttributes = new TileAttributeArray(new byte[24], 24);
 				Mesh wallMeshContent = this.WallMeshCache.WallMeshContent_Inside;
@@ -818,7 +818,7 @@ namespace JALTETOR
 				this.WallMeshCache.SyncWallMeshMaxExtent_Inside();
 				this._internalWallMesh.BuildForRenovation(areaDataEntry, chunkDataEntry, this.WallMeshCache.WallMeshContent_Inside, wallMeshContent, this._internalWallTiles, new Vector3(0f, 0f, 0f));
 			}
-			if (!flag && !this.matsApplied)
+			if (!wallsBelowFullHeight && !this.matsApplied)
 			{
 				TileAttributeArray externalAttributes = new TileAttributeArray(new byte[24], 24);
 				Mesh wallMeshContent_Outside = this.WallMeshCache.WallMeshContent_Outside;
@@ -826,7 +826,7 @@ namespace JALTETOR
 				this.WallMeshCache.SyncWallMeshMaxExtent_Outside();
 				this._externalWallMesh.Build(this.WallMeshCache.WallMeshContent_Outside, wallMeshContent_Outside, this._externalWallTiles, new Vector3(0f, 0f, 0f));
 			}
-			if (flag)
+			if (wallsBelowFullHeight)
 			{
 				// The pending-destruction objects are created on the first call through this
 				// path and reused afterwards.
@@ -944,10 +944,10 @@ namespace JALTETOR
 			// corners are rebuilt.
 			this.matsApplied = false;
 			wallCorners.UpdateCornerTileCount();
-			bool flag = false;
+			bool usePalette = false;
 			if (this._areaDataEntry is AreaPaletteDataEntry)
 			{
-				flag = true;
+				usePalette = true;
 			}
 			WorldGridRead grid = this._chunkData.Owner.Grid;
 			AreaPaletteDataEntry areaPaletteDataEntry = this._areaDataEntry as AreaPaletteDataEntry;
@@ -956,7 +956,7 @@ namespace JALTETOR
 			{
 				if (areaPaletteDataEntry != null)
 				{
-					wallCorners.BuildCorners(false, false, areaPaletteDataEntry.DefinitionID, false, bIsScalingWallCorner, flag, grid, attributes, true);
+					wallCorners.BuildCorners(false, false, areaPaletteDataEntry.DefinitionID, false, bIsScalingWallCorner, usePalette, grid, attributes, true);
 					return;
 				}
 				// At most the first corner tile is checked, and only its model at attribute offset
@@ -969,14 +969,14 @@ namespace JALTETOR
 						wallCorners.GetMaterial().color = Color.red;
 					}
 				}
-				wallCorners.BuildCorners(true, false, 0, false, bIsScalingWallCorner, flag, grid, attributes, true);
+				wallCorners.BuildCorners(true, false, 0, false, bIsScalingWallCorner, usePalette, grid, attributes, true);
 				return;
 			}
 			else if (wallCorners.GetMaterialType() == ECornerMaterialType.WallExternal)
 			{
 				if (areaStyleDataEntry != null)
 				{
-					wallCorners.BuildCorners(true, true, areaStyleDataEntry.DefinitionID, false, bIsScalingWallCorner, flag, grid, attributes, true);
+					wallCorners.BuildCorners(true, true, areaStyleDataEntry.DefinitionID, false, bIsScalingWallCorner, usePalette, grid, attributes, true);
 					return;
 				}
 				for (int j = 0; j < Mathf.Min(1, wallCorners.CornerTileCount); j++)
@@ -987,7 +987,7 @@ namespace JALTETOR
 						wallCorners.GetMaterial().color = Color.red;
 					}
 				}
-				wallCorners.BuildCorners(false, true, 0, false, bIsScalingWallCorner, flag, grid, attributes, true);
+				wallCorners.BuildCorners(false, true, 0, false, bIsScalingWallCorner, usePalette, grid, attributes, true);
 			}
 		}
 
@@ -1042,7 +1042,7 @@ namespace JALTETOR
 			// Tile effects are staggered evenly across the duration. Example: 4 tiles over 2 s
 			// start at 0, 0.5, 1 and 1.5 s. With no tiles the loop does not run, so the division
 			// by zero has no effect.
-			float num = duration / (float)this._floorTileFXItems.Count;
+			float tileStartInterval = duration / (float)this._floorTileFXItems.Count;
 			Vector3Int chunkPos = this._chunkData.ChunkPos;
 			Vector3Int worldPosition = this._worldPosition;
 			for (int i = 0; i < this._floorTileFXItems.Count; i++)
@@ -1056,7 +1056,7 @@ namespace JALTETOR
 				}
 				// Each tile's elapsed time is clamped to [0, duration], so tiles not yet started
 				// stay at 0 and finished ones at the duration.
-				floorTileFXItem.elapsedT = Mathf.Clamp(time - num * (float)i, 0f, duration);
+				floorTileFXItem.elapsedT = Mathf.Clamp(time - tileStartInterval * (float)i, 0f, duration);
 			}
 		}
 

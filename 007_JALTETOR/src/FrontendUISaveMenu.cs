@@ -98,8 +98,8 @@ namespace JALTETOR
 				SetFocus(null);
 			}
 
-			var num = _slots.Length;
-			for (var i = 0; i < num; i++)
+			var slotCount = _slots.Length;
+			for (var i = 0; i < slotCount; i++)
 			{
 				_slots[i].Cleanup();
 				_slots[i] = null;

@@ -237,14 +237,14 @@ namespace JALTETOR
 				_levelImageOpHandle = handle;
 				// The result may be a Texture2D or a Sprite; either way its texture name picks the
 				// patched sprite.
-				var text = (handle.Result as Texture2D)?.name;
-				if (text == null)
+				var textureName = (handle.Result as Texture2D)?.name;
+				if (textureName == null)
 				{
-					text = ((Sprite)handle.Result).texture.name;
+					textureName = ((Sprite)handle.Result).texture.name;
 				}
 
 				// Falls back to the loaded sprite when no resource by that name is found.
-				_levelImage.overrideSprite = DLCManager.FindResource<Sprite>(text) ?? handle.Result as Sprite;
+				_levelImage.overrideSprite = DLCManager.FindResource<Sprite>(textureName) ?? handle.Result as Sprite;
 			});
 
 			_saveErrorIcon.SetActive(false);

@@ -97,14 +97,14 @@ namespace JALTETOR
                 return true;
             }
 
-            int num = GetOccupantCount(ref occupants);
+            int occupantCount = GetOccupantCount(ref occupants);
 
             int goingToOccupantCount = goingTo.Length;
 
             // Counts only non-null occupants, plus this character and everyone heading here. For
             // example, capacity 4 with 2 occupants and 1 on the way gives 2 + 1 + 1 = 4, so
             // boolean is true.
-            bool boolean = 0 == num + 1 + goingToOccupantCount - room.Capacity;
+            bool boolean = 0 == occupantCount + 1 + goingToOccupantCount - room.Capacity;
 
             // If the character is already listed as an occupant or heading here, it was counted
             // twice above. The method then returns false while boolean is true.
@@ -135,17 +135,17 @@ namespace JALTETOR
 
         public static int GetOccupantCount([In] ref DynamicBuffer<EDBRoomOccupant> buffer)
         {
-            int num = 0;
+            int occupantCount = 0;
 
             foreach (EDBRoomOccupant item in buffer)
             {
                 if (!(item == Entity.Null))
                 {
-                    num++;
+                    occupantCount++;
                 }
             }
 
-            return num;
+            return occupantCount;
         }
 
         /// <summary>

@@ -954,7 +954,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 	/// </summary>
 	private void OnVisualInstantiated(GameObject visualGameObject)
 	{
-		bool flag = visualGameObject.transform.root.gameObject != Game.Instance.RunsSharedVisuals;
+		bool isOutsideSharedVisuals = visualGameObject.transform.root.gameObject != Game.Instance.RunsSharedVisuals;
 
 		ItemModConfig itemModConfig = ItemModController.GetModConfig(Definition.ModData);
 		
@@ -985,7 +985,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 
 			if (transform != null)
 			{
-				if (flag)
+				if (isOutsideSharedVisuals)
 				{
 					Visual.TriggerCollider = transform;
 					Visual.IsCollidableAllowed = true;
@@ -1002,7 +1002,7 @@ public partial class GameItemInstance : ManagedEntity, IDisplayDebugInfo, IActiv
 			}
 
 			GameItemAudioEvent component = visualGameObject.GetComponentInChildren<GameItemAudioEvent>();
-			if (component != null && flag)
+			if (component != null && isOutsideSharedVisuals)
 			{
 				component.SetParentItem(this);
 				if (Visual.DoorController != null)

@@ -476,21 +476,21 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 			reference.lightProbeUsage = config.LightProbeUsage;
 			reference.lightmapIndex = -1;
 			Material[] sharedMaterials = reference.sharedMaterials;
-			foreach (Material obj in sharedMaterials)
+			foreach (Material material in sharedMaterials)
 			{
-				if (obj == null)
+				if (material == null)
 				{
 					continue;
 				}
-				string text = obj.shader.name;
-				obj.globalIlluminationFlags = MaterialGlobalIlluminationFlags.None;
-				if (text == "Universal Render Pipeline/Lit")
+				string shaderName = material.shader.name;
+				material.globalIlluminationFlags = MaterialGlobalIlluminationFlags.None;
+				if (shaderName == "Universal Render Pipeline/Lit")
 				{
 					if (_bellenoLitShader == null)
 					{
 						_bellenoLitShader = Shader.Find("PelteNia/Lit");
 					}
-					obj.shader = _bellenoLitShader;
+					material.shader = _bellenoLitShader;
 				}
 			}
 		}
@@ -662,8 +662,8 @@ public class GameItemVisual : MonoBehaviour, IValidateData, IFadeNearVisual
 		{
 			if (material.HasFloat("_FadeNearAlpha"))
 			{
-				int num = Shader.PropertyToID("_FadeNearAlpha");
-				material.SetFloat(num, alpha);
+				int fadeNearAlphaId = Shader.PropertyToID("_FadeNearAlpha");
+				material.SetFloat(fadeNearAlphaId, alpha);
 			}
 		}
 	}

@@ -245,8 +245,8 @@ namespace JALTETOR
 			this._timeAnimatingHorizontalTool += ((this._currentHorizontalTool == this._nextHorizontalTool) ? Time.deltaTime : (-Time.deltaTime));
 			this._timeAnimatingHorizontalTool = Mathf.Clamp01(this._timeAnimatingHorizontalTool);
 			this.LerpHorizontalButtons(this._currentHorizontalTool, this._nextHorizontalTool, this._timeAnimatingHorizontalTool);
-			int num = ((this._currentHorizontalTool == this._nextHorizontalTool) ? this._currentHorizontalTool : this._centralPosition);
-			this.UpdateDescription(this._horizontalDescriptionData[num], this._horizontalDescriptionAnimationOffset);
+			int descriptionIndex = ((this._currentHorizontalTool == this._nextHorizontalTool) ? this._currentHorizontalTool : this._centralPosition);
+			this.UpdateDescription(this._horizontalDescriptionData[descriptionIndex], this._horizontalDescriptionAnimationOffset);
 			// Vertical descriptions are offset by one, so the list needs one more entry than the
 			// highest tool index.
 			this.UpdateDescription(this._verticalDescriptionData[this._currentVerticalTool + 1], this._verticalDescriptionAnimationOffset);

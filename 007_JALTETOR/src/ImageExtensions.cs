@@ -169,11 +169,11 @@ public static class ImageExtensions
 
 	public static SpriteAsyncOperationHandle LoadSpriteAsync(this Image image, AssetReferenceT<Sprite> iconReference, SpriteAsyncOperationHandle iconOperationHandle)
 	{
-		float num = 1f;
+		float originalAlpha = 1f;
 		if (image != null)
 		{
 			Color color = image.color;
-			num = color.a;
+			originalAlpha = color.a;
 			image.sprite = null;
 			// Subtracting the current alpha sets it to zero, so the old sprite is never shown
 			// while the new one loads.
@@ -188,12 +188,12 @@ public static class ImageExtensions
 			{
 				asyncOperationHandle.Completed += delegate(AsyncOperationHandle<Sprite> op)
 				{
-					SetSprite(image, op, num);
+					SetSprite(image, op, originalAlpha);
 				};
 			}
 			else
 			{
-				SetSprite(image, asyncOperationHandle, num);
+				SetSprite(image, asyncOperationHandle, originalAlpha);
 			}
 			result = new SpriteAsyncOperationHandle(asyncOperationHandle);
 		}

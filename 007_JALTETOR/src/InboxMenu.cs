@@ -116,14 +116,14 @@ namespace JALTETOR
 				this._inbox.MarkMessageAsRead(this._selectedMessage);
 				this.RefreshMessages();
 				MessageInbox message = this._selectedMessage;
-				int num = this._messages.FindIndex((InboxMessageItemData data) => data.Message == message);
-				if (num >= 0)
+				int messageIndex = this._messages.FindIndex((InboxMessageItemData data) => data.Message == message);
+				if (messageIndex >= 0)
 				{
-					ScrollViewItem scrollViewItem = this._scrollViewMessages.View.ItemForIndex(num);
+					ScrollViewItem scrollViewItem = this._scrollViewMessages.View.ItemForIndex(messageIndex);
 					if (scrollViewItem != null)
 					{
 						this._scrollViewMessages.View.SetFocusedItem(scrollViewItem);
-						this.SelectMessage(this._messages[num]);
+						this.SelectMessage(this._messages[messageIndex]);
 					}
 				}
 			}
@@ -267,12 +267,12 @@ namespace JALTETOR
 				// its header or body contains the search text.
 				this._messages.RemoveAll((InboxMessageItemData data) => !data.Header.ContainsInsensitive(this._search) && !data.Body.ContainsInsensitive(this._search));
 			}
-			int num = this._messages.Count;
+			int countBeforeRefresh = this._messages.Count;
 			this._scrollViewMessages.View.SetDataProvider(this);
 			this._scrollViewMessages.View.Refresh(false);
 			// Rows are refreshed by hand only when the count did not change; the count is compared
 			// after the view refresh, so a changed count leaves rows to the view.
-			if (num == this._messages.Count)
+			if (countBeforeRefresh == this._messages.Count)
 			{
 				this.ScrollRefreshed();
 			}
@@ -369,11 +369,11 @@ namespace JALTETOR
 
 		public int GetItemDataCount()
 		{
-			int num = this._messages.Count;
+			int messageCount = this._messages.Count;
 			// The empty-list text is toggled here because the scroll view asks for the count on
 			// every refresh.
-			this._textNoMessages.gameObject.SetActive(num <= 0);
-			return num;
+			this._textNoMessages.gameObject.SetActive(messageCount <= 0);
+			return messageCount;
 		}
 
 		public ScrollViewItem GetItemPrefab()

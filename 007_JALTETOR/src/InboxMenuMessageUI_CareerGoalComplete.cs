@@ -32,7 +32,7 @@ namespace JALTETOR
 					this._currentBadgeIcon.sprite = loadedIcon;
 				}));
 			}
-			int num = 0;
+			int rewardIndex = 0;
 			CareerGoalRewardView[] rewards = this._rewards;
 			for (int i = 0; i < rewards.Length; i++)
 			{
@@ -50,9 +50,9 @@ namespace JALTETOR
 						return;
 					}
 					// Rewards beyond the number of view slots are skipped without error.
-					if (!(num >= this._rewards.Length))
+					if (!(rewardIndex >= this._rewards.Length))
 					{
-						this._rewards[num++].Setup(rewardItem, true, false);
+						this._rewards[rewardIndex++].Setup(rewardItem, true, false);
 					}
 				}
 			}

@@ -59,8 +59,8 @@ namespace JALTETOR
 						// uses medalMinimumsFD.y.
 						if (i > 1)
 						{
-							int num = result.roundResults[i - 1].Score - result.roundResults[i - 2].Score;
-							roundRow.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(num.ToString());
+							int scoreDifference = result.roundResults[i - 1].Score - result.roundResults[i - 2].Score;
+							roundRow.Find("MedalResult/Info/Goal/Score").GetComponent<TMP_Text>().SetText(scoreDifference.ToString());
 						}
 						else
 						{

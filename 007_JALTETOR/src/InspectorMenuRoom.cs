@@ -224,8 +224,7 @@ namespace JALTETOR
 		/// </summary>
 		public override bool IgnoreCloseRequestFrom(IHUDElement element)
 		{
-			bool flag = false;
-			return flag;
+			return false;
 		}
 
 		[SerializeField]

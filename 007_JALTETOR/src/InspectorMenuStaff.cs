@@ -83,14 +83,14 @@ namespace JALTETOR
 				{
 					// Indexed by ETabOverride; only None, Mood and Schedule (0 to 2) have entries,
 					// and any later value falls back to the default tab.
-					InspectorTab[] array = new InspectorTab[]
+					InspectorTab[] tabsByOverride = new InspectorTab[]
 					{
 						this.GetDefaultTab(),
 						InspectorTab.Stats,
 						InspectorTab.Stats
 					};
 					int index = (int)this._defaultTabOverride;
-					base.SelectTab((index < array.Length) ? array[index] : this.GetDefaultTab());
+					base.SelectTab((index < tabsByOverride.Length) ? tabsByOverride[index] : this.GetDefaultTab());
 				}
 				// The override applies to a single Inspect call only.
 				this._defaultTabOverride = InspectorMenuStaff.ETabOverride.None;
@@ -120,9 +120,9 @@ namespace JALTETOR
 		/// </summary>
 		private bool UpdateState()
 		{
-			bool flag = base.isAnyTabOpen && this._staff != null;
+			bool hasOpenTabAndStaff = base.isAnyTabOpen && this._staff != null;
 			bool result;
-			if (flag)
+			if (hasOpenTabAndStaff)
 			{
 				// Cycling needs a zone to search; cleaning zones are excluded as well.
 				if (this._staff.Zone == null || this._staff.Zone.HasSystem<CleaningZoneSystem>())
@@ -261,9 +261,9 @@ namespace JALTETOR
 
 		private bool SelectStaff(StaffInstance staff)
 		{
-			bool flag = staff != null;
+			bool hasStaff = staff != null;
 			bool result;
-			if (flag)
+			if (hasStaff)
 			{
 				ManagerRegistry.Get<InspectorMenuController>().InspectEntity(InspectorTab.Stats, staff.Entity);
 				result = true;

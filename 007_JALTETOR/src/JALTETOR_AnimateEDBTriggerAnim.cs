@@ -245,7 +245,7 @@ namespace JALTETOR
       // back into the task.
       if (task.AnimRandomRange < 0.0f)
         task.AnimRandomRange = -task.AnimRandomRange;
-      float num;
+      float speedFactor;
       // math.select picks the second argument when SyncRandom is true, so synchronised tasks
       // always start from zero and take the seeded branch below.
       int nextsint = math.select(random.NextInt(-1, 1), 0, task.SyncRandom);
@@ -269,7 +269,7 @@ namespace JALTETOR
       // Speed factor: 1 when the range is zero, otherwise a random value between max(1 - range,
       // 0.1) and 1 + range. With range 0.3 it falls in [0.7, 1.3]; with range 2 the low end is
       // held at 0.1, so playback never stops or runs backwards.
-      num = task.AnimRandomRange == 0.0f ? 1f : math.lerp(math.max(1f - task.AnimRandomRange, 0.1f), 1f + task.AnimRandomRange, random.NextFloat(0.0f, 1f));
+      speedFactor = task.AnimRandomRange == 0.0f ? 1f : math.lerp(math.max(1f - task.AnimRandomRange, 0.1f), 1f + task.AnimRandomRange, random.NextFloat(0.0f, 1f));
       Entity aE;
       // Without a single matching target, nothing is written to any animation component and the
       // transition stays on the current track.
@@ -290,7 +290,7 @@ namespace JALTETOR
         local1.EventOnSwitchBlittable.FrameOffsetRatio = 0.0f;
         // The variant plays at the inverse of the factor, so a factor of 1.25 gives a length
         // multiplier of 0.8.
-        local1.EventOnSwitchBlittable.LengthSpeedMultiplier = 1f / num;
+        local1.EventOnSwitchBlittable.LengthSpeedMultiplier = 1f / speedFactor;
         transition.Track = TransitionBlittable.ETrack.Next;
         transition.Mode = TransitionBlittable.EMode.Activating;
       }

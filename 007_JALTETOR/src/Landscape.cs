@@ -65,11 +65,11 @@ namespace JALTETOR
 
         private static T[,] ToArray<T>(LandscapeCellMap<T> map)
         {
-            var array = new T[map.width, map.height];
+            var cellValues = new T[map.width, map.height];
             for (int x = 0; x < map.width; x++)
                 for (int y = 0; y < map.height; y++)
-                    array[x, y] = map.Get(x, y);
-            return array;
+                    cellValues[x, y] = map.Get(x, y);
+            return cellValues;
         }
 
         /// <summary>

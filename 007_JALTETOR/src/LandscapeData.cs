@@ -28,18 +28,18 @@ namespace JALTETOR
 
         private static T[][] Jagged<T>()
         {
-            var array = new T[MTiles.cLevelSizeInTilesX][];
-            for (int x = 0; x < array.Length; x++)
-                array[x] = new T[MTiles.cLevelSizeInTilesZ];
-            return array;
+            var columns = new T[MTiles.cLevelSizeInTilesX][];
+            for (int x = 0; x < columns.Length; x++)
+                columns[x] = new T[MTiles.cLevelSizeInTilesZ];
+            return columns;
         }
 
         private static int[][][] PerPlotLayer()
         {
-            var array = new int[MTiles.cPlotLayerCount][][];
-            for (int layer = 0; layer < array.Length; layer++)
-                array[layer] = Jagged<int>();
-            return array;
+            var layers = new int[MTiles.cPlotLayerCount][][];
+            for (int layer = 0; layer < layers.Length; layer++)
+                layers[layer] = Jagged<int>();
+            return layers;
         }
 
         /// <summary>

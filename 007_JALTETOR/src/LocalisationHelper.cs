@@ -19,8 +19,8 @@ namespace JALTETOR
 		/// </summary>
 		public static string ToLocalisedString(this string key, params object[] args)
 		{
-			string text = Find(key);
-			return args == null || args.Length == 0 ? text : string.Format(text, args);
+			string translation = Find(key);
+			return args == null || args.Length == 0 ? translation : string.Format(translation, args);
 		}
 
 		/// <summary> The short name of the student state. </summary>

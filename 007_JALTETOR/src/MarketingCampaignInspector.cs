@@ -60,8 +60,8 @@ namespace JALTETOR
 			this._textApplicants.text = campaign.TotalParticipatingAnimals.ToString();
 			// The raw time is converted through the shared days helper ("d") before being
 			// formatted for display.
-			long num = LevelUtils.FormatTime(campaign.GetTimeToComplete(), this._formatDaysHelper);
-			this._textResearchTime.text = LevelUtils.GetFormattedTime(num);
+			long timeToComplete = LevelUtils.FormatTime(campaign.GetTimeToComplete(), this._formatDaysHelper);
+			this._textResearchTime.text = LevelUtils.GetFormattedTime(timeToComplete);
 			if (campaign != null)
 			{
 				this._textGreenlightFee.text = campaign.Definition.GetFormattedKudos();
@@ -114,8 +114,7 @@ namespace JALTETOR
 			for (;;)
 			{
 				int rebuildLayout = this._rebuildLayout;
-				int num = rebuildLayout + 1;
-				this._rebuildLayout = num;
+				this._rebuildLayout = rebuildLayout + 1;
 				int count = this._instances.Count;
 				if (rebuildLayout >= count)
 				{
@@ -131,36 +130,36 @@ namespace JALTETOR
 		/// </summary>
 		private void DisplayRewards(MarketingDefinition campaign)
 		{
-			int num = 0;
+			int rewardWidgetCount = 0;
 			if (campaign != null)
 			{
 				List<CourseReward> rewards = campaign.Definition.Rewards;
 				int count = rewards.Count;
 				foreach (CourseReward data in rewards)
 				{
-					WidgetReward rewardPrefab = this.GetRewardPrefab(num, this._rootApplicant, null);
+					WidgetReward rewardPrefab = this.GetRewardPrefab(rewardWidgetCount, this._rootApplicant, null);
 					rewardPrefab.Set(data);
 					// The break happens only at exactly 4 with more still left. A list of exactly
 					// 4 ends the loop on its own.
-					if (++num == 4 && count > 4)
+					if (++rewardWidgetCount == 4 && count > 4)
 					{
 						break;
 					}
 				}
 			}
-			if (!num.IsPositive())
+			if (!rewardWidgetCount.IsPositive())
 			{
-				WidgetReward rewardPrefab2 = this.GetRewardPrefab(num, this._rootApplicant, null);
+				WidgetReward rewardPrefab2 = this.GetRewardPrefab(rewardWidgetCount, this._rootApplicant, null);
                 rewardPrefab2.SetNone();
-                ++num;
+                ++rewardWidgetCount;
 			}
-			// Widgets from index num up to 3 are hidden. activeSelf is checked first to avoid
+			// Widgets from index rewardWidgetCount up to 3 are hidden. activeSelf is checked first to avoid
 			// redundant SetActive calls.
 			for (int i = 0; i < 4; i++)
 			{
 				if (i < this._instances.Count)
 				{
-					if (i < num)
+					if (i < rewardWidgetCount)
 					{
 						if (!this._instances[i].gameObject.activeSelf)
 						{
@@ -169,8 +168,7 @@ namespace JALTETOR
 					}
 					else
 					{
-						bool activeSelf = this._instances[i].gameObject.activeSelf;
-						if (activeSelf)
+						if (this._instances[i].gameObject.activeSelf)
 						{
 							this._instances[i].gameObject.SetActive(false);
 						}

@@ -247,8 +247,8 @@ namespace JALTETOR
 						if (movedMessage.InEvent)
 						{
 							MessagePopup message = movedMessage;
-							GameObject obj = UnityEngine.Object.Instantiate(_currentMessage.UIInstance.gameObject);
-							MessagePopupUI messagePopupWidget = obj.GetComponent<MessagePopupUI>();
+							GameObject clonedWidgetObject = UnityEngine.Object.Instantiate(_currentMessage.UIInstance.gameObject);
+							MessagePopupUI messagePopupWidget = clonedWidgetObject.GetComponent<MessagePopupUI>();
 							// This SetParent call omits the worldPositionStays=false argument used
 							// elsewhere, so the clone keeps its world position instead of its
 							// local layout.
@@ -457,17 +457,17 @@ namespace JALTETOR
 		/// </summary>
 		public void PushPriority(MessagePopup message)
 		{
-			int num = Messages.FindIndex((MessagePopup x) => x.Definition.popupPriority == message.Definition.popupPriority);
-			if (num >= 0)
+			int priorityIndex = Messages.FindIndex((MessagePopup x) => x.Definition.popupPriority == message.Definition.popupPriority);
+			if (priorityIndex >= 0)
 			{
-				Messages.Insert(num + 1, message);
+				Messages.Insert(priorityIndex + 1, message);
 			}
 			else
 			{
-				num = Messages.FindIndex((MessagePopup x) => x.Definition.popupPriority < message.Definition.popupPriority);
-				if (num >= 0)
+				priorityIndex = Messages.FindIndex((MessagePopup x) => x.Definition.popupPriority < message.Definition.popupPriority);
+				if (priorityIndex >= 0)
 				{
-					Messages.Insert(num, message);
+					Messages.Insert(priorityIndex, message);
 				}
 				else
 				{
@@ -662,12 +662,12 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
 			// The cost is formatted with "N0", which uses group separators and no decimals in the
 			// current culture. For example, 12500 becomes "12,500" under en-US.
-			string text = UiDataBindingsPlayerMessages.Instance.UnsavedChangesCost.ToString("N0");
+			string costText = UiDataBindingsPlayerMessages.Instance.UnsavedChangesCost.ToString("N0");
 			messagePopup2ButtonDefinition.button1SuffixParams = new Dictionary<string, string>
 			{
 				{
 					"cost",
-					text
+					costText
 				}
 			};
 			messagePopup2ButtonDefinition.isCentered = true;
@@ -696,12 +696,12 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button1text = new LocalisedString("UI/Popups/Popup2Button/Cancel");
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/RejectEditsCancel");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
-			string text = UiDataBindingsPlayerMessages.Instance.UnsavedChangesCost.ToString("N0");
+			string costText = UiDataBindingsPlayerMessages.Instance.UnsavedChangesCost.ToString("N0");
 			messagePopup2ButtonDefinition.button1SuffixParams = new Dictionary<string, string>
 			{
 				{
 					"cost",
-					text
+					costText
 				}
 			};
 			messagePopup2ButtonDefinition.isCentered = true;
@@ -717,12 +717,12 @@ namespace JALTETOR
 			messagePopup2ButtonDefinition.button1text = new LocalisedString("UI/Popups/Popup2Button/Cancel");
 			messagePopup2ButtonDefinition.button2text = new LocalisedString("UI/Popups/Popup2Button/CloseCourseManagementCancel");
 			messagePopup2ButtonDefinition.SetDefaultChoice(0);
-			string text = UiDataBindingsPlayerMessages.Instance.UnsavedChangesCost.ToString("N0");
+			string costText = UiDataBindingsPlayerMessages.Instance.UnsavedChangesCost.ToString("N0");
 			messagePopup2ButtonDefinition.button1SuffixParams = new Dictionary<string, string>
 			{
 				{
 					"cost",
-					text
+					costText
 				}
 			};
 			messagePopup2ButtonDefinition.isCentered = true;

@@ -571,16 +571,16 @@ namespace JALTETOR
         
         void OnScreenshotLoadCompleted(UnityEngine.ResourceManagement.AsyncOperations.AsyncOperationHandle<UnityEngine.Object> handle)
         {
-            var obj = handle.Result as Texture2D;
+            var screenshotTexture = handle.Result as Texture2D;
 
-            if(obj == null)
+            if(screenshotTexture == null)
             {
                 return;
             }
 
             // The pivot is given in normalised sprite units, so 6 by 2 places it outside the
             // texture bounds.
-            var sprite = Sprite.Create(obj, new Rect(0, 0, obj.width, obj.height), new Vector2(6.0f, 2.0f));
+            var sprite = Sprite.Create(screenshotTexture, new Rect(0, 0, screenshotTexture.width, screenshotTexture.height), new Vector2(6.0f, 2.0f));
             // The screenshot goes to whichever of the continue and new-level panels is shown.
             if(_continueLevelContainer.activeSelf)
             {

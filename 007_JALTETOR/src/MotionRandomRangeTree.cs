@@ -214,9 +214,9 @@ namespace JALTETOR
         /// </summary>
         public MotionDefClip GetClipDef(AnimationParameters parameters)
         {
-            float num = Rand.RandomFloat(GetRandomRangeRecursive());
-            return GetClipDef_Internal(Children, num, parameters) ??
-                (_extensions == null ? null : GetClipDef_Internal(_extensions.First((KeyValuePair<Range, MotionRandomRangeTree> item) => item.Key.IsInRange(num)).Value.Children, num, parameters));
+            float randomDraw = Rand.RandomFloat(GetRandomRangeRecursive());
+            return GetClipDef_Internal(Children, randomDraw, parameters) ??
+                (_extensions == null ? null : GetClipDef_Internal(_extensions.First((KeyValuePair<Range, MotionRandomRangeTree> item) => item.Key.IsInRange(randomDraw)).Value.Children, randomDraw, parameters));
         }
 
         #endregion /* IMotionDefinition Implementation */

@@ -158,11 +158,11 @@ namespace JALTETOR
         /// </summary>
         private MotionDefClip GetClipDef_Internal(MotionDictionary children, float random, AnimationParameters parameters)
         {
-            float num = 0f;
+            float childrenSeen = 0f;
             foreach (var child in children)
             {
-                num += 1f;
-                if (random < num)
+                childrenSeen += 1f;
+                if (random < childrenSeen)
                 {
                     return child.Value.Reference.GetClipDef(parameters);
                 }

@@ -300,8 +300,7 @@ namespace JALTETOR
 				Message message = null;
 				if (Definition.SuccessNotification != null)
 				{
-					IReward[] array = rewards;
-					foreach (IReward reward in array)
+					foreach (IReward reward in rewards)
 					{
 						// One notification is sent for each reward, and rewards that give no
 						// message are skipped.
@@ -336,17 +335,17 @@ namespace JALTETOR
 		{
 			foreach (ISubGoal subGoal in SubGoals)
 			{
-				bool flag = subGoal.Status == ObjectiveStatus.Completed;
+				bool isCompleted = subGoal.Status == ObjectiveStatus.Completed;
 				if (subGoal.Definition.SelectionType == ESelectionType.All)
 				{
 					// All-type sub-goals hold back completion only while they are neither
 					// completed nor failed.
-					if (!flag && subGoal.Status != ObjectiveStatus.Failed)
+					if (!isCompleted && subGoal.Status != ObjectiveStatus.Failed)
 					{
 						return false;
 					}
 				}
-				else if (subGoal.Definition.SelectionType == ESelectionType.SingleItem && flag)
+				else if (subGoal.Definition.SelectionType == ESelectionType.SingleItem && isCompleted)
 				{
 					// Any completed SingleItem sub-goal finishes the objective at once, even if
 					// All-type sub-goals later in the list are still pending.

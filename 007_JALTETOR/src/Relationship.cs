@@ -98,7 +98,7 @@ public class Relationship
 
     public bool HasReachedItemMaxNoInteractingCheck(GameItemInstance item, ERelationType effectiveRelationType)
     {
-        var num = 0;
+        var collectibleCount = 0;
         // A non-collectible item is replaced by the first collectible among its children. If none
         // is found, the item never counts against a cap.
         if (item.Type != EItemType.Collectible)
@@ -125,7 +125,7 @@ public class Relationship
             {
                 if (instance1.Type == EItemType.Collectible &&
                     item.Collectible.CollectibleType == instance1.Collectible.CollectibleType)
-                    ++num;
+                    ++collectibleCount;
             }
         }
 
@@ -135,12 +135,12 @@ public class Relationship
             {
                 if (instance2.Type == EItemType.Collectible &&
                     item.Collectible.CollectibleType == instance2.Collectible.CollectibleType)
-                    ++num;
+                    ++collectibleCount;
             }
         }
 
         // The item is capped once the combined count reaches the maximum allowed for the target
         // relationship type.
-        return item.GetMaxQuantityPerRelationshipLevel(effectiveRelationType) <= num;
+        return item.GetMaxQuantityPerRelationshipLevel(effectiveRelationType) <= collectibleCount;
     }
 }

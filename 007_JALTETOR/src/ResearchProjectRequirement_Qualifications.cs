@@ -51,16 +51,16 @@ public class ResearchProjectRequirement_Qualifications : IResearchProjectRequire
 	{
 		get
 		{
-			string text = DefaultQualification.GetFormattedQualLevelDisplayTextOrDefault(DefaultLevel);
+			string displayText = DefaultQualification.GetFormattedQualLevelDisplayTextOrDefault(DefaultLevel);
 			if (_qualifications.Length > 1)
 			{
 				for (int i = 1; i < _qualifications.Length; i++)
 				{
 					Qualification qualification = _qualifications[i];
-					text += $", {qualification.Definition.GetFormattedQualLevelDisplayTextOrDefault(qualification.Level)}";
+					displayText += $", {qualification.Definition.GetFormattedQualLevelDisplayTextOrDefault(qualification.Level)}";
 				}
 			}
-			return text;
+			return displayText;
 		}
 	}
 

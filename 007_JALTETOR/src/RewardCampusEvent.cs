@@ -48,13 +48,13 @@ namespace JALTETOR
 				AssetReferenceAtlasedSprite icon = Icon;
 				// Empty unlock description falls back to the event title so the popup body is
 				// never blank.
-				string text = (_campusEvent.UnlockDescription.IsEmpty ? _campusEvent.LocalisedName.GetLocalisedString() : _campusEvent.UnlockDescription.GetLocalisedString());
+				string popupBody = (_campusEvent.UnlockDescription.IsEmpty ? _campusEvent.LocalisedName.GetLocalisedString() : _campusEvent.UnlockDescription.GetLocalisedString());
 				string unlockedTitle = GetUnlockedTitle();
 				UnlockableType type = UnlockableType.CampusEvent;
 				// The popup action opens the tablet on the calendar tab, where the new event
 				// appears.
 				Action action2 = () => OnUnlockedAction();
-				metagame.RewardSystem.DisplayRewardUnlockPopup(null, icon, unlockedTitle, text, type, null, action2);
+				metagame.RewardSystem.DisplayRewardUnlockPopup(null, icon, unlockedTitle, popupBody, type, null, action2);
 			}
 			return true;
 		}

@@ -85,18 +85,18 @@ public static class RoomAlgorithms
 	/// </summary>
 	public static int GetRoomSellValue(this RoomInstance room, bool bApplyRefundMultipliers = true)
 	{
-	    int num = 0;
+	    int sellValue = 0;
 	    foreach (Entity roomFloorAreaEntity in room.RoomFloorAreaEntities)
 	    {
 	        // Once the total goes negative, later areas are no longer added.
-	        if (num >= 0)
+	        if (sellValue >= 0)
 	        {
 	            FloorAreaInstance floorAreaInstanceFromEntity = ServiceLocator.Instance.EntityHandlerService.GetFloorAreaInstanceFromEntity(roomFloorAreaEntity);
 	            int numExistingTiles = 0;
-	            num += GetCostOfTiles(floorAreaInstanceFromEntity.RoomDefinition, ServiceLocator.Instance.BuildLogicConfig, floorAreaInstanceFromEntity.BuildPlan.TileCount, numExistingTiles);
+	            sellValue += GetCostOfTiles(floorAreaInstanceFromEntity.RoomDefinition, ServiceLocator.Instance.BuildLogicConfig, floorAreaInstanceFromEntity.BuildPlan.TileCount, numExistingTiles);
 	        }
 	    }
-	    return num;
+	    return sellValue;
 	}
 
 	/// <summary>
@@ -104,8 +104,8 @@ public static class RoomAlgorithms
 	/// </summary>
 	public static int GetRoomAndContentsSellValue(this RoomInstance roomInstance, bool bApplyRefundMultipliers = true)
 	{
-		int num = roomInstance.GetRoomSellValue(bApplyRefundMultipliers);
-		if (num >= 0 && roomInstance.RoomLoaded == RoomInstance.RoomLoadedState.Loaded)
+		int sellValue = roomInstance.GetRoomSellValue(bApplyRefundMultipliers);
+		if (sellValue >= 0 && roomInstance.RoomLoaded == RoomInstance.RoomLoadedState.Loaded)
 		{
 			EntityManager entityManager = World.DefaultGameObjectInjectionWorld.EntityManager;
 			RoomItemHandler component = entityManager.GetComponent<RoomItemHandler>(roomInstance.Entity);
@@ -114,21 +114,21 @@ public static class RoomAlgorithms
 				if (entityManager.HasComponent<ECPlacedItem>(placedItemEntity))
 				{
 					ECPlacedItem eCPlacedItem = entityManager.GetComponentData<ECPlacedItem>(placedItemEntity);
-					num += eCPlacedItem.RefundCost;
+					sellValue += eCPlacedItem.RefundCost;
 				}
 				if (entityManager.HasComponent<ECPlacedSecondaryItem>(placedItemEntity))
 				{
 					ECPlacedSecondaryItem eCPlacedSecondaryItem = entityManager.GetComponentData<ECPlacedSecondaryItem>(placedItemEntity);
-					num += eCPlacedSecondaryItem.RefundCost;
+					sellValue += eCPlacedSecondaryItem.RefundCost;
 				}
 				if (entityManager.HasComponent<ECPlacedStaff>(placedItemEntity))
 				{
 					ECPlacedStaff eCPlacedStaff = entityManager.GetComponentData<ECPlacedStaff>(placedItemEntity);
-					num += eCPlacedStaff.RefundCost;
+					sellValue += eCPlacedStaff.RefundCost;
 				}
 			}
 		}
-		return num;
+		return sellValue;
 	}
 
 	/// <summary>
@@ -319,21 +319,21 @@ public static class RoomAlgorithms
 		{
 			for (int j = 0; j < tileCellBounds.SizeY; j++)
 			{
-				bool flag;
+				bool cellInUse;
 				// Without an occupied-cell set, the build plan's cell use decides.
 				if (floorPlan.OccupiedCells == null)
 				{
-					flag = floorPlan.BuildPlan.GetCell(i, j).IsInUse;
+					cellInUse = floorPlan.BuildPlan.GetCell(i, j).IsInUse;
 				}
 				else
 				{
-					flag = floorPlan.OccupiedCells.Contains(new GridCoord(i, j));
+					cellInUse = floorPlan.OccupiedCells.Contains(new GridCoord(i, j));
 					if (worldCoord.Equals(new GridCoord(i, j)))
 					{
-						flag = true;
+						cellInUse = true;
 					}
 				}
-				if (flag)
+				if (cellInUse)
 				{
 					GridCoord val = new GridCoord(i, j) + tileCellBounds.Min;
 					if (worldCoord.Equals(val)
@@ -370,20 +370,20 @@ public static class RoomAlgorithms
 		{
 			for (int j = 0; j < occupiedGridBounds.SizeY; j++)
 			{
-				bool flag;
+				bool cellInUse;
 				if (floorPlan.OccupiedCells == null)
 				{
-					flag = floorPlan.BuildPlan.GetCell(i, j).IsInUse;
+					cellInUse = floorPlan.BuildPlan.GetCell(i, j).IsInUse;
 				}
 				else
 				{
-					flag = floorPlan.OccupiedCells.Contains(new GridCoord(i, j));
+					cellInUse = floorPlan.OccupiedCells.Contains(new GridCoord(i, j));
 					if ((float)(floorPlan.Anchor.X + j) == math.round(worldPosition.z))
 					{
-						flag = true;
+						cellInUse = true;
 					}
 				}
-				if (!flag)
+				if (!cellInUse)
 				{
 					continue;
 				}
@@ -440,18 +440,18 @@ public static class RoomAlgorithms
 	/// </summary>
 	public static int CalculateRoomValue(RoomDefinition def, [Optional][DefaultParameterValue(0)] int tileCount, [Optional] List<GameItemInstance> items, bool bIsRenovation = false, bool ignoreUpgrades = false)
 	{
-		int num = 0;
+		int roomValue = 0;
 		if (items != null)
 		{
 			foreach (GameItemInstance item in items)
 			{
 				// Sell multipliers are turned off so the value does not depend on the current
 				// selling bonus.
-				num += item.GetRefundCost(allowSellMultiplier: false, 0f, -1, ignoreUpgrades ? 1 : (-1));
+				roomValue += item.GetRefundCost(allowSellMultiplier: false, 0f, -1, ignoreUpgrades ? 1 : (-1));
 				for (int i = 0; i < item.GetInputCount(); i++)
 				{
 					SecondaryItemInstance inputInstance = item.GetInputInstance(i);
-					num += inputInstance.GetRefundCost(allowSellMultiplier: false, 0f, -1, ignoreUpgrades ? 1 : (-1));
+					roomValue += inputInstance.GetRefundCost(allowSellMultiplier: false, 0f, -1, ignoreUpgrades ? 1 : (-1));
 				}
 			}
 		}
@@ -462,16 +462,16 @@ public static class RoomAlgorithms
 			switch (Enum.Parse<AmenityRole>(name, ignoreCase: true))
 			{
 			case AmenityRole.Temperature:
-				num += def.TemperatureAmenityCost;
+				roomValue += def.TemperatureAmenityCost;
 				break;
 			case AmenityRole.Noise:
-				num += def.NoiseAmenityCost;
+				roomValue += def.NoiseAmenityCost;
 				break;
 			case AmenityRole.Entertainment:
-				num += def.EntertainmentAmenityCost;
+				roomValue += def.EntertainmentAmenityCost;
 				break;
 			default:
-				num += def.UtilityAmenityCost;
+				roomValue += def.UtilityAmenityCost;
 				break;
 			}
 		}
@@ -479,10 +479,10 @@ public static class RoomAlgorithms
 		if (!bIsRenovation)
 		{
 			// The tile value already includes the base cost.
-			num += GetValueOfTiles(def, ServiceLocator.Instance.BuildLogicConfig, tileCount);
-			num += def.AdditionalCost;
+			roomValue += GetValueOfTiles(def, ServiceLocator.Instance.BuildLogicConfig, tileCount);
+			roomValue += def.AdditionalCost;
 		}
-		return num;
+		return roomValue;
 	}
 
 	/// <summary>

@@ -127,12 +127,12 @@ namespace JALTETOR
         {
             if (animator.CacheParent<CharacterComponent>(ref this._owner))
             {
-                string text = this.BaseParam.NameValue();
+                string stateName = this.BaseParam.NameValue();
                 AnimTier analysedTier = this.BaseParam.GetAnalysedTier();
                 // The tier is stored so OnStateExit reports the same tier that was used on enter.
                 this._tier = analysedTier;
                 // The start state is reported before the enter events run.
-                this._owner.AnimationController.NotifyStartState(text, analysedTier, this.Suffix, stateInfo);
+                this._owner.AnimationController.NotifyStartState(stateName, analysedTier, this.Suffix, stateInfo);
                 foreach (IAnimStateEvent animStateEvent in this.OnEnterList)
                 {
                     animStateEvent.Execute(this._owner, this.BaseParam, analysedTier, this.Suffix);
@@ -147,8 +147,8 @@ namespace JALTETOR
             if (this._owner)
             {
                 AnimationManager animationController = this._owner.AnimationController;
-                string text = this.BaseParam.NameValue();
-                animationController.NotifyEndState(text, this._tier, this.Suffix, stateInfo);
+                string stateName = this.BaseParam.NameValue();
+                animationController.NotifyEndState(stateName, this._tier, this.Suffix, stateInfo);
                 foreach (IAnimStateEvent animStateEvent in this.OnExitList)
                 {
                     animStateEvent.Execute(this._owner, this.BaseParam, this._tier, this.Suffix);

@@ -7,10 +7,10 @@ namespace JALTETOR
 	{
 		public bool IsActive(DateTime now)
 		{
-			Date[] array = this.Dates;
+			Date[] dates = this.Dates;
 			// With no date ranges the season is always active; otherwise any one matching range
 			// suffices.
-			if (array == null || array.Length <= 0)
+			if (dates == null || dates.Length <= 0)
 			{
 				return true;
 			}

@@ -25,16 +25,16 @@ namespace JALTETOR
 		public void Set(Relationship relationship)
 		{
 			this._relationship = relationship;
-			string text;
+			string triggerName;
 			if (this._relationship.Type == ERelationType.Romantic)
 			{
-				text = this._romanticLevel;
+				triggerName = this._romanticLevel;
 			}
 			else
 			{
-				text = this._platonicLevels[this._relationship.XP.Level];
+				triggerName = this._platonicLevels[this._relationship.XP.Level];
 			}
-			this._animator.SetTrigger(text);
+			this._animator.SetTrigger(triggerName);
 		}
 
 		public override void Destroy()

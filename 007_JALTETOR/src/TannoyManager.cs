@@ -185,8 +185,8 @@ namespace JALTETOR
 			{
 				return true;
 			}
-			float num = this._timeOfNextCollectionTrigger[tannoyTriggerCollection];
-			return !(collection.IsOtherSituation || (!tannoyTriggerCollection.MinimumCooldown && time >= num) || (tannoyTriggerCollection.MinimumCooldown && time >= this._timeOfLastTrigger + this._config.TriggerCooldown) || collection.IsOtherSituation) || time < this._timeOfLastTrigger + this._config.UrgentTriggerCooldown;
+			float nextCollectionTriggerTime = this._timeOfNextCollectionTrigger[tannoyTriggerCollection];
+			return !(collection.IsOtherSituation || (!tannoyTriggerCollection.MinimumCooldown && time >= nextCollectionTriggerTime) || (tannoyTriggerCollection.MinimumCooldown && time >= this._timeOfLastTrigger + this._config.TriggerCooldown) || collection.IsOtherSituation) || time < this._timeOfLastTrigger + this._config.UrgentTriggerCooldown;
 		}
 
 		private void PlayTrigger(TannoyTrigger trigger)

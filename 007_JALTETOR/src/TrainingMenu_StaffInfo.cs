@@ -76,21 +76,21 @@ namespace JALTETOR
             Roster<QualificationInstance> enumerator = _staff.LearnedQualifications.Enumerator;
             while (true)
             {
-                int num;
+                int slotIndex;
                 if (index < _slotButtons.Length)
                 {
                     if (enumerator.MoveNext())
                     {
                         QualificationInstance current = enumerator.Current;
                         _slotSelected[index].gameObject.SetActive(true);
-                        num = index;
-                        index = num + 1;
+                        slotIndex = index;
+                        index = slotIndex + 1;
 
                         // Copied into locals so each click delegate captures its own slot index
                         // and definition, not the changing loop variables.
-                        int buttonIndex = num;
+                        int buttonIndex = slotIndex;
                         var qualificationDef = current.Def;
-                        _slotButtons[num].SetListener(delegate
+                        _slotButtons[slotIndex].SetListener(delegate
                         {
                             // Clicks are ignored while this component is disabled.
                             if (!this.enabled)

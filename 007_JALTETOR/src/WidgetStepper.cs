@@ -253,8 +253,8 @@ public class WidgetStepper : WidgetText, IElementWithInput
 	{
 		if (_textFormattingCallback != null)
 		{
-			string text = _textFormattingCallback();
-			Set(text);
+			string formattedText = _textFormattingCallback();
+			Set(formattedText);
 		}
 	}
 

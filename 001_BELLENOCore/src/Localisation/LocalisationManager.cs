@@ -20,8 +20,8 @@ namespace BELLENO.Core.Localisation
         {
             if (string.IsNullOrEmpty(term))
                 return string.Empty;
-            string text = I2.Loc.LocalizationManager.GetTranslation(term);
-            return string.IsNullOrEmpty(text) ? term : text;
+            string translation = I2.Loc.LocalizationManager.GetTranslation(term);
+            return string.IsNullOrEmpty(translation) ? term : translation;
         }
 
         public static string GetTranslatedString(LocalisedString localisedString)
@@ -34,8 +34,8 @@ namespace BELLENO.Core.Localisation
         /// </summary>
         public static string GetTranslatedString(string term, params object[] args)
         {
-            string text = instance.GetLocalisedString(term);
-            return args != null && args.Length > 0 ? string.Format(text, args) : text;
+            string translation = instance.GetLocalisedString(term);
+            return args != null && args.Length > 0 ? string.Format(translation, args) : translation;
         }
     }
 }

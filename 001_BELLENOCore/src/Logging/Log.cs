@@ -319,10 +319,10 @@ namespace BELLENO.Core.Logging
         /// </summary>
         public void Exception(string message, System.Exception exception, UnityEngine.Object context, int skipFrames)
         {
-            string text = exception != null ? $"{message} {exception}" : message;
+            string fullMessage = exception != null ? $"{message} {exception}" : message;
             if (context != null)
-                text = $"{text} ({context.name})";
-            (Log.Logger ?? Logger.DefaultInstance).Write(LogLevel.Error, this, text);
+                fullMessage = $"{fullMessage} ({context.name})";
+            (Log.Logger ?? Logger.DefaultInstance).Write(LogLevel.Error, this, fullMessage);
         }
 
         public override int GetHashCode()
@@ -335,10 +335,10 @@ namespace BELLENO.Core.Logging
         /// </summary>
         public void SendFormattedLogMessage(Logger logger, LogLevel level, FormattableString message, string amendment)
         {
-            string text = message?.ToString();
+            string formattedMessage = message?.ToString();
             if (!string.IsNullOrEmpty(amendment))
-                text = $"{text} {amendment}";
-            logger.Write(level, this, text);
+                formattedMessage = $"{formattedMessage} {amendment}";
+            logger.Write(level, this, formattedMessage);
         }
     }
 

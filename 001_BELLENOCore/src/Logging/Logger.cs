@@ -91,17 +91,17 @@ namespace BELLENO.Core.Logging
         {
             if (IsDisabled(level))
                 return;
-            string text = channel != null ? $"[{channel.Name}] {message}" : message;
+            string formattedMessage = channel != null ? $"[{channel.Name}] {message}" : message;
             switch (level)
             {
                 case LogLevel.Error:
-                    UnityEngine.Debug.LogError(text);
+                    UnityEngine.Debug.LogError(formattedMessage);
                     break;
                 case LogLevel.Warning:
-                    UnityEngine.Debug.LogWarning(text);
+                    UnityEngine.Debug.LogWarning(formattedMessage);
                     break;
                 default:
-                    UnityEngine.Debug.Log(text);
+                    UnityEngine.Debug.Log(formattedMessage);
                     break;
             }
         }

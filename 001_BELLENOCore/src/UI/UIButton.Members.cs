@@ -496,9 +496,9 @@ namespace BELLENO.Core.UI
 
         protected override void OnFocusTaken()
         {
-            var text = GetComponentInChildren<JALTETOR.WidgetText>(true);
-            if (text != null)
-                OnFocusIn?.Invoke(text);
+            var textWidget = GetComponentInChildren<JALTETOR.WidgetText>(true);
+            if (textWidget != null)
+                OnFocusIn?.Invoke(textWidget);
         }
 
         /// <summary> How the button treats pointer events. </summary>

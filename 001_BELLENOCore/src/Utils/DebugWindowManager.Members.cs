@@ -58,19 +58,19 @@ namespace BELLENO.Core.Utils
 					return;
 				}
 
-				string text = content?.ToString() ?? string.Empty;
+				string cellText = content?.ToString() ?? string.Empty;
 				if ( color.HasValue )
 				{
-					text = $"<color=#{ColorUtility.ToHtmlStringRGBA(color.Value)}>{text}</color>";
+					cellText = $"<color=#{ColorUtility.ToHtmlStringRGBA(color.Value)}>{cellText}</color>";
 				}
 
 				if ( _lineCells.Count == 0 )
 				{
-					_lineCells.Add(text);
+					_lineCells.Add(cellText);
 				}
 				else
 				{
-					_lineCells[_lineCells.Count - 1] += text;
+					_lineCells[_lineCells.Count - 1] += cellText;
 				}
 			}
 

@@ -18,9 +18,9 @@ namespace CalviZa.Formatters
 
         public Result DeserialiseObject(ref object instance, Type instanceType, ref MessagePackReader reader, Serialiser serialiser)
         {
-            var array = instance is NativeArray<T> typed ? typed : default;
-            var result = Deserialise(ref array, ref reader, serialiser);
-            instance = array;
+            var nativeArray = instance is NativeArray<T> typed ? typed : default;
+            var result = Deserialise(ref nativeArray, ref reader, serialiser);
+            instance = nativeArray;
             return result;
         }
 

@@ -537,9 +537,9 @@ namespace JALTETOR.GameLevelEditor
 
         public void RefreshUIDebugText()
         {
-            string text = "";
-            text += $"<size=+12><color=grey><b>Level Editor INFO</b>";
-            text += $"\n";
+            string debugText = "";
+            debugText += $"<size=+12><color=grey><b>Level Editor INFO</b>";
+            debugText += $"\n";
 
             FloorAreaPlotInstance plot = LevelEditorInstance.SelectedPlotArea;
             FloorAreaInstance floorArea = LevelEditorInstance.FloorAreaInstance;
@@ -547,42 +547,42 @@ namespace JALTETOR.GameLevelEditor
             if (plot != null)
             {
                 ScenarioManager.GetScenarioName(out string scenarioName);
-                text += $"\n<size=+3><color=yellow><b>{scenarioName} : {plot.EditorName}</b>";
-                text += $"\n";
-                text += $"\n<size=+3><color=red>[_]</color> = Scenario";
-                text += $"\n<size=+3><color=blue>[_]</color> = Level<size=+1>";
+                debugText += $"\n<size=+3><color=yellow><b>{scenarioName} : {plot.EditorName}</b>";
+                debugText += $"\n";
+                debugText += $"\n<size=+3><color=red>[_]</color> = Scenario";
+                debugText += $"\n<size=+3><color=blue>[_]</color> = Level<size=+1>";
 
                 var scenario = ScenarioManager.CurrentScenario;
-                text += $"\n<color=red>WorldSpaceLimits:</color> Min({scenario.WorldSpaceLimits.Min.ToString("0.00")}, {scenario.WorldSpaceLimits.Min.ToString("0.00")}), Max({scenario.WorldSpaceLimits.Max.ToString("0.00")}, {scenario.WorldSpaceLimits.Max.ToString("0.00")})";
-                text += $"\n<color=red>FloorAreaLimits:</color> Min({scenario.FloorAreaLimits.Min.x.ToString("0.00")}, {scenario.FloorAreaLimits.Min.y.ToString("0.00")}), Max({scenario.FloorAreaLimits.Max.x.ToString("0.00")}, {scenario.FloorAreaLimits.Max.y.ToString("0.00")})";
+                debugText += $"\n<color=red>WorldSpaceLimits:</color> Min({scenario.WorldSpaceLimits.Min.ToString("0.00")}, {scenario.WorldSpaceLimits.Min.ToString("0.00")}), Max({scenario.WorldSpaceLimits.Max.ToString("0.00")}, {scenario.WorldSpaceLimits.Max.ToString("0.00")})";
+                debugText += $"\n<color=red>FloorAreaLimits:</color> Min({scenario.FloorAreaLimits.Min.x.ToString("0.00")}, {scenario.FloorAreaLimits.Min.y.ToString("0.00")}), Max({scenario.FloorAreaLimits.Max.x.ToString("0.00")}, {scenario.FloorAreaLimits.Max.y.ToString("0.00")})";
 
                 for (int i = 0; i < floorArea.FloorAreaPlotInstances.Count; i++)
                 {
                     FloorAreaPlotInstance p = floorArea.FloorAreaPlotInstances[i];
-                    text += $"\n<size=+3><color=blue>{p.EditorName}:</color></size><size=+1> WorldSpaceLimits: Min({p.WorldSpaceLimits.Min.ToString("0.00")}, {p.WorldSpaceLimits.Min.ToString("0.00")}), Max({p.WorldSpaceLimits.Max.ToString("0.00")}, {p.WorldSpaceLimits.Max.ToString("0.00")})";
-                    text += $"\n<color=blue>{p.EditorName}:</color>           FloorAreaLimits: Min({p.FloorAreaLimits.Min.x.ToString("0.00")}, {p.FloorAreaLimits.Min.y.ToString("0.00")}), Max({p.FloorAreaLimits.Max.x.ToString("0.00")}, {p.FloorAreaLimits.Max.y.ToString("0.00")})";
+                    debugText += $"\n<size=+3><color=blue>{p.EditorName}:</color></size><size=+1> WorldSpaceLimits: Min({p.WorldSpaceLimits.Min.ToString("0.00")}, {p.WorldSpaceLimits.Min.ToString("0.00")}), Max({p.WorldSpaceLimits.Max.ToString("0.00")}, {p.WorldSpaceLimits.Max.ToString("0.00")})";
+                    debugText += $"\n<color=blue>{p.EditorName}:</color>           FloorAreaLimits: Min({p.FloorAreaLimits.Min.x.ToString("0.00")}, {p.FloorAreaLimits.Min.y.ToString("0.00")}), Max({p.FloorAreaLimits.Max.x.ToString("0.00")}, {p.FloorAreaLimits.Max.y.ToString("0.00")})";
                 }
 
-                text += $"\n";
-                text += $"\n<color=yellow>{plot.EditorName}:</color>";
-                text += $"\n<color=yellow>PositionAdjust:</color> {plot.PositionAdjust.ToString("0.00")}";
-                text += $"\n<color=yellow>SizeAdjust:</color> {plot.SizeAdjust.ToString("0.00")}";
-                text += $"\n<color=yellow>FloorAreaLimits.Min:</color> ({plot.FloorAreaLimits.Min.x.ToString("0.00")}, {plot.FloorAreaLimits.Min.y.ToString("0.00")})";
-                text += $"\n<color=yellow>FloorAreaLimits.Max:</color> ({plot.FloorAreaLimits.Max.x.ToString("0.00")}, {plot.FloorAreaLimits.Max.y.ToString("0.00")})";
-                text += $"\n<color=yellow>WorldSpaceLimits.Min:</color> {plot.WorldSpaceLimits.Min.ToString("0.00")}";
-                text += $"\n<color=yellow>WorldSpaceLimits.Max:</color> {plot.WorldSpaceLimits.Max.ToString("0.00")}";
+                debugText += $"\n";
+                debugText += $"\n<color=yellow>{plot.EditorName}:</color>";
+                debugText += $"\n<color=yellow>PositionAdjust:</color> {plot.PositionAdjust.ToString("0.00")}";
+                debugText += $"\n<color=yellow>SizeAdjust:</color> {plot.SizeAdjust.ToString("0.00")}";
+                debugText += $"\n<color=yellow>FloorAreaLimits.Min:</color> ({plot.FloorAreaLimits.Min.x.ToString("0.00")}, {plot.FloorAreaLimits.Min.y.ToString("0.00")})";
+                debugText += $"\n<color=yellow>FloorAreaLimits.Max:</color> ({plot.FloorAreaLimits.Max.x.ToString("0.00")}, {plot.FloorAreaLimits.Max.y.ToString("0.00")})";
+                debugText += $"\n<color=yellow>WorldSpaceLimits.Min:</color> {plot.WorldSpaceLimits.Min.ToString("0.00")}";
+                debugText += $"\n<color=yellow>WorldSpaceLimits.Max:</color> {plot.WorldSpaceLimits.Max.ToString("0.00")}";
 
-                text += $"\n";
-                text += $"\n<color=yellow>PlotHullEdgeIndices:</color> {plot.GetPlotHullEdgeIndices()}";
-                text += $"\n<color=yellow>PlotIndex For Outer Corners:</color> {plot.GetPlotIndiciesForOuterCorners()}";
+                debugText += $"\n";
+                debugText += $"\n<color=yellow>PlotHullEdgeIndices:</color> {plot.GetPlotHullEdgeIndices()}";
+                debugText += $"\n<color=yellow>PlotIndex For Outer Corners:</color> {plot.GetPlotIndiciesForOuterCorners()}";
             }
 
 
-            text += $"</size>";
-            text += $"</color>";
+            debugText += $"</size>";
+            debugText += $"</color>";
 
             _textDebug.color = Color.white;
-            _textDebug.text = text;
+            _textDebug.text = debugText;
         }
 
         #endregion // UI_AND_DEBUG_TEXT_REFRESH_AND_DISPLAY
