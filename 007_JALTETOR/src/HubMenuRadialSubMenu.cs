@@ -143,7 +143,7 @@ namespace JALTETOR
 			{
 				// Atan only covers -90 to 90 degrees; the quadrant fixes below bring the angle
 				// into 0 to 360.
-				float angle = Mathf.Atan(vector.y / vector.x) * 57.29578f;
+				float angle = Mathf.Atan(vector.y / vector.x) * Mathf.Rad2Deg;
 				if (vector.x < 0f)
 				{
 					angle += 180f;

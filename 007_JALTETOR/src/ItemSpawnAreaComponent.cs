@@ -110,7 +110,7 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 			Vector3 candidate = position + new Vector3(direction.x * _radiusInner, 0f, direction.y * _radiusInner);
 			// 57.29578 converts radians to degrees; adding 180 moves atan2's -180..180 range to
 			// 0..360.
-			float angle = Mathf.Atan2(0f - direction.y, 0f - direction.x) * 57.29578f + 180f;
+			float angle = Mathf.Atan2(0f - direction.y, 0f - direction.x) * Mathf.Rad2Deg + 180f;
 			// Random.Next excludes its upper bound, so with the defaults the offset is 0..359
 			// before wrapping into [0, 360).
 			rotation = Mathf.Repeat(random.Next((int)_minAngle, (int)_maxAngle) + (int)angle, 360f);
@@ -147,7 +147,7 @@ public partial class ItemSpawnAreaComponent : MonoBehaviour
 					if (away.magnitude <= _radiusInner)
 					{
 						step++;
-						float pushAngle = Mathf.Atan2(0f - away.z, 0f - away.x) * 57.29578f + 180f;
+						float pushAngle = Mathf.Atan2(0f - away.z, 0f - away.x) * Mathf.Rad2Deg + 180f;
 						rotation = Mathf.Repeat(random.Next((int)_minAngle, (int)_maxAngle) + (int)pushAngle, 360f);
 						Bounds pushedBounds = item.Bounds.Combined;
 						// Each retry moves the probe one unit farther along the blocker-to-base
