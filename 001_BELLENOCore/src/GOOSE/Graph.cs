@@ -662,11 +662,12 @@ namespace BELLENO.Core.GOOSE
         }
 
         /// <summary>
-        /// This clears and refills, so saved order is kept; a null source or a missing buffer
-        /// throws.
+        /// This clears and refills, so saved order is kept; a null source, saved for a buffer the
+        /// graph lacked, restores nothing.
         /// </summary>
         private void RestoreBuffer<B>([In] ref B[] source) where B : struct, IBufferElementData
         {
+            if (source == null) return;
             var entity          = Entity;
             var entityManager   = Node.World.MDomain.EntityManager;
             var dstBuffer       = entityManager.GetBuffer<B>(entity);
@@ -691,6 +692,7 @@ namespace BELLENO.Core.GOOSE
         /// Each element contains a token used to locate the corresponding variable value.</param>
         private void RestoreVariableBuffer<B, T>([In] ref B[] source) where B : struct, IGraphVarBufferElementData<T>, IBufferElementData where T : struct
         {
+            if (source == null) return;
             var entity          = Entity;
             var entityManager   = Node.World.MDomain.EntityManager;
             var dstBuffer       = entityManager.GetBuffer<B>(entity);

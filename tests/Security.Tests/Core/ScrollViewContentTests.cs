@@ -1,6 +1,8 @@
 using System.Collections.Generic;
+using System.Reflection;
 using BELLENO.Core.UI;
 using BELLENO.Core.UI.ScrollView;
+using BELLENO.Core.Utils;
 using UnityEngine;
 using Xunit;
 
@@ -56,6 +58,35 @@ namespace Security.Tests.Core
 			Assert.Equal(3, provider.Created);
 			Assert.Equal("Lecture hall", ((Row)content.GetChild(0)).Shown);
 			Assert.Null(content.GetChild(2));
+		}
+
+		[Fact]
+		public void DynamicContentBuildsOneItemPerEntryOfItsProvider()
+		{
+			var provider = new Provider();
+			provider.Entries.Add(new Entry { Text = "Library" });
+			provider.Entries.Add(new Entry { Text = "Gym" });
+			var prefab = new GameObject("expandable", typeof(RectTransform));
+			prefab.AddComponent<ExpandableScrollViewItem>();
+			var pool = new SharedPrefabPool(prefab);
+			SharedPrefabPool.RegisterPool<DynamicScrollViewContent>(pool);
+			try
+			{
+				var content = new GameObject("content", typeof(RectTransform)).AddComponent<DynamicScrollViewContent>();
+				void Set(string field, object value) => typeof(DynamicScrollViewContent).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(content, value);
+				Set("_viewport", new GameObject("viewport", typeof(RectTransform)).GetComponent<RectTransform>());
+				Set("_padding", new RectOffset());
+				Set("_numPerRow", 1);
+				content.Initialise(provider);
+
+				content.BuildVisibleItems();
+				Assert.Equal(2, content.GetItemCount());
+				Assert.Same(provider.Entries[1], content.GetItemAtIndex(1).Data);
+			}
+			finally
+			{
+				pool.Destroy();
+			}
 		}
 	}
 }

@@ -177,7 +177,7 @@ namespace BELLENO.Core.UI.ScrollView
 
         public void BuildVisibleItems()
         {
-            var itemCount = GetItemCount();
+            var itemCount = _dataProvider.GetItemDataCount();
 
             for (var i = 0; i < itemCount; i++)
             {

@@ -143,6 +143,17 @@ namespace Security.Tests.Core.GOOSE
 				Assert.Equal(0, restored.ActiveStateIndexSync);
 				Assert.Same(definition, restored.Definition);
 
+				// A graph without an optional buffer saves it as null, and its restore skips it.
+				entityManager.RemoveComponent<TransformBoolInput>(entity);
+				entityManager.RemoveComponent<EDBBoolControlTask>(entity);
+				var partialSave = graph.Save();
+				Assert.Null(partialSave.BoolInput);
+				var partialEntity = CreateGraphEntity(entityManager, definition);
+				entityManager.RemoveComponent<TransformBoolInput>(partialEntity);
+				entityManager.RemoveComponent<EDBBoolControlTask>(partialEntity);
+				new Graph(node, partialEntity).RestoreFromSave(ref partialSave, definition, ref entities);
+				Assert.Equal(controls.AsNativeArray().ToArray(), entityManager.GetBuffer<EDBControlTask>(partialEntity).AsNativeArray().ToArray());
+
 				var other = CreateDefinition("Other");
 				var otherGraph = new Graph(node, CreateGraphEntity(entityManager, other));
 				Assert.Throws<InvalidOperationException>(() => otherGraph.RestoreFromSave(ref save, other, ref entities));
