@@ -66,8 +66,8 @@ namespace JALTETOR
         public int UserId => _userId;
 
         /// <summary>
-        /// This reports a write-back only while the handle field is set. TriggerG2GWriteBack sets
-        /// it, and G2GWriteBackCoroutine clears it when it finishes normally.
+        /// This reports a write-back only while the handle field is set. The login's write-back and
+        /// TriggerG2GWriteBack set it, and G2GWriteBackCoroutine clears it when it finishes normally.
         /// </summary>
         private bool isG2GWriteBackUnderway => _g2gWriteBackCoroutine != null;
 
@@ -465,7 +465,7 @@ namespace JALTETOR
             // Run various additional GalmeVo login processes:
             
             // Try to set up g2g write back
-            Coroutine writeBack = _behaviourToRunCoroutinesOn.StartCoroutine(G2GWriteBackCoroutine());
+            Coroutine writeBack = _behaviourToRunCoroutinesOn.StartCoroutine(_g2gWriteBackCoroutine = G2GWriteBackCoroutine());
             _hasStartedG2GWriteBack = true;
             
             // Write saved settings

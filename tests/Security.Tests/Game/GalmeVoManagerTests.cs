@@ -105,6 +105,26 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
+		public void AWriteBackAskedForDuringTheLoginsRunsAsOneMorePassOfIt()
+		{
+			TextWriter console = Console.Out;
+			var log = new StringWriter();
+			Console.SetOut(log);
+			try
+			{
+				GalmeVoManager galmeVo = SignIn("secret");
+				galmeVo.TriggerG2GWriteBack();
+				Pump(() => true, 5);
+			}
+			finally
+			{
+				Console.SetOut(console);
+			}
+
+			Assert.Single(log.ToString().Split('\n'), line => line.Contains("Started G2GWriteBackCoroutine"));
+		}
+
+		[Fact]
 		public void RefusedPasswordStaysOfflineWithNoToken()
 		{
 			GalmeVoManager galmeVo = SignIn("wrong");
