@@ -440,13 +440,12 @@ namespace BELLENO.Core.GOOSE
                 };
             var entity                  = Entity;
             var entityManager           = Node.World.MDomain.EntityManager;
-            // The array is sized from the definition's queue, not from StartedQueue, so more
-            // started events than that count would overflow it.
             var eventQueueArray         = new int[Definition.mEventQueue.Count];
             var index                   = 0;
             var HasEventTriggers = entityManager.TryGetComponentData(entity, out ECEventQueue eventQueue);
             if (HasEventTriggers)
             {
+                eventQueueArray             = new int[eventQueue.StartedQueue.Count];
                 foreach (var startedEvent in eventQueue.StartedQueue)
                 {
                     // Only event hashes are kept; other event fields are lost.

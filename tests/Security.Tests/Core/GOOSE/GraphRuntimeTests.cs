@@ -132,7 +132,11 @@ namespace Security.Tests.Core.GOOSE
 				Assert.Equal(TaskStatus.Success, controls[taskIndex].Status);
 				Assert.Equal(1, entityManager.GetComponentData<ECGraph>(entity).Transition.StateToIndex);
 
+				var started = new ECEventQueue();
+				started.StartedQueue.Add(new StartEvent { EventHash = 5 });
+				entityManager.AddComponentData(entity, started);
 				var save = graph.Save();
+				Assert.Equal(new[] { 5 }, save.EventQueue);
 				var restoredEntity = CreateGraphEntity(entityManager, definition);
 				var restored = new Graph(node, restoredEntity);
 				var entities = new ManagedEntityDictionary();
