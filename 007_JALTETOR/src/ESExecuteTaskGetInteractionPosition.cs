@@ -53,9 +53,7 @@ namespace JALTETOR
 					// starts and transitions.
 					if (edbtaskGetInteractionPosition.Interaction.IsNotNull)
 					{
-						// Writes into the local copy of the buffer element, which is not written
-						// back to the buffer.
-						edbtaskGetInteractionPosition.StoreTo.StaticValue = edbtaskGetInteractionPosition.Interaction.Blitted.Value.RootPosition;
+						edbtaskGetInteractionPosition.StoreTo.SetIn(graphEntity, edbtaskGetInteractionPosition.Interaction.Blitted.Value.RootPosition);
 					}
 					ESExecuteTaskGetInteractionPosition.Start(graphEntity, ref edbtaskGetInteractionPosition, ref taskControls.ElementAt(edbtaskGetInteractionPosition.IdxInGraph));
 					graph.TransitionTo(keepRunningIfComplete);
