@@ -63,11 +63,28 @@ namespace JALTETOR
                 fixedDeltaTime *= Api.Time.Multiple;
             else if (Api.Time.FixedTime)
                 fixedDeltaTime = Api.Time.FixedTimeStep;
-            ComponentTypeHandle<ECGraph> graphHandle = GetComponentTypeHandle<ECGraph>(true);
+            ComponentTypeHandle<ECGraph> graphHandle = GetComponentTypeHandle<ECGraph>(false);
             BufferTypeHandle<EDBTaskMove> task = GetBufferTypeHandle<EDBTaskMove>(false);
             BufferTypeHandle<EDBControlTask> control = GetBufferTypeHandle<EDBControlTask>(false);
             // Waits for jobs that touch the same components before the handles above are used.
             this.CompleteDependency();
+            this.Dependency = new JobUpdateGraph
+            {
+                DeltaTime = fixedDeltaTime,
+                Rooms = this._cfeRoom,
+                Areas = this._cfeArea,
+                Transforms = this._cfeTransform,
+                Navs = this._cfeNav,
+                Occupants = this._cfeOccupant,
+                RoomFromEntity = this._cfeCanEnter,
+                EntityType = GetEntityTypeHandle(),
+                GraphType = graphHandle,
+                TaskType = task,
+                TaskControlType = control,
+                VectorVarType = GetBufferTypeHandle<EDBVector3>(false),
+                FloatVarType = GetBufferTypeHandle<EDBFloat>(false),
+                EntityVarType = GetBufferTypeHandle<EDBEntity>(false)
+            }.ScheduleParallel(this._graphQuery, this.Dependency);
         }
 
         [BurstCompile]
