@@ -392,7 +392,7 @@ namespace JALTETOR
 
         private AsyncOperationHandle<Texture2D> BeginLoadGradientTexture(AttributeVisualisationMode attributeVisualisationMode)
         {
-            return Addressables.LoadAssetAsync<Texture2D>(_config.VisualisationSettings[attributeVisualisationMode == AttributeVisualisationMode.CharacterFood ? 5 : (int)attributeVisualisationMode].ObjectGradientTexture);
+            return Addressables.LoadAssetAsync<Texture2D>(_config.VisualisationSettings[(int)attributeVisualisationMode - 1].ObjectGradientTexture);
         }
 
         private void OnCursorHover(BuildEvents.Cursor.Hover e)
