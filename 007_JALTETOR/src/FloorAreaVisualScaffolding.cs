@@ -153,6 +153,8 @@ namespace JALTETOR
             // Materials and walls are rebuilt only when the on/off state, effect type, scaling
             // mode or proportion changes; a change of time or duration alone is stored without a
             // rebuild.
+            _wallEffectTime = time;
+            _wallEffectDuration = duration;
             if (bUseWallEffect != _useWallEffect
             || wallEffectType != _wallEffectType
             || bScalingWallsOnly != _wallEffectScalingWallsOnly
@@ -181,9 +183,6 @@ namespace JALTETOR
                 // current effect state.
                 RebuildWalls();
             }
-
-            _wallEffectTime = time;
-            _wallEffectDuration = duration;
         }
 
         private void CreateScaffoldingObjectsInternal()
