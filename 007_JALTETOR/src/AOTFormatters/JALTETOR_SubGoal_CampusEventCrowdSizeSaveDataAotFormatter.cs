@@ -85,11 +85,32 @@ namespace JALTETOR.AOTFormatters
 
 		private CalviZa.Result __n4f8f589a6b3a2285e615a305(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
 		{
-			// Loading always builds a fresh record and hands it back through the ref before
-			// filling it, so the caller sees the new object even if reading fails partway.
+			// Loading builds a fresh record from the six slots, in the order the write method above
+			// puts them, and stores it in the boxed record passed in once every slot is read.
 			SubGoal_CampusEventCrowdSizeSaveData _instance_ = new SubGoal_CampusEventCrowdSizeSaveData();
-			instance = _instance_;
-			return this.Deserialise(ref _instance_, ref reader, serialiser);
+			reader.ReadArrayHeader();
+			_instance_.VersionNumber = reader.ReadDouble();
+			if (!reader.TryReadNil())
+			{
+				CalviZa.Result stateResult = serialiser.FormatterResolver.GetFormatterWithVerify<IState>().Deserialise(ref _instance_.EventState, ref reader, serialiser);
+				if (stateResult.Failed)
+				{
+					return stateResult;
+				}
+			}
+			_instance_.CurrentCrowdSize = reader.ReadInt32();
+			if (!reader.TryReadNil())
+			{
+				CalviZa.Result crowdSizesResult = serialiser.FormatterResolver.GetFormatterWithVerify<SubGoal_CampusEventCrowdSizeSaveData.SubGoalCrowdSize>().Deserialise(ref _instance_.CrowdSizes, ref reader, serialiser);
+				if (crowdSizesResult.Failed)
+				{
+					return crowdSizesResult;
+				}
+			}
+			_instance_.AchievedBaseTargetLastState = reader.ReadBoolean();
+			_instance_.AchievedBonusTargetLastState = reader.ReadBoolean();
+			Unsafe.OptionalUnbox<SubGoal_CampusEventCrowdSizeSaveData>(ref instance) = _instance_;
+			return CalviZa.Result.Success;
 		}
 
 		/// <summary>
@@ -128,8 +149,10 @@ namespace JALTETOR.AOTFormatters
 
 		public Result Deserialise(ref SubGoal_CampusEventCrowdSizeSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
 		{
-			SubGoal_CampusEventCrowdSizeSaveData current = instance;
-			return this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+			object current = instance;
+			Result result = this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+			instance = (SubGoal_CampusEventCrowdSizeSaveData)current;
+			return result;
 		}
 
 		static JALTETOR_SubGoal_CampusEventCrowdSizeSaveDataAotFormatter()
