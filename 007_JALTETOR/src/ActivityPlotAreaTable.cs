@@ -112,9 +112,9 @@ public class ActivityPlotAreaTable
 		{
 			return;
 		}
-		// The master grid is emptied and refilled from the shared AreaQuery buffer, which is
-		// cleared at the end for the next user.
-		masterGrid.Clear();
+		// The master grid's activities are taken into the shared AreaQuery buffer and the grid
+		// emptied, for the first area whose bounds contain the master position, then re-added from
+		// the buffer, which is cleared at the end for the next user.
 		int count = CampusState.Get().FloorAreas.Count;
 		for (int j = 0; j < count; j++)
 		{
@@ -122,6 +122,7 @@ public class ActivityPlotAreaTable
 			if (areaInstance is FloorAreaInstance floorAreaInstance && floorAreaInstance.Bounds.Contains(masterPlotFloorArea.Position))
 			{
 				masterGrid.Find(-1, ref AreaQuery.activityInstances);
+				masterGrid.Clear();
 			}
 		}
 		int foundCount = AreaQuery.activityInstances.Count;

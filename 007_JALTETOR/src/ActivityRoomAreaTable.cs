@@ -88,19 +88,19 @@ public class ActivityRoomAreaTable
 				}
 			}
 		}
-		// The master table is cleared, then refilled from its own Find results for each area whose
-		// ownerArea contains the master position; AreaQuery.activityInstances is a shared buffer
-		// and must be empty afterwards.
+		// The master table's activities are taken into AreaQuery.activityInstances and the table
+		// cleared, for the first area whose bounds contain the master position, then refilled from
+		// them; the buffer is shared and must be empty afterwards.
 		if (_dictionary.TryGetValue(masterPlotFloorArea, out var masterTable))
 		{
-			masterTable.Clear();
 			int count = CampusState.Get().FloorAreas.Count;
 			for (int j = 0; j < count; j++)
 			{
 				FloorAreaInstance areaInstance = CampusState.Get().FloorAreas[j];
 				if (areaInstance is FloorAreaInstance floorAreaInstance && floorAreaInstance.Bounds.Contains(masterPlotFloorArea.Position))
 				{
-					masterTable.Find(-1, ref AreaQuery.activityInstances);
+					masterTable.Find(string.Empty.GetHashCode(), ref AreaQuery.activityInstances);
+					masterTable.Clear();
 				}
 			}
 			int foundCount = AreaQuery.activityInstances.Count;
