@@ -362,11 +362,10 @@ public partial class ArrivalsManager :
     while (index < _methods.Count)
     {
       ArrivalMethod method = _methods[index];
-      // Meeting the default method clears the field, so later calls that read _defaultMethod must
-      // not run after an item event.
+      // The default method is passed over and kept, since scheduling, sorting and id selection
+      // read it.
       if (method == _defaultMethod)
       {
-        _defaultMethod = null;
         ++index;
       } else if (!method.IsCompatible(e.Item))
       {
@@ -389,7 +388,6 @@ public partial class ArrivalsManager :
       ArrivalMethod method = _methods[index];
       if (method == _defaultMethod)
       {
-        _defaultMethod = null;
         ++index;
       } else if (!method.IsCompatible(e.Instance))
       {
