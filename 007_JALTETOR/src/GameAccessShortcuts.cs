@@ -57,7 +57,7 @@ namespace JALTETOR
                 for (int index = 0, length = castMembers.Count; index < length; ++index)
                 {
                     LocationNodeEntity locationNodeEntity = castMembers[index]?.Pin?.LocationNodeEntity;
-                    if (locationNodeEntity != null)
+                    if (locationNodeEntity?.RoomInstance != null)
                     {
                         RoomDefinition roomDefinition_ = locationNodeEntity.RoomInstance.Definition;
                         // Only a match on Room adds the member; those with no location node or
