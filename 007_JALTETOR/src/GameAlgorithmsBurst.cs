@@ -103,8 +103,8 @@ namespace JALTETOR
 
             // Counts only non-null occupants, plus this character and everyone heading here. For
             // example, capacity 4 with 2 occupants and 1 on the way gives 2 + 1 + 1 = 4, so
-            // boolean is true.
-            bool boolean = 0 == occupantCount + 1 + goingToOccupantCount - room.Capacity;
+            // boolean is true; one more on the way gives 5, and it is false.
+            bool boolean = 0 >= occupantCount + 1 + goingToOccupantCount - room.Capacity;
 
             // If the character is already listed as an occupant or heading here, it was counted
             // twice above. The method then returns false while boolean is true.
@@ -128,8 +128,8 @@ namespace JALTETOR
                 return false;
             }
 
-            // True only when this character's arrival exactly fills the room. A null character
-            // also gives true. Callers flag CausingCapacityOverflow when this returns false.
+            // True when this character's arrival still fits in the room. A null character also
+            // gives true. Callers flag CausingCapacityOverflow when this returns false.
             return boolean;
         }
 

@@ -1,0 +1,39 @@
+using JALTETOR;
+using Unity.Entities;
+using Xunit;
+
+namespace Security.Tests.Game
+{
+	/// <summary>
+	/// A character may head for a room while its occupants, those on the way and the character fit its capacity.
+	/// </summary>
+	public class GameAlgorithmsBurstTests
+	{
+		[Fact]
+		public void EntryIsRefusedOnlyWhenTheCharacterWouldOverflowTheRoom()
+		{
+			var world = new World("Room capacity");
+			try
+			{
+				var entityManager = world.EntityManager;
+				Entity roomEntity = entityManager.CreateEntity();
+				var occupants = entityManager.AddBuffer<EDBRoomOccupant>(roomEntity);
+				var goingTo = entityManager.AddBuffer<EDBRoomGoingTo>(roomEntity);
+				Entity character = entityManager.CreateEntity();
+				var room = new ECRoom { Capacity = 4 };
+
+				Assert.True(room.IsCausingCapacityOverflow(ref character, ref occupants, ref goingTo));
+				occupants.Add(new EDBRoomOccupant { Entity = entityManager.CreateEntity() });
+				occupants.Add(new EDBRoomOccupant { Entity = entityManager.CreateEntity() });
+				goingTo.Add(new EDBRoomGoingTo { Entity = entityManager.CreateEntity() });
+				Assert.True(room.IsCausingCapacityOverflow(ref character, ref occupants, ref goingTo));
+				goingTo.Add(new EDBRoomGoingTo { Entity = entityManager.CreateEntity() });
+				Assert.False(room.IsCausingCapacityOverflow(ref character, ref occupants, ref goingTo));
+			}
+			finally
+			{
+				world.Dispose();
+			}
+		}
+	}
+}
