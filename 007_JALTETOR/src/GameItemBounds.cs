@@ -552,9 +552,9 @@ namespace JALTETOR
 			{
 				return;
 			}
-			// Assumes the reference object exists and has a GameItemVisual in its children,
-			// otherwise this throws.
-			GameItemVisual itemVisual = _item.ReferenceGameObject.GetComponentInChildren<GameItemVisual>();
+			// The item's own visual, which UseReferenceVisual found present; this branch runs only
+			// when there is no reference object.
+			GameItemVisual itemVisual = _item.Visual;
 			// First pass counts children that have a mesh, so the arrays can be sized exactly.
 			// Both passes must apply the same filter or the indices go out of range.
 			int meshCount = 0;
