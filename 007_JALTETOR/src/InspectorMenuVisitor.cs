@@ -118,6 +118,10 @@ namespace JALTETOR
 		
 		private void UpdateVisitor()
 		{
+			if (this._visitor == null)
+			{
+				return;
+			}
 			this._description.SetText(DynamicStringManager.Format(this._visitor.Definition.Description, this._visitor));
 		}
 
@@ -149,9 +153,9 @@ namespace JALTETOR
 
 		private void UpdateChallengeData()
 		{
-			// Update still runs after the menu is closed, so a null visitor throws here;
-			// UpdateLevelUI checks for null but this method does not.
-			if (this._visitor.activity == null)
+			// With no visitor inspected the progress panels are hidden, as UpdateLevelUI hides
+			// the level object.
+			if (this._visitor == null || this._visitor.activity == null)
 			{
 				this._progressHeaderGameObject.SetActive(false);
 				this._progressBarGameObject.SetActive(false);
