@@ -86,8 +86,8 @@ namespace JALTETOR
                     TaskHelpers.GetTaskRefs(graph,
                         taskControls, tasks, out var task, out var control);
                     
-                    // Completed tasks are skipped; nothing here changes the control state, and the
-                    // Start helper that sets it to Running is never called in this system.
+                    // Completed tasks are skipped; the Start helper that sets the state to Running
+                    // is never called in this system.
                     if (control.IsCompleted)
                     {
                         return;
@@ -127,6 +127,8 @@ namespace JALTETOR
                     }
                     
                     // If the hash is absent the task quietly writes nothing and reports no error.
+                    // Either way the task is done; control is a copy, so the graph's entry is marked.
+                    taskControls.ElementAt(graph.GetIdx(task)).IsCompleted = true;
                     return;
                 }).Run();
             
