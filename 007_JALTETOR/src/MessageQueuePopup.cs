@@ -182,8 +182,8 @@ namespace JALTETOR
 				return;
 			}
 			// Leaving a level: the open message either becomes a copy of its widget, kept on the
-			// canvas, or it is closed. The in-level queue is emptied at the end, so anything not
-			// moved out before then is dropped.
+			// canvas, or it is closed. The in-level queue is emptied at the end but for the
+			// PersistDuringLoad messages not on screen, which wait there for the next level.
 			if (_currentMessage != null)
 			{
 				// InEvent messages are not closed outright. The widget is cloned and driven by a
@@ -222,7 +222,7 @@ namespace JALTETOR
 					break;
 				}
 			}
-			_messagesInLevel.Clear();
+			_messagesInLevel.RemoveAll(x => !x.PersistDuringLoad || x == _currentMessage);
 		}
 
 		/// <summary>
