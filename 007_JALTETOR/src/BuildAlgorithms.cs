@@ -552,7 +552,7 @@ public static partial class BuildAlgorithms
 		// The wall box lies half a cell plus half its thickness out from the cell centre; for the
 		// defaults, 0.5 + 0.125 = 0.625.
 		Vector3 edgeOffset = (wallCoord.coords.direction.HasHorizontalDirection() ? new Vector3(0.5f + wallThickness / 2f, 0f, 0f) : new Vector3(0f, 0f, 0.5f + wallThickness / 2f));
-		Vector3 halfExtents = new Vector3(wallHeight / 2f, 0f, wallHeight / 2f);
+		Vector3 halfExtents = new Vector3(wallHeight / 2f, wallHeight / 2f, wallHeight / 2f);
 		minOffset = Vector3.up * (wallHeight / 2f) - halfExtents + Vector3.left * wallThickness / 2f + Vector3.back * wallThickness / 2f + edgeOffset;
 		maxOffset = Vector3.up * (wallHeight / 2f) + halfExtents + Vector3.right * wallThickness / 2f + Vector3.forward * wallThickness / 2f + edgeOffset;
 	}
