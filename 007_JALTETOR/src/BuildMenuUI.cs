@@ -166,7 +166,7 @@ namespace JALTETOR
 		public Action<bool> OnBuildCompletableChanged;
 		public Action<bool> OnBuildCompletableChangedDelayed;
 
-		private InputManager _inputManager = null;
+		private InputManager _inputManager = InputManager.Instance;
 		private CursorManager _cursorManager = null;
 		private CursorModeRoomBuild _cursorMode = null;
 		private CursorModeRoomBuild.FloorBrushMode _brushMode = CursorModeRoomBuild.FloorBrushMode.NotAllowed;
@@ -599,8 +599,8 @@ namespace JALTETOR
 			CursorModeRoomBuild.OnBuildCompleted -= OnBuildComplete;
 			CursorModeRoomBuild.OnBuildCancelled -= OnBuildCancel;
 
-			// The input manager is assigned only in Setup, and Destroy can run before that, so it
-			// is null-checked here. AddListeners uses it without a check and needs Setup first.
+			// The input manager is the one in use when the menu is made, or the one Setup gives;
+			// it is null-checked here, as none may have been made yet.
 			if (_inputManager != null)
 			{
 				_inputManager.OnFloorModeAddEvent -= OnButtonFloorModeAdd;
