@@ -14,7 +14,7 @@ namespace JALTETOR
 			// compares it with ElapsedTime.
 			base.Entity.AddComponentData(new ECActivityTimeOut
 			{
-				TimeOut = this._definition.TimeOut
+				TimeOut = (float)base.World.Time.ElapsedTime + this._definition.TimeOut
 			});
 		}
 
