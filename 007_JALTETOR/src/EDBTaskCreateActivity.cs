@@ -190,9 +190,9 @@ namespace JALTETOR
 
             var reference = TaskCreateActivityDefinition.GetReference(task.StoreActivityTo, SCoreECSInteractor.EntityImpl, graphEntity);
 
-            // Indexed directly by the UID, so a UID with no entry in All fails here instead of
-            // taking the fail path.
-            var activityDefinition = ActivityDefinition.All[task.DefinitionUID];
+            // The task's UID finds its definition, which holds the designer's activity; a UID with
+            // no registered definition fails here instead of taking the fail path.
+            var activityDefinition = task.GetDefinition<TaskCreateActivityDefinition>(graphEntity).Definition;
 
             // The activity is only stored when creation succeeds; on failure nothing is written to
             // the graph variable.
