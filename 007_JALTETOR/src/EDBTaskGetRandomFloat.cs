@@ -84,7 +84,7 @@ namespace JALTETOR
 
 		private static void Start(Entity graphEntity, in EDBTaskGetRandomFloat task, ref EDBControlTask control, ref Random randomSeed)
 		{
-			control.Abort();
+			control.IsCompleted = true;
 			Debug.Log("RANDOM FLOAT " + task.MinFloat.StaticValue + ", " + task.MaxFloat.StaticValue);
 			// NextFloat returns a value from min up to, but excluding, max: min 2, max 5 gives a
 			// value in [2, 5).

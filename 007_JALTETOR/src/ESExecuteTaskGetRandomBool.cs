@@ -37,7 +37,7 @@ namespace JALTETOR
 
 		private static void Start(Entity graphEntity, in EDBTaskGetRandomBool task, ref EDBControlTask control, ref Random randomSeed)
 		{
-			control.Abort();
+			control.IsCompleted = true;
 			// With TrueProbability 0 this branch is always taken. With 0.25, about 75% of draws
 			// land here.
 			if (UnityEngine.Random.Range(0f, 1f) >= task.TrueProbability)
