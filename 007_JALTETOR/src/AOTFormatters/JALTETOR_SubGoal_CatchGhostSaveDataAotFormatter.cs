@@ -80,9 +80,26 @@ namespace JALTETOR.AOTFormatters
 
 		private CalviZa.Result __n4f8f589a6b3a2285e615a305(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
 		{
+			// Loading builds a fresh record from the seven slots, in the order the write method above
+			// puts them, and stores it in the boxed record passed in once every slot is read.
 			SubGoal_CatchGhostSaveData _instance_ = new SubGoal_CatchGhostSaveData();
-			instance = _instance_;
-			return this.Deserialise(ref _instance_, ref reader, serialiser);
+			reader.ReadArrayHeader();
+			_instance_.VersionNumber = reader.ReadDouble();
+			if (!reader.TryReadNil())
+			{
+				CalviZa.Result catchGhostStateResult = serialiser.FormatterResolver.GetFormatterWithVerify<IState>().Deserialise(ref _instance_.CatchGhostState, ref reader, serialiser);
+				if (catchGhostStateResult.Failed)
+				{
+					return catchGhostStateResult;
+				}
+			}
+			_instance_.CompleteGoalModifier = reader.ReadInt32();
+			_instance_.CompleteGoalModifierLastState = reader.ReadInt32();
+			_instance_.CompletedModifier = reader.ReadInt32();
+			_instance_.CompletedModifierLastState = reader.ReadInt32();
+			_instance_.Completed = reader.ReadBoolean();
+			Unsafe.OptionalUnbox<SubGoal_CatchGhostSaveData>(ref instance) = _instance_;
+			return CalviZa.Result.Success;
 		}
 
 		private object __n1393bbb5fbd9fda8c2cdd991(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
@@ -119,8 +136,10 @@ namespace JALTETOR.AOTFormatters
 
 		public Result Deserialise(ref SubGoal_CatchGhostSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
 		{
-			SubGoal_CatchGhostSaveData current = instance;
-			return this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+			object current = instance;
+			Result result = this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+			instance = (SubGoal_CatchGhostSaveData)current;
+			return result;
 		}
 
 		static JALTETOR_SubGoal_CatchGhostSaveDataAotFormatter()

@@ -70,9 +70,22 @@ namespace JALTETOR.AOTFormatters
 
 		private CalviZa.Result __n4f8f589a6b3a2285e615a305(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
 		{
+			// Loading builds a fresh record from the three slots, in the order the write method above
+			// puts them, and stores it in the boxed record passed in once every slot is read.
 			SubGoal_ClubMembersLevelUpSaveData _instance_ = new SubGoal_ClubMembersLevelUpSaveData();
-			instance = _instance_;
-			return this.Deserialise(ref _instance_, ref reader, serialiser);
+			reader.ReadArrayHeader();
+			_instance_.VersionNumber = reader.ReadDouble();
+			if (!reader.TryReadNil())
+			{
+				CalviZa.Result levelUpGoalStateResult = serialiser.FormatterResolver.GetFormatterWithVerify<IState>().Deserialise(ref _instance_.LevelUpGoalState, ref reader, serialiser);
+				if (levelUpGoalStateResult.Failed)
+				{
+					return levelUpGoalStateResult;
+				}
+			}
+			_instance_.AchievedGoalLastState = reader.ReadBoolean();
+			Unsafe.OptionalUnbox<SubGoal_ClubMembersLevelUpSaveData>(ref instance) = _instance_;
+			return CalviZa.Result.Success;
 		}
 
 		private object __n1393bbb5fbd9fda8c2cdd991(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
@@ -108,8 +121,10 @@ namespace JALTETOR.AOTFormatters
 
 		public Result Deserialise(ref SubGoal_ClubMembersLevelUpSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
 		{
-			SubGoal_ClubMembersLevelUpSaveData current = instance;
-			return this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+			object current = instance;
+			Result result = this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+			instance = (SubGoal_ClubMembersLevelUpSaveData)current;
+			return result;
 		}
 
 		static JALTETOR_SubGoal_ClubMembersLevelUpSaveDataAotFormatter()

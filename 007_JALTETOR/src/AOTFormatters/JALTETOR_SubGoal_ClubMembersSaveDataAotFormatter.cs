@@ -93,9 +93,38 @@ namespace JALTETOR.AOTFormatters
 
 		private CalviZa.Result __n4f8f589a6b3a2285e615a305(ref object instance, Type storageType, ref MessagePackReader reader, Serialiser serialiser)
 		{
+			// Loading builds a fresh record from the five slots, in the order the write method above
+			// puts them, and stores it in the boxed record passed in once every slot is read.
 			SubGoal_ClubMembersSaveData _instance_ = new SubGoal_ClubMembersSaveData();
-			instance = _instance_;
-			return this.Deserialise(ref _instance_, ref reader, serialiser);
+			reader.ReadArrayHeader();
+			_instance_.VersionNumber = reader.ReadDouble();
+			if (!reader.TryReadNil())
+			{
+				CalviZa.Result totalClubMembersStateResult = serialiser.FormatterResolver.GetFormatterWithVerify<IState>().Deserialise(ref _instance_.TotalClubMembersState, ref reader, serialiser);
+				if (totalClubMembersStateResult.Failed)
+				{
+					return totalClubMembersStateResult;
+				}
+			}
+			if (!reader.TryReadNil())
+			{
+				CalviZa.Result totalClubMembersLastStateResult = serialiser.FormatterResolver.GetFormatterWithVerify<int?>().Deserialise(ref _instance_.TotalClubMembersLastState, ref reader, serialiser);
+				if (totalClubMembersLastStateResult.Failed)
+				{
+					return totalClubMembersLastStateResult;
+				}
+			}
+			if (!reader.TryReadNil())
+			{
+				CalviZa.Result newClubMemberProgressResult = serialiser.FormatterResolver.GetFormatterWithVerify<string>().Deserialise(ref _instance_.NewClubMemberProgress, ref reader, serialiser);
+				if (newClubMemberProgressResult.Failed)
+				{
+					return newClubMemberProgressResult;
+				}
+			}
+			_instance_.TotalClubMembers = reader.ReadInt32();
+			Unsafe.OptionalUnbox<SubGoal_ClubMembersSaveData>(ref instance) = _instance_;
+			return CalviZa.Result.Success;
 		}
 
 		private object __n1393bbb5fbd9fda8c2cdd991(Type storageType, Serialiser serialiser, ref MessagePackReader reader)
@@ -131,8 +160,10 @@ namespace JALTETOR.AOTFormatters
 
 		public Result Deserialise(ref SubGoal_ClubMembersSaveData instance, ref MessagePackReader reader, Serialiser serialiser)
 		{
-			SubGoal_ClubMembersSaveData current = instance;
-			return this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+			object current = instance;
+			Result result = this._versionInfo.CheckDeserialiseVersion<object>(serialiser, this.__n1393bbb5fbd9fda8c2cdd991, () => current, null, this.__n4f8f589a6b3a2285e615a305, ref reader);
+			instance = (SubGoal_ClubMembersSaveData)current;
+			return result;
 		}
 
 		static JALTETOR_SubGoal_ClubMembersSaveDataAotFormatter()

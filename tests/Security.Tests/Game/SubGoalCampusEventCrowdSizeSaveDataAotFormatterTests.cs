@@ -9,28 +9,36 @@ using Xunit;
 namespace Security.Tests.Game
 {
 	/// <summary>
-	/// The crowd-size subgoal record's generated formatter reads back what it wrote.
+	/// The subgoal records' generated formatters read back what they wrote.
 	/// </summary>
 	public class SubGoalCampusEventCrowdSizeSaveDataAotFormatterTests
 	{
-		[Fact]
-		public void RecordReadsBackItsSlots()
+		private static T RoundTrip<T>(ITypedFormatter<T> formatter, T record)
 		{
-			var formatter = new JALTETOR_SubGoal_CampusEventCrowdSizeSaveDataAotFormatter();
 			var serialiser = new Serialiser(new SerialisationConfig { FormatterResolverType = typeof(global::CalviZa.Resolvers.StandardResolver) });
-			var record = new SubGoal_CampusEventCrowdSizeSaveData { VersionNumber = 2, CurrentCrowdSize = 35, AchievedBaseTargetLastState = true };
 			var buffer = new ArrayBufferWriter<byte>();
 			var writer = new MessagePackWriter(buffer);
 			formatter.Serialise(record, ref writer, serialiser);
 			writer.Flush();
 
 			var reader = new MessagePackReader(buffer.WrittenMemory);
-			SubGoal_CampusEventCrowdSizeSaveData read = default;
+			T read = default;
 			Result result = formatter.Deserialise(ref read, ref reader, serialiser);
-
 			Assert.False(result.Failed, result.ToString());
-			Assert.Equal((2d, 35, true, false), (read.VersionNumber, read.CurrentCrowdSize, read.AchievedBaseTargetLastState, read.AchievedBonusTargetLastState));
 			Assert.True(reader.End);
+			return read;
+		}
+
+		[Fact]
+		public void RecordReadsBackItsSlots()
+		{
+			var read = RoundTrip(new JALTETOR_SubGoal_CampusEventCrowdSizeSaveDataAotFormatter(),
+				new SubGoal_CampusEventCrowdSizeSaveData { VersionNumber = 2, CurrentCrowdSize = 35, AchievedBaseTargetLastState = true });
+			Assert.Equal((2d, 35, true, false), (read.VersionNumber, read.CurrentCrowdSize, read.AchievedBaseTargetLastState, read.AchievedBonusTargetLastState));
+
+			var members = RoundTrip(new JALTETOR_SubGoal_ClubMembersSaveDataAotFormatter(),
+				new SubGoal_ClubMembersSaveData { VersionNumber = 1, TotalClubMembersLastState = 4, NewClubMemberProgress = "3/8", TotalClubMembers = 8 });
+			Assert.Equal((1d, (int?)4, "3/8", 8), (members.VersionNumber, members.TotalClubMembersLastState, members.NewClubMemberProgress, members.TotalClubMembers));
 		}
 	}
 }
