@@ -70,10 +70,10 @@ public partial class OnlineMetadataHandler : MustCallDestroy
             this._getLatestCoroutine = null;
         }
 
-        this._getLatestCoroutine = Mono.StartCoroutine(this.GetFriendsLatestDataCoroutine());
-        // The coroutine's first step only clears the list, so the friends files are replaced here
-        // before its download loop reads them.
+        // The friends files are replaced before the coroutine starts, as its first step already
+        // runs into the download loop that reads them.
         this.InitFriendsFiles();
+        this._getLatestCoroutine = Mono.StartCoroutine(this.GetFriendsLatestDataCoroutine());
     }
 
     public override void Destroy()
