@@ -359,10 +359,12 @@ namespace JALTETOR {
         }
 
         /// <summary>
-        /// The selected option is ignored, so any choice in the popup reloads the level.
+        /// Option 0 (restart) reloads the level; any other choice, such as cancel, only closes the popup.
         /// </summary>
         bool OnRestartLevelOptionSelected(int option) {
-            LevelSystem.ReloadLevel();
+            if (option == 0) {
+                LevelSystem.ReloadLevel();
+            }
             return true;
         }
 

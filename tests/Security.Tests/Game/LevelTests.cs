@@ -69,6 +69,15 @@ namespace Security.Tests.Game
 			LevelManager.Instance.OnLevelRestart += () => { restarts++; LevelSystem.ReloadLevel(); };
 
 			PauseMenuScreen.Open();
+			// The question's cancel (option 1, which this popup has no button for) only closes it.
+			Assert.True(PlayerDevices.TryHandle("click PauseMenu(Clone)/Buttons/RestartLevel"));
+			QuestionPopup question = GameObject.Find("QuestionPopupSmall(Clone)").GetComponent<QuestionPopup>();
+			typeof(QuestionPopup).GetMethod("SelectOption", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(question, new object[] { 1 });
+			RunFrames(30);
+			Assert.Equal(0, restarts);
+			Assert.Same(before, Timeline.Instance);
+			Assert.Null(GameObject.Find("QuestionPopupSmall(Clone)"));
+
 			Assert.True(PlayerDevices.TryHandle("click PauseMenu(Clone)/Buttons/RestartLevel"));
 			Assert.True(PlayerDevices.TryHandle("click PauseMenu(Clone)/QuestionPopupSmall(Clone)/Options/Restart"));
 			_game.RunFramesUntil(() => restarts > 0);
