@@ -158,6 +158,7 @@ namespace JALTETOR
 
 		private PingManager _pingManager;
 		private HUDManager _hudManager;
+		private Action<ControllerType> _coursePromptDeviceChanged;
 
 		protected override void Awake()
 		{
@@ -198,6 +199,7 @@ namespace JALTETOR
 
 
 			InputManager.PromptDeviceChanged -= OnInputDeviceChanged;
+			InputManager.PromptDeviceChanged -= _coursePromptDeviceChanged;
 
 			EntityManager.OnOutlinerChange -= FeatureSetup;
 		}
@@ -771,11 +773,11 @@ namespace JALTETOR
 			menu.SetupListeners();
 			Action initState = () => menu.GamepadMenu(InputManager.PromptDevice == ControllerType.Gamepad);
 			initState();
-			// Each lambda here is a new delegate instance, so the removal never matches the one
-			// added earlier; every call of OpenCourseMenu adds another handler to the static
-			// event.
-			InputManager.PromptDeviceChanged -= _ => initState();
-			InputManager.PromptDeviceChanged += _ => initState();
+			// The handler added by the previous open is kept so it can be removed; the static
+			// event holds only the latest one.
+			InputManager.PromptDeviceChanged -= _coursePromptDeviceChanged;
+			_coursePromptDeviceChanged = _ => initState();
+			InputManager.PromptDeviceChanged += _coursePromptDeviceChanged;
 
 			HUDManager.Instance.CloseBlockingMenus();
 
