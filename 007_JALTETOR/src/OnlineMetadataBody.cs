@@ -104,9 +104,9 @@ public class OnlineMetadataBody : IOnlineMetadataBody
                             this.Remix.ContinentName = filtered[4];
                         }
 
-                        // Rebuilding from Univs replaces any metagame stats that were not derived
-                        // from the university list.
-                        this.Metagame = new(this.Univs);
+                        // Recalculating from Univs refreshes the totals derived from the
+                        // university list and keeps the filtered names.
+                        this.Metagame.Update(this.Univs);
                     }
                     else
                     {
