@@ -26,8 +26,8 @@ namespace BELLENO.Core.Utils
         }
 
 		/// <summary>
-		/// Draws a highlighted entry button and marks the entity's position with a red marker for 5
-		/// seconds. The button's result is not used here, so clicking it does nothing.
+		/// Draws a highlighted entry button, which opens the entity's debug window when clicked, and
+		/// marks the entity's position with a red marker for 5 seconds.
 		/// </summary>
 		public static void TryDisplayDebugLink<T>( Entity entity, DebugWindowManager.DebugWindow window, string prefix = "", string suffix = "" ) where T : ManagedEntity, IDisplayDebugInfo
 		{
@@ -38,7 +38,10 @@ namespace BELLENO.Core.Utils
 
                 if ( entityComponent != null )
                 {
-                    window.Button($"{prefix}{entityComponent.GetType().Name}{suffix}", true);
+                    if ( window.Button($"{prefix}{entityComponent.GetType().Name}{suffix}", true) )
+                    {
+                        DebugWindowManager.ShowWindow(entityComponent.GetType().Name, entityComponent.DisplayDebugInfo);
+                    }
 
                     DebugDrawUtils.Marker(transform.ValueRO.Position, Color.red, 5.0f);
                 }
