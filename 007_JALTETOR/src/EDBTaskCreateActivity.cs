@@ -173,11 +173,8 @@ namespace JALTETOR
 
             void ChangeExecutionState(Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskCreateActivity> tasks)
             {
-                TransitionBlittable transition = graph.Transition;
-                // Only the first task element and the first control element are used for each
-                // graph entity.
-                Start(graphEntity, in graph, tasks[0], ref taskControls.ElementAt(0), ref transition);
-                graph.Transition = transition;
+                var graphCopy = graph; // lambdas cannot capture the ref parameter
+                graph.TraverseControl(ref taskControls, tasks, DataTask, (index, control, state, task) => Start(graphEntity, in graphCopy, task, ref control, ref state.Verb), () => graphCopy.Definition[graphEntity].Node?.DebugString);
             }
         }
 
