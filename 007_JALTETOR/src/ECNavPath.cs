@@ -102,6 +102,11 @@ namespace JALTETOR
         public float RotationArriving;
 
         /// <summary>
+        /// The time by which the rotation towards the end rotation is done: arrival plus TimeToRotate.
+        /// </summary>
+        public float ArrivalRotationDidTime;
+
+        /// <summary>
         /// If true then the agent is walking towards the destination
         /// </summary>
         public bool IsNavigating;
@@ -501,17 +506,18 @@ namespace JALTETOR
         private void UpdateReached(in float time)
         {
             var reachedDestination = ReachedDestination();
-            var arrivalRotationDidTime = 0.0f;
             if (!ReachedTarget && reachedDestination)
             {
                 if (IsRotationValid)
                 {
                     // we have to finish its rotation before taking the agent off the navmesh, or it will flip back to default orientation
 
+                    // The deadline is set once, on the frame of arrival, and kept until the rotation is done.
+                    if (!RotatingToArrivalRotation)
+                    {
+                        ArrivalRotationDidTime = time + TimeToRotate;
+                    }
                     RotatingToArrivalRotation = true;
-                    // arrivalRotationDidTime is a local that resets to 0 each call. On a later
-                    // frame the check below reduces to time > -TimeToRotate.
-                    arrivalRotationDidTime = time + TimeToRotate;
                 }
                 else
                 {
@@ -527,7 +533,7 @@ namespace JALTETOR
             {
                 // Completion also resets TimeToRotate to infinity and ArrivalTime to 0, ready for
                 // the next journey.
-                if (RotatingToArrivalRotation && time > arrivalRotationDidTime - TimeToRotate)
+                if (RotatingToArrivalRotation && time > ArrivalRotationDidTime)
                 {
                     RotatingToArrivalRotation = false;
                     IsNavigating = false;

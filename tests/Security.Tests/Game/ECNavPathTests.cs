@@ -1,0 +1,25 @@
+using JALTETOR;
+using Unity.Mathematics;
+using Xunit;
+
+namespace Security.Tests.Game
+{
+	/// <summary>
+	/// An agent that arrives turns to its end rotation for TimeToRotate before it has reached its target.
+	/// </summary>
+	public class ECNavPathTests
+	{
+		[Fact]
+		public void TheArrivalRotationTakesTimeToRotate()
+		{
+			var path = new ECNavPath { IsPathReady = true, CachedIsOnNavMesh = true, NavMeshAgent_stoppingDistance = 0.1f, TimeToRotate = 1.0f };
+
+			path.Update(10.0f, 0.5f, 0.5f, float3.zero);
+			path.Update(10.5f, 0.5f, 0.5f, float3.zero);
+			Assert.False(path.ReachedTarget);
+
+			path.Update(11.5f, 1.0f, 1.0f, float3.zero);
+			Assert.True(path.ReachedTarget);
+		}
+	}
+}
