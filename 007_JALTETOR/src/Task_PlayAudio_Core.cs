@@ -57,10 +57,7 @@ namespace JALTETOR
 
         protected override void UpdateAll()
         {
-            // Only graph entities that also carry EDBTask_UnlockActivity are visited; other graphs
-            // holding this task buffer are never updated here.
             Entities
-                .WithAll<EDBTask_UnlockActivity>()
                 .ForEach((
                     Entity graphEntity,
                     ref ECGraph             graph,
