@@ -87,6 +87,7 @@ namespace JALTETOR
 
         protected void Start(Entity graphEntity, in EDBTaskGameEvent_UICloseMenuButtonOnly task, ref EDBControlTask control)
         {
+            _menu = task.GetDefinition<TaskGameEvent_UICloseMenuButtonOnly>(graphEntity).Menu;
         }
 
         protected override void Tick

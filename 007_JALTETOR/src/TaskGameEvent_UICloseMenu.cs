@@ -66,6 +66,7 @@ namespace JALTETOR {
 		}
 
 		protected void Start(Entity graphEntity, [In] ref EDBTaskGameEvent_UICloseMenu task, ref EDBControlTask control) {
+			_menu = task.GetDefinition<TaskGameEvent_UICloseMenu>(graphEntity).Menu;
 			_eventHit = false;
 		}
 
