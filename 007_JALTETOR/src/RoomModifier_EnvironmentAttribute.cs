@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using BELLENO.Core.Serialisation;
 using BELLENO.Core.Utils;
 using System.Runtime.InteropServices;
@@ -20,6 +21,9 @@ namespace JALTETOR
         [SerializeField] private float _radiusInCells;
         [SerializeField] private float _startApplyingLevel;
         [SerializeField] private float _maintenanceMultiplier;
+        // What Apply added to each room from each source; one modifier serves every room of its
+        // definition.
+        [NonSerialized] private Dictionary<(RoomInstance, Entity), float> _appliedValues;
 
 
         public EnvironmentAttributeMap.Attribute Attribute => _attribute;
@@ -55,15 +59,17 @@ namespace JALTETOR
             if (value > 0.0f)
             {
                 ApplyAttribute(room, value);
+                (_appliedValues ??= new Dictionary<(RoomInstance, Entity), float>())[(room, source)] = value;
             }
         }
 
         /// <summary>
-        /// Removes the unscaled value, which can differ from the scaled amount Apply added.
+        /// Takes away the scaled amount Apply added to the room from this source, if any.
         /// </summary>
         public override void Remove(RoomInstance room, Entity source)
         {
-            ApplyAttribute(room, -_value);
+            if (_appliedValues != null && _appliedValues.Remove((room, source), out float appliedValue))
+                ApplyAttribute(room, -appliedValue);
         }
         
         public override void ApplyToItem(GameItemInstance item, Entity source)
