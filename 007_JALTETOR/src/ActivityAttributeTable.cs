@@ -3,12 +3,20 @@ using System.Collections.Generic;
 namespace JALTETOR;
 
 /// <summary>
-/// Scores across all areas, one list per attribute index; Table is never assigned here, so it must
-/// be set before Add is called.
+/// Scores across all areas, one list for each of the six attribute indices.
 /// </summary>
 public class ActivityAttributeTable
 {
 	public readonly List<ActivityAttributeScore>[] Table;
+
+	public ActivityAttributeTable()
+	{
+		Table = new List<ActivityAttributeScore>[6];
+		for (int i = 0; i < 6; i++)
+		{
+			Table[i] = new List<ActivityAttributeScore>();
+		}
+	}
 
 	public void Add(ActivityInstance instance)
 	{
