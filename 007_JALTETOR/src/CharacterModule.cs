@@ -299,7 +299,7 @@ namespace JALTETOR
                         Bones = geometry.Bones,
                         SharedMaterialLength = geometry.SharedMaterialLength,
                         _Material = GetMaterialOverride(geometry.MaterialMode, materialOverrideData) ??
-                                    (materialOverrideData.MaterialIndex == -1
+                                    (materialOverrideData == null || materialOverrideData.MaterialIndex == -1
                                         ? geometry.MaterialList.GetRandomIndexOnWeights(selector: static material => material.Weight)
                                         : geometry.MaterialList[materialOverrideData.MaterialIndex]).Material,
                     };
@@ -377,6 +377,9 @@ namespace JALTETOR
         {
             // Hair mode and Standard mode never take an override here. Hair is handled elsewhere
             // from CharacterAppearance.HairColor.
+            if (overrideData == null)
+                return null;
+
             if (mode == MaterialMode.Skin)
                 return overrideData.SkinMaterialOverride;
 
