@@ -68,6 +68,7 @@ namespace JALTETOR
 			// Argument order here must match the CampusPolicySaveData constructor, which takes
 			// timing, queue threshold, break threshold, then over-capacity percent.
 			CampusPolicySaveData result = new CampusPolicySaveData(this.SalaryReviewTiming, this.AssignmentQueueWarningThreshold, this.BreakNeedThreshold, this.RoomOverCapacityPercent);
+			result.SalaryPayIncrease = this.SalaryPayIncrease;
 			return result;
 		}
 
@@ -83,10 +84,11 @@ namespace JALTETOR
 			{
 				this.SalaryReviewTiming = ESalaryReviewTiming.EveryMonth;
 			}
-			// These three values are read from the save at every version, with no fallback.
+			// These four values are read from the save at every version, with no fallback.
 			this.AssignmentQueueWarningThreshold = saveData.AssignmentQueueWarningThreshold;
 			this.BreakNeedThreshold = saveData.BreakNeedThreshold;
 			this.RoomOverCapacityPercent = saveData.RoomOverCapacityPercent;
+			this.SalaryPayIncrease = saveData.SalaryPayIncrease;
 		}
 
 		private readonly CampusPolicyConfig config;
