@@ -389,7 +389,7 @@ public partial class ArrivalsManager :
       if (method == _defaultMethod)
       {
         ++index;
-      } else if (!method.IsCompatible(e.Instance))
+      } else if (!method.IsCompatible(e.Instance) || !e.Instance.Entity.Equals(method.Entity))
       {
         ++index;
       } else
