@@ -410,6 +410,7 @@ namespace JALTETOR
             this.Day += Timeline.Config.DaysPerMonth * Timeline.Config.AcademicMonths_;
             this.ElapsedPeriodTime = 0f;
             this.Period += Timeline.Config.AcademicMonths_;
+            this.Month += Timeline.Config.AcademicMonths_;
             if (OnNextDay != null) OnNextDay();
 
             if (Month == 11)
