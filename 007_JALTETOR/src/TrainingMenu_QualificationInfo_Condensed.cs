@@ -179,6 +179,10 @@ namespace JALTETOR
                 {
                     _textTrainingFee.transform.parent.gameObject.SetActive(value: true);
                 }
+                // The messages of an earlier call are hidden first, so only this call's reasons show.
+                _messageLocked.Root.gameObject.SetActive(value: false);
+                _messageError1.Root.gameObject.SetActive(value: false);
+                _messageError2.Root.gameObject.SetActive(value: false);
                 // Any single lock hides the time row and the start button. The message below picks
                 // the first cause in the order week, stats, square zero, already known.
                 if (wrongWeek || wrongStats || squareZeroResult || (trainingLevel == _textMaxLevelReached.text.ToNumber(0) && nextLevel <= _textMaxLevelReached.gameObject.activeSelf.AsByte()))
