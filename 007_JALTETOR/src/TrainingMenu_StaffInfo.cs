@@ -98,9 +98,9 @@ namespace JALTETOR
                                 return;
                             }
 
-                            // Clicking the slot that is already training marks it as not in
-                            // progress, since the selection toggles that training off.
-                            this.SelectButton(buttonIndex, qualificationDef != _staff.Job?.Qualification);
+                            // Only the slot of the qualification in training shows as in
+                            // progress; any other learned slot shows as selected.
+                            this.SelectButton(buttonIndex, qualificationDef == _staff.Job?.Qualification);
                             onSelectQualification.Invoke(qualificationDef);
                         });
                         continue;
