@@ -1179,6 +1179,9 @@ namespace JALTETOR
 					}
 					else
 					{
+						// A lookup item's slot holds the definition of the lookup it was found in.
+						currentUIElem._iconItemDefinition = addonDefn != null ? GameData.Instance.ItemDatabase.GetAddonDefinition(itemNameStr) : GameData.Instance.ItemDatabase.GetItemDefinition(itemNameStr);
+
 						SpriteAsyncOperationHandle itemSprite;
 
 						if (GameData.IsVanillaItem(itemName))
