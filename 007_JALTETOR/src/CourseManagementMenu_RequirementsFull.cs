@@ -161,18 +161,26 @@ namespace JALTETOR
 				this._imageCostHeader.color = ((totalFunds >= (long)cost) ? this._colorCanAfford : this._colorCannotAfford);
 			}
 			// Indices let CreateItem reuse existing children in order before instantiating new
-			// ones. Extra children from a longer earlier list are not removed.
+			// ones. Extra children from a longer earlier list are hidden after each list.
 			int roomIndex = 0;
 			foreach (KeyValuePair<RoomDefinition, int> roomEntry in this._rooms)
 			{
 				UIUtil.GetAtlasedSpriteFromRoom(roomEntry.Key);
 				this.CreateItem(roomEntry.Key.LocalisedName.GetLocalisedString(), roomEntry.Key.Facility.IconReferenceSafe, roomEntry.Value, this._rootRooms, ref roomIndex);
 			}
+			for (int i = roomIndex; i < this._rootRooms.childCount; i++)
+			{
+				this._rootRooms.GetChild(i).gameObject.SetActive(false);
+			}
 			int teacherIndex = 0;
 			foreach (KeyValuePair<QualificationDefinition, int> teacherEntry in this._teachers)
 			{
 				UIUtil.GetAtlasedSpriteFromProfession(teacherEntry.Key);
 				this.CreateItem(teacherEntry.Key.ProfessionRole.GetLocalisedString(), teacherEntry.Key.IconReferenceSafe, teacherEntry.Value, this._rootTeachers, ref teacherIndex);
+			}
+			for (int i = teacherIndex; i < this._rootTeachers.childCount; i++)
+			{
+				this._rootTeachers.GetChild(i).gameObject.SetActive(false);
 			}
 		}
 
@@ -211,6 +219,7 @@ namespace JALTETOR
 			else
 			{
 				transform = root.GetChild(index);
+				transform.gameObject.SetActive(true);
 			}
 			transform.localScale = Vector3.one;
 			WidgetCourseRequirement component = transform.GetComponent<WidgetCourseRequirement>();
