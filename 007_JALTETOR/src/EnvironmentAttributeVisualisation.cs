@@ -397,7 +397,7 @@ namespace JALTETOR
 
         private void OnCursorHover(BuildEvents.Cursor.Hover e)
         {
-            UpdateRoomPrestigeStatusIcons(e.Selected != null);
+            UpdateRoomPrestigeStatusIcons(e.Selected != null && _currentVisualisationMode == AttributeVisualisationMode.RoomPrestige);
         }
 
         /// <summary>
