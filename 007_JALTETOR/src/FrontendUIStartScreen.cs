@@ -32,18 +32,18 @@ namespace JALTETOR
 			var control = InstanceFinder.ControllerDisplay.GetControllerVisuals(ControlKey.UIDefaultOK).ControlName;
 			Debug.LogWarning(control);
 
-			// These control names show the controller prompt; every other value shows the keyboard
-			// and mouse prompt.
+			// These control names show the keyboard and mouse prompt; every other value shows the
+			// controller prompt.
 			if (control == "Any Key" || control == "LeftButton")
 			{
-				_anyKeyController.SetActive(true);
-				_anyKeyKBM.SetActive(false);
+				_anyKeyController.SetActive(false);
+				_anyKeyKBM.SetActive(true);
 
 				return;
 			}
 
-			_anyKeyController.SetActive(false);
-			_anyKeyKBM.SetActive(true);
+			_anyKeyController.SetActive(true);
+			_anyKeyKBM.SetActive(false);
 		}
 
 		private void OnLoggedIn()

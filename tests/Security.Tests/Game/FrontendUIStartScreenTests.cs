@@ -1,0 +1,35 @@
+using JALTETOR;
+using UnityEngine;
+using Xunit;
+
+namespace Security.Tests.Game
+{
+	/// <summary>The start screen's key prompt follows the device the confirm control belongs to.</summary>
+	public class FrontendUIStartScreenTests
+	{
+		[Fact]
+		public void AKeyboardAndMouseControlShowsTheKeyboardPrompt()
+		{
+			ControllerDisplay previous = InstanceFinder.ControllerDisplay;
+			var screenObject = new GameObject("StartScreen");
+			try
+			{
+				InstanceFinder.ControllerDisplay = new ControllerDisplay();
+				InstanceFinder.ControllerDisplay.ControlNames[ControlKey.UIDefaultOK] = "LeftButton";
+				FrontendUIStartScreen screen = screenObject.AddComponent<FrontendUIStartScreen>();
+				screen._anyKeyController = new GameObject("AnyKeyController");
+				screen._anyKeyKBM = new GameObject("AnyKeyKBM");
+
+				screen.OpenMenu();
+
+				Assert.True(screen._anyKeyKBM.activeSelf);
+				Assert.False(screen._anyKeyController.activeSelf);
+			}
+			finally
+			{
+				InstanceFinder.ControllerDisplay = previous;
+				Object.Destroy(screenObject);
+			}
+		}
+	}
+}
