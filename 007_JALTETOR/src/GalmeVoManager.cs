@@ -215,12 +215,13 @@ namespace JALTETOR
         {
             Debug.Log("G2GManager attempting to logout");
             
+            StopCurrentCoroutine();
             ClearLoginInfo();
             preferences.userName.SetValue("");
             preferences.userToken.SetValue("");
             WriteBackLocalPrefs();
             
-            state = State.Offline;
+            OnExitLoggedInAndActive();
         }
 
         #endregion

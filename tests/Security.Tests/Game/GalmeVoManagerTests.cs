@@ -205,5 +205,19 @@ namespace Security.Tests.Game
 			Assert.Equal(UnlockablesManager.LockState.Unlocked, _app.UnlockablesManager.GetLockedState(UnlockableName.Toilet_Cubicle_Golden));
 			Assert.Equal(new[] { UnlockableName.Toilet_Cubicle_Golden }, unlocked);
 		}
+
+		[Fact]
+		public void LoggingOutWhileALoginRunsRelocksTheItemsAndStaysOffline()
+		{
+			GalmeVoManager galmeVo = SignIn("secret");
+			galmeVo.TryLogin("alice", "secret");
+
+			galmeVo.Logout();
+			Pump(() => true, 300);
+
+			Assert.Equal(GalmeVoManager.State.Offline, galmeVo.state);
+			Assert.Null(galmeVo.UserData);
+			Assert.Equal(UnlockablesManager.LockState.Locked, _app.UnlockablesManager.GetLockedState(UnlockableName.Toilet_Cubicle_Golden));
+		}
 	}
 }
