@@ -479,9 +479,7 @@ namespace JALTETOR
 
 		/// <summary>
 		/// Matches by header and body, or for two-button dialogs also by the first button's text.
-		/// Because of the null-conditional operators, two non-two-button definitions compare
-		/// null==null and match on that second test whenever the first test fails, so the first
-		/// queued message of another type can be chosen.
+		/// The second test applies only when both definitions are two-button ones.
 		/// </summary>
 		public void Close(MessagePopup message)
 		{
@@ -493,7 +491,7 @@ namespace JALTETOR
 				}
 				MessagePopup2ButtonDefinition queuedDefinition = x.Definition as MessagePopup2ButtonDefinition;
 				MessagePopup2ButtonDefinition messageDefinition = message.Definition as MessagePopup2ButtonDefinition;
-				return ((queuedDefinition?.headerText == messageDefinition?.headerText) && (queuedDefinition?.bodyText == messageDefinition?.bodyText)) && (queuedDefinition?.button1text.GetLocalisedString() == messageDefinition?.button1text.GetLocalisedString());
+				return queuedDefinition != null && messageDefinition != null && ((queuedDefinition?.headerText == messageDefinition?.headerText) && (queuedDefinition?.bodyText == messageDefinition?.bodyText)) && (queuedDefinition?.button1text.GetLocalisedString() == messageDefinition?.button1text.GetLocalisedString());
 			});
 			if (messagePopup != null)
 			{

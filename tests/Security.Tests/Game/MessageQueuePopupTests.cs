@@ -37,5 +37,28 @@ namespace Security.Tests.Game
 				Object.Destroy(widget);
 			}
 		}
+
+		[Fact]
+		public void ClosingAQueuedMessageLeavesTheOneOnScreen()
+		{
+			MessageQueuePopup previous = MessageQueuePopup.CurrentMessageQueue;
+			try
+			{
+				MessageQueuePopup queue = MessageQueuePopup.Create();
+				var shown = new MessagePopup();
+				shown.SetDefinition(new MessagePopupDefinition { headerText = "Shown" });
+				var queued = new MessagePopup();
+				queued.SetDefinition(new MessagePopupDefinition { headerText = "Queued" });
+				queue.Push(shown);
+				queue.Push(queued);
+
+				queue.Close(queued);
+				Assert.Same(shown, queue.CurrentMessage);
+			}
+			finally
+			{
+				typeof(MessageQueuePopup).GetProperty(nameof(MessageQueuePopup.CurrentMessageQueue)).SetValue(null, previous);
+			}
+		}
 	}
 }
