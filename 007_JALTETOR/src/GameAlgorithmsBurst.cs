@@ -81,9 +81,9 @@ namespace JALTETOR
                 return false;
             }
 
-            // The flag values are compared as numbers, not as a bitwise subset. With no reason
+            // True when every reason in Reasons is one of excludeReasons. With no reason
             // added, Reasons is None and this is true for any excludeReasons.
-            return canUseRoom.Reasons <= excludeReasons;
+            return (canUseRoom.Reasons & ~excludeReasons) == ECanUseRoomReason.None;
         }
 
         /// <summary>
@@ -256,9 +256,9 @@ namespace JALTETOR
                 return false;
             }
 
-            // The flag values are compared as numbers, not as a bitwise subset. With no reason
+            // True when every reason in Reasons is one of excludeReasons. With no reason
             // added, Reasons is None and this is true for any excludeReasons.
-            return canUseRoom.Reasons <= excludeReasons;
+            return (canUseRoom.Reasons & ~excludeReasons) == ECanUseRoomReason.None;
         }
 
         /// <summary>

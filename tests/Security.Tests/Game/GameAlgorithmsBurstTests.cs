@@ -35,5 +35,31 @@ namespace Security.Tests.Game
 				world.Dispose();
 			}
 		}
+
+		[Fact]
+		public void EntryIsRefusedForAReasonThatIsNotExcluded()
+		{
+			var world = new World("Room reasons");
+			try
+			{
+				var entityManager = world.EntityManager;
+				Entity roomEntity = entityManager.CreateEntity();
+				var cfe = new CFECanEnterRoom
+				{
+					cfeRoom = new ECRoom { Capacity = 4 },
+					occupants = entityManager.AddBuffer<EDBRoomOccupant>(roomEntity),
+					roomGoingTo = entityManager.AddBuffer<EDBRoomGoingTo>(roomEntity),
+				};
+				Entity character = entityManager.CreateEntity();
+				var canUseRoom = new CanUseRoomData { Reasons = ECanUseRoomReason.Closed };
+
+				Assert.False(GameAlgorithmsBurst.CharacterCanEnterRoomBurst(ref character, ref canUseRoom, ref roomEntity, ref cfe, ECanUseRoomReason.Full));
+				Assert.True(GameAlgorithmsBurst.CharacterCanEnterRoomBurst(ref character, ref canUseRoom, ref roomEntity, ref cfe, ECanUseRoomReason.Closed));
+			}
+			finally
+			{
+				world.Dispose();
+			}
+		}
 	}
 }
