@@ -773,9 +773,8 @@ namespace JALTETOR
                     var localEulerAngles = entityTransform.localEulerAngles;
                     // Children turn by the leader's change in yaw since the move began, so a
                     // leader turned from 90 to 120 degrees moves a child stored at 10 degrees to
-                    // 40; the leader's own stored rotation is -1 for a baseplate leader, which
-                    // shifts every child by one more degree.
-                    localEulerAngles.y = entityInfo.OriginalWorldRotation + (currentGroupLeaderRotationY - leaderSelectedEntityInfo.OriginalWorldRotation);
+                    // 40.
+                    localEulerAngles.y = entityInfo.OriginalWorldRotation + (currentGroupLeaderRotationY - _groupLeaderStartRotationY);
                     entityTransform.localEulerAngles = localEulerAngles;
 
                     entity.RefreshPos();
