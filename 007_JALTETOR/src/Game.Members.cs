@@ -28,6 +28,7 @@ public partial class Game
 		/// <summary> The keys of the simple wellbeing levels. </summary>
 		public static class BELLENOResources
 		{
+			public const string WELLBEING_SIMPLE_CRITICAL = "Critical";
 			public const string WELLBEING_SIMPLE_PROBLEM = "Problem";
 			public const string WELLBEING_SIMPLE_GOOD = "Good";
 			public const string WELLBEING_SIMPLE_EXCELLENT = "Excellent";

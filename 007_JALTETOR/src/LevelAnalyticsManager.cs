@@ -462,7 +462,7 @@ namespace JALTETOR
                 .Add($"Failed_Modules", student.FailedCoursesCount)
                 .Add($"Student_Office_Contact", student.ManuallyContactedCount)
                 .Add($"Student_Boost_Activity", student.ActivitiesCommittedToCount)
-                .Add($"WellBeing_{Game.UPD.BELLENOResources.WELLBEING_SIMPLE_GOOD}", student.BelowLowLevelWellbeingOverMonth)
+                .Add($"WellBeing_{Game.UPD.BELLENOResources.WELLBEING_SIMPLE_CRITICAL}", student.BelowLowLevelWellbeingOverMonth)
                 .Add($"WellBeing_{Game.UPD.BELLENOResources.WELLBEING_SIMPLE_PROBLEM}", student.LowLevelWellbeingOverMonth)
                 .Add($"WellBeing_{Game.UPD.BELLENOResources.WELLBEING_SIMPLE_GOOD}", student.GoodLevelWellbeingOverMonth)
                 .Add($"WellBeing_{Game.UPD.BELLENOResources.WELLBEING_SIMPLE_EXCELLENT}", student.AboveHighLevelWellbeingOverMonth)
