@@ -39,6 +39,8 @@ namespace JALTETOR {
                     break;
                 }
             }
+            element.TransitionTrue = TransitionTrue.CreateBlittable(graph);
+            element.TransitionFalse = TransitionFalse.CreateBlittable(graph);
         }
         public override List<StaticString> GetEvents() {
             return null;

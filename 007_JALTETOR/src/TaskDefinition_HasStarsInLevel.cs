@@ -26,10 +26,12 @@ namespace JALTETOR {
         public int LevelID;
         public LevelStarRank StarRank;
         /// <summary>
-        /// Nothing is copied into the runtime element, so LevelID and StarRank do not reach
-        /// EDBTaskHasStarsInLevel.
+        /// Only the transitions are copied into the runtime element, so LevelID and StarRank do
+        /// not reach EDBTaskHasStarsInLevel.
         /// </summary>
         public override void CreateBlittable(ref EDBTaskHasStarsInLevel element, GraphDefinition graph) {
+            element.TransitionTrue = TransitionTrue.CreateBlittable(graph);
+            element.TransitionFalse = TransitionFalse.CreateBlittable(graph);
         }
         public override List<StaticString> GetEvents() {
             return null;
