@@ -202,9 +202,8 @@ namespace JALTETOR
         // RVA: 0x13DEA00 Offset: 0x13DD400 VA: 0x1813DEA00
         private void OnSelected_Impl()
         {
-            // The argument is 1 while the menu is scrolling and 0 otherwise, so listeners can tell
-            // a scroll-time press apart from a plain click.
-            OnSelected(SingletonMonoBehaviour<TimetableMenu>.Instance.Scrolling ? 1 : 0);
+            // The argument is the period of the block this cell was set to.
+            OnSelected(_blockPeriod);
         }
     }
 }
