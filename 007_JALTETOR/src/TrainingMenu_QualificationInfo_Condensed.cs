@@ -79,11 +79,11 @@ namespace JALTETOR
 
         private SpriteAsyncOperationHandle _iconOperationHandle;
 
-        private FormatDaysHelper _estimatedTimeHelper;
+        private FormatDaysHelper _estimatedTimeHelper = new FormatDaysHelper("d");
 
-        private FormatCurrencyHelper _salaryDemandHelper;
+        private FormatCurrencyHelper _salaryDemandHelper = new FormatCurrencyHelper();
 
-        private FormatCurrencyHelper _trainingFeeHelper;
+        private FormatCurrencyHelper _trainingFeeHelper = new FormatCurrencyHelper();
 
         /// <summary>
         /// Alpha and raycast blocking always change together, so a hidden panel also stops catching
@@ -234,17 +234,17 @@ namespace JALTETOR
                     _textSalaryDemand.text = _salaryDemandHelper.SetAmount(trainingPathData.GetTimeAdjustedChange(trainingPathData.BaseSalary));
 
                     // The estimate includes the rigour time bonus.
-                    _estimatedTimeHelper.SetAmount(CampusUtilities.CalculateFinalTrainingTime(trainingPathData, includeRigourTimeBonus: true));
+                    _textEstimatedTime.text = _estimatedTimeHelper.Format(CampusUtilities.CalculateFinalTrainingTime(trainingPathData, includeRigourTimeBonus: true));
                     // In a competition the fee shown is the contest fee instead of the path's
                     // study cost.
                     if (ContextCache.NotebookCompetition != null)
                     {
                         long contestFee = ContextCache.NotebookCompetition.ContestFee;
-                        _trainingFeeHelper.SetAmount(contestFee);
+                        _textTrainingFee.text = _trainingFeeHelper.SetAmount(contestFee);
                     }
                     else
                     {
-                        _trainingFeeHelper.SetAmount(trainingPathData.StudyCost);
+                        _textTrainingFee.text = _trainingFeeHelper.SetAmount(trainingPathData.StudyCost);
                     }
                     SetPing(staff, qualificationDefinition);
                     // A conflicting course shows its name in the first error slot and removes the
