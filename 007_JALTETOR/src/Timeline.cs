@@ -213,7 +213,9 @@ namespace JALTETOR
                 ElapsedSecondsWithinPeriod = ElapsedPeriodTime,
                 Stage = Stage,
                 NewPausePointYear = PausePointYear,
-                NewPausePointPeriod = PausePointPeriod
+                NewPausePointPeriod = PausePointPeriod,
+                TimelinePaused = Paused,
+                pausedOnError = PausedOnError
             };
         }
         public void RestoreFromSave([In] ref TimeSaveData saveData, LevelSaveDataVersion version)

@@ -1,5 +1,6 @@
 using BELLENO.Core;
 using JALTETOR;
+using JALTETOR.Save;
 using UnityEngine;
 using UnityEngine.AddressableAssets;
 using Xunit;
@@ -38,6 +39,19 @@ namespace Security.Tests.Game
 			GameSpeedController.SetGameSpeed(1f);
 			GameApp.Instance.SetGameMode(new FrontEndGameModeConfig());
 			_game.RunFramesUntil(() => App.Instance.GameMode is GameModeFrontend && App.Instance.GameMode.IsRunning);
+		}
+
+		[Fact]
+		public void AnErrorPauseIsStillOnAfterASaveIsLoaded()
+		{
+			Timeline previous = Timeline.Instance;
+			var saved = new Timeline { PausedOnError = true };
+			TimeSaveData data = saved.Save();
+			var loaded = new Timeline();
+			loaded.RestoreFromSave(ref data, LevelSaveDataVersion.OnePastLatest - 1);
+			loaded.SetInstance(previous);
+
+			Assert.True(loaded.PausedOnError);
 		}
 	}
 }
