@@ -21,7 +21,7 @@ namespace JALTETOR
 
         public int TotalSold { get; private set; }
 
-        private List<GameItemInstance> _forSale;
+        private List<GameItemInstance> _forSale = new List<GameItemInstance>();
 
         /// <summary>
         /// Detaches every handler by method group; each must match the exact delegate that was
