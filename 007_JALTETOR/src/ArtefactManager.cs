@@ -121,11 +121,21 @@ namespace JALTETOR
 
         public void Save(ref ArtefactManager_SaveData saveData)
         {
+            saveData.ForSale = _forSale.Select(item => item.ID).ToArray();
+            saveData.TotalSold = TotalSold;
             saveData.Messages = MessageHub.Service.Save();
         }
 
         public void Load(in ArtefactManager_SaveData saveData, ManagedEntityDictionary managedEntities)
         {
+            // Saves made before the sale list was written hold no list.
+            _forSale.Clear();
+            foreach (int id in saveData.ForSale ?? Array.Empty<int>())
+            {
+                if (managedEntities.TryGetValue(id, out GameItemInstance item))
+                    _forSale.Add(item);
+            }
+            TotalSold = saveData.TotalSold;
             MessageHub.Service.Load(in saveData.Messages);
         }
     }

@@ -1,3 +1,4 @@
+using BELLENO.Core;
 using JALTETOR;
 using Xunit;
 
@@ -12,6 +13,18 @@ namespace Security.Tests.Game
 		public void ANewManagerHasNothingForSale()
 		{
 			Assert.Null(new ArtefactManager().GetRandomItemForSale());
+		}
+
+		[Fact]
+		public void TheCountOfArtefactsSoldOutlastsASaveAndLoad()
+		{
+			var loaded = new ArtefactManager();
+			loaded.Load(new ArtefactManager_SaveData { TotalSold = 3 }, new ManagedEntityDictionary());
+			var saveData = new ArtefactManager_SaveData();
+			loaded.Save(ref saveData);
+
+			Assert.Equal(3, loaded.TotalSold);
+			Assert.Equal(3, saveData.TotalSold);
 		}
 	}
 }
