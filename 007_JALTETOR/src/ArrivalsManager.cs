@@ -367,14 +367,15 @@ public partial class ArrivalsManager :
       if (method == _defaultMethod)
       {
         ++index;
-      } else if (!method.IsCompatible(e.Item))
+      } else if (!method.IsCompatible(e.Item) || !e.Item.Entity.Equals(method.Entity))
       {
         ++index;
       } else
       {
-        // Each compatible method is replaced by a fresh one bound to the new item; the old
-        // instance is not destroyed.
+        // Each compatible method the registered item owns is replaced by a fresh one bound to
+        // it, and the old instance is destroyed; other items keep their methods.
         _methods[index] = method.Definition.Create(e.Item.Entity);
+        method.Destroy();
         ++index;
       }
     }
