@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace JALTETOR
 {
@@ -51,7 +52,7 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// The haunting's saved form: its room, definition, level and effects.
+        /// The haunting's saved form: its room, definition, level, affected characters and effects.
         /// </summary>
         public HauntedRoomSaveData Save()
         {
@@ -60,6 +61,7 @@ namespace JALTETOR
                 RoomID = Room != null ? Room.ID : -1,
                 DefinitionID = Definition != null ? Definition.ID : -1,
                 Level = Level,
+                CharactersEffected = _charactersEffected.Select(character => character.ID).ToArray(),
             };
             Save(ref saveData);
             return saveData;

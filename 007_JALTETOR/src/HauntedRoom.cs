@@ -93,6 +93,19 @@ namespace JALTETOR
         
         public void Load([In] ref HauntedRoomSaveData saveData, ManagedEntityDictionary managedEntities)
         {
+            Level = saveData.Level;
+            if (saveData.CharactersEffected != null)
+            {
+                foreach (var id in saveData.CharactersEffected)
+                    if (managedEntities.TryGetValue(id, out CharacterInstance character))
+                        _charactersEffected.Add(character);
+            }
+
+            // Each effect instance is made again from its saved state, in the order Save wrote them.
+            var effects = Definition?.Effects ?? System.Array.Empty<HauntedEffect>();
+            _effects = new HauntedEffect.Instance[effects.Length];
+            for (var i = 0; i < effects.Length; ++i)
+                _effects[i] = effects[i].Create(Room, saveData.Effects?[i]);
         }
          
         public void Update(float deltaTime)

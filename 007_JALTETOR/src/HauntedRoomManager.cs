@@ -195,7 +195,8 @@ namespace JALTETOR
         }
 
         /// <summary>
-        /// Restored hauntings are registered without calling StartHaunting. Dictionary.Add throws
+        /// Restored hauntings are registered without calling StartHaunting: each takes its saved
+        /// level, affected characters and effect states instead. Dictionary.Add throws
         /// if a room already has a haunting, so load into an empty manager.
         /// </summary>
         public void Load(in HauntedRoomManagerSaveData saveData, DefinitionsDatabase definitionsDatabase, ManagedEntityDictionary managedEntities)
@@ -206,6 +207,8 @@ namespace JALTETOR
                 HauntedRoomDefinition definition = definitionsDatabase.Find<HauntedRoomDefinition>(hauntedRoomSaveData.DefinitionID);
 
                 HauntedRoom hauntedRoom = new HauntedRoom(room, definition);
+                HauntedRoomSaveData roomSaveData = hauntedRoomSaveData;
+                hauntedRoom.Load(ref roomSaveData, managedEntities);
 
                 _hauntedRooms.Add(room, hauntedRoom);
             }
