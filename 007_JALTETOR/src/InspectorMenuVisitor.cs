@@ -167,16 +167,14 @@ namespace JALTETOR
 		
 		private void HideParentWithNoActiveChildren(GameObject parent)
 		{
-			// The parent is switched off first, so if a child is active in the hierarchy only
-			// because of this parent, it still counts as active only after the parent is turned
-			// back on.
+			// The parent is switched off first and turned back on when any child is itself active.
 			parent.SetActive(false);
 			IEnumerator enumerator = parent.transform.GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				// activeInHierarchy is false for every child while the parent is inactive, so this
-				// test can only pass if the parent is active at the moment it is checked.
-				if (((Transform)enumerator.Current).gameObject.activeInHierarchy)
+				// activeSelf, because activeInHierarchy is false for every child while the parent is
+				// inactive.
+				if (((Transform)enumerator.Current).gameObject.activeSelf)
 				{
 					parent.SetActive(true);
 					return;

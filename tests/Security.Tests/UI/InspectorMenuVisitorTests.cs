@@ -37,5 +37,39 @@ namespace Security.Tests.UI
 				Object.Destroy(page);
 			}
 		}
+
+		[Fact]
+		public void InspectingAVisitorKeepsAHeaderWithAnActiveChildShown()
+		{
+			var page = new GameObject("InspectorMenuVisitor");
+			try
+			{
+				var menu = page.AddComponent<InspectorMenuVisitor>();
+				var header = new GameObject("_evaluationHeaderGameObject");
+				header.transform.SetParent(page.transform);
+				new GameObject("Title").transform.SetParent(header.transform);
+				// Set by the page's prefab in the game.
+				var fields = new System.Collections.Generic.Dictionary<string, object>
+				{
+					{ "_textName", page.AddComponent<TMPro.TextMeshProUGUI>() },
+					{ "_characterTitle", page.AddComponent<TMPro.TextMeshProUGUI>() },
+					{ "_description", page.AddComponent<TMPro.TextMeshProUGUI>() },
+					{ "_photoUI", page.AddComponent<StaffPhotoUI>() },
+					{ "_evaluationHeaderGameObject", header },
+					{ "_progressHeaderGameObject", new GameObject("_progressHeaderGameObject") },
+					{ "_progressBarGameObject", new GameObject("_progressBarGameObject") },
+					{ "_lvlGameObject", new GameObject("_lvlGameObject") },
+				};
+				foreach (var field in fields)
+					typeof(InspectorMenuVisitor).GetField(field.Key, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(menu, field.Value);
+
+				menu.Inspect(new VisitorInstance { Definition = ScriptableObject.CreateInstance<VisitorDefinition>() });
+				Assert.True(header.activeSelf);
+			}
+			finally
+			{
+				Object.Destroy(page);
+			}
+		}
 	}
 }
