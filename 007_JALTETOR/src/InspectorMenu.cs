@@ -487,16 +487,16 @@ namespace JALTETOR
 
         private void SetFocusState(InspectorFocusState state, bool force = false)
         {
-            // Without force, re-entering the current state does nothing. OpenMenu forces it so the
-            // page is focused even when the state was already ScrollView.
+            // Any call, even one that re-enters the current state, drops the pending focus
+            // captured in SetFocus, which re-enables input handling in UpdateInput.
+            _focusBeforeChange = null;
+
+            // Without force, re-entering the current state does nothing else. OpenMenu forces it so
+            // the page is focused even when the state was already ScrollView.
             if (!force && _currentFocusState == state)
                 return;
             
             _currentFocusState = state;
-
-            // Any switch drops the pending focus captured in SetFocus, which re-enables input
-            // handling in UpdateInput.
-            _focusBeforeChange = null;
 
             switch (_currentFocusState)
             {
