@@ -171,15 +171,10 @@ namespace JALTETOR
         private void ConstructDeletePrompt(out MessagePopupDefinition outMessageDef)
         {
             outMessageDef = _deletePromptDefinition;
-            // The body is filled only while the text is empty, so the first room name inserted
-            // stays for later prompts from this entry.
-            if (string.IsNullOrEmpty(outMessageDef.bodyText))
-            {
-                // Replaces the %room_name% placeholder in the localized body with the template's
-                // name.
-                string value = ScriptLocalization.MenuRoom.RoomDeletePromptBody.StringToTranslate.Replace("%room_name%", _templateToDelete.Data.Name);
-                outMessageDef.bodyText = value;
-            }
+            // The body is rebuilt for every prompt, so it names the template being deleted now.
+            // Replaces the %room_name% placeholder in the localized body with the template's name.
+            string value = ScriptLocalization.MenuRoom.RoomDeletePromptBody.StringToTranslate.Replace("%room_name%", _templateToDelete.Data.Name);
+            outMessageDef.bodyText = value;
         }
 
         private void CreateDeleteTemplatePrompt()
