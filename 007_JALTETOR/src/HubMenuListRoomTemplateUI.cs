@@ -81,6 +81,11 @@ namespace JALTETOR
 
         private FormatCurrencyHelper _costTextHelper;
 
+        private void Awake()
+        {
+            _costTextHelper = new FormatCurrencyHelper(CostText, false);
+        }
+
         /// <summary>
         /// The disabled flag is not used here; lock styling comes from the locked material applied
         /// in Refresh.
