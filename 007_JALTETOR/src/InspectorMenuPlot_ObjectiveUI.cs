@@ -21,6 +21,10 @@ namespace JALTETOR
 
 		public Action OnStart               = null;
 
+		// The goal text's localisation key as the prefab sets it, kept before Setup first formats
+		// the text.
+		string _goalKey                     = null;
+
 		void Awake()
 		{
 		}
@@ -60,7 +64,12 @@ namespace JALTETOR
 			int objectivesCount = plot.Objectives.ValidCount( true, !builtUp );
 			int objectivesCountMax = rewardTable.Slots.Length;
 
-			_textGoal.text = string.Format( LocalisationManager.instance.GetLocalisedString( _textGoal.text ), GameUtils.InsertDigitSeparators( rewardTable.XP ), GameUtils.InsertDigitSeparators( rewardTable.GLU ) );
+			if ( null == _goalKey )
+			{
+				_goalKey = _textGoal.text;
+			}
+
+			_textGoal.text = string.Format( LocalisationManager.instance.GetLocalisedString( _goalKey ), GameUtils.InsertDigitSeparators( rewardTable.XP ), GameUtils.InsertDigitSeparators( rewardTable.GLU ) );
 
 			// The argument markers are filled only while reward slots remain beyond the valid
 			// objectives.
