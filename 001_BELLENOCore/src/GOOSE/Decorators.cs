@@ -282,26 +282,23 @@ namespace BELLENO.Core.GOOSE
         /// <summary>
         /// Ensures that the sequence of decorators in the current state matches between a GraphDefinition and StateDefinition.
         /// </summary>
-        /// <remarks>This method checks that the order of node types in the breadth-first search lists of
-        /// the provided GraphDefinition and StateDefinition are the same.</remarks>
+        /// <remarks>This method checks that the node type stored in the blittable of this decorator and of
+        /// every decorator below it is the node's own type, and that every task below it passes its own check.</remarks>
         /// <param name="graphDefinition">The GraphDefinition containing the decorator sequence. Must not be null.</param>
         /// <param name="stateDefinition">The StateDefinition containing the decorator sequence to compare against. Must not be null and should represent the
         /// same logical state as graphDefinition.</param>
         /// <param name="bfList">A list of TaskNode objects representing the breadth-first search order to use for validation. If null, the search
         /// order defaults to the breadth-first order defined in stateDefinition.</param>
-        /// <returns>true if the order of node types in the BFS lists matches between the provided definitions.</returns>
+        /// <returns>true if no node in this subtree has a blittable that differs from the node.</returns>
         public bool CheckBlittableMismatch(GraphDefinition graphDefinition, StateDefinition stateDefinition, List<ITaskNode> bfList)
         {
             bfList ??= stateDefinition.GetBreadthFirstList();
-            var thisIdx = bfList.IndexOf(this);
-            var thisType = this.GetType();
-            // A decorator missing from the list gives index -1, and the indexer then throws before
-            // any type is compared.
-            if (thisType != bfList[thisIdx].GetType()) return false;
-            // Child results are ignored, so a mismatch below this node still returns true; only
-            // this node's own type decides the result.
+            // The stored blittable's node type is compared with the one this decorator builds
+            // now, so a serialized Blittable with a stale Type is a mismatch.
+            if (Blittable.Type != CreateBlittable(bfList).Type) return false;
+            // The first mismatch anywhere below this node decides the result.
             foreach (var child in Children)
-                child.CheckBlittableMismatch(graphDefinition, stateDefinition, bfList);
+                if (!child.CheckBlittableMismatch(graphDefinition, stateDefinition, bfList)) return false;
             return true;
         }
 

@@ -105,6 +105,20 @@ namespace Security.Tests.Core.GOOSE
 		}
 
 		[Fact]
+		public void DecoratorBlittableCheckFailsWhenANodeTypeInTheTreeIsStale()
+		{
+			var loop = new DecoratorLoop { Children = new List<ITaskNode>() };
+			var root = new DecoratorSequence { Children = new List<ITaskNode> { loop } };
+			var state = new StateDefinition { ID = 0, Name = "Run", TaskTree = root };
+			var definition = CreateDefinition("Tree");
+			root.PreprocessBlittable(definition, state, null);
+			Assert.True(root.CheckBlittableMismatch(definition, state, null));
+
+			loop.Blittable.Type = TaskNodeType.Decorator_Parallel;
+			Assert.False(root.CheckBlittableMismatch(definition, state, null));
+		}
+
+		[Fact]
 		public void TaskNodesTickThroughTheirSystemAndTheSaveRestores()
 		{
 			var previousWorld = World.DefaultGameObjectInjectionWorld;
