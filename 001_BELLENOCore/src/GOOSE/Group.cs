@@ -8,10 +8,9 @@ namespace BELLENO.Core.GOOSE
     public abstract class Group : Node
     {
         /// <summary>
-        /// Readonly and set to null here, so every member that reads GroupDefinition needs it
-        /// assigned by other means first.
+        /// Each group gets its own definition here, so its participant list is never shared.
         /// </summary>
-        public readonly GroupDefinition GroupDefinition = null;
+        public readonly GroupDefinition GroupDefinition = new GroupDefinition();
 
         public bool IsRecruiting = false;
 
