@@ -181,8 +181,12 @@ public partial class Serialiser
 
         private void EnsureCapacity(int increase)
         {
-            // A non-positive hint still adds at least 256 bytes.
+            // A non-positive hint still asks for at least 256 bytes.
             if (increase <= 0) increase = MinimumBufferSize;
+            // An array with room for the hint is kept; otherwise it grows by at least its own
+            // length, so a large write needs few copies.
+            if (increase <= _bytes.Length - _written) return;
+            increase = Math.Max(increase, _bytes.Length);
             // For example, a 5-byte array with hint 0 grows to 5 + 256 = 261. If the sum overflows
             // int and turns negative, the size is capped at ArrayMaxSize.
             var nextSize = _bytes.Length + increase < 0

@@ -144,6 +144,18 @@ namespace Security.Tests.CalviZaSerialiser
         }
 
         [Fact]
+        public void SerialiseWritesIntoTheCallersArrayWhenItHasRoom()
+        {
+            var bytes = new byte[1024];
+            var original = bytes;
+
+            NewSerialiser().Serialise(new Inner { Value = 3 }, ref bytes, out var written);
+
+            Assert.Same(original, bytes);
+            Assert.InRange(written, 1, 1024);
+        }
+
+        [Fact]
         public void SerialiseRefusesAByteArrayShorterThanFive()
         {
             var bytes = new byte[4];
