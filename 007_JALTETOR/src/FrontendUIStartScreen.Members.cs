@@ -27,6 +27,9 @@ namespace JALTETOR
 		{
 			base.Awake();
 			_anyKeyAction = new InputAction("AnyKey", InputActionType.Button, "<Keyboard>/anyKey");
+			// The prompt names the control this action is bound to on the keyboard; with no
+			// keyboard it names none.
+			InstanceFinder.ControllerDisplay.ControlNames[ControlKey.UIDefaultOK] = Keyboard.current?.anyKey.displayName;
 			_anyKeyAction.performed += context =>
 			{
 				// A press is taken while the screen is open and shows its key prompt, which the

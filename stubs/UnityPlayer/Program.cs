@@ -7,6 +7,7 @@ using App = BELLENO.Core.App;
 using GameMode = BELLENO.Core.GameMode;
 using Unity.Entities;
 using UnityEngine;
+using UnityEngine.InputSystem;
 using Stopwatch = System.Diagnostics.Stopwatch;
 
 namespace UnityPlayer
@@ -67,6 +68,9 @@ namespace UnityPlayer
         /// </summary>
         public static World Start()
         {
+            // The user's keyboard is there before the first scene.
+            if (Keyboard.current == null)
+                InputSystem.AddDevice<Keyboard>();
             RunLoadHooks(RuntimeInitializeLoadType.BeforeSceneLoad);
             World world = DefaultWorldInitialization.Initialize("Default World");
             GameScene.Load();

@@ -20,7 +20,7 @@ namespace UnityEngine.InputSystem
                 string keyName = key.ToString();
                 _keys[(int)key] = Add(new KeyControl(key, char.ToLowerInvariant(keyName[0]) + keyName.Substring(1)));
             }
-            anyKey = Add(new ButtonControl("anyKey"));
+            anyKey = Add(new ButtonControl("anyKey") { displayName = "Any Key" });
         }
 
         /// <summary>Pressed while any key is: InputState.Change sets it with each key.</summary>

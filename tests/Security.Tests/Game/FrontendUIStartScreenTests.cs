@@ -1,21 +1,23 @@
 using JALTETOR;
 using UnityEngine;
+using UnityEngine.InputSystem;
 using Xunit;
 
 namespace Security.Tests.Game
 {
-	/// <summary>The start screen's key prompt follows the device the confirm control belongs to.</summary>
+	/// <summary>The start screen's key prompt follows the device its key is bound to.</summary>
 	public class FrontendUIStartScreenTests
 	{
 		[Fact]
-		public void AKeyboardAndMouseControlShowsTheKeyboardPrompt()
+		public void WithAKeyboardTheStartScreenShowsTheKeyboardPrompt()
 		{
 			ControllerDisplay previous = InstanceFinder.ControllerDisplay;
 			var screenObject = new GameObject("StartScreen");
 			try
 			{
 				InstanceFinder.ControllerDisplay = new ControllerDisplay();
-				InstanceFinder.ControllerDisplay.ControlNames[ControlKey.UIDefaultOK] = "LeftButton";
+				if (Keyboard.current == null)
+					InputSystem.AddDevice<Keyboard>();
 				FrontendUIStartScreen screen = screenObject.AddComponent<FrontendUIStartScreen>();
 				screen._anyKeyController = new GameObject("AnyKeyController");
 				screen._anyKeyKBM = new GameObject("AnyKeyKBM");
