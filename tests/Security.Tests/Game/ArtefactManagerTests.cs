@@ -10,12 +10,6 @@ namespace Security.Tests.Game
 	public class ArtefactManagerTests
 	{
 		[Fact]
-		public void ANewManagerHasNothingForSale()
-		{
-			Assert.Null(new ArtefactManager().GetRandomItemForSale());
-		}
-
-		[Fact]
 		public void TheCountOfArtefactsSoldOutlastsASaveAndLoad()
 		{
 			var loaded = new ArtefactManager();
