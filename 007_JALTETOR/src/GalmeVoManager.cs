@@ -374,9 +374,9 @@ namespace JALTETOR
             request.Timeout(connectionInfo.timeout);
             request.AddBody(loginRequest);
             yield return request.SendWebRequest();
-            // Only Fail records an analytics event; NotConnected shows the network error message.
-            // Every non-success status drops to Offline, and no path raises OnLoginFailed. A refused
-            // saved token is first refreshed with the saved refresh token, which verifies the new one.
+            // Only Fail records an analytics event and raises OnLoginFailed; NotConnected shows the
+            // network error message. Every non-success status drops to Offline. A refused saved
+            // token is first refreshed with the saved refresh token, which verifies the new one.
             switch (request.Response.Status)
             {
                 case ResponseStatus.Success:
@@ -392,7 +392,11 @@ namespace JALTETOR
                             yield break;
                         }
                     }
+                    // A refreshed token that failed its check was reported by VerifyTokenCoroutine.
+                    bool reported = _state == State.Offline;
                     state = State.Offline;
+                    if (!reported)
+                        OnLoginFailed?.Invoke();
                     yield break;
                 case ResponseStatus.NotConnected:
                     state = State.Offline;

@@ -135,6 +135,19 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
+		public void ARefusedPasswordReportsTheFailedLogin()
+		{
+			GalmeVoManager galmeVo = Start();
+			bool failed = false;
+			galmeVo.OnLoginFailed += () => failed = true;
+
+			galmeVo.TryLogin("alice", "wrong");
+			Pump(() => !galmeVo.IsBusy);
+
+			Assert.True(failed);
+		}
+
+		[Fact]
 		public void TheTitleLoginSignsInWithTheSavedToken()
 		{
 			string token = SignIn("secret").userToken;
