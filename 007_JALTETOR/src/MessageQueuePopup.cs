@@ -314,10 +314,11 @@ namespace JALTETOR
 					if (message.persist)
 					{
 						// For a carried message, close is reported before the clone is made and
-						// opened. The clone's widget is not stored on the message.
+						// opened. The clone becomes the message's widget.
 						OnCloseMessage?.Invoke(message);
 						var widget = UnityEngine.Object.Instantiate(message.UIInstance.gameObject).GetComponent<MessagePopupUI>();
 						widget.transform.SetParent(_canvasTransform, false);
+						message.UIInstance = widget;
 						OnOpenMessage?.Invoke(message);
 					}
 				}

@@ -39,6 +39,32 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
+		public void AMessageKeptThroughALoadStaysOnScreenOnceTheLevelsWidgetIsGone()
+		{
+			MessageQueuePopup previous = MessageQueuePopup.CurrentMessageQueue;
+			var widget = new GameObject("Popup");
+			MessagePopup message = new MessagePopup();
+			try
+			{
+				MessageQueuePopup queue = MessageQueuePopup.Create();
+				queue.SetInLevel(true);
+				message.SetDefinition(new MessagePopupDefinition { headerText = "Kept", persist = true });
+				message.UIInstance = widget.AddComponent<MessagePopupUI>();
+				queue.Push(message);
+				queue.SetDuringLoading(true);
+				queue.SetDuringLoading(false);
+
+				Object.DestroyImmediate(widget);
+				Assert.True(queue.HasVisibleMessages());
+			}
+			finally
+			{
+				typeof(MessageQueuePopup).GetProperty(nameof(MessageQueuePopup.CurrentMessageQueue)).SetValue(null, previous);
+				if (message.UIInstance != null) Object.Destroy(message.UIInstance.gameObject);
+			}
+		}
+
+		[Fact]
 		public void ClosingAQueuedMessageLeavesTheOneOnScreen()
 		{
 			MessageQueuePopup previous = MessageQueuePopup.CurrentMessageQueue;
