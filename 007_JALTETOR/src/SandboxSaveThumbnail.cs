@@ -135,13 +135,12 @@ public class SandboxSaveThumbnail : UIButton
 		{
 			base.SetText((!base.interactable) ? new GameStringValue(GlobalStringTable.MenusPath, "HUB_SANDBOX_WARNING_NEW_VERSION_AVAILABLE") : new GameStringValue(SaveData.SandboxSaveData.UserDefinedName));
 		}
-		// This reads the warning icon's state from before this refresh, since the icon is only
-		// updated after it. The empty container and add icon therefore depend on the previous
-		// refresh's warning state.
-		_containerEmpty.SetActive(!base.interactable && !_iconWarning.activeSelf);
+		// A slot with no save shows the empty container and the add icon; a save that can't be
+		// played shows the warning icon.
+		_containerEmpty.SetActive(!base.interactable && SaveData == null);
 		_containerSaveInfo.SetActive(base.interactable);
-		_iconAdd.SetActive(!base.interactable && !_iconWarning.activeSelf);
-		_iconWarning.SetActive(!base.interactable);
+		_iconAdd.SetActive(!base.interactable && SaveData == null);
+		_iconWarning.SetActive(!base.interactable && SaveData != null);
 	}
 
 	protected override void OnDestroy()
