@@ -270,10 +270,15 @@ namespace JALTETOR {
         }
 
         /// <summary>
-        /// The Completed callback runs later; _submenuOperationHandle holds only the latest load,
-        /// so a second call before the first submenu closes loses the earlier handle.
+        /// The Completed callback runs later; a call while an earlier one is still loading or
+        /// opening its submenu is ignored. _submenuOperationHandle holds only the latest load, so
+        /// a call once the first submenu has opened, before it closes, loses the earlier handle.
         /// </summary>
         void OpenMenu<T>(AssetReferenceT<GameObject> reference, Action<T> preOpenMenu) where T : MenuBase {
+            if (_openingMenu) {
+                return;
+            }
+            _openingMenu = true;
             MenuGroup menuGroup = FindObjectOfType<MenuGroup>();
             _submenuOperationHandle = reference.LoadAssetAsync<GameObject>();
             _submenuOperationHandle.Completed += op => {
