@@ -658,8 +658,8 @@ namespace JALTETOR
 			}
 
 			// The order matters: the customisation menu must be opened before GetMenu returns it
-			// for retargeting. A null staff throws at GetComponent, and
-			// ToggleStaffCustomisationMenu passes null.
+			// for retargeting. ToggleStaffCustomisationMenu passes a null staff, which opens the
+			// menu with no staff member targeted.
 			CheckExecuteMenuToggle(() =>
 			{
 				ToggleMenu<StaffCustomisationMenu>(ESubMenu.StaffCustomisation);
@@ -668,7 +668,7 @@ namespace JALTETOR
 				
 				menu.ChangeType(CustomisationSceneController.KoaType.Staff, null);
 
-				StaffCustomisableTarget target = staff.GetComponent<StaffCustomisableTarget>();
+				StaffCustomisableTarget target = staff != null ? staff.GetComponent<StaffCustomisableTarget>() : null;
 				menu.ChangeTarget(target); 
 			});
 		}
