@@ -665,6 +665,7 @@ namespace JALTETOR
 							}
 
 							CursorManager.Instance.CommitAction(CursorAction.PACKAGE, new Vector3Int(wd, len, 0));
+							errorReason = IGridObject.PlaceItemFail.None;
 
 							return RoomObject.IterationControl.Break;
 						}

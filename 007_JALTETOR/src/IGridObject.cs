@@ -5,12 +5,13 @@ namespace JALTETOR
     /// </summary>
     public interface IGridObject
     {
-        /// <summary> Why an item could not be placed. </summary>
+        /// <summary> Why an item could not be placed; None once it is. </summary>
         public enum PlaceItemFail
         {
             Unknown,
             RoomSizeTooSmall,
-            DimensionMismatch
+            DimensionMismatch,
+            None
         }
     }
 }
