@@ -31,6 +31,7 @@ namespace JALTETOR
 			TrainingData trainingData = dataIn as TrainingData;
 			QualificationDefinition qualification = trainingData.Qualification;
 			_textName.text = qualification.DisplayName;
+			_iconOperationHandle.Reset(_icon, qualification.IconReferenceSafe);
 			_rootLocked.gameObject.SetActive(trainingData.IsLocked);
 			_rootLearned.gameObject.SetActive(trainingData.IsLearned);
 			// The missing marker shows when either an item or a room requirement is unmet.
