@@ -91,8 +91,12 @@ namespace JALTETOR
 						if (!canEvaluateRequirements)
 						{
 							// Undefined is set only when evaluation was skipped. Otherwise each
-							// widget keeps whatever state it already had.
+							// widget shows its requirement's evaluated state.
 							requirement.SetState(CourseRequirementState.Undefined, Services.LocalisationService);
+						}
+						else
+						{
+							requirement.SetState(requirementEvaluationResults.States[i], Services.LocalisationService);
 						}
 					}
 					else
