@@ -185,7 +185,7 @@ namespace JALTETOR
                 _messageError2.Root.gameObject.SetActive(value: false);
                 // Any single lock hides the time row and the start button. The message below picks
                 // the first cause in the order week, stats, square zero, already known.
-                if (wrongWeek || wrongStats || squareZeroResult || (trainingLevel == _textMaxLevelReached.text.ToNumber(0) && nextLevel <= _textMaxLevelReached.gameObject.activeSelf.AsByte()))
+                if (wrongWeek || wrongStats || squareZeroResult || QualificationDefinition.GetQualificationLevel(staff, qualificationDefinition) >= trainingLevel)
                 {
                     _textEstimatedTime.transform.parent.gameObject.SetActive(value: false);
                     if (wrongWeek)
@@ -204,7 +204,7 @@ namespace JALTETOR
                         {
                             SetMessage(_messageLocked, null, LocaleKeys.ERROR_TRAINING_QUALIFICATIONS_WRONGDATE_SQUAREZERO.Translate());
                         }
-                        else if (QualificationDefinition.GetTrainingLevelOf(qualificationDefinition).ToString() == _textMaxLevelReached.text)
+                        else if (QualificationDefinition.GetQualificationLevel(staff, qualificationDefinition) >= trainingLevel)
                         {
                             SetMessage(_messageLocked, null, LocaleKeys.ERROR_TRAINING_QUALIFICATIONS_ALREADYKNOWN.TranslateWithParams(qualificationDefinition.Name.GetLocalisedString().ToLower()));
                         }

@@ -70,6 +70,25 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
+		public void ACourseTheStaffAlreadyReachesIsLockedWhetherOrNotTheMaxLevelLabelShows()
+		{
+			var root = new GameObject("Panel");
+			var panel = Build(root, out _);
+			try
+			{
+				TMP_Text Part(string field) => (TMP_Text)typeof(TrainingMenu_QualificationInfo_Condensed).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(panel);
+				Part("_textMaxLevelReached").gameObject.SetActive(false);
+
+				panel.Set(new StaffInstance(), ScriptableObject.CreateInstance<QualificationDefinition>());
+				Assert.False(Part("_textEstimatedTime").transform.parent.gameObject.activeSelf);
+			}
+			finally
+			{
+				UnityEngine.Object.Destroy(root);
+			}
+		}
+
+		[Fact]
 		public void ALockedMessageGoesOnceAnAvailableCourseIsSet()
 		{
 			var root = new GameObject("Panel");
