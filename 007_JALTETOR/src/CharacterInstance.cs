@@ -422,11 +422,11 @@ namespace JALTETOR
         public Vector3 GetNavigablePosition()
         {
             Vector3 position = default;
-            float3 f3pos = default;
+            float3 f3pos = Position.ToFloat3();
             
             
-            // Blocks the caller until the coordinator job finishes. The result is read from f3pos
-            // after Complete.
+            // Blocks the caller until the coordinator job finishes. f3pos starts at the character's
+            // position, the one the job samples near, and is read as the result after Complete.
             HybridDatabaseManager.CallBlockOnThread(out var jobHandle, JobQueueId.COORDINATOR, "CharacterInstance.GetNavigablePosition", new Trace(0, Culture.DebugString(false), Position.ToFloat3()),
                 (queryParam) => {
                     var c = World.GetExistingSystemManaged<EntitiesReferences>();
