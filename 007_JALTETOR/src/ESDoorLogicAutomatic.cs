@@ -36,9 +36,9 @@ namespace JALTETOR
                     for (int i = 0; i < characters.Length; i++)
                     {
                         ECTransform characterTransform = transformComponents[characters[i]];
-                        // The distance is converted to cells by dividing by CELL_SIZE before the
+                        // The positions are converted to cells by dividing by CELL_SIZE before the
                         // area test.
-                        if ((Vector3.Distance(characterTransform.Position, doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInArea(doorTransform.Rotation, doorTransform.Position, area, 1f))
+                        if (((Vector3)characterTransform.Position / BELLENO.Core.Grid.GridCoord.CellSize).IsInArea(doorTransform.Rotation, doorTransform.Position / BELLENO.Core.Grid.GridCoord.CellSize, area, 1f))
                         {
                             doorLogic.TimeInitialize();
                             break;
@@ -46,7 +46,7 @@ namespace JALTETOR
                         // Capsule areas also test points offset one cell-unit above and below the
                         // character, so a character slightly off the door's height can still
                         // trigger it.
-                        if (doorLogic.detectionArea.isCapsule && ((Vector3.Distance(characterTransform.Position, doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f) || (Vector3.Distance((Vector3)characterTransform.Position + Vector3.up * (1f / BELLENO.Core.Grid.GridCoord.CellSize), doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f) || (Vector3.Distance((Vector3)characterTransform.Position + Vector3.down * (1f / BELLENO.Core.Grid.GridCoord.CellSize), doorTransform.Position) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position, area, 1f)))
+                        if (doorLogic.detectionArea.isCapsule && (((Vector3)characterTransform.Position / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position / BELLENO.Core.Grid.GridCoord.CellSize, area, 1f) || (((Vector3)characterTransform.Position + Vector3.up * (1f / BELLENO.Core.Grid.GridCoord.CellSize)) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position / BELLENO.Core.Grid.GridCoord.CellSize, area, 1f) || (((Vector3)characterTransform.Position + Vector3.down * (1f / BELLENO.Core.Grid.GridCoord.CellSize)) / BELLENO.Core.Grid.GridCoord.CellSize).IsInCapsuleArea(doorTransform.Rotation, doorTransform.Position / BELLENO.Core.Grid.GridCoord.CellSize, area, 1f)))
                         {
                             doorLogic.TimeInitialize();
                             break;
