@@ -47,6 +47,14 @@ namespace JALTETOR
                 print($"[ESJobHaunting] - Entity {attributes.characterId.id} add bonus {hauntedRoom.BonusHaunting * deltaTime} for staying on a haunted room {hauntedRoom.roomID}. Mood = {mood}");
 
             }).WithoutBurst().Run();
+
+            // An ended haunting stops and its effects go, as when its room is removed; a room listed
+            // twice is stopped again harmlessly.
+            foreach (HauntedRoom endedHaunting in endedHauntings)
+            {
+                hauntedManager.StopHaunting(endedHaunting);
+                endedHaunting.Destroy();
+            }
         }
     }
 }

@@ -1,4 +1,7 @@
+using System.Collections.Generic;
+using System.Reflection;
 using BELLENO.Core;
+using BELLENO.Core.Entities;
 using JALTETOR;
 using UnityEngine;
 using Xunit;
@@ -6,7 +9,7 @@ using Xunit;
 namespace Security.Tests.Game
 {
 	/// <summary>
-	/// A haunting written to a save and read back.
+	/// A haunting written to a save and read back, and a haunting that a character's full mood ends.
 	/// </summary>
 	public class HauntedRoomTests
 	{
@@ -20,6 +23,31 @@ namespace Security.Tests.Game
 			loaded.Load(ref saveData, new ManagedEntityDictionary());
 
 			Assert.Equal(2.5f, loaded.Level);
+		}
+
+		[Fact]
+		public void AHauntingEndsWhenACharactersMoodInItIsFull()
+		{
+			var manager = new HauntedRoomManager();
+			var world = new Unity.Entities.World("Haunting");
+			try
+			{
+				var room = new RoomInstance { ID = 5 };
+				var haunted = (Dictionary<RoomInstance, HauntedRoom>)typeof(HauntedRoomManager).GetField("_hauntedRooms", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager);
+				haunted.Add(room, new HauntedRoom(room, ScriptableObject.CreateInstance<HauntedRoomDefinition>()));
+				var character = world.EntityManager.CreateEntity();
+				world.EntityManager.AddComponentData(character, new ECManagedEntityRef());
+				world.EntityManager.AddComponentData(character, new ECCharacterAttributes { currentRoomId = 5, mood = 1f });
+
+				world.CreateSystem<ESJobHaunting>().Update();
+
+				Assert.False(manager.TryGetHauntedRoom(room, out _));
+			}
+			finally
+			{
+				world.Dispose();
+				manager.Destroy();
+			}
 		}
 	}
 }
