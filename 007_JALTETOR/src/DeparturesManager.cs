@@ -95,9 +95,9 @@ public class DeparturesManager : MustCallDestroy, IGameSystemUpdate, IGameSystem
         }
         continue;
       }
-      // The definition comes from a method already in the list for this entity, so loading relies
-      // on the methods having been set up beforehand.
-      DepartureMethodDefinition methodByItemId = _methods.Find(x => x.Entity.Equals(managed.Entity))?.Definition;
+      // The definition is the loaded item's own departure method, so each saved method is made
+      // again for its item even when the list starts empty.
+      DepartureMethodDefinition methodByItemId = managed.Definition.Build.DepartureMethod;
       if (methodByItemId == null)
       {
         Mod.Error($"Unable to find departure method <color=white>{method.ItemID}</color>");
