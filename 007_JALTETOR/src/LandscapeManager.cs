@@ -681,13 +681,13 @@ namespace JALTETOR
 			// Only the layer-sorted brushes are touched, not _brushes.
 			foreach (LandscapeBrush brushLayer in _brushListSortedByLayer)
 			{
-				// In Splat, BELLENO_SPLAT is always switched off and the interior shown. In Place
+				// In Splat, BELLENO_SPLAT is switched on and the interior shown. In Place
 				// mode, layers marked DebugOnly hide their interior, and BELLENO_BULLDOZE keeps
 				// whatever state it had.
 				if (PlaceTool == Tool.Splat)
 				{
 					brushLayer.ShowInterior = true;
-					brushLayer.Material.SetKeyword(new LocalKeyword(brushLayer.Material.shader, "BELLENO_SPLAT"), false);
+					brushLayer.Material.SetKeyword(new LocalKeyword(brushLayer.Material.shader, "BELLENO_SPLAT"), true);
 					
 					if (PlaceMode == Mode.Place)
 					{
@@ -703,9 +703,10 @@ namespace JALTETOR
 				}
 				else
 				{
-					// Outside Splat, the interior is always shown and BELLENO_BULLDOZE simply
-					// follows the mode.
+					// Outside Splat, BELLENO_SPLAT is switched off, the interior is always shown
+					// and BELLENO_BULLDOZE simply follows the mode.
 					brushLayer.ShowInterior = true;
+					brushLayer.Material.SetKeyword(new LocalKeyword(brushLayer.Material.shader, "BELLENO_SPLAT"), false);
 					
 					if (PlaceMode == Mode.Place)
 					{
