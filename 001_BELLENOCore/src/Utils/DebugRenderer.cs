@@ -6,7 +6,8 @@ namespace BELLENO.Core.Utils
 
 	/// <summary>
 	/// Collects queued debug shapes into separate lists for depth-tested and non-depth-tested lines
-	/// and triangles, plus text. Each entry records the time it was queued.
+	/// and triangles, plus text. Each entry records the time it was queued, and is dropped once its
+	/// duration has passed when the next entry joins its list.
 	/// </summary>
 	public static class DebugRenderer
 	{
@@ -24,6 +25,7 @@ namespace BELLENO.Core.Utils
 
         public static void AddText( string text, Vector3 positon, Color color, float duration = 0.0f )
         {
+            _textData.RemoveAll(data => data.Expired);
             _textData.Add(new TextData(text, positon, color, duration));
         }
 
@@ -31,10 +33,12 @@ namespace BELLENO.Core.Utils
         {
             if ( depthTest )
             {
+                _trisZOn.RemoveAll(data => data.Expired);
                 _trisZOn.Add(new TriData(p0, p1, p2, color, duration));
             }
             else
             {
+                _trisZOff.RemoveAll(data => data.Expired);
                 _trisZOff.Add(new TriData(p0, p1, p2, color, duration));
             }
         }
@@ -43,10 +47,12 @@ namespace BELLENO.Core.Utils
         {
             if ( depthTest )
             {
+                _linesZOn.RemoveAll(data => data.Expired);
                 _linesZOn.Add(new LineData(start, end, color, duration));
             }
             else
             {
+                _linesZOff.RemoveAll(data => data.Expired);
                 _linesZOff.Add(new LineData(start, end, color, duration));
             }
         }
@@ -62,6 +68,8 @@ namespace BELLENO.Core.Utils
 
             float _startTime;
             float _duration;
+
+            public bool Expired => Time.unscaledTime > _startTime + _duration;
 
             GUIContent _content;
 
@@ -85,6 +93,8 @@ namespace BELLENO.Core.Utils
             float _startTime;
             float _duration;
 
+            public bool Expired => Time.unscaledTime > _startTime + _duration;
+
             public LineData(Vector3 start, Vector3 end, Color color, float duration)
             {
                 _color = color;
@@ -104,6 +114,8 @@ namespace BELLENO.Core.Utils
 
             float _startTime;
             float _duration;
+
+            public bool Expired => Time.unscaledTime > _startTime + _duration;
 
             public TriData(Vector3 p0, Vector3 p1, Vector3 p2, Color color, float duration)
             {
