@@ -74,8 +74,8 @@ namespace JALTETOR
 		}
 
 		/// <summary>
-		/// Clears every construction and effect state before the base teardown, so a reused
-		/// instance starts at zero scale with no effect.
+		/// Clears every construction and effect state and frees the effect's material copies before
+		/// the base teardown, so a reused instance starts at zero scale with no effect.
 		/// </summary>
 		public override void Destroy()
 		{
@@ -91,6 +91,7 @@ namespace JALTETOR
 			this._wallEffectScalingWallsOnly = false;
 			this._constructionWallScaleTarget = 0f;
 			this._constructionWallScale = 0f;
+			this.DestroyEffectMaterials();
 			base.Destroy();
 		}
 
@@ -216,10 +217,11 @@ namespace JALTETOR
 			else
 			{
 				// Corner and wall-item cleanup run only when effect materials were applied. The
-				// floor and wall materials are then reset from the containers, and a rebuild is
-				// queued.
+				// floor and wall materials are then reset from the containers, the effect copies
+				// are destroyed, and a rebuild is queued.
 				this.CleanupBuildEffectMaterials();
 				this.UpdateMaterials();
+				this.DestroyEffectMaterials();
 				this.SetNeedsRebuild();
 			}
 		}
@@ -371,9 +373,11 @@ namespace JALTETOR
 		private Material CreateMaterialForEffect(Material mat, Transform transform, float floorHeight)
 		{
 			// The copy leaves the source material untouched. HideAndDontSave keeps the copy out of
-			// the hierarchy and scene saves. Its render queue follows the chunk queue that
+			// the hierarchy and scene saves, so it is kept in _effectMaterials until
+			// DestroyEffectMaterials frees it. Its render queue follows the chunk queue that
 			// SetUseConstructionEffect recorded.
 			Material material = new Material(mat);
+			this._effectMaterials.Add(material);
 			material.hideFlags |= HideFlags.HideAndDontSave;
 			material.enableInstancing = true;
 			material.renderQueue = this._effectMaterialMap.RenderQueue;
@@ -387,6 +391,15 @@ namespace JALTETOR
 			material.SetTexture("_NormalBlendTex", CornerFlowMaterialUtil.NormalBlendTexture);
 			material.SetFloat("_UseBlendNormalMap", 0f);
 			return material;
+		}
+
+		private void DestroyEffectMaterials()
+		{
+			foreach (Material effectMaterial in this._effectMaterials)
+			{
+				UnityEngine.Object.Destroy(effectMaterial);
+			}
+			this._effectMaterials.Clear();
 		}
 
 		public void SetWallMeshContainerHeightOffset(float offsetY)
@@ -1180,6 +1193,8 @@ namespace JALTETOR
 		private AsyncOperationHandle<Texture2D> _overrideWallExternalTextureOperationHandle;
 
 		private List<Material> _tempMaterials = new List<Material>();
+
+		private List<Material> _effectMaterials = new List<Material>();
 
 		private bool matsApplied;
 	}
