@@ -11,7 +11,7 @@ namespace JALTETOR
     {
         /// <summary>
         /// Each frame, characters standing in a room haunted for them get a mood bonus scaled by
-        /// frame time; the mood is only computed here, never written back to the attributes.
+        /// frame time, written back to their attributes.
         /// </summary>
         protected override void OnUpdate()
         {
@@ -27,7 +27,7 @@ namespace JALTETOR
             // reaches 1, so the same room can appear more than once.
             List<HauntedRoom> endedHauntings = new List<HauntedRoom>(HauntedRoomManager.I.hauntings.Count);
 
-            Entities.ForEach((in ECManagedEntityRef entityRef, in ECCharacterAttributes attributes) =>
+            Entities.ForEach((in ECManagedEntityRef entityRef, ref ECCharacterAttributes attributes) =>
             {
 
                 HauntedRoom hauntedRoom = default;
@@ -37,6 +37,7 @@ namespace JALTETOR
                 // Clamped to 0..1, e.g. mood 0.9 plus bonus 2 at deltaTime 0.1 gives 1.0, ending
                 // that haunting.
                 float mood = Mathf.Clamp01(attributes.mood + hauntedRoom.BonusHaunting * deltaTime);
+                attributes.mood = mood;
 
                 if (mood >= 1.0f)
                 {

@@ -9,7 +9,7 @@ using Xunit;
 namespace Security.Tests.Game
 {
 	/// <summary>
-	/// A haunting written to a save and read back, and a haunting that a character's full mood ends.
+	/// A haunting written to a save and read back, and a haunting that raises a character's mood and ends once it is full.
 	/// </summary>
 	public class HauntedRoomTests
 	{
@@ -26,7 +26,7 @@ namespace Security.Tests.Game
 		}
 
 		[Fact]
-		public void AHauntingEndsWhenACharactersMoodInItIsFull()
+		public void AHauntingRaisesACharactersMoodAndEndsOnceItIsFull()
 		{
 			var manager = new HauntedRoomManager();
 			var world = new Unity.Entities.World("Haunting");
@@ -34,13 +34,17 @@ namespace Security.Tests.Game
 			{
 				var room = new RoomInstance { ID = 5 };
 				var haunted = (Dictionary<RoomInstance, HauntedRoom>)typeof(HauntedRoomManager).GetField("_hauntedRooms", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(manager);
-				haunted.Add(room, new HauntedRoom(room, ScriptableObject.CreateInstance<HauntedRoomDefinition>()));
+				var definition = ScriptableObject.CreateInstance<HauntedRoomDefinition>();
+				definition.CharacterAttributes = new[] { new HauntedRoomDefinition.EffectedAttribute { Attribute = EAttribute.Happiness, Rate = 1f } };
+				haunted.Add(room, new HauntedRoom(room, definition));
+				world.SetTime(new Unity.Core.TimeData(0, 0.25f));
 				var character = world.EntityManager.CreateEntity();
 				world.EntityManager.AddComponentData(character, new ECManagedEntityRef());
-				world.EntityManager.AddComponentData(character, new ECCharacterAttributes { currentRoomId = 5, mood = 1f });
+				world.EntityManager.AddComponentData(character, new ECCharacterAttributes { currentRoomId = 5, mood = 0.75f });
 
 				world.CreateSystem<ESJobHaunting>().Update();
 
+				Assert.Equal(1f, world.EntityManager.GetComponentData<ECCharacterAttributes>(character).mood);
 				Assert.False(manager.TryGetHauntedRoom(room, out _));
 			}
 			finally
