@@ -637,16 +637,16 @@ namespace JALTETOR
                 }
             }
 
-            // Zero or negative crowd time turns avoidance off. Positive crowd time restores the
-            // configured avoidance, clears the crowd time and starts 3 seconds of ghosting.
+            // Zero or negative crowd time keeps the configured avoidance. Positive crowd time turns
+            // avoidance off, clears the crowd time and starts 3 seconds of ghosting.
             if (BlockedByCrowdTime <= 0.0f)
             {
-                NavMeshAgent_obstacleAvoidanceType = ObstacleAvoidanceType.NoObstacleAvoidance;
+                NavMeshAgent_obstacleAvoidanceType = AvoidanceType;
                 Dirty |= NavPathDirty.ObstacleAvoidanceType;
             }
             else
             {
-                NavMeshAgent_obstacleAvoidanceType = AvoidanceType;
+                NavMeshAgent_obstacleAvoidanceType = ObstacleAvoidanceType.NoObstacleAvoidance;
                 Dirty |= NavPathDirty.ObstacleAvoidanceType;
 
                 BlockedByCrowdTime = 0.0f;

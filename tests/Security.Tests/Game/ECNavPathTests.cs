@@ -5,7 +5,8 @@ using Xunit;
 namespace Security.Tests.Game
 {
 	/// <summary>
-	/// An agent that arrives turns to its end rotation for TimeToRotate before it has reached its target.
+	/// An agent that arrives turns to its end rotation for TimeToRotate before it has reached its target,
+	/// and one that the crowd does not block keeps its configured avoidance.
 	/// </summary>
 	public class ECNavPathTests
 	{
@@ -20,6 +21,16 @@ namespace Security.Tests.Game
 
 			path.Update(11.5f, 1.0f, 1.0f, float3.zero);
 			Assert.True(path.ReachedTarget);
+		}
+
+		[Fact]
+		public void AnAgentNotBlockedByTheCrowdKeepsItsAvoidance()
+		{
+			var highQuality = (UnityEngine.AI.ObstacleAvoidanceType)4;
+			var path = new ECNavPath { IsPathReady = true, CachedIsOnNavMesh = true, NavMeshAgent_enabled = true, AvoidanceType = highQuality, NavMeshAgent_obstacleAvoidanceType = highQuality };
+
+			path.Update(1.0f, 0.1f, 0.1f, float3.zero);
+			Assert.Equal(highQuality, path.NavMeshAgent_obstacleAvoidanceType);
 		}
 	}
 }
