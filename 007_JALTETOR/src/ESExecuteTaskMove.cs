@@ -275,25 +275,20 @@ namespace JALTETOR
                     control.Abort(graphEntity, vectorVars, floatVars, entityVars);
                     return;
                 }
-                cfeArea[cfeRoom[occupant.RoomEntity].FloorArea].GetRandomPosition();
-                moved = true;
+            }
+            // A false result from Run means the move could not go ahead, so the task is
+            // aborted. On true, the graph's transition event, if present, is started.
+            moved = task.Run(fixedDeltaTime, transform, occupant, navAgent, vectorVars, floatVars, entityVars, TransitionBlittable.t(graph.EventQueue), cfeRoom, cfeArea,
+                             cfeTransform, cfeEnterRoom, canUseRoom);
+            if (moved)
+            {
+                TransitionBlittable.t(graph.EventQueue)?.Start();
             }
             else
             {
-                // A false result from Run means the move could not go ahead, so the task is
-                // aborted. On true, the graph's transition event, if present, is started.
-                moved = task.Run(fixedDeltaTime, transform, occupant, navAgent, vectorVars, floatVars, entityVars, TransitionBlittable.t(graph.EventQueue), cfeRoom, cfeArea,
-                                 cfeTransform, cfeEnterRoom, canUseRoom);
-                if (moved)
-                {
-                    TransitionBlittable.t(graph.EventQueue)?.Start();
-                }
-                else
-                {
-                    control.CompleteIndex = graph.CurrentTaskIndex;
-                    control.Abort(graphEntity, vectorVars, floatVars, entityVars);
-                    return;
-                }
+                control.CompleteIndex = graph.CurrentTaskIndex;
+                control.Abort(graphEntity, vectorVars, floatVars, entityVars);
+                return;
             }
             // Reaching this point means the task moved and is now marked running (index 2) and not
             // finished.
