@@ -25,37 +25,6 @@ namespace JALTETOR
 			this._joins.Clear();
 			this._created.Clear();
 			Entities.ForEach((Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBControlTask> taskControls, in DynamicBuffer<EDBTaskGetGroup> tasks) => {
-				// Creations queued by an earlier entity in this same pass are done here, before
-				// this entity's tasks, so its lookups below can find them.
-				foreach (ESExecuteTaskGetGroup.DelayedGroupCreate delayedGroupCreate in this._creates)
-				{
-					graph.TryGetForPause(delayedGroupCreate.Creator, false, out bool creatorPaused);
-					ActivitySubGroup createdSubGroup = new ActivitySubGroup();
-					ActivitySubGroup.Create(ref createdSubGroup, delayedGroupCreate.Definition, delayedGroupCreate.Creator, delayedGroupCreate.AssociatedItem, graph.Lock(creatorPaused));
-					// A queued join is recorded so a later task with the same receiver uses the
-					// new group instead of searching again.
-					if (delayedGroupCreate.Join)
-					{
-						this._joins.Add(new ESExecuteTaskGetGroup.DelayedJoin
-						{
-							Actor = delayedGroupCreate.StoreCreated.Component.Node,
-							Group = createdSubGroup.Group
-						});
-					}
-					if (delayedGroupCreate.StoreCreated.IsNotNull)
-					{
-						delayedGroupCreate.StoreCreated.InitialiseWithGraph(ref graph, createdSubGroup.Group);
-					}
-					if (delayedGroupCreate.Parent == null)
-					{
-						createdSubGroup.Group.AddToWorld(ref graph);
-					}
-					else
-					{
-						createdSubGroup.Group.AddToParent(ref graph, delayedGroupCreate.Parent);
-					}
-					this._created.Add(createdSubGroup);
-				}
 				DynamicBuffer<EDBTaskGetGroup> taskBuffer = tasks;
 				for (int t = 0; t < taskBuffer.Length; t++)
 				{
@@ -98,9 +67,9 @@ namespace JALTETOR
 											Join = true,
 											StoreCreated = default(EntityBlittable)
 										});
-										// The group is only queued here; it is created when a
-										// later entity runs this loop. This task still starts now,
-										// with Group still null.
+										// The group is only queued here; it is created in this
+										// graph once its tasks have run, and this task is not
+										// started in this pass.
 										continue;
 									}
 									Debug.LogError("Could not find sub-group definition or entity group entity");
@@ -191,6 +160,38 @@ namespace JALTETOR
 					graph.TransitionTo(task.KeepRunningIfComplete);
 					this.Start(graphEntity, ref task, ref taskControls.ElementAt(task.IdxInGraph), ref graph.Transition);
 				}
+				// Creations queued by this entity's tasks are done here, in its own graph, once its
+				// tasks have run, and are then cleared so no later entity does them again.
+				foreach (ESExecuteTaskGetGroup.DelayedGroupCreate delayedGroupCreate in this._creates)
+				{
+					graph.TryGetForPause(delayedGroupCreate.Creator, false, out bool creatorPaused);
+					ActivitySubGroup createdSubGroup = new ActivitySubGroup();
+					ActivitySubGroup.Create(ref createdSubGroup, delayedGroupCreate.Definition, delayedGroupCreate.Creator, delayedGroupCreate.AssociatedItem, graph.Lock(creatorPaused));
+					// A queued join is recorded so a later task with the same receiver uses the
+					// new group instead of searching again.
+					if (delayedGroupCreate.Join)
+					{
+						this._joins.Add(new ESExecuteTaskGetGroup.DelayedJoin
+						{
+							Actor = delayedGroupCreate.StoreCreated.Component.Node,
+							Group = createdSubGroup.Group
+						});
+					}
+					if (delayedGroupCreate.StoreCreated.IsNotNull)
+					{
+						delayedGroupCreate.StoreCreated.InitialiseWithGraph(ref graph, createdSubGroup.Group);
+					}
+					if (delayedGroupCreate.Parent == null)
+					{
+						createdSubGroup.Group.AddToWorld(ref graph);
+					}
+					else
+					{
+						createdSubGroup.Group.AddToParent(ref graph, delayedGroupCreate.Parent);
+					}
+					this._created.Add(createdSubGroup);
+				}
+				this._creates.Clear();
 				graph.FinishSubgraph(true);
 			}).WithoutBurst().Run();
 		}
