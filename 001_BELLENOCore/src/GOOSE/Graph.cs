@@ -377,9 +377,8 @@ namespace BELLENO.Core.GOOSE
             // The action hash is read when the event is raised, tying the event to the state
             // active at that moment.
             var actionHash                  = Definition.ActiveState.ActionHash;
-            var ecGraphQuery                = Node.World.MDomain.Query<ECGraph>();
-            // Only the first ECGraph found receives the event, whatever entity it is on.
-            foreach (var ecGraph in ecGraphQuery)
+            // The event goes to the ECGraph on this graph's own entity.
+            if (Node.World.MDomain.EntityManager.TryGetComponentData(Entity, out ECGraph ecGraph))
             {
                 var ecEventQueue           = ecGraph.EventQueue;
                 ecEventQueue.TriggerQueue.Enqueue(new TriggerEvent
@@ -390,7 +389,7 @@ namespace BELLENO.Core.GOOSE
                 });
                 return;
             }
-            // Reached only when the query is empty.
+            // Reached only when this graph's entity has no ECGraph.
             throw new NullReferenceException("[GOOSE] No ECGraph instance was found in the world.");
         }
 

@@ -14,7 +14,8 @@ namespace Security.Tests.Core.GOOSE
 {
 	/// <summary>
 	/// A graph entity runs its active state's task nodes through their task system, and its
-	/// save restores onto another graph entity of the same definition only.
+	/// save restores onto another graph entity of the same definition only. An event triggered on a
+	/// graph reaches that graph's own queue.
 	/// </summary>
 	public class GraphRuntimeTests
 	{
@@ -116,6 +117,34 @@ namespace Security.Tests.Core.GOOSE
 
 			loop.Blittable.Type = TaskNodeType.Decorator_Parallel;
 			Assert.False(root.CheckBlittableMismatch(definition, state, null));
+		}
+
+		[Fact]
+		public void AnEventReachesTheGraphItIsTriggeredOn()
+		{
+			var previousWorld = World.DefaultGameObjectInjectionWorld;
+			var world = new World("GOOSE events");
+			World.DefaultGameObjectInjectionWorld = world;
+			try
+			{
+				var entityManager = world.EntityManager;
+				var definition = CreateDefinition("Listener");
+				var other = CreateGraphEntity(entityManager, definition);
+				var entity = CreateGraphEntity(entityManager, definition);
+				var graph = new Graph(new TestNode(), entity);
+				graph.Initialize(definition);
+				graph.SetState(0, ref entityManager.GetComponentDataRW<ECGraph>(entity).ValueRW);
+
+				graph.TriggerEvent(5, false, null);
+
+				Assert.Empty(entityManager.GetComponentData<ECGraph>(other).EventQueue.TriggerQueue);
+				Assert.Equal(5, entityManager.GetComponentData<ECGraph>(entity).EventQueue.TriggerQueue.Single().EventHash);
+			}
+			finally
+			{
+				World.DefaultGameObjectInjectionWorld = previousWorld;
+				world.Dispose();
+			}
 		}
 
 		[Fact]
