@@ -358,15 +358,15 @@ namespace BELLENO.Core.GOOSE
         /// <summary>
         /// Trigger an event in the graph. This event will be added to an internal event queue and processed in the next StaticUpdate. 
         /// </summary>
-        /// <param name="ev">Event hash string to push to the graph as a query-by-value correspondingly, i.e.: the out-slot event named "complete" can be triggered with "complete".GetHashCode()</param>
+        /// <param name="ev">Event hash string to push to the graph as a query-by-value correspondingly, i.e.: the out-slot event named "complete" can be triggered with "complete".GetStableHash()</param>
         /// <param name="highPriority">flag indicating if the event is high priority</param>
         /// <param name="commandBuffer">An optional command buffer to use to
         /// buffer changes as nodes are destroyed (necessary when removing childNodes)</param>
         public void TriggerEvent(string ev, bool highPriority, EntityCommandBuffer? commandBuffer)
         {
-            // string.GetHashCode gives the key, so the sender and the hash tables must be built in
-            // the same process; the value is not stable across runs on every runtime.
-            TriggerEvent(ev.GetHashCode(), highPriority, commandBuffer);
+            // The stable hash gives the key, the same one the graph's transitions hash their event
+            // names with, on every run.
+            TriggerEvent(ev.GetStableHash(), highPriority, commandBuffer);
         }
         
         /// <summary>

@@ -15,7 +15,7 @@ namespace Security.Tests.Core.GOOSE
 	/// <summary>
 	/// A graph entity runs its active state's task nodes through their task system, and its
 	/// save restores onto another graph entity of the same definition only. An event triggered on a
-	/// graph reaches that graph's own queue.
+	/// graph reaches that graph's own queue, named as its transitions name it.
 	/// </summary>
 	public class GraphRuntimeTests
 	{
@@ -139,6 +139,10 @@ namespace Security.Tests.Core.GOOSE
 
 				Assert.Empty(entityManager.GetComponentData<ECGraph>(other).EventQueue.TriggerQueue);
 				Assert.Equal(5, entityManager.GetComponentData<ECGraph>(entity).EventQueue.TriggerQueue.Single().EventHash);
+
+				// An event triggered by name carries the hash of the transitions it raises.
+				graph.TriggerEvent("done", false, null);
+				Assert.Equal(new TransitionDefinition { Event = "done" }.CreateBlittable(definition).EventHash, entityManager.GetComponentData<ECGraph>(entity).EventQueue.TriggerQueue.Last().EventHash);
 			}
 			finally
 			{
