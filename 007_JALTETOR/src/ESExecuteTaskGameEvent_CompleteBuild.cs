@@ -72,18 +72,17 @@ namespace JALTETOR
 		[CompilerGenerated]
 		private void TickTasks(Entity graphEntity, ref ECGraph graph, ref DynamicBuffer<EDBTaskGameEvent_CompleteBuild> tasks, ref DynamicBuffer<EDBControlTask> taskControls)
 		{
-			// Tasks and taskControls are indexed in parallel, so both buffers must hold the same
-			// number of elements.
+			// Each task's control is the one at the task's own place in the graph, IdxInGraph.
 			for (int i = 0; i < tasks.Length; i++)
 			{
 				EDBTaskGameEvent_CompleteBuild task = tasks[i];
-				EDBControlTask control = taskControls[i];
+				EDBControlTask control = taskControls[task.IdxInGraph];
 				TransitionBlittable transition = default(TransitionBlittable);
 				Tick(graphEntity, ref task, ref control, ref transition);
 				// Elements are copied out of the buffers, so the edited copies must be written
 				// back or the tick's changes are lost.
 				tasks[i] = task;
-				taskControls[i] = control;
+				taskControls[task.IdxInGraph] = control;
 				SetTransition(graphEntity, ref graph, transition);
 			}
 		}
