@@ -293,7 +293,9 @@ namespace JALTETOR
             NavMeshAgent_pathPending = agentWrapper.PathPending;
             NavMeshAgent_pathEndPosition = agentWrapper.PathEndPosition;
             NavMeshAgent_stoppingDistance = agentWrapper.StoppingDistance;
-            AvoidanceType = agentWrapper.AvoidanceType;
+            // While ghosting the agent holds no avoidance; the configured type is kept to restore.
+            if (agentWrapper.AvoidanceType != ObstacleAvoidanceType.NoObstacleAvoidance)
+                AvoidanceType = agentWrapper.AvoidanceType;
             NavMeshAgent_pathStatus = agentWrapper.PathStatus;
             NavMeshAgent_obstacleAvoidanceType = agentWrapper.AvoidanceType;
             NavMeshAgent_Radius = agentWrapper.Radius;

@@ -6,7 +6,7 @@ namespace Security.Tests.Game
 {
 	/// <summary>
 	/// An agent that arrives turns to its end rotation for TimeToRotate before it has reached its target,
-	/// and one that the crowd does not block keeps its configured avoidance.
+	/// and one that the crowd does not block keeps its configured avoidance, which a sync while ghosting keeps too.
 	/// </summary>
 	public class ECNavPathTests
 	{
@@ -31,6 +31,12 @@ namespace Security.Tests.Game
 
 			path.Update(1.0f, 0.1f, 0.1f, float3.zero);
 			Assert.Equal(highQuality, path.NavMeshAgent_obstacleAvoidanceType);
+
+			// An agent left with no avoidance by ghosting doesn't replace the configured type.
+			var wrapper = new NavMeshAgentWrapper(null, false);
+			typeof(NavMeshAgentWrapper).GetProperty("Agent").SetValue(wrapper, new UnityEngine.GameObject("Agent").AddComponent<UnityEngine.AI.NavMeshAgent>());
+			path.PreUpdateSync(default, wrapper, default);
+			Assert.Equal(highQuality, path.AvoidanceType);
 		}
 	}
 }
