@@ -169,6 +169,7 @@ namespace JALTETOR
                 // This lock applies only while a boss challenge is available and the qualification
                 // hides training behind an interview.
                 bool squareZeroResult = qualificationDefinition.HidesTrainingBehindInterview && bossChallengeAvailable;
+                bool alreadyKnown = QualificationDefinition.GetQualificationLevel(staff, qualificationDefinition) >= trainingLevel;
                 // During a notebook competition the fee row is hidden here, but the fee helper
                 // further down still receives the contest fee.
                 if (ContextCache.NotebookCompetition != null)
@@ -185,7 +186,7 @@ namespace JALTETOR
                 _messageError2.Root.gameObject.SetActive(value: false);
                 // Any single lock hides the time row and the start button. The message below picks
                 // the first cause in the order week, stats, square zero, already known.
-                if (wrongWeek || wrongStats || squareZeroResult || QualificationDefinition.GetQualificationLevel(staff, qualificationDefinition) >= trainingLevel)
+                if (wrongWeek || wrongStats || squareZeroResult || alreadyKnown)
                 {
                     _textEstimatedTime.transform.parent.gameObject.SetActive(value: false);
                     if (wrongWeek)
@@ -204,7 +205,7 @@ namespace JALTETOR
                         {
                             SetMessage(_messageLocked, null, LocaleKeys.ERROR_TRAINING_QUALIFICATIONS_WRONGDATE_SQUAREZERO.Translate());
                         }
-                        else if (QualificationDefinition.GetQualificationLevel(staff, qualificationDefinition) >= trainingLevel)
+                        else if (alreadyKnown)
                         {
                             SetMessage(_messageLocked, null, LocaleKeys.ERROR_TRAINING_QUALIFICATIONS_ALREADYKNOWN.TranslateWithParams(qualificationDefinition.Name.GetLocalisedString().ToLower()));
                         }
